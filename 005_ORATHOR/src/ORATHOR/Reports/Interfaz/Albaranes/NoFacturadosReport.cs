@@ -1,0 +1,63 @@
+using System.Windows.Forms;
+using System.Data;
+
+using Zalvovex.WinForms.Util;
+using Zalvovex.Cp.Interfaz.Util;
+using Zalvovex.Interfaces.Util;
+using System.Collections;
+using VelvoRia.WinForms.Util;
+using VelvoRia.LogicaNegocio.Enumerados;
+using GeneradorInformes.AccesoDatos;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win;
+using VelvoRia.Util;
+using VelvoRia.Interfaz.Util;
+namespace Orathor.Reports.Interfaz.Albaranes
+{
+    // No Facturados
+	public class NoFacturadosReport : GenericReport, IScreenId
+    {
+        /// <summary>
+        /// Opens and queries straight away, like the other fixed listings. There are no filter
+        /// controls on this screen.
+        /// </summary>
+        public NoFacturadosReport (int codigo, DominioInformeBIR dominio)
+            : base(codigo, dominio)
+        {
+            // The title gets the screen code before the query is run.
+            setScreenId();
+            // inicializamo el ID de la ventana, para recuperar el codigo particular especial del cliente
+            IdScreen = "130023";
+            //ejecutamos el consultar
+            F5();
+        }
+
+        /// <summary>
+        /// Funcion que pasado la ventana sea la consulta recupera la lista
+        /// </summary>
+        /// <returns></returns>
+        protected override DataSet getDataSet(string query, ArrayList parameters, BDExterna connection)
+        {
+            // Recuperamos los criterios de la ventana de filtro
+            string Proveedor = "*";
+            // The full code range of 0 to 999999999999999, so all codes are included.
+            long lCodigoDesde = 0;
+            long lCodigoHasta = 999999999999999;
+
+            // Pasamos a la funcion correspondiente todos los datos necesarios para realizar
+            // la consulta.
+            return VelvoRia.SQLOrathor.Listados.Albaranes.Albaranes.dsAlbaranesFacturados(Proveedor, lCodigoDesde, lCodigoHasta, connection.GetConexion());
+        }
+
+        /// <summary>
+        /// Appends the screen code to the title, once per call.
+        /// </summary>
+        public void setScreenId()
+        {
+            // Inicializando el Id de la pantalla
+            ScreenId screenId = new ScreenId("13", "130023");
+            this.Text = this.Text + screenId;
+        }
+    }
+ 
+}

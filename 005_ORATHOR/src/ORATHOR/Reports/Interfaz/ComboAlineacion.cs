@@ -1,0 +1,93 @@
+using System;
+using System.Collections;
+using GeneradorInformes.LogicaNegocio;
+using System.Windows.Forms;
+using BrariTor;
+
+namespace Orathor.Reports.Interfaz
+{
+    /// <summary>
+    /// Type converter that shows a fixed, translated list of Alineacion values in the property grid
+    /// and maps the chosen text back to the enum.
+    /// </summary>
+    public class ComboAlineacion : System.ComponentModel.StringConverter
+    {
+        #region Variables miembro
+
+        Hashtable objHashtableValoresActuales;
+
+        #endregion
+
+        public ComboAlineacion()
+        {
+            ArrayList arrayListAlineacion = Enumerados.GetArrayListAlineacion();
+            // Keys are Alineacion values and values are their translated text. A repeated value in
+            // the list makes Add throw.
+            objHashtableValoresActuales = new Hashtable();
+            foreach (Enumerados.Alineacion alineacion in arrayListAlineacion)
+            {
+                objHashtableValoresActuales.Add(alineacion, Enumerados.ToString(alineacion, true));
+            }
+        }
+
+        public override System.Boolean GetStandardValuesSupported(System.ComponentModel.ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        public override System.Boolean GetStandardValuesExclusive(System.ComponentModel.ITypeDescriptorContext context)
+        {
+            // Exclusive, so only list entries can be chosen. Their order follows the hashtable,
+            // not the source list.
+            return true;
+        }
+
+        public override System.ComponentModel.TypeConverter.StandardValuesCollection
+        GetStandardValues(System.ComponentModel.ITypeDescriptorContext context)
+        {
+            return new System.ComponentModel.TypeConverter.StandardValuesCollection(objHashtableValoresActuales.Values);
+        }
+
+        public override bool CanConvertFrom(System.ComponentModel.ITypeDescriptorContext context, Type sourceType)
+        {
+            if (sourceType.Equals(typeof(string)))
+                return true;
+            else
+                return false;
+        }
+
+        public override object ConvertFrom(System.ComponentModel.ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+        {
+            System.Collections.IDictionaryEnumerator iDictionaryEnumerator = objHashtableValoresActuales.GetEnumerator();
+            while (iDictionaryEnumerator.MoveNext())
+            {
+                // Exact, case-sensitive match on the translated text. If two values share a
+                // translation, the first one enumerated wins.
+                if (iDictionaryEnumerator.Value.Equals(value))
+                {
+                    return iDictionaryEnumerator.Key;
+                }
+            }
+            // Unknown text is logged and becomes Izquierda instead of throwing.
+            Log.LogFormateado(new string[]{"Error al recoger una propiedad de Alineación desde el PropertyGrid","Valor:"+value});
+            return Enumerados.Alineacion.Izquierda;
+        }
+
+        public override bool CanConvertTo(System.ComponentModel.ITypeDescriptorContext context, Type destinationType)
+        {
+            if (destinationType.Equals(typeof(Enumerados.Alineacion)))
+                return true;
+            else
+                return false;
+        }
+
+        public override object ConvertTo(System.ComponentModel.ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
+        {
+            // Expects a non-null value. Other types go to the base StringConverter.
+            if (value.GetType().Equals(typeof(Enumerados.Alineacion)))
+                return Enumerados.ToString((Enumerados.Alineacion)value, true);
+            else
+                return base.ConvertTo(context, culture, value, destinationType);
+        }
+    }
+}

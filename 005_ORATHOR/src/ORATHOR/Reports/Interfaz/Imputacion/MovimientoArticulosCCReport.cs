@@ -1,0 +1,40 @@
+using BrariTor;
+using VelvoRia.LogicaNegocio.Enumerados;
+using Zalvovex.WinForms.Util;
+
+namespace Orathor.Reports.Interfaz.Imputacion
+{
+    public class MovimientoArticulosCCReport : GenericReport, IScreenId
+    {
+        /// <summary>
+        /// The screen id is set before F5, so the movements are loaded as soon as the form is
+        /// constructed.
+        /// </summary>
+        public MovimientoArticulosCCReport(int codigo, DominioInformeBIR dominio) : base(codigo, dominio)
+        {
+            setScreenId();
+            IdScreen = "130088";
+            F5();
+        }
+
+        /// <summary>
+        /// The query and parameters arguments are ignored. Movements per cost centre come only from
+        /// the connection.
+        /// </summary>
+        protected override System.Data.DataSet getDataSet(string query, System.Collections.ArrayList parameters,
+                                                          GeneradorInformes.AccesoDatos.BDExterna connection)
+        {
+            return VelvoRia.SQLOrathor.Listados.ImputacionCostos.Articulos.MovimientosArticulos.dsMovimientoArticulosPorCentroCosto (
+                connection.GetConexion() );
+        }
+        /// <summary>
+        /// The ScreenId is appended to the existing title, so calling this more than once repeats
+        /// it.
+        /// </summary>
+        public void setScreenId()
+        {
+            var _id = new VelvoRia.WinForms.Util.ScreenId("13", "130088");
+            Text += _id;
+        }
+    }
+}

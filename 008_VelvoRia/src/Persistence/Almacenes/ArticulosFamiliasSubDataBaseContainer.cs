@@ -1,0 +1,109 @@
+using System;
+using VelvoRia.Persistence.Access;
+using VelvoRia.Persistence.Util;
+
+namespace VelvoRia.Persistence.Almacenes
+{
+	public class ArticulosFamiliasSubDataBaseContainer : GenericDataBaseContainer
+	{		
+		public ArticulosFamiliasSubDataBaseContainer (DataBaseAccess dataBaseAccess) : 
+			base(dataBaseAccess)
+		{			
+		}
+				
+		public override void read()
+		{ 
+			String query = "select * from articulosfamiliassub";
+			read(query);
+		}		
+
+		public void readByDesc(String searchText,int rows)
+		{
+			String query = "select * from articulosfamiliassub";
+			if (searchText.Length > 0 )
+			{
+				query = query + " where translate(upper(Nombre),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				query = query + " or translate(upper(Activo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+			}
+
+			if (rows > 0)
+			{
+				query = DBFormatter.selectTopRows(query,rows);
+			}
+			read(query);
+		}
+
+		public int countByFilter(String searchText)
+		{
+			String query = "select count(*) as cantidad from articulosfamiliassub";
+			if (searchText.Length > 0)
+			{
+				query = query + " where translate(upper(Nombre),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				query = query + " or translate(upper(Activo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+			}
+			return readInt(query,"cantidad");
+		}
+
+		public void readByFilterAndPagination(String searchText,int begin,int end)
+		{
+			String query = "select * from articulosfamiliassub";
+			if (searchText.Length > 0)
+			{
+				query = query + " where translate(upper(Nombre),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				query = query + " or translate(upper(Activo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+			}
+			
+			readPagination(query,begin,end);
+		}
+
+		public void readByFiltroAndEstadoPagination(String searchText, long clase, bool activo, int begin, int end)
+		{
+			String query = " select * from articulosfamiliassub where IdArticuloFamilia = " + clase.ToString();
+            if (activo)
+                query += " and Activo = 'S' ";
+            else
+                query += " and Activo = 'N' ";
+            if (searchText.Length > 0)
+			{
+				query = query + " and translate(upper(Nombre),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+			}
+            query += " order by Nombre ";
+            if (end == -1)
+            {
+                read(query);
+                return;
+            }
+			readPagination(query,begin,end);
+		}
+
+		public int countByFiltroAndEstado(String searchText, long clase, bool activo)
+		{            
+			String query = "select count(*) as total from articulosfamiliassub where IdArticuloFamilia = " + clase.ToString();
+			if (activo)
+                query += " and Activo = 'S' ";
+            else
+                query += " and Activo = 'N' "; 
+			if (searchText.Length > 0)
+			{
+				query = query + " and translate(upper(Nombre),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+			}
+			return readInt(query,"total");
+		}
+
+		internal override void load (NotNullDataReader reader)
+		{
+			while (reader.Read())
+			{ 
+				ArticulosFamiliasSubDataBase articulosFamiliasDataBase = new ArticulosFamiliasSubDataBase(dataBaseAccess);
+				articulosFamiliasDataBase.load(reader);
+				Add(articulosFamiliasDataBase);
+			}
+		}		
+		
+		public override void truncate()
+		{ 
+			String query = "truncate table articulosfamiliassub";
+			truncate(query); 
+		}		 
+	}
+}		

@@ -1,0 +1,41 @@
+using VelvoRia.Core;
+using VelvoRia.Log.LogManager;
+using Zalvovex.Econtaplus.Configuracion.Logica;
+using VelvoRia.Config;
+
+
+namespace VelvoRia.Utils
+{
+    public class Translator : TranslatorBase
+    {
+        public Translator()
+            : base()
+        {
+        }
+
+        public Translator(string language)
+            : base(language)
+        {
+        }
+
+        public override void GuardarTraduccionesPendientes()
+        {
+            try
+            {
+                if (TraduccionesPendientes.Count > 0)
+                {
+                    ICore core = CoreFactory.createCore();
+                    core.writeTraduccionesPendientes(TraduccionesPendientes);
+                }
+            }
+            catch
+            {
+            }
+
+            if (TraduccionesPendientes != null)
+            {
+                TraduccionesPendientes.Clear();
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace VelvoRia.Core.Comunes
+{
+    /// <summary>
+    /// None means the report result is neither saved nor shown.
+    /// </summary>
+    public enum ActionOnReturnReport
+    {
+        None,
+        SaveFile,
+        DisplayContent
+    };
+}

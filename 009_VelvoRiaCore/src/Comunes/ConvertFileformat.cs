@@ -1,0 +1,16 @@
+namespace VelvoRia.Core.Comunes
+{
+    /// <summary>
+    /// Values are fixed from DOC = 0, so append new formats at the end.
+    /// </summary>
+    public enum ConvertFileFormat
+    {
+        DOC = 0,
+        DOCX,
+        RTF,
+        PDF,
+        XPS,
+        HTML,
+        TIFF
+    }
+}

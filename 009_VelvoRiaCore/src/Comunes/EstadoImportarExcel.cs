@@ -1,0 +1,24 @@
+using System.Runtime.Serialization;
+
+namespace VelvoRia.Core.Comunes
+{
+    /// <summary>
+    /// Sent across the service; reordering members changes their values.
+    /// </summary>
+    [DataContractAttribute]
+    public enum EstadoImportarExcel
+    {
+        [EnumMemberAttribute]
+        OK = 0,
+        [EnumMemberAttribute]
+        ErrorDeLectura,
+        [EnumMemberAttribute]
+        RegistroDuplicado,
+        [EnumMemberAttribute]
+        RaizDuplicada,
+        [EnumMemberAttribute]
+        DemasiadosNiveles,
+        [EnumMemberAttribute]
+        NoEncuentraArchivo
+    }
+}

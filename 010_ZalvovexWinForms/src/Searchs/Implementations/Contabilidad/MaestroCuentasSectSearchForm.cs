@@ -1,0 +1,110 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Zalvovex.WinForms.Util;
+
+namespace Zalvovex.WinForms.Searchs.Implementations.Contabilidad
+{
+    /// <summary>
+    /// Buscador de Maestro de Cuentas
+    /// </summary>
+    public class MaestroCuentasSectSearchForm : Zalvovex.WinForms.Searchs.Generic.SearchForm
+    {
+        /// <summary>
+        /// Constructor. Busqueda de Maestro de Cuentas Sectoriales
+        /// </summary>	
+        public MaestroCuentasSectSearchForm()
+        {
+            // Designer setup runs first so the captions set below are not overwritten by its Text
+            // assignment.
+            InitializeComponent();
+
+            setCaptionFormSearch("Búsqueda de Maestro de Cuentas Sectoriales");
+            setCaptionResultados("Maestro de Cuentas Sectoriales");
+
+            // Regionalisation runs after the captions are set so it translates the final texts.
+            Regionalizar.recorrerControles(this);
+        }
+
+        /// <summary>
+        /// Método que retorna la lista de datos según el texto del filtro
+        /// </summary>
+        /// <param name="nroReg">Nro. de registros a mostrar</param>
+        /// <returns>Lista de datos</returns>
+        protected override string[][] getDataList(int nroReg)
+        {
+            string[][] rta = null;
+
+            try
+            {
+                // If the call throws, rta stays null and the null is returned after the error
+                // dialog.
+                rta = this.getCore().getMaestroCuentasSectByDesc(getSearchText(), nroReg);
+            }
+            catch (Exception e)
+            {
+                Util.FormException fe = new Util.FormException(e);
+                fe.ShowDialog();
+            }
+
+            return rta;
+        }
+
+        /// <summary>
+        /// Método que retorna la configuración de columnas (título, tamaño y decimales a mostrar)
+        /// </summary>
+        /// <returns>Configuración de columnas</returns>
+        protected override string[][] getColumnsList()
+        {
+            // Two columns; their order must match the order of the fields in each returned row.
+            string[][] cols = new string[2][];
+
+            // Columna Código
+            cols[0] = new string[4];
+            cols[0][0] = "Código";     // Título de la columna
+            cols[0][1] = "80";          // Tamaño de la columna, en pixeles
+            cols[0][2] = "0";           // Cantidad de decimales a mostrar
+            cols[0][3] = TYPE_STRING;   // Tipo de columna texto (alineada a la izquierda)
+
+            // Columna Descripción
+            cols[1] = new string[4];
+            cols[1][0] = "Descripción";
+            cols[1][1] = "250";
+            cols[1][2] = "0";
+            cols[1][3] = TYPE_STRING;   // Tipo de columna texto (alineada a la izquierda)
+    
+
+            return cols;
+        }
+
+        #region Código del Diseñador
+        /// <summary>
+        /// Contenedor de componentes del formulario
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Libera los recursos utilizados
+        /// </summary>
+        /// <param name="disposing">true si se deben liberar los recursos administrados</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Inicializa los componentes del formulario
+        /// </summary>
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Text = "MaestroCuentasSectSearchForm";
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+using VelvoRia.Bloqueos;
+using VelvoRia.Gestores;
+using Infragistics.Win.UltraWinGrid;
+
+namespace Zalvovex.WinForms.Util
+{
+    /// <summary>
+    /// Reuses the grid's InitializeRow args for rows the user adds.
+    /// </summary>
+    public delegate void ObjectAddedByUserEventHandler(object sender, InitializeRowEventArgs e);
+}

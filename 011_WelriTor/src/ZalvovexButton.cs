@@ -1,0 +1,157 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinStatusBar;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.Misc;
+using ZalvovexTiposDatos;
+
+namespace WelriTor
+{
+	/// <summary>
+	/// Descripción breve de ZalvovexButton
+	/// </summary>
+	/// 
+	public class ZalvovexButton : UltraButton, ISHMControlPersonalizable
+	{
+		private Color objColorFondo;
+		private bool bSoloLectura;
+		private bool bModificableDiseño = true;
+		private bool bModificableHabilitado = true;
+		private bool bModificableVisible = true;
+		private bool bVisibleDiseño = true;
+		/// <summary>
+		/// Read-only and the editable, enabled and visible flags start in their defaults. Clave
+		/// always reports false.
+		/// </summary>
+		public ZalvovexButton():base()
+		{
+			this.bModificableDiseño = true;	
+			this.bModificableHabilitado = true;
+			this.bModificableVisible = true;
+			this.bSoloLectura=false;
+		}
+
+		#region ISHMControlPersonalizable Members
+		public bool SoloLectura
+		{
+			get
+			{		
+				return this.bSoloLectura;
+			}
+			set
+			{	
+				this.bSoloLectura = value;
+			}
+		}
+		/// <summary>
+		/// Always false, and the setter ignores its value, so ModificableHabilitado and
+		/// ModificableVisible just return their stored flags.
+		/// </summary>
+		public bool Clave
+		{
+			get
+			{
+				return false;
+			}
+			set
+			{
+			}
+		}
+		/// <summary>
+		/// While SoloLectura is set, clicks are swallowed, so Click handlers never run. The button
+		/// still looks enabled.
+		/// </summary>
+		protected override void OnClick(EventArgs e)
+		{	
+			if (this.SoloLectura)
+				return;
+			else
+				base.OnClick (e);
+		}
+		
+		/// <summary>
+		/// Stores the colour and applies it straight away as BackColor.
+		/// </summary>
+		public Color ColorDeFondo
+		{
+			get
+			{
+				return this.objColorFondo;
+			}
+			set
+			{
+				this.objColorFondo=value;
+				this.BackColor=value;
+			}
+		}
+		public bool ModificableDiseño
+		{
+			get
+			{
+				
+				return this.bModificableDiseño;
+			}
+			set
+			{
+				this.bModificableDiseño=value;
+			}
+		}
+		public bool ModificableHabilitado
+		{
+			get
+			{
+				if(Clave)
+					return false;
+				return this.bModificableHabilitado;
+			}
+			set
+			{
+				if (Clave)
+				{
+					this.bModificableHabilitado=false;
+					return;
+				}
+				this.bModificableHabilitado=value;
+			}
+		}
+		/// <summary>
+		/// Keeps the intended visibility apart from Visible. Visible can change on its own, for
+		/// example with the parent, while this stored value does not.
+		/// </summary>
+		public bool ZalvovexVisible
+		{
+			get
+			{
+				return this.bVisibleDiseño;
+			}
+			set
+			{
+				this.bVisibleDiseño=value;
+				this.Visible=value;
+			}
+		}
+		public bool ModificableVisible
+		{
+			get
+			{
+				if(Clave)
+					return false;
+				return this.bModificableVisible;
+			}
+			set
+			{
+				if (Clave)
+				{
+					this.bModificableVisible=false;
+					return;
+				}
+				this.bModificableVisible=value;
+			}
+		}
+		#endregion
+	} // Fin de la Clase
+} // Fin del Namespace

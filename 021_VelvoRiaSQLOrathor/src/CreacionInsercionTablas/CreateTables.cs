@@ -1,0 +1,21 @@
+using System.Windows.Forms;
+
+using Zalvovex.BusinessObjects;
+
+using GarlaVan.BussinessException;
+using GarlaVan.ExceptionController;
+using GarlaVan.SistemException;
+
+using Zalvovex.Bbdd;
+
+
+namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
+{
+	public partial class CreateTables
+	{
+		/// <summary>
+		/// Table layout version this tool targets; starts at 1, shared across all instances.
+		/// </summary>
+		private static int iVersionActual = 1;
+	}
+}

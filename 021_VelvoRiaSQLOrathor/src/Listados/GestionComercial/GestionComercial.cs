@@ -1,0 +1,24 @@
+using System.Data;
+
+using Zalvovex.BasesDatos;
+using VelvoRia.Data.Listados;
+
+
+
+namespace VelvoRia.SQLOrathor.Listados.GestionComercial
+{
+    /// <summary>
+    /// Sales listings; the delivery-note query is handed on unchanged to the shared query service.
+    /// </summary>
+    public class GestionComercial
+    {
+        public GestionComercial()
+        {
+        }
+
+        public static DataSet AlbaranesDeVenta(BBDD objBBDD)
+        {
+            return ServiciosDeConsulta.Comunes.Comunes.AlbaranesDeVenta(objBBDD);
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+using Zalvovex;
+using BrariTor;
+using Zalvovex.ZalvovexDataAccess;
+using Zalvovex.BasesDatos;
+using Zalvovex.BasesDatos.Tablas;
+using Zalvovex.BasesDatos.Formularios;
+
+namespace VelvoRia.SQLOrathor.Tablas
+{
+	public class CExpMaq1
+	{
+		public CExpMaq1()
+		{}
+
+        #region Acciones
+        /// <summary>
+        /// Empties CEXPMAQ1. The statement is the same for every engine. On an engine none of the
+        /// checks match, sSQL stays empty and that empty string is what gets executed.
+        /// </summary>
+        public static void BorrarRegistros(BBDD objTransaccion)
+        {
+            string sSQL = "";
+
+            try
+            {
+                if (objTransaccion.IsAccess())
+                {
+                    sSQL = "DELETE FROM CEXPMAQ1";
+                }
+                else if (objTransaccion.IsOracle() || objTransaccion.IsOracleMS() || objTransaccion.IsOracleOleDB())
+                {
+                    sSQL = "DELETE FROM CEXPMAQ1";
+                }
+                else if (objTransaccion.IsSqlServer())
+                {
+                    sSQL = "DELETE FROM CEXPMAQ1";
+                }
+
+                objTransaccion.ExecuteNonQuery(sSQL);
+            }
+            catch (Exception e) 
+            {
+                // Logs the error and rethrows it, so the caller's transaction can roll back.
+                Log.LogException(e, "Error al vaciar la tabla CEXPMAQ1");
+                throw e;
+            }
+        }
+        #endregion
+    }
+}

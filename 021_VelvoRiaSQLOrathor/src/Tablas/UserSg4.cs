@@ -1,0 +1,65 @@
+using System;
+
+using Zalvovex.BasesDatos;
+
+using BrariTor;
+using GarlaVan;
+using Zalvovex.Tipos.Datos.Generales;
+
+using System.Data;
+
+namespace VelvoRia.SQLOrathor.Tablas
+{
+    public class UserSg4
+    {
+
+        /// <summary>
+        /// Removes from the given table, in place, the projects the current user is not listed for
+        /// in UserSg4, then accepts the changes and returns the same table.
+        /// </summary>
+        public static DataTable dtQuitarObrasNoPermitidas(DataTable objDataTableObras, BBDD objBBDD)
+        {
+            DataTable objDataTableObrasPermitidas = new DataTable();
+            string sSQL = "SELECT UsObraCod AS ObrCod FROM UserSg4 WHERE UserCod = " + objBBDD.SQL.TratarCadena(DatosUserGeneral.Nombre);
+
+            objBBDD.CargarDataTable(objDataTableObrasPermitidas, sSQL);
+
+            for (int i = 0; i < objDataTableObras.Rows.Count; i++)
+            {
+                if (!bObraPermitida(Convert.ToString(objDataTableObras.Rows[i]["ObrCod"]), objDataTableObrasPermitidas))
+                {
+                    // The row stays in the collection until AcceptChanges, so i-- makes the loop
+                    // check the same deleted row again; bObraPermitida runs on it a second time.
+                    objDataTableObras.Rows[i].Delete();
+                    i--;
+                }
+            }
+            
+            objDataTableObras.AcceptChanges();
+            return objDataTableObras;
+        }
+
+        private static bool bObraPermitida(string sObra, DataTable objDataTableObrasPermitidas)
+        {
+            bool bResultado = false;
+
+            // A user with no rows in UserSg4 is allowed every project.
+            if (objDataTableObrasPermitidas.Rows.Count == 0)
+            {       // Ninguna obras permitida, todas lo están
+                    bResultado = true;
+            }
+            else
+            {       // Analizamos todas las obras
+                foreach (DataRow drInterno in objDataTableObrasPermitidas.Rows)
+                {
+                    if (Convert.ToString(drInterno["ObrCod"]) == sObra)
+                    {     // Obra permitida, dejamos la línea y nos salimos
+                        bResultado = true;
+                        break;
+                    }
+                }
+            }
+            return bResultado;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Windows.Forms;
+using Zalvovex.BasesDatos;
+using BrariTor;
+using EkRtf_VS;
+using Zalvovex.TiposDatos;
+using Zalvovex.TiposDatos.Gestion;
+using System.Data.Odbc;
+
+
+namespace VelvoRia.SQLOrathor.Vistas
+{
+	/// <summary>
+	/// Has no members beyond the default constructor.
+	/// </summary>
+	public class Partra
+	{
+		public Partra()
+		{
+		}
+	}
+}
