@@ -13,6 +13,10 @@ namespace GarlaVan {
 		/// </summary>
 		private static ArrayList objArrayListExcepciones;
 		/// <summary>
+		/// Names that BrariTor's classes give to some codes of the list below.
+		/// </summary>
+		public enum ERROR { IMA01 = 6, IMA02 = 18, WORD01 = 19, WORD02 = 20, WORD03 = 22, WORD04 = 21 }
+		/// <summary>
 		/// The position of each entry in this list is its error code, so entries must only ever be
 		/// appended at the end. Inserting or removing one would shift every later code and give
 		/// callers the wrong message.

@@ -12,7 +12,13 @@ namespace GarlaVan {
         /// <summary>
         /// El enumerado tipo de excepción nos servirá para decir qué tipo de excepción es la que se ha producido
         /// </summary>
-        public enum TypeException { ExclamationException = 0, InformationException = 1 }
+        public enum TypeException { ExclamationException = 0, InformationException = 1,
+            // The other names that callers give the two types.
+            Aviso = ExclamationException, Error = ExclamationException, Warning = ExclamationException,
+            Exception = ExclamationException, ExceptionControlled = ExclamationException, GENERAL = ExclamationException,
+            Internal = ExclamationException, Manual = ExclamationException, SIMPLE = ExclamationException,
+            ZalvovexException = ExclamationException, mensajeAdministrador = ExclamationException,
+            Normal = InformationException }
         /// <summary>
         /// Esta variable contendrá el tipo de excepción
         /// </summary>

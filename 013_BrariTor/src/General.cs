@@ -13,7 +13,7 @@ using System.Globalization;
 
 // Referencias añadidas
 using GarlaVan;
-using Zalvovex.TiposDatos.GEnumerados;
+using static Zalvovex.TiposDatos.GEnumerados;
 
 namespace BrariTor
 {

@@ -135,6 +135,16 @@ namespace BrariTor
 			LogFormateado(asRegistro);
 		}
 		
+		private static void EscribirLog(string sParPath, params string[] asParLinea)
+		{
+			AbrirLog(sParPath);
+			foreach (string sLinea in asParLinea)
+			{
+				objStreamWriter.WriteLine(sLinea);
+			}
+			CerrarLog(sParPath);
+		}
+
 		private static void AbrirLog(string sParPath)
 		{
 			try

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Collections;
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using GarlaVan;
 using BrariTor;
 
@@ -71,7 +71,7 @@ namespace BrariTor
 				// The destination subfolder is the zip's folder relative to the source root. For
 				// source C:\A and file C:\A\B\x.zip this gives Dest + "\B". A zip directly in C:\A
 				// gives Dest + "", so its contents go straight into the destination root.
-				DescomprimirFichero(oFichero.FullName,sPathDirectorioDestino + oFichero.FullName.Substring(sPathDirectorioFuente.Length,oFichero.FullName.LastIndexOf("\\") - sPathDirectorioFuente.Length));
+				DescomprimirFichero(oFichero.FullName,sPathDirectorioDestino + oFichero.FullName.Substring(sPathDirectorioFuente.Length,oFichero.FullName.LastIndexOf(Path.DirectorySeparatorChar) - sPathDirectorioFuente.Length));
 			}
 		}
 		#endregion
@@ -95,12 +95,12 @@ namespace BrariTor
 				// This walks upward from the zip's folder, collecting every level that does not
 				// exist yet. The list then runs from deepest to shallowest, so the creation loop
 				// below iterates backwards to build parents before children.
-				sCarpetaBuscarZip = sCarpetaBuscarZip.Substring(0,sCarpetaBuscarZip.LastIndexOf("\\"));
+				sCarpetaBuscarZip = sCarpetaBuscarZip.Substring(0,sCarpetaBuscarZip.LastIndexOf(Path.DirectorySeparatorChar));
 				System.Collections.ArrayList aPathsAbusCrear = new System.Collections.ArrayList();
 				while (!Directory.Exists(sCarpetaBuscarZip))
 				{
 					aPathsAbusCrear.Add(sCarpetaBuscarZip);
-					sCarpetaBuscarZip = sCarpetaBuscarZip.Substring(0,sCarpetaBuscarZip.LastIndexOf("\\"));
+					sCarpetaBuscarZip = sCarpetaBuscarZip.Substring(0,sCarpetaBuscarZip.LastIndexOf(Path.DirectorySeparatorChar));
 				}
 				//Ahora creo los directorios que hagan falta, ya que ZipOutputStream no tiene la opción de crearlos....
 				for (int i=aPathsAbusCrear.Count-1; i>=0;i--)
@@ -177,7 +177,7 @@ namespace BrariTor
 				while (!Directory.Exists(sCarpetaBuscarZip))
 				{
 					aPathsAbusCrear.Add(sCarpetaBuscarZip);
-					sCarpetaBuscarZip = sCarpetaBuscarZip.Substring(0,sCarpetaBuscarZip.LastIndexOf(@"\"));
+					sCarpetaBuscarZip = sCarpetaBuscarZip.Substring(0,sCarpetaBuscarZip.LastIndexOf(Path.DirectorySeparatorChar));
 				}
 				//Ahora creo los directorios que hagan falta, ya que ZipOutputStream no tiene la opción de crearlos....
 				for (int i=aPathsAbusCrear.Count-1; i>=0;i--)
@@ -234,7 +234,7 @@ namespace BrariTor
 						System.IO.File.SetLastWriteTime(sPathFicheroNuevo,ZipEntryFichero.DateTime); //Configuro la fecha de la última escritura según la del zip
 					}
 				}
-				catch(ICSharpCode.SharpZipLib.ZipException eZIPCORRUPTO) //Si salta esta excepción es porque el Zip está corrupto y entonces SharpZipLib lo detecta y al erlo salta la excepción
+				catch(ICSharpCode.SharpZipLib.Zip.ZipException eZIPCORRUPTO) //Si salta esta excepción es porque el Zip está corrupto y entonces SharpZipLib lo detecta y al erlo salta la excepción
 				{
 					// The library signals an archive with no readable header by this exact
 					// message. That case is treated like the null entry above: the archive is
@@ -461,7 +461,7 @@ namespace BrariTor
 					//Leo el fichero, pero no necesariamente voy a crear el archivo descomprimido
 					return ZipEntryFichero.DateTime;
 				}
-				catch(ICSharpCode.SharpZipLib.ZipException eZIPCORRUPTO) //Si salta esta excepción es porque el Zip está corrupto y entonces SharpZipLib lo detecta y al erlo salta la excepción
+				catch(ICSharpCode.SharpZipLib.Zip.ZipException eZIPCORRUPTO) //Si salta esta excepción es porque el Zip está corrupto y entonces SharpZipLib lo detecta y al erlo salta la excepción
 				{
 					if(eZIPCORRUPTO.Message.Equals("EOF in header"))//Como zipEntry me devuelve null comprobando esto me quedo mas tranquilo de que el ZIP está realmente corrupto
 					{
@@ -549,7 +549,7 @@ namespace BrariTor
 					//Leo el fichero, pero no necesariamente voy a crear el archivo descomprimido
 					return ZipEntryFichero.Size;
 				}
-				catch(ICSharpCode.SharpZipLib.ZipException eZIPCORRUPTO) //Si salta esta excepción es porque el Zip está corrupto y entonces SharpZipLib lo detecta y al erlo salta la excepción
+				catch(ICSharpCode.SharpZipLib.Zip.ZipException eZIPCORRUPTO) //Si salta esta excepción es porque el Zip está corrupto y entonces SharpZipLib lo detecta y al erlo salta la excepción
 				{
 					if(eZIPCORRUPTO.Message.Equals("EOF in header"))//Como zipEntry me devuelve null comprobando esto me quedo mas tranquilo de que el ZIP está realmente corrupto
 					{
@@ -624,7 +624,7 @@ namespace BrariTor
 				if (ZipEntryFichero ==null) return true;
 
 			}
-			catch(ICSharpCode.SharpZipLib.ZipException eZIPCORRUPTO) //Si salta esta excepción es porque el Zip está corrupto y entonces SharpZipLib lo detecta y al erlo salta la excepción
+			catch(ICSharpCode.SharpZipLib.Zip.ZipException eZIPCORRUPTO) //Si salta esta excepción es porque el Zip está corrupto y entonces SharpZipLib lo detecta y al erlo salta la excepción
 			{
 				// Only this message is reported as corruption. Other ZipExceptions are logged and
 				// rethrown rather than returned as true.

@@ -33,7 +33,11 @@ namespace Zalvovex.TiposDatos
 			Windows2003Server = 9,
 			WindowsVista = 10,
 			Windows7 = 11,
-			Otros = 12
+			Otros = 12,
+			// Other spellings that BrariTor.General uses for the same members.
+			Windows98SE = Windows98SecondEdition,
+			WindowsServer2003 = Windows2003Server,
+			WindowsDesconocido = Otros
 		}
 
 

@@ -1,0 +1,13 @@
+#!/usr/bin/env bash
+# Builds every part (ORATHOR.sln), starts the local database when the build has one, and runs
+# all the tests under Mono and Xvfb. Closes with the plain line "N passed, N failed".
+set -uo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build ORATHOR.sln -nologo -v q -clp:ErrorsOnly || exit 1
+if [ -x .ci/start-db ]; then .ci/start-db || exit 1; fi
+runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
+log=$(mktemp)
+xvfb-run -a mono "$runner" tests/*/bin/Debug/*.Tests.dll -parallel none -noshadow 2>&1 | tee "$log"
+awk -F'[:,]' '/Total: *[0-9]+, Errors/ { t+=$2; e+=$4; f+=$6; s+=$8 }
+  END { printf "%d passed, %d failed, %d skipped\n", t-e-f-s, e+f, s; exit (e+f > 0 || t == 0) }' "$log"

@@ -1,0 +1,80 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Programas.Tests
+{
+    public class ProgramasTests
+    {
+        static string Salida(string exe, string directorio)
+        {
+            var psi = new ProcessStartInfo("mono", "\"" + exe + "\"")
+            {
+                WorkingDirectory = directorio, UseShellExecute = false,
+                RedirectStandardOutput = true, RedirectStandardInput = true
+            };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (var p = Process.Start(psi))
+            {
+                p.StandardInput.Close();
+                string salida = p.StandardOutput.ReadToEnd();
+                Assert.True(p.WaitForExit(60000));
+                return salida;
+            }
+        }
+
+        [Theory]
+        [InlineData("install_odbc_32bits.exe")]
+        [InlineData("install_odbc_64bits.exe")]
+        public void InstaladorOdbcLlegaAlMensajeFinal(string programa)
+        {
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(ProgramasTests).Assembly.Location), programa);
+            string salida = Salida(exe, Path.GetTempPath());
+            Assert.StartsWith("Finalizando la instalación de Orathor", salida);
+            Assert.EndsWith("Instalación finalizada", salida.TrimEnd());
+        }
+
+        [Fact]
+        public void LanzadorEjecutaActualizadorYDespuesAplicacion()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            File.Copy(typeof(LanzadorUpdateCliente.Ficheros).Assembly.Location, Path.Combine(dir, "LanzadorUpdateCliente.exe"));
+            string log = Path.Combine(dir, "orden.log");
+            File.WriteAllText(Path.Combine(dir, "actualizador.sh"), "#!/bin/sh\nsleep 1\necho actualizador >> " + log + "\n");
+            File.WriteAllText(Path.Combine(dir, "aplicacion.sh"), "#!/bin/sh\necho aplicacion >> " + log + "\n");
+            Process.Start("chmod", "+x " + dir + "/actualizador.sh " + dir + "/aplicacion.sh").WaitForExit();
+            File.WriteAllText(Path.Combine(dir, "ApuntadorCliente.txt"), "actualizador.sh\r\naplicacion.sh\r\n");
+
+            Salida(Path.Combine(dir, "LanzadorUpdateCliente.exe"), dir);
+
+            for (int i = 0; i < 50 && (!File.Exists(log) || File.ReadAllLines(log).Length < 2); i++) System.Threading.Thread.Sleep(100);
+            Assert.Equal(new[] { "actualizador", "aplicacion" }, File.ReadAllLines(log));
+        }
+
+        [Fact]
+        public void LanzadorSinApuntadorMuestraSuMensaje()
+        {
+            // Inside the test runner the launcher's folder is the runner's, which holds no ApuntadorCliente.txt.
+            string mensaje = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    mensaje = string.Join("|", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Where(c => c.FieldType == typeof(string)).Select(c => (string)c.GetValue(f)));
+                    f.Close();
+                }
+            };
+            timer.Start();
+            typeof(LanzadorUpdateCliente.Ficheros).Assembly.GetType("LanzadorUpdateCliente.FormLanzadorUpdateCliente")
+                .GetMethod("lanzarUpdateCliente", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            timer.Stop();
+            Assert.Contains("ApuntadorCliente.txt.\nNo se puede llevar a cabo la actualización.\nNo se puede ejecutar la aplicación", mensaje);
+        }
+    }
+}
