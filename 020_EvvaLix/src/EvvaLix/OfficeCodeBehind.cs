@@ -59,6 +59,20 @@ namespace EvvaLix
         {
             get { return thisDocument; }
         }
+        /// <summary>
+        /// Word calls this when it loads the document's code-behind: keeps the host and the document and hooks
+        /// the Open and Close handlers to the document's events.
+        /// </summary>
+        public void _Startup(object application, object document)
+        {
+            thisApplication = application as Word.Application;
+            thisDocument = document as Word.Document;
+
+            openEvent = new Word.DocumentEvents2_OpenEventHandler(ThisDocument_Open);
+            ((Word.DocumentEvents2_Event)thisDocument).Open += openEvent;
+            closeEvent = new Word.DocumentEvents2_CloseEventHandler(ThisDocument_Close);
+            ((Word.DocumentEvents2_Event)thisDocument).Close += closeEvent;
+        }
         public void _Shutdown()
         {
             // The close handler runs only when designModeClose is set. After that, both Word
