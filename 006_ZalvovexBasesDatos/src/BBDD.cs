@@ -12,7 +12,7 @@ using JRO;
 
 using GarlaVan;
 using BrariTor;
-using Zalvovex.TiposDatos.GEnumerados;
+using static Zalvovex.TiposDatos.GEnumerados;
 
 
 namespace Zalvovex.BasesDatos
@@ -154,7 +154,7 @@ namespace Zalvovex.BasesDatos
 			{
 				objBDOracleOleDB= new BDOracleOleDB (sCadenaConexion);
 			}
-			else if (eTipoBD== TipoBD.SqlServer)
+			else if (eTipoBD== TipoBD.SQLServer)
 			{
 				objBDSqlServer= new BDSqlServer (sCadenaConexion);
 			}
@@ -413,7 +413,7 @@ namespace Zalvovex.BasesDatos
 				}
 				else if (s=="SQLSERVER") 
 				{
-					eTipoBD= TipoBD.SqlServer;
+					eTipoBD= TipoBD.SQLServer;
 				}
 				else
 				{
@@ -617,11 +617,11 @@ namespace Zalvovex.BasesDatos
                     if (sConexionManual != "")
                     {
                         sCadenaConexion = sConexionManual;
-                        eTipoBD = TipoBD.SqlServer;
+                        eTipoBD = TipoBD.SQLServer;
                     }
                     else
                     {
-                        this.ConstruirCadenaConexion(TipoBD.SqlServer, sSQLServerUsuario, sSQLServerPassword, sSQLServerDataSource);
+                        this.ConstruirCadenaConexion(TipoBD.SQLServer, sSQLServerUsuario, sSQLServerPassword, sSQLServerDataSource);
                     }
 				}
 				else
@@ -711,7 +711,7 @@ namespace Zalvovex.BasesDatos
 					// A relative file path is resolved against the application startup folder, not
 					// the current directory. "datos\x.mdb" with startup "C:\App" becomes
 					// "C:\App\datos\x.mdb".
-					if (!General.General.EsRutaAbsoluta(sDataSource))
+					if (!General.EsRutaAbsoluta(sDataSource))
 					{
 						sDataSource= Application.StartupPath + "\\" + sDataSource;
 					}
@@ -750,7 +750,7 @@ namespace Zalvovex.BasesDatos
 			{
 				throw new Exception ("Esta intentando crear una cadena de conexion ACCESS con la version objobjBBDD.ConstruirCadenaConexion para ORACLE!");
 			}
-			else if (eTipoBDCadena== TipoBD.SqlServer)
+			else if (eTipoBDCadena== TipoBD.SQLServer)
 			{
 				throw new Exception ("Esta intentando crear una cadena de conexion SQLSERVER con la version objobjBBDD.ConstruirCadenaConexion para ORACLE!");
 			}
@@ -806,7 +806,7 @@ namespace Zalvovex.BasesDatos
 			switch (eTipoBDCadena)
 			{
 				case TipoBD.Access : throw new Exception ("Esta intentando crear una cadena de conexion ACCESS con la version objobjBBDD.ConstruirCadenaConexion para ORACLE!"); 
-				case TipoBD.SqlServer : throw new Exception ("Esta intentando crear una cadena de conexion SQLSERVER con la version objobjBBDD.ConstruirCadenaConexion para ORACLE!"); 
+				case TipoBD.SQLServer : throw new Exception ("Esta intentando crear una cadena de conexion SQLSERVER con la version objobjBBDD.ConstruirCadenaConexion para ORACLE!"); 
                 // Host, port and service name are placed inline in a TNS-style descriptor, so no
                 // tnsnames entry is needed. Values containing ';' or ')' would change the string's
                 // structure.
@@ -827,7 +827,7 @@ namespace Zalvovex.BasesDatos
 		/// <param name="sPassCad">.</param>
 		public void ConstruirCadenaConexion (TipoBD eTipoBDCadena, string sArchivoCad, string sPassCad)
 		{
-			if (eTipoBDCadena== TipoBD.SqlServer)
+			if (eTipoBDCadena== TipoBD.SQLServer)
 			{
 				throw new Exception ("Esta intentando crear una cadena de conexion SQLSERVER con la version objobjBBDD.ConstruirCadenaConexion para ACCESS!");
 			}
@@ -873,7 +873,7 @@ namespace Zalvovex.BasesDatos
 		/// <param name="sCatalog">.</param>
 		public void ConstruirCadenaConexion (TipoBD eTipoBDCadena, string sUsuarioCad, string sPassCad, string sDataSource, string sCatalog)
 		{
-			if (eTipoBDCadena== TipoBD.SqlServer)
+			if (eTipoBDCadena== TipoBD.SQLServer)
 			{
 				// A user named "windows", in any case, selects integrated security, and the
 				// password argument is ignored. Any other user is sent as a SQL login.
@@ -992,7 +992,7 @@ namespace Zalvovex.BasesDatos
 		/// <returns>.</returns>
 		public bool IsSqlServer()
 		{
-			if (eTipoBD == TipoBD.SqlServer)
+			if (eTipoBD == TipoBD.SQLServer)
 			{
 				return true;
 			}
@@ -2384,7 +2384,7 @@ namespace Zalvovex.BasesDatos
                 case TipoBD.Oracle: return objBDOracle;
                 case TipoBD.OracleMS: return objBDOracleMS;
                 case TipoBD.OracleOleDB: return objBDOracleOleDB;
-                case TipoBD.SqlServer: return objBDSqlServer;
+                case TipoBD.SQLServer: return objBDSqlServer;
                 default: throw new Exception("Unknown database type");
             }
         }

@@ -2,7 +2,6 @@ using System;
 using System.Data.OleDb;
 using System.Data;
 using Zalvovex;
-using JalbeNo;
 using System.Collections;
 
 namespace Zalvovex.BasesDatos

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using JalbeNo;
 using System.Collections;
 
 namespace Zalvovex.BasesDatos

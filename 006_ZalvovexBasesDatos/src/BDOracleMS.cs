@@ -1,7 +1,6 @@
 using System;
 using System.Data.OracleClient;
 using System.Data;
-using JalbeNo;
 using System.Collections;
 
 namespace Zalvovex.BasesDatos

@@ -1,7 +1,6 @@
 using System;
 using System.Data.OleDb;
 using System.Data;
-using JalbeNo;
 using System.Collections;
 
 namespace Zalvovex.BasesDatos

@@ -3,7 +3,7 @@ namespace Zalvovex.BasesDatos
 	using System;
 	using System.IO;
 	using System.Xml;
-	using Zalvovex.TiposDatos.GEnumerados;
+	using static Zalvovex.TiposDatos.GEnumerados;
 	using BrariTor;
 
 	/// <summary>
@@ -261,8 +261,8 @@ namespace Zalvovex.BasesDatos
 							objDB.ConstruirCadenaConexion(TipoBD.OracleMS, oracleUsuario, oraclePassword, oracleInstancia, oracleHost, oraclePuerto);
 						}
 						break;
-					case TipoBD.OLEDBOracle:
-						objDB.ConstruirCadenaConexion(TipoBD.OLEDBOracle, oracleUsuario, oraclePassword, oracleCadenaConexion);
+					case TipoBD.OracleOleDB:
+						objDB.ConstruirCadenaConexion(TipoBD.OracleOleDB, oracleUsuario, oraclePassword, oracleCadenaConexion);
 						break;
 					case TipoBD.SQLServer:
 						objDB.ConstruirCadenaConexion(TipoBD.SQLServer, sqlServerUsuario, sqlServerPassword, sqlServerDataSource);

@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Data.OracleClient;
-using Zalvovex.TiposDatos.GEnumerados;
+using static Zalvovex.TiposDatos.GEnumerados;
 using BrariTor;
 
 namespace Zalvovex.BasesDatos
@@ -547,7 +547,7 @@ namespace Zalvovex.BasesDatos
 						return " " + sCampo + " = '" + Convert.ToDateTime(objObjectFecha).ToString("yyyyMMdd HH:mm:ss") + "' ";
 
 					else
-						return " " + sCampo + " = TO_DATE('" + General.General.ConvertToStringFechaHora(Convert.ToDateTime(objObjectFecha)) + "','DD/MM/YYYY HH24:MI:SS') ";
+						return " " + sCampo + " = TO_DATE('" + General.ConvertToStringFechaHora(Convert.ToDateTime(objObjectFecha)) + "','DD/MM/YYYY HH24:MI:SS') ";
 		}
 
 		/// <summary>
@@ -592,7 +592,7 @@ namespace Zalvovex.BasesDatos
 					}
 					else
 					{
-						sFResultado = " TO_DATE('" + General.General.ConvertToStringFechaHora(dtFechaHora) + "','DD/MM/YYYY:HH24:MI:SS') ";
+						sFResultado = " TO_DATE('" + General.ConvertToStringFechaHora(dtFechaHora) + "','DD/MM/YYYY:HH24:MI:SS') ";
 					}
 				}
 			}
@@ -630,7 +630,7 @@ namespace Zalvovex.BasesDatos
 					if (eTipoBD == TipoBD.Odbc)
 						return " '" + Convert.ToDateTime(objObjectFecha).ToString("yyyyMMdd HH:mm:ss") + "' ";
 					else 
-						return " TO_DATE('" + General.General.ConvertToStringFechaHora(Convert.ToDateTime(objObjectFecha)) + "','DD/MM/YYYY HH24:MI:SS') ";
+						return " TO_DATE('" + General.ConvertToStringFechaHora(Convert.ToDateTime(objObjectFecha)) + "','DD/MM/YYYY HH24:MI:SS') ";
 		}
 
 		/// <summary>
@@ -651,7 +651,7 @@ namespace Zalvovex.BasesDatos
 				if (objObjectFecha == null || objObjectFecha == System.DBNull.Value)
 					return " (" + sCampo + " = TO_DATE('01/01/0001','DD/MM/YYYY') OR " + sCampo + " IS NULL) ";
 				else
-					return " " + sCampo + " = TO_DATE('" + General.General.ConvertToStringFecha(Convert.ToDateTime(objObjectFecha)) + "','DD/MM/YY') ";
+					return " " + sCampo + " = TO_DATE('" + General.ConvertToStringFecha(Convert.ToDateTime(objObjectFecha)) + "','DD/MM/YY') ";
 
 		}
 
@@ -674,7 +674,7 @@ namespace Zalvovex.BasesDatos
 				if (objObjectFecha == null || objObjectFecha == System.DBNull.Value)
 					return " TO_DATE('01/01/0001','DD/MM/YYYY') ";
 				else
-					return " TO_DATE('" + General.General.ConvertToStringFecha(Convert.ToDateTime(objObjectFecha)) + "','DD/MM/YY') ";
+					return " TO_DATE('" + General.ConvertToStringFecha(Convert.ToDateTime(objObjectFecha)) + "','DD/MM/YY') ";
 
 		}
 

@@ -7,7 +7,8 @@ using System.Collections;
 using System.Data;
 
 using BrariTor;
-using GEnumerados = BrariTor.GEnumerados;
+using GarlaVan;
+using GEnumerados = Zalvovex.TiposDatos.GEnumerados;
 
 using Oracle.DataAccess.Client;
 using System.Data.OleDb;
@@ -94,7 +95,7 @@ namespace Zalvovex.BaseDatos
 						t = StringToByteArray("ORACLEMS"+"\r\n"+"hola");
 					else if (eTipoBDIN == GEnumerados.TipoBD.OracleOleDB)
 							t = StringToByteArray("ORACLEOLEDB"+"\r\n"+"hola");
-						else if (eTipoBDIN == GEnumerados.TipoBD.SqlServer)
+						else if (eTipoBDIN == GEnumerados.TipoBD.SQLServer)
 								t = StringToByteArray("SQLSERVER"+"\r\n"+"hola");
 							else
 								throw new Exception("Intentando crear conexion de tipo desconocido");
@@ -152,7 +153,7 @@ namespace Zalvovex.BaseDatos
 					else if (sTipoBD=="ORACLEOLEDB")
 							eTipoBD=GEnumerados.TipoBD.OracleOleDB;
 						else if (sTipoBD=="SQLSERVER")
-								eTipoBD=GEnumerados.TipoBD.SqlServer;
+								eTipoBD=GEnumerados.TipoBD.SQLServer;
 							else
 								throw new Exception("Error en LeerFicheroConexion. BD en fichero info.txt no es ACCESS, ORACLE ni SQLSERVER.");
 
@@ -260,7 +261,7 @@ namespace Zalvovex.BaseDatos
 		{
 			if (eTipoBDCadena == GEnumerados.TipoBD.Access)
 				throw new Exception("Esta intentando crear una cadena de conexion ACCESS con la version BBDD.ConstruirCadenaConexion para ORACLE!");
-			if (eTipoBDCadena == GEnumerados.TipoBD.SqlServer)
+			if (eTipoBDCadena == GEnumerados.TipoBD.SQLServer)
 				throw new Exception("Esta intentando crear una cadena de conexion SQLSERVER con la version BBDD.ConstruirCadenaConexion para ORACLE!");
 
 			if (sUsuarioCad == "" || sPassCad == "" || sNomServicio == "")
@@ -284,7 +285,7 @@ namespace Zalvovex.BaseDatos
 		/// </summary>
 		public static string ConstruirCadenaConexion(GEnumerados.TipoBD eTipoBDCadena,string sArchivoCad, string sPassCad)
 		{
-			if (eTipoBDCadena == GEnumerados.TipoBD.SqlServer)
+			if (eTipoBDCadena == GEnumerados.TipoBD.SQLServer)
 				throw new Exception("Esta intentando crear una cadena de conexion SQLSERVER con la version BBDD.ConstruirCadenaConexion para ACCESS!");
 			if (eTipoBDCadena != GEnumerados.TipoBD.Access)
 				throw new Exception("Esta intentando crear una cadena de conexion ORACLE con la version BBDD.ConstruirCadenaConexion para ACCESS!");
@@ -313,7 +314,7 @@ namespace Zalvovex.BaseDatos
 		/// <param name="sCatalog">Base de datos sobre la que trabajar.</param>
 		public static string ConstruirCadenaConexion(GEnumerados.TipoBD eTipoBDCadena,string sUsuarioCad,string sPassCad,string sDataSource, string sCatalog)
 		{
-			if (eTipoBDCadena == GEnumerados.TipoBD.SqlServer)
+			if (eTipoBDCadena == GEnumerados.TipoBD.SQLServer)
 				//construye la cadena de conexion
 				if (sUsuarioCad.ToLower().Equals("windows"))
 					return "workstation id=localhost;packet size=8192;Integrated Security=SSPI;persist security info=False;Data Source="+
@@ -542,7 +543,7 @@ namespace Zalvovex.BaseDatos
 
 		public static bool IsSqlServer()
 		{
-			if (eTipoBD == GEnumerados.TipoBD.SqlServer)
+			if (eTipoBD == GEnumerados.TipoBD.SQLServer)
 				return true;
 			else
 				return false;

@@ -218,6 +218,7 @@ namespace Zalvovex.TiposDatos
 			OracleOleDB = 3,
 			SQLServer = 4,
             MySQL = 5,
+            Odbc = 6,
 		}
 
 

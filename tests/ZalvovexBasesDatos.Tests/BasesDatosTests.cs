@@ -1,0 +1,160 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Linq;
+using GarlaVan;
+using Xunit;
+using Zalvovex.BasesDatos;
+using static Zalvovex.TiposDatos.GEnumerados;
+
+namespace ZalvovexBasesDatos.Tests
+{
+	public class BasesDatosTests
+	{
+		// BBDD looks in Application.StartupPath\Conexiones\<dir> (the runner's folder here): the
+		// directory is given relative to it, up to the root and down to the folder wanted.
+		internal static string DirectorioConexion(string sCarpeta)
+		{
+			string sInicio = System.Windows.Forms.Application.StartupPath + "/Conexiones";
+			int iNiveles = sInicio.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries).Length;
+			return string.Concat(Enumerable.Repeat("..\\", iNiveles)) + sCarpeta.TrimStart('/');
+		}
+
+		// The shipped Conexiones/ORATHOR/Conexion.xml, copied beside the tests.
+		internal static BBDD Abrir()
+		{
+			BBDD objBBDD = new BBDD();
+			objBBDD.LeerFicheroConexion(DirectorioConexion(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Conexiones", "ORATHOR")));
+			return objBBDD;
+		}
+
+		static BBDD AbrirConTabla(string sTabla, string sColumnas)
+		{
+			BBDD objBBDD = Abrir();
+			objBBDD.ExecuteNonQuery("DROP TABLE IF EXISTS " + sTabla);
+			objBBDD.ExecuteNonQuery("CREATE TABLE " + sTabla + " (" + sColumnas + ")");
+			return objBBDD;
+		}
+
+		[Fact]
+		public void LeerFicheroConexionAbreLaConexionEntregada()
+		{
+			BBDD objBBDD = Abrir();
+			Assert.True(objBBDD.IsOracleMS());
+			Assert.Equal(ConnectionState.Open, objBBDD.GetEstadoConexion());
+			// Conexion reads the same file and builds the same string.
+			Conexion.OnExternalApplicationStart(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Conexiones", "ORATHOR"));
+			Assert.Equal(objBBDD.GetCadenaConexion(), Conexion.CadenaConexion);
+		}
+
+		[Fact]
+		public void ConsultasDevuelvenCadaTipo()
+		{
+			BBDD objBBDD = AbrirConTabla("T006CONSULTAS", "COD NUMBER(5), NOMBRE VARCHAR2(30), FECHA DATE");
+			DateTime dtFecha = new DateTime(2024, 3, 5, 9, 5, 7);
+			Assert.Equal(1, objBBDD.ExecuteNonQuery("INSERT INTO T006CONSULTAS VALUES (7, " + objBBDD.SQL.TratarCadena("Ana") + ", " + objBBDD.SQL.TratarFecha(dtFecha) + ")"));
+
+			Assert.Equal(1L, Convert.ToInt64(objBBDD.ExecuteScalar("SELECT COUNT(*) FROM t006consultas")));
+			Assert.Equal(7, objBBDD.ExecuteInt("SELECT COD FROM T006CONSULTAS WHERE" + objBBDD.SQL.TratarFecha("FECHA", dtFecha)));
+			Assert.Equal("Ana", objBBDD.ExecuteString("SELECT NOMBRE FROM T006CONSULTAS"));
+			Assert.Equal(dtFecha, objBBDD.ExecuteDateTime("SELECT FECHA FROM T006CONSULTAS"));
+			// No row reads as the empty value of each type.
+			Assert.Equal(0, objBBDD.ExecuteInt("SELECT COD FROM T006CONSULTAS WHERE COD = 8"));
+			Assert.Equal("", objBBDD.ExecuteString("SELECT NOMBRE FROM T006CONSULTAS WHERE COD = 8"));
+			Assert.Equal(DateTime.MinValue, objBBDD.ExecuteDateTime("SELECT FECHA FROM T006CONSULTAS WHERE COD = 8"));
+		}
+
+		[Fact]
+		public void InsertarDataRowYCargarDataTable()
+		{
+			BBDD objBBDD = AbrirConTabla("T006FILAS", "COD NUMBER(5), NOMBRE VARCHAR2(30)");
+			DataTable objOrigen = new DataTable();
+			objOrigen.Columns.Add("COD", typeof(decimal));
+			objOrigen.Columns.Add("NOMBRE", typeof(string));
+			objBBDD.InsertarDataRow("T006FILAS", objOrigen.Rows.Add(3m, "Luis"));
+
+			DataTable objLeida = new DataTable();
+			Assert.Equal(1, objBBDD.CargarDataTable(objLeida, "SELECT COD, NOMBRE FROM T006FILAS"));
+			Assert.Equal(3m, objLeida.Rows[0]["COD"]);
+			Assert.Equal("Luis", objLeida.Rows[0]["NOMBRE"]);
+			Assert.True(objBBDD.ExisteTabla("t006filas"));
+		}
+
+		[Fact]
+		public void InsertarFicheroGuardaLosBytesEnSuFila()
+		{
+			BBDD objBBDD = AbrirConTabla("T006FICHEROS", "COD NUMBER(5) PRIMARY KEY, ARCHIVO BLOB");
+			objBBDD.ExecuteNonQuery("INSERT INTO T006FICHEROS (COD) VALUES (1)");
+			byte[] abFichero = { 1, 2, 3, 250 };
+
+			objBBDD.InsertarFichero("T006FICHEROS", "ARCHIVO", abFichero, new ArrayList { "COD" }, new ArrayList { 1 });
+
+			Assert.Equal(abFichero, (byte[])objBBDD.ExecuteScalar("SELECT ARCHIVO FROM T006FICHEROS WHERE COD = 1"));
+		}
+
+		[Fact]
+		public void TransaccionesConfirmanODeshacen()
+		{
+			BBDD objBBDD = AbrirConTabla("T006TRANSACCIONES", "COD NUMBER(5)");
+			objBBDD.beginTransaction();
+			objBBDD.ExecuteNonQuery("INSERT INTO T006TRANSACCIONES VALUES (1)");
+			objBBDD.rollbackTransaction();
+			Assert.Equal(0, objBBDD.ExecuteInt("SELECT COUNT(*) FROM T006TRANSACCIONES"));
+
+			objBBDD.beginTransaction(true);
+			objBBDD.ExecuteNonQuery("INSERT INTO T006TRANSACCIONES VALUES (2)");
+			objBBDD.commitTransaction();
+			Assert.Equal(2, objBBDD.ExecuteInt("SELECT SUM(COD) FROM T006TRANSACCIONES"));
+		}
+
+		[Fact]
+		public void TransaccionNoAbiertaOYaAbiertaFalla()
+		{
+			BBDD objBBDD = Abrir();
+			Assert.Equal("Transaction not started !!!!", Assert.Throws<Exception>(() => objBBDD.commitTransaction()).Message);
+			Assert.Equal("Transaction not started !!!!", Assert.Throws<Exception>(() => objBBDD.rollbackTransaction()).Message);
+			objBBDD.beginTransaction();
+			Assert.Equal("Transaction already started !!!!", Assert.Throws<Exception>(() => objBBDD.beginTransaction()).Message);
+			objBBDD.rollbackTransaction();
+		}
+
+		[Fact]
+		public void AutonumericosSiguenLaSecuencia()
+		{
+			BBDD objBBDD = Abrir();
+			objBBDD.ExecuteNonQuery("DROP SEQUENCE IF EXISTS S006AUTONUMERICO");
+			objBBDD.ExecuteNonQuery("CREATE SEQUENCE S006AUTONUMERICO START WITH 10");
+			Assert.Equal(10, objBBDD.AutonumericoValorSiguiente("S006AUTONUMERICO"));
+			Assert.Equal(11, objBBDD.AutonumericoValorSiguiente("S006AUTONUMERICO"));
+			Assert.Equal(11, objBBDD.AutonumericoValorActual("S006AUTONUMERICO"));
+		}
+
+		[Fact]
+		public void SqlDaACadaMotorSuDialecto()
+		{
+			SQL objOracle = new SQL(TipoBD.OracleMS);
+			SQL objSqlServer = new SQL(TipoBD.SQLServer);
+			DateTime dtFecha = new DateTime(2024, 3, 5, 9, 5, 7);
+
+			Assert.Equal(" || ", objOracle.SimboloConcat());
+			Assert.Equal(" + ", objSqlServer.SimboloConcat());
+			Assert.Equal(" NVL(A, 0) ", objOracle.ConvertirNuloA("A", 0));
+			Assert.Equal(" IIF(ISNULL(A), 0,A)", objSqlServer.ConvertirNuloA("A", 0));
+			Assert.Equal(" TO_DATE('5/3/2024 9:5:7','DD/MM/YYYY HH24:MI:SS') ", objOracle.TratarFecha(dtFecha));
+			Assert.Equal(" '20240305 09:05:07' ", new SQL(TipoBD.Odbc).TratarFecha(dtFecha));
+			Assert.Equal(new DateTime(100, 1, 1), objSqlServer.NuloFecha());
+			Assert.Equal(DateTime.MinValue, objOracle.NuloFecha());
+		}
+
+		[Fact]
+		public void MotorDesconocidoDaElCodigo5()
+		{
+			Assert.Equal(5, Assert.Throws<BrariTorException>(() => new BBDD("Server=localhost", TipoBD.MySQL)).GetCodigo());
+
+			string sCarpeta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+			File.WriteAllText(Path.Combine(sCarpeta, "Conexion.xml"), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Conexiones", "ORATHOR", "Conexion.xml")).Replace(">OracleMS<", ">DB2<"));
+			Assert.Equal(5, Assert.Throws<BrariTorException>(() => new BBDD().LeerFicheroConexion(DirectorioConexion(sCarpeta))).GetCodigo());
+		}
+	}
+}
