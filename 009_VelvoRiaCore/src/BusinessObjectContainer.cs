@@ -83,7 +83,7 @@ namespace VelvoRia.Core
 
         protected int IndexOf(object value, int startIndex)
         {
-            return 0;
+            return list.IndexOf(value, startIndex);
         }
 
         protected int IndexOf(object value)
@@ -103,12 +103,12 @@ namespace VelvoRia.Core
 
         protected int LastIndexOf(object value, int startLastIndex, int count)
         {
-            return 0;
+            return list.LastIndexOf(value, startLastIndex, count);
         }
 
         protected int LastIndexOf(object value, int startLastIndex)
         {
-            return 0;
+            return list.LastIndexOf(value, startLastIndex);
         }
 
         protected int LastIndexOf(object value)

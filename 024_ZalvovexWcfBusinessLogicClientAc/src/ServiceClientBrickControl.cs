@@ -52,6 +52,8 @@ namespace Zalvovex.WcfBusinessLogicClientAccess
             // The response body must be a BusinessResult in DataContract XML; any other body makes
             // ReadObject throw.
             BusinessResult oBusinessResult = (BusinessResult)serializer.ReadObject(respuesta.GetResponseStream());
+            // Closing the response frees its connection; unclosed, the third call to the host waits for one.
+            respuesta.Close();
 
             return oBusinessResult;
         }
@@ -104,6 +106,7 @@ namespace Zalvovex.WcfBusinessLogicClientAccess
             BusinessResult oBusinessResult;
             DataContractSerializer serializer = new DataContractSerializer(typeof(BusinessResult));
             oBusinessResult = (BusinessResult)serializer.ReadObject(respuesta.GetResponseStream());
+            respuesta.Close();
 
             return oBusinessResult;
         }
@@ -123,6 +126,7 @@ namespace Zalvovex.WcfBusinessLogicClientAccess
 
 
             object oBusinessReadResult = serializer.ReadObject(stream);
+            respuesta.Close();
             BusinessReadResult<CrmCuentas> oCrmCuentas = (BusinessReadResult<CrmCuentas>)oBusinessReadResult;
             return oCrmCuentas;
         }

@@ -48,6 +48,7 @@ namespace Zalvovex.WcfBusinessLogicClientAccess
 
             DataContractSerializer serializer = new DataContractSerializer(typeof(BusinessResult));
             BusinessResult oBusinessResult = (BusinessResult)serializer.ReadObject(respuesta.GetResponseStream());
+            respuesta.Close();
 
             return oBusinessResult;
         }
@@ -90,8 +91,9 @@ namespace Zalvovex.WcfBusinessLogicClientAccess
             streamDatos.Close();
 
             // The response is requested only so the call completes; its body is not read and
-            // nothing is returned.
+            // nothing is returned. Closing it frees the connection for the next call.
             HttpWebResponse respuesta = (HttpWebResponse)request.GetResponse();
+            respuesta.Close();
             
         }
         #endregion

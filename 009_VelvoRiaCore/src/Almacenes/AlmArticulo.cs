@@ -2,9 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using VelvoRia.Core;
 using EvilAttributes;
-using VelvoRia.Core.Productos;
-using VelvoRia.Core.Generales;
-using VelvoRia.Core.Comprobantes.Generales;
 
 namespace VelvoRia.Core.Almacenes
 {

@@ -1,6 +1,5 @@
 using System;
 using EvilAttributes;
-using Zalvovex.ORAthor.Core;
 using VelvoRia.Utils;
 using System.Runtime.Serialization;
 using System.ServiceModel;
@@ -87,7 +86,7 @@ namespace VelvoRia.Core.Almacenes{
 
 		#region Métodos
 
-		public override void Copy(Orathor.Utils.BusinessObject objBO)
+		public override void Copy(BusinessObject objBO)
 		{
 			// The cast throws InvalidCastException for any other BusinessObject type. All five
 			// fields are copied through their plain setters.

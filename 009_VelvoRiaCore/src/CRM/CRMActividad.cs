@@ -3,7 +3,6 @@ namespace VelvoRia.Core.CRM
     using System;
     using System.Runtime.Serialization;
     using EvilAttributes;
-    using EvilEnumerations;
     using Utils;
 
     /// <summary>

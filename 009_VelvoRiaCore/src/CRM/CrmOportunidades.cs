@@ -1,7 +1,5 @@
-using EvilValidator;
 using EvilAttributes;
 using System;
-using NGenerics.Extensions;
 using System.Runtime.Serialization;
 
 namespace VelvoRia.Core.CRM

@@ -1,10 +1,8 @@
 namespace VelvoRia.Core.Comunes
 {
     using System;
-    using Zalvovex.Framework.BO;
     using System.Runtime.Serialization;
     using EvilAttributes;
-    using Zalvovex.Framework.Common;
 
     /// <summary>
     /// Entidad Código Postal

@@ -1,7 +1,6 @@
 namespace VelvoRia.Core.Comunes
 {
     using System;
-    using Zalvovex.Framework.BO;
     using System.Runtime.Serialization;
 
     /// <summary>

@@ -1,7 +1,5 @@
 using System;
-using Zalvovex.Framework.BO;
 using System.Runtime.Serialization;
-using Zalvovex.Framework.Common;
 
 namespace VelvoRia.Core.Comunes
 {

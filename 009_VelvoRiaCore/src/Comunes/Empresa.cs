@@ -2,7 +2,6 @@ namespace VelvoRia.Core.Comunes
 {
     using EvilAttributes;
     using System;
-    using NGenerics.DataStructures.Mathematical;
     using System.Runtime.Serialization;
 
 
@@ -1367,7 +1366,7 @@ namespace VelvoRia.Core.Comunes
             this.NomPoblacionEmpresa = data.NomPoblacionEmpresa;
 
             // Copiar hijos
-            this.Series = new VelvoRia.Core.Comunes.BusinessContainer<Serie>();
+            this.Series = new VelvoRia.Core.BusinessContainer<Serie>();
             Serie childSerie;
             foreach (Serie child in data.Series)
             {
@@ -1375,7 +1374,7 @@ namespace VelvoRia.Core.Comunes
                 childSerie.Copy(child);
                 this.Series.Add(childSerie);
             }
-            this.Delegaciones = new VelvoRia.Core.Comunes.BusinessContainer<Delegacion>();
+            this.Delegaciones = new VelvoRia.Core.BusinessContainer<Delegacion>();
             Delegacion childDelegacion;
             foreach (Delegacion child in data.Delegaciones)
             {
@@ -1384,7 +1383,7 @@ namespace VelvoRia.Core.Comunes
                 this.Delegaciones.Add(childDelegacion);
             }
 
-            this.Archivos = new VelvoRia.Core.Comunes.BusinessContainer<ArchivoEmpresa>();
+            this.Archivos = new VelvoRia.Core.BusinessContainer<ArchivoEmpresa>();
             ArchivoEmpresa childArchivoEmpresa;
             foreach (ArchivoEmpresa child in data.Archivos)
             {
@@ -1392,7 +1391,7 @@ namespace VelvoRia.Core.Comunes
                 childArchivoEmpresa.Copy(child);
                 this.Archivos.Add(childArchivoEmpresa);
             }
-            this.Imagenes = new VelvoRia.Core.Comunes.BusinessContainer<ArchivoEmpresa>();
+            this.Imagenes = new VelvoRia.Core.BusinessContainer<ArchivoEmpresa>();
             ArchivoEmpresa childImagene;
             foreach (ArchivoEmpresa child in data.Imagenes)
             {

@@ -1,6 +1,4 @@
 using EvilAttributes;
-using NGenerics.DataStructures.Trees;
-using VelvoRia.DataService.Core;
 using System;
 using System.Runtime.Serialization;
 using System.ServiceModel;

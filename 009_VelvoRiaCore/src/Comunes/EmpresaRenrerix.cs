@@ -6,10 +6,10 @@ using System.Runtime.Serialization;
 namespace VelvoRia.Core.Comunes
 {
     ///<summary>
-    ///Description:2.0.050 EmpresaRenrerix 
+    ///Description:2.0.050 EmpresaOrathor 
     ///</summary>
     [DataContract(IsReference = true)]
-    public class EmpresaRenrerix : Empresa
+    public class EmpresaOrathor : Empresa
     {
 
         private long nroOrdenFactSoportadas;
@@ -134,7 +134,7 @@ namespace VelvoRia.Core.Comunes
         /// or number as zero. Code reading a new record can compare against an empty string without
         /// checking for null.
         /// </summary>
-        public EmpresaRenrerix()
+        public EmpresaOrathor()
             : base()
         {
 
@@ -268,7 +268,7 @@ namespace VelvoRia.Core.Comunes
         /// fields declared here, plus some inherited ones. The body writes fields directly, so
         /// building a record this way reports no property as modified.
         /// </summary>
-        public EmpresaRenrerix(
+        public EmpresaOrathor(
                             string codEmpresa, long contadorGI, long nroOrdenFactSoportadas, long contCarteraCobros, long contReservas, string ctaEntregaACuentas, string ctaClienteSdoPteDe, string ctaCompromisosVtas, string ctaIvaPteDevengo, string ctaTimbres, string ctaVtaPtosLibres, string cVPREPLIB, string cVPARPLIB, string cVSUBPLIB, string ctaVentasPtosVpo, string cVPREPVPO, string cVPARPVPO, string cVSUBPVPO, string ctaVtasOtroProducto, string cVPREOTRP, string cVPAROTRP, string cVSUBOTRP, string ctaRegularizacionEx, string cVPREREXIS, string cVPARREXIS, string cVSUBREXIS, string ctaExistencias, string ctaProvisiones, string ctaIngresoProvicion, string cVPREINGPR, string cVPARINGPR, string cVSUBINGPR, string ctaTraspasoExiAInm, string cVPRETRAEI, string cVPARTRAEI, string cVSUBTRAEI, string ctaTraspasoInmAExi, string cVPRETRAIE, string cVPARTRAIE, string cVSUBTRAIE, string ctaIngresosPorInteres, string cVPREINGIN, string cVPARINGIN, string cVSUBINGIN, string cVPREIND, string importeIndemnizacion, string cVPARIND, string cVSUBIND, string ctaAlquilerPtosLibres, string cALPREPTOL, string cALPARPTOL, string cALSUBPTOL, string ctaAlquilerPtosVop, string cALPREPTOV, string cALPARPTOV, string cALSUBPTOV, string ctaAlquilerOtrosProducto, string cALPreotrprod, string cALParotrprod, string cALSubotrprod, string ctaSubvencionesInquilinos, string ctaImpuestoSinBienesInm, string cAlPreImpbi, string cAlParImpbi, string cAlSubImpbi, string ctaGastosComunidad, string cAlPreGaCo, string cAlParGaCo, string cAlSubGaCo, string ctaAlquilerOtrosGastos, string cAlPreotrGas, string cAlParotrGas, string cAlSubotrGas, string ctaAlquilerFianzasLarPl, string ctaAlquilerFianzasCortP, string denominacion, int nroLineasCabecera, string datosFiscalesFactura, int nroCopias, string domicilio, long codPostal, string cif, string telefono, string fax, string eMail, int serialConfiguracionCta, int serialConfiguracionCPagos, string ctaDescuentoPapel, string gastosCesionEftosCobro, string ctaDiferenciasCartera, string ctaGastosReclamacion, string ctaGastosImpagados, string ctaIngresosFinancieros, string ctaPignoracionesDebe, string ctaPignoracionesHaber, string bloqueo, int proveedoresVarios, int variosClientes, string numeradorAutomatico, long contCarteraPagos, long contPagareTalon, long contTalonPagareCP, string contClientes, string tipoDeclaracionIva, int emEuro, string notario, long codPostalNotario, DateTime fechaConstitucion, string nroProtocolo, string registroMercantil, string ivaNormal, string ivaReducido, decimal cambioEuro, string promocionVentas, string apoderadoPorDefecto, string empresaApoderado, string empresaAnulacionPorTrasp, int rojo, int verde, int azul, string logotipoCuadrado, string ctaPortesVentas, string articuloPortesCompra, string descrArticuloPortes, string ctaDtoFinancieroCompras, string ctaDtoFinancieroVentas, string tituloDesglose1, string tituloDesglose2, long contAlbaranesVta, long contAlbaranDeCompra, int mesPetDeclRenta, int mesesPreavisoFinContrato, int mesesPreavisoActRenta, string ctaClienteAlquiler, string ctGtosFinancieros, string logotipoVertical, string logotipoHorizontal, string logotipoDeCabecera, long contadorPedidos, string cuentaCliente, string contabilizacionEscrituras, string logotipoEnInformesSN, string ctaSubvencionesPendientes, string ctaDiferenciasEnNegativo, string dCtaIngresosCertTramite, string ctaIngresosCertEnTramite, string dCtaClientesCertTramite, string ctaClientesCertEnTrámite, string frasPtesRecibir80Porciento, long contVtaInmovilizado, string gastosDePersonal, string codigoArticulo, string paisDeEmpresa, string ultPrecioCompraArtProve, string trabajaConCliExternos, string facturarTodoAlFinal, string renumerarFacturas,
                             string emcGPse,
                             string emdGPse,
@@ -2680,11 +2680,11 @@ namespace VelvoRia.Core.Comunes
         /// </summary>
         public override bool Equals(object obj)
         {
-            if (obj is EmpresaRenrerix)
+            if (obj is EmpresaOrathor)
             {
                 // This reads the local codEmpresa field, so it throws if this record's code is
                 // null. The other record's code is read through its CodEmpresa property.
-                return this.codEmpresa.Equals(((EmpresaRenrerix)obj).CodEmpresa);
+                return this.codEmpresa.Equals(((EmpresaOrathor)obj).CodEmpresa);
             }
             else
             {
@@ -2702,9 +2702,9 @@ namespace VelvoRia.Core.Comunes
         /// <summary>
         /// This returns a typed copy built by the base GetClone, cast back to this type.
         /// </summary>
-        public EmpresaRenrerix Clone()
+        public EmpresaOrathor Clone()
         {
-            return (EmpresaRenrerix)this.GetClone();
+            return (EmpresaOrathor)this.GetClone();
         }
 
         /// <summary>
@@ -2716,10 +2716,10 @@ namespace VelvoRia.Core.Comunes
         /// </summary>
         public override void Copy(BusinessObject objBO)
         {
-            // The cast comes before anything is copied. If the argument is not an EmpresaRenrerix,
+            // The cast comes before anything is copied. If the argument is not an EmpresaOrathor,
             // it throws an InvalidCastException and this record is left unchanged. A null argument
             // passes the cast and only fails later, when its members are read.
-            EmpresaRenrerix c = (EmpresaRenrerix)objBO;
+            EmpresaOrathor c = (EmpresaOrathor)objBO;
             // The base part is copied before the fields below. Any field added to this class must
             // also be added to the list that follows. Otherwise copying will silently keep this
             // record's old value for it.

@@ -1,10 +1,8 @@
 using System;
 using System.Runtime.Serialization;
 using System.Xml.XPath;
-using NGenerics.DataStructures.Mathematical;
 
 #region Validaciones Automaticas
-using EvilValidator;
 using EvilAttributes;
 #endregion
 

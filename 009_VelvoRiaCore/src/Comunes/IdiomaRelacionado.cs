@@ -2,10 +2,8 @@ using System;
 using System.Runtime.Serialization;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using NGenerics.DataStructures.Mathematical;
 
 #region Validaciones Automaticas
-using EvilValidator;
 using EvilAttributes;
 #endregion
 

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 
 #region Validaciones Automaticas
-using EvilValidator;
 using EvilAttributes;
 #endregion
 

@@ -2,7 +2,6 @@ using System;
 using System.Xml.XPath;
 
 #region Validaciones Automaticas
-using EvilValidator;
 using EvilAttributes;
 #endregion
 

@@ -5,7 +5,6 @@ namespace VelvoRia.Core.Comunes
 	using System.Xml.XPath;
 
 	#region Validaciones Automaticas
-	using EvilValidator;
 	using EvilAttributes;
 	#endregion
 

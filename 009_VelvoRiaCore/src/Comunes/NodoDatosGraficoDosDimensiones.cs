@@ -1,6 +1,5 @@
 namespace VelvoRia.Core.Comunes
 {
-    using Zalvovex.Framework.BO;
     using System.Runtime.Serialization;
 
     /// <summary>

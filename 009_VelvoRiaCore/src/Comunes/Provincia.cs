@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using EvilAttributes;
-using NGenerics.Patterns;
 
 namespace VelvoRia.Core.Comunes
 {

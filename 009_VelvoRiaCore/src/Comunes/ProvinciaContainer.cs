@@ -1,7 +1,6 @@
 using System ;
 using System.Collections.Generic; 
 using System.Runtime.Serialization;
-using NGenerics.Patterns;
 using System.ServiceModel;
 
 namespace VelvoRia.Core.Comunes

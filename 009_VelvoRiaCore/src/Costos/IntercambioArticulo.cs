@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using EvilAttributes;
-using EvilValidator;
 using VelvoRia.Utils;
 
 namespace VelvoRia.Core.Costos
@@ -1778,7 +1777,7 @@ namespace VelvoRia.Core.Costos
         /// state as it was. The argument must be an IntercambioArticulo or the cast throws
         /// InvalidCastException.
         /// </summary>
-        public override void Copy( VelvoRia.Utils.BusinessObject objBO)
+        public override void Copy( BusinessObject objBO)
         {
             IntercambioArticulo obj = (IntercambioArticulo)objBO;
             // The key fields are copied first. Their setters are the only ones that raise

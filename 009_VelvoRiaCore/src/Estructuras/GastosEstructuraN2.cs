@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using VelvoRia.Utils;
-using VelvoRia.Core.Recursos;
 
 namespace VelvoRia.Core.Estructuras
 {

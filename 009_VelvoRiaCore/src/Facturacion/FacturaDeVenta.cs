@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using System.Runtime.Serialization;
 
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Indirectos;
 
 using VelvoRia.Core.Terceros;
 using VelvoRia.Utils;

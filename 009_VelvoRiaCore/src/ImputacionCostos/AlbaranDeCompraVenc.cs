@@ -1,5 +1,4 @@
-using EvilValidator.Attributes.Rules;
-using VelvoRia.Bo.DTOs;
+using EvilAttributes;
 using VelvoRia.Utils;
 using System;
 using System.Runtime.Serialization;

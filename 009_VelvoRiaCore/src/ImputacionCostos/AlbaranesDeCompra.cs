@@ -1,6 +1,4 @@
 using System;
-using EvilValidator;
-using Valbevel.Data.Renrerix.PersistenceService;
 
 using VelvoRia.Utils;
 

@@ -2,10 +2,8 @@ using System;
 using System.Runtime.Serialization;
 
 using VelvoRia.Core.Terceros;
-using EvilAttributes = EvilValidator.Attributes;
 using VelvoRia.Utils;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Settings;
 using VelvoRia.Core.ImputacionCostos.Facturas;
 
 namespace VelvoRia.Core.ImputacionCostos

@@ -1,11 +1,6 @@
 using System.Runtime.Serialization;
 using EvilAttributes;
 using NGenerics.DataStructures.General;
-using NGenerics.DataStructures.Mathematical;
-using NGenerics.DataStructures.Trees;
-using NGenerics.Patterns.Visitor;
-using Zalvovex.Iris.DataAccess;
-using VelvoRia.Core.Presupuestos;
 using VelvoRia.Utils;
 
 

@@ -1,8 +1,6 @@
 using System;
 using EvilAttributes;
-using EvilAttributes.Validators;
 using System.Data.Common;
-using ConfigurationProvider;
 
 namespace VelvoRia.Core.PresupuestosObra
 {

@@ -11,7 +11,7 @@ namespace VelvoRia.Core.PresupuestosObra
     /// POR LA EXISTENCIA DE LOS COSTOS INDIRECTOS
     /// </summary>
     [DataContract(IsReference = true)]
-    public class ParteTrabajadorRenrerix : ParteTrabajador
+    public class ParteTrabajadorOrathor : ParteTrabajador
     {
         #region Campos privados
         private string codPromocion;
@@ -51,7 +51,7 @@ namespace VelvoRia.Core.PresupuestosObra
         /// checks and the length validators see "" until a value is assigned. Numeric fields start
         /// at zero, and Liquidado starts at DateUtil.MinValue.
         /// </summary>
-        public ParteTrabajadorRenrerix() : base() 
+        public ParteTrabajadorOrathor() : base() 
         {
             codPromocion = string.Empty;
             presupPromocion = string.Empty;
@@ -673,7 +673,7 @@ namespace VelvoRia.Core.PresupuestosObra
         {
             // Equals is called on this.fecha and this.codLinea, so both must be non-null when
             // either is a reference type.
-            return obj is ParteTrabajadorRenrerix && this.fecha.Equals(((ParteTrabajadorRenrerix)obj).fecha) && this.codLinea.Equals(((ParteTrabajadorRenrerix)obj).codLinea);
+            return obj is ParteTrabajadorOrathor && this.fecha.Equals(((ParteTrabajadorOrathor)obj).fecha) && this.codLinea.Equals(((ParteTrabajadorOrathor)obj).codLinea);
 
         }
 
@@ -691,12 +691,12 @@ namespace VelvoRia.Core.PresupuestosObra
 
         /// <summary>
         /// Copies the base fields and then every field added here from another
-        /// ParteTrabajadorRenrerix. The cast throws InvalidCastException for any other
+        /// ParteTrabajadorOrathor. The cast throws InvalidCastException for any other
         /// BusinessObject type.
         /// </summary>
         public override void Copy(BusinessObject objBO)
         {
-            ParteTrabajadorRenrerix origin = (ParteTrabajadorRenrerix)objBO;
+            ParteTrabajadorOrathor origin = (ParteTrabajadorOrathor)objBO;
 
             // The base copy runs first, then the added fields. Each assignment goes through its
             // setter, so only fields that actually differ are marked Modified.

@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.Linq.Expressions; 
 
-using NGenerics.Patterns.Visitor;
 namespace VelvoRia.Core.PresupuestosObra
 {
     /// <summary>

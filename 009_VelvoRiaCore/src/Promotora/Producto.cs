@@ -4,11 +4,7 @@ using System.Runtime.Serialization;
 
 using EvilAttributes;
 
-using VelvoRia.Community;
 using VelvoRia.Core;
-using VelvoRia.Enum;
-using VelvoRia.Metadata;
-using VelvoRia.Reporting;
 using VelvoRia.Utils;
 
 namespace VelvoRia.Core.Promotora

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 
-using VelvoRia.Data;
 using VelvoRia.Utils;
 
 using EvilAttributes;

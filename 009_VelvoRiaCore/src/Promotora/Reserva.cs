@@ -1,5 +1,4 @@
 using System;
-using EvilValidator;
 using EvilAttributes;
 
 namespace VelvoRia.Core.Promotora 

@@ -1,6 +1,5 @@
 using System;
 
-using Zalvovex.Gimlet.Orathor;
 using VelvoRia.Utils;
 using EvilAttributes;
 

@@ -1015,7 +1015,6 @@ namespace VelvoRia.Core.SistemaLicencias {
 	using System;
 	using System.Runtime.Serialization;
 	
-using NGenerics.DataStructures.Common;
 using NGenerics.DataStructures.General;
 
 	using VelvoRia.Utils;
@@ -1258,7 +1257,6 @@ namespace VelvoRia.Core.SistemaLicencias {
 	using System;
 	using System.Runtime.Serialization;
 	
-using NGenerics.DataStructures.Common;
 using NGenerics.DataStructures.General;
 
 	using VelvoRia.Utils;
@@ -1360,7 +1358,6 @@ namespace VelvoRia.Core.SistemaLicencias {
 	using System;
 	using System.Runtime.Serialization;
 	
-using NGenerics.Collections;
 
 	using VelvoRia.Utils;
 	using VelvoRia.Core;

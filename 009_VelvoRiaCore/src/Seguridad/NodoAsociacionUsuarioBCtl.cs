@@ -1,16 +1,8 @@
 using System;
 using System.Runtime.Serialization;
-using Ext = NGenerics.Extensions.Common;
-using Context = NGenerics.DataMappers.Context;
-using NGenerics.DataMappers;
 using EvilAttributes;
-using Zalvovex.ServiceModel.Clases.Tools;
-using Zalvovex.ServiceModel.Clases.Tools.Interface;
-using Zalvovex.Clases.Tools;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
-using Zalvovex.ServiceModel.Clases.Tools.Herencias.Interface;
-using Zalvovex.ServiceModel.Clases.Tools.Herencias.Relaciones;
 using VelvoRia.Core.Seguridad;
 using VelvoRia.Core.PresupuestosObra.Obras;
 

@@ -1,16 +1,8 @@
 using System;
-using NGenerics.Patterns.Visitor;
 using VelvoRia.Core.Seguridad;
 using System.Runtime.Serialization;
 using VelvoRia.Utils;
-using Zalvovex.ServiceModel.Clases.Tools;
-using Ext = NGenerics.Extensions.Common;
-using Context = NGenerics.DataMappers.Context;
-using NGenerics.DataMappers;
 using EvilAttributes;
-using Zalvovex.ServiceModel.Clases.Tools.Interface;
-using Zalvovex.Clases.Tools;
-using Zalvovex.ServiceModel.Clases.Tools.Herencias.Relaciones;
 
 
 namespace VelvoRia.Core.Seguridad

@@ -1,17 +1,10 @@
 using System;
-using NGenerics.Patterns.Visitor;
 
-using Zalvovex.ServiceModel.Clases.Tools;
-using Zalvovex.ServiceModel.Clases.Tools.Interface;
-using Zalvovex.Clases.Tools;
 using VelvoRia.Utils;
 using System.Runtime.Serialization;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Obras;
 
-using Ext = NGenerics.Extensions.Common;
-using Context = NGenerics.DataMappers.Context;
-using NGenerics.DataMappers;
 using EvilAttributes;
 
 namespace VelvoRia.Core.Seguridad

@@ -4,7 +4,6 @@ using System.CodeDom.Compiler;
 using System.Runtime.Serialization;
 
 using EvilAttributes;
-using EvilValidator;
 
 namespace VelvoRia.Core.Terceros
 {

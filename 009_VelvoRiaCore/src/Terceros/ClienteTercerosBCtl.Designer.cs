@@ -2,7 +2,6 @@ using System;
 using EvilAttributes;
 using System.Runtime.Serialization;
 
-using Zalvovex.BusinessObjects.Core.Terceros;
 using VelvoRia.Core;
 
 namespace VelvoRia.Core.Terceros

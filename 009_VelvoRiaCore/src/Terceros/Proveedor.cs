@@ -162,7 +162,7 @@ namespace VelvoRia.Core.Terceros
         [ValidateRequired("Campo obligatorio.")]
         [ValidatePositiveNumber("Debe ingresar un codigo para el proveedor")]
         [ValidateMaxValue(99999, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 5 + Nornezo.Utils.StringResources.Mensajes.Validacion_Digitos)]
+            + "5" + Nornezo.Utils.StringResources.Mensajes.Validacion_Digitos)]
         [DataMember(Name = "Id", Order = 40)]
         public int Codigo
         {
@@ -214,7 +214,7 @@ namespace VelvoRia.Core.Terceros
         protected string dni;
         [DataMember(Name="TaxID", Order = 60)]
         [ValidateMaxLength(100, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 100 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "100" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string Dni
         {
             get { return dni; }
@@ -231,7 +231,7 @@ namespace VelvoRia.Core.Terceros
         protected string nombre;
         [DataMember(Name = "SupplierName", Order=70)]
         [ValidateMaxLength(100, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 100 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "100" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string Nombre
         {
             get { return nombre; }
@@ -247,7 +247,7 @@ namespace VelvoRia.Core.Terceros
 
         protected string apellido1;
         [ValidateMaxLength(50, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 50 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "50" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         [DataMember(Name = "SuppliertFirstName", Order = 80)]
         public string Apellido1
         {
@@ -265,7 +265,7 @@ namespace VelvoRia.Core.Terceros
         protected string apellido2;
         [DataMember(Name = "SupplierLastName", Order=90)]
         [ValidateMaxLength(50, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 50 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "50" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string Apellido2
         {
             get { return apellido2; }
@@ -282,7 +282,7 @@ namespace VelvoRia.Core.Terceros
         protected string empresa;
         [DataMember(Name = "SupplierCompany", Order = 65)]
         [ValidateMaxLength(255, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 255 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "255" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string Empresa
         {
             get { return empresa; }
@@ -298,7 +298,7 @@ namespace VelvoRia.Core.Terceros
 
         protected string direccion;
         [ValidateMaxLength(255, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-    + 255 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+    + "255" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         [DataMember(Name = "Address", Order = 110)]
         public string Direccion
         {
@@ -316,7 +316,7 @@ namespace VelvoRia.Core.Terceros
         protected long codPostal;
         [DataMember(Name = "PostalCodeId", Order = 120)]
         [ValidateMaxValue(9999999999, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 10 + Nornezo.Utils.StringResources.Mensajes.Validacion_Digitos)]
+            + "10" + Nornezo.Utils.StringResources.Mensajes.Validacion_Digitos)]
         public long CodPostal
         {
             get { return codPostal; }
@@ -332,7 +332,7 @@ namespace VelvoRia.Core.Terceros
 
         protected string telefono;
         [ValidateMaxLength(50, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 50 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "50" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         [DataMember(Name = "Telephone", Order = 130)]
         public string Telefono
         {
@@ -350,7 +350,7 @@ namespace VelvoRia.Core.Terceros
         protected string fax;
         [DataMember(Name = "Fax", Order = 140)]
         [ValidateMaxLength(50, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 50 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "50" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string Fax
         {
             get { return fax; }
@@ -367,7 +367,7 @@ namespace VelvoRia.Core.Terceros
         protected string email;
         [DataMember(Name = "Email", Order = 150)]
         [ValidateMaxLength(50, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 50 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "50" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string Email
         {
             get { return email; }
@@ -388,7 +388,7 @@ namespace VelvoRia.Core.Terceros
         /// </summary>
         [DataMember(Name = "WebSite", Order = 160)]
         [ValidateMaxLength(50, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 50 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "50" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string Telex
         {
             get { return telex; }
@@ -407,7 +407,7 @@ namespace VelvoRia.Core.Terceros
         /// </summary>
         protected int nroContactos;
         [ValidateMaxValue(99, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 2 + Nornezo.Utils.StringResources.Mensajes.Validacion_Digitos)]
+            + "2" + Nornezo.Utils.StringResources.Mensajes.Validacion_Digitos)]
         public int NroContactos
         {
             get { return nroContactos; }
@@ -427,7 +427,7 @@ namespace VelvoRia.Core.Terceros
         /// </summary>
         protected string apoderadoNom;
         [ValidateMaxLength(30, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 30 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "30" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string ApoderadoNom
         {
             get { return apoderadoNom; }
@@ -443,7 +443,7 @@ namespace VelvoRia.Core.Terceros
 
         protected string apoderadoApe1;
         [ValidateMaxLength(20, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe
-            + 20 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "20" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string ApoderadoApe1
         {
             get { return apoderadoApe1; }
@@ -459,7 +459,7 @@ namespace VelvoRia.Core.Terceros
 
         protected string apoderadoApe2;
         [ValidateMaxLength(20, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 20 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "20" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string ApoderadoApe2
         {
             get { return apoderadoApe2; }
@@ -475,7 +475,7 @@ namespace VelvoRia.Core.Terceros
 
         protected string apoderadoDir;
         [ValidateMaxLength(30, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 30 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "30" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string ApoderadoDir
         {
             get { return apoderadoDir; }
@@ -491,7 +491,7 @@ namespace VelvoRia.Core.Terceros
 
         protected long apoderadoCodPostal;
         [ValidateMaxValue(9999999999,Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 10 + Nornezo.Utils.StringResources.Mensajes.Validacion_Digitos)]
+            + "10" + Nornezo.Utils.StringResources.Mensajes.Validacion_Digitos)]
         public long ApoderadoCodPostal
         {
             get { return apoderadoCodPostal; }
@@ -507,7 +507,7 @@ namespace VelvoRia.Core.Terceros
 
         protected string apoderadoCargo;
         [ValidateMaxLength(50, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 50 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "50" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string ApoderadoCargo
         {
             get { return apoderadoCargo; }
@@ -523,7 +523,7 @@ namespace VelvoRia.Core.Terceros
 
         protected string apoderadoNotario;
         [ValidateMaxLength(50, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 50 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "50" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string ApoderadoNotario
         {
             get { return apoderadoNotario; }
@@ -553,7 +553,7 @@ namespace VelvoRia.Core.Terceros
 
         protected string apoderadoNroEscritura;
         [ValidateMaxLength(20, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 20 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "20" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string ApoderadoNroEscritura
         {
             get { return apoderadoNroEscritura; }
@@ -574,7 +574,7 @@ namespace VelvoRia.Core.Terceros
         /// </summary>
         [DataMember(Name="DefaultTax", Order = 170)]
         [ValidateMaxLength(2, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 2 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "2" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string IvaDefecto
         {
             get { return ivaDefecto; }
@@ -593,7 +593,7 @@ namespace VelvoRia.Core.Terceros
         /// The length rule is applied to a decimal value and counts five digits.
         /// </summary>
         [ValidateMaxLength(5, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 5 + Nornezo.Utils.StringResources.Mensajes.Validacion_Digitos)]
+            + "5" + Nornezo.Utils.StringResources.Mensajes.Validacion_Digitos)]
         public decimal PtjeRetencionDefecto
         {
             get { return ptjeRetencionDefecto; }
@@ -610,7 +610,7 @@ namespace VelvoRia.Core.Terceros
         protected string fpDefecto;
         [DataMember(Name = "PaymentMethodCode", Order = 180)]
         [ValidateMaxLength(5, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 5 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "5" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string FpDefecto
         {
             get { return fpDefecto; }
@@ -640,7 +640,7 @@ namespace VelvoRia.Core.Terceros
 
         protected string codActividad;
         [ValidateMaxLength(5, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 5 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "5" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string CodActividad
         {
             get { return codActividad; }
@@ -656,7 +656,7 @@ namespace VelvoRia.Core.Terceros
 
         protected string descrActividad;
         [ValidateMaxLength(30, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 30 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "30" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string DescrActividad
         {
             get { return descrActividad; }
@@ -687,7 +687,7 @@ namespace VelvoRia.Core.Terceros
         protected string monedaLegal;
         [DataMember(Name = "Currency", Order = 190)]
         [ValidateMaxLength(5, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 5 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "5" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         public string MonedaLegal
         {
             get { return monedaLegal; }
@@ -703,7 +703,7 @@ namespace VelvoRia.Core.Terceros
 
         protected string nombrecomercial;
         [ValidateMaxLength(50, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 50 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "50" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         [DataMember(Name = "Tradename", Order = 200)]
         public string NombreComercial
         {
@@ -720,7 +720,7 @@ namespace VelvoRia.Core.Terceros
 
         protected string generico;
         [ValidateMaxLength(1, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 1 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracter)]
+            + "1" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracter)]
         public string Generico
         {
             get { return generico; }
@@ -736,7 +736,7 @@ namespace VelvoRia.Core.Terceros
 
         protected string codigoExterno;
         [ValidateMaxLength(50, Nornezo.Utils.StringResources.Mensajes.Validacion_MaximoDe 
-            + 50 + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
+            + "50" + Nornezo.Utils.StringResources.Mensajes.Validacion_Caracteres)]
         [DataMember(Name = "ExternalCode", Order = 210)]
         public string CodigoExterno
         {

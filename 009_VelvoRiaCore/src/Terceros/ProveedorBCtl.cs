@@ -45,7 +45,7 @@ namespace VelvoRia.Core.Terceros
 
 
         [DataMember(Name = "ManualCode", Order = 10)]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(50, "El largo no puede superar 50 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(50, "El largo no puede superar 50 caracteres.")]
         public string PrrCodM
         {
             get { return prrCodM; }

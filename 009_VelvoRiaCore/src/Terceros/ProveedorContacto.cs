@@ -122,8 +122,8 @@ namespace VelvoRia.Core.Terceros
         /// DB Allows Nulls? False
         /// </summary>
         [DataMember(Name = "ClientId", Order = 10)]
-        [EvilValidator.EvilAttributes.ValidateRequired("Campo obligatorio.")]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(5, "El largo no puede superar 5 dígitos.")]
+        [EvilAttributes.ValidateRequired("Campo obligatorio.")]
+        [EvilAttributes.ValidateMaxLength(5, "El largo no puede superar 5 dígitos.")]
         public int CodProveedor
         {
             get { return this.codProveedor; }
@@ -145,8 +145,8 @@ namespace VelvoRia.Core.Terceros
         /// DB Allows Nulls? False
         /// </summary>
         [DataMember(Name = "ContactId", Order = 20)]
-        [EvilValidator.EvilAttributes.ValidateRequired("Campo obligatorio.")]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(2, "El largo no puede superar 2 dígitos.")]
+        [EvilAttributes.ValidateRequired("Campo obligatorio.")]
+        [EvilAttributes.ValidateMaxLength(2, "El largo no puede superar 2 dígitos.")]
         public int Linea
         {
             get { return this.linea; }
@@ -168,9 +168,9 @@ namespace VelvoRia.Core.Terceros
         /// DB Allows Nulls? False
         /// </summary>
         [DataMember(Name = "ContactName", Order = 30)]
-        [EvilValidator.EvilAttributes.ValidateRequired("Campo obligatorio.")]
-        [EvilValidator.EvilAttributes.ValidateNotBlankString("El nombre no puede quedar en blanco.")]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(100, "El largo no puede superar 100 caracteres.")]
+        [EvilAttributes.ValidateRequired("Campo obligatorio.")]
+        [EvilAttributes.ValidateNotBlankString("El nombre no puede quedar en blanco.")]
+        [EvilAttributes.ValidateMaxLength(100, "El largo no puede superar 100 caracteres.")]
         public string Nombre
         {
             get { return this.nombre; }
@@ -188,7 +188,7 @@ namespace VelvoRia.Core.Terceros
         /// Cargo
         /// </summary>
         [DataMember(Name = "Position", Order = 40)]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(20, "El largo no puede superar 20 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(20, "El largo no puede superar 20 caracteres.")]
         public string Cargo
         {
             get { return this.cargo; }
@@ -206,7 +206,7 @@ namespace VelvoRia.Core.Terceros
         /// Telefono
         /// </summary>
         [DataMember(Name = "Telephone", Order = 50)]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(50, "El largo no puede superar 50 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(50, "El largo no puede superar 50 caracteres.")]
         public string Telefono
         {
             get { return this.telefono; }
@@ -224,7 +224,7 @@ namespace VelvoRia.Core.Terceros
         /// Mail
         /// </summary>
         [DataMember(Name = "Email", Order = 60)]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(50, "El largo no puede superar 50 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(50, "El largo no puede superar 50 caracteres.")]
         public string Mail
         {
             get { return this.mail; }
@@ -242,7 +242,7 @@ namespace VelvoRia.Core.Terceros
         /// TelMovil
         /// </summary>
         [DataMember(Name = "Mobile", Order = 70)]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(50, "El largo no puede superar 50 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(50, "El largo no puede superar 50 caracteres.")]
         public string TelMovil
         {
             get { return this.telMovil; }
@@ -260,7 +260,7 @@ namespace VelvoRia.Core.Terceros
         /// Fax
         /// </summary>
         [DataMember(Name = "Fax", Order = 80)]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(50, "El largo no puede superar 50 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(50, "El largo no puede superar 50 caracteres.")]
         public string Fax
         {
             get { return this.fax; }
@@ -278,7 +278,7 @@ namespace VelvoRia.Core.Terceros
         /// Secretaria
         /// </summary>
         [DataMember(Name = "AssistantName", Order = 90)]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(100, "El largo no puede superar 100 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(100, "El largo no puede superar 100 caracteres.")]
         public string Secretaria
         {
             get { return this.secretaria; }
@@ -296,7 +296,7 @@ namespace VelvoRia.Core.Terceros
         /// TelSecretaria
         /// </summary>
         [DataMember(Name = "AssistantTelephone", Order = 100)]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(50, "El largo no puede superar 50 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(50, "El largo no puede superar 50 caracteres.")]
         public string TelSecretaria
         {
             get { return this.telSecretaria; }
@@ -314,7 +314,7 @@ namespace VelvoRia.Core.Terceros
         /// MailSecretaria
         /// </summary>
         [DataMember(Name = "AssistantEmail", Order = 110)]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(50, "El largo no puede superar 50 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(50, "El largo no puede superar 50 caracteres.")]
         public string EMailSecretaria
         {
             get { return this.emailSecretaria; }

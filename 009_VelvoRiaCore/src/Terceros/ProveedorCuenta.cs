@@ -157,8 +157,8 @@ namespace VelvoRia.Core.Terceros
         /// Código del proveedor al que pertenece la cuenta.
         /// DB Allows Nulls? False
         /// </summary>
-        [EvilValidator.EvilAttributes.ValidateRequired("Campo obligatorio.")]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(5, "El largo no puede superar 5 dígitos.")]
+        [EvilAttributes.ValidateRequired("Campo obligatorio.")]
+        [EvilAttributes.ValidateMaxLength(5, "El largo no puede superar 5 dígitos.")]
         public int CodProveedor
         {
             get { return this.codProveedor; }
@@ -179,9 +179,9 @@ namespace VelvoRia.Core.Terceros
         /// Código de la empresa en la que se dará de alta la cuenta.
         /// DB Allows Nulls? False
         /// </summary>
-        [EvilValidator.EvilAttributes.ValidateRequired("Campo obligatorio.")]
-        [EvilValidator.EvilAttributes.ValidateNotBlankString("El Código no puede quedar en blanco.")]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(10, "El largo no puede superar 10 caracteres.")]
+        [EvilAttributes.ValidateRequired("Campo obligatorio.")]
+        [EvilAttributes.ValidateNotBlankString("El Código no puede quedar en blanco.")]
+        [EvilAttributes.ValidateMaxLength(10, "El largo no puede superar 10 caracteres.")]
         public string CodEmpresa
         {
             get { return this.codEmpresa; }
@@ -199,7 +199,7 @@ namespace VelvoRia.Core.Terceros
         /// <summary>
         /// Número de la primera factura en la empresa.
         /// </summary>
-        [EvilValidator.EvilAttributes.ValidateMaxLength(15, "El largo no puede superar 15 dígitos.")]
+        [EvilAttributes.ValidateMaxLength(15, "El largo no puede superar 15 dígitos.")]
         public long Inicio
         {
             get { return this.inicio; }
@@ -216,7 +216,7 @@ namespace VelvoRia.Core.Terceros
         /// <summary>
         /// Tipo de IVA aplicado a las operaciones con este proveedor y empresa.
         /// </summary>
-        [EvilValidator.EvilAttributes.ValidateMaxLength(2, "El largo no puede superar 2 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(2, "El largo no puede superar 2 caracteres.")]
         public string IVAEmpresa
         {
             get { return this.iVAEmpresa; }
@@ -233,7 +233,7 @@ namespace VelvoRia.Core.Terceros
         /// <summary>
         /// Porcentaje de retención aplicado a las operaciones con este proveedor y empresa.
         /// </summary>
-        [EvilValidator.EvilAttributes.ValidateMaxLength(5, "El largo no puede superar 5 dígitos.")]
+        [EvilAttributes.ValidateMaxLength(5, "El largo no puede superar 5 dígitos.")]
         public decimal Retencion
         {
             get { return this.retencion; }
@@ -250,7 +250,7 @@ namespace VelvoRia.Core.Terceros
         /// <summary>
         /// Porcentaje de retención que figurará en las facturas.
         /// </summary>
-        [EvilValidator.EvilAttributes.ValidateMaxLength(5, "El largo no puede superar 5 dígitos.")]
+        [EvilAttributes.ValidateMaxLength(5, "El largo no puede superar 5 dígitos.")]
         public decimal RetencionFactura
         {
             get { return this.retencionFactura; }
@@ -267,7 +267,7 @@ namespace VelvoRia.Core.Terceros
         /// <summary>
         /// Forma de pago aplicada a las operaciones con este proveedor y empresa.
         /// </summary>
-        [EvilValidator.EvilAttributes.ValidateMaxLength(5, "El largo no puede superar 5 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(5, "El largo no puede superar 5 caracteres.")]
         public string FPEmpresa
         {
             get { return this.fPEmpresa; }
@@ -284,7 +284,7 @@ namespace VelvoRia.Core.Terceros
         /// <summary>
         /// Código del banco a utilizar para las operaciones con este proveedor y empresa.
         /// </summary>
-        [EvilValidator.EvilAttributes.ValidateMaxLength(4, "El largo no puede superar 4 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(4, "El largo no puede superar 4 caracteres.")]
         public string Banco
         {
             get { return this.banco; }
@@ -301,7 +301,7 @@ namespace VelvoRia.Core.Terceros
         /// <summary>
         /// Código de la agencia a utilizar para las operaciones con este proveedor y empresa.
         /// </summary>
-        [EvilValidator.EvilAttributes.ValidateMaxLength(4, "El largo no puede superar 4 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(4, "El largo no puede superar 4 caracteres.")]
         public string Agencia
         {
             get { return this.agencia; }
@@ -318,7 +318,7 @@ namespace VelvoRia.Core.Terceros
         /// <summary>
         /// Dígito de control de la cuenta de banco del proveedor.
         /// </summary>
-        [EvilValidator.EvilAttributes.ValidateMaxLength(2, "El largo no puede superar 2 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(2, "El largo no puede superar 2 caracteres.")]
         public string DigitoControl
         {
             get { return this.digitoControl; }
@@ -335,7 +335,7 @@ namespace VelvoRia.Core.Terceros
         /// <summary>
         /// Cuenta de banco del proveedor a utilizar para las operaciones con este proveedor y empresa.
         /// </summary>
-        [EvilValidator.EvilAttributes.ValidateMaxLength(20, "El largo no puede superar 20 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(20, "El largo no puede superar 20 caracteres.")]
         public string CtaBancaria
         {
             get { return this.ctaBancaria; }
@@ -352,7 +352,7 @@ namespace VelvoRia.Core.Terceros
         /// <summary>
         /// IBAN reglamentario de transferencia europea (País).
         /// </summary>
-        [EvilValidator.EvilAttributes.ValidateMaxLength(2, "El largo no puede superar 2 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(2, "El largo no puede superar 2 caracteres.")]
         public string IbanPais
         {
             get { return this.ibanPais; }
@@ -369,7 +369,7 @@ namespace VelvoRia.Core.Terceros
         /// <summary>
         /// IBAN reglamentario de transferencia europea (DC).
         /// </summary>
-        [EvilValidator.EvilAttributes.ValidateMaxLength(2, "El largo no puede superar 2 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(2, "El largo no puede superar 2 caracteres.")]
         public string IbanDC
         {
             get { return this.ibanDC; }
@@ -386,7 +386,7 @@ namespace VelvoRia.Core.Terceros
         /// <summary>
         /// BIC coorporativo del SWIFT.
         /// </summary>
-        [EvilValidator.EvilAttributes.ValidateMaxLength(11, "El largo no puede superar 11 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(11, "El largo no puede superar 11 caracteres.")]
         public string Bic
         {
             get { return this.bic; }

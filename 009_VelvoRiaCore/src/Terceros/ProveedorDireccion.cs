@@ -91,8 +91,8 @@ namespace VelvoRia.Core.Terceros
         /// DB Allows Nulls? False
         /// </summary>
         [DataMember(Name = "ClientId", Order = 10)]
-        [EvilValidator.EvilAttributes.ValidateRequired("Campo obligatorio.")]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(5, "El largo no puede superar 5 dígitos.")]
+        [EvilAttributes.ValidateRequired("Campo obligatorio.")]
+        [EvilAttributes.ValidateMaxLength(5, "El largo no puede superar 5 dígitos.")]
         public int CodProveedor
         {
             get { return this.codProveedor; }
@@ -112,9 +112,9 @@ namespace VelvoRia.Core.Terceros
         /// DB Allows Nulls? False
         /// </summary>
         [DataMember(Name = "LocationId", Order = 20)]
-        [EvilValidator.EvilAttributes.ValidateRequired("Campo obligatorio.")]
-        [EvilValidator.EvilAttributes.ValidateNotBlankString("El Código no puede quedar en blanco.")]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(10, "El largo no puede superar 10 caracteres.")]
+        [EvilAttributes.ValidateRequired("Campo obligatorio.")]
+        [EvilAttributes.ValidateNotBlankString("El Código no puede quedar en blanco.")]
+        [EvilAttributes.ValidateMaxLength(10, "El largo no puede superar 10 caracteres.")]
         public string CodDireccion
         {
             get { return this.codDireccion; }
@@ -135,7 +135,7 @@ namespace VelvoRia.Core.Terceros
         /// Descripción de la dirección.
         /// </summary>
         [DataMember(Name = "Description", Order = 30)]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(40, "El largo no puede superar 40 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(40, "El largo no puede superar 40 caracteres.")]
         public string Descripcion
         {
             get { return this.descripcion; }
@@ -153,7 +153,7 @@ namespace VelvoRia.Core.Terceros
         /// Dirección del proveedor.
         /// </summary>
         [DataMember(Name = "Address", Order = 40)]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(255, "El largo no puede superar 255 caracteres.")]
+        [EvilAttributes.ValidateMaxLength(255, "El largo no puede superar 255 caracteres.")]
         public string Direccion
         {
             get { return this.direccion; }
@@ -171,7 +171,7 @@ namespace VelvoRia.Core.Terceros
         /// Código postal.
         /// </summary>
         [DataMember(Name = "PostalCodeId", Order = 50)]
-        [EvilValidator.EvilAttributes.ValidateMaxLength(10, "El largo no puede superar 10 dígitos.")]
+        [EvilAttributes.ValidateMaxLength(10, "El largo no puede superar 10 dígitos.")]
         public long CodPostal
         {
             get { return this.codPostal; }

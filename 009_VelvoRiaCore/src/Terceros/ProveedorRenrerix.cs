@@ -1,14 +1,14 @@
 using System;
-using EvilValidator.Attributes;
+using EvilAttributes;
 using System.Runtime.Serialization;
 
 namespace VelvoRia.Core.Terceros
 {
     /// <summary>
-    /// Objeto de negocio ProveedorRenrerix
+    /// Objeto de negocio ProveedorOrathor
     /// </summary>
     [DataContract(IsReference = true)]
-    public class ProveedorRenrerix : Proveedor
+    public class ProveedorOrathor : Proveedor
     {
         /// <summary>
         /// Extra supplier fields on top of Proveedor; identity comes entirely from the base class.
@@ -37,7 +37,7 @@ namespace VelvoRia.Core.Terceros
         /// <summary>
         /// Constructor por defecto.
         /// </summary>
-        public ProveedorRenrerix()
+        public ProveedorOrathor()
         {
 
             inicioGeneral = 0; codRetencion = string.Empty; codProvinciaRet = 0; ptjeRetencionFactura = 0; tipoIdentificador = 0;
@@ -52,7 +52,7 @@ namespace VelvoRia.Core.Terceros
         /// <summary>
         /// Constructor.
         /// </summary>
-        public ProveedorRenrerix(
+        public ProveedorOrathor(
         int codigo,
         DateTime fecha,
         string dni,
@@ -329,9 +329,9 @@ namespace VelvoRia.Core.Terceros
         /// <param name="obj">Objeto con el cual se va a comparar</param>
         public override bool Equals(object obj)
         {
-            // Requires the runtime type to be ProveedorRenrerix, then defers to the base key
+            // Requires the runtime type to be ProveedorOrathor, then defers to the base key
             // comparison; the added fields do not take part.
-            return ((obj is ProveedorRenrerix) && (base.Equals(obj)));
+            return ((obj is ProveedorOrathor) && (base.Equals(obj)));
         }
 
         /// <summary>
@@ -348,13 +348,13 @@ namespace VelvoRia.Core.Terceros
         #endregion
 
         /// <summary>
-        /// Retorna un nuevo objeto ProveedorRenrerix desde el objeto actual
+        /// Retorna un nuevo objeto ProveedorOrathor desde el objeto actual
         /// </summary>
-        public new ProveedorRenrerix Clone()
+        public new ProveedorOrathor Clone()
         {
             // new, not override: calling Clone through a Proveedor reference runs the base method
             // instead.
-            return (ProveedorRenrerix)this.GetClone();
+            return (ProveedorOrathor)this.GetClone();
         }
 
         /// <summary>
@@ -364,7 +364,7 @@ namespace VelvoRia.Core.Terceros
         public override void Copy(BusinessObject objBO)
         {
             // Cast first so a wrong type throws before base.Copy changes anything.
-            ProveedorRenrerix obj = (ProveedorRenrerix)objBO;
+            ProveedorOrathor obj = (ProveedorOrathor)objBO;
 
             // Base fields copied first, then the fields this class adds.
             base.Copy(objBO);

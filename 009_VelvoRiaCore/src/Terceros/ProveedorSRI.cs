@@ -1,5 +1,5 @@
 using System;
-using EvilValidator.Attributes;
+using EvilAttributes;
 using System.Runtime.Serialization;
 
 

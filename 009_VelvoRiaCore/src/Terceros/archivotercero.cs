@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Drawing;
 
-using EvilEventEntity;
 using EvilAttributes;
 
 namespace VelvoRia.Core.Terceros

@@ -2,7 +2,6 @@ namespace VelvoRia.Core.WebBrickPoints
 {
     using EvilAttributes;
     using NGenerics.DataStructures.General;
-    using NGenerics.Extensions;
     using VelvoRia.Utils;
     using System;
     using System.Runtime.CompilerServices;

@@ -2,9 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using EvilAttributes;
 using VelvoRia.Utils;
-using VelvoRia.Utils.ExceptionManagment;
-using VelvoRia.Utils.Validation;
-using VelvoRia.Utils.Validation.Rules;
 
 namespace VelvoRia.Core.WebBrickPoints
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using EvilAttributes;
-using VelvoRia.Core.Logistica;
 
 namespace VelvoRia.Core.WebVentas
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using EvilAttributes;
-using EvilValidator;
 using VelvoRia.Utils;
 
 namespace VelvoRia.Core.WebVentas

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using EvilAttributes;
-using EvilValidator;
 using VelvoRia.Utils;
 namespace VelvoRia.Core.WebVentas
 { /// <summary>

@@ -1,7 +1,3 @@
-using VelvoRia.Collections;
-using VelvoRia.Catalogs.WebVentas;
-using VelvoRia.Catalogs.WebVentas.Services;
-using VelvoRia.Services.Common;
 using VelvoRia.Utils;
 
 namespace VelvoRia.Core.WebVentas

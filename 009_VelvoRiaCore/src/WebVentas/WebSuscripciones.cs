@@ -10,7 +10,7 @@ namespace VelvoRia.Core.WebVentas
 	/// a round trip through WCF.
 	/// </summary>
 	[DataContract(IsReference = true)]
-	public class WebSuscripciones : BusinessObject
+	public partial class WebSuscripciones : BusinessObject
 	{
 		#region Campos privados
 		private long regId;

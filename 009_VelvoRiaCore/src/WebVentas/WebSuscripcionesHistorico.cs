@@ -1,7 +1,5 @@
 using System;
-using VelvoRia.Catalogs.WebVentas;
 using System.Runtime.Serialization;
-using VelvoRia.Core.Components;
 using EvilAttributes;
 using VelvoRia.Utils;
 

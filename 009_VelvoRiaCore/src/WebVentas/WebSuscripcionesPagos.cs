@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using VelvoRia.Utils;
-using EvilValidator;
 using EvilAttributes;
 
 namespace VelvoRia.Core.WebVentas

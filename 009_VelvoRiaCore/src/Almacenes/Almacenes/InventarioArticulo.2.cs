@@ -1,6 +1,5 @@
 using System;
 using EvilAttributes;
-using Zalvovex.ORAthor.Core;
 using VelvoRia.Utils;
 using System.Runtime.Serialization;
 using System.ServiceModel;
@@ -449,7 +448,7 @@ namespace VelvoRia.Core.Almacenes.Almacenes{
 		/// AjusteDiferencia are not copied. The cast throws InvalidCastException if any other
 		/// BusinessObject is passed.
 		/// </summary>
-		public override void Copy(Orathor.Utils.BusinessObject objBO)
+		public override void Copy(BusinessObject objBO)
 		{
 			InventarioArticulo inventarioArticulo = (InventarioArticulo)objBO;
 			this.CodEmpresa = inventarioArticulo.CodEmpresa;

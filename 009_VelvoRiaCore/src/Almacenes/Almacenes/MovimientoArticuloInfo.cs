@@ -1,6 +1,5 @@
 using System;
 using EvilAttributes;
-using Zalvovex.ORAthor.Core;
 using VelvoRia.Utils;
 using System.Runtime.Serialization;
 using System.ServiceModel;
@@ -254,7 +253,7 @@ namespace VelvoRia.Core.Almacenes.Almacenes{
 
 		#region Métodos
 
-		public override void Copy(Orathor.Utils.BusinessObject objBO)
+		public override void Copy(BusinessObject objBO)
 		{
 			// The "as" cast gives null for any other type, and the next line then throws
 			// NullReferenceException.

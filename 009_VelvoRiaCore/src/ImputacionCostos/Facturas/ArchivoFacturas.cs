@@ -29,7 +29,7 @@ namespace VelvoRia.Core.ImputacionCostos.Facturas
             tipoDocumento = string.Empty;
             proveedor = 0;
             nroFactura = string.Empty;
-            fecha = Renrerix.Utils.DateUtil.MinValue;
+            fecha = VelvoRia.Utils.DateUtil.MinValue;
             // A new attachment starts with type "Otros" rather than empty, so it already carries a
             // non-blank value for Tipo.
             tipo = "Otros";

@@ -1,6 +1,5 @@
 using System;
 using EvilAttributes;
-using Zalvovex.Carona.Utils;
 using VelvoRia.Utils;
 
 namespace VelvoRia.Core.ImputacionCostos.Facturas

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using EvilAttributes;
-using Zalvovex.Carona.Utils;
 using VelvoRia.Utils;
 
 namespace VelvoRia.Core.ImputacionCostos.Facturas

@@ -2,6 +2,8 @@ using VelvoRia.Core.Comunes;
 using System;
 using System.Runtime.Serialization;
 using VelvoRia.Core;
+using VelvoRia.Core.ImputacionCostos.Empleados.Observaciones;
+using VelvoRia.Core.ImputacionCostos.Empleados.Telefonos;
 using NGenerics.DataStructures;
 using System.CodeDom.Compiler;
 using VelvoRia.Utils;

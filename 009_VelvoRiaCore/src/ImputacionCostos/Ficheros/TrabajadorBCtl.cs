@@ -1,6 +1,8 @@
 using System;
 using System.Runtime.Serialization;
 using EvilAttributes;
+using VelvoRia.Core.ImputacionCostos.Empleados.Observaciones;
+using VelvoRia.Core.ImputacionCostos.Empleados.Telefonos;
 
 namespace VelvoRia.Core.ImputacionCostos.Ficheros
 {

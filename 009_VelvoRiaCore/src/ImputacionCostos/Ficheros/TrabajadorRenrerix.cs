@@ -9,9 +9,9 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
     /// takes no email argument.
     /// </summary>
     [DataContract(IsReference = true)]
-    public class TrabajadorRenrerix : Trabajador
+    public class TrabajadorOrathor : Trabajador
     {
-        public TrabajadorRenrerix()
+        public TrabajadorOrathor()
         {
         }
 
@@ -19,7 +19,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
         /// Fills the backing fields directly, so a new instance built here is not marked Modified.
         /// The email field is not set by this constructor.
         /// </summary>
-        public TrabajadorRenrerix(int orden, long codigo, string puesto, string nombre, string apellido1, string apellido2, string domicilio, long codigoPostal, string telefono, DateTime fechaNacimiento, string dNI, string nroSeguridadSocial, string situacion, string codigoCat, string descCat, decimal costoDieta, decimal costoMediaDieta, decimal costoOtrosGastos, decimal costoKilometro, int ultLinea1, int ultLinea2, decimal dietaEx, int hijos, int traSitFa, int traFor)
+        public TrabajadorOrathor(int orden, long codigo, string puesto, string nombre, string apellido1, string apellido2, string domicilio, long codigoPostal, string telefono, DateTime fechaNacimiento, string dNI, string nroSeguridadSocial, string situacion, string codigoCat, string descCat, decimal costoDieta, decimal costoMediaDieta, decimal costoOtrosGastos, decimal costoKilometro, int ultLinea1, int ultLinea2, decimal dietaEx, int hijos, int traSitFa, int traFor)
         {
             this.orden = orden;
             this.codigo = codigo;
@@ -51,7 +51,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
         {
             // Equality depends only on Orden, the same rule as TrabajadorBCtl. The type check
             // means the two employee classes never compare equal to each other.
-            return obj is TrabajadorRenrerix && orden.Equals(((TrabajadorRenrerix)obj).Orden);
+            return obj is TrabajadorOrathor && orden.Equals(((TrabajadorOrathor)obj).Orden);
         }
         public override int GetHashCode()
         {
@@ -59,11 +59,11 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
         }
 
         /// <summary>
-        /// Typed wrapper around GetClone, so callers get a TrabajadorRenrerix without casting.
+        /// Typed wrapper around GetClone, so callers get a TrabajadorOrathor without casting.
         /// </summary>
-        public TrabajadorRenrerix Clone()
+        public TrabajadorOrathor Clone()
         {
-            return (TrabajadorRenrerix)GetClone();
+            return (TrabajadorOrathor)GetClone();
         }
 
         public override void Copy(BusinessObject objBO)

@@ -2,7 +2,6 @@ using System;
 using EvilAttributes;
 using VelvoRia.Utils;
 using System.Runtime.Serialization;
-using NGenerics.Extensions;
 using System.ServiceModel;
 using System.Linq.Expressions;
 

@@ -1,9 +1,7 @@
 using System;
-using VelvoRia.Data;
 using System.Data.Common;
 using VelvoRia.Utils;
 using EvilAttributes;
-using VelvoRia.Audit;
 
 namespace VelvoRia.Core.ImputacionCostos.GestionDeCompras
 {

@@ -5,7 +5,6 @@ using EvilAttributes;
 
 using VelvoRia.Utils;
 
-using VelvoRia.Db;
 
 using System.Collections.Generic;
 

@@ -5,7 +5,6 @@ using EvilAttributes;
 
 using VelvoRia.Utils;
 
-using VelvoRia.Db;
 
 namespace VelvoRia.Core.PlanificacionObra.Gantt
 {

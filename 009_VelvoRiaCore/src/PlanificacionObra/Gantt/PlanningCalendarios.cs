@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using EvilAttributes = EvilValidator.Attributes;
 using VelvoRia.Utils;
 
 namespace VelvoRia.Core.PlanificacionObra.Gantt

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using EvilValidator;
 using EvilAttributes;
-using VelvoRia.Core.Rrhh;
 using VelvoRia.Utils;
-using VelvoRia.Core.Config;
 
 namespace VelvoRia.Core.PlanificacionObra.Gantt
 {

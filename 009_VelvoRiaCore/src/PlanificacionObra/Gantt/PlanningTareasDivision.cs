@@ -1,8 +1,5 @@
 using System;
-using EvilValidator;
 using EvilAttributes;
-using VelvoRia.Core.Rrhh;
-using VelvoRia.Core.Config;
 using VelvoRia.Utils;
 
 namespace VelvoRia.Core.PlanificacionObra.Gantt

@@ -1,8 +1,5 @@
 using System;
-using EvilValidator;
 using EvilAttributes;
-using VelvoRia.Core.Rrhh;
-using VelvoRia.Core.Config;
 
 namespace VelvoRia.Core.PlanificacionObra.Gantt
 {

@@ -1,12 +1,9 @@
 using EvilAttributes;
-using VelvoRia.ValueObjects.PlanificacionObra.Gantt;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.Runtime.Serialization;
-using VelvoRia.ValueObjects;
 using VelvoRia.Utils;
-using NGenerics.DataStructures.Trees;
 
 namespace VelvoRia.Core.PlanificacionObra.Gantt
 {

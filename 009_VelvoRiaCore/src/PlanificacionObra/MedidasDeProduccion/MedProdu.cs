@@ -1,5 +1,4 @@
 using EvilAttributes;
-using VelvoRia.ValueObjects.PlanificacionObra.MedidasDeProduccion;
 using System;
 using System.ServiceModel;
 using System.Runtime.Serialization;

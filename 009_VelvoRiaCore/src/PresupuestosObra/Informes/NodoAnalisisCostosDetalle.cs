@@ -5,7 +5,6 @@ using System.ServiceModel;
 
 using EvilAttributes;
 
-using Zalvovex.Lib;
 
 namespace VelvoRia.Core.PresupuestosObra.Informes
 {

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 
-using Zalvovex.Lib;
 using EvilAttributes;
 
 namespace VelvoRia.Core.PresupuestosObra.Informes

@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 using System.ServiceModel;
 
-using Zalvovex.Lib;
 using EvilAttributes;
 
 namespace VelvoRia.Core.PresupuestosObra.Informes

@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using NGenerics.DataStructures.Mathematical;
-using NGenerics.DataStructures.Trees;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 
 namespace VelvoRia.Core.PresupuestosObra.Informes

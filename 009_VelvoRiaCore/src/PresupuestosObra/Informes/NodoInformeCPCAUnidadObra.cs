@@ -1,5 +1,4 @@
 using EvilAttributes;
-using Zalvovex.Lib;
 using System.Runtime.Serialization;
 
 namespace VelvoRia.Core.PresupuestosObra.Informes

@@ -1,6 +1,4 @@
 using System.Runtime.Serialization;
-using NGenerics.DataStructures.Mathematical;
-using NGenerics.DataStructures.Trees;
 
 namespace VelvoRia.Core.PresupuestosObra.Informes
 {

@@ -1,7 +1,5 @@
 using System;
 using EvilAttributes;
-using EvilAttributes.Validators;
-using TransactionProvider;
 using System.Xml.Serialization;
 using System.Drawing;
 

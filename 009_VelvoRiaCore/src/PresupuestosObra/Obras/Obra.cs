@@ -1,7 +1,6 @@
 using System;
 
 using VelvoRia.Utils;
-using VelvoRia.Interfaces;
 using System.Runtime.Serialization;
 
 namespace VelvoRia.Core.PresupuestosObra.Obras

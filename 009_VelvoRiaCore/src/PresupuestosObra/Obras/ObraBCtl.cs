@@ -7,7 +7,6 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 
 using VelvoRia.Utils;
-using VelvoRia.Utils.Log;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.PresupuestosObra.Obras;
 

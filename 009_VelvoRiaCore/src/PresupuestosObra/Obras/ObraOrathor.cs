@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Dispatcher;
 using EvilAttributes;
-using EvilValidator;
 
 using VelvoRia.Utils;
 

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using EvilAttributes;
 using NGenerics.DataStructures.General;
-using Zalvovex.Riv;
 
 namespace VelvoRia.Core.PresupuestosObra.Presupuestos
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using NGenerics.DataStructures.Mathematical;
 using System.ComponentModel;
-using NGenerics.DataStructures.Trees;
 using NGenerics.DataStructures.General;
 
 namespace VelvoRia.Core.PresupuestosObra.Presupuestos

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using VelvoRia.Core.BusinessObjects;
 using EvilAttributes;
 using System.ComponentModel;
 using System.Runtime.Serialization;

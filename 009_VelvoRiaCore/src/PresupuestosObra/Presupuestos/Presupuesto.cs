@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using NGenerics.DataStructures.Mathematical;
 
 namespace VelvoRia.Core.PresupuestosObra.Presupuestos
 {

@@ -1,5 +1,4 @@
 using System;
-using NGenerics.DataStructures.Mathematical;
 using System.Runtime.Serialization;
 
 namespace VelvoRia.Core.PresupuestosObra.Presupuestos

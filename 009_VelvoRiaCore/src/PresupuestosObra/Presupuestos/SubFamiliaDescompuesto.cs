@@ -1,7 +1,6 @@
 using System;
 using EvilAttributes;
 using System.Runtime.Serialization;
-using NGenerics.DataStructures.Mathematical;
 
 namespace VelvoRia.Core.PresupuestosObra.Presupuestos
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using EvilAttributes;
+using Zalvovex.EvilAttributes;
 
 #pragma warning disable 1591
 

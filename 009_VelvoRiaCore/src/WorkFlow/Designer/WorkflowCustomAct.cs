@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using VelvoRia.Utils;
-using EvilValidator;
-using EvilValidator.Interface;
 using System.Resources;
 using EvilAttributes;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using VelvoRia.Utils;
-using EvilValidator;
-using EvilValidator.Interface;
 using System.Resources;
 using EvilAttributes;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using VelvoRia.Utils;
 using VelvoRia.Core.WorkFlow.Tracking;
-using WorkflowPlugin;
 using System.Runtime.Serialization;
 
 namespace VelvoRia.Core.Workflow.Tareas

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using VelvoRia.Utils;
 using EvilAttributes;
-using Right;
 
 namespace VelvoRia.Core.Workflow.Tareas
 {

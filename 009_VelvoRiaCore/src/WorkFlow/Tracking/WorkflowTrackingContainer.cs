@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using VelvoRia.Utils;
-using WorkflowPlugin;
 
 namespace VelvoRia.Core.WorkFlow.Tracking
 {

@@ -34,7 +34,7 @@ namespace VelvoRia.Core.Cartera.Pagos.ArchivoCuaderno68
 
         #endregion
 
-        public CabeceraPago(String codOrdenante, ProveedorRenrerix proveedor, String sNroPago, DateTime fechaPago, Decimal importe, String sCodISOPais)
+        public CabeceraPago(String codOrdenante, ProveedorOrathor proveedor, String sNroPago, DateTime fechaPago, Decimal importe, String sCodISOPais)
         {
             this.codRegistro = "06";
             this.codOperacion = "59";

@@ -38,7 +38,7 @@ namespace VelvoRia.Core.Cartera.Pagos.ArchivoCuaderno68
 
 
         public DetallePago( 
-                           String codOrdenante, ProveedorRenrerix proveedor, int nroDato, 
+                           String codOrdenante, ProveedorOrathor proveedor, int nroDato, 
                            CarPago carPago, String sNroPago, int contPagos, int contDatos )
         {
             this.codRegistro    = "06";

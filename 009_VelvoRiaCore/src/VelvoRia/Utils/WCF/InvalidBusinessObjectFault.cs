@@ -28,7 +28,7 @@ namespace VelvoRia.Utils.WCF
                 new VelvoRia.Core.BusinessContainer<Core.BusinessObject>();
             invalidObjectsList.Add(invalidObject);
 
-            BusinessObjErrors = new System.Collections.Generic.Dictionary<int, VelvoRia.Utils.WCF.BusinessObjError>();
+            BusinessObjErrors = new System.Collections.Generic.Dictionary<int, BusinessObjError>();
             BusinessObjErrors.Add(invalidObject.CurrentHashCode, new BusinessObjError() { HashCode = invalidObject.CurrentHashCode, IsDuplicated = invalidObject.IsDuplicated, ExternalErrors = invalidObject.ExternalErrors, InternalErrors = invalidObject.InternalErrors });
         }
 
@@ -36,7 +36,7 @@ namespace VelvoRia.Utils.WCF
         {
             invalidObjectsList = invalidObjects;
 
-            BusinessObjErrors = new System.Collections.Generic.Dictionary<int, VelvoRia.Utils.WCF.BusinessObjError>();
+            BusinessObjErrors = new System.Collections.Generic.Dictionary<int, BusinessObjError>();
             foreach (Core.BusinessObject businessObject in invalidObjects)
             {
                 BusinessObjErrors.Add(businessObject.CurrentHashCode, new BusinessObjError() { HashCode = businessObject.CurrentHashCode, IsDuplicated = businessObject.IsDuplicated, ExternalErrors = businessObject.ExternalErrors, InternalErrors = businessObject.InternalErrors });

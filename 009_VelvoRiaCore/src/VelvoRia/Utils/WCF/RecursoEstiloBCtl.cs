@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using VelvoRia.Core;
-using VelvoRia.Utils.Message;
 
 namespace VelvoRia.Utils.WCF
 {

@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 
-using VelvoRia.Utils.Message;
 using VelvoRia.Core.Comunes;
 
 namespace Zalvovex.BrickControl.Faults

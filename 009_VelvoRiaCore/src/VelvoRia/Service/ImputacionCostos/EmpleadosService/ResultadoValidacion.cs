@@ -1,5 +1,5 @@
 using System.Windows;
-using EvilAttributes;
+using VelvoRia.Core;
 
 namespace VelvoRia.Service.ImputacionCostos.EmpleadosService
 {

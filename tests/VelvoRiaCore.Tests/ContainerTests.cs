@@ -1,0 +1,106 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using VelvoRia.Core;
+using VelvoRia.Core.Comunes;
+using Xunit;
+
+namespace VelvoRiaCore.Tests
+{
+    public class ContainerTests
+    {
+        private class ProvinciaPorNombre : IComparer
+        {
+            public int Compare(object x, object y)
+            {
+                return string.CompareOrdinal(((Provincia)x).REGIDEN, ((Provincia)y).REGIDEN);
+            }
+        }
+
+        // The containers keep their sorting protected; the typed containers built on them expose it.
+        private class ProvinciasOrdenables : ProvinciaContainer
+        {
+            public void Ordenar(IComparer comparer)
+            {
+                Sort(comparer);
+            }
+        }
+
+        [Fact]
+        public void ContainerHoldsFindsAndSortsItsObjects()
+        {
+            ProvinciasOrdenables provincias = new ProvinciasOrdenables();
+            Provincia madrid = new Provincia(28, "M", "Madrid", "ZT1", "ES", false);
+            Provincia avila = new Provincia(5, "AV", "Ávila", "ZT1", "ES", false);
+            Provincia burgos = new Provincia(9, "BU", "Burgos", "ZT1", "ES", false);
+            provincias.Add(madrid);
+            provincias.Add(avila);
+            provincias.Add(burgos);
+
+            Assert.Equal(3, provincias.getSize());
+            Assert.Same(avila, provincias.getByKey(5));
+            Assert.Null(provincias.getByKey(99));
+            Assert.Equal(2, provincias.IndexOf(burgos, 1));
+            Assert.Equal(-1, provincias.LastIndexOf(burgos, 1));
+
+            provincias.Ordenar(new ProvinciaPorNombre());
+            Assert.Equal(new[] { "Burgos", "Madrid", "Ávila" }, Array.ConvertAll(provincias.ToArray(), p => p.REGIDEN));
+
+            List<object> removed = new List<object>();
+            provincias.Removed += (sender, e) => removed.AddRange(e.getItems());
+            provincias.Remove(madrid);
+            Assert.Equal(new object[] { madrid }, removed);
+            Assert.False(provincias.Contains(madrid));
+        }
+
+        [Fact]
+        public void CloneOfAContainerIsIndependent()
+        {
+            ProvinciaContainer provincias = new ProvinciaContainer();
+            provincias.Add(new Provincia(28, "M", "Madrid", "ZT1", "ES", false));
+
+            ProvinciaContainer copia = provincias.Clone();
+            copia.Clear();
+
+            Assert.Equal(1, provincias.getSize());
+            Assert.Equal(0, copia.getSize());
+            Provincia otra = (Provincia)Cloner.Clone(provincias.getAt(0));
+            Assert.NotSame(provincias.getAt(0), otra);
+            Assert.Equal(provincias.getAt(0), otra);
+        }
+
+        [Fact]
+        public void BusinessContainerRefusesDuplicatesUnlessTheStoredOneIsDeleted()
+        {
+            BusinessContainer<Pais> paises = new BusinessContainer<Pais>();
+            paises.CheckDuplicatedKeys = true;
+            Pais espana = new Pais("ES", "España", "N");
+            paises.Add(espana);
+
+            Exception ex = Assert.Throws<Exception>(() => paises.Add(new Pais("ES", "Spain", "N")));
+            Assert.Equal("Objeto Duplicado", ex.Message);
+
+            espana.setMarkedForDeletion();
+            paises.Add(new Pais("ES", "Spain", "N"));
+            Assert.Equal(1, paises.getSize());
+
+            paises.UpdateObjectContainer();
+            Assert.Equal(0, paises.getSize());
+        }
+
+        [Fact]
+        public void HasDuplicatedObjectsMarksTheRepeatedObject()
+        {
+            BusinessContainer<Pais> paises = new BusinessContainer<Pais>();
+            Pais primero = new Pais("FR", "Francia", "N");
+            Pais repetido = new Pais("FR", "France", "N");
+            paises.Add(primero);
+            paises.Add(repetido);
+
+            Assert.True(paises.HasDuplicatedObjects());
+            Assert.False(repetido.LastValidationResult);
+            Assert.Equal("Objeto Duplicado", repetido.Error);
+            Assert.True(primero.IsValid());
+        }
+    }
+}
