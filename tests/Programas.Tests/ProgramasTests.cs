@@ -55,18 +55,17 @@ namespace Programas.Tests
             Assert.Equal(new[] { "actualizador", "aplicacion" }, File.ReadAllLines(log));
         }
 
-        [Fact]
-        public void LanzadorSinApuntadorMuestraSuMensaje()
+        // Runs the launcher inside the test runner, closing each message box it shows and keeping its text.
+        static string[] MensajesDelLanzador()
         {
-            // Inside the test runner the launcher's folder is the runner's, which holds no ApuntadorCliente.txt.
-            string mensaje = null;
+            var mensajes = new System.Collections.Generic.List<string>();
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    mensaje = string.Join("|", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Where(c => c.FieldType == typeof(string)).Select(c => (string)c.GetValue(f)));
+                    mensajes.Add(string.Join("|", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Where(c => c.FieldType == typeof(string)).Select(c => (string)c.GetValue(f))));
                     f.Close();
                 }
             };
@@ -74,7 +73,24 @@ namespace Programas.Tests
             typeof(LanzadorUpdateCliente.Ficheros).Assembly.GetType("LanzadorUpdateCliente.FormLanzadorUpdateCliente")
                 .GetMethod("lanzarUpdateCliente", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             timer.Stop();
-            Assert.Contains("ApuntadorCliente.txt.\nNo se puede llevar a cabo la actualización.\nNo se puede ejecutar la aplicación", mensaje);
+            return mensajes.ToArray();
+        }
+
+        [Fact]
+        public void LanzadorAvisaDeLoQueFalta()
+        {
+            // Inside the test runner the launcher's folder is the runner's own.
+            string apuntador = Path.Combine(Application.StartupPath, "ApuntadorCliente.txt");
+            File.WriteAllText(apuntador, "no-actualizador.exe\r\nno-aplicacion.exe\r\n");
+            string[] mensajes;
+            try { mensajes = MensajesDelLanzador(); }
+            finally { File.Delete(apuntador); }
+            Assert.Equal(2, mensajes.Length);
+            Assert.Contains("no-actualizador.exe.\nNo se puede llevar a cabo la actualización", mensajes[0]);
+            Assert.Contains("no-aplicacion.exe.\nNo se puede ejecutar la aplicación", mensajes[1]);
+
+            mensajes = MensajesDelLanzador();
+            Assert.Contains("ApuntadorCliente.txt.\nNo se puede llevar a cabo la actualización.\nNo se puede ejecutar la aplicación", Assert.Single(mensajes));
         }
     }
 }
