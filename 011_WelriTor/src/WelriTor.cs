@@ -3,8 +3,10 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using IxraRex;
+using Imagenes = IxraRex;
 using BrariTor.Observer;
 
+using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.UltraWinEditors;

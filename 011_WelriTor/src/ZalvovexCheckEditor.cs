@@ -5,7 +5,6 @@ using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
-using ZalvovexTiposDatos;
 
 namespace WelriTor
 {

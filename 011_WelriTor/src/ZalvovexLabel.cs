@@ -6,7 +6,6 @@ using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
-using ZalvovexTiposDatos;
 
 namespace WelriTor
 {

@@ -33,7 +33,7 @@ namespace WelriTor
 
         }
 
-        public ZalvovexRichTextAndRibbon(Zalvovex.TiposDatos.General.TextObject objTextObject)
+        public ZalvovexRichTextAndRibbon(TextObject objTextObject)
         {
             InitializeComponent();
             // Every field must be non-null, because Trim is called on each one. The steps run in
@@ -221,10 +221,10 @@ namespace WelriTor
         }
 
 
-        public Zalvovex.TiposDatos.General.TextObject getTexto()
+        public TextObject getTexto()
         {
 
-            Zalvovex.TiposDatos.General.TextObject objTextObject = new Zalvovex.TiposDatos.General.TextObject();
+            TextObject objTextObject = new TextObject();
             objTextObject.PlainText = objZalvovexUltraFormattedTextEditor.Text ;
             // This holds only the style at the caret, not the whole document.
             objTextObject.Formatted = objZalvovexUltraFormattedTextEditor.EditInfo.GetCurrentStyle().ToString();

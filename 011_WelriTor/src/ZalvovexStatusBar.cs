@@ -4,7 +4,6 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinTabControl;
-using ZalvovexTiposDatos;
 
 namespace WelriTor
 {

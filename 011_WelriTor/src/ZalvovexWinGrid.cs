@@ -11,7 +11,6 @@ using WelriTor.CalcManager;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using ZalvovexTiposDatos;
 	/// <summary>
 	/// Descripción breve de ZalvovexGrid
 	/// </summary>

@@ -13,6 +13,9 @@ namespace Infragistics.Win.CalcEngine
     /// <summary>Raised when a formula cannot be read.</summary>
     public class UltraCalcException : Exception { public UltraCalcException(string message) : base(message) { } }
 
+    /// <summary>An error value met while evaluating (#DIV/0!, #VALUE!).</summary>
+    internal class CalcErrorValue : Exception { public CalcErrorValue(string code) : base(code) { } }
+
     /// <summary>A result of the engine: a number, text, boolean, or an error such as #DIV/0!.</summary>
     public class UltraCalcValue : IConvertible
     {
@@ -64,8 +67,12 @@ namespace Infragistics.Win.CalcEngine
             if (string.Compare(text, position, symbol, 0, symbol.Length, StringComparison.Ordinal) != 0) return false;
             position += symbol.Length; return true;
         }
-        static double Number(object value) => value is bool b ? (b ? 1 : 0) : value is string s ? double.Parse(s, CultureInfo.InvariantCulture) : Convert.ToDouble(value, CultureInfo.InvariantCulture);
-        static bool Truth(object value) => value is string s ? bool.Parse(s) : Number(value) != 0;
+        static double Number(object value)
+        {
+            try { return value is bool b ? (b ? 1 : 0) : value is string s ? double.Parse(s, CultureInfo.InvariantCulture) : Convert.ToDouble(value, CultureInfo.InvariantCulture); }
+            catch (Exception e) when (e is FormatException || e is InvalidCastException) { throw new CalcErrorValue("#VALUE!"); }
+        }
+        static bool Truth(object value) => value is string s ? string.Equals(s, "TRUE", StringComparison.OrdinalIgnoreCase) || (!string.Equals(s, "FALSE", StringComparison.OrdinalIgnoreCase) && Number(s) != 0) : Number(value) != 0;
         object Comparison()
         {
             object left = Concatenation();
@@ -95,7 +102,7 @@ namespace Infragistics.Win.CalcEngine
             while (true)
             {
                 if (Take("*")) left = Number(left) * Number(Power());
-                else if (Take("/")) { double divisor = Number(Power()); if (divisor == 0) throw new DivideByZeroException(); left = Number(left) / divisor; }
+                else if (Take("/")) { double divisor = Number(Power()); if (divisor == 0) throw new CalcErrorValue("#DIV/0!"); left = Number(left) / divisor; }
                 else return left;
             }
         }
@@ -115,7 +122,8 @@ namespace Infragistics.Win.CalcEngine
             {
                 while (position < text.Length && (char.IsDigit(text[position]) || text[position] == '.')) position++;
                 if (position < text.Length && (text[position] == 'E' || text[position] == 'e')) { position++; if (position < text.Length && (text[position] == '+' || text[position] == '-')) position++; while (position < text.Length && char.IsDigit(text[position])) position++; }
-                return double.Parse(text.Substring(start, position - start), NumberStyles.Float, CultureInfo.InvariantCulture);
+                if (!double.TryParse(text.Substring(start, position - start), NumberStyles.Float, CultureInfo.InvariantCulture, out double number)) throw new UltraCalcException("Bad number " + text.Substring(start, position - start));
+                return number;
             }
             while (position < text.Length && (char.IsLetterOrDigit(text[position]) || text[position] == '_')) position++;
             string word = text.Substring(start, position - start).ToUpperInvariant();
@@ -201,7 +209,7 @@ namespace Infragistics.Win.UltraWinCalcManager
         public NamedReferencesCollection NamedReferences { get; } = new NamedReferencesCollection();
         public void SetCalcSettings(object control, CalcSettings calcSettings) => settings[control] = calcSettings;
         public CalcSettings GetCalcSettings(object control) => settings.TryGetValue(control, out var found) ? found : null;
-        /// <summary>Evaluates the formula; an unreadable formula throws UltraCalcException, a division by zero gives the #DIV/0! error value.</summary>
+        /// <summary>Evaluates the formula; an unreadable formula throws UltraCalcException, a division by zero or a non-number gives an error value (#DIV/0!, #VALUE!).</summary>
         public UltraCalcValue Calculate(string formula) => Calculate(formula, 0);
         UltraCalcValue Calculate(string formula, int depth)
         {
@@ -212,12 +220,11 @@ namespace Infragistics.Win.UltraWinCalcManager
                 {
                     var named = NamedReferences[name] ?? throw new UltraCalcException("Unknown reference " + name);
                     var value = Calculate(named.Formula, depth + 1);
-                    return value.IsError ? throw new DivideByZeroException() : value.Value;
+                    return value.IsError ? throw new CalcErrorValue((string)value.Value) : value.Value;
                 }));
             }
-            catch (DivideByZeroException) { return UltraCalcValue.Error("#DIV/0!"); }
-            catch (FormatException e) { throw new UltraCalcException(e.Message); }
-            catch (ArgumentOutOfRangeException e) { throw new UltraCalcException(e.Message); }
+            catch (CalcErrorValue e) { return UltraCalcValue.Error(e.Message); }
+            catch (ArgumentOutOfRangeException) { throw new UltraCalcException("Wrong number of arguments"); }
         }
         public void BeginInit() { }
         public void EndInit() { }

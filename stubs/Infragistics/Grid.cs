@@ -196,7 +196,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         bool hidden; int width; string format; Activation activation; internal PropertyDescriptor Property;
         internal UltraGridColumn(UltraGridBand band, string key, PropertyDescriptor property) { Band = band; Key = key; Property = property; Header = new ColumnHeader(this); }
-        public UltraGridBand Band { get; }
+        public UltraGridBand Band { get; internal set; }
         public string Key { get; }
         public int Index => Band.Columns.List.IndexOf(this);
         public bool IsBound => Property != null;
@@ -204,7 +204,7 @@ namespace Infragistics.Win.UltraWinGrid
         Type dataType;
         public ColumnHeader Header { get; }
         public bool Hidden { get => hidden; set { hidden = value; Sync(); } }
-        public int Width { get => width; set { width = value; Sync(); } }
+        public int Width { get => width > 0 || View == null ? width : View.Width; set { width = value; Sync(); } }
         public string Format { get => format; set { format = value; Band.Grid.Invalidate(); } }
         public IFormatProvider FormatInfo { get; set; }
         public Activation CellActivation { get => activation; set { activation = value; Sync(); } }
@@ -627,9 +627,9 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 if (typeof(IList).IsAssignableFrom(property.PropertyType) && property.PropertyType != typeof(byte[])) continue;
                 UltraGridColumn kept = previous != null && previous.Columns.Exists(property.Name) ? previous.Columns[property.Name] : null;
-                if (kept != null) { kept.Property = property; band.Columns.Add(kept); } else band.Columns.Add(new UltraGridColumn(band, property.Name, property));
+                if (kept != null) { kept.Property = property; kept.Band = band; band.Columns.Add(kept); } else band.Columns.Add(new UltraGridColumn(band, property.Name, property));
             }
-            if (previous != null) foreach (var column in previous.Columns) if (!column.IsBound) band.Columns.Add(column);
+            if (previous != null) foreach (var column in previous.Columns) if (!column.IsBound) { column.Band = band; band.Columns.Add(column); if (band.Index == 0 && !Columns.Contains(column.Key)) Columns.Add(new DataGridViewTextBoxColumn { Name = column.Key, HeaderText = column.Header.Caption }); }
             if (table != null) foreach (DataRelation relation in table.ChildRelations) AddBand(band, relation.RelationName, relation.ChildTable, relation.ChildTable.DefaultView, old);
         }
         void OnListChanged(object sender, ListChangedEventArgs e)

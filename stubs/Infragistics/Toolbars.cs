@@ -437,7 +437,8 @@ namespace Infragistics.Win.UltraWinToolbars
         public Ribbon Ribbon { get; } = new Ribbon();
         public MiniToolbar MiniToolbar { get; } = new MiniToolbar();
         public EventManager EventManager { get; } = new EventManager();
-        public ContainerControl DockWithinContainer { get; set; }
+        public ContainerControl DockWithinContainer { get => container; set { container = value; Render(); } }
+        ContainerControl container;
         public Type DockWithinContainerBaseType { get; set; }
         public int DesignerFlags { get; set; }
         public bool HideToolbars { get; set; }

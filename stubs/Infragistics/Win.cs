@@ -78,7 +78,7 @@ namespace Infragistics.Win
         /// <summary>Pushes the set values onto a WinForms control; unset (empty/default) values leave the control's own.</summary>
         public void ApplyTo(Control control)
         {
-            if (!BackColor.IsEmpty) control.BackColor = BackColor;
+            if (!BackColor.IsEmpty) try { control.BackColor = BackColor; } catch (ArgumentException) { } // a transparent colour on a control that cannot show one
             if (!ForeColor.IsEmpty) control.ForeColor = ForeColor;
             Font font = FontData.ToFont(control.Font);
             if (!ReferenceEquals(font, control.Font)) control.Font = font;
