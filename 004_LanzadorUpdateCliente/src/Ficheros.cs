@@ -2,12 +2,12 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-namespace LanzadorUpdateCliente
+namespace BrariTor
 {
 	/// <summary>
 	/// Descripción breve de Ficheros.
 	/// </summary>
-	public class Ficheros
+	public partial class Ficheros
 	{
 		#region Atributos
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO;
 using System.Security.Cryptography;
+using BrariTor;
 
 
 

@@ -18,7 +18,7 @@ using static Zalvovex.TiposDatos.GEnumerados;
 namespace Zalvovex.BasesDatos
 {
 	/// <summary></summary>
-	public class BBDD : IAccesorSQL, DatabaseManager
+	public partial class BBDD : IAccesorSQL, DatabaseManager
 	{
 		#region Atributos unos
 

@@ -1,16 +1,10 @@
 using System;
 using Zalvovex;
 using System.Data;
-using Zalvovex.Pfijo;
 using VelvoRia.SQLOrathor;
 using Zalvovex.BasesDatos;
-using Zalvovex.Info;
 using VelvoRia.SQLOrathor.Tablas;
 using System.Data.OleDb;
-using Statistics;
-using GarlaVan.IDException;
-using Zalvovex.ObraFecha;
-using Zalvovex.ImpUni.Tablas;
 
 namespace VelvoRia.SQLOrathor
 {

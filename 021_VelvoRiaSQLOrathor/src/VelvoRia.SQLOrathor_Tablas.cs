@@ -8,7 +8,7 @@ namespace VelvoRia.SQLOrathor
 		/// <summary>
 		/// Builds the cost analysis line sets for a site's cost centres.
 		/// </summary>
-		public class LineasCentrosCostos
+		public partial class LineasCentrosCostos
 		{
 			/// <summary>
 			/// Returns material cost lines for the site within the inclusive date range that are

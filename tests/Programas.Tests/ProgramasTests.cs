@@ -42,7 +42,9 @@ namespace Programas.Tests
         public void LanzadorEjecutaActualizadorYDespuesAplicacion()
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
-            File.Copy(typeof(LanzadorUpdateCliente.Ficheros).Assembly.Location, Path.Combine(dir, "LanzadorUpdateCliente.exe"));
+            string bin = Path.GetDirectoryName(typeof(LanzadorUpdateCliente.FormLanzadorUpdateCliente).Assembly.Location);
+            foreach (string f in Directory.GetFiles(bin, "*.dll").Append(Path.Combine(bin, "LanzadorUpdateCliente.exe")))
+                File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
             string log = Path.Combine(dir, "orden.log");
             File.WriteAllText(Path.Combine(dir, "actualizador.sh"), "#!/bin/sh\nsleep 1\necho actualizador >> " + log + "\n");
             File.WriteAllText(Path.Combine(dir, "aplicacion.sh"), "#!/bin/sh\necho aplicacion >> " + log + "\n");
@@ -70,7 +72,7 @@ namespace Programas.Tests
                 }
             };
             timer.Start();
-            typeof(LanzadorUpdateCliente.Ficheros).Assembly.GetType("LanzadorUpdateCliente.FormLanzadorUpdateCliente")
+            typeof(LanzadorUpdateCliente.FormLanzadorUpdateCliente)
                 .GetMethod("lanzarUpdateCliente", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             timer.Stop();
             return mensajes.ToArray();

@@ -2,12 +2,10 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using VelvoRia.Config;
-using VelvoRia.SQLOrathor.GestionTablas;
 using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
 using Zalvovex.TiposDatos;
 using BrariTor;
-using Zalvovex.BusinessObjects;
 using Zalvovex.BasesDatos;
 
 namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
@@ -202,8 +200,28 @@ namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
 				// and the new-path steps may each have run or been skipped on this call.
 				iVersionActual = CalcularVersionBDD( objBBDD );
 
-				// The new-format steps begin at 17, and each block expects the one before it to
-				// have left the counter at its number.
+				// The new-format steps begin at 16, the version NetConfiguraciones starts at, and
+				// each block expects the one before it to have left the counter at its number.
+				if ( iVersionActual == 16 )
+				{
+					objBBDD.beginTransaction();
+					try
+					{
+						ConvertirAMayusculas();
+						NuevaVersionBDD( iVersionActual + 1 );
+						objBBDD.commitTransaction();
+						iVersionActual++;
+
+						Log.LogFormateado( "Versión 16 actualizada correctamente" );
+					}
+					catch ( Exception e )
+					{
+						objBBDD.rollbackTransaction();
+						Log.LogException( e, "Error al actualizar la versión 16 de la BDD" );
+						throw e;
+					}
+				}
+
 				if ( iVersionActual == 17 )
 				{
 					objBBDD.beginTransaction();

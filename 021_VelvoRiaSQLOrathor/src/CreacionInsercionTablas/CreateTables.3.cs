@@ -9,14 +9,14 @@ using GarlaVan;
 using Zalvovex.BasesDatos;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.SQLOrathor.Vistas;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 
 namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
 {
 	/// <summary>
 	/// Summary description for CreateTables.
 	/// </summary>
-	public class CreateTables
+	public partial class CreateTables
 	{
 		/// <summary>
 		/// Shared connection for the helpers that take no BBDD parameter. Those helpers assume the

@@ -731,7 +731,7 @@ namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
                 Intwinla.Construir(objBBDD);
                 Trabaja1.Construir(objBBDD);
                 PueTra.Construir(objBBDD);
-                Partra.Construir(objBBDD);
+                Tablas.Partra.Construir(objBBDD);
                 Empresas.Construir(objBBDD);
                 SubCoFac.Construir2(objBBDD);
                 Concwla1.Construir(objBBDD);

@@ -6,9 +6,8 @@ using System.Collections;
 using GarlaVan;
 using BrariTor;
 using Zalvovex.BasesDatos;
-using Zalvovex.ExternApps;
 using Zalvovex.TiposDatos;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 
 using VelvoRia.SQLOrathor.Vistas;
 using VelvoRia.SQLOrathor.Tablas;
@@ -34,7 +33,7 @@ namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
 			// untouched.
 			if (!Directory.Exists(sRutaTemp))
 			{
-				throw new BrariTorException(GarlaVan.Enumerados.eCodigoExcepcion.DIRECTORIO_NO_EXISTE, "No existe el directorio " + sRutaTemp);
+				throw new BrariTorException(22, "No existe el directorio " + sRutaTemp);
 			}
 
 			string rutaTemporalEspecifica = sRutaTemp + @"\Contrato subcontratas";
@@ -122,7 +121,7 @@ namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
 			// templates inserted before it remain in the database.
 			if (!Directory.Exists(sRutaTemp))
 			{
-				throw new BrariTorException(GarlaVan.Enumerados.eCodigoExcepcion.DIRECTORIO_NO_EXISTE, "No existe el directorio " + sRutaTemp);
+				throw new BrariTorException(22, "No existe el directorio " + sRutaTemp);
 			}
 
 			// Single key column list for InsertarFichero; its value is added after the insert
@@ -542,7 +541,7 @@ namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
 				NetConfiguraciones.Construir4(objBBDD);
 				ObraPres.Construir2(objBBDD);
 				Pais.Construir(objBBDD);
-				Partra.Construir1(objBBDD);
+				Tablas.Partra.Construir1(objBBDD);
 				ProConta.Construir(objBBDD);
 				Provinci.Construir(objBBDD);
 				PueTra.Construir1(objBBDD);

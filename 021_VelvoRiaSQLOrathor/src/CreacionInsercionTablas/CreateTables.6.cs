@@ -1,7 +1,5 @@
 using System;
-using Zalvovex.ClasesGenerales;
 using Zalvovex.BasesDatos;
-using Zalvovex.ClasesGenerales.EntornoZALVOVEX;
 using VelvoRia.SQLOrathor.Vistas;
 using VelvoRia.SQLOrathor.Tablas;
 namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
@@ -54,7 +52,7 @@ namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
                 Cosfaol.Construir3(objBBDD);
                 CosGioL.Construir(objBBDD);
                 PartesI1.Construir2(objBBDD);
-                Partra.Construir2(objBBDD);
+                Tablas.Partra.Construir2(objBBDD);
 
                 ParInMo1.Construir(objBBDD);
                 Partobr1.Construir1(objBBDD);

@@ -3,7 +3,7 @@
 using Zalvovex.BasesDatos;
 using GarlaVan;
 using BrariTor;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.Tablas;
 
 
@@ -45,7 +45,7 @@ namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
 				// A missing folder is reported as FicheroNoExiste with the full path in the
 				// message. This check happens before any row is written, so nothing is stored for
 				// this case.
-				throw new BrariTorException( ErroresBasicos.FicheroNoExiste, "No existe el directorio "+strpathplantillasbase );
+				throw new BrariTorException( 6, "No existe el directorio "+strpathplantillasbase );
 			}
 			// These are one-element lists that pair a key column with its value. The column list
 			// stays ["Codigo"] for the whole method. The value list is reused and overwritten for
@@ -60,7 +60,7 @@ namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
 			// written. This method does not undo those rows.
 			if( !System.IO.Directory.Exists( strpathplantillasaspose ) )
 			{
-				throw new BrariTorException( ErroresBasicos.FicheroNoExiste, "No existe el directorio "+strpathplantillasaspose );
+				throw new BrariTorException( 6, "No existe el directorio "+strpathplantillasaspose );
 			}
 			// This buffer is reassigned for each template. No bytes carry over, because each read
 			// replaces the whole array.
@@ -180,7 +180,7 @@ namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
 			// are already stored when the exception is raised.
 			if( !System.IO.Directory.Exists( strpathplantillasproduc ) )
 			{
-				throw new BrariTorException( ErroresBasicos.FicheroNoExiste, "No existe el directorio "+strpathplantillasproduc );
+				throw new BrariTorException( 6, "No existe el directorio "+strpathplantillasproduc );
 			}
 			// The production group reuses the same column and value lists. Only the folder
 			// variable and the MP types change.
@@ -259,7 +259,7 @@ namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
 			// final-sheet type MCHojaFinal, so it has 15 entries instead of 12.
 			if( !System.IO.Directory.Exists( strpathplantillascerti ) )
 			{
-				throw new BrariTorException( ErroresBasicos.FicheroNoExiste, "No existe el directorio "+strpathplantillascerti );
+				throw new BrariTorException( 6, "No existe el directorio "+strpathplantillascerti );
 			}
 			// The certification group uses the MC types and the MedCerti file prefix, following
 			// the same pattern as production.
@@ -356,7 +356,7 @@ namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
 // stored when the exception is raised.
 if( !System.IO.Directory.Exists( strpathplantillasventas ) )
 {
-    throw new BrariTorException( ErroresBasicos.FicheroNoExiste, "No existe el directorio "+strpathplantillasventas );
+    throw new BrariTorException( 6, "No existe el directorio "+strpathplantillasventas );
 }
 // The sales invoice types are Manuales, Certificacion, CentroDeCostos, Letras and Alquileres, with
 // three styles each. The display names use an en dash, and it is stored as written.
@@ -454,7 +454,7 @@ objBBDD.InsertarFichero( "NetPlantillasWord", "Documento", arrbytesfichero, arrl
 // place.
 if( !System.IO.Directory.Exists( strpathplantillascompras ) )
 {
-    throw new BrariTorException( ErroresBasicos.FicheroNoExiste, "No existe el directorio "+strpathplantillascompras );
+    throw new BrariTorException( 6, "No existe el directorio "+strpathplantillascompras );
 }
 // The "with prices" and "without prices" purchase-order templates both use
 // TipoPlantilla.PedidosManuales. Only the name and file name tell them apart, so lookups by type

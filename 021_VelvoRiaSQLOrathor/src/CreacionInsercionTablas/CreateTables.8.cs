@@ -5,9 +5,6 @@ using System.Data.OleDb;
 using System.Data.Odbc;
 using System.Windows.Forms;
 using BrariTor;
-using BrariTor.Data;
-using BrariTor.Maths;
-using BrariTor.Reflection;
 using Zalvovex.BasesDatos;
 using VelvoRia.SQLOrathor;
 
@@ -252,10 +249,9 @@ namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
 		#endregion
 
 		/// <summary>
-		/// Static, so the flag and the stored BBDD are shared by every use of CreateTables in the
+		/// Static, so the flag is shared by every use of CreateTables in the
 		/// process.
 		/// </summary>
 		private static bool bTablaNetConfiguracionesCreada = false;
-		private static Zalvovex.BasesDatos.BBDD objBBDD = null;
 	}
 }

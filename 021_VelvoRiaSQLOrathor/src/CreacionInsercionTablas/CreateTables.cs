@@ -1,12 +1,7 @@
 using System.Windows.Forms;
 
-using Zalvovex.BusinessObjects;
 
-using GarlaVan.BussinessException;
-using GarlaVan.ExceptionController;
-using GarlaVan.SistemException;
 
-using Zalvovex.Bbdd;
 
 
 namespace VelvoRia.SQLOrathor.CreacionInsercionTablas

@@ -3,9 +3,8 @@
 using System;
 using System.Data;
 
-using VelvoRia.LogicaNegocio.Herramientas;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.Tablas;
 
 using BrariTor;
@@ -856,8 +855,8 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
                      objBBDD.SQL.TratarCadena("ObrCod", sCodObra) + " AND " +
                      objBBDD.SQL.TratarNumero("PrRCod", iCodProveedor) + " AND " +
                      objBBDD.SQL.TratarCadena("G7ProCon.EmIBCod", sCodEmpresa) + " AND " +
-                     objBBDD.SQL.TratarNumero("Propuest", Zalvovex.TiposDatos.GEnumerados.ToInt(Zalvovex.TiposDatos.GEnumerados.Booleano.Si)) + " AND " +
-                     objBBDD.SQL.TratarNumero("Autoriza", Zalvovex.TiposDatos.GEnumerados.ToInt(Zalvovex.TiposDatos.GEnumerados.Booleano.Si)) + " AND " +
+                     objBBDD.SQL.TratarNumero("Propuest", Zalvovex.TiposDatos.GEnumerados.ToInt(Zalvovex.TiposDatos.GEnumerados.Booleano.True)) + " AND " +
+                     objBBDD.SQL.TratarNumero("Autoriza", Zalvovex.TiposDatos.GEnumerados.ToInt(Zalvovex.TiposDatos.GEnumerados.Booleano.True)) + " AND " +
                      objBBDD.SQL.NuloNumerico("ContrCod");
 
             //Creamos un nuevo DataTable de articulos
@@ -892,8 +891,8 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
                      " WHERE " +
                      objBBDD.SQL.TratarCadena("ObrCod", sCodObra) + " AND " + 
                      objBBDD.SQL.TratarCadena("G7ProCon.EmIBCod", sCodEmpresa) + " AND " +
-                     objBBDD.SQL.TratarNumero("Propuest", Zalvovex.TiposDatos.GEnumerados.ToInt(Zalvovex.TiposDatos.GEnumerados.Booleano.Si)) + " AND " +
-                     objBBDD.SQL.TratarNumero("Autoriza", Zalvovex.TiposDatos.GEnumerados.ToInt(Zalvovex.TiposDatos.GEnumerados.Booleano.Si)) + " AND " +
+                     objBBDD.SQL.TratarNumero("Propuest", Zalvovex.TiposDatos.GEnumerados.ToInt(Zalvovex.TiposDatos.GEnumerados.Booleano.True)) + " AND " +
+                     objBBDD.SQL.TratarNumero("Autoriza", Zalvovex.TiposDatos.GEnumerados.ToInt(Zalvovex.TiposDatos.GEnumerados.Booleano.True)) + " AND " +
                      objBBDD.SQL.NuloNumerico("ContrCod");
 
             // articulo must not be null here, because Equals is called on it. An empty string
@@ -948,8 +947,8 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
                      "ON RePro.PrRCod=G7ProCon.PrRCod WHERE " +
                      objBBDD.SQL.TratarCadena("G7ProCon.ObrCod", sCodObra) + " AND " +
                      objBBDD.SQL.TratarCadena("G7ProCon.EmIBCod", sCodEmpresa) + " AND " +
-                     objBBDD.SQL.TratarNumero("Propuest", Zalvovex.TiposDatos.GEnumerados.ToInt(Zalvovex.TiposDatos.GEnumerados.Booleano.Si)) +
-                     " AND " + objBBDD.SQL.TratarNumero("Autoriza", Zalvovex.TiposDatos.GEnumerados.ToInt(Zalvovex.TiposDatos.GEnumerados.Booleano.Si)) +
+                     objBBDD.SQL.TratarNumero("Propuest", Zalvovex.TiposDatos.GEnumerados.ToInt(Zalvovex.TiposDatos.GEnumerados.Booleano.True)) +
+                     " AND " + objBBDD.SQL.TratarNumero("Autoriza", Zalvovex.TiposDatos.GEnumerados.ToInt(Zalvovex.TiposDatos.GEnumerados.Booleano.True)) +
                      " AND " + objBBDD.SQL.NuloNumerico("ContrCod") + " ORDER BY RePro.PrRCod";
 
             objBBDD.CargarDataTable(objDataTableProveedores, strSQL);

@@ -263,7 +263,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 								}
 								else
 								{
-									throw new VelvoRiaException(ExceptionEnum.FunctionCallError);
+									throw new VelvoRiaException((int) VelvoRiaException.eExceptionsTYPE.FunctionCallError);
 								}
 							}
 						}
@@ -340,7 +340,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 								}
 								else
 								{
-									throw new VelvoRiaException(ExceptionEnum.FunctionCallError);
+									throw new VelvoRiaException((int) VelvoRiaException.eExceptionsTYPE.FunctionCallError);
 								}
 							}
 						}
@@ -417,7 +417,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 								}
 								else
 								{
-									throw new VelvoRiaException(ExceptionEnum.FunctionCallError);
+									throw new VelvoRiaException((int) VelvoRiaException.eExceptionsTYPE.FunctionCallError);
 								}
 							}
 						}
@@ -494,7 +494,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 								}
 								else
 								{
-									throw new VelvoRiaException(ExceptionEnum.FunctionCallError);
+									throw new VelvoRiaException((int) VelvoRiaException.eExceptionsTYPE.FunctionCallError);
 								}
 							}
 						}
@@ -546,7 +546,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 								}
 								else
 								{
-									throw new VelvoRiaException(ExceptionEnum.FunctionCallError);
+									throw new VelvoRiaException((int) VelvoRiaException.eExceptionsTYPE.FunctionCallError);
 								}
 							}
 						}
@@ -597,7 +597,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 								}
 								else
 								{
-									throw new VelvoRiaException(ExceptionEnum.FunctionCallError);
+									throw new VelvoRiaException((int) VelvoRiaException.eExceptionsTYPE.FunctionCallError);
 								}
 							}
 						}
@@ -648,7 +648,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 								}
 								else
 								{
-									throw new VelvoRiaException(ExceptionEnum.FunctionCallError);
+									throw new VelvoRiaException((int) VelvoRiaException.eExceptionsTYPE.FunctionCallError);
 								}
 							}
 						}
@@ -699,7 +699,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 								}
 								else
 								{
-									throw new VelvoRiaException(ExceptionEnum.FunctionCallError);
+									throw new VelvoRiaException((int) VelvoRiaException.eExceptionsTYPE.FunctionCallError);
 								}
 							}
 						}

@@ -82,7 +82,7 @@ namespace VelvoRia.SQLOrathor.Listados
                     string sCodigoEmpresa = Convert.ToString(objArrayListListado[3]);
                     System.DateTime dFecha_Desde = Convert.ToDateTime(objArrayListListado[4]);
                     System.DateTime dFecha_Hasta = Convert.ToDateTime(objArrayListListado[5]);
-                    dsListado = Listados.AnalisisCostos.AnalisisCostosGen.dsDesviacionCapitulos(sCodigoObra, lPresupuesto, sCodigoEmpresa, dFecha_Desde, dFecha_Hasta, objBBDD);
+                    dsListado = Listados.AnalisisCostos.AnalisisCostosGen.dsDesviacionCapitulos(sCodigoObra, lPresupuesto, sCodigoEmpresa, dFecha_Desde, dFecha_Hasta, false, objBBDD);
                 }
                 else if (objArrayListListado[0].ToString() == "AnalisisCostosGenDsDesviacionDescompuestos")
                 {
@@ -131,7 +131,7 @@ namespace VelvoRia.SQLOrathor.Listados
                 }
 
                 else if (objArrayListListado[0].ToString() == "ContabilidadDsListadoDiarioRM")
-                    dsListado = Listados.Contabilidad.Contabilidad.dsListadoDiarioRM(objBBDD);
+                    dsListado = Listados.Contabilidad.Contabilidad.dsListadoDiarioRM(string.Empty, string.Empty, string.Empty, objBBDD);
                 else if (objArrayListListado[0].ToString() == "FacturacionAlbaranesDsEstructuraReport")
                     dsListado = Listados.Facturacion.FacturacionAlbaranes.dsEstructuraReport();
                 else if (objArrayListListado[0].ToString() == "FacturacionAlbaranesDsReimprimirFacturas")
@@ -241,7 +241,7 @@ namespace VelvoRia.SQLOrathor.Listados
                 else if (objArrayListListado[0].ToString() == "ImputacionCostosTrabajadoresPorEmpresas")
                     dsListado = VelvoRia.SQLOrathor.Listados.ImputacionCostos.Generales.TrabajadoresPorEmpresas(objBBDD);
                 else if (objArrayListListado[0].ToString() == "ImputacionCostosPartesTrabajadores")
-                    dsListado = VelvoRia.SQLOrathor.Listados.ImputacionCostos.ModuloImputacionCostos.Trabajador.InformePartesTrabajor.InformePartesTrabajador.dsInformePartesTrabajador(objBBDD);
+                    dsListado = VelvoRia.SQLOrathor.Listados.ImputacionCostos.ModuloImputacionCostos.Trabajador.InformePartesTrabajor.InformePartesTrabajador.dsInformePartesTrabajador(objBBDD, System.DateTime.MinValue, System.DateTime.MaxValue);
                 else if (objArrayListListado[0].ToString() == "PagaresDsPagaresPorDomiciliacion")
                     dsListado = Listados.Pagares.Pagares.dsPagaresPorDomiciliacion(objBBDD);
                 else if (objArrayListListado[0].ToString() == "SeguridadLogins")
@@ -264,9 +264,9 @@ namespace VelvoRia.SQLOrathor.Listados
                 else if (objArrayListListado[0].ToString() == "TercerosBancos")
                     dsListado = Listados.Terceros.Terceros.Bancos(objBBDD);
                 else if (objArrayListListado[0].ToString() == "TercerosClientes")
-                    dsListado = Listados.Terceros.Terceros.Clientes(objBBDD);
+                    dsListado = Listados.Terceros.Terceros.Clientes(objBBDD, string.Empty);
                 else if (objArrayListListado[0].ToString() == "TercerosProveedores")
-                    dsListado = Listados.Terceros.Terceros.Proveedores(objBBDD);
+                    dsListado = Listados.Terceros.Terceros.Proveedores(objBBDD, string.Empty);
 
                 else
                     return null;

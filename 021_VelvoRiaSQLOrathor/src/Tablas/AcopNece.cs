@@ -1,7 +1,7 @@
 using System;
 using BrariTor;
 using Zalvovex.BasesDatos;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -2,7 +2,6 @@ using System;
 using BrariTor;
 using Zalvovex.BasesDatos;
 using GarlaVan;
-using Zalvovex.BusinessObjects;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -1,5 +1,4 @@
 using Zalvovex.BasesDatos;
-using Zalvovex.BusinessObjects;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -1,7 +1,6 @@
 using System;
 using BrariTor;
 using Zalvovex.BasesDatos;
-using GarlaVan.OrathorExceptions;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {
@@ -12,7 +11,7 @@ namespace VelvoRia.SQLOrathor.Tablas
     {
         public static void Construir(BBDD objBBDD)
         {
-			SQLString objSQL = objBBDD.SQL;
+			SQL objSQL = objBBDD.SQL;
             try
 			{
 	            // These run in order: the column must exist before the UPDATE fills it with 'A'.

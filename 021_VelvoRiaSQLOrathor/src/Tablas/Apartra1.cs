@@ -2,9 +2,7 @@
 
 using System;
 using Zalvovex.BasesDatos;
-using _Exceptions = BrariTor.GarlaVan;
 using _Log = BrariTor.Log;
-using _MultiIdiom = BrariTor.MultiIdiom;
 using _Types = Zalvovex.TiposDatos;
 
 #endregion

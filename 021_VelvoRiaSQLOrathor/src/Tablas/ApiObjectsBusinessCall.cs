@@ -12,7 +12,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         public static void Construir(BBDD objBBDD) 
 		{
             // The SQL value read here is not used further.
-            string strSQL=objBBDD.SQL;
+            SQL strSQL=objBBDD.SQL;
 
             string[] strSQLCreate = {
                 "CREATE TABLE APIOBJECTSBUSINESSCALL" +

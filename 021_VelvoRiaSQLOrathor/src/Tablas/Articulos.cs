@@ -15,7 +15,7 @@ namespace VelvoRia.SQLOrathor.Tablas
             //IDArticuloClase1, IDArticuloClase1SUB, IDClaseGeneral, IDClaseGeneralSub, Activo, 
             //Usuario, FechaAlta
 		
-			string strSQL=objBBDD.SQL;
+			SQL strSQL=objBBDD.SQL;
 
 			// The single-character flag columns take one character each and are not checked here.
 			string[] strSQLMod= 

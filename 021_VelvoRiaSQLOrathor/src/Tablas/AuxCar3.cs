@@ -12,7 +12,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		public static void Construir1(BBDD objBBDD)
         {
        		
-			string strSQL=objBBDD.SQL;
+			SQL strSQL=objBBDD.SQL;
 
 			// The ADDs must come before the UPDATEs. A failure stops the batch with earlier ALTERs
 			// already applied, so running it again fails on the column that now exists.

@@ -10,7 +10,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		public static void Construir(BBDD objBBDD)
         {
 		
-			string strSQL=objBBDD.SQL;
+			SQL strSQL=objBBDD.SQL;
 
 			string strSQLMod=@"ALTER TABLE AXANALC MODIFY ACCOD NUMBER(10)";
 			try 

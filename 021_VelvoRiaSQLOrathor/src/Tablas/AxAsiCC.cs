@@ -12,7 +12,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		public static void Construir1(BBDD objBBDD)
         {
 		
-			string strSQL=objBBDD.SQL;
+			SQL strSQL=objBBDD.SQL;
 
 			// The UPDATEs depend on the ADDs above them, and the batch is not atomic, so a partial
 			// run leaves columns that make a rerun fail.

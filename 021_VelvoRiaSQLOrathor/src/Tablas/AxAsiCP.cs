@@ -12,7 +12,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		public static void Construir1(BBDD objBBDD)
         {
 		
-			string strSQL=objBBDD.SQL;
+			SQL strSQL=objBBDD.SQL;
 
 			// Order matters, since each UPDATE targets a column added above it. Rerunning after
 			// success fails on the ADD.

@@ -10,7 +10,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		public static void Construir(BBDD objBBDD)
         {
 		
-			string strSQL=objBBDD.SQL;
+			SQL strSQL=objBBDD.SQL;
 
 			// The database may reject this if existing data does not fit the new type.
 			string strSQLMod=@"ALTER TABLE AXFACCC1 MODIFY AxFICod NUMBER(10)";

@@ -15,7 +15,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// </summary>
 		public static void Construir(BBDD objBBDD)
         {
-			string strSQL=objBBDD.SQL;
+			SQL strSQL=objBBDD.SQL;
 
             string[] strSQLCreate ={
                                        "CREATE TABLE BDDescompuestos" +
@@ -60,7 +60,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         public static void Construir1(BBDD objBBDD)
         {
    
-            string strSQL=objBBDD.SQL;
+            SQL strSQL=objBBDD.SQL;
 
 			string strSQLMod= @"ALTER TABLE BDDESCOMPUESTOS MODIFY DESCRIPCION VARCHAR2(200 BYTE)";
 	

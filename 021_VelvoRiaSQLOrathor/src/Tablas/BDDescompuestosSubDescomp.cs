@@ -15,7 +15,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// </summary>
 		public static void Construir(BBDD objBBDD)
         {
-            string strSQL=objBBDD.SQL;
+            SQL strSQL=objBBDD.SQL;
 
             string[] strSQLCreate = {
                                     "Create Table BDDescompuestosSubDescomp " +

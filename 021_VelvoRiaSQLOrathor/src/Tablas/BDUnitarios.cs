@@ -1,7 +1,7 @@
 using System;
 using BrariTor;
-using VelvoRia.GarlaVan;
 using Zalvovex.BasesDatos;
+using BasesDatos = Zalvovex.BasesDatos;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -1,6 +1,5 @@
 using System;
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.Tablas;
 using BrariTor;
 
 namespace VelvoRia.SQLOrathor.Tablas

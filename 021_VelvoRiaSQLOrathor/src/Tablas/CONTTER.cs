@@ -1,6 +1,5 @@
 using System;
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.Tablas;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -2,10 +2,7 @@ using System;
 using System.Data;
 using Zalvovex; 
 using BrariTor;
-using Zalvovex.ZalvovexDataAccess;
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.Tablas;
-using Zalvovex.BasesDatos.Formularios;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

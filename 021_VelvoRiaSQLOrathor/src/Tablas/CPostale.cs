@@ -4,7 +4,6 @@ using System.Data;
 
 using BrariTor;
 using GarlaVan;
-using Zalvovex.BusinessObjects;
 using Zalvovex.BasesDatos;
 using Zalvovex.TiposDatos;
 using System.Runtime.CompilerServices;
@@ -21,7 +20,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir(BBDD objBBDD) {
             string sql;
-            SQLGeneral objSQL = objBBDD.SQL;
+            SQL objSQL = objBBDD.SQL;
 
             try {
                 sql = "ALTER TABLE CPOSTALE ADD AUTOMATICO CHAR(1)";

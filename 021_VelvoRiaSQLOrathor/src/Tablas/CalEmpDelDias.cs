@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using BrariTor;
 using Zalvovex.BasesDatos;
-using Zalvovex.OrathorException.SQlOrathorError;
 
 namespace VelvoRia.SQLOrathor.Tablas {
 	/// <summary>
@@ -14,7 +13,7 @@ namespace VelvoRia.SQLOrathor.Tablas {
         /// CALEMPDELMES, and a holiday concept, when present, must exist in CALCONCFEST.
         /// </summary>
         public static void Construir(BBDD objBBDD) {
-            SQLBuilderbase objSQLBuilder = objBBDD.SQL;
+            SQL objSQLBuilder = objBBDD.SQL;
 
             try {
                 string[] iCrear = {

@@ -1,7 +1,6 @@
 using System;
 using BrariTor;
 using Zalvovex.BasesDatos;
-using Zalvovex.OrathorException.SQlOrathorError;
 
 namespace VelvoRia.SQLOrathor.Tablas {
 	/// <summary>
@@ -13,7 +12,7 @@ namespace VelvoRia.SQLOrathor.Tablas {
         /// the check only limits the month to 12 or less.
         /// </summary>
         public static void Construir(BBDD objBBDD) {
-            SQLBuilderbase objSQLBuilder = objBBDD.SQL;
+            SQL objSQLBuilder = objBBDD.SQL;
 
             try {
                 string[] iCrear = {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using BrariTor;
 using Zalvovex.BasesDatos;
-using Zalvovex.OrathorException.SQlOrathorError;
 
 namespace VelvoRia.SQLOrathor.Tablas {
 	/// <summary>
@@ -15,7 +14,7 @@ namespace VelvoRia.SQLOrathor.Tablas {
         /// at 12.
         /// </summary>
         public static void Construir(BBDD objBBDD) {
-            SQLBuilderbase objSQLBuilder = objBBDD.SQL;
+            SQL objSQLBuilder = objBBDD.SQL;
 
             try {
                 string[] iCrear = {

@@ -1,13 +1,6 @@
 using System;
 
-using Zalvovex.RegConfiguracion;
-using Zalvovex.Comun.Parametros;
-using Zalvovex.UDGConexion;
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.SQL;
-using VelvoRia.Plugins.ActividadPros;
-using VelvoRia.OficioWeb.ControlObra;
-using VelvoRia.OficioWeb.Libros;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {
@@ -30,7 +23,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         public static decimal ValorMedicionMO(string sCodigoObra, string sCapituloIN, DateTime objDateTimeMed, BBDD objBBDD)
         {
             //obtenemos presupuesto de producciion
-            string sPresuMEDC = VelvoRia.Plugins.ActividadPros.ObraPres.PresuProduccion(sCodigoObra, objBBDD);
+            string sPresuMEDC = VelvoRia.SQLOrathor.Tablas.ObraPres.PresuProduccion(sCodigoObra, objBBDD);
 
             // This escaping must come after the production budget lookup, because that lookup
             // takes the raw work code. Escaping first would pass doubled quotes to it.
@@ -183,7 +176,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         public static decimal ValorMedicionMAQ(string sCodigoObra, string sCapituloIN, DateTime objDateTimeMed, BBDD objBBDD)
         {
             //obtenemos presupuesto de producciion
-            string sPresuMEDC = VelvoRia.Plugins.ActividadPros.ObraPres.PresuProduccion(sCodigoObra, objBBDD);
+            string sPresuMEDC = VelvoRia.SQLOrathor.Tablas.ObraPres.PresuProduccion(sCodigoObra, objBBDD);
 
             // Escaping is done after the budget lookup for the same reason as in ValorMedicionMO.
             sCodigoObra = EscaparTextoSQL(sCodigoObra);
@@ -322,7 +315,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         public static decimal ValorMedicionMAT(string sCodigoObra, string sCapituloIN, DateTime objDateTimeMed, BBDD objBBDD)
         {
             //obtenemos presupuesto de producciion
-            string sPresuMEDC = VelvoRia.Plugins.ActividadPros.ObraPres.PresuProduccion(sCodigoObra, objBBDD);
+            string sPresuMEDC = VelvoRia.SQLOrathor.Tablas.ObraPres.PresuProduccion(sCodigoObra, objBBDD);
 
             // Escaping comes after the budget lookup, which needs the raw work code.
             sCodigoObra = EscaparTextoSQL(sCodigoObra);

@@ -1,13 +1,7 @@
 using System;
 using System.Data.SqlClient;
 
-using Zalvovex.Utilidades.Mensajes;
-using Zalvovex.Utilidades.Cadenas;
-using Zalvovex.Utilidades.BBDD;
 using Zalvovex.BasesDatos;
-using Zalvovex.GeneralEstructuras.MODGeneral;
-using Zalvovex.ClasesExcepciones;
-using Zalvovex.ClasesNegocio;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {
@@ -15,20 +9,8 @@ namespace VelvoRia.SQLOrathor.Tablas
 	/// Builds and runs the cost queries for one chapter of a work. All values go into the SQL text
 	/// itself, so every value placed inside quotes has to pass through TextoSQL first.
 	/// </summary>
-	public class Capitulo
+	public partial class Capitulo
 	{
-
-		/// <summary>
-		/// Doubles every single quote so the value can sit inside a quoted SQL literal: O'Neil
-		/// becomes O''Neil. Null stays null, and when concatenated it adds nothing between the
-		/// quotes.
-		/// </summary>
-		private static string TextoSQL(string sValor)
-		{
-			if (sValor == null)
-				return null;
-			return sValor.Replace("'", "''");
-		}
 
 		/// <summary>
 		/// Returns the trimmed value bare when it holds only the digits 0 to 9, so " 12 " becomes

@@ -1,5 +1,4 @@
 using System;
-using Zalvovex.BusinessObjects;
 using Zalvovex.BasesDatos;
 using VelvoRia.SQLOrathor.Vistas;
 using System.Windows.Forms;

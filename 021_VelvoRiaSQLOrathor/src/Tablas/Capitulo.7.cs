@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using Zalvovex.BusinessObjects;
 using GarlaVan;
 using BrariTor;
 
@@ -8,7 +7,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 {
     #region Clase Capitulo
 
-    public class Capitulo
+    public partial class Capitulo
     {
         #region
         /// <summary>

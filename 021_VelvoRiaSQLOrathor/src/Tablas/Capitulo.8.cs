@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using Zalvovex.UtilidadesGenerales.ControlErrores;
-using Zalvovex.DatosGenerales.Constantes;
 
 using Zalvovex.BasesDatos;
 

@@ -5,7 +5,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 	/// Static queries over the Capitulo table. Every chapter lookup filters by work, the work's
 	/// production budget (TPreCod) and chapter code.
 	/// </summary>
-	public class Capitulo
+	public partial class Capitulo
 	{
 		/// <summary>
 		/// Returns the stored CSSImpPA amount for one chapter. The production budget is looked up
@@ -168,7 +168,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 						+ " WHERE "
 						+ objSql.TratarCadena("G12ProSu.ObrCod", sCodigoObra)
 						+ " AND "
-						+ objSql.TratarNumero("G12ProSu.Autoriza", Zalvovex.TiposDatos.GEnumerados.ToInt(Zalvovex.TiposDatos.GEnumerados.Booleano.si))
+						+ objSql.TratarNumero("G12ProSu.Autoriza", Zalvovex.TiposDatos.GEnumerados.ToInt(Zalvovex.TiposDatos.GEnumerados.Booleano.True))
 						+ " ) TablaTemp"
 						+ " INNER JOIN Capitulo ON Capitulo.ObrCod = TablaTemp.ObrCod"
 						+ " AND Capitulo.CapCod=TablaTemp.CapCod"

@@ -3,7 +3,6 @@ using System.Data;
 
 using Zalvovex.BasesDatos;
 using BrariTor;
-using Zalvovex.ExcepcionesCS;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.Tablas;
-using Zalvovex.BasesDatos.Formularios;
 using BrariTor;
-using Zalvovex.BBDD.Files;
-using Zalvovex.BasesDatos.FillControls;
 
 
 namespace VelvoRia.SQLOrathor.Tablas

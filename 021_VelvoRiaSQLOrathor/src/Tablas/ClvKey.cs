@@ -1,5 +1,4 @@
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.Tablas;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

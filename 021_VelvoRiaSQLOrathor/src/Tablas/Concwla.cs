@@ -2,11 +2,8 @@
 
 using System;
 using Zalvovex.BasesDatos;
-using _Exceptions = BrariTor.GarlaVan;
 using _Log = BrariTor.Log;
-using _MultiIdiom = BrariTor.MultiIdiom;
 using _Types = Zalvovex.TiposDatos;
-using _Strings = BrariTor.Strings;
 #endregion
 
 namespace VelvoRia.SQLOrathor.Tablas

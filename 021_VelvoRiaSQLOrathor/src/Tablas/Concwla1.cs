@@ -3,7 +3,7 @@ using System;
 using System.Data.SqlClient;
 
 using Zalvovex.BasesDatos;
-using Zalvovex.BusinessObjects;
+using General = BrariTor;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using Zalvovex.BasesDatos;
 using System.Data;
-using Zalvovex.BusinessObjects;
+using General = BrariTor;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -1,10 +1,7 @@
 using System;
 using Zalvovex; 
 using BrariTor;
-using Zalvovex.ZalvovexDataAccess;
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.Tablas;
-using Zalvovex.BasesDatos.Formularios;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

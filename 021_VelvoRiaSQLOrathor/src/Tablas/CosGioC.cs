@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using BrariTor;
 using GarlaVan;
-using Zalvovex.BusinessObjects;
 using Zalvovex.BasesDatos;
 using Zalvovex.TiposDatos;
 using System.Runtime.CompilerServices;

@@ -17,7 +17,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         static public void Construir(BBDD objBBDD)
         {
-            BaseDatos SQL;
+            SQL SQL;
 
             SQL = objBBDD.SQL;
 

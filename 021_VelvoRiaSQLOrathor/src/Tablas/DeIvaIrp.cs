@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using BrariTor;
 using GarlaVan;
-using Zalvovex.BusinessObjects;
 using Zalvovex.BasesDatos;
 using VelvoRia.SQLOrathor.Vistas;
 using Zalvovex.TiposDatos;

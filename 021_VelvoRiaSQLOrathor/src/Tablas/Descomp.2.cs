@@ -3,8 +3,6 @@ using System.Data;
 using BrariTor;
 using Zalvovex.TiposDatos;
 using GarlaVan;
-using Zalvovex.BasesDatos.BusinessObjects;
-using Zalvovex.BasesDatos.General;
 using Zalvovex.BasesDatos;
 
 namespace VelvoRia.SQLOrathor.Tablas

@@ -4,7 +4,7 @@ using Zalvovex.BasesDatos;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {
-    public class Descomp
+    public partial class Descomp
     {
         private static string TratarTexto(string sTexto)
         {

@@ -328,19 +328,5 @@ namespace VelvoRia.SQLOrathor.Tablas
            
         }
 
-        /// <summary>
-        /// Doubles each single quote so a value can sit inside a '...' SQL literal without ending
-        /// it early; for example O'Brien becomes O''Brien. Null is passed back as null, so the
-        /// caller's concatenation then inserts an empty literal ''.
-        /// </summary>
-        private static string EscaparComillas(string sTexto)
-        {
-            if (sTexto == null)
-            {
-                return null;
-            }
-            return sTexto.Replace("'", "''");
-        }
-
 	}
 }

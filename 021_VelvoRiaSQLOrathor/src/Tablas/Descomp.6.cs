@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 
 using Zalvovex.BasesDatos;
-using Zalvovex.TiposDatosZALVOVEX;
 
 // Table: Descomp
 
@@ -12,10 +11,6 @@ namespace VelvoRia.SQLOrathor.Tablas
 	// Clase especializada:
 	public partial class Descomp
 	{
-		private static string EscaparComillas(string sTextoIN)
-		{
-			return sTextoIN == null ? null : sTextoIN.Replace("'", "''");
-		}
 
 		public static decimal CostoRealMAT(string sObraIN, string sCapituloIN, string sDescompIN, DateTime objDateTimeInicio, DateTime objDateTimeFin, BBDD objBBDD)
 		{

@@ -2,11 +2,9 @@ using System;
 using System.Data.Odbc;
 
 using Zalvovex.BasesDatos;
-using Zalvovex.BusinessObjects;
 using BrariTor;
 using Zalvovex.TiposDatos;
 using GarlaVan;
-using Zalvovex.Data.SQL;
 using VelvoRia.SQLOrathor.Tablas;
 
 namespace VelvoRia.SQLOrathor.Tablas

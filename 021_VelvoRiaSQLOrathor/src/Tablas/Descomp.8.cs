@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Zalvovex.BusinessObjects;
 using Zalvovex.BasesDatos;
 using Zalvovex.TiposDatos;
 
@@ -10,7 +9,7 @@ namespace VelvoRia.SQLOrathor.Tablas
     /// <summary>
     /// Gestiona la tabla Descomp
     /// </summary>
-    public class Descomp
+    public partial class Descomp
     {
         #region Constantes
         /// <summary>
@@ -133,15 +132,6 @@ namespace VelvoRia.SQLOrathor.Tablas
             // The result is rounded to 2 decimals with Math.Round, which uses banker's rounding by
             // default: 10.125 becomes 10.12.
             return Math.Round(decCosteRealBasura,2);
-        }
-
-        /// <summary>
-        /// Returns null for null input. Otherwise every single quote is doubled, so O'Brien becomes
-        /// O''Brien.
-        /// </summary>
-        private static string EscaparComillas(string sValor)
-        {
-            return sValor == null ? null : sValor.Replace("'", "''");
         }
 
         #endregion
@@ -618,7 +608,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// production budget. Each row carries the budgeted amount, the units and a discount value,
         /// and rows are ordered by breakdown code and subcontract type.
         /// </summary>
-        public static DataTable DescompSubcontrata(string sCodigoObra, long iProveedor, Orathor.LogicaNegocio.Enumerados.EstadoSubcontrata eEstadoSubcontrata, BBDD objBBDD)
+        public static DataTable DescompSubcontrata(string sCodigoObra, long iProveedor, VelvoRia.LogicaNegocio.Enumerados.EstadoSubcontrata eEstadoSubcontrata, BBDD objBBDD)
         {
             string sSQLSELECT = null;
             string sPresuProduccion = ObraPres.PresuProduccion(sCodigoObra, objBBDD);
@@ -638,7 +628,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                         + @" AND G12ProSu.CapCod=G12SubPr.CapCod AND G12ProSu.ParDesCod=G12SubPr.ParDesCod"
                         + @" AND G12ProSu.TipoSubc=G12SubPr.TipoSubc "
                         + @" WHERE " + objBBDD.SQL.TratarCadena("G12ProSu.ObrCod", sCodigoObra)
-                        + @" AND " + objBBDD.SQL.TratarNumero("G12ProSu.Autoriza", GEnumerados.ToInt(GEnumerados.Booleano.Si)) + ") TablaTemp"
+                        + @" AND " + objBBDD.SQL.TratarNumero("G12ProSu.Autoriza", GEnumerados.ToInt(GEnumerados.Booleano.True)) + ") TablaTemp"
                         + " INNER JOIN ParDesco ON ParDesco.ObrCod = TablaTemp.ObrCod "
                         + @" AND " + objBBDD.SQL.TratarCadena("ParDesco.TPreCod", sPresuProduccion) + @" AND ParDesco.ParDesCod = TablaTemp.ParDesCod"
                         + @" INNER JOIN G12Subco ON TablaTemp.SubcoCod=G12Subco.SubcoCod"

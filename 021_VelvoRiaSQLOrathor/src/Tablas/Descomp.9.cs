@@ -9,18 +9,8 @@ namespace VelvoRia.SQLOrathor.Tablas
 	/// <summary>
 	/// Objeto que representa a los datos de la clase de Orathor
 	/// </summary>
-	public class Descomp
+	public partial class Descomp
     {
-        /// <summary>
-        /// Doubles each single quote so a value can sit inside a quoted SQL literal; null stays
-        /// null rather than becoming an empty string.
-        /// </summary>
-        private static string EscaparComillas(string sValor)
-        {
-            if (sValor == null)
-                return null;
-            return sValor.Replace("'", "''");
-        }
 
         /// <summary>
         /// Returns the measured units of one decomposed item for the production budget of the site

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using EkoSystem4_prod.GarlaVan;
 using Zalvovex.BasesDatos;
 using BrariTor;
 

@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 using BrariTor;
-using Zalvovex.Misc;
-using Zalvovex.ToolKitRTF;
 using Zalvovex.BasesDatos;
-using WelriTor;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

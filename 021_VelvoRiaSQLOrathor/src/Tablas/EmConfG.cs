@@ -1,8 +1,5 @@
 using BrariTor;
-using Zalvovex.Misc;
-using Zalvovex.ToolKitRTF ;
 using Zalvovex.BasesDatos ;
-using WelriTor ;
 using GarlaVan ;
 
 

@@ -11,7 +11,7 @@ namespace VelvoRia.SQLOrathor.Tablas
     {
         public static void Construir(BBDD objBBDD)
         {
-            IBBDDOrathorSQL objComandosSql=objBBDD.SQL;
+            SQL objComandosSql=objBBDD.SQL;
             try
             {
                 // The UPDATE must follow the ALTER: the new column exists only after it, and
@@ -34,7 +34,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         }
         public static void Construir1(BBDD objBBDD)
         {
-            IBBDDOrathorSQL objComandosSql=objBBDD.SQL;
+            SQL objComandosSql=objBBDD.SQL;
             try
             {
                 // Overwrites every row, including those set to 'S' by Construir, so afterwards all

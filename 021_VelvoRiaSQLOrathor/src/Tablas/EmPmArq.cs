@@ -1,6 +1,4 @@
 using BrariTor;
-using Zalvovex.Misc;
-using Zalvovex.ToolKitRTF;
 using System.Windows.Forms;
 using Zalvovex.BasesDatos;
 

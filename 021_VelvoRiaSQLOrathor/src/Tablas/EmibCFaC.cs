@@ -1,9 +1,6 @@
 using BrariTor;
-using Zalvovex.Misc;
-using Zalvovex.ToolKitRTF;
 using System.Windows.Forms;
 using Zalvovex.BasesDatos;
-using VelvoRia.SQLOrathor.Funciones;
 using GarlaVan;
 
 namespace VelvoRia.SQLOrathor.Tablas

@@ -1,7 +1,5 @@
 using System;
-using Zalvovex.ToolKitRTF;
 using BrariTor;
-using Zalvovex.Misc;
 using Zalvovex.BasesDatos;
 using GarlaVan;
 

@@ -1,9 +1,6 @@
 using System;
 using BrariTor;
-using Zalvovex.Misc;
-using Zalvovex.ToolKitRTF;
 using Zalvovex.BasesDatos;
-using WelriTor;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

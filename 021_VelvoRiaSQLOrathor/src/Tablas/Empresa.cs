@@ -1,7 +1,5 @@
 using System ;
 using BrariTor;
-using Zalvovex.Misc;
-using Zalvovex.ToolKitRTF;
 using System.Windows.Forms;
 using Zalvovex.BasesDatos;
 using System.Data ;

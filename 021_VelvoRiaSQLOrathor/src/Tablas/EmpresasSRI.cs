@@ -1,8 +1,6 @@
 using System;
 using Zalvovex.BasesDatos;
 using BrariTor;
-using Zalvovex.Tipos;
-using Zalvovex.Ficheros;
 using System.Data;
 
 namespace VelvoRia.SQLOrathor.Tablas
@@ -20,7 +18,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         public static void Construir(BBDD objBBDD)
         {
             // Only Oracle connections get the table; elsewhere the method does nothing.
-            if (objBBDD.SQL is SQLOracle.Principal)
+            if (objBBDD.IsOracle() || objBBDD.IsOracleMS() || objBBDD.IsOracleOleDB())
             {
                 try
                 {

@@ -2,7 +2,6 @@ using System;
 
 using BrariTor;
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.Exceptions;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

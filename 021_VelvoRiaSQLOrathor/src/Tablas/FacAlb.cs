@@ -1,6 +1,5 @@
 using System;
 
-using ZalvovexTiposDatos;
 using BrariTor;
 using Zalvovex.BasesDatos;
 

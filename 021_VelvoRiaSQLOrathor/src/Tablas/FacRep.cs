@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Zalvovex.BasesDatos;
 using BrariTor;
-using ZalvovexTiposDatos;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

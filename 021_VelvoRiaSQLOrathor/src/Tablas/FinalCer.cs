@@ -20,7 +20,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// <param name="objBBDD"></param>
         public static void Construir(BBDD objBBDD)
         {
-            Columnas objColumnas = objBBDD.SQL;
+            SQL objColumnas = objBBDD.SQL;
             
             // The four ADD statements must run before the UPDATEs that fill them.
             string sSQL1 = "ALTER TABLE FINALCER ADD FinCerTotE NUMERIC(17,2)";
@@ -72,7 +72,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// <param name="objBBDD"></param>
         public static void Construir1(BBDD objBBDD)
         {
-            Columnas objColumnas = objBBDD.SQL;
+            SQL objColumnas = objBBDD.SQL;
 
             // Widens FINCERTOT to 21 digits with 6 decimals, e.g. values up to
             // 999999999999999.999999.

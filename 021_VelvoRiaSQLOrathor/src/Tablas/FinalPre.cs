@@ -49,7 +49,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 
         public static void Construir(BBDD objBBDD)
         {
-            i_Construcciones iSql = objBBDD.SQL;
+            SQL iSql = objBBDD.SQL;
 
             // NUMBER(21,6) allows 15 digits before the decimal point and 6 after.
             string[] lanzarsqlmodi = { "ALTER TABLE FINALPRE MODIFY FINTOT NUMBER(21,6)" };

@@ -1,13 +1,10 @@
 using System;
 using System.Data;
 using System.Collections;
-using VelvoRia.Framework;
-using Zalvovex.ZalvovexTiposDatos.Expresiones;
-using Zalvovex.ZalvovexTiposDatos.Datos;
 using Zalvovex.BasesDatos;
+using BasesDatos = Zalvovex.BasesDatos;
 using BrariTor;
-using BrariTor.Cadenas;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

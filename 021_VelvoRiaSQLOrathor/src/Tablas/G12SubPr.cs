@@ -3,8 +3,7 @@ using System.Data;
 using Zalvovex.BasesDatos;
 using System.Windows.Forms;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.Enumerados;
-using Zalvovex.OrathorBusinessObjects;
+using static VelvoRia.LogicaNegocio.Enumerados;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -1,16 +1,10 @@
 using System;
 using BrariTor;
-using ZalvovexBusinessObjects;
-using ZalvovexBBDD;
 using System.Windows.Forms;
 using Zalvovex.BasesDatos;
-using Zalvovex.BusinessObjects;
-using VelvoRia.SQLOrathor.Common;
 using BrariTor;
-using VelvoRia.SQLOrathor.Utilidades;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using System.Data;
-using VelvoRia.SQLOrathor.Utilidades.Certificacion;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -2,7 +2,7 @@ using System;
 using BrariTor;
 using Zalvovex.BasesDatos;
 using System.Data;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

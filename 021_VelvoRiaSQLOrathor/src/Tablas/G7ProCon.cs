@@ -2,10 +2,7 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.Filtros;
 using BrariTor;
-using Zalvovex.BusinessObjects;
-using VelvoRia.Documentos;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -190,7 +190,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         {
             string sSQL = "UPDATE GFACVEN1 "
                            + "SET GSERFIM = " + objTransaccion.SQL.TratarCadena(sNuevaSerie) + ", GNROFIM = " + objTransaccion.SQL.TratarCadena(sNuevoNum)
-                           + ", GESTADOFIM = " + objTransaccion.SQL.TratarCadena(Zalvovex.TiposDatos.GEnumerados.EstadosFacturas.Provisional)
+                           + ", GESTADOFIM = " + objTransaccion.SQL.TratarCadena(Zalvovex.TiposDatos.GEnumerados.EstadosFacturas.PendienteDeReimprimir)
                            + " WHERE GEMPFIM = " + objTransaccion.SQL.TratarCadena(sCodigoEmpresa)
                            + " and GSERFIM = " + objTransaccion.SQL.TratarCadena(sSerieDoc)
                            + " and GNROFIM = " + objTransaccion.SQL.TratarCadena(sNumDoc);

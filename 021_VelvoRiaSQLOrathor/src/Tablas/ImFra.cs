@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using BasesDatos = Zalvovex.BasesDatos;
+using General = BrariTor;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {
@@ -279,12 +281,12 @@ namespace VelvoRia.SQLOrathor.Tablas
         #region RenumerarFactura
         public static int RenumerarFactura(string sCodigoEmpresa, string sSerieDoc, string sNumDoc, string sNuevaSerie, string sNuevoNum, BasesDatos.BBDD objTransaccion)
         {
-            // This changes the header key and sets the status back to Pendiente. The lines and tax
+            // This changes the header key and sets the status back to PendienteDeReimprimir. The lines and tax
             // rows keep the old key until ImFra1.Renumerar and ImFra11.Renumerar run with the same
             // arguments.
             var consulta = "UPDATE IMFRA SET SERFIM = " + objTransaccion.SQL.TratarCadena(sNuevaSerie) 
                 + ", NROFIM = " + objTransaccion.SQL.TratarCadena(sNuevoNum) 
-                + ", ESTADOFIM = " + objTransaccion.SQL.TratarCadena(TiposDatos.GEnumerados.EstadosFacturas.Pendiente)
+                + ", ESTADOFIM = " + objTransaccion.SQL.TratarCadena(Zalvovex.TiposDatos.GEnumerados.EstadosFacturas.PendienteDeReimprimir)
                 + " WHERE EMIBCOD = " + objTransaccion.SQL.TratarCadena(sCodigoEmpresa) 
                 + " and SERFIM = " + objTransaccion.SQL.TratarCadena(sSerieDoc) 
                 + " and NROFIM = " + objTransaccion.SQL.TratarCadena(sNumDoc);

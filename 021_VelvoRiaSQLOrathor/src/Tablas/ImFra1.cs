@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using BasesDatos = Zalvovex.BasesDatos;
+using General = BrariTor;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

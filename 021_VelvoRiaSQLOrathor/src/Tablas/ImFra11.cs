@@ -1,4 +1,5 @@
 using System.Data;
+using BasesDatos = Zalvovex.BasesDatos;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

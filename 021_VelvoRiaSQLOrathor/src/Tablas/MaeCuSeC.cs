@@ -1,9 +1,7 @@
 using System;
 
 
-using ZalvovexBBDD;
 using BrariTor;
-using ZalvovexORMs;
 
 
 namespace VelvoRia.SQLOrathor.Tablas
@@ -15,7 +13,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir(Zalvovex.BasesDatos.BBDD objBBDD)
         {
-            ZalvovexBBDD.SQLLenguaje objSqlOrathor = objBBDD.SQL;
+            Zalvovex.BasesDatos.SQL objSqlOrathor = objBBDD.SQL;
 
             try
             {

@@ -15,6 +15,32 @@ namespace VelvoRia.SQLOrathor.Tablas
     public class MaeCuSeL
     {
         /// <summary>
+        /// Creates the account lines of the plans in MaeCuSeC (MACUTIP is added later by
+        /// Construir1). The accounts of plan '01' are not seeded here: no list of them ships with
+        /// the program, only the ones Construir1 inserts.
+        /// </summary>
+        public static void Construir(BBDD objBBDD)
+        {
+            try
+            {
+                objBBDD.ExecuteNonQuery("Create Table MaeCuSeL "
+                + "( "
+                + "MaCuCod Char(2) not null, "
+                + "MaCuCta Char(15) not null, "
+                + "MaCuCds Char(60), "
+                + "MaCuBor Char(1), "
+                + "CONSTRAINT PK_MaeCuSeL PRIMARY KEY (MaCuCod, MaCuCta), "
+                + "CONSTRAINT FK_MaeCuSeL_MaeCuSeC FOREIGN KEY (MaCuCod) REFERENCES MaeCuSeC (MaCuCod)"
+                + ")");
+            }
+            catch (Exception ex)
+            {
+                Log.LogException(ex, "Error al crear la tabla MaeCuSeL");
+                throw ex;
+            }
+        }
+
+        /// <summary>
         /// Método para adaptar la tabla MaeCuSeL
         /// </summary>
         /// <param name="objBBDD">Conexión a la base de datos</param>
@@ -23,7 +49,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 
             // Only Oracle connections are altered; on any other engine the method returns without
             // doing anything, so the new column is never created there.
-            if (objBBDD.SQL is SQLOracle.Principal)
+            if (objBBDD.IsOracle() || objBBDD.IsOracleMS() || objBBDD.IsOracleOleDB())
             {
 
                 // Every statement runs in array order and the first failure stops the rest.
@@ -179,7 +205,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         {
 
             // Only Oracle connections are changed; on other engines nothing is deleted.
-            if (objBBDD.SQL is SQLOracle.Principal)
+            if (objBBDD.IsOracle() || objBBDD.IsOracleMS() || objBBDD.IsOracleOleDB())
             {
 
                 try

@@ -15,7 +15,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// </summary>
 		static public void Construir(BBDD objBBDD)
 		{
-			string sOrt =objBBDD.SQL;
+			SQL sOrt =objBBDD.SQL;
 			try
 			{
 				string[] aSQL = {"ALTER TABLE MEDCERTI MODIFY MEDCERPORC NUMBER(6,2)"};

@@ -3,7 +3,7 @@ using System.Data ;
 
 using Zalvovex.BasesDatos ;
 using BrariTor ;
-using VelvoRia.LogicaNegocio.Enumerados ;
+using static VelvoRia.LogicaNegocio.Enumerados ;
 
 
 namespace VelvoRia.SQLOrathor.Tablas

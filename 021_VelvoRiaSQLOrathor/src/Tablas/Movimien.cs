@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using BrariTor;
 using Zalvovex.BasesDatos;
-using Zalvovex.ExceptionsZALVOVEX;
 namespace VelvoRia.SQLOrathor.Tablas
 {
     public class Movimien
@@ -13,7 +12,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir(BBDD objBBDD)
         {
-            BBDDSql objBBDDSql = objBBDD.SQL;
+            SQL objBBDDSql = objBBDD.SQL;
             try
             {
                 string[] sSentencia = {

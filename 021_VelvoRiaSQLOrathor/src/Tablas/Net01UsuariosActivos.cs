@@ -3,6 +3,7 @@ using System.Data;
 
 using Zalvovex.BasesDatos;
 using BrariTor;
+using General = BrariTor;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {
@@ -77,7 +78,7 @@ namespace VelvoRia.SQLOrathor.Tablas
             objBBDD.SQL.TratarCadena(sUsuarioApp) + "," +
             objBBDD.SQL.TratarCadena(sAplicacion) + "," +
             objBBDD.SQL.TratarCadena(MAC) + "," +
-            objBBDD.SQL.TratarFecha(Orathor.LogicaNegocio.FuncionesGenericas.GetFechaHoraServidor(objBBDD)) + ")";
+            objBBDD.SQL.TratarFecha(VelvoRia.LogicaNegocio.FuncionesGenericas.GetFechaHoraServidor(objBBDD)) + ")";
 
           objBBDD.ExecuteNonQuery(SQLInsertUsuarioActivo);
         }
@@ -100,7 +101,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                                                 string sUsuarioWin, 
                                                 BBDD objBBDD)
         {
-          DateTime dFechaHoraServidor = Orathor.LogicaNegocio.FuncionesGenericas.GetFechaHoraServidor(objBBDD);
+          DateTime dFechaHoraServidor = VelvoRia.LogicaNegocio.FuncionesGenericas.GetFechaHoraServidor(objBBDD);
 
           String qry;
 
@@ -158,7 +159,7 @@ namespace VelvoRia.SQLOrathor.Tablas
           System.TimeSpan diferencia;
 
           // Server time is used to match the server-stamped FechaUltimaAccion values.
-          DateTime dFechaHoraServidor = Orathor.LogicaNegocio.FuncionesGenericas.GetFechaHoraServidor(objBBDD);
+          DateTime dFechaHoraServidor = VelvoRia.LogicaNegocio.FuncionesGenericas.GetFechaHoraServidor(objBBDD);
 
           foreach (DataRow oRow in dt.Rows)
           {

@@ -43,7 +43,7 @@ Constraint CK_Net02TiposArch_Vencim Check (Vencimiento in ('S','N')))";
 		/// </summary>
 		static public void Construir1(BBDD objBBDD)
 		{
-			string sOrt =objBBDD.SQL;
+			SQL sOrt =objBBDD.SQL;
 			try
 			{
 				// Vencimiento 'N' marks this type as having no expiry date.

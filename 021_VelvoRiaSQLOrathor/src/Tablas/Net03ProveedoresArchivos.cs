@@ -52,7 +52,7 @@ Constraint CK_Net03ProArch_PorDefecto Check (PorDefecto in ('S','N'))
 		/// </summary>
 		static public void Construir1(BBDD objBBDD)
 		{
-		    string sOrt =objBBDD.SQL;
+		    SQL sOrt =objBBDD.SQL;
 			string strSQL = @"ALTER TABLE NET03PROVEEDORESARCHIVOS ADD SIZE_KB NUMBER(9,0)";
 			
 			try

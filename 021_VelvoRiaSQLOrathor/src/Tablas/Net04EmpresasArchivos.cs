@@ -55,7 +55,7 @@ Constraint CK_Net04EmpArch_PorDefecto Check (PorDefecto in ('S','N'))
 		/// </summary>
 		static public void Construir1(BBDD objBBDD)
 		{
-		    string sOrt =objBBDD.SQL;
+		    SQL sOrt =objBBDD.SQL;
 			string strSQL = @"ALTER TABLE NET04EMPRESASARCHIVOS ADD SIZE_KB NUMBER(9,0)";
 			
 			try

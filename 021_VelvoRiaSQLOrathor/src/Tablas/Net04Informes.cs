@@ -15,7 +15,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// <param name="objBBDD"></param>
 		public static void Construir(BBDD objBBDD)
 		{
-			Columnas objColumnas = objBBDD.SQL;			
+			SQL objColumnas = objBBDD.SQL;			
 
             try
 			{ 				

@@ -27,7 +27,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir(BBDD objBBDD)
         {
-            string sSQL = objBBDD.SQL;
+            SQL sSQL = objBBDD.SQL;
             // Only assigned inside the try, where it is pointed at the same array as sqls rather
             // than a copy of it. The loop reads the statements through this reference.
             string[] sqlns;

@@ -25,7 +25,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         {
             // Reading objBBDD.SQL happens before the try block. If objBBDD is null, the
             // NullReferenceException escapes without being logged by the catch below.
-            BBDD _BBDD = objBBDD.SQL;
+            SQL _BBDD = objBBDD.SQL;
             try
             {
                 string[] arrSQL = 

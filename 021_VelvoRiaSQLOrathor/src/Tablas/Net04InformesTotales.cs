@@ -16,7 +16,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         public static void Construir(BBDD objBBDD)
         {
             // The SQL builder is fetched but not used anywhere in this method.
-            ConstructorSQL objSQL = objBBDD.SQL;
+            SQL objSQL = objBBDD.SQL;
             try
             {
                 // The array size must match the index of the last statement plus one. A slot left

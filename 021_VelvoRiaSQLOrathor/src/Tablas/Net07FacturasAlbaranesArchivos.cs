@@ -12,7 +12,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir(BBDD objBBDD)
         {
-            IBBDDOrathorSQL objComandosSql = objBBDD.SQL;
+            SQL objComandosSql = objBBDD.SQL;
             try
             {
                 // Running this twice fails because the table already exists; the error is logged
@@ -49,7 +49,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir1(BBDD objBBDD)
         {
-            IBBDDOrathorSQL objComandosSql = objBBDD.SQL;
+            SQL objComandosSql = objBBDD.SQL;
             try
             {
                 // Statements run one by one without a transaction, so a failure part way leaves
@@ -78,7 +78,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir2(BBDD objBBDD)
         {
-            IBBDDOrathorSQL objComandosSql = objBBDD.SQL;
+            SQL objComandosSql = objBBDD.SQL;
             try
             {
                 foreach (string instrucion in new string[]

@@ -1,12 +1,7 @@
 using System;
-using EkRtf_VS;
 using VelvoRia.LogicaNegocio;
 using Zalvovex.BasesDatos;
 using BrariTor;
-using Color				= BrariTor.Enumerados.Color;
-using Alignment			= EkRtf_VS.Alignment;
-using Font				= EkRtf_VS.Font;
-using PageOrientation	= EkRtf_VS.PageOrientation;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -11,7 +11,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir(BBDD objBBDD)
         {
-            IBBDDOrathorSQL objComandosSql = objBBDD.SQL;
+            SQL objComandosSql = objBBDD.SQL;
             try
             {
                 // Fails if the table already exists; the error is logged and rethrown.

@@ -4,7 +4,6 @@ using BrariTor;
 using System.Data;
 using Zalvovex.TiposDatos;
 using GarlaVan;
-using Zalvovex.BusinessObjects;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

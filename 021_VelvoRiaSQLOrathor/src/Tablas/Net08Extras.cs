@@ -3,7 +3,6 @@ using Zalvovex.BasesDatos;
 using BrariTor;
 using Zalvovex.TiposDatos;
 using GarlaVan;
-using Zalvovex.BusinessObjects;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

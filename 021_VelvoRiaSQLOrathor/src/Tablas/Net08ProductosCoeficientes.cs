@@ -13,7 +13,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         public static void Construir(BBDD objBBDD)
         {
             // The SQL builder is fetched but not used anywhere in this method.
-            ConstructorSQL objSQL = objBBDD.SQL;
+            SQL objSQL = objBBDD.SQL;
             try
             {
                 // Promocio and Producto must exist before this runs, because both foreign keys

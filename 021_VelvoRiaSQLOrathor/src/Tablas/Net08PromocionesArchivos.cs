@@ -6,7 +6,7 @@ using BrariTor;
 using Zalvovex.BasesDatos;
 using GarlaVan;
 
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

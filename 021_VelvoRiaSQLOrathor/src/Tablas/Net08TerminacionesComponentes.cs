@@ -18,7 +18,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// </summary>
 		public static void Construir(BBDD objTransaccion)
 		{
-			BBDDSQL objSql = objTransaccion.SQL;
+			SQL objSql = objTransaccion.SQL;
 			try
 			{
 				string[] sSQL = 

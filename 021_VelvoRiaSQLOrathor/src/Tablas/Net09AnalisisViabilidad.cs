@@ -17,7 +17,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// </summary>
 		public static void Construir1(BBDD objTransaccion)
 		{
-			BBDDSQL objSql = objTransaccion.SQL;
+			SQL objSql = objTransaccion.SQL;
 			try
 			{
 				string[] sSQL = 

@@ -5,7 +5,7 @@ using Zalvovex.BasesDatos;
 using GarlaVan;
 
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

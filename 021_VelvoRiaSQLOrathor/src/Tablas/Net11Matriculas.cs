@@ -71,7 +71,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         {
             // Changes the existing table so that Tara can hold up to 12 digits, 6 of them
             // decimals. The statement uses the Oracle ALTER TABLE ... MODIFY form.
-            bdSQL sql = objBBDD.SQL;
+            SQL sql = objBBDD.SQL;
             try
             {
                 // More statements can be added to this array. They run in order, and the first one

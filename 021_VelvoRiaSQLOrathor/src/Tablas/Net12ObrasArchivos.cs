@@ -1,6 +1,6 @@
 using Zalvovex.BasesDatos;
 using BrariTor;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using Zalvovex.TiposDatos;
 using System;
 
@@ -48,7 +48,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir1(BBDD objBBDD)
         {
-            ConstructorSQL objSQL = objBBDD.SQL;
+            SQL objSQL = objBBDD.SQL;
             try
             {
                 string[] vQuery = new string[]    {
@@ -77,7 +77,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir2(BBDD objBBDD)
         {
-            ConstructorSQL objSQL = objBBDD.SQL;
+            SQL objSQL = objBBDD.SQL;
             try
             {
                 string[] vQuery = new string[]    {
@@ -97,7 +97,7 @@ namespace VelvoRia.SQLOrathor.Tablas
     
         public static void Construir3(BBDD objBBDD)
         {
-            ConstructorSQL objSQL = objBBDD.SQL;
+            SQL objSQL = objBBDD.SQL;
             // SIZE_KB holds whole numbers of up to nine digits.
             string sQuery = "ALTER TABLE NET12OBRASARCHIVOS "
                             + "ADD SIZE_KB NUMBER(9,0)";
@@ -118,7 +118,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 
         public static void Construir4(BBDD objBBDD)
         {
-            ConstructorSQL objSQL = objBBDD.SQL;
+            SQL objSQL = objBBDD.SQL;
             try
             {
                 string[] vQuery = new string[]{

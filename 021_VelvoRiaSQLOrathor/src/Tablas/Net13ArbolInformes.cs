@@ -1,11 +1,10 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using Zalvovex.BusinessObjects.Generales;
-using Zalvovex.BusinessObjects.Orathor.Seguridad;
 using GarlaVan;
-using VelvoRia.LogicaNegocio.Enumerados;
+using VelvoRia.LogicaNegocio;
 using BrariTor;
+using BasesDatos = Zalvovex.BasesDatos;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -2,11 +2,10 @@ using System;
 using System.Windows.Forms;
 
 using BrariTor;
-using Zalvovex.BusinessObjects;
 using Zalvovex.BasesDatos;
 
 using VelvoRia.Data;
-using VelvoRia.Seguridad;
+
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

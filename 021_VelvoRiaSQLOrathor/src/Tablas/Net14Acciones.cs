@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using BrariTor;
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.Sql;
 using GarlaVan;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.Miscelaneas;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

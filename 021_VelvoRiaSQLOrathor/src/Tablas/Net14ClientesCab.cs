@@ -2,7 +2,6 @@ using System;
 using Zalvovex.BasesDatos;
 using BrariTor;
 using System.Data;
-using Zalvovex.ORATHOR.BusinessObjects;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {
@@ -18,7 +17,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir(BBDD objBBDD)
         {
-            SQLClass objSQL; //Objeto para Tratar los campos.
+            SQL objSQL; //Objeto para Tratar los campos.
             objSQL = objBBDD.SQL;
             try
             {
@@ -52,7 +51,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir1(BBDD objBBDD)
         {
-            SQLClass objSQL; //Objeto para Tratar los campos.
+            SQL objSQL; //Objeto para Tratar los campos.
             objSQL = objBBDD.SQL;
             try
             {
@@ -77,7 +76,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir2(BBDD objBBDD)
         {
-            SQLClass objSQL; //Objeto para Tratar los campos.
+            SQL objSQL; //Objeto para Tratar los campos.
             objSQL = objBBDD.SQL;
             try
             {
@@ -111,7 +110,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir3(BBDD objBBDD)
         {
-            SQLClass objSQL; //Objeto para Tratar los campos.
+            SQL objSQL; //Objeto para Tratar los campos.
             objSQL = objBBDD.SQL;
             string Sql2, Sql3;
             Sql2 = "ALTER TABLE NET14CLIENTESCAB MODIFY CLIENTESEMAIL CHAR(100)";

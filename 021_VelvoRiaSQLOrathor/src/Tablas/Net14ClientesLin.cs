@@ -1,7 +1,6 @@
 using System;
 using BrariTor;
 using Zalvovex.BasesDatos;
-using Zalvovex.ORATHOR.BusinessObjects;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {
@@ -13,7 +12,7 @@ namespace VelvoRia.SQLOrathor.Tablas
     {
         public static void Construir(BBDD objBBDD)
         {
-            SQLClass objSQL; //Objeto para Tratar los campos.
+            SQL objSQL; //Objeto para Tratar los campos.
             objSQL = objBBDD.SQL;
             try
             {
@@ -41,7 +40,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir1(BBDD objBBDD)
         {
-            SQLClass objSQL; //Objeto para Tratar los campos.
+            SQL objSQL; //Objeto para Tratar los campos.
             objSQL = objBBDD.SQL;
             try
             {
@@ -67,7 +66,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir2(BBDD objBBDD)
         {
-            SQLClass objSQL; //Objeto para Tratar los campos.
+            SQL objSQL; //Objeto para Tratar los campos.
             objSQL = objBBDD.SQL;
             try
             {
@@ -104,7 +103,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir3(BBDD objBBDD)
         {
-            SQLClass objSQL; //Objeto para Tratar los campos.
+            SQL objSQL; //Objeto para Tratar los campos.
             objSQL = objBBDD.SQL;
             try
             {

@@ -1,7 +1,6 @@
 using System;
 using BrariTor;
 using Zalvovex.BasesDatos;
-using Zalvovex.ORATHOR.BusinessObjects;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {
@@ -16,7 +15,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir(BBDD objBBDD)
         {
-            SQLClass objSQL; //Objeto para Tratar los campos.
+            SQL objSQL; //Objeto para Tratar los campos.
             objSQL = objBBDD.SQL;
             try
             {

@@ -11,7 +11,7 @@ namespace VelvoRia.SQLOrathor.Tablas
     {
         public static void Construir(BBDD objBBDD)
         {
-            ConstructorSQL objSQL = objBBDD.SQL;
+            SQL objSQL = objBBDD.SQL;
             try
             {
                 // CODIGO is the primary key, so each origin code must be unique and cannot be

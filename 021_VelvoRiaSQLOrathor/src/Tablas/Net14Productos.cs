@@ -1,7 +1,6 @@
 using System;
 using BrariTor;
 using Zalvovex.BasesDatos;
-using Zalvovex.ORATHOR.BusinessObjects;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -22,7 +22,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		public static void Construir(BBDD objTransaccion)
 		{
 			// Unused; the statement is built and sent directly.
-			SQLUtilidades sql = objTransaccion.SQL;
+			SQL sql = objTransaccion.SQL;
 
 			try
 			{

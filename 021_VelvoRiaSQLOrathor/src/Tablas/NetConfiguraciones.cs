@@ -4,9 +4,7 @@ using System.Data;
 using BrariTor;
 using GarlaVan;
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.Sql;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.Miscelaneas;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.gestorTablas;
 using BrariTor;
 
 namespace VelvoRia.SQLOrathor.Tablas
@@ -25,7 +24,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir(BBDD objBBDD)
         {
-            SQLGenerico SQL = objBBDD.SQL;
+            SQL SQL = objBBDD.SQL;
 
             try
             {

@@ -213,7 +213,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 			try
 			{
 				if(objArrayListValores.Count > iMaximoDeValores)
-					throw new VelvoRiaException((int) ExceptionType.ExcessiveValues);
+					throw new VelvoRiaException((int) VelvoRiaException.eExceptionsTYPE.ExcessiveValues);
 
 				sQuery = "INSERT INTO NetLog (Codigo, Descripcion, NombreSesion, NombreMaquina, NombreOrathor, Fecha, Empresa, OpcionMenu, SentenciaSQL, CampoVariable1, CampoVariable2, CampoVariable3, CampoVariable4, CampoVariable5, CampoVariable6, CampoVariable7, CampoVariable8, CampoVariable9, CampoVariable10) VALUES (";
 
@@ -248,7 +248,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 			catch(Exception objException)
 			{
 				Log.LogException(objException,"Query: "+sQuery);
-				throw new VelvoRiaException((int) ExceptionType.NotBuilt);
+				throw new VelvoRiaException((int) VelvoRiaException.eExceptionsTYPE.NotBuilt);
 			}
 		}
 

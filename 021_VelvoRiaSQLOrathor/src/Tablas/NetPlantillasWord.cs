@@ -3,10 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 using BrariTor;
 using Zalvovex.BasesDatos;
-using BrariTor.Files;
 using VelvoRia.LogicaNegocio;
 using TipoPlantilla = VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla;
-using VelvoRia.Dialogos;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -128,7 +128,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		public static void Construir3(BBDD objBBDD)
 		{
 			
-			SQLUtilidades sql = objBBDD.SQL;
+			SQL sql = objBBDD.SQL;
 
 			try
 			{

@@ -15,7 +15,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 	{
 		public static void Construir(BBDD objTransaccion)
 		{
-			SQLUtilidades sql = objTransaccion.SQL;
+			SQL sql = objTransaccion.SQL;
 
 			try
 			{

@@ -3,8 +3,6 @@ using System.Data;
 
 using Zalvovex.BasesDatos;
 using BrariTor;
-using BrariTor.Validaciones;
-using BrariTor.Mensajes;
 
 
 namespace VelvoRia.SQLOrathor.Tablas

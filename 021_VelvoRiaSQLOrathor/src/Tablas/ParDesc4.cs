@@ -1,7 +1,6 @@
 using System;
 
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.gestorTablas;
 using BrariTor;
 
 namespace VelvoRia.SQLOrathor.Tablas
@@ -19,7 +18,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir(BBDD objBBDD)
         {
-            SQLGenerico SQL;
+            SQL SQL;
             SQL = objBBDD.SQL;
 
             try
@@ -58,7 +57,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir1(BBDD objBBDD)
         {
-            SQLGenerico SQL;
+            SQL SQL;
             SQL = objBBDD.SQL;
 
             try
@@ -97,7 +96,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir2(BBDD objBBDD)
         {
-            SQLGenerico SQL;
+            SQL SQL;
             SQL = objBBDD.SQL;
 
             try

@@ -15,7 +15,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// </summary>
 		static public void Construir(BBDD objBBDD)
 		{
-			string sOrt =objBBDD.SQL;
+			SQL sOrt =objBBDD.SQL;
 			string strSQL = @"ALTER TABLE PARINMO1 MODIFY PIOInt NUMBER(10)";
 			
 			try

@@ -4,8 +4,6 @@ namespace VelvoRia.SQLOrathor.Tablas
 {
 	using Zalvovex.BasesDatos;
 	using BrariTor;
-	using BrariTor.Validaciones;
-	using BrariTor.Mensajes;
 
 	
 	/// <summary>Clase para el mantenimiento de la tabla Pardesco</summary>

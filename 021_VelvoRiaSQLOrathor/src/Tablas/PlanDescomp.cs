@@ -1,7 +1,6 @@
 using System;
 
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.gestorTablas;
 using BrariTor;
 
 namespace VelvoRia.SQLOrathor.Tablas

@@ -1,8 +1,8 @@
 using System;
 using BrariTor;
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.Utilidades;
-using VelvoRia.LogicaNegocio.Enumerados;
+using BasesDatos = Zalvovex.BasesDatos;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor;
 
 namespace VelvoRia.SQLOrathor.Tablas

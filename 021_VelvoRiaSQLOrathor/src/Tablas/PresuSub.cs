@@ -1,7 +1,7 @@
 using System;
 using BrariTor;
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.Utilidades;
+using BasesDatos = Zalvovex.BasesDatos;
 using VelvoRia.SQLOrathor;
 
 namespace VelvoRia.SQLOrathor.Tablas

@@ -6,7 +6,6 @@ using System.Data.Common;
 using BrariTor;
 using Zalvovex.BasesDatos;
 using GarlaVan;
-using Zalvovex.Factory;
 using VelvoRia.LogicaNegocio;
 #endregion
 

@@ -1,7 +1,5 @@
 using System;
 using BrariTor;
-using Zalvovex.BBDD.Librarys;
-using Zalvovex.Grupos.Librarys;
 using GarlaVan;
 using Zalvovex.BasesDatos;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using BrariTor;
-using Zalvovex.BBDD.Librarys;
-using Zalvovex.Grupos.Librarys;
 using GarlaVan;
 using Zalvovex.BasesDatos;
 
@@ -51,7 +49,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 
         public static void Construir2(BBDD objBBDD)
         {
-            SQLS objSQL = objBBDD.SQL;
+            SQL objSQL = objBBDD.SQL;
             
             // Existing rows are set to 0 right after the column is added, so ValidezReserva never
             // reads null from them.

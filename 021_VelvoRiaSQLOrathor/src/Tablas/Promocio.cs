@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using BrariTor;
 using Zalvovex.BasesDatos;
-using Zalvovex.ZalvovexBusinessObjects;
 
 
 

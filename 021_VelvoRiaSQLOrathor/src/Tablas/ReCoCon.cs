@@ -12,7 +12,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// </summary>
 		static public void Construir1(BBDD objBBDD)
 		{
-			string sOrt =objBBDD.SQL;
+			SQL sOrt =objBBDD.SQL;
 			try
 			{
 				string[] aSQL = { @"ALTER TABLE RECOCON MODIFY RECOCTA CHAR(20)",

@@ -1,6 +1,5 @@
 using BrariTor;
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.Consultas;
 
 
 namespace VelvoRia.SQLOrathor.Tablas

@@ -8,7 +8,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 	{
 		static public void Construir(BBDD objBBDD)
 		{
-			string sOrt =objBBDD.SQL;
+			SQL sOrt =objBBDD.SQL;
 			string strSQL = @"ALTER TABLE REPOLTR1 MODIFY PoEICod NUMBER(10)";
 			
 			try

@@ -2,9 +2,6 @@ using System;
 using System.Data;
 using Zalvovex.BasesDatos;
 using BrariTor;
-using Zalvovex.BusinessObjects.File;
-using Zalvovex.BusinessObjects;
-using Zalvovex.BasesDatos.Metadatos;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -1,4 +1,6 @@
 using System;
+using BasesDatos = Zalvovex.BasesDatos;
+using General = BrariTor;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {
@@ -14,7 +16,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir1(BasesDatos.BBDD objTransaccion)
         {
-            BasesDatos.BaseDatosCons objBBDDCons = objTransaccion.SQL;
+            BasesDatos.SQL objBBDDCons = objTransaccion.SQL;
             try
             {
                 string[] sQuerys = {

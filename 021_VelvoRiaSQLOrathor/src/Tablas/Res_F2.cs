@@ -1,4 +1,6 @@
 using System;
+using BasesDatos = Zalvovex.BasesDatos;
+using General = BrariTor;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {
@@ -44,7 +46,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir2(BasesDatos.BBDD objBBDD)
         {
-            BasesDatos.BaseDatosCons objBBDDCons = objBBDD.SQL;
+            BasesDatos.SQL objBBDDCons = objBBDD.SQL;
             try
             {
                 string[] sQuerys = {

@@ -1,7 +1,6 @@
 using System;
 
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.gestorTablas;
 using System.Data;
 using BrariTor;
 
@@ -19,7 +18,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir(BBDD objBBDD)
         {
-            SQLGenerico SQL;
+            SQL SQL;
             SQL = objBBDD.SQL;
 
             try

@@ -19,7 +19,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// </summary>
 		static public void Construir(BBDD objBBDD)
 		{
-		    string sOrt =objBBDD.SQL;
+		    SQL sOrt =objBBDD.SQL;
 		 
 			 
 			 

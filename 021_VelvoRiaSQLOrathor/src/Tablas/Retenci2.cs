@@ -1,3 +1,4 @@
+using BasesDatos = Zalvovex.BasesDatos;
 namespace VelvoRia.SQLOrathor.Tablas
 {
     /// <summary>

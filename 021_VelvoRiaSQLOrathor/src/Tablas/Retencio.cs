@@ -1,4 +1,6 @@
 using System;
+using BasesDatos = Zalvovex.BasesDatos;
+using General = BrariTor;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

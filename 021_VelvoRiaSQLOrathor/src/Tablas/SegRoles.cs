@@ -1,7 +1,6 @@
 using System;
 
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.gestorTablas;
 using BrariTor;
 
 namespace VelvoRia.SQLOrathor.Tablas
@@ -26,7 +25,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir(BBDD objBBDD)
         {
-            SQLGenerico SQL = objBBDD.SQL;
+            SQL SQL = objBBDD.SQL;
 
             try
             {
@@ -50,7 +49,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// </summary>
         public static void Construir2(BBDD objBBDD)
         {
-            SQLGenerico SQL = objBBDD.SQL;
+            SQL SQL = objBBDD.SQL;
 
             try
             {

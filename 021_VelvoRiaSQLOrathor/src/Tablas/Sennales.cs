@@ -156,7 +156,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// </summary>
 		public static long NumeroFactura(string sCodigoEmpresa, long iCodReserva, IAccesorSQL objIAccesorSQL)
 		{
-			SQLBase objSQLBase = objIAccesorSQL.SQL;
+			SQL objSQLBase = objIAccesorSQL.SQL;
 
 			string sSQL;
 
@@ -172,7 +172,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 
 		public static string SerieFactura(string sCodigoEmpresa, long iCodReserva, IAccesorSQL objIAccesorSQL)
 		{
-			SQLBase objSQLBase = objIAccesorSQL.SQL;
+			SQL objSQLBase = objIAccesorSQL.SQL;
 
 			string sSQL;
 
@@ -264,7 +264,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// </summary>
 		public static long Secuencial(string sCodigoEmpresa, long iCodReserva, long iNumRenovacion, IAccesorSQL objIAccesorSQL)
 		{
-			SQLBase objSQLBase = objIAccesorSQL.SQL;
+			SQL objSQLBase = objIAccesorSQL.SQL;
 			string sSQL;
 
 			sSQL = "SELECT DECODE(MAX(RESNRO),NULL,0, MAX(RESNRO)) + 1 AS RESNRO FROM SENNALES WHERE " +
@@ -289,7 +289,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// </summary>
 		public static void Construir1 (BBDD objBBDD)
 		{
-			SQLBase objSQLBase = objBBDD.SQL;
+			SQL objSQLBase = objBBDD.SQL;
 			
 			try
 			{

@@ -1,8 +1,6 @@
 using System;
 
-using ZalvovexBBDD;
 using BrariTor;
-using ZalvovexORMs;
 using System.Data;
 
 
@@ -13,7 +11,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         public static void Construir(Zalvovex.BasesDatos.BBDD objBBDD)
         {
 
-            ZalvovexBBDD.SQLLenguaje objSqlOrathor = objBBDD.SQL;
+            Zalvovex.BasesDatos.SQL objSqlOrathor = objBBDD.SQL;
 
             try
             {
@@ -61,7 +59,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         {
 
 
-            ZalvovexBBDD.SQLLenguaje objSqlOrathor = objBBDD.SQL;
+            Zalvovex.BasesDatos.SQL objSqlOrathor = objBBDD.SQL;
 
             try
             {

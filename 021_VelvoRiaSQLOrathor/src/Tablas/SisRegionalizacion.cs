@@ -19,7 +19,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         public static void Construir(BBDD objBBDD)
         {
             // Only Oracle connections get the table; elsewhere the method does nothing.
-            if (objBBDD.SQL is SQLOracle.Principal)
+            if (objBBDD.IsOracle() || objBBDD.IsOracleMS() || objBBDD.IsOracleOleDB())
             {
                 try
                 {

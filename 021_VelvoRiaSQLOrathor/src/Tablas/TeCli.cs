@@ -1,6 +1,5 @@
 using System;
 using Zalvovex.BasesDatos;
-using VelvoRia.Formatos.Documentos;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -1,7 +1,5 @@
 using BrariTor;
 using Zalvovex.BasesDatos;
-using VelvoRia.AccesoDatos.Tablas;
-using VelvoRia.ControlesUsuario.General;
 using VelvoRia.LogicaNegocio;
 using GarlaVan;
 

@@ -16,7 +16,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// </summary>
 		static public void Construir1(BBDD objBBDD)
 		{
-			string sOrt =objBBDD.SQL;
+			SQL sOrt =objBBDD.SQL;
 			try
 			{
 				string[] aSQL = { @"ALTER TABLE TEPRODIR MODIFY PRRDIDIR CHAR(80)"};

@@ -1,5 +1,4 @@
 using System;
-using VelvoRia.AccesoDatos.Tablas;
 using Zalvovex.BasesDatos;
 using BrariTor;
 using GarlaVan;

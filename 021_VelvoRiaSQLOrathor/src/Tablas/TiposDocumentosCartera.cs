@@ -1,7 +1,6 @@
 using System;
 using Zalvovex.BasesDatos;
 using BrariTor;
-using Zalvovex.Tipos;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -3,8 +3,6 @@ using System.Data;
 
 using BrariTor;
 using Zalvovex.BasesDatos;
-using VelvoRia.AccesoDatos.Tablas;
-using VelvoRia.ControlesUsuario.General;
 using VelvoRia.LogicaNegocio;
 using GarlaVan;
 

@@ -2,8 +2,6 @@ using System;
 
 using BrariTor;
 using Zalvovex.BasesDatos;
-using VelvoRia.AccesoDatos.Tablas;
-using VelvoRia.ControlesUsuario.General;
 using VelvoRia.LogicaNegocio;
 using GarlaVan;
 

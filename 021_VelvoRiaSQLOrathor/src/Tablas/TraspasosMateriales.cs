@@ -12,7 +12,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// </summary>
 		static public void Construir1(BBDD objBBDD)
 		{
-			string sOrt =objBBDD.SQL;
+			SQL sOrt =objBBDD.SQL;
 			try
 			{
 				// Each side of a transfer has its own store, project, worker, price and exchange

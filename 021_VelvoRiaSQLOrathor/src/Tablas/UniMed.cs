@@ -19,7 +19,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         {
             // Only Oracle connections get the table and its initial units; elsewhere nothing is
             // created.
-            if (objBBDD.SQL is SQLOracle.Principal)
+            if (objBBDD.IsOracle() || objBBDD.IsOracleMS() || objBBDD.IsOracleOleDB())
             {
                 try
                 {                    

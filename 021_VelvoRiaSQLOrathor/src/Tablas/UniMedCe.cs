@@ -16,7 +16,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// </summary>
 		static public void Construir(BBDD objBBDD)
 		{
-			string sOrt =objBBDD.SQL;
+			SQL sOrt =objBBDD.SQL;
 			try
 			{
 				string[] aSQL = {"ALTER TABLE UNIMEDCE MODIFY MEDCERUNI NUMBER(14,6)", 
@@ -40,7 +40,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// </summary>
 		static public void Construir1(BBDD objBBDD)
 		{
-			string sOrt =objBBDD.SQL;
+			SQL sOrt =objBBDD.SQL;
 			try
 			{
 			    string[] aSQL = {@"ALTER TABLE UNIMEDCE MODIFY MEDCERDES CHAR(200)"};

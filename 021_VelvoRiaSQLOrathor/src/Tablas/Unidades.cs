@@ -20,7 +20,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         public static void Construir(BBDD objBBDD)
         {
             // Only Oracle connections are altered; other engines keep their existing column types.
-            if (objBBDD.SQL is SQLOracle.Principal)
+            if (objBBDD.IsOracle() || objBBDD.IsOracleMS() || objBBDD.IsOracleOleDB())
             {
                 try
                 {
@@ -57,7 +57,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// <param name="objBBDD">Conexión a la base de datos</param>
         public static void Construir1(BBDD objBBDD)
         {
-            if (objBBDD.SQL is SQLOracle.Principal)
+            if (objBBDD.IsOracle() || objBBDD.IsOracleMS() || objBBDD.IsOracleOleDB())
             {
                 try
                 {

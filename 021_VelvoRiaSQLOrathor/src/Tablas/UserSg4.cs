@@ -4,7 +4,6 @@ using Zalvovex.BasesDatos;
 
 using BrariTor;
 using GarlaVan;
-using Zalvovex.Tipos.Datos.Generales;
 
 using System.Data;
 

@@ -18,7 +18,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         /// <param name="objBBDD">Conexión a la base de datos</param>
         public static void Construir(BBDD objBBDD)
         {
-            if (objBBDD.SQL is SQLOracle.Principal)
+            if (objBBDD.IsOracle() || objBBDD.IsOracleMS() || objBBDD.IsOracleOleDB())
             {
                 try
                 {
@@ -58,7 +58,7 @@ namespace VelvoRia.SQLOrathor.Tablas
         public static void Construir2(BBDD objBBDD)
         {
             // Only Oracle connections are changed; elsewhere the method does nothing.
-            if (objBBDD.SQL is SQLOracle.Principal)
+            if (objBBDD.IsOracle() || objBBDD.IsOracleMS() || objBBDD.IsOracleOleDB())
             {
                 try
                 {

@@ -5,7 +5,6 @@ using VelvoRia.Config;
 
 using BrariTor;
 using GarlaVan;
-using Zalvovex.Tipos.Datos.Generales;
 
 namespace VelvoRia.SQLOrathor.Tablas
 {

@@ -22,7 +22,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 		/// </summary>
 		public static void Construir(BBDD objTransaccion)
 		{
-			string strSQL = objTransaccion.SQL;
+			SQL strSQL = objTransaccion.SQL;
 
 			try
 			{
@@ -77,7 +77,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 		/// </summary>
 		public static void Construir2(BBDD objTransaccion)
 		{
-			string strSQL = objTransaccion.SQL;
+			SQL strSQL = objTransaccion.SQL;
 
 			try
 			{

@@ -17,7 +17,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 		/// </summary>
 		public static void Construir(BBDD objTransaccion)
 		{
-			string strSQL = objTransaccion.SQL;
+			SQL strSQL = objTransaccion.SQL;
 
 			try
 			{
@@ -75,7 +75,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 		/// </summary>
 		public static void Construir1(BBDD objTransaccion)
 		{
-			string strSQL = objTransaccion.SQL;
+			SQL strSQL = objTransaccion.SQL;
 
 			try
 			{

@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using Zalvovex.BasesDatos;
 using BrariTor;
-using EkRtf_VS;
 using Zalvovex.TiposDatos;
-using Zalvovex.TiposDatos.Gestion;
 using System.Data.Odbc;
 
 namespace VelvoRia.SQLOrathor.Vistas
@@ -24,7 +22,7 @@ namespace VelvoRia.SQLOrathor.Vistas
         public static void Construir(BBDD objTransaccion)
         {
             string strVista;
-            string SQL = objTransaccion.SQL;
+            SQL SQL = objTransaccion.SQL;
             try
             {
                 // TD tells the branches apart. NROALB is blank for direct invoice lines and holds
@@ -86,7 +84,7 @@ namespace VelvoRia.SQLOrathor.Vistas
         public static void Construir1(BBDD objTransaccion)
         {
             string strVista;
-            string SQL = objTransaccion.SQL;
+            SQL SQL = objTransaccion.SQL;
             try
             {
                 // Every column here is unqualified except where two tables share a name. A new
@@ -143,7 +141,7 @@ namespace VelvoRia.SQLOrathor.Vistas
         public static void Construir2(BBDD objTransaccion)
         {
             string strVista;
-            string SQL = objTransaccion.SQL;
+            SQL SQL = objTransaccion.SQL;
             try
             {
                 // COSFAOC is LEFT JOINed, so a line with no matching header still appears, with a
@@ -212,7 +210,7 @@ namespace VelvoRia.SQLOrathor.Vistas
         public static void Construir3(BBDD objTransaccion)
         {
             string strVista;
-            string SQL = objTransaccion.SQL;
+            SQL SQL = objTransaccion.SQL;
             try
             {
                 // In the 'ALB' branch, NUMERO and FECHA come from the invoice in FACALB1 while

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using Zalvovex.BasesDatos;
 using BrariTor;
-using EkRtf_VS;
 using Zalvovex.TiposDatos;
-using Zalvovex.TiposDatos.Gestion;
 using System.Data.Odbc;
 
 

@@ -1,5 +1,6 @@
 using System;
 using Zalvovex.BasesDatos;
+using General = BrariTor;
 
 namespace VelvoRia.SQLOrathor.Vistas
 {

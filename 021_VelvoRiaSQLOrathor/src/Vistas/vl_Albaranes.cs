@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using Zalvovex.BasesDatos;
 using BrariTor;
-using EkRtf_VS;
 using Zalvovex.TiposDatos;
-using Zalvovex.TiposDatos.Gestion;
 using System.Data.Odbc;
 
 namespace VelvoRia.SQLOrathor.Vistas

@@ -20,7 +20,7 @@ namespace VelvoRia.SQLOrathor.Vistas
         public static void Construir(BBDD objTransaccion)
         {
             // The value read here is not used again in this method.
-            string sSentencia = objTransaccion.SQL;
+            SQL sSentencia = objTransaccion.SQL;
             try
             {
                 string[] sSentencias = {
@@ -158,7 +158,7 @@ namespace VelvoRia.SQLOrathor.Vistas
         public static void Construir1(BBDD objBBDD)
         {
             // The value read here is not used again in this method.
-            string sSentencia = objBBDD.SQL;
+            SQL sSentencia = objBBDD.SQL;
             try
             {
                 // The ReCoTip filter is applied before grouping, so only matching reservations'

@@ -18,7 +18,7 @@ namespace VelvoRia.SQLOrathor.Vistas
         public static void Construir(BBDD objTransaccion)
         {
             // The value read here is not used again in this method.
-            string sSentencia = objTransaccion.SQL;
+            SQL sSentencia = objTransaccion.SQL;
             try
             {
                 // Each branch treats a field as unset when it is null or when it holds the blank
@@ -103,7 +103,7 @@ namespace VelvoRia.SQLOrathor.Vistas
         public static void Construir2(BBDD objBBDD)
         {
             // The value read here is not used again in this method.
-            string sSentencia = objBBDD.SQL;
+            SQL sSentencia = objBBDD.SQL;
             try
             {
                 // Must stay column-for-column identical to the statement in Construir, or the

@@ -1,4 +1,3 @@
-using Zalvovex.ClasesNegocio.ClasesGenericas;
 using BrariTor;
 using System;
 
@@ -18,7 +17,7 @@ namespace VelvoRia.SQLOrathor.Vistas
         {
             // sSQL is read from the transaction but never used below; the statements are passed
             // straight to ExecuteNonQuery.
-            string sSQL = objTransaccion.SQL;
+            Zalvovex.BasesDatos.SQL sSQL = objTransaccion.SQL;
 
             try
             {

@@ -1,4 +1,3 @@
-using Zalvovex.ClasesNegocio.ClasesGenericas;
 using BrariTor;
 using System;
 
@@ -15,7 +14,7 @@ namespace VelvoRia.SQLOrathor.Vistas
         /// </summary>
         public static void Construir(Zalvovex.BasesDatos.BBDD objTransaccion)
         {
-            string sSQL = objTransaccion.SQL;
+            Zalvovex.BasesDatos.SQL sSQL = objTransaccion.SQL;
 
             try
             {

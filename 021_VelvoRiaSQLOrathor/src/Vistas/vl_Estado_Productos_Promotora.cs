@@ -1,8 +1,5 @@
 #region << Using >>
 using System;
-using BrariTor.BusinessObjects.Datos;
-using VelvoRia.BusinessObjects.Mantenimiento;
-using Zalvovex.Controls;
 using BrariTor;
 using Zalvovex.BasesDatos;
 #endregion << Using >>

@@ -19,7 +19,7 @@ namespace VelvoRia.SQLOrathor.Vistas
         /// </summary>
         public static void Construir(BBDD objTransaccion)
         {
-            TipoSQL Sql;
+            SQL Sql;
 
             Sql = objTransaccion.SQL;
 
@@ -218,7 +218,7 @@ namespace VelvoRia.SQLOrathor.Vistas
         /// </summary>
         public static void Construir1(BBDD objTransaccion)
         {
-            TipoSQL Sql;
+            SQL Sql;
 
             Sql = objTransaccion.SQL;
 

@@ -20,7 +20,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 		/// </summary>
 		public static void Construir(BBDD objTransaccion)
 		{
-			string strSQL = objTransaccion.SQL;
+			SQL strSQL = objTransaccion.SQL;
 
 			try
 			{
@@ -121,7 +121,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 		/// </summary>
 		public static void Construir1(BBDD objTransaccion)
 		{
-			string strSQL = objTransaccion.SQL;
+			SQL strSQL = objTransaccion.SQL;
 
 			try
 			{
@@ -178,7 +178,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 		/// </summary>
 		public static void Construir2(BBDD objTransaccion)
 		{
-			string strSQL = objTransaccion.SQL;
+			SQL strSQL = objTransaccion.SQL;
 
 			try
 			{
@@ -237,7 +237,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 		/// </summary>
 		public static void Construir3(BBDD objBBDD)
 		{
-			string strSQL = objBBDD.SQL;
+			SQL strSQL = objBBDD.SQL;
 
 			try
 			{

@@ -12,7 +12,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 		public static void Construir(Zalvovex.BasesDatos.BBDD objTransaccion)
 		{
 			// The command text in SQL is read before anything is run.
-			string strCadenaSql = objTransaccion.SQL;
+			SQL strCadenaSql = objTransaccion.SQL;
 			try
 			{
 				// The view is one UNION of six SELECTs, one for each PCENCOS value: ' ' (nothing

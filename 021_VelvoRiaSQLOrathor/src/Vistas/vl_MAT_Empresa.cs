@@ -16,7 +16,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 		/// </summary>
 		public static void Construir(Zalvovex.BasesDatos.BBDD objBBDD)
 		{
-			string queryImporta = objBBDD.SQL;
+			Zalvovex.BasesDatos.SQL queryImporta = objBBDD.SQL;
 			try {
 				// The view is rebuilt in a single statement. "Create or Replace Force" creates it
 				// even when a referenced table or column is absent, and in that case Oracle leaves

@@ -15,7 +15,7 @@ namespace VelvoRia.SQLOrathor.Vistas
          
 		public static void Construir(BBDD objTransaccion)
 		{
-            string CadenaDeConexion = objTransaccion.SQL;
+            SQL CadenaDeConexion = objTransaccion.SQL;
 
 			try 
 			{

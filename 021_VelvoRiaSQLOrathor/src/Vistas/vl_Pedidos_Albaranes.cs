@@ -11,7 +11,7 @@ namespace VelvoRia.SQLOrathor.Vistas
     {
         public static void Construir(BBDD objTransaccion)
         {
-            string strEmp = objTransaccion.SQL;
+            SQL strEmp = objTransaccion.SQL;
             // Without FORCE, this statement fails if COSFAOL, REPRO or PEDICAB is missing.
             string strSql =
                     "CREATE OR REPLACE VIEW vl_Pedidos_Albaranes AS " +

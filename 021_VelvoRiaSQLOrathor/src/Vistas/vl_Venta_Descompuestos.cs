@@ -41,7 +41,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 		/// </summary>
 		public static void Construir(BBDD objTransaccion)
 		{
-            string CadenaDeConexion = objTransaccion.SQL;
+            SQL CadenaDeConexion = objTransaccion.SQL;
 
 			try 
 			{

@@ -6,6 +6,7 @@ using System.Data;
 using BrariTor;
 using GarlaVan;
 using Zalvovex.BasesDatos;
+using General = BrariTor;
 
 namespace VelvoRia.SQLOrathor.EstructuraLogica.BC3
 {

@@ -646,7 +646,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica.BC3
 
             string sCodigoHijo;
             string sCodigoBaseRelacionElementoHijo;
-            string sSQLyaborradoporcciones;
+            SQL sSQLyaborradoporcciones;
 
             DataTable dtHijos = new DataTable();
 
@@ -696,7 +696,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica.BC3
 
             blrespuesta = true;
 
-            string sSQLAnterior = objTransaccion.SQL;
+            SQL sSQLAnterior = objTransaccion.SQL;
 
             // This removes every element of the price base that no relation row points to any
             // more. It therefore has to run after the relation tree has been deleted, otherwise
@@ -720,7 +720,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica.BC3
 
             DataTable dtPadreByTag = new DataTable();
             dtPadreByTag = paDataTablePosicionActual;
-            Zalvovex.BasesDatos.BBDD objBBDD = new BasesDatos.BBDD();
+            Zalvovex.BasesDatos.BBDD objBBDD = new Zalvovex.BasesDatos.BBDD();
             objBBDD = paobjBBDD;
 
             if (dtPadreByTag == null)

@@ -3,7 +3,6 @@ using System.Data;
 
 using VelvoRia.SQLOrathor.Tablas;
 using Zalvovex.BasesDatos;
-using ActiveReports;
 
 namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
 {

@@ -323,15 +323,5 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
 
 
         }
-
-        /// <summary>
-        /// Doubles single quotes so the value can sit inside a quoted SQL literal, for example a'b
-        /// becomes a''b. A null value becomes an empty string, so the comparison matches only empty
-        /// codes.
-        /// </summary>
-        private static string EscaparTexto(string sTextoIN)
-        {
-            return (sTextoIN ?? string.Empty).Replace("'", "''");
-        }
     }
 }

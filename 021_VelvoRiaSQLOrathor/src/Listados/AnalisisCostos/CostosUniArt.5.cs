@@ -3,7 +3,7 @@ using System.Data;
 
 namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
 {
-    public class CostosUniArt
+    public partial class CostosUniArt
     {
         #region Métodos ESTATICOS
 

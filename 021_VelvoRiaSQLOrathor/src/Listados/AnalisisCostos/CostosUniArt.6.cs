@@ -9,7 +9,7 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
     /// <summary>
     /// Summary description for CostosUniArt.
     /// </summary>
-    public class CostosUniArt
+    public partial class CostosUniArt
     {
 
         /// <summary>
@@ -499,21 +499,6 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
             dtMateriales.Rows.Add(drFila);
             dtMateriales.TableName = "Materiales";
             return dtMateriales;
-        }
-
-        /// <summary>
-        /// Duplica las comillas simples de un valor para insertarlo en un literal SQL.
-        /// </summary>
-        /// <param name="sValor">Valor a tratar.</param>
-        /// <returns>Valor con las comillas simples duplicadas.</returns>
-        private static string EscaparTexto(string sValor)
-        {
-            // A null value is returned as null. Its handling is then up to the caller.
-            if (sValor == null)
-                return sValor;
-            // Doubling each single quote keeps the value inside its SQL literal. For example, O'B
-            // becomes O''B, which the database reads back as O'B.
-            return sValor.Replace("'", "''");
         }
 
     }

@@ -11,7 +11,7 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
     /// Builds the unit-resource breakdown by chapter and item for a project's production budget. It
     /// can be limited to one chapter, and the SQL is chosen to suit either database engine.
     /// </summary>
-    public class CostosUniArt
+    public partial class CostosUniArt
     {
 
         /// <summary>

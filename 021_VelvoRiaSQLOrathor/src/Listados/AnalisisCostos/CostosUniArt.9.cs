@@ -6,7 +6,7 @@ using VelvoRia.SQLOrathor.Tablas;
 
 namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
 {
-    public class CostosUniArt
+    public partial class CostosUniArt
     {
         /// <summary>
         /// This doubles single quotes so a value can sit inside a '...' SQL literal. A null value

@@ -139,15 +139,6 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
 			return dtUnidades;
 		}
 
-		/// <summary>
-		/// A single quote becomes two quotes, so O'B becomes O''B. A null input returns null rather
-		/// than throwing.
-		/// </summary>
-		private static string EscaparComillas(string sValor)
-		{
-			return sValor == null ? null : sValor.Replace("'", "''");
-		}
-
 		#endregion
 
 	}

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Zalvovex.Windows.ZalvovexMessageBox;
 using VelvoRia.SQLOrathor.Tablas;
 
 namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos

@@ -3,15 +3,12 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
 	using System;
 	using System.Windows.Forms;
 	using System.Data;
-	using BrariTor.ExceptionZalvovex;
 	using Zalvovex.BasesDatos;
-	using BrariTor.ModulosGlobales;
-    using BrariTor.Iconos;
 
     /// <summary>
     /// Articulados que tenemos que mirar que esten definidos en el unitario
     /// </summary>
-	public class CostosUniArt
+	public partial class CostosUniArt
 	{
         /// <summary>
         /// Adds a row for every unit code used by the given job, chapter and breakdown in the date
@@ -172,11 +169,6 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                 }
             }
             return bValor;
-        }
-
-        private static string EscaparComillas(string sValor)
-        {
-            return sValor == null ? null : sValor.Replace("'", "''");
         }
 
         /// <summary>

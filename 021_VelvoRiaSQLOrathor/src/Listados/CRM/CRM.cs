@@ -41,7 +41,7 @@ namespace VelvoRia.SQLOrathor.Listados.CRM
                             
             // Uses to_char and decode, which are Oracle functions, so this query only runs on an
             // Oracle-compatible database.
-            return  Comunes.GenerarListado(strSqlQuery, objBBDD);
+            return  VelvoRia.SQLOrathor.ServiciosDeConsulta.Comunes.Comunes.GenerarListado(strSqlQuery, objBBDD);
         }
 
         /// <summary>

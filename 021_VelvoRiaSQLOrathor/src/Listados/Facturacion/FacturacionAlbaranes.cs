@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using VelvoRia.SQLOrathor.ServiciosDeConsulta.General;
-using VelvoRia.SQLOrathor.ServiciosDeConsulta.Tablas;
-using VelvoRia.SQLOrathor.ServiciosDeInsercion.Facturacion;
 using VelvoRia.SQLOrathor.ServiciosDeConsulta.Facturacion;
 
 namespace VelvoRia.SQLOrathor.Listados.Facturacion

@@ -1,7 +1,6 @@
 using System.Data;
 
 using Zalvovex.BasesDatos;
-using VelvoRia.Data.Listados;
 
 
 

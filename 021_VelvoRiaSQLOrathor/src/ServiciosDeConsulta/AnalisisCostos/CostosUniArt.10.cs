@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Zalvovex.BasesDatos;
 using GarlaVan;
-using Zalvovex.BusinessObjects;
 using VelvoRia.SQLOrathor.Tablas;
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos

@@ -4,7 +4,7 @@ using System.Data.Odbc;
 using Zalvovex.BasesDatos;
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 {
-    public class CostosUniArt
+    public partial class CostosUniArt
     {
         #region UnitariosArticulos
  

@@ -10,7 +10,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 	/// production budget. Quantities are measured at two dates and the breakdown gives quantity,
 	/// price and amount.
 	/// </summary>
-	public class CostosUniArt
+	public partial class CostosUniArt
 	{
 		/// <summary>
 		/// Doubles single quotes so that a value can sit inside a quoted SQL literal. A null value

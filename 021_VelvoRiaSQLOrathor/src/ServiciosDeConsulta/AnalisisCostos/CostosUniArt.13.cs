@@ -4,7 +4,7 @@ using System.Data;
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 {
-    public class CostosUniArt
+    public partial class CostosUniArt
     {
         /// <summary>
         /// Doubles every single quote so a value can sit inside a '...' SQL literal without ending

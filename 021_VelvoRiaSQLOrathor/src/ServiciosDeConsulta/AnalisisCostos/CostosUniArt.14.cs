@@ -7,12 +7,8 @@ using VelvoRia.SQLOrathor.Tablas;
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 {
-	public class CostosUniArt
+	public partial class CostosUniArt
 	{
-		private static string EscaparTexto(string sValor)
-		{
-			return sValor == null ? null : sValor.Replace("'", "''");
-		}
 
 		public static DataTable dtCostosRealesMAO(string sObraIN, string sCapituloIN, string sDescompIN, string sUnitario, System.DateTime objDateTimeInicio, System.DateTime objDateTimeFin, BBDD objBBDD)
 		{

@@ -1,13 +1,9 @@
 using System;
 using System.Data;
 
-using BrariTor.Herramientas;
 using Zalvovex.BasesDatos;
 using GarlaVan;
-using ZalvovexTiposDatos;
 using VelvoRia.SQLOrathor;
-using Zalvovex.BusinessObjects;
-using Zalvovex.BusinessObjects.BDOrathor;
 using VelvoRia.SQLOrathor.Tablas;
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
@@ -15,7 +11,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
     /// <summary>
     /// Clase que recupera costos reales por unitario de Artículos. Incluye maquinaria
     /// </summary>
-    public class CostosUniArt
+    public partial class CostosUniArt
     {
         #region CargarDataTables
         /// <summary>
@@ -344,15 +340,5 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
         }
 
         #endregion
-
-        /// <summary>
-        /// Duplica las comillas simples para usar el texto dentro de un literal SQL
-        /// </summary>
-        private static string TextoSQL(string sTexto)
-        {
-            // Doubling a single quote keeps it inside the SQL literal instead of ending it. For
-            // example, O'Brien becomes O''Brien.
-            return sTexto == null ? null : sTexto.Replace("'", "''");
-        }
     }
 }

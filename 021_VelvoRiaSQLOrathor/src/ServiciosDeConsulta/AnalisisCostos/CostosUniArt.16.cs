@@ -19,7 +19,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
     /// Clase para agrupar los procedimientos de consulta de costos reales de los unitarios
     /// de materiales dentro de la aplicación.
     /// </summary>
-    public class CostosUniArt
+    public partial class CostosUniArt
     {
         /// <summary>
         /// Builds the actual material cost lines of one budget unit in one project between two

@@ -1,16 +1,11 @@
 using System;
 using System.Data;
 using Zalvovex.BasesDatos;
-using VelvoRia.SQLOrathor.Datos;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.SQLOrathor.Campos;
-using VelvoRia.SQLOrathor.ServiciosDeConsulta.CostosDestino;
-using VelvoRia.SQLOrathor.ServiciosDeConsulta.SubObras;
-using VelvoRia.BusinessObjects.Listas;
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 {
-    public class CostosUniArt
+    public partial class CostosUniArt
     {
 
         /// <summary>

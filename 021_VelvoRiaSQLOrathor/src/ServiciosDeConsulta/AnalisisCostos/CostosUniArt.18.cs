@@ -6,16 +6,8 @@ using VelvoRia.SQLOrathor;
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 {
-	public class CostosUniArt
+	public partial class CostosUniArt
 	{
-		/// <summary>
-		/// Doubles single quotes so the value can sit inside a quoted SQL literal; null stays null
-		/// and is concatenated as an empty string.
-		/// </summary>
-		private static string TextoSQL(string sValor)
-		{
-			return sValor == null ? null : sValor.Replace("'", "''");
-		}
 
 		/// <summary>
 		/// Accepts only a value that parses as a 64-bit integer and reformats it invariantly, so it

@@ -1,17 +1,13 @@
 using System;
 using System.Data;
 
-using EK_RtfLib;
 
 using Zalvovex.BasesDatos;
 using BrariTor;
 using GarlaVan;
 using Zalvovex.TiposDatos;
-using VelvoRia.BusinessObjects;
 using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.ServiciosDeConsulta;
-using Zalvovex.BasesDatos.ServiciosDeConsulta;
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 {
@@ -19,7 +15,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 	/// <summary>
 	/// Análisis de Precios: Costo de los Artículos
 	/// </summary>
-	public class CostosUniArt
+	public partial class CostosUniArt
     {
         #region << <PartesI1>  MAQ>> 
         /// <summary>
@@ -700,19 +696,6 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
         }
 
         #endregion
-
-        /// <summary>
-        /// Duplica las comillas simples de un valor de texto para incluirlo en una sentencia SQL
-        /// </summary>
-        /// <param name="sValorIN"></param>
-        /// <returns></returns>
-        private static String TextoSQL(String sValorIN)
-        {
-            // Doubling each single quote keeps a value such as O'Brien inside its SQL literal; a
-            // null input comes back as null, and concatenation then turns it into an empty literal
-            // '' rather than the word NULL.
-            return sValorIN == null ? null : sValorIN.Replace("'", "''");
-        }
     }
     #endregion
 }

@@ -1,16 +1,9 @@
 using System;
-using Zalvovex.Libreria.General.General;
-using Zalvovex.Libreria.General.Matematicas;
 using System.Data;
 using System.Data.SqlClient;
 using VelvoRia.SQLOrathor.Tablas;
-using Zalvovex.Libreria.Windows.InterfazWindow;
-using Zalvovex.BusinessObjects;
-using Zalvovex.Libreria.Exceptions;
-using Zalvovex.Libreria.General.Windows;
 using System.Windows.Forms;
 
-using Zalvovex.BBDD;
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 {

@@ -2,9 +2,7 @@ using System;
 using System.Data;
 
 using BrariTor;
-using Zalvovex.BusinessObjects;
 using Zalvovex.BasesDatos;
-using Zalvovex.Excepciones;
 
 using VelvoRia.SQLOrathor.Tablas;
 
@@ -14,17 +12,8 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
     /// <summary>
     /// Clase que contiene los diferentes procedimientos de análisis de costos por artículo
     /// </summary>
-    public class CostosUniArt
+    public partial class CostosUniArt
     {
-        /// <summary>
-        /// Preparar un texto para incluirlo entre comillas simples en un comando sql
-        /// </summary>
-        /// <param name="sTexto">texto a preparar</param>
-        /// <returns>texto con las comillas simples duplicadas</returns>
-        private static string TextoSQL(string sTexto)
-        {
-            return sTexto == null ? null : sTexto.Replace("'", "''");
-        }
 
         #region Origen de los costos basado en IntArt1
 

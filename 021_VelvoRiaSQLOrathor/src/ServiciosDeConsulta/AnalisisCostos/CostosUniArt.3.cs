@@ -3,11 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using Zalvovex.BasesDatos;
-using Zalvovex.ControlPersonalizado.API;
 using BrariTor;
-using VelvoRia.ClasesNegocio.Aplicacion.C_Calculos_Excel;
-using VelvoRia.ClasesNegocio.EstructuraUnidades;
-using VelvoRia.SQLOrathor.ADOrathor.Abstracciones.Factorias;
 using VelvoRia.SQLOrathor.Tablas;
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos

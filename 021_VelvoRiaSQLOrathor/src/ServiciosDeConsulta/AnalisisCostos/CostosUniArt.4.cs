@@ -4,7 +4,7 @@ using Zalvovex.BasesDatos;
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 {
-    public class CostosUniArt
+    public partial class CostosUniArt
     {
         #region Unitarios extra de partes y otros costos
 
@@ -28,7 +28,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             DataTable objDataTableUnitariosExtra = new DataTable();
             // The budget code is looked up with the raw job code, before escaping. Escaping first
             // would double any quote and change the value being looked up.
-            string sPresu = Orathor.SQLOrathor.Tablas.ObraPres.PresuProduccion(sObraIN, objBBDD);
+            string sPresu = VelvoRia.SQLOrathor.Tablas.ObraPres.PresuProduccion(sObraIN, objBBDD);
 
             // Quotes are doubled because every value below is placed inside '...' literals. A null
             // stays null and then concatenates as an empty string, so the filter compares against
@@ -253,13 +253,13 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 
                         // Codes missing from the unit table are still added, flagged in the
                         // description, so the charge stays visible instead of being dropped.
-                        if (Orathor.SQLOrathor.Tablas.Unitario.Existe(sUnitario, objBBDD))
+                        if (VelvoRia.SQLOrathor.Tablas.Unitario.Existe(sUnitario, objBBDD))
                         {
                             objRow[0] = sUnitario;
-                            objRow[1] = Orathor.SQLOrathor.Tablas.Unitario.Descripcion(sUnitario, objBBDD);
+                            objRow[1] = VelvoRia.SQLOrathor.Tablas.Unitario.Descripcion(sUnitario, objBBDD);
                             // Column 2 is always zero for rows added here.
                             objRow[2] = 0;
-                            objRow[3] = Orathor.SQLOrathor.Tablas.Unitario.Precio(sUnitario, objBBDD);
+                            objRow[3] = VelvoRia.SQLOrathor.Tablas.Unitario.Precio(sUnitario, objBBDD);
                         }
                         else
                         {
@@ -294,12 +294,6 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             }
 
             return bPrevisto;
-        }
-
-        private static string EscaparSQL(string sValor)
-        {
-            // A null input returns null rather than throwing.
-            return sValor == null ? null : sValor.Replace("'", "''");
         }
 
         #endregion

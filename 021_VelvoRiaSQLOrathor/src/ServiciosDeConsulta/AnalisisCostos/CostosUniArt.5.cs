@@ -233,14 +233,5 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 				objBBDD.CargarDataTable(objDataTableIN, sSQL);
 			}
 		}
-
-		/// <summary>
-		/// Doubles single quotes so a value cannot close the SQL string literal it is placed into;
-		/// null is returned as null.
-		/// </summary>
-		private static string EscaparComillas(string sValor)
-		{
-			return sValor == null ? null : sValor.Replace("'", "''");
-		}
 	}
 }

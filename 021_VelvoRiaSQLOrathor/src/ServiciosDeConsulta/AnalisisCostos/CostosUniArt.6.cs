@@ -7,7 +7,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
     /// <summary>
     /// Utilidades de consulta para Análisis de costos por Unidad y por Artículo.
     /// </summary>
-    public class CostosUniArt
+    public partial class CostosUniArt
     {
         #region FUNCIONES LBMAESTRAS
 
@@ -350,18 +350,5 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
         }
         #endregion
         #endregion
-
-        /// <summary>
-        /// Prepara un valor para usarlo dentro de un literal de texto SQL
-        /// </summary>
-        /// <param name="sValor">Valor a preparar</param>
-        /// <returns>Valor con las comillas simples duplicadas</returns>
-        private static string TextoSQL(string sValor)
-        {
-            // Doubling each single quote lets a value containing an apostrophe sit inside a '...'
-            // SQL literal without ending it early. For example, O'Brien becomes O''Brien. A null
-            // input stays null, and concatenating null into the query yields an empty literal ''.
-            return sValor == null ? null : sValor.Replace("'", "''");
-        }
     }
 }

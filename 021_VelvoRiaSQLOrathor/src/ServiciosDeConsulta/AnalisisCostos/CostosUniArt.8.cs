@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 using System.Data.Odbc;
-using BrariTor.LimpiezaCadenas;
-using Zalvovex.Excepciones;
 using Zalvovex.BasesDatos;
-using Zalvovex.ExcepcionesDatos;
 
 
 
@@ -29,7 +26,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
            
             // The production budget is looked up with the unescaped work code, so this lookup has
             // to happen before the quotes are doubled below.
-            string odbPres = Orathor.SQLOrathor.Tablas.ObraPres.PresuProduccion(sObraIN, objBBDD);
+            string odbPres = VelvoRia.SQLOrathor.Tablas.ObraPres.PresuProduccion(sObraIN, objBBDD);
             // Single quotes are doubled because every value is concatenated into the SQL text as a
             // quoted literal.
             if (sUnitario != null) sUnitario = sUnitario.Replace("'", "''");
@@ -162,7 +159,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             DataTable dt = new DataTable();
             // As in the other overload, the budget is resolved from the raw work code before any
             // escaping.
-            string odbPres = Orathor.SQLOrathor.Tablas.ObraPres.PresuProduccion(sObraIN, objBBDD);
+            string odbPres = VelvoRia.SQLOrathor.Tablas.ObraPres.PresuProduccion(sObraIN, objBBDD);
             if (sUnitario != null) sUnitario = sUnitario.Replace("'", "''");
             if (sObraIN != null) sObraIN = sObraIN.Replace("'", "''");
             // The chapter is also embedded as a quoted literal, so its quotes are doubled like the

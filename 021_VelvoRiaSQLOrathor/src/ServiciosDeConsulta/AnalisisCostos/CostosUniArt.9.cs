@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using VelvoRia.SQLOrathor.Tablas;
-using Zalvovex.ServiciosBBDD;
+using BasesDatos = Zalvovex.BasesDatos;
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 {
@@ -10,15 +10,8 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 	/// average price for a budget unit over a date range, or no row when the total quantity is
 	/// zero.
 	/// </summary>
-	public class CostosUniArt
+	public partial class CostosUniArt
 	{
-        //Duplica las comillas simples para que el valor se pueda incluir como literal en la instrucción SQL.
-        private static string TextoSQL(string sValor)
-        {
-            // A null value stays null. When a null is concatenated into the statement it becomes
-            // an empty string, which leaves '' in the SQL. Example: A'B becomes A''B.
-            return sValor == null ? null : sValor.Replace("'", "''");
-        }
 
         //Este método devuelve el número de artículos y el precio medio de las máquinas de un unitario, capítulo y descompuesto entre dos fechas.
         public static DataTable dtUnidadesPrecioMedioMAQ(string sUnitario, string sObraIN, string sCapituloIN, string sDescompIN, DateTime objDateTimeInicio, DateTime objDateTimeFin, BasesDatos.BBDD objBBDD)

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Zalvovex.BasesDatos;
-using Zalvovex.ClasesAuxiliares;
 using VelvoRia.SQLOrathor.Tablas;
 
 
@@ -428,17 +427,6 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             // Set last because CargarUnitariosExtra may swap the table instance through ref.
             objDataTableAfec.TableName = "Costos";
             return objDataTableAfec;
-        }
-
-        /// <summary>
-        /// Duplica las comillas simples de un valor que se inserta en una consulta
-        /// </summary>
-        private static string EscaparComillas(string sValor)
-        {
-            // Doubles single quotes so the value stays one SQL literal. For example, O'Neil
-            // becomes O''Neil. Null is passed back as null, and concatenating null into the query
-            // adds nothing.
-            return sValor == null ? null : sValor.Replace("'", "''");
         }
     }
 }

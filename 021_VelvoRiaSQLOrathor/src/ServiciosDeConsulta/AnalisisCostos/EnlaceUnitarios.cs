@@ -3,9 +3,7 @@ using System.Data;
 using System.Globalization;
 
 using BrariTor;
-using Zalvovex.BusinessObjects;
 using Zalvovex.BasesDatos;
-using Zalvovex.Excepciones;
 
 using VelvoRia.SQLOrathor.Tablas;
 

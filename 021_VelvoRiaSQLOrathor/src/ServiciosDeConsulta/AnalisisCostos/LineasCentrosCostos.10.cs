@@ -5,7 +5,7 @@ using VelvoRia.SQLOrathor.Tablas;
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 {
-    public class LineasCentrosCostos
+    public partial class LineasCentrosCostos
     {
         public static DataTable dtLineasSubcontrataBasura(string sObraIN, DateTime objDateTimeInicio, DateTime objDateTimeFin, BBDD objBBDD)
         {

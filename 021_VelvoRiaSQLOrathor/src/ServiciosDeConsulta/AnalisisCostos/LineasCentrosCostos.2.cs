@@ -10,7 +10,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
     /// Builds the machinery cost lines of the cost analysis for one project chapter, reading every
     /// source at the project's production budget.
     /// </summary>
-    public class LineasCentrosCostos
+    public partial class LineasCentrosCostos
     {
         /// <summary>
         /// sObraIN: Código de obra a consultar.

@@ -13,7 +13,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
     /// by running eighteen queries into one table and then overwriting supplier names and inter-job
     /// article descriptions row by row.
     /// </summary>
-    public class LineasCentrosCostos
+    public partial class LineasCentrosCostos
     {
         /// <summary>
         /// Devuelve un DataTable con todas las líneas de material de un centro de costes de las
@@ -403,15 +403,6 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 
 
             return resultado;
-        }
-
-        /// <summary>
-        /// Doubles single quotes so that a value fits inside a quoted SQL literal. For example,
-        /// O'BRA becomes O''BRA. A null input returns null.
-        /// </summary>
-        private static String EscaparTexto(String sTexto)
-        {
-            return sTexto == null ? null : sTexto.Replace("'", "''");
         }
     }
 }

@@ -357,15 +357,5 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             return objRes;
         }
         #endregion
-
-        /// <summary>
-        /// Doubles single quotes so a value can sit inside a quoted SQL literal. For example, O'B
-        /// becomes O''B. Null is returned unchanged, and in the concatenation above it becomes an
-        /// empty string.
-        /// </summary>
-        private static String TextoSQL(String sValor)
-        {
-            return sValor == null ? null : sValor.Replace("'", "''");
-        }
     }
 }

@@ -3,6 +3,7 @@ using System.Data; //Necesario incorporarlo para poder crear tablas en memoria
 using Zalvovex.BasesDatos; //Necesario incorporarlo para acceder a la clase del layer Zalvovex.BasesDatos.BBDD
 using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
+using BasesDatos = Zalvovex.BasesDatos;
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 {
@@ -10,7 +11,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
     /// This class holds static query builders for the cost analysis. It keeps no state, and every
     /// method works on the BBDD connection it is given.
     /// </summary>
-    public class LineasCentrosCostos
+    public partial class LineasCentrosCostos
     {
         /// <summary>
         /// This returns labour-type lines for one site, one chapter and an inclusive date range.

@@ -3,10 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 
 using Zalvovex.BasesDatos;
-using Zalvovex.Excepciones;
 using VelvoRia.SQLOrathor.Tablas;
 using Zalvovex.TiposDatos;
-using Zalvovex.Utiles;
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 {

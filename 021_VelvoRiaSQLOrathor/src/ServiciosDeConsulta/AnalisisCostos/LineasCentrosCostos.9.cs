@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using Zalvovex.BasesDatos;
-using Excepciones = Zalvovex.Excepciones;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.SQLOrathor.General.ServiciosDeConsulta;
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 {

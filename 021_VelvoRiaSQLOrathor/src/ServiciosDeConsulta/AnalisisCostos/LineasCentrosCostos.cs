@@ -10,7 +10,7 @@ using VelvoRia.SQLOrathor.Tablas;
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 {
-    public class LineasCentrosCostos
+    public partial class LineasCentrosCostos
     {
         #region Metodos
 

@@ -4,10 +4,7 @@ using System;
 using System.Data;
 using Zalvovex.BasesDatos;
 using VelvoRia.SQLOrathor.Tablas;
-using _EnumTipoBBDD = Zalvovex.BasesDatos.Enumeradores.EnumTipoBBDD;
 using _Log = BrariTor.Log;
-using _MultiIdiom = BrariTor.MultiIdiom;
-using _GarlaVan = BrariTor.GarlaVan;
 #endregion
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.CostoEstimadoAFinDeObras

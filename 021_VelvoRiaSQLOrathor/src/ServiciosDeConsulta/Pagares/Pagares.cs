@@ -3,10 +3,7 @@ using System.Data;
 
 using Zalvovex.BasesDatos;
 using BrariTor;
-using Zalvovex.ListasYEnumerados;
 using VelvoRia.SQLOrathor.Tablas;
-using Zalvovex.BusinessObjects;
-using Zalvovex.BusinessObjects.TiposDatosNET;
 
 namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.Pagares
 {

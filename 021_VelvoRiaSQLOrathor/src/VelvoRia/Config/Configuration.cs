@@ -4,7 +4,7 @@ namespace VelvoRia.Config
 	using System;
 	using System.IO;
 	using System.Xml;
-    using Zalvovex.TiposDatos.GEnumerados;
+    using static Zalvovex.TiposDatos.GEnumerados;
 	using Zalvovex.BasesDatos;
 	using System.Diagnostics;
 
@@ -629,25 +629,25 @@ namespace VelvoRia.Config
 			TipoBD tipoBBDD = (TipoBD)Enum.Parse(typeof(TipoBD), Conexion.TipoBBDD, true);
 
 			// Members not listed here leave the result empty, which makes the caller fall back to
-			// the XML setting; both Oracle OD and OLE map to the same "Oracle" name.
+			// the XML setting; both Oracle and OracleOleDB map to the same "Oracle" name.
 			switch (tipoBBDD)
 			{
-				case TipoBD.SQLITE:
+				case TipoBD.Access:
 					sqlRepositoryType = "Access";
 					break;
-				case TipoBD.ORACLE_OD:
+				case TipoBD.Oracle:
 					sqlRepositoryType = "Oracle";
 					break;
-				case TipoBD.ORACLE_MS:
+				case TipoBD.OracleMS:
 					sqlRepositoryType = "OracleMS";
 					break;
-				case TipoBD.ORACLE_OLE:
+				case TipoBD.OracleOleDB:
 					sqlRepositoryType = "Oracle";
 					break;
-				case TipoBD.SQLSERVER:
+				case TipoBD.SQLServer:
 					sqlRepositoryType = "SQLServer";
 					break;
-				case TipoBD.MYSQL:
+				case TipoBD.MySQL:
 					sqlRepositoryType = "MySQL";
 					break;
 			}

@@ -6,9 +6,7 @@ using System.Xml.Serialization;
 using System.IO;
 using System.Collections.Generic;
 using BrariTor;
-using VelvoRia.Data.Resoluciones;
 using VelvoRia.Utils.WCF;
-using VelvoRia.Data.DataSets;
 
 namespace VelvoRia.Config
 {

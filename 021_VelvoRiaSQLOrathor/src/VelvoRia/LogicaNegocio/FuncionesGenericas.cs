@@ -4,6 +4,7 @@ using System.IO;
 using Zalvovex.BasesDatos;
 using BrariTor;
 using System.Data;
+using General = BrariTor;
 
 namespace VelvoRia.LogicaNegocio
 {

@@ -71,7 +71,7 @@ namespace VelvoRia.LogicaNegocio
                 // Callers see a PLANTILLAS exception whatever failed: the database read, the file
                 // write or the library copy. The message ends with the template code, e.g.
                 // "\nCódigo de plantilla: 12".
-                throw new VelvoRiaException(VelvoRiaException.eExceptionsTYPE.PLANTILLAS, "\nCódigo de plantilla: " + Convert.ToString(iCodPlantilla));
+                throw new VelvoRiaException((int) VelvoRiaException.eExceptionsTYPE.PLANTILLAS, "\nCódigo de plantilla: " + Convert.ToString(iCodPlantilla));
             }
         }
 
@@ -93,7 +93,7 @@ namespace VelvoRia.LogicaNegocio
             catch (Exception excCodigo)
             {
                 BrariTor.Log.LogException(excCodigo);
-                throw new VelvoRiaException(VelvoRiaException.eExceptionsTYPE.PLANTILLAS, "\nCódigo de plantilla: " + Convert.ToString(iCodPlantilla));
+                throw new VelvoRiaException((int) VelvoRiaException.eExceptionsTYPE.PLANTILLAS, "\nCódigo de plantilla: " + Convert.ToString(iCodPlantilla));
             }
         }
 

@@ -22,6 +22,10 @@ namespace VelvoRia.LogicaNegocio
     public class VelvoRiaException : ZalvovexException
     {
         private static ArrayList objArrayListExcepciones;
+        /// <summary>
+        /// Names that the callers give to some codes of the list below.
+        /// </summary>
+        public enum eExceptionsTYPE { ExcessiveValues = 2, NotBuilt = 3, FunctionCallError = 4, PLANTILLAS = 5 }
 
         static VelvoRiaException()
         {

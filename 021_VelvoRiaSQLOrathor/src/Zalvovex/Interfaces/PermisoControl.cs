@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Windows.Forms;
 using Zalvovex.BasesDatos;
-using Zalvovex.Interfaces.Data;
 
 
 namespace Zalvovex.Interfaces

@@ -1,5 +1,4 @@
 using System.Data;
-using VelvoRia.SQLOrathor.ServiciosDeConsulta.Cartera.CarteraCobros;
 
 namespace VelvoRia.SQLOrathor.Listados.Cartera.CarteraCobros
 {

@@ -1,5 +1,4 @@
 using System.Data;
-using VelvoRia.SQLOrathor.ServiciosDeConsulta.Cartera.CarteraPagos;
 using VelvoRia.SQLOrathor.ServiciosDeConsulta.Comunes;
 
 namespace VelvoRia.SQLOrathor.Listados.Cartera.CarteraPagos

@@ -1,5 +1,4 @@
 using System.Data;
-using VelvoRia.SQLOrathor.ServiciosDeConsulta.ImputacionCostos.FacturasDeCompras;
 
 namespace VelvoRia.SQLOrathor.Listados.ImputacionCostos.FacturasDeCompras
 {

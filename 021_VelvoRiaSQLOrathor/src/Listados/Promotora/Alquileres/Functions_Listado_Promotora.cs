@@ -61,7 +61,7 @@ namespace VelvoRia.SQLOrathor.Listados.Promotora.Alquileres
             PRODUCTO_BLOQUE,
             PRODUCTO_TIPO";
 
-            return Comunes.GenerarListado(strSqlComienzo, objBBDD);
+            return VelvoRia.SQLOrathor.ServiciosDeConsulta.Comunes.Comunes.GenerarListado(strSqlComienzo, objBBDD);
         }
     }
 
@@ -90,7 +90,7 @@ namespace VelvoRia.SQLOrathor.Listados.Promotora.Alquileres
             {
                 strSqlComienzo += " AND" + objBBDD.SQL.TratarCadena("PROMOCION_CODIGO", sPromocion);
             }
-            return Comunes.GenerarListado(strSqlComienzo, objBBDD);
+            return VelvoRia.SQLOrathor.ServiciosDeConsulta.Comunes.Comunes.GenerarListado(strSqlComienzo, objBBDD);
         }
     }
 }

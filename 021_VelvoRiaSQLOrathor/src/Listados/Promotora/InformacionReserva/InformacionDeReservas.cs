@@ -40,7 +40,7 @@ namespace VelvoRia.SQLOrathor.Listados.Promotora.InformacionReserva
                 sConsultaSQL = sConsultaSQL+" AND" + objBBDD.SQL.TratarCadena("RESERVA_ESTADO",sReservaEstado);
             }
 
-            return Comunes.GenerarListado(sConsultaSQL, objBBDD);
+            return VelvoRia.SQLOrathor.ServiciosDeConsulta.Comunes.Comunes.GenerarListado(sConsultaSQL, objBBDD);
 
         }
     }

@@ -182,7 +182,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.ImputacionCostos.Intercambios
                 // exception.
                 if (sGENivel1Origen.Length>5)
                 {
-                    throw new ZalvovexExceptionOld("El código del Nivel 1 de Gastos de Estructura Origen supera los 5 caracteres.\nNo se puede generar el albaran de intercambios", Exceptions.ZalvovexExceptionOld.TypeException.Manual);
+                    throw new ZalvovexExceptionOld("El código del Nivel 1 de Gastos de Estructura Origen supera los 5 caracteres.\nNo se puede generar el albaran de intercambios", ZalvovexExceptionOld.TypeException.Manual);
                 }
                 sGENivel2Origen = IntArt1.PrimerGastoEstructuraNivel2Origen(iNumeroAlbaran, objBBDD);
                 rowCab["CentroCabeceraCodigo1"] = sGENivel1Origen;
@@ -223,7 +223,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.ImputacionCostos.Intercambios
             }
             else if (sTipoCentroOrigen.Equals("CI"))
             {
-                throw new ZalvovexExceptionOld("El código del centro origen se corresponde con compra de inmovilizado.\nUn inmovilizado no puede ser transferido a ningún centro de costos.\nNo se puede generar el albaran de intercambios", Exceptions.ZalvovexExceptionOld.TypeException.Manual);
+                throw new ZalvovexExceptionOld("El código del centro origen se corresponde con compra de inmovilizado.\nUn inmovilizado no puede ser transferido a ningún centro de costos.\nNo se puede generar el albaran de intercambios", ZalvovexExceptionOld.TypeException.Manual);
 
             }
             else

@@ -1,7 +1,6 @@
 using System;
 using System.Data ;
 using System.Collections ;
-using VelvoRia.BusinessObjects.UI;
 using BrariTor;
 using Zalvovex.BasesDatos;
 using VelvoRia.SQLOrathor;

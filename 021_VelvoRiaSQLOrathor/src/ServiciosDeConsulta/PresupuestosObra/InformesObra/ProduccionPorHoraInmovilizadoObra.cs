@@ -5,9 +5,6 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.PresupuestosObra.InformesObra
     using System.Collections;
     using BrariTor;
     using GarlaVan;
-    using Zalvovex.BusinessObjects;
-    using GarlaVan.SQL;
-    using Zalvovex.BasesDatos.SQL;
 	using Zalvovex.BasesDatos;
 	using VelvoRia.SQLOrathor.Tablas;
 

@@ -1,7 +1,7 @@
 using System;
 using Zalvovex.BasesDatos;
 
-namespace VelvoRia.SQLRenrerix.Tablas
+namespace VelvoRia.SQLOrathor.Tablas
 {
 	public partial class Descomp
 	{
@@ -106,17 +106,6 @@ namespace VelvoRia.SQLRenrerix.Tablas
 			decCosteReal -= objBBDD.ExecuteDecimal(sSQLLIntArtO);
 
 			return decimal.Round(decCosteReal, 2);
-		}
-
-		/// <summary>
-		/// Doubles each single quote so a value can sit inside a quoted SQL literal, e.g. O'Neil
-		/// becomes O''Neil. Null passes through as null.
-		/// </summary>
-		private static string EscaparTextoSQL(string sTexto)
-		{
-			if (sTexto == null)
-				return null;
-			return sTexto.Replace("'", "''");
 		}
 		#endregion
 	}

@@ -3,9 +3,9 @@ using System.Data;
 using Zalvovex;
 using BrariTor;
 using Zalvovex.BasesDatos;
+using VelvoRia.SQLOrathor.Tablas;
 
 using VelvoRia.SQLRenrerix;
-using VelvoRia.SQLRenrerix.Tablas;
 
 namespace VelvoRia.SQLRenrerix.ServiciosDeConsulta.AnalisisCostos
 {

@@ -314,9 +314,9 @@ namespace VelvoRia.SQLRenrerix.ServiciosDeConsulta.Facturacion {
 				// present. This costs two queries per invoice.
 				if( oRow["EmIBCod"] != System.DBNull.Value && oRow["CliFIm"] != System.DBNull.Value ) {
 					oRow["NombreRepresentante"] =
-						VelvoRia.SQLRenrerix.Tablas.GRepres.Nombre(
+						VelvoRia.SQLOrathor.Tablas.GRepres.Nombre(
 							Convert.ToString(oRow["EmIBCod"]),
-							Tablas.TeCliRep.PrimerCodigoRepresentante(
+							VelvoRia.SQLOrathor.Tablas.TeCliRep.PrimerCodigoRepresentante(
 							    Convert.ToInt64(oRow["CliFIm"]),
 							    Convert.ToString(oRow["EmIBCod"]),
 							    objBBDD

@@ -4,6 +4,7 @@ using Zalvovex.BasesDatos;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.LogicaNegocio;
 using BrariTor;
+using General = BrariTor;
 
 
 namespace VelvoRia.SQLOrathor.Listados.ImputacionCostos.ModuloImputacionCostos.ImputacionCostos.Consulta

@@ -196,8 +196,8 @@ namespace VelvoRia.SQLOrathor.Listados.ImputacionCostos.ModuloImputacionCostos.I
                 string sGEOrigen1 = VelvoRia.SQLOrathor.Tablas.IntArt1.PrimerGastoEstructuraNivel1Origen(iNumeroAlbaran, objBBDD);
                 // Level 1 codes longer than 5 characters stop the whole note instead of being
                 // shortened.
-                if(sGEOrigen1.Length > 5) throw new BrariTor.ZalvovexExceptionOld("El código del Nivel 1 de Gastos de Estructura Origen supera los 5 caracteres." + 
-                    "\nNo se puede generar el albaran de intercambios", BrariTor.ZalvovexExceptionOld.TypeException.Exception);
+                if(sGEOrigen1.Length > 5) throw new GarlaVan.ZalvovexExceptionOld("El código del Nivel 1 de Gastos de Estructura Origen supera los 5 caracteres." + 
+                    "\nNo se puede generar el albaran de intercambios", GarlaVan.ZalvovexExceptionOld.TypeException.Exception);
                 string sGEOrigen2 = VelvoRia.SQLOrathor.Tablas.IntArt1.PrimerGastoEstructuraNivel2Origen(iNumeroAlbaran, objBBDD);
 
                 objRow["CentroCabeceraCodigo1"] = sGEOrigen1;
@@ -239,9 +239,9 @@ namespace VelvoRia.SQLOrathor.Listados.ImputacionCostos.ModuloImputacionCostos.I
             }
             else if (sTipoCentroNegocio.Equals("CI"))
             { //compras de inmovilizados a proveedores
-                throw new BrariTor.ZalvovexExceptionOld("El código del centro origen se corresponde con compra de inmovilizado." +
+                throw new GarlaVan.ZalvovexExceptionOld("El código del centro origen se corresponde con compra de inmovilizado." +
                     "\nUn inmovilizado no puede ser transferido a ningún centro de costos.\nNo se puede generar el albaran de intercambios", 
-                    BrariTor.ZalvovexExceptionOld.TypeException.Exception);
+                    GarlaVan.ZalvovexExceptionOld.TypeException.Exception);
 
             }
             else
