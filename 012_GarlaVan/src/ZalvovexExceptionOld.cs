@@ -18,6 +18,7 @@ namespace GarlaVan {
             Exception = ExclamationException, ExceptionControlled = ExclamationException, GENERAL = ExclamationException,
             Internal = ExclamationException, Manual = ExclamationException, SIMPLE = ExclamationException,
             ZalvovexException = ExclamationException, mensajeAdministrador = ExclamationException,
+            ValidationException = ExclamationException,
             Normal = InformationException }
         /// <summary>
         /// Esta variable contendrá el tipo de excepción

@@ -76,7 +76,7 @@ namespace BrineVan
 
             // The watermark is set after InitializeReport so that the loaded layout does not
             // overwrite it.
-            Watermark = new Imagenes.ImagenesOrathor().getImagenSalidaDeAlmacen();
+            Watermark = new IxraRex.ImagenesOrathor().getImagenSalidaDeAlmacen();
 
 			// The handlers cast DataSource back to DataSet, so it must stay a DataSet for the
 			// report's lifetime.

@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using BaseDatos = Zalvovex.BaseDatos;
+using FuncionesOrathor = Zalvovex.FuncionesOrathor;
+using General = BrariTor;
 
 
 namespace BrineVan

@@ -1,6 +1,5 @@
 using Zalvovex.FuncionesOrathor.Tablas;
 using System.Data;
-using ActiveReports;
 
 namespace BrineVan
 {

@@ -1,7 +1,6 @@
 using System;
 using Zalvovex.FuncionesOrathor.Tablas;
 using System.Data;
-using ActiveReports;
 
 namespace BrineVan
 {

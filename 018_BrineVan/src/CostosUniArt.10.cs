@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Zalvovex.BaseDatos;
+using FuncionesOrathor = Zalvovex.FuncionesOrathor;
 
 namespace BrineVan
 {
@@ -12,7 +13,7 @@ namespace BrineVan
 	/// name or its position in one method breaks that alignment. The inter-site methods also return
 	/// LIOEFIm and LIIntEmp, which they need for the description lookup.
 	/// </summary>
-	public class CostosUniArt
+	public partial class CostosUniArt
 	{
 		/// <summary>
 		/// Doubles each single quote so the value can sit inside a quoted SQL literal; for O'Brien

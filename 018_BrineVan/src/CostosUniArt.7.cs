@@ -6,7 +6,7 @@ using Zalvovex.BaseDatos;
 
 namespace BrineVan
 {
-	public class CostosUniArt{
+	public partial class CostosUniArt{
 		
 		/// <summary>
 		/// Doubles single quotes so a value can sit inside a SQL string literal; null passes

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Zalvovex.BaseDatos;
+using BaseDatos = Zalvovex.BaseDatos;
 
 namespace BrineVan
 {

@@ -6,7 +6,7 @@ namespace BrineVan
     using Zalvovex.BaseDatos;
     using Zalvovex.FuncionesOrathor.Tablas;
 
-    public class CostosUniArt
+    public partial class CostosUniArt
     {
         /// <summary>
         /// Doubles every single quote so the value can sit inside a quoted SQL literal, for example

@@ -3,7 +3,6 @@ using System.Data;
 
 using Zalvovex.BaseDatos;
 using WelriTor;
-using Zalvovex.ConstGlobal;
 using Zalvovex.FuncionesOrathor;
 using Zalvovex.FuncionesOrathor.Tablas;
 

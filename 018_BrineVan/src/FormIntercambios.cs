@@ -5,12 +5,12 @@ using Infragistics.Win;
 using WelriTor;
 using BrariTor;
 using IxraRex;
-using Zalvovex.BDr2;
 using VelvoRia;
 using DataDynamics.ActiveReports;
 using System.Data;
 
 using ElmeTro;
+using ZalvovexException = GarlaVan.ZalvovexExceptionOld;
 
 namespace BrineVan
 {
@@ -153,7 +153,7 @@ namespace BrineVan
 			this.objZalvovexLabelParcela.Size=new System.Drawing.Size(60,14);
 			this.objZalvovexLabelParcela.TabIndex=8;
 			this.objZalvovexLabelParcela.Text="parcela";
-      WelriTor.apariencia appearance9 = new WelriTor.apariencia();
+      Infragistics.Win.Appearance appearance9 = new Infragistics.Win.Appearance();
       appearance9.BackColorDisabled = System.Drawing.Color.FromArgb(((System.Byte)(240)), ((System.Byte)(240)), ((System.Byte)(240)));
       appearance9.ForeColorDisabled = System.Drawing.Color.Black;
       this.objZalvovexTextEditorSuPedido.Appearance = appearance9;
@@ -163,7 +163,7 @@ namespace BrineVan
 			this.objZalvovexTextEditorSuPedido.Name="objZalvovexTextEditorSuPedido";
 			this.objZalvovexTextEditorSuPedido.Size=new System.Drawing.Size(136,20);
 			this.objZalvovexTextEditorSuPedido.TabIndex=3;
-      WelriTor.apariencia appearance15 = new WelriTor.apariencia();
+      Infragistics.Win.Appearance appearance15 = new Infragistics.Win.Appearance();
       appearance15.BackColorDisabled = System.Drawing.Color.FromArgb(((System.Byte)(240)), ((System.Byte)(240)), ((System.Byte)(240)));
       appearance15.ForeColorDisabled = System.Drawing.Color.Black;
       this.objZalvovexTextEditorEncargado.Appearance = appearance15;
@@ -173,7 +173,7 @@ namespace BrineVan
 			this.objZalvovexTextEditorEncargado.Name="objZalvovexTextEditorEncargado";
 			this.objZalvovexTextEditorEncargado.Size=new System.Drawing.Size(368,20);
 			this.objZalvovexTextEditorEncargado.TabIndex=1;
-      WelriTor.apariencia appearance1 = new WelriTor.apariencia();
+      Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
       appearance1.BackColorDisabled = System.Drawing.Color.FromArgb(((System.Byte)(240)), ((System.Byte)(240)), ((System.Byte)(240)));
       appearance1.ForeColorDisabled = System.Drawing.Color.Black;
       this.objZalvovexTextEditorFase.Appearance = appearance1;
@@ -183,7 +183,7 @@ namespace BrineVan
 			this.objZalvovexTextEditorFase.Name="objZalvovexTextEditorFase";
 			this.objZalvovexTextEditorFase.Size=new System.Drawing.Size(136,20);
 			this.objZalvovexTextEditorFase.TabIndex=5;
-      WelriTor.apariencia appearance2 = new WelriTor.apariencia();
+      Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
       appearance2.BackColorDisabled = System.Drawing.Color.FromArgb(((System.Byte)(240)), ((System.Byte)(240)), ((System.Byte)(240)));
       appearance2.ForeColorDisabled = System.Drawing.Color.Black;
       this.objZalvovexTextEditorZona.Appearance = appearance2;
@@ -193,7 +193,7 @@ namespace BrineVan
 			this.objZalvovexTextEditorZona.Name="objZalvovexTextEditorZona";
 			this.objZalvovexTextEditorZona.Size=new System.Drawing.Size(136,20);
 			this.objZalvovexTextEditorZona.TabIndex=7;
-      WelriTor.apariencia appearance3 = new WelriTor.apariencia();
+      Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
       appearance3.BackColorDisabled = System.Drawing.Color.FromArgb(((System.Byte)(240)), ((System.Byte)(240)), ((System.Byte)(240)));
       appearance3.ForeColorDisabled = System.Drawing.Color.Black;
       this.objZalvovexTextEditorParcela.Appearance = appearance3;
@@ -219,7 +219,7 @@ namespace BrineVan
 			this.objZalvovexLabelNumeroAlbaran.Size=new System.Drawing.Size(60,14);
 			this.objZalvovexLabelNumeroAlbaran.TabIndex=10;
 			this.objZalvovexLabelNumeroAlbaran.Text="nº albaran";
-      WelriTor.apariencia appearance4 = new WelriTor.apariencia();
+      Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
       appearance4.BackColorDisabled = System.Drawing.Color.FromArgb(((System.Byte)(240)), ((System.Byte)(240)), ((System.Byte)(240)));
       appearance4.ForeColorDisabled = System.Drawing.Color.Black;
       this.objZalvovexTextEditorNumeroAlbaran.Appearance = appearance4;

@@ -6,7 +6,6 @@ using Infragistics.Win;
 using IxraRex;
 using WelriTor;
 using VelvoRia;
-using Zalvovex.BDr2;
 using ElmeTro;
 
 namespace BrineVan

@@ -3,6 +3,8 @@ using System.Data;
 using Zalvovex.BaseDatos;
 using Zalvovex.FuncionesOrathor;
 using BrariTor;
+using Tablas = Zalvovex.FuncionesOrathor.Tablas;
+using ZalvovexException = GarlaVan.ZalvovexExceptionOld;
 
 namespace BrineVan
 {
@@ -52,9 +54,9 @@ namespace BrineVan
 			// The origin descompuesto doubles as the supplier code. It must be non-empty, at most
 			// 5 characters and numeric; each failure raises its own validation message.
 			if (sProveedor.Equals(""))
-				throw new General.ZalvovexException("No existe descompuesto origen.\nDebido a esto no se puede enlazar con el proveedor.\nNo se puede generar el albaran de intercambios", ZalvovexException.TypeException.ValidationException);
+				throw new ZalvovexException("No existe descompuesto origen.\nDebido a esto no se puede enlazar con el proveedor.\nNo se puede generar el albaran de intercambios", ZalvovexException.TypeException.ValidationException);
 			if (sProveedor.Length > 5)
-				throw new General.ZalvovexException("El descompuesto origen tiene una longitud superior a 5 dígitos.\nDebido a esto no se puede enlazar con el proveedor.\nNo se puede generar el albaran de intercambios", ZalvovexException.TypeException.ValidationException);
+				throw new ZalvovexException("El descompuesto origen tiene una longitud superior a 5 dígitos.\nDebido a esto no se puede enlazar con el proveedor.\nNo se puede generar el albaran de intercambios", ZalvovexException.TypeException.ValidationException);
 			long lProveedor;
 			try
 			{
@@ -64,7 +66,7 @@ namespace BrineVan
 			}
 			catch(System.FormatException)
 			{
-				throw new General.ZalvovexException("El descompuesto origen no es numérico.\nDebido a esto no se puede enlazar con el proveedor.\nNo se puede generar el albaran de intercambios", ZalvovexException.TypeException.ValidationException);
+				throw new ZalvovexException("El descompuesto origen no es numérico.\nDebido a esto no se puede enlazar con el proveedor.\nNo se puede generar el albaran de intercambios", ZalvovexException.TypeException.ValidationException);
 			}
 			catch(Exception ex)
 			{
