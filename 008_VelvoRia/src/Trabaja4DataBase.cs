@@ -5,6 +5,7 @@ using System.Data.OracleClient;
 using System.Data;
 using System.Data.SqlClient;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia
 {

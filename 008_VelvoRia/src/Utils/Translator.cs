@@ -1,6 +1,4 @@
 using VelvoRia.Core;
-using VelvoRia.Log.LogManager;
-using Zalvovex.Econtaplus.Configuracion.Logica;
 using VelvoRia.Config;
 
 

@@ -6,7 +6,6 @@ using VelvoRia.Persistence.Almacenes;
 using VelvoRia.Persistence.Seguridad;
 using VelvoRia.Persistence.Terceros;
 using VelvoRia.Persistence.Comunes;
-using VelvoRia.Persistence.Clientes;
 using VelvoRia.Persistence.ImputacionCostos;
 using VelvoRia.Core.Seguridad;
 using VelvoRia.Core.Comunes;

@@ -14,8 +14,6 @@ using VelvoRia.Persistence.Seguridad;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Persistence.ImputacionCostos;
 using VelvoRia.Core.Instances;
-using VelvoRia.Persistence.Proveedores;
-using VelvoRia.Core.CuentasAPagar;
 using VelvoRia.Persistence.PresupuestosObra.Obras;
 
 

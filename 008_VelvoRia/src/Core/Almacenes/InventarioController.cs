@@ -18,7 +18,7 @@ namespace VelvoRia.Core.Almacenes
 	{
 		/// <summary>
 		/// Each public process method returns a result object built by BusinessResultHelper and
-		/// never lets an exception escape. The private workers wrap failures in RenrerixException.
+		/// never lets an exception escape. The private workers wrap failures in OrathorException.
 		/// Validation failures surface as InvalidObjectException, which carries the broken rules.
 		/// Each write opens and commits its own transaction through getInstance().
 		/// </summary>
@@ -29,7 +29,7 @@ namespace VelvoRia.Core.Almacenes
 		#region "Inventario"
 		/// <summary>
 		/// Looks up by the full five-part key. Persistence errors come back wrapped in
-		/// RenrerixException.
+		/// OrathorException.
 		/// </summary>
 		public bool existsInventario(String codEmpresa, String tipoAlmacen, String idAlmacen, DateTime fecha, Int64 idInventario)
 		{
@@ -45,11 +45,11 @@ namespace VelvoRia.Core.Almacenes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			} 
 		}
 
@@ -89,11 +89,11 @@ namespace VelvoRia.Core.Almacenes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			} 
 		}
 		
@@ -123,11 +123,11 @@ namespace VelvoRia.Core.Almacenes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			} 
 		}
 		
@@ -188,11 +188,11 @@ namespace VelvoRia.Core.Almacenes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			} 
 		}
 		
@@ -360,12 +360,12 @@ namespace VelvoRia.Core.Almacenes
 			catch (PersistenceException exception)
 			{
 				getInstance().rollbackTransaction();
-				throw new RenrerixException(exception.Message, exception); 
+				throw new OrathorException(exception.Message, exception); 
 			}
 			catch (Exception exception)
 			{
 				getInstance().rollbackTransaction();
-				throw new RenrerixException(exception.Message, exception);
+				throw new OrathorException(exception.Message, exception);
 			}
 		}
 		
@@ -486,12 +486,12 @@ namespace VelvoRia.Core.Almacenes
 				catch (PersistenceException ex)
 				{
 					getInstance().rollbackTransaction();
-					throw new RenrerixException(ex.Message, ex); 
+					throw new OrathorException(ex.Message, ex); 
 				}
 				catch (Exception ex)
 				{
 					getInstance().rollbackTransaction();
-					throw new RenrerixException(ex.Message, ex);
+					throw new OrathorException(ex.Message, ex);
 				}
 			}
 			else
@@ -607,12 +607,12 @@ namespace VelvoRia.Core.Almacenes
 			catch (PersistenceException ex)
 			{
 				getInstance().rollbackTransaction();
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
 				getInstance().rollbackTransaction();
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 		}
 		
@@ -721,11 +721,11 @@ namespace VelvoRia.Core.Almacenes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			} 
 		}
 
@@ -743,16 +743,16 @@ namespace VelvoRia.Core.Almacenes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			} 
 		}
 		
 		/// <summary>
-		/// Uses the full item key. Persistence errors come back wrapped in RenrerixException.
+		/// Uses the full item key. Persistence errors come back wrapped in OrathorException.
 		/// </summary>
 		public bool isInventarioInicial(String codEmpresa, String tipoAlmacen, String codAlmacen, DateTime fecha, Int64 idInventario, Int64 idArticulo)
 		{
@@ -769,11 +769,11 @@ namespace VelvoRia.Core.Almacenes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			} 
 		}
 		
@@ -798,11 +798,11 @@ namespace VelvoRia.Core.Almacenes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			} 
 		}
 		
@@ -827,11 +827,11 @@ namespace VelvoRia.Core.Almacenes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			} 
 		}
 		
@@ -861,11 +861,11 @@ namespace VelvoRia.Core.Almacenes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			} 
 		}
 		
@@ -918,11 +918,11 @@ namespace VelvoRia.Core.Almacenes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			} 
 		}
 		
@@ -1003,12 +1003,12 @@ namespace VelvoRia.Core.Almacenes
 				catch (PersistenceException ex)
 				{
 					getInstance().rollbackTransaction();
-					throw new RenrerixException(ex.Message, ex); 
+					throw new OrathorException(ex.Message, ex); 
 				}
 				catch (Exception ex)
 				{
 					getInstance().rollbackTransaction();
-					throw new RenrerixException(ex.Message, ex);
+					throw new OrathorException(ex.Message, ex);
 				}
 			}
 			else
@@ -1047,12 +1047,12 @@ namespace VelvoRia.Core.Almacenes
 			catch (PersistenceException ex)
 			{
 				getInstance().rollbackTransaction();
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
 				getInstance().rollbackTransaction();
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 		}
 
@@ -1160,11 +1160,11 @@ namespace VelvoRia.Core.Almacenes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			} 
 		}
 		
@@ -1229,12 +1229,12 @@ namespace VelvoRia.Core.Almacenes
 				catch (PersistenceException ex)
 				{
 					getInstance().rollbackTransaction();
-					throw new RenrerixException(ex.Message, ex); 
+					throw new OrathorException(ex.Message, ex); 
 				}
 				catch (Exception ex)
 				{
 					getInstance().rollbackTransaction();
-					throw new RenrerixException(ex.Message, ex);
+					throw new OrathorException(ex.Message, ex);
 				}
 			}
 			else
@@ -1308,12 +1308,12 @@ namespace VelvoRia.Core.Almacenes
 				catch (PersistenceException ex)
 				{
 					getInstance().rollbackTransaction();
-					throw new RenrerixException(ex.Message, ex); 
+					throw new OrathorException(ex.Message, ex); 
 				}
 				catch (Exception ex)
 				{
 					getInstance().rollbackTransaction();
-					throw new RenrerixException(ex.Message, ex);
+					throw new OrathorException(ex.Message, ex);
 				}
 			}
 			else
@@ -1399,12 +1399,12 @@ namespace VelvoRia.Core.Almacenes
 			catch (PersistenceException ex)
 			{
 				getInstance().rollbackTransaction();
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
 				getInstance().rollbackTransaction();
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 		}
 		
@@ -1441,11 +1441,11 @@ namespace VelvoRia.Core.Almacenes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 		}		
 		#endregion
@@ -1536,11 +1536,11 @@ namespace VelvoRia.Core.Almacenes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			} 
 		}
 		
@@ -1573,11 +1573,11 @@ namespace VelvoRia.Core.Almacenes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			} 
 		}
 		
@@ -1620,11 +1620,11 @@ namespace VelvoRia.Core.Almacenes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			} 
 		}
 		
@@ -1668,12 +1668,12 @@ namespace VelvoRia.Core.Almacenes
 				catch (PersistenceException ex)
 				{
 					getInstance().rollbackTransaction();
-					throw new RenrerixException(ex.Message, ex); 
+					throw new OrathorException(ex.Message, ex); 
 				}
 				catch (Exception ex)
 				{
 					getInstance().rollbackTransaction();
-					throw new RenrerixException(ex.Message, ex);
+					throw new OrathorException(ex.Message, ex);
 				}
 			}
 			else
@@ -1730,12 +1730,12 @@ namespace VelvoRia.Core.Almacenes
 				catch (PersistenceException ex)
 				{
 					getInstance().rollbackTransaction();
-					throw new RenrerixException(ex.Message, ex); 
+					throw new OrathorException(ex.Message, ex); 
 				}
 				catch (Exception ex)
 				{
 					getInstance().rollbackTransaction();
-					throw new RenrerixException(ex.Message, ex);
+					throw new OrathorException(ex.Message, ex);
 				}
 			}
 			else
@@ -1786,12 +1786,12 @@ namespace VelvoRia.Core.Almacenes
 			catch (PersistenceException ex)
 			{
 				getInstance().rollbackTransaction();
-				throw new RenrerixException(ex.Message, ex); 
+				throw new OrathorException(ex.Message, ex); 
 			}
 			catch (Exception ex)
 			{
 				getInstance().rollbackTransaction();
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 		}
 		

@@ -11,7 +11,6 @@ using VelvoRia.Core.Comunes;
 using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.Core.ImputacionCostos.Ficheros;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using VelvoRia.GenerarReportes;
 using VelvoRia.Core.Instances;
 
 namespace VelvoRia.Core.Almacenes

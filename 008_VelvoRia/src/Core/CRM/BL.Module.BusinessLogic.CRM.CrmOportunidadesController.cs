@@ -3,7 +3,6 @@ using VelvoRia.Core.Util;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Persistence.CRM;
 using VelvoRia.Persistence;
-using VelvoRia.Core.Exceptions.Bbdd;
 using VelvoRia.Core.CRM;
 using VelvoRia.Utils;
 

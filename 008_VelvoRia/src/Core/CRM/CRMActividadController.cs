@@ -4,7 +4,6 @@ using VelvoRia.Core.Instances;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.CRM;
-using VelvoRia.Persistence.ModuloSeguridad;
 using VelvoRia.Utils;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Core.Seguridad;

@@ -2,20 +2,15 @@ using System;
 using System.Collections.Generic;
 
 using VelvoRia.Core;
-using VelvoRia.Core.Common;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Egoras;
 using VelvoRia.Core.Instances;
-using VelvoRia.Core.ObjectSerialization;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.CRM;
-using VelvoRia.Persistence.Metadata;
 using VelvoRia.Utils;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Core.Seguridad;
-using VelvoRia.Core.Comunicaciones;
 using System.Linq;
 
 namespace VelvoRia.Core.CRM

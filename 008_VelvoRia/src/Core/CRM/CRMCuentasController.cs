@@ -1095,7 +1095,7 @@ namespace VelvoRia.Core.CRM
                 if (getInstance().isEnabledApiObjects(objectName, actionName))
                 {
                     //Llamada al WS BusinessCall con el objeto que se quiere guardar
-                    WcfBusinessLogicClientAccess.ServiceAccess.BusinessCallService(new VelvoRia.Core.API.ApiObjectsController(dataBaseAccess, commonAttributes).getApiUrlBusinessCall()).BusinessCall(objectName, actionName, cuenta);
+                    Zalvovex.WcfBusinessLogicClientAccess.ServiceAccess.BusinessCallService(new VelvoRia.Core.API.ApiObjectsController(dataBaseAccess, commonAttributes).getApiUrlBusinessCall()).BusinessCall(objectName, actionName, cuenta);
                 }
             }
             catch (System.Exception exception)

@@ -1,6 +1,5 @@
 using System;
 
-using VelvoRia.Utils.Util;
 using VelvoRia.Core.Util;
 using VelvoRia.Core.Instances;
 using VelvoRia.Persistence.Access;

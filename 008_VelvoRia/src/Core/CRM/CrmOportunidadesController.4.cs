@@ -3,14 +3,9 @@ using System.Collections.Generic;
 using System.Collections;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.CRM;
-using VelvoRia.Persistence.Entity;
 using VelvoRia.Core;
-using VelvoRia.Core.Exceptions;
-using VelvoRia.Core.Auxiliars;
 using VelvoRia.Core.Util;
 using VelvoRia.Utils.Enums;
-using VelvoRia.Persistence.Logistica;
-using VelvoRia.Core.Logistica;
 
 namespace VelvoRia.Core.CRM
 {
@@ -37,12 +32,12 @@ namespace VelvoRia.Core.CRM
                 // These Internal methods do not begin a transaction; they rely on one opened by
                 // the caller. On failure they roll back that caller's transaction before
                 // rethrowing.
-                BusinessController.getInstance().rollbackTransaction();
+                getInstance().rollbackTransaction();
                 throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                BusinessController.getInstance().rollbackTransaction();
+                getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
 
@@ -190,12 +185,12 @@ namespace VelvoRia.Core.CRM
             }
             catch (PersistenceException pe)
             {
-                BusinessController.getInstance().rollbackTransaction();
+                getInstance().rollbackTransaction();
                 throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                BusinessController.getInstance().rollbackTransaction();
+                getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
         }
@@ -217,12 +212,12 @@ namespace VelvoRia.Core.CRM
             }
             catch (PersistenceException pe)
             {
-                BusinessController.getInstance().rollbackTransaction();
+                getInstance().rollbackTransaction();
                 throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                BusinessController.getInstance().rollbackTransaction();
+                getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
         }
@@ -268,7 +263,7 @@ namespace VelvoRia.Core.CRM
         {
             // If no contact is found, the display fields keep their defaults and the link is still
             // returned.
-            CrmContacto contacto = BusinessController.getInstance().readCrmContactoBase(oportunidadContacto.IdContacto);
+            CrmContacto contacto = getInstance().readCrmContactoBase(oportunidadContacto.IdContacto);
             if (contacto != null)
             {
                 oportunidadContacto.NombreCompuesto = contacto.NombreCompuesto;
@@ -381,12 +376,12 @@ namespace VelvoRia.Core.CRM
             }
             catch (PersistenceException pe)
             {
-                BusinessController.getInstance().rollbackTransaction();
+                getInstance().rollbackTransaction();
                 throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                BusinessController.getInstance().rollbackTransaction();
+                getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
         }
@@ -408,12 +403,12 @@ namespace VelvoRia.Core.CRM
             }
             catch (PersistenceException pe)
             {
-                BusinessController.getInstance().rollbackTransaction();
+                getInstance().rollbackTransaction();
                 throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                BusinessController.getInstance().rollbackTransaction();
+                getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
         }
@@ -479,7 +474,7 @@ namespace VelvoRia.Core.CRM
         /// <param name="competidor">objeto al que hay que obtener los datos</param>
         private void readExternalAttributesCompetidor(CrmOportunidadesCompetidores competidor)
         {
-            CrmCuentas cuenta = BusinessController.getInstance().readCrmCuentasBase(competidor.IdCuenta);
+            CrmCuentas cuenta = getInstance().readCrmCuentasBase(competidor.IdCuenta);
             if (cuenta != null)
             {
                 competidor.NombreCuenta =  cuenta.Nombre_CodigoNombre ;
@@ -745,22 +740,22 @@ namespace VelvoRia.Core.CRM
             {
                 try
                 {
-                    BusinessController.getInstance().beginTransaction();
+                    getInstance().beginTransaction();
                     CrmOportunidadesEstadosDataBase crmOportunidadesEstadosDataBase = this.objectToObjectDataBase(crmOportunidadesEstados);
                     crmOportunidadesEstadosDataBase.update();
-                    BusinessController.getInstance().commitTransaction();
+                    getInstance().commitTransaction();
                     // PersistenceState becomes Unmodified only after the commit succeeds, so a
                     // rolled-back update leaves the object marked as it was.
                     crmOportunidadesEstados.PersistenceState = PersistenceStateEnum.Unmodified;
                 }
                 catch (PersistenceException pe)
                 {
-                    BusinessController.getInstance().rollbackTransaction();
+                    getInstance().rollbackTransaction();
                     throw new OrathorException(pe.Message, pe);
                 }
                 catch (Exception e)
                 {
-                    BusinessController.getInstance().rollbackTransaction();
+                    getInstance().rollbackTransaction();
                     throw new OrathorException(e.Message, e);
                 }
             }
@@ -786,25 +781,25 @@ namespace VelvoRia.Core.CRM
                 {
                     // The transaction starts only after validation, so an invalid object opens no
                     // transaction and the method returns with nothing written.
-                    BusinessController.getInstance().beginTransaction();
+                    getInstance().beginTransaction();
                     CrmOportunidadesEstadosDataBase crmOportunidadesEstadosDataBase = this.objectToObjectDataBase(crmOportunidadesEstados);
                     // The key written is the one from getNextCod. Any IdOportunidadEstado already
                     // set on the business object is replaced in the row that is inserted.
                     crmOportunidadesEstadosDataBase.setIDOPORTUNIDADESTADO(crmOportunidadesEstadosDataBase.getNextCod());
                     crmOportunidadesEstadosDataBase.write();
-                    BusinessController.getInstance().commitTransaction();
+                    getInstance().commitTransaction();
                     // PersistenceState becomes Unmodified only after the commit. On failure the
                     // object keeps its previous state.
                     crmOportunidadesEstados.PersistenceState = PersistenceStateEnum.Unmodified;
                 }
                 catch (PersistenceException pe)
                 {
-                    BusinessController.getInstance().rollbackTransaction();
+                    getInstance().rollbackTransaction();
                     throw new OrathorException(pe.Message, pe);
                 }
                 catch (Exception e)
                 {
-                    BusinessController.getInstance().rollbackTransaction();
+                    getInstance().rollbackTransaction();
                     throw new OrathorException(e.Message, e);
                 }
             }
@@ -841,21 +836,21 @@ namespace VelvoRia.Core.CRM
             {
                 // The delete is keyed on both the identifier and the name, and runs in its own
                 // transaction.
-                BusinessController.getInstance().beginTransaction();
+                getInstance().beginTransaction();
                 CrmOportunidadesEstadosDataBase crmOportunidadesEstadosDataBase = new CrmOportunidadesEstadosDataBase(this.dataBaseAccess);
                 crmOportunidadesEstadosDataBase.setIDOPORTUNIDADESTADO(idOportunidadEstado);
                 crmOportunidadesEstadosDataBase.setNOMBRE(nombre);
                 crmOportunidadesEstadosDataBase.delete();
-                BusinessController.getInstance().commitTransaction();
+                getInstance().commitTransaction();
             }
             catch (PersistenceException pe)
             {
-                BusinessController.getInstance().rollbackTransaction();
+                getInstance().rollbackTransaction();
                 throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                BusinessController.getInstance().rollbackTransaction();
+                getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
         }
@@ -903,14 +898,14 @@ namespace VelvoRia.Core.CRM
             {
                 // The lock belongs to this transaction. Every path that does not succeed rolls it
                 // back.
-                BusinessController.getInstance().beginTransaction();
+                getInstance().beginTransaction();
                 CrmOportunidadesEstadosDataBase crmOportunidadesEstadosDataBase = this.objectToObjectDataBase(crmOportunidadesEstados);
                 if (!crmOportunidadesEstadosDataBase.Lock())
                 {
                     // The failed lock attempt's transaction is rolled back before
                     // existsCrmOportunidadesEstados runs. The exists query then runs outside it
                     // and can tell a missing row (NoLock) from one held elsewhere (Locked).
-                    BusinessController.getInstance().rollbackTransaction();
+                    getInstance().rollbackTransaction();
                     if (!this.existsCrmOportunidadesEstados(crmOportunidadesEstados.IdOportunidadEstado, crmOportunidadesEstados.Nombre))
                     {
                         res = LockingResult.NoLock;
@@ -929,13 +924,13 @@ namespace VelvoRia.Core.CRM
             }
             catch (PersistenceException pe)
             {
-                BusinessController.getInstance().rollbackTransaction();
+                getInstance().rollbackTransaction();
                 throw new OrathorException(pe.Message, pe);
             }
             catch (OrathorException oe)
             {
                 //Comprueba si el problema es que el registro está bloqueado. En caso de estarlo devolvemos que está Locked
-                BusinessController.getInstance().rollbackTransaction();
+                getInstance().rollbackTransaction();
                 // Oracle raises ORA-00054 when a row is already locked and the lock was requested
                 // with NOWAIT. That case is reported as Locked instead of as an error; any other
                 // OrathorException is wrapped and rethrown.
@@ -950,7 +945,7 @@ namespace VelvoRia.Core.CRM
             }
             catch (Exception e)
             {
-                BusinessController.getInstance().rollbackTransaction();
+                getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
             return res;

@@ -5,7 +5,6 @@ using VelvoRia.Utils.Enums;
 using VelvoRia.Core;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.CRM;
-using VelvoRia.Core.Util.Tracer;
 
 namespace VelvoRia.Core.CRM
 {

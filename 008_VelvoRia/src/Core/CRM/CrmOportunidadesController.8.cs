@@ -2,10 +2,8 @@ using System;
 using System.Data.OracleClient;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence;
-using VelvoRia.Persistence.ERP;
 using VelvoRia.Persistence.CRM;
 using VelvoRia.Utils.Enums;
-using VelvoRia.Core.Util.Logger;
 
 namespace VelvoRia.Core.CRM
 {

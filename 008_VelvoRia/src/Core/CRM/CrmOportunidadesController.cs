@@ -2,19 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Net.Mail;
 using VelvoRia.Core.Util;
-using VelvoRia.General;
-using VelvoRia.Persistence.Crm1;
 using VelvoRia.Core.CRM;
-using VelvoRia.Core.Blog;
 using VelvoRia.Core;
 using VelvoRia.Core.Instances;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Core;
 using VelvoRia.Persistence.CRM;
-using VelvoRia.Persistence.Shop;
 using VelvoRia.Utils;
-using VelvoRia.Core.CRM.Export;
 
 
 namespace VelvoRia.Core.CRM

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using Ingode.NGenerics.DataBaseElements;
-using Ingode.NGenerics.DataBaseElements.Conditions;
-using Ingode.NGenerics.DataBaseElements.Conditions.Comparators;
-using Ingode.NGenerics.DataBaseElements.Conditions.Operators;
 using VelvoRia.Core.Util;
 using VelvoRia.Core;
 using VelvoRia.Persistence.Access;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using VelvoRia.Persistence;
 using VelvoRia.Core;
-using VelvoRia.Core.Security;
 using VelvoRia.Core.Instances;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence.Access;
@@ -64,11 +63,11 @@ namespace VelvoRia.Core.Comunes
         /// Método usado por el agente financiero
         /// </summary>
         /// <returns></returns>
-        public EmpresaRenrerix createEmpresaRenrerix()
+        public EmpresaOrathor createEmpresaOrathor()
         {
-            // A fresh company for the Renrerix side. writeEmpresaRenrerix expects its Delegaciones
+            // A fresh company for the Renrerix side. writeEmpresaOrathor expects its Delegaciones
             // and Series to be non-null.
-            return new EmpresaRenrerix();
+            return new EmpresaOrathor();
         }
 
         /// <summary>
@@ -76,7 +75,7 @@ namespace VelvoRia.Core.Comunes
         /// </summary>
         /// <param name="codEmpresa"></param>
         /// <returns></returns>
-        public bool existsEmpresaRenrerix(String codEmpresa)
+        public bool existsEmpresaOrathor(String codEmpresa)
         {
             try
             {
@@ -84,11 +83,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -97,7 +96,7 @@ namespace VelvoRia.Core.Comunes
         /// </summary>
         /// <param name="codEmpresa"></param>
         /// <returns></returns>
-        public String getCifEmpresaRenrerix(String codEmpresa)
+        public String getCifEmpresaOrathor(String codEmpresa)
         {
             // Returns null for an unknown code. Database errors arrive wrapped.
             return this.getCifEmpresa(codEmpresa);
@@ -108,7 +107,7 @@ namespace VelvoRia.Core.Comunes
         /// </summary>
         /// <param name="codEmpresa"></param>
         /// <returns></returns>
-        public EmpresaRenrerix readEmpresaRenrerix(String codEmpresa)
+        public EmpresaOrathor readEmpresaOrathor(String codEmpresa)
         {
             try
             {
@@ -116,7 +115,7 @@ namespace VelvoRia.Core.Comunes
                 empresaDB.setEMIBCOD(codEmpresa);
                 if (empresaDB.read() != true)
                     return null;
-                EmpresaRenrerix objEmp = new EmpresaRenrerix();
+                EmpresaOrathor objEmp = new EmpresaOrathor();
                 objEmp = this.objectDataBaseToObject(empresaDB);
                 // The Renrerix read loads delegations and series but neither files nor images. The
                 // last two arguments are the same ones the BCtl reads pass.
@@ -127,11 +126,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -139,7 +138,7 @@ namespace VelvoRia.Core.Comunes
         /// Método usado por el agente financiero
         /// </summary>
         /// <param name="empresa"></param>
-        public void updateEmpresaRenrerix(EmpresaRenrerix empresa)
+        public void updateEmpresaOrathor(EmpresaOrathor empresa)
         {
             // Goes through updateEmpresa, which validates with the Empresa overload and needs all
             // four dependent lists non-null.
@@ -150,7 +149,7 @@ namespace VelvoRia.Core.Comunes
         /// Actualiza únicamente los datos de la empresa, sin objetos dependientes ni transacción.
         /// </summary>
         /// <param name="empresa"></param>
-        public void updateEmpresaRenrerixDocCP(EmpresaRenrerix empresa)
+        public void updateEmpresaOrathorDocCP(EmpresaOrathor empresa)
         {
             EmpresasDataBase objEmpresaBase = this.objectToObjectDataBase(empresa);
             // Only the company row is written. Validation, dependents and the object's
@@ -162,7 +161,7 @@ namespace VelvoRia.Core.Comunes
         /// Método usado por el agente financiero
         /// </summary>
         /// <param name="empresa"></param>
-        public void writeEmpresaRenrerix(EmpresaRenrerix empresa)
+        public void writeEmpresaOrathor(EmpresaOrathor empresa)
         {
             // Goes through writeEmpresa, which needs Delegaciones and Series non-null.
             this.writeEmpresa(empresa);
@@ -172,7 +171,7 @@ namespace VelvoRia.Core.Comunes
         /// Método usado por el agente financiero
         /// </summary>
         /// <param name="empresa"></param>
-        public void deleteEmpresaRenrerix(EmpresaRenrerix empresa)
+        public void deleteEmpresaOrathor(EmpresaOrathor empresa)
         {
             // Removes the same child tables as deleteEmpresaBCtl inside one transaction.
             this.deleteEmpresa(empresa);
@@ -184,7 +183,7 @@ namespace VelvoRia.Core.Comunes
         /// <param name="empresa"></param>
         /// <param name="bUpdate"></param>
         /// <returns></returns>
-        public LockingResult lockEmpresaRenrerix(EmpresaRenrerix empresa, bool bUpdate)
+        public LockingResult lockEmpresaOrathor(EmpresaOrathor empresa, bool bUpdate)
         {
             // UnSupported is only the initial value. Every path that returns sets Success, Blocked
             // or CheckFailed.
@@ -202,7 +201,7 @@ namespace VelvoRia.Core.Comunes
                 if (empresaDB.Lock() != true)
                 {
                     this.getInstance().rollbackTransaction();
-                    if (this.existsEmpresaRenrerix(empresa.CodEmpresa) != true)
+                    if (this.existsEmpresaOrathor(empresa.CodEmpresa) != true)
                         result = LockingResult.CheckFailed;
                     else
                         result = LockingResult.Blocked;
@@ -217,9 +216,9 @@ namespace VelvoRia.Core.Comunes
             catch (PersistenceException pEx)
             {
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
-            catch (RenrerixException oEx)
+            catch (OrathorException oEx)
             {
                 // The rollback runs before the message is inspected, so both outcomes leave no
                 // transaction open. ORA-00054 is Oracle's resource-busy error; it is reported as
@@ -230,13 +229,13 @@ namespace VelvoRia.Core.Comunes
                 if (oEx.Message.Contains("ORA-00054") == true)
                     result = LockingResult.Blocked;
                 else
-                    throw new RenrerixException(oEx.Message, oEx);
+                    throw new OrathorException(oEx.Message, oEx);
             }
             catch (Exception exc)
             {
                 // Anything else is rolled back and wrapped.
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
 
             // Blocked from the ORA-00054 branch returns normally. Every other error leaves through
@@ -250,7 +249,7 @@ namespace VelvoRia.Core.Comunes
         /// <param name="searchText"></param>
         /// <param name="rows"></param>
         /// <returns></returns>
-        public BusinessContainer<EmpresaRenrerix> readEmpresaRenrerix(String searchText, int rows)
+        public BusinessContainer<EmpresaOrathor> readEmpresaOrathor(String searchText, int rows)
         {
             try
             {
@@ -259,25 +258,25 @@ namespace VelvoRia.Core.Comunes
                 // search.
                 efBaseContainer.readByDesc(searchText, rows);
 
-                BusinessContainer<EmpresaRenrerix> eContainer = new BusinessContainer<EmpresaRenrerix>();
+                BusinessContainer<EmpresaOrathor> eContainer = new BusinessContainer<EmpresaOrathor>();
                 System.Collections.IEnumerator efDataBaseEnum = efBaseContainer.GetEnumerator();
                 while (efDataBaseEnum.MoveNext() == true)
                 {
                     EmpresasDataBase objEmpBase = (EmpresasDataBase)efDataBaseEnum.Current;
                     // Unlike the single read, rows here carry no delegations or series, and each
                     // keeps the Unchanged state set by the common mapper.
-                    EmpresaRenrerix empresa = this.objectDataBaseToObject(objEmpBase);
+                    EmpresaOrathor empresa = this.objectDataBaseToObject(objEmpBase);
                     eContainer.Add(empresa);
                 }
                 return eContainer;
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -286,9 +285,9 @@ namespace VelvoRia.Core.Comunes
         /// </summary>
         /// <param name="empresasDataBase"></param>
         /// <returns></returns>
-        private EmpresaRenrerix objectDataBaseToObject(EmpresasDataBase empresasDataBase)
+        private EmpresaOrathor objectDataBaseToObject(EmpresasDataBase empresasDataBase)
         {
-            EmpresaRenrerix objBaseEmpresa = new EmpresaRenrerix();
+            EmpresaOrathor objBaseEmpresa = new EmpresaOrathor();
             // The common block is read first and marks the object Unchanged. The specific fields
             // assigned afterwards do not change that state.
             this.readCommonAttributesFromObjectDataBase(objBaseEmpresa, empresasDataBase);
@@ -423,7 +422,7 @@ namespace VelvoRia.Core.Comunes
         /// </summary>
         /// <param name="objEmpresa"></param>
         /// <returns></returns>
-        private EmpresasDataBase objectToObjectDataBase(EmpresaRenrerix objEmpresa)
+        private EmpresasDataBase objectToObjectDataBase(EmpresaOrathor objEmpresa)
         {
             EmpresasDataBase empresa = new EmpresasDataBase(dataBaseAccess);
             empresa.setEMN_ORD(objEmpresa.NroOrdenFactSoportadas);
@@ -579,11 +578,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -623,11 +622,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -647,11 +646,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
             return false;
         }
@@ -675,12 +674,12 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
 
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
             return false;
         }
@@ -692,7 +691,7 @@ namespace VelvoRia.Core.Comunes
         /// <returns></returns>
         public String getCifEmpresaBCtl(String codEmpresa)
         {
-            // Same lookup as getCifEmpresaRenrerix.
+            // Same lookup as getCifEmpresaOrathor.
             return this.getCifEmpresa(codEmpresa);
         }
         /// <summary>
@@ -710,11 +709,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -780,11 +779,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
         /// <summary>
@@ -1031,11 +1030,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -1325,14 +1324,14 @@ namespace VelvoRia.Core.Comunes
                     if (pEx.PropagateToUI == true)
                         empresa.AddExternalError("Cif", pEx.Message);
                     // The wrapper keeps the original PersistenceException as its inner exception.
-                    throw new RenrerixException(pEx.Message, pEx, action);
+                    throw new OrathorException(pEx.Message, pEx, action);
                 }
                 catch (Exception exc)
                 {
                     // Other failures roll back without adding field errors.
                     this.getInstance().rollbackTransaction();
                     // Any other failure is rolled back and wrapped, with no field error added.
-                    throw new RenrerixException(exc.Message, exc);
+                    throw new OrathorException(exc.Message, exc);
                 }
             }
             return empresa;
@@ -1413,7 +1412,7 @@ namespace VelvoRia.Core.Comunes
             {
                 // The transaction opens before validation. An invalid object throws
                 // InvalidObjectException further down. That exception reaches the general catch,
-                // which rolls back and wraps it in a RenrerixException.
+                // which rolls back and wraps it in a OrathorException.
                 this.getInstance().beginTransaction();
                 EmpresasDataBase empresaDB = new EmpresasDataBase(dataBaseAccess);
 
@@ -1531,13 +1530,13 @@ namespace VelvoRia.Core.Comunes
                 ActionOnCatch action = pEx.PropagateToUI ? ActionOnCatch.Nothing : ActionOnCatch.ThrowException;
                 if (pEx.PropagateToUI == true)
                     empresa.AddExternalError("CodEmpresa", pEx.Message);
-                throw new RenrerixException(pEx.Message, pEx, action);
+                throw new OrathorException(pEx.Message, pEx, action);
             }
             catch (Exception exc)
             {
                 // Other failures, including InvalidObjectException, are rolled back and wrapped.
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
 
             // This returns the code that was written, which processWriteEmpresaBCtl puts into
@@ -1621,11 +1620,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -1658,11 +1657,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -1710,11 +1709,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEX)
             {
-                throw new RenrerixException(pEX.Message, pEX);
+                throw new OrathorException(pEX.Message, pEX);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -1812,11 +1811,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEX)
             {
-                throw new RenrerixException(pEX.Message, pEX);
+                throw new OrathorException(pEX.Message, pEX);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -1870,11 +1869,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEX)
             {
-                throw new RenrerixException(pEX.Message, pEX);
+                throw new OrathorException(pEX.Message, pEX);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -1936,11 +1935,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEX)
             {
-                throw new RenrerixException(pEX.Message, pEX);
+                throw new OrathorException(pEX.Message, pEX);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -2005,11 +2004,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEX)
             {
-                throw new RenrerixException(pEX.Message, pEX);
+                throw new OrathorException(pEX.Message, pEX);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -2029,7 +2028,7 @@ namespace VelvoRia.Core.Comunes
                 this.getInstance().beginTransaction();
 
                 EmpresasDataBase empresaDB = this.objectToObjectDataBase(empresa);
-                // Same protocol as lockEmpresaRenrerix. Success keeps the transaction open and the
+                // Same protocol as lockEmpresaOrathor. Success keeps the transaction open and the
                 // lock held for the caller. Failure rolls back and then uses the existence check
                 // to choose CheckFailed for a missing row or Blocked for a held one.
                 if (empresaDB.Lock() != true)
@@ -2050,13 +2049,13 @@ namespace VelvoRia.Core.Comunes
                 // Any exception from the lock is rolled back and rethrown wrapped here. This
                 // variant has no branch that maps a message to Blocked.
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
                 // Any non-persistence failure is rolled back and wrapped.
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
             // The result reflects only whether the row could be locked. bUpdate does not change
             // the protocol.
@@ -2100,7 +2099,7 @@ namespace VelvoRia.Core.Comunes
             writeCommonAttributesToObjectDataBase(empresa, empresaDataBase);
 
             // Only these four columns are written besides the common block. Updating through
-            // EmpresaBCtl sends none of the EmpresaRenrerix accounting fields.
+            // EmpresaBCtl sends none of the EmpresaOrathor accounting fields.
             empresaDataBase.setEMPFP(empresa.EmpFp);
             empresaDataBase.setEMPWWW(empresa.EmpWww);
             empresaDataBase.setEMPCODM(empresa.EmpCodM);
@@ -2134,11 +2133,11 @@ namespace VelvoRia.Core.Comunes
             catch (PersistenceException pEx)
             {
 
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
         /// <summary>
@@ -2163,11 +2162,11 @@ namespace VelvoRia.Core.Comunes
             catch (PersistenceException pEx)
             {
 
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
         /// <summary>
@@ -2188,11 +2187,11 @@ namespace VelvoRia.Core.Comunes
             catch (PersistenceException pEx)
             {
 
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -2323,13 +2322,13 @@ namespace VelvoRia.Core.Comunes
                     // container is enough and makes the matching loop a no-op.
                     this.getInstance().beginTransaction();
                     EmpresasDataBase empresaDB = null;
-                    // The subtype decides which column set is written. EmpresaRenrerix carries the
+                    // The subtype decides which column set is written. EmpresaOrathor carries the
                     // accounting configuration columns and EmpresaBCtl carries EMPFP, EMPWWW,
                     // EMPCODM and ACTIVO. Both write the common block through
                     // writeCommonAttributesToObjectDataBase.
-                    if (empresa is EmpresaRenrerix)
+                    if (empresa is EmpresaOrathor)
                     {
-                        empresaDB = this.objectToObjectDataBase((EmpresaRenrerix)empresa);
+                        empresaDB = this.objectToObjectDataBase((EmpresaOrathor)empresa);
                     }
                     else if (empresa is EmpresaBCtl)
                     {
@@ -2475,13 +2474,13 @@ namespace VelvoRia.Core.Comunes
                     // chosen action travels with the wrapper.
                     if (pEx.PropagateToUI == true)
                         empresa.AddExternalError("Cif", pEx.Message);
-                    throw new RenrerixException(pEx.Message, pEx, action);
+                    throw new OrathorException(pEx.Message, pEx, action);
                 }
                 catch (Exception exc)
                 {
                     // Other failures roll back without adding field errors.
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(exc.Message, exc);
+                    throw new OrathorException(exc.Message, exc);
                 }
             }
         }
@@ -2501,9 +2500,9 @@ namespace VelvoRia.Core.Comunes
                 {
                     this.getInstance().beginTransaction();
                     EmpresasDataBase empresaDB = null;
-                    if (empresa is EmpresaRenrerix)
+                    if (empresa is EmpresaOrathor)
                     {
-                        empresaDB = this.objectToObjectDataBase((EmpresaRenrerix)empresa);
+                        empresaDB = this.objectToObjectDataBase((EmpresaOrathor)empresa);
                     }
                     else if (empresa is EmpresaBCtl)
                     {
@@ -2553,13 +2552,13 @@ namespace VelvoRia.Core.Comunes
                     // "CodEmpresa".
                     if (pEx.PropagateToUI == true)
                         empresa.AddExternalError("CodEmpresa", pEx.Message);
-                    throw new RenrerixException(pEx.Message, pEx, action);
+                    throw new OrathorException(pEx.Message, pEx, action);
                 }
                 catch (Exception exc)
                 {
                     // Other failures roll back without adding field errors.
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(exc.Message, exc);
+                    throw new OrathorException(exc.Message, exc);
                 }
             }
         }
@@ -2601,12 +2600,12 @@ namespace VelvoRia.Core.Comunes
             {
                 // Persistence errors roll back every delete and reach the caller wrapped.
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
-            catch (RenrerixException oEx)
+            catch (OrathorException oEx)
             {
                 this.getInstance().rollbackTransaction();
-                // An exception that is already a RenrerixException is rethrown as it is rather
+                // An exception that is already a OrathorException is rethrown as it is rather
                 // than wrapped a second time. The transaction is still rolled back first.
                 throw oEx;
             }
@@ -2614,7 +2613,7 @@ namespace VelvoRia.Core.Comunes
             {
                 // Any other failure is rolled back and wrapped.
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -2641,11 +2640,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -2857,11 +2856,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -2889,11 +2888,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -2920,11 +2919,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -2944,11 +2943,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -2967,11 +2966,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -2993,11 +2992,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -3030,12 +3029,12 @@ namespace VelvoRia.Core.Comunes
                 catch (PersistenceException pEx)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(pEx.Message, pEx);
+                    throw new OrathorException(pEx.Message, pEx);
                 }
                 catch (Exception exc)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(exc.Message, exc);
+                    throw new OrathorException(exc.Message, exc);
                 }
             }
         }
@@ -3059,12 +3058,12 @@ namespace VelvoRia.Core.Comunes
                 catch (PersistenceException pEx)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(pEx.Message, pEx);
+                    throw new OrathorException(pEx.Message, pEx);
                 }
                 catch (Exception exc)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(exc.Message, exc);
+                    throw new OrathorException(exc.Message, exc);
                 }
             }
         }
@@ -3096,12 +3095,12 @@ namespace VelvoRia.Core.Comunes
                     ActionOnCatch action = pEx.PropagateToUI ? ActionOnCatch.Nothing : ActionOnCatch.ThrowException;
                     if (pEx.PropagateToUI == true)
                         archivoEmpresa.AddExternalError("CodEmpresa", pEx.Message);
-                    throw new RenrerixException(pEx.Message, pEx, action);
+                    throw new OrathorException(pEx.Message, pEx, action);
                 }
                 catch (Exception exc)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(exc.Message, exc);
+                    throw new OrathorException(exc.Message, exc);
                 }
             }
         }
@@ -3129,12 +3128,12 @@ namespace VelvoRia.Core.Comunes
                     ActionOnCatch action = pEx.PropagateToUI ? ActionOnCatch.Nothing : ActionOnCatch.ThrowException;
                     if (pEx.PropagateToUI == true)
                         archivoEmpresa.AddExternalError("CodEmpresa", pEx.Message);
-                    throw new RenrerixException(pEx.Message, pEx, action);
+                    throw new OrathorException(pEx.Message, pEx, action);
                 }
                 catch (Exception exc)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(exc.Message, exc);
+                    throw new OrathorException(exc.Message, exc);
                 }
             }
         }
@@ -3160,12 +3159,12 @@ namespace VelvoRia.Core.Comunes
                 ActionOnCatch action = pEx.PropagateToUI ? ActionOnCatch.Nothing : ActionOnCatch.ThrowException;
                 // Unlike the write paths, no field error is attached here. Only the action is
                 // chosen from PropagateToUI.
-                throw new RenrerixException(pEx.Message, pEx, action);
+                throw new OrathorException(pEx.Message, pEx, action);
             }
             catch (Exception exc)
             {
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -3202,22 +3201,22 @@ namespace VelvoRia.Core.Comunes
             catch (PersistenceException pEx)
             {
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
-            catch (RenrerixException oEx)
+            catch (OrathorException oEx)
             {
                 this.getInstance().rollbackTransaction();
                 // As with the company lock, an exception whose message contains ORA-00054 ends as
-                // Blocked after the rollback. Any other RenrerixException is wrapped and rethrown.
+                // Blocked after the rollback. Any other OrathorException is wrapped and rethrown.
                 if (oEx.Message.Contains("ORA-00054") == true)
                     result = LockingResult.Blocked;
                 else
-                    throw new RenrerixException(oEx.Message, oEx);
+                    throw new OrathorException(oEx.Message, oEx);
             }
             catch (Exception exc)
             {
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
 
             return result;
@@ -3246,11 +3245,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 
@@ -3276,11 +3275,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
         /// <summary>
@@ -3310,11 +3309,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception exc)
             {
-                throw new RenrerixException(exc.Message, exc);
+                throw new OrathorException(exc.Message, exc);
             }
         }
 

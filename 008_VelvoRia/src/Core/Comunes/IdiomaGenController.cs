@@ -42,11 +42,11 @@ namespace VelvoRia.Core.Comunes
             {
                 // Every public method wraps failures the same way, keeping the message and placing
                 // the original exception as InnerException.
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -95,11 +95,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -117,11 +117,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -145,11 +145,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -178,11 +178,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -212,15 +212,15 @@ namespace VelvoRia.Core.Comunes
                 }
                 catch (PersistenceException pe)
                 {
-                    // Both handlers roll back before rethrowing, so callers see RenrerixException
+                    // Both handlers roll back before rethrowing, so callers see OrathorException
                     // with the original exception kept as InnerException.
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(pe.Message, pe); 
+                    throw new OrathorException(pe.Message, pe); 
                 }
                 catch (Exception e)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -242,12 +242,12 @@ namespace VelvoRia.Core.Comunes
                 catch (PersistenceException pe)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(pe.Message, pe);
+                    throw new OrathorException(pe.Message, pe);
                 }
                 catch (Exception e)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -281,12 +281,12 @@ namespace VelvoRia.Core.Comunes
             catch (PersistenceException pe)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -319,11 +319,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -360,11 +360,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -379,7 +379,7 @@ namespace VelvoRia.Core.Comunes
                  
                 // A second controller on the translations connection makes getIdiomaRelacionado
                 // query that database instead of this one's, sharing commonAttributes. Its
-                // failures already arrive as RenrerixException and are wrapped again below, so the
+                // failures already arrive as OrathorException and are wrapped again below, so the
                 // original error sits two InnerException levels down.
                 IdiomaGenController idiomaGenController = new   IdiomaGenController(dataBaseAccessRenrerix,commonAttributes);
                  
@@ -396,11 +396,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -472,11 +472,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -495,11 +495,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -513,11 +513,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -537,11 +537,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
  
@@ -568,12 +568,12 @@ namespace VelvoRia.Core.Comunes
                 catch (PersistenceException pe)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(pe.Message, pe);
+                    throw new OrathorException(pe.Message, pe);
                 }
                 catch (Exception e)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -599,12 +599,12 @@ namespace VelvoRia.Core.Comunes
                 catch (PersistenceException pe)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(pe.Message, pe);
+                    throw new OrathorException(pe.Message, pe);
                 }
                 catch (Exception e)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -635,12 +635,12 @@ namespace VelvoRia.Core.Comunes
             catch (PersistenceException pe)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -672,11 +672,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -739,11 +739,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -769,11 +769,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -820,11 +820,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         public Int32 countIdiomaMarketingByFilter(String searchText)
@@ -837,11 +837,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -861,11 +861,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -893,12 +893,12 @@ namespace VelvoRia.Core.Comunes
                 catch (PersistenceException pe)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(pe.Message, pe);
+                    throw new OrathorException(pe.Message, pe);
                 }
                 catch (Exception e)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -924,12 +924,12 @@ namespace VelvoRia.Core.Comunes
                 catch (PersistenceException pe)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(pe.Message, pe);
+                    throw new OrathorException(pe.Message, pe);
                 }
                 catch (Exception e)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -961,12 +961,12 @@ namespace VelvoRia.Core.Comunes
             catch (PersistenceException pe)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -1000,11 +1000,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 

@@ -4,44 +4,19 @@ using System.Globalization;
 
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.BaseDatos;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence;
-using VelvoRia.Core.Personalizacion;
 
-using VelvoRia.Core.Almacen;
-using VelvoRia.Core.Compras;
-using VelvoRia.Core.Contabilidad.Asientos;
-using VelvoRia.Core.RegistroJornada;
-using VelvoRia.BusinessLogic.Servicios;
 
-using VelvoRia.Core.PresupuestosObra.Calendario;
-using VelvoRia.Core.Documentacion;
-using VelvoRia.Core.SistemaFicheros;
-using VelvoRia.Persistence.Servicios;
 
 using VelvoRia.Core.Contabilidad;
-using Zalvovex.ORM;
-using VelvoRia.Core.Parametros;
 
 using VelvoRia.Core.PresupuestosObra.Mediciones;
-using VelvoRia.Core.PresupuestosObra.Asientos;
-using VelvoRia.Core.PresupuestosObra.Facturas;
-using VelvoRia.Core.RegistroJornada.Contabilidad;
-using VelvoRia.Core.Personal;
-using VelvoRia.Core.RegistroJornada.Traducciones;
 using VelvoRia.Core.PresupuestosObra.Obras;
 
 using VelvoRia.Core.Facturacion;
-using VelvoRia.Core.PresupuestosObra.Facturas.BD;
-using VelvoRia.Core.PresupuestosObra.Presupuestos.BD;
-using VelvoRia.Core.PresupuestosObra.Mediciones.BD;
-using VelvoRia.Core.PresupuestosObra.Certificaciones;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 
-using VelvoRia.Core.Tpv;
-using VelvoRia.Core.Documentacion.Almacenamiento;
-using VelvoRia.Core.PresupuestosObra.Facturas.Traducciones;
 using System.IO;
 using System.Net.Mail;
 using System.Web.Services.Protocols;
@@ -51,9 +26,6 @@ using System.Net.Mime;
 using System.Web.Services;
 
 using Aspose.Words;
-using Aspose.Words.Shapes;
-using Aspose.Words.Drawing;
-using Aspose.Words.Fields;
 using Aspose.Words.Reporting;
 
 

@@ -4,17 +4,12 @@ using System.Globalization;
 using System.IO;
 using System.Web;
 using Aspose.Words;
-using Aspose.Words.Markup;
-using Aspose.Words.Tables;
 using VelvoRia.Core;
-using VelvoRia.Core.Basics;
 using VelvoRia.Core.Facturacion;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
 using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence;
-using Zalvovex.Interfaces.Tipos;
-using VelvoRia.Core.Facturacion.ExportarRemesa;
 
 namespace VelvoRia.Core.Comunes {
     /// <summary>

@@ -1,16 +1,10 @@
 using System;
 using System.Data;
 using VelvoRia.Core.Util;
-using VelvoRia.Core.Contratacion;
 using VelvoRia.Core.Terceros;
 using Aspose.Words;
-using File = VelvoRia.Core.Comunes.File;
 using System.Globalization;
-using VelvoRia.Core.Prevencion.Riesgos;
-using VelvoRia.Core.Comunes.DocumentosFormacion;
-using VelvoRia.Core.Proyecto;
 using VelvoRia.Core.Facturacion;
-using VelvoRia.Core.Prevencion.Formacion;
 using VelvoRia.Core.Promotora;
 using VelvoRia.Core.ImputacionCostos.Facturas;
 using VelvoRia.Core.ImputacionCostos.GestionDeCompras;

@@ -11,12 +11,8 @@ using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.ImputacionCostos.GestionDeCompras;
-using VelvoRia.Core.ImputacionCostos.GestionDeProyectos;
-using VelvoRia.Core.ImputacionCostos.ContratacionSubContratacion;
 using VelvoRia.Core.Util;
-using VelvoRia.Core.Planner;
 using VelvoRia.Core.Comunes;
-using Zalvovex.ZalvovexMetodosDinamicos.Core;
 
 
 namespace VelvoRia.Core.Comunes

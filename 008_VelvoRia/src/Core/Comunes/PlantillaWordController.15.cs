@@ -2,23 +2,18 @@ using System;
 using System.Text;
 using System.Data;
 using System.IO;
-using Infragistics.Documents.Excel;
 using System.Drawing;
 using Aspose.Words;
-using Aspose.Words.Saving;
 using Aspose.Words.Reporting;
 using Microsoft.Win32;
 using System.Security.Cryptography;
-using VelvoRia.DAL;
 using System.Data.Common;
 
 using VelvoRia.Core;
-using VelvoRia.Core.Json;
 using VelvoRia.Core.Util;
 using VelvoRia.Core.Terceros;
 using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using VelvoRia.Route;
 using VelvoRia.Config;
 
 namespace VelvoRia.Core.Comunes

@@ -1,38 +1,16 @@
 #region Namespaces Importados 
 
 
-    using Zalvovex.BusinessObjects.IExplorer;
 
-    using VelvoRia.Core.Entities.BaseDeDatos;
-    using VelvoRia.Core.Entities.Comandas;
-    using VelvoRia.Core.Entities.Comunes;
-    using VelvoRia.Core.Entities.Compras;
-    using VelvoRia.Core.Entities.GASTOSUEL;
-    using VelvoRia.Core.Entities.JDGEST.Obras;
-    using VelvoRia.Core.Entities.Jefatura;
-    using VelvoRia.Core.Entities.Monitor;
-    using VelvoRia.Core.Entities.Producciones;
-    using VelvoRia.Core.Entities.RecursosHumanos;
-    using VelvoRia.Core.Entities.Subcontratas;
-    using VelvoRia.Core.Entities.Tesoreria;
-    using VelvoRia.Core.Entities.Ventas;
 
     using System.Data;
-    using NGenerics.DataStructures.Trees;
-    using NGenerics.Sorting;
-    using Zalvovex.ZalvovexIExplorerFiles.BusinessObjects;
     using VelvoRia.Core.Util;
-    using VelvoRia.Core.Entities.ServicioIris;
-    using Zalvovex.gVentas.DataAccessObjects.Entidades;
     using System.Security.Cryptography;
     using System.Security.Cryptography.X509Certificates;
     using System.Xml.Serialization;
     using System.Xml.Schema;
     using System.Security.Principal;
     using System.Security.AccessControl;
-    using VelvoRia.Core.Entities.ProductoVentas;
-    using VelvoRia.Core.Entities.Sicop;
-    using VelvoRia.Core.Entities.Compras.Informes;
     
 
 #endregion

@@ -6,18 +6,14 @@ using VelvoRia.Core;
 using VelvoRia.Persistence;
 using NGenerics.DataStructures.General;
 using VelvoRia.Core.Util;
-using VelvoRia.Core.Integracion.ModuloConstruccion;
-using NGenerics.DataStructures.Hierarchical;
 using System.Globalization;
-using VelvoRia.Core.GestionObras;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using Aspose.Words;
-using BrariTor.ZALVOVEXLibraryCommons.Reports;
 using VelvoRia.Core.PresupuestosObra.Obras;
 
 namespace VelvoRia.Core.Comunes
 {
-    internal class PlantillaWordController : BaseController
+    internal partial class PlantillaWordController : BaseController
     {
         /// <summary>
         /// imprime un presupuesto con precios, en el formato indicado por una plantilla, con parámetros de cultura destino

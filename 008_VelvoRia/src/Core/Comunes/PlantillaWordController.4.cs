@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using VelvoRia.Core.PresupuestosObra.Comunes;
 using System.Data;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.Comunes;

@@ -5,25 +5,14 @@ using System.Globalization;
 using System.Xml.Serialization;
 using System.Security;
 using VelvoRia.Core.Util;
-using VelvoRia.Core.MaestroGeneral;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.Seguridad;
 using VelvoRia.Persistence;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
-using VelvoRia.Core.PresupuestosObra.Certificaciones;
-using VelvoRia.Core.MaestroGeneral.General;
-using VelvoRia.Core.MaestroGeneral.Preparacion;
-using VelvoRia.Core.MaestroGeneral.Recursos;
-using VelvoRia.Core.MaestroGeneral.UnidadesObra;
-using VelvoRia.Core.Administracion.Empresas;
-using VelvoRia.Core.PresupuestosObra.GestionEconomica.Facturas;
-using VelvoRia.Core.Certificaciones.Afecciones;
-using ExcelWorkbook = Infragistics.Documents.Excel.Workbook;
 using System.Data;
 using Aspose.Words;
 using VelvoRia.Core;
-using KeyPair = VelvoRia.Core.Comunes.KeyPair;
 
 
 namespace VelvoRia.Core.Comunes

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
 using System.Data;
-using VelvoRia.Core.Comunes.Persistence;
 using Aspose.Words;
 using System.IO;
 using VelvoRia.Persistence;
 using System.Globalization;
-using VelvoRia.Core.PresupuestosObra.Mediciones.Persistence;
-using VelvoRia.Core.PresupuestosObra.Precios.Persistence;
 using VelvoRia.Core.Util;
 using Presupuestos = VelvoRia.Core.PresupuestosObra.Presupuestos;
 

@@ -1,15 +1,12 @@
 using System;
 
 using VelvoRia.Core.Util;
-using VelvoRia.Core.Utilesyaplicaciones;
 
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using VelvoRia.Core.Usuario;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
 using Aspose.Words;
 using os = System.Web.HttpContext;
 
-using Infragistics.Documents.Excel;
 
 namespace VelvoRia.Core.Comunes
 {

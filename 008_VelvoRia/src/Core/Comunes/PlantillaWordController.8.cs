@@ -4,27 +4,14 @@ using System.Data;
 using System.Web;
 using System.Globalization;
 
-using VelvoRia.ClienteWeb;
 using VelvoRia.Core.Util;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Persistence;
-using Zalvovex.ORAServidor.Utiles.ImportExport;
-using Zalvovex.ORAServidor.Utiles.Util;
-using Zalvovex.ORAServidor.Utiles.TratarFichero;
-using VelvoRia.FileAccess.Compresion;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
 using VelvoRia.Core.PresupuestosObra;
-using VelvoRia.Core.Comunes.Empresas;
-using VelvoRia.Core.Comunes.Usuarios;
-using VelvoRia.Core.Comunes.Proveedores;
-using VelvoRia.Core.SubcontratacionObra.PedidosSubcontratacion;
-using VelvoRia.Core.Comunes.Licencias;
 
 using Aspose.Words;
-using Aspose.Words.Drawing;
-using Aspose.Words.Tables;
-using VelvoRia.Core.Comunes.ParametrosSistema;
 using VelvoRia.Core.PresupuestosObra.Obras;
 
 namespace VelvoRia.Core.Comunes

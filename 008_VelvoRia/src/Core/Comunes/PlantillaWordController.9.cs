@@ -4,25 +4,13 @@ using System.Linq;
 using System.Data;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence;
-using VelvoRia.Core.PresupuestosObra.PreciosUnitariosObra;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using VelvoRia.Core.PresupuestosObra.Comunes;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
-using VelvoRia.Core.PresupuestosObra.RecursosUnitariosObra;
-using VelvoRia.Core.PresupuestosObra.Certificaciones;
-using VelvoRia.Core.PresupuestosObra.Comprobaciones;
-using VelvoRia.Core.Mantenimiento.MantenimientosObra;
-using VelvoRia.Core.PresupuestosObra.Backup;
 using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.PresupuestosObra.ObraCivil;
-using VelvoRia.Core.Colaboraciones;
-using VelvoRia.Core.PresupuestosObra.Ofertas;
-using VelvoRia.Core.PresupuestosObra.ObraCivil.EquiposTrabajo;
 using Aspose.Words;
 using System.IO;
 using System.Data.OleDb;
-using VelvoRia.Core.PresupuestosObra.ObraCivil.Contratacion;
 
 namespace VelvoRia.Core.Comunes
 {

@@ -199,11 +199,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         public bool existsPlantillaWord(int codigo, string tipo)
@@ -217,11 +217,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         public bool existsPlantillaWord(PlantillaWord plantilla)
@@ -238,11 +238,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         public PlantillaWord readPlantillaWord(int codigo)
@@ -258,11 +258,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         public PlantillaWord readPlantillaWordBC(string origen, int codigo)
@@ -300,11 +300,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         public bool isValidPlantillaWord(PlantillaWord plantillaWord)
@@ -328,7 +328,7 @@ namespace VelvoRia.Core.Comunes
                     plantillaWord.PersistenceState = PersistenceStateEnum.PERSISTENT;
                 }
             }
-            catch (RenrerixException e)
+            catch (OrathorException e)
             {
                 // Rethrown as is, so an exception already raised by the business layer is not
                 // wrapped a second time.
@@ -336,11 +336,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 
         }
@@ -357,17 +357,17 @@ namespace VelvoRia.Core.Comunes
                     plantillaWord.PersistenceState = PersistenceStateEnum.PERSISTENT;
                 }
             }
-            catch (RenrerixException e)
+            catch (OrathorException e)
             {
                 throw e;
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 
         }
@@ -393,17 +393,17 @@ namespace VelvoRia.Core.Comunes
                     plantillaWord.PersistenceState = PersistenceStateEnum.PERSISTENT;
                 }
             }
-            catch (RenrerixException e)
+            catch (OrathorException e)
             {
                 throw e;
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 
         }
@@ -423,17 +423,17 @@ namespace VelvoRia.Core.Comunes
                     plantillaWord.PersistenceState = PersistenceStateEnum.PERSISTENT;
                 }
             }
-            catch (RenrerixException e)
+            catch (OrathorException e)
             {
                 throw e;
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         public void deletePlantillaWord(int codigo)
@@ -446,17 +446,17 @@ namespace VelvoRia.Core.Comunes
                 plantillaDataBase.delete();
                 this.getInstance().commitTransaction();
             }
-            catch (RenrerixException e)
+            catch (OrathorException e)
             {
                 throw e;
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         public void deletePlantillaWord(PlantillaWord plantillaWord)
@@ -467,7 +467,7 @@ namespace VelvoRia.Core.Comunes
                 // Marked deleted only after the database delete has committed without throwing.
                 plantillaWord.setDeleted();
             }
-            catch (RenrerixException e)
+            catch (OrathorException e)
             {
                 throw e;
             }
@@ -496,23 +496,23 @@ namespace VelvoRia.Core.Comunes
             catch (VelvoRia.Persistence.PersistenceException e)
             {
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
-            catch (RenrerixException e)
+            catch (OrathorException e)
             {
                 this.getInstance().rollbackTransaction();
                 // An Oracle ORA-00054 message (resource busy, NOWAIT) means another session holds
                 // the row. It is reported as LOCKED_BY_OTHER_USER instead of an exception, and
-                // every other RenrerixException is wrapped and rethrown.
+                // every other OrathorException is wrapped and rethrown.
                 if (!e.Message.Contains("ORA-00054"))
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 else
                     answer = LockingResult.LOCKED_BY_OTHER_USER;
             }
             catch (Exception e)
             {
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             return answer;
         }
@@ -529,11 +529,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         public BusinessContainer<PlantillaWord> readPlantillaWord(string tipo, string searchText, int rows)
@@ -549,11 +549,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         public BusinessContainer<PlantillaWord> readPlantillasWord(string tipo, string idioma, string searchText, int begin, int end)
@@ -584,11 +584,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -656,11 +656,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         public BusinessContainer<PlantillaWord> readPlantillaWordByGrupo(string codGrupo)
@@ -683,11 +683,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         /// <summary>
@@ -702,11 +702,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         public string[][] getKeysPlantillaWord()
@@ -732,11 +732,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         public byte[] getPlantillaWordDocumento(int codigo)
@@ -750,11 +750,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             return documento;
         }
@@ -783,11 +783,11 @@ namespace VelvoRia.Core.Comunes
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             return documento;
         }

@@ -6,7 +6,6 @@ using VelvoRia.Utils.Enums;
 using VelvoRia.Persistence;
 using VelvoRia.Core.Instances;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Utils.Utilidades;
 using VelvoRia.Core.Util;
 
 namespace VelvoRia.Core.Comunes

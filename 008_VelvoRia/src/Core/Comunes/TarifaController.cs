@@ -11,7 +11,7 @@ namespace VelvoRia.Core.Comunes
 {
 	/// <summary>
 	/// Business controller for Tarifa rows, keyed by company and code. Every public method turns
-	/// persistence errors and any other error into a RenrerixException that keeps the original as
+	/// persistence errors and any other error into a OrathorException that keeps the original as
 	/// its inner exception, so callers only need to catch that one type.
 	/// </summary>
 	internal class TarifaController : BaseController
@@ -58,15 +58,15 @@ namespace VelvoRia.Core.Comunes
 		    } 
             catch (PersistenceException e)
             {
-                // Si se ha producido una excepción se crea una RenrerixException 
+                // Si se ha producido una excepción se crea una OrathorException 
                 // con la excepción original.
-                throw new Core.RenrerixException (e.Message, e);
+                throw new Core.OrathorException (e.Message, e);
             } 
             catch (Exception e) 
             {
-                // Si se ha producido una excepción se crea una RenrerixException 
+                // Si se ha producido una excepción se crea una OrathorException 
                 // con la excepción original.
-                throw new Core.RenrerixException (e.Message, e);
+                throw new Core.OrathorException (e.Message, e);
             }
 	    }
 	    //*******************************************************************************
@@ -112,7 +112,7 @@ namespace VelvoRia.Core.Comunes
 			{
 				// Si se ha producido una excepción se crea una nueva renrerix con la 
 				// excepción original.
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 			// Se captan los errores y se devuelve un control estructurado de 
 			// excepciones 
@@ -120,7 +120,7 @@ namespace VelvoRia.Core.Comunes
 			{
 				// Si se ha producido una excepción se crea una nueva renrerix con la 
 				// excepción original.
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 		}
 
@@ -178,16 +178,16 @@ namespace VelvoRia.Core.Comunes
 					// The rollback runs before wrapping so the instance's transaction is not left
 					// open for the next call.
 					getInstance().rollbackTransaction();
-					// Si se ha producido una excepción se crea una RenrerixException 
+					// Si se ha producido una excepción se crea una OrathorException 
 					// con la excepción original.
-					throw new Core.RenrerixException (e.Message, e);
+					throw new Core.OrathorException (e.Message, e);
 				}
 				catch (Exception e)
 				{
 					getInstance().rollbackTransaction();
-					// Si se ha producido una excepción se crea una RenrerixException 
+					// Si se ha producido una excepción se crea una OrathorException 
 					// con la excepción original.
-					throw new Core.RenrerixException (e.Message, e);
+					throw new Core.OrathorException (e.Message, e);
 				}
 				
 			}
@@ -220,7 +220,7 @@ namespace VelvoRia.Core.Comunes
 				catch (PersistenceException e)
 				{
 					getInstance().rollbackTransaction();
-					// Si se ha producido una excepción se crea una RenrerixException 
+					// Si se ha producido una excepción se crea una OrathorException 
 					// con la excepción original.
 					ActionOnCatch action = e.PropagateToUI ? ActionOnCatch.ADD_EXTERNAL_ERROR : ActionOnCatch.DO_NOTHING;
 					// Primero el interfaz lo intenta en el campo Codigo, así que hay 
@@ -231,16 +231,16 @@ namespace VelvoRia.Core.Comunes
 						// on the Codigo field even if the caller only inspects the object.
 						tarifa.AddExternalError("Codigo", e.Message);
 					}
-					throw new Core.RenrerixException (e.Message, e, action);
+					throw new Core.OrathorException (e.Message, e, action);
 				}
 				catch (Exception e)
 				{
 					// Errors that are not persistence errors always carry the default action, so
 					// they are never attached to a field.
 					getInstance().rollbackTransaction();
-					// Si se ha producido una excepción se crea una RenrerixException 
+					// Si se ha producido una excepción se crea una OrathorException 
 					// con la excepción original.
-					throw new Core.RenrerixException (e.Message, e);
+					throw new Core.OrathorException (e.Message, e);
 				}
 			}
 		}
@@ -284,21 +284,21 @@ namespace VelvoRia.Core.Comunes
 			catch (PersistenceException e)
 			{
 				getInstance().rollbackTransaction();
-				// Si se ha producido una excepción se crea una RenrerixException 
+				// Si se ha producido una excepción se crea una OrathorException 
 				// con la excepción original.
 				ActionOnCatch action = e.PropagateToUI ? ActionOnCatch.ADD_EXTERNAL_ERROR : ActionOnCatch.DO_NOTHING;
 				// This overload has no object to put the error on, so it only passes the action
 				// on. deleteTarifa(Tarifa) adds the field error.
-				throw new Core.RenrerixException (e.Message, e, action);
+				throw new Core.OrathorException (e.Message, e, action);
 			}
 			// Se captan los errores y se devuelve un control estructurado de 
 			// excepciones 
 			catch (Exception e)
 			{
 				getInstance().rollbackTransaction();
-				// Si se ha producido una excepción se crea una RenrerixException 
+				// Si se ha producido una excepción se crea una OrathorException 
 				// con la excepción original.
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 		}
 		
@@ -320,7 +320,7 @@ namespace VelvoRia.Core.Comunes
 				deleteTarifa(tarifa.Empresa, tarifa.Codigo);
 				tarifa.setDeleted();
 			}
-			catch (RenrerixException e)
+			catch (OrathorException e)
 			{
 				// Si está definido que se mande el mensaje al UI entonces lo busca en
 				// seginda instancia en el campo Codigo.
@@ -399,13 +399,13 @@ namespace VelvoRia.Core.Comunes
 				getInstance().rollbackTransaction(); 
 				// Se hace particular el control del error para que salgan los mensajes 
 				// de error de ORACLE.
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 			// Si se ha producido un error de acceso a la base de datos se deja 
-			// pasar la excepción como RenrerixException.
-			catch (Core.RenrerixException e)
+			// pasar la excepción como OrathorException.
+			catch (Core.OrathorException e)
 			{
-				// Only a RenrerixException thrown inside the try comes here, for example from
+				// Only a OrathorException thrown inside the try comes here, for example from
 				// existsTarifa, which wraps its own errors.
 				getInstance().rollbackTransaction(); 
 				// Se comprueba si la excepción es por ocupado el registro y se devuelve una 
@@ -419,9 +419,9 @@ namespace VelvoRia.Core.Comunes
 				}
 				else
 				{
-					// Any other RenrerixException is wrapped again, with the earlier one as its
+					// Any other OrathorException is wrapped again, with the earlier one as its
 					// inner exception.
-					throw new Core.RenrerixException (e.Message, e);
+					throw new Core.OrathorException (e.Message, e);
 				}
 			}
 			// Se captan los errores y se devuelve un control estructurado de 
@@ -430,7 +430,7 @@ namespace VelvoRia.Core.Comunes
 			{
 				getInstance().rollbackTransaction(); 
 				// Se controlan las excepciones
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 			// Se devuelve el resutado del bloqueo.
 			return lockingResult;
@@ -475,7 +475,7 @@ namespace VelvoRia.Core.Comunes
 			{
 				// Si se ha producido una excepción se crea una nueva renrerix con la 
 				// excepción original.
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 			// Se captan los errores y se devuelve un control estructurado de 
 			// excepciones 
@@ -483,7 +483,7 @@ namespace VelvoRia.Core.Comunes
 			{
 				// Si se ha producido una excepción se crea una nueva renrerix con la 
 				// excepción original.
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 		}
 		//*******************************************************************************
@@ -532,7 +532,7 @@ namespace VelvoRia.Core.Comunes
 			{
 				// Si se ha producido una excepción se crea una nueva renrerix con la 
 				// excepción original.
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 			// Se captan los errores y se devuelve un control estructurado de 
 			// excepciones 
@@ -540,7 +540,7 @@ namespace VelvoRia.Core.Comunes
 			{
 				// Si se ha producido una excepción se crea una nueva renrerix con la 
 				// excepción original.
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 		}
 		
@@ -593,11 +593,11 @@ namespace VelvoRia.Core.Comunes
 			} 
 			catch (PersistenceException e)
 			{
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			} 
 			catch (Exception e) 
 			{
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 		}
 	}

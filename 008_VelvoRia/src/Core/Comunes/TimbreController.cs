@@ -11,7 +11,7 @@ namespace VelvoRia.Core.Comunes
 {
 	/// <summary>
 	/// Business controller for Timbre rows, keyed by a single numeric code with no company field.
-	/// Every public method wraps failures in a RenrerixException that keeps the original as its
+	/// Every public method wraps failures in a OrathorException that keeps the original as its
 	/// inner exception.
 	/// </summary>
 	internal class TimbreController : BaseController
@@ -56,15 +56,15 @@ namespace VelvoRia.Core.Comunes
 		    } 
             catch (PersistenceException e)
             {
-                // Si se ha producido una excepción se crea una RenrerixException 
+                // Si se ha producido una excepción se crea una OrathorException 
                 // con la excepción original.
-                throw new Core.RenrerixException (e.Message, e);
+                throw new Core.OrathorException (e.Message, e);
             } 
             catch (Exception e) 
             {
-                // Si se ha producido una excepción se crea una RenrerixException 
+                // Si se ha producido una excepción se crea una OrathorException 
                 // con la excepción original.
-                throw new Core.RenrerixException (e.Message, e);
+                throw new Core.OrathorException (e.Message, e);
             }
 	    }
 
@@ -82,15 +82,15 @@ namespace VelvoRia.Core.Comunes
 		    } 
             catch (PersistenceException e)
             {
-                // Si se ha producido una excepción se crea una RenrerixException 
+                // Si se ha producido una excepción se crea una OrathorException 
                 // con la excepción original.
-                throw new Core.RenrerixException (e.Message, e);
+                throw new Core.OrathorException (e.Message, e);
             } 
             catch (Exception e) 
             {
-                // Si se ha producido una excepción se crea una RenrerixException 
+                // Si se ha producido una excepción se crea una OrathorException 
                 // con la excepción original.
-                throw new Core.RenrerixException (e.Message, e);
+                throw new Core.OrathorException (e.Message, e);
             }
 		}
 
@@ -135,7 +135,7 @@ namespace VelvoRia.Core.Comunes
 			{
 				// Si se ha producido una excepción se crea una nueva renrerix con la 
 				// excepción original.
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 			// Se captan los errores y se devuelve un control estructurado de 
 			// excepciones 
@@ -143,7 +143,7 @@ namespace VelvoRia.Core.Comunes
 			{
 				// Si se ha producido una excepción se crea una nueva renrerix con la 
 				// excepción original.
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 		}
 
@@ -199,16 +199,16 @@ namespace VelvoRia.Core.Comunes
 				catch (PersistenceException e)
 				{
 					getInstance().rollbackTransaction();
-					// Si se ha producido una excepción se crea una RenrerixException 
+					// Si se ha producido una excepción se crea una OrathorException 
 					// con la excepción original.
-					throw new Core.RenrerixException (e.Message, e);
+					throw new Core.OrathorException (e.Message, e);
 				}
 				catch (Exception e)
 				{
 					getInstance().rollbackTransaction();
-					// Si se ha producido una excepción se crea una RenrerixException 
+					// Si se ha producido una excepción se crea una OrathorException 
 					// con la excepción original.
-					throw new Core.RenrerixException (e.Message, e);
+					throw new Core.OrathorException (e.Message, e);
 				}
 				
 			}
@@ -241,7 +241,7 @@ namespace VelvoRia.Core.Comunes
 				catch (PersistenceException e)
 				{
 					getInstance().rollbackTransaction();
-					// Si se ha producido una excepción se crea una RenrerixException 
+					// Si se ha producido una excepción se crea una OrathorException 
 					// con la excepción original.
 					ActionOnCatch action = e.PropagateToUI ? ActionOnCatch.ADD_EXTERNAL_ERROR : ActionOnCatch.DO_NOTHING;
 					// Primero el interfaz lo intenta en el campo Codigo, así que hay 
@@ -252,16 +252,16 @@ namespace VelvoRia.Core.Comunes
 						// Codigo field even if the caller only inspects the object.
 						timbre.AddExternalError("Codigo", e.Message);
 					}
-					throw new Core.RenrerixException (e.Message, e, action);
+					throw new Core.OrathorException (e.Message, e, action);
 				}
 				catch (Exception e)
 				{
 					// Errors that are not persistence errors carry the default action and are
 					// never attached to a field.
 					getInstance().rollbackTransaction();
-					// Si se ha producido una excepción se crea una RenrerixException 
+					// Si se ha producido una excepción se crea una OrathorException 
 					// con la excepción original.
-					throw new Core.RenrerixException (e.Message, e);
+					throw new Core.OrathorException (e.Message, e);
 				}
 			}
 		}
@@ -302,21 +302,21 @@ namespace VelvoRia.Core.Comunes
 			catch (PersistenceException e)
 			{
 				getInstance().rollbackTransaction();
-				// Si se ha producido una excepción se crea una RenrerixException 
+				// Si se ha producido una excepción se crea una OrathorException 
 				// con la excepción original.
 				ActionOnCatch action = e.PropagateToUI ? ActionOnCatch.ADD_EXTERNAL_ERROR : ActionOnCatch.DO_NOTHING;
 				// This overload has no object to put the error on, so it only passes the action
 				// on. deleteTimbre(Timbre) adds the field error.
-				throw new Core.RenrerixException (e.Message, e, action);
+				throw new Core.OrathorException (e.Message, e, action);
 			}
 			// Se captan los errores y se devuelve un control estructurado de 
 			// excepciones 
 			catch (Exception e)
 			{
 				getInstance().rollbackTransaction();
-				// Si se ha producido una excepción se crea una RenrerixException 
+				// Si se ha producido una excepción se crea una OrathorException 
 				// con la excepción original.
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 		}
 		
@@ -338,7 +338,7 @@ namespace VelvoRia.Core.Comunes
 				// leaves the object's state unchanged.
 				timbre.setDeleted();
 			}
-			catch (RenrerixException e)
+			catch (OrathorException e)
 			{
 				// Si está definido que se mande el mensaje al UI entonces lo busca en
 				// seginda instancia en el campo Codigo.
@@ -414,13 +414,13 @@ namespace VelvoRia.Core.Comunes
 				getInstance().rollbackTransaction(); 
 				// Se hace particular el control del error para que salgan los mensajes 
 				// de error de ORACLE.
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 			// Si se ha producido un error de acceso a la base de datos se deja 
-			// pasar la excepción como RenrerixException.
-			catch (Core.RenrerixException e)
+			// pasar la excepción como OrathorException.
+			catch (Core.OrathorException e)
 			{
-				// Only a RenrerixException thrown inside the try comes here, for example from
+				// Only a OrathorException thrown inside the try comes here, for example from
 				// existsTimbre, which wraps its own errors.
 				getInstance().rollbackTransaction(); 
 				// Se comprueba si la excepción es por ocupado el registro y se devuelve una 
@@ -434,7 +434,7 @@ namespace VelvoRia.Core.Comunes
 				}
 				else
 				{
-					throw new Core.RenrerixException (e.Message, e);
+					throw new Core.OrathorException (e.Message, e);
 				}
 			}
 			// Se captan los errores y se devuelve un control estructurado de 
@@ -443,7 +443,7 @@ namespace VelvoRia.Core.Comunes
 			{
 				getInstance().rollbackTransaction(); 
 				// Se controlan las excepciones
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 			// Se devuelve el resutado del bloqueo.
 			return lockingResult;
@@ -489,7 +489,7 @@ namespace VelvoRia.Core.Comunes
 			{
 				// Si se ha producido una excepción se crea una nueva renrerix con la 
 				// excepción original.
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 			// Se captan los errores y se devuelve un control estructurado de 
 			// excepciones 
@@ -497,7 +497,7 @@ namespace VelvoRia.Core.Comunes
 			{
 				// Si se ha producido una excepción se crea una nueva renrerix con la 
 				// excepción original.
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 		}
 		//*******************************************************************************
@@ -545,7 +545,7 @@ namespace VelvoRia.Core.Comunes
 			{
 				// Si se ha producido una excepción se crea una nueva renrerix con la 
 				// excepción original.
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 			// Se captan los errores y se devuelve un control estructurado de 
 			// excepciones 
@@ -553,7 +553,7 @@ namespace VelvoRia.Core.Comunes
 			{
 				// Si se ha producido una excepción se crea una nueva renrerix con la 
 				// excepción original.
-				throw new Core.RenrerixException (e.Message, e);
+				throw new Core.OrathorException (e.Message, e);
 			}
 		}
 		

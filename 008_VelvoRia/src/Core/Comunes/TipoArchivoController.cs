@@ -4,7 +4,6 @@ using VelvoRia.Core.Util;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Core.Instances;
 using VelvoRia.Persistence;
-using VelvoRia.Core.Exceptions;
 using VelvoRia.Core;
 using VelvoRia.Persistence.Comunes;
 using VelvoRia.Utils.Enums;

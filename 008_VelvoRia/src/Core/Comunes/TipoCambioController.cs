@@ -6,8 +6,6 @@ using System.Threading;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.DataBaseQuery;
-using VelvoRia.Persistence.DataBaseQuery.Util;
 using VelvoRia.Persistence.Comunes;
 using VelvoRia.Utils.Enums;
 

@@ -14,7 +14,7 @@ namespace VelvoRia.Core.Comunes
 	/// <summary>
 	/// Translates between TipoCualificacion business objects and TipCualDataBase rows. Reads,
 	/// writes, deletes and locks go through a transaction, and every failure reaches callers as a
-	/// RenrerixException.
+	/// OrathorException.
 	/// </summary>
 	internal class TipoCualificacionController : BaseController
 	{
@@ -57,11 +57,11 @@ namespace VelvoRia.Core.Comunes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 		}
 
@@ -69,7 +69,7 @@ namespace VelvoRia.Core.Comunes
 		/// Returns a instance of TipoCualificacion with persistence data or null if no object exists with the specified keys.
 		/// The TipoCualificacion instance state is PersistentClean.
 		/// </summary>
-		/// <exception cref="RenrerixException">Generated if read process fails.</exception>
+		/// <exception cref="OrathorException">Generated if read process fails.</exception>
 		public TipoCualificacion readTipoCualificacion(string codigo)
 		{
 			try
@@ -88,11 +88,11 @@ namespace VelvoRia.Core.Comunes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 		}
 
@@ -107,7 +107,7 @@ namespace VelvoRia.Core.Comunes
 		/// <summary>
 		/// Updates the TipoCualificacion instance with persistence data.
 		/// </summary>
-		/// <exception cref="RenrerixException">Generated if update process fails.</exception>
+		/// <exception cref="OrathorException">Generated if update process fails.</exception>
 		public void updateTipoCualificacion(TipoCualificacion tipoCualificacion)
 		{
 			// An invalid instance returns without writing and without any exception, so its state
@@ -129,12 +129,12 @@ namespace VelvoRia.Core.Comunes
 			catch (PersistenceException ex)
 			{
 				getInstance().rollbackTransaction();
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
 				getInstance().rollbackTransaction();
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 			
 			// The state becomes PersistentClean only after a commit; a failed update throws before
@@ -145,7 +145,7 @@ namespace VelvoRia.Core.Comunes
 		/// <summary>
 		/// Writes the TipoCualificacion instance on the persistence media.
 		/// </summary>
-		/// <exception cref="RenrerixException">Generated if the write process fails.</exception>
+		/// <exception cref="OrathorException">Generated if the write process fails.</exception>
 		public void writeTipoCualificacion(TipoCualificacion tipoCualificacion)
 		{
 			// As in update, an invalid instance returns silently and nothing is written.
@@ -176,12 +176,12 @@ namespace VelvoRia.Core.Comunes
 					tipoCualificacion.AddExternalError("Codigo", ex.Message);
 				}
 
-				throw new RenrerixException(ex.Message, ex, actionOnCatch);
+				throw new OrathorException(ex.Message, ex, actionOnCatch);
 			}
 			catch (Exception ex)
 			{
 				getInstance().rollbackTransaction();
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 			
 			tipoCualificacion.PersistenceState = PersistenceStateEnum.PersistentClean;
@@ -190,7 +190,7 @@ namespace VelvoRia.Core.Comunes
 		/// <summary>
 		/// Removes a TipoCualificacion instance from the persistence media.
 		/// </summary>
-		/// <exception cref="RenrerixException">Generated if the delete process fails.</exception>
+		/// <exception cref="OrathorException">Generated if the delete process fails.</exception>
 		public void deleteTipoCualificacion(string codigo)
 		{
 			try
@@ -210,19 +210,19 @@ namespace VelvoRia.Core.Comunes
 				// The PropagateToUI flag of the persistence error decides whether the wrapped
 				// error is ThrowUser or ThrowSystem.
 				ActionOnCatch actionOnCatch = (ex.PropagateToUI ? ActionOnCatch.ThrowUser : ActionOnCatch.ThrowSystem);
-				throw new RenrerixException(ex.Message, ex, actionOnCatch);
+				throw new OrathorException(ex.Message, ex, actionOnCatch);
 			}
 			catch (Exception ex)
 			{
 				getInstance().rollbackTransaction();
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 		}
 
 		/// <summary>
 		/// Removes a TipoCualificacion instance from the persistence media.
 		/// </summary>
-		/// <exception cref="RenrerixException">Generated if the delete process fails.</exception>
+		/// <exception cref="OrathorException">Generated if the delete process fails.</exception>
 		public void deleteTipoCualificacion(TipoCualificacion tipoCualificacion)
 		{
 			try
@@ -231,7 +231,7 @@ namespace VelvoRia.Core.Comunes
 				// The instance is marked deleted only after the row delete has been committed.
 				tipoCualificacion.setDeleted();
 			}
-			catch (RenrerixException ex)
+			catch (OrathorException ex)
 			{
 				// Only ThrowUser errors are attached to the Codigo field; the exception is
 				// rethrown in either case.
@@ -247,7 +247,7 @@ namespace VelvoRia.Core.Comunes
 		/// <summary>
 		/// Puts a lock to a TipoCualificación based on its properties.
 		/// </summary>
-		/// <exception cref="RenrerixException">Generated if read process fails.</exception>
+		/// <exception cref="OrathorException">Generated if read process fails.</exception>
 		public LockingResult lockTipoCualificacion(TipoCualificacion tipoCualificacion, bool bUpdate)
 		{
 			// Starts as ErrorSystem; every path below either overwrites it or throws.
@@ -284,23 +284,23 @@ namespace VelvoRia.Core.Comunes
 			catch (PersistenceException ex)
 			{
 				getInstance().rollbackTransaction();
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
-			catch (RenrerixException ex)
+			catch (OrathorException ex)
 			{
 				getInstance().rollbackTransaction();
-				// A RenrerixException whose message carries ORA-00054 is reported as LockFailed
-				// instead of being thrown. Any other RenrerixException is wrapped and rethrown.
+				// A OrathorException whose message carries ORA-00054 is reported as LockFailed
+				// instead of being thrown. Any other OrathorException is wrapped and rethrown.
 				if (!ex.Message.Contains("ORA-00054"))
 				{
-					throw new RenrerixException(ex.Message, ex);
+					throw new OrathorException(ex.Message, ex);
 				}
 				result = LockingResult.LockFailed;
 			}
 			catch (Exception ex)
 			{
 				getInstance().rollbackTransaction();
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 
 			return result;
@@ -310,7 +310,7 @@ namespace VelvoRia.Core.Comunes
 		/// Returns a TipoCualificacionContainer with object TipoCualificacion fullfilled with data from persistence media.
 		/// The TipoCualificacion state is PersistentClean.
 		/// </summary>
-		/// <exception cref="RenrerixException">Generated if read process fails.</exception>
+		/// <exception cref="OrathorException">Generated if read process fails.</exception>
 		public BusinessContainer<TipoCualificacion> readTipoCualificacion(string searchText, int rows)
 		{
 			try
@@ -328,18 +328,18 @@ namespace VelvoRia.Core.Comunes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 		}
 
 		/// <summary>
 		/// Returns a container with the keys that match with the search paramenter.
 		/// </summary>
-		/// <exception cref="RenrerixException">Generated if read process fails.</exception>
+		/// <exception cref="OrathorException">Generated if read process fails.</exception>
 		public string[][] getTipoCualificacionByDesc(string searchText, int rows)
 		{
 			try 
@@ -366,18 +366,18 @@ namespace VelvoRia.Core.Comunes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 		}
 
 		/// <summary>
 		/// Returns a container with the keys of all TipoCualificacion instances.
 		/// </summary>
-		/// <exception cref="RenrerixException">Generated if read process fails.</exception>
+		/// <exception cref="OrathorException">Generated if read process fails.</exception>
 		public string[][] getKeysTipoCualificacion()
 		{
 			try 
@@ -401,11 +401,11 @@ namespace VelvoRia.Core.Comunes
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 		}
 		

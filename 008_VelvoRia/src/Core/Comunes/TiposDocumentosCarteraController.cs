@@ -7,6 +7,7 @@ using VelvoRia.Utils;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Core;
 using VelvoRia.Core.Util;
+using VelvoRia.Persistence.Gestiona;
 
 namespace VelvoRia.Core.Comunes {
 /// <summary>

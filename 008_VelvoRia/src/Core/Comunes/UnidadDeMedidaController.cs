@@ -1,5 +1,4 @@
 using NGenerics.DataStructures.General;
-using VelvoRia.Core.Attributes;
 using VelvoRia.Core.Instances;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence.Access;

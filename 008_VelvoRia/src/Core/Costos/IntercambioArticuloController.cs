@@ -13,7 +13,6 @@ using VelvoRia.Utils.Enums;
 using VelvoRia.Core.Gestion;
 using VelvoRia.Persistence.Terceros;
 using VelvoRia.Persistence;
-using VelvoRia.Core.Aprovisionamiento;
 using System.Collections;
 using VelvoRia.Persistence.Almacenes;
 

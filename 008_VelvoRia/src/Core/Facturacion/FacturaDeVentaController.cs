@@ -15,6 +15,7 @@ using VelvoRia.Core.Terceros;
 using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.Persistence.Terceros;
 using System.Collections;
+using VelvoRia.Persistence.Gestiona;
 
 namespace VelvoRia.Core.Facturacion
 {

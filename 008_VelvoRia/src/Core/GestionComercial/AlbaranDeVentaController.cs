@@ -6,7 +6,6 @@ using VelvoRia.Core;
 using VelvoRia.Persistence;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Patterns.Observer;
 using VelvoRia.Persistence.GestionComercial;
 using VelvoRia.Core.Instances;
 

@@ -8,7 +8,6 @@ using VelvoRia.Core.Instances;
 using VelvoRia.Utils;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Core.Comunes.Consultas;
 using VelvoRia.Persistence;
 
 namespace VelvoRia.Core.ImputacionCostos

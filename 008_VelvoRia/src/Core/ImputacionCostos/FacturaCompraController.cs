@@ -21,6 +21,7 @@ using VelvoRia.Persistence.Terceros;
 using VelvoRia.Persistence.ImputacionCostos.Facturas;
 using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
+using VelvoRia.Persistence.Gestiona;
 
 namespace VelvoRia.Core.ImputacionCostos
 {

@@ -6,7 +6,6 @@ using VelvoRia.Core.Instances;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Access;
-using VelvoRia.TiposDatos;
 using VelvoRia.Persistence.ImputacionCostos;
 
 namespace VelvoRia.Core.ImputacionCostos

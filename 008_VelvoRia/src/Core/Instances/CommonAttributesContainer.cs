@@ -1,9 +1,6 @@
 using System.Collections.Generic;
-using VelvoRia.Utils.PersistenceFramework;
 
-using VelvoRia.Data.DbManager;
 using VelvoRia.Utils;
-using VelvoRia.DAOs;
 using System.Data.Common;
 using System.Data.OracleClient;
 

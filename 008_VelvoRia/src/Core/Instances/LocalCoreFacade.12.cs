@@ -1,16 +1,12 @@
 using System;
 using VelvoRia.Utils;
-using VelvoRia.Utils.Exceptions;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Persistence.Access;
 using Aspose.Words;
-using Infragistics.Documents.Excel;
-using Economic.Api;
 using VelvoRia.Core.Util.Estructuras;
 using VelvoRia.Core.GestionComercial;
 using VelvoRia.Core.Util.Gestion;
 using VelvoRia.Core.ImportarExportarDatos.Excel;
-using VelvoRia.Core.ImportarExportarDatos.Facturas;
 using VelvoRia.Core.ImputacionCostos.Facturas;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.Seguridad;

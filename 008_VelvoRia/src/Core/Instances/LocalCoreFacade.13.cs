@@ -8,16 +8,10 @@ using VelvoRia.Core.ImputacionCostos;
 using VelvoRia.Core.ImputacionCostos.Facturas;
 using VelvoRia.Core.Facturacion;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Util.Seguridad;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Utils.Credentials;
-using VelvoRia.Utils.Licencias;
-using VelvoRia.Utils.LogFile;
-using VelvoRia.Utils.Constants;
 using VelvoRia.Core.Util.ImputacionCostos.Ficheros;
 using VelvoRia.Core.ImputacionCostos.Ficheros;
-using VelvoRia.Utils.SerializedClasses;
 
 namespace VelvoRia.Core.Instances
 {

@@ -97,11 +97,11 @@ namespace VelvoRia.Core.Instances {
         /// Overload of the keyed read: text search with a row count, returning a container instead
         /// of a single record.
         /// </summary>
-        public BusinessContainer<Orathor.Core.ImputacionCostos.Ficheros.ArticulosDelegacion> readArticulosDelegacion(string searchText, int rows) {
+        public BusinessContainer<VelvoRia.Core.ImputacionCostos.Ficheros.ArticulosDelegacion> readArticulosDelegacion(string searchText, int rows) {
             return getArticulosDelegacionController().readArticulosDelegacion(searchText, rows);
         }
 
-        public BusinessContainer<Orathor.Core.ImputacionCostos.Ficheros.ArticulosDelegacion> readArticulosDelegacionByClienteDeleg(int codCliente, string codDeleg) {
+        public BusinessContainer<VelvoRia.Core.ImputacionCostos.Ficheros.ArticulosDelegacion> readArticulosDelegacionByClienteDeleg(int codCliente, string codDeleg) {
             return getArticulosDelegacionController().readArticulosDelegacionByClienteDeleg(codCliente, codDeleg);
         }
         public string[][] getKeysArticulosDelegacion() {
@@ -185,7 +185,7 @@ namespace VelvoRia.Core.Instances {
             return getCategoriaTrabajadorController().lockCategoriaTrabajador(categoriaTrabajador, bUpdate);
         }
         
-        public BusinessContainer<Orathor.Core.ImputacionCostos.Ficheros.CategoriaTrabajador> readCategoriaTrabajador(string searchText, int rows) {
+        public BusinessContainer<VelvoRia.Core.ImputacionCostos.Ficheros.CategoriaTrabajador> readCategoriaTrabajador(string searchText, int rows) {
             return getCategoriaTrabajadorController().readCategoriaTrabajador(searchText, rows);
         }
 
@@ -197,7 +197,7 @@ namespace VelvoRia.Core.Instances {
         /// begin and end are passed through without checks. Their meaning as bounds is decided by
         /// the controller.
         /// </summary>
-        public BusinessContainer<Orathor.Core.ImputacionCostos.Ficheros.CategoriaTrabajador> readCategoriaTrabajadorPagination(string searchText, int begin, int end) {
+        public BusinessContainer<VelvoRia.Core.ImputacionCostos.Ficheros.CategoriaTrabajador> readCategoriaTrabajadorPagination(string searchText, int begin, int end) {
             return getCategoriaTrabajadorController().readCategoriaTrabajadorPagination(searchText, begin, end);
         }
         
@@ -260,7 +260,7 @@ namespace VelvoRia.Core.Instances {
             return getContratosController().lockContratos(contratos, bUpdate);
         }
         
-        public BusinessContainer<Orathor.Core.ImputacionCostos.GestionDeCompras.Contratos> readContratos(string searchText, int rows) {
+        public BusinessContainer<VelvoRia.Core.ImputacionCostos.GestionDeCompras.Contratos> readContratos(string searchText, int rows) {
             return getContratosController().readContratos(searchText, rows);
         }
 
@@ -312,7 +312,7 @@ namespace VelvoRia.Core.Instances {
         /// Returns supplier contract rows of type G7ProCon for the given contract number, not
         /// ContratosAnulados. They are passed on to anularContrato one row at a time.
         /// </summary>
-        public BusinessContainer<Orathor.Core.PresupuestosObra.G7ProCon> readContratosAnularse(long icontrato) {
+        public BusinessContainer<VelvoRia.Core.PresupuestosObra.G7ProCon> readContratosAnularse(long icontrato) {
             return getContratosController().readContratosAnularse(icontrato);
         }
 
@@ -320,7 +320,7 @@ namespace VelvoRia.Core.Instances {
         /// Takes a single G7ProCon row, so callers cancel row by row using the results of
         /// readContratosAnularse.
         /// </summary>
-        public void anularContrato(Orathor.Core.PresupuestosObra.G7ProCon proveedorContratos) {
+        public void anularContrato(VelvoRia.Core.PresupuestosObra.G7ProCon proveedorContratos) {
             getContratosController().anularContrato(proveedorContratos);
         }
         
@@ -328,11 +328,11 @@ namespace VelvoRia.Core.Instances {
             return getContratosController().lockContratosAnulados(contratosAnulados, bUpdate);
         }
         
-        public BusinessContainer<Orathor.Core.ImputacionCostos.GestionDeCompras.ContratosAnulados> readContratosAnulados(string searchText, int rows) {
+        public BusinessContainer<VelvoRia.Core.ImputacionCostos.GestionDeCompras.ContratosAnulados> readContratosAnulados(string searchText, int rows) {
             return getContratosController().readContratosAnulados(searchText, rows);
         }
 
-        public BusinessContainer<Orathor.Core.ImputacionCostos.GestionDeCompras.ContratosAnulados> getContratosAnulados(long icontrato) {
+        public BusinessContainer<VelvoRia.Core.ImputacionCostos.GestionDeCompras.ContratosAnulados> getContratosAnulados(long icontrato) {
             return getContratosController().getContratosAnulados(icontrato);
         }
         
@@ -362,7 +362,7 @@ namespace VelvoRia.Core.Instances {
             }
         }
         
-        public Orathor.Core.ImputacionCostos.Ficheros.Curso createCurso() {
+        public VelvoRia.Core.ImputacionCostos.Ficheros.Curso createCurso() {
             return getCursoController().createCurso();
         }
         
@@ -370,15 +370,15 @@ namespace VelvoRia.Core.Instances {
             return getCursoController().existsCurso(codigo);
         }
         
-        public Orathor.Core.ImputacionCostos.Ficheros.Curso readCurso(int codigo) {
+        public VelvoRia.Core.ImputacionCostos.Ficheros.Curso readCurso(int codigo) {
             return getCursoController().readCurso(codigo);
         }
         
-        public void updateCurso(Orathor.Core.ImputacionCostos.Ficheros.Curso curso) {
+        public void updateCurso(VelvoRia.Core.ImputacionCostos.Ficheros.Curso curso) {
             getCursoController().updateCurso(curso);
         }
         
-        public void writeCurso(Orathor.Core.ImputacionCostos.Ficheros.Curso curso) {
+        public void writeCurso(VelvoRia.Core.ImputacionCostos.Ficheros.Curso curso) {
             getCursoController().writeCurso(curso);
         }
         
@@ -386,15 +386,15 @@ namespace VelvoRia.Core.Instances {
             getCursoController().deleteCurso(codigo);
         }
         
-        public void deleteCurso(Orathor.Core.ImputacionCostos.Ficheros.Curso curso) {
+        public void deleteCurso(VelvoRia.Core.ImputacionCostos.Ficheros.Curso curso) {
             getCursoController().deleteCurso(curso);
         }
         
-        public VelvoRia.Utils.Enums.LockingResult lockCurso(Orathor.Core.ImputacionCostos.Ficheros.Curso curso, bool bUpdate) {
+        public VelvoRia.Utils.Enums.LockingResult lockCurso(VelvoRia.Core.ImputacionCostos.Ficheros.Curso curso, bool bUpdate) {
             return getCursoController().lockCurso(curso, bUpdate);
         }
         
-        public BusinessContainer<Orathor.Core.ImputacionCostos.Ficheros.Curso> readCurso(string searchText, int rows) {
+        public BusinessContainer<VelvoRia.Core.ImputacionCostos.Ficheros.Curso> readCurso(string searchText, int rows) {
             return getCursoController().readCurso(searchText, rows);
         }
 
@@ -402,7 +402,7 @@ namespace VelvoRia.Core.Instances {
             return getCursoController().getKeysCurso();
         }
         
-        public BusinessContainer<Orathor.Core.ImputacionCostos.Ficheros.Curso> readCursoPagination(string searchText, int begin, int end) {
+        public BusinessContainer<VelvoRia.Core.ImputacionCostos.Ficheros.Curso> readCursoPagination(string searchText, int begin, int end) {
             return getCursoController().readCursoPagination(searchText, begin, end);
         }
         
@@ -414,7 +414,7 @@ namespace VelvoRia.Core.Instances {
         /// Takes both the code and a description. How the two are combined is decided by the
         /// controller.
         /// </summary>
-        public Orathor.Core.ImputacionCostos.Ficheros.Curso readCursoByCodeDesc(int codigo, string description) {
+        public VelvoRia.Core.ImputacionCostos.Ficheros.Curso readCursoByCodeDesc(int codigo, string description) {
             return getCursoController().readCursoByCodeDesc(codigo, description);
         }
         
@@ -475,7 +475,7 @@ namespace VelvoRia.Core.Instances {
             return getAlbaranesDeCompraController().lockAlbaranesDeCompra(albaranesDeCompra, bUpdate);
         }
         
-        public BusinessContainer<Orathor.Core.ImputacionCostos.AlbaranesDeCompra> readAlbaranesDeCompra(string searchText, int rows) {
+        public BusinessContainer<VelvoRia.Core.ImputacionCostos.AlbaranesDeCompra> readAlbaranesDeCompra(string searchText, int rows) {
             return getAlbaranesDeCompraController().readAlbaranesDeCompra(searchText, rows);
         }
 
@@ -561,7 +561,7 @@ namespace VelvoRia.Core.Instances {
         /// The facade name is readFacturasCompraGlobales, but it forwards to the controller method
         /// readFacturasDeCompraGlobales. The names on the two sides differ.
         /// </summary>
-        public BusinessContainer<Orathor.Core.ImputacionCostos.FacturaDeCompra> readFacturasCompraGlobales(string empresas, string proveedores, string nroFactura, System.DateTime fechaDesde, System.DateTime fechaHasta, int registros) {
+        public BusinessContainer<VelvoRia.Core.ImputacionCostos.FacturaDeCompra> readFacturasCompraGlobales(string empresas, string proveedores, string nroFactura, System.DateTime fechaDesde, System.DateTime fechaHasta, int registros) {
             return getFacturaCompraController().readFacturasDeCompraGlobales(empresas, proveedores, nroFactura, fechaDesde, fechaHasta, registros);
         }
         
@@ -569,7 +569,7 @@ namespace VelvoRia.Core.Instances {
         /// Passes registros together with begin and end. How the three interact is decided by the
         /// controller.
         /// </summary>
-        public BusinessContainer<Orathor.Core.ImputacionCostos.FacturaDeCompra> readFacturasCompraGlobalesPagination(string empresas, string proveedores, string nroFactura, System.DateTime fechaDesde, System.DateTime fechaHasta, int registros, int begin, int end) {
+        public BusinessContainer<VelvoRia.Core.ImputacionCostos.FacturaDeCompra> readFacturasCompraGlobalesPagination(string empresas, string proveedores, string nroFactura, System.DateTime fechaDesde, System.DateTime fechaHasta, int registros, int begin, int end) {
             return getFacturaCompraController().readFacturasCompraGlobalesPagination(empresas, proveedores, nroFactura, fechaDesde, fechaHasta, registros, begin, end);
         }
 
@@ -634,7 +634,7 @@ namespace VelvoRia.Core.Instances {
         /// Same filter as readFacturasCompraGlobales, forwarded to the controller's detailed read
         /// instead.
         /// </summary>
-        public BusinessContainer<Orathor.Core.ImputacionCostos.FacturaDeCompra> readFacturasCompraDetalladas(string empresas, string proveedores, string nroFactura, System.DateTime fechaDesde, System.DateTime fechaHasta, int registros) {
+        public BusinessContainer<VelvoRia.Core.ImputacionCostos.FacturaDeCompra> readFacturasCompraDetalladas(string empresas, string proveedores, string nroFactura, System.DateTime fechaDesde, System.DateTime fechaHasta, int registros) {
             return getFacturaCompraController().readFacturasDeCompraDetalladas(empresas, proveedores, nroFactura, fechaDesde, fechaHasta, registros);
         }
 
@@ -690,14 +690,14 @@ namespace VelvoRia.Core.Instances {
             return getFacturaCompraController().readFacturaDeCompraLinea(factura, contadorLineas);
         }
         
-        public BusinessContainer<Orathor.Core.ImputacionCostos.FacturaDeCompraLinea> readFacturaDeCompraLineas(ImputacionCostos.FacturaDeCompra factura) {
+        public BusinessContainer<VelvoRia.Core.ImputacionCostos.FacturaDeCompraLinea> readFacturaDeCompraLineas(ImputacionCostos.FacturaDeCompra factura) {
             return getFacturaCompraController().readFacturaDeCompraLineas(factura);
         }
 
         /// <summary>
         /// Finds invoice lines by promotion and date. No invoice key is needed.
         /// </summary>
-        public BusinessContainer<Orathor.Core.ImputacionCostos.FacturaDeCompraLinea> readLineasFacturaByPromocion(string promocion, DateTime fecha) {
+        public BusinessContainer<VelvoRia.Core.ImputacionCostos.FacturaDeCompraLinea> readLineasFacturaByPromocion(string promocion, DateTime fecha) {
             return getFacturaCompraController().readLineasFacturaByPromocion(promocion, fecha);
         }
     }

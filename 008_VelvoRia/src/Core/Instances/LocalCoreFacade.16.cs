@@ -1,13 +1,7 @@
 using System;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.DataBaseAccess;
-using VelvoRia.Persistence.Cache;
-using VelvoRia.Core.Utils;
-using VelvoRia.Core.Security;
-using VelvoRia.Persistence.Container;
 
 using VelvoRia.Utils;
-using VelvoRia.Utils.Db;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.Util;
@@ -15,6 +9,8 @@ using VelvoRia.Core.ImputacionCostos.Ficheros;
 using VelvoRia.Core.Util.Inmovilizados;
 using VelvoRia.Core.Inmovilizados;
 using VelvoRia.Core.PlanificacionObra.Gantt;
+using VelvoRia.Core.ImputacionCostos.Empleados.Observaciones;
+using VelvoRia.Core.ImputacionCostos.Empleados.Telefonos;
 
 namespace VelvoRia.Core.Instances
 {

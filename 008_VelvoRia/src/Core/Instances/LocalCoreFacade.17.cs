@@ -8,16 +8,9 @@ using System.Resources;
 using System.Data;
 
 using NGenerics;
-using NGenerics.Extensions;
-using NGenerics.DataStructures.Mathematical;
 
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Definition.Tables;
-using VelvoRia.Utils.Datastructures;
-using VelvoRia.Utils.Exceptions;
-using VelvoRia.Utils.Attributes;
 using VelvoRia.Utils.Enums;
-using VelvoRia.Utils.Tools;
 using VelvoRia.Core.PlanificacionObra;
 using VelvoRia.Core.PlanificacionObra.Gantt;
 using VelvoRia.Core.PlanificacionObra.MedidasDeProduccion;

@@ -2,45 +2,12 @@ using System;
 
 using VelvoRia.Core.PresupuestosObra;
 
-using VelvoRia.Remoting.MetodosDinamicos.CommonAttributes;
 using VelvoRia.Persistence.Access;
 
 using VelvoRia.Utils.Enums;
-using VelvoRia.Core.Base.DAOComponents;
-using VelvoRia.Core.PresupuestosObra.InformesGestion.Resumen;
-using VelvoRia.Core.Base.PersistentObjects;
-using VelvoRia.Core.LogicasAdministracion;
-using VelvoRia.Core.PresupuestosObra.InformesGestion.Detalles;
-using VelvoRia.Core.PresupuestosObra.InformesGestion.DetallesCondensados;
-using VelvoRia.Core.PresupuestosObra.InformesGestion.Tesoreria;
-using VelvoRia.Core.PresupuestosObra.SiglasObras;
-using VelvoRia.Core.LogicasAdministracion.ConceptosFacturables;
-using VelvoRia.Core.LogicasAdministracion.InformesGestion.ListadosAobras;
-using VelvoRia.Core.ControlAccesos.Usuarios;
 using VelvoRia.Core.PresupuestosObra.Informes;
-using VelvoRia.Core.LogicasAdministracion.Proveedores;
-using VelvoRia.Core.LogicasAdministracion.Subcontratista;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.PresupuestosObra.Obras;
-using VelvoRia.Core.LogicasAdministracion.ContratacionPT;
-using VelvoRia.Core.PresupuestosObra.ControlPresupuestario;
-using VelvoRia.Remoting.MetodosDinamicos.ParametrosConsultas;
-using VelvoRia.Core.PresupuestosObra.Maquinaria;
-using VelvoRia.Core.PresupuestosObra.Almacen;
-using VelvoRia.Core.ControlAccesos.Roles;
-using VelvoRia.Core.LogicasAdministracion.FormacionPrecios;
-using VelvoRia.Core.LogicasAdministracion.Compras;
-using VelvoRia.Core.PresupuestosObra.RelacionesLaborables;
-using VelvoRia.Remoting.MetodosDinamicos.Sincronizador;
-using VelvoRia.Core.PresupuestosObra.PlanificacionObra;
-using VelvoRia.Core.PresupuestosObra.ConsultasFacturables;
-using VelvoRia.Core.LogicasAdministracion.Balances;
-using VelvoRia.Core.LogicasAdministracion.CuentasContables;
-using VelvoRia.Core.Sincronizador;
-using Zalvovex.Servidor.Core.Sincronizador;
-using VelvoRia.Core.ControlAccesos;
-using VelvoRia.Core.PresupuestosObra.Personas;
-using VelvoRia.Core.PresupuestosObra.Anotacion;
 
 namespace VelvoRia.Core.Instances
 {

@@ -8,6 +8,7 @@ using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
 using VelvoRia.Core.Costos;
 using VelvoRia.Core.ImputacionCostos.Ficheros;
+using VelvoRia.Service.ImputacionCostos.EmpleadosService;
 
 namespace VelvoRia.Core.Instances
 {

@@ -1,13 +1,9 @@
-using VelvoRia.Core.Profesionales.Seguridad;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Utils;
 using VelvoRia.Utils.Enums;
 using System;
 using System.Web.Services;
 using System.Collections.Generic;
-using VelvoRia.MDAPI;
-using VelvoRia.MDAPI.Enums;
-using VelvoRia.MDAPI.Utils;
 using VelvoRia.Core.Almacenes;
 using VelvoRia.Core.Almacenes.Almacenes;
 

@@ -8,23 +8,13 @@ using VelvoRia.Utils.Enums;
 using BrariTor.Observer;
 
 using VelvoRia.Core;
-using VelvoRia.Core.Persistence;
 
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using VelvoRia.Core.PresupuestosObra.Certificaciones;
 using VelvoRia.Core.PresupuestosObra.Precios;
-using VelvoRia.Core.PresupuestosObra.Listados;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
-using VelvoRia.Core.PresupuestosObra.Maestros;
-using VelvoRia.Core.PresupuestosObra.Ofertas;
 using VelvoRia.Core.PresupuestosObra.Obras;
-using VelvoRia.Core.PresupuestosObra.Presentaciones;
-using VelvoRia.Core.PresupuestosObra.Actas;
-using VelvoRia.Core.PresupuestosObra.Planificaciones;
-using VelvoRia.Core.PresupuestosObra.CDC;
 
-using VelvoRia.Core.AcumulacionCostes;
 
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Lifetime;

@@ -1,27 +1,13 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using VelvoRia.Persistence.Instances;
-using VelvoRia.Persistence.Interfaces;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using VelvoRia.Core.PresupuestosObra.Planificaciones;
 using VelvoRia.Utils.Enums;
-using VelvoRia.Core.PresupuestosObra.OrdenesObra;
 using VelvoRia.Utils;
-using VelvoRia.Core.MesaOperativa;
-using VelvoRia.Core.Almacen;
-using VelvoRia.Core.Administracion;
-using VelvoRia.Core.Maquinaria;
-using VelvoRia.Utils.Messages;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Certificaciones.Certificaciones;
-using VelvoRia.Utils.Extensions;
-using VelvoRia.Core.Financiero;
-using VelvoRia.Core.Ofertas;
-using VelvoRia.Core.MesaOperativa.Comunicaciones;
 
 namespace VelvoRia.Core.Instances
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using ZalvovexBusinessObjects;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.Promotora;

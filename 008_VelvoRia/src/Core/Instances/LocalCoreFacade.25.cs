@@ -1,7 +1,6 @@
 namespace VelvoRia.Core.Instances
 {
 	using System.Collections.Generic;
-	using VelvoRia.Persistence.Transactions;
 	using VelvoRia.Persistence.Access;
 	using VelvoRia.Core.Terceros;
 	using VelvoRia.Core.Seguridad;

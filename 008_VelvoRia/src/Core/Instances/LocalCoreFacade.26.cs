@@ -4,26 +4,8 @@ using System.Linq;
 using VelvoRia.Core;
 using VelvoRia.Core.Terceros;
 using VelvoRia.Core.CRM;
-using VelvoRia.Core.Almacen;
-using VelvoRia.Core.Compras;
-using VelvoRia.Core.Ventas;
-using VelvoRia.Core.Alquiler;
-using VelvoRia.Core.Stylist;
-using VelvoRia.Core.Newspaper;
-using VelvoRia.Core.Capitulos19;
-using VelvoRia.Core.Chat;
-using VelvoRia.Core.Production;
-using VelvoRia.Core.Bridelio;
 using VelvoRia.Core.Instances;
-using VelvoRia.Core.Jobtrack;
-using VelvoRia.Core.Security;
-using Zalvovex.ComunesCSUsuario.Controllers;
-using VelvoRia.Core.Demonio;
-using Zalvovex.ServicioWindows.Capitulos19.Demonio;
-using VelvoRia.Core.OrathorDoc;
-using VelvoRia.Integration;
 using System.ServiceModel;
-using WcfBusinessLogicClientAccess.wsDemons;
 
 namespace VelvoRia.Core.Instances
 {
@@ -138,7 +120,7 @@ namespace VelvoRia.Core.Instances
                         return getClienteTercerosController().lockClienteTercerosOrathor(clienteTerceros, bUpdate);
                 }
                 
-                public Utils.BusinessContainer<Terceros.ClienteTercerosOrathor> readClienteTercerosOrathor(String searchText, Int32 rows)
+                public BusinessContainer<Terceros.ClienteTercerosOrathor> readClienteTercerosOrathor(String searchText, Int32 rows)
                 {
                         return getClienteTercerosController().readClienteTercerosOrathor(searchText, rows);
                 }
@@ -249,7 +231,7 @@ namespace VelvoRia.Core.Instances
                         return getClienteTercerosController().lockClienteTercerosBCtl(clienteTercerosBCtl, bUpdate);
                 }
                 
-                public Utils.BusinessContainer<Terceros.ClienteTercerosBCtl> readClienteTercerosBCtl(String searchText, Int32 rows)
+                public BusinessContainer<Terceros.ClienteTercerosBCtl> readClienteTercerosBCtl(String searchText, Int32 rows)
                 {
                         return getClienteTercerosController().readClienteTercerosBCtl(searchText, rows);
                 }
@@ -259,7 +241,7 @@ namespace VelvoRia.Core.Instances
                 /// rows). The two must not be treated as interchangeable when changing search
                 /// behaviour.
                 /// </summary>
-                public Utils.BusinessContainer<Terceros.ClienteTercerosBCtl> readAllClienteTercerosBCtl(String searchText, Int32 rows)
+                public BusinessContainer<Terceros.ClienteTercerosBCtl> readAllClienteTercerosBCtl(String searchText, Int32 rows)
                 {
                         return getClienteTercerosController().readAllClienteTercerosBCtl(searchText, rows);
                 }
@@ -271,7 +253,7 @@ namespace VelvoRia.Core.Instances
 		{
                         return getClienteTercerosController().processReadClienteTercerosBCtlPagination(searchText, begin, end, estado);
 		}
-                public Utils.BusinessContainer<Terceros.ClienteTercerosBCtl> readClienteTercerosBCtlPagination(String searchText, Int32 begin, Int32 end, String estado)
+                public BusinessContainer<Terceros.ClienteTercerosBCtl> readClienteTercerosBCtlPagination(String searchText, Int32 begin, Int32 end, String estado)
                 {
                         return getClienteTercerosController().readClienteTercerosBCtlPagination(searchText, begin, end, estado);
                 }
@@ -281,7 +263,7 @@ namespace VelvoRia.Core.Instances
                 /// estado filters. Callers that page through results should pass identical values
                 /// to both, so that the total agrees with the pages.
                 /// </summary>
-                public Utils.BusinessContainer<ClienteTercerosBCtl> readClientesBCtlByFiltroAndPagination(string codPais, string codProvincia, string codPoblacion, string codPostal, string estado, int begin, int end)
+                public BusinessContainer<ClienteTercerosBCtl> readClientesBCtlByFiltroAndPagination(string codPais, string codProvincia, string codPoblacion, string codPostal, string estado, int begin, int end)
                 {
                         return getClienteTercerosController().readClientesBCtlByFiltroAndPagination(codPais, codProvincia, codPoblacion, codPostal, estado, begin, end);
                 }
@@ -316,7 +298,7 @@ namespace VelvoRia.Core.Instances
                 /// The whole container is handed over in a single call. Any per-row failure
                 /// handling happens in the controller.
                 /// </summary>
-                public void importClienteTercerosBCtl(Utils.BusinessContainer<Terceros.ClienteTercerosBCtl> clientes)
+                public void importClienteTercerosBCtl(BusinessContainer<Terceros.ClienteTercerosBCtl> clientes)
                 {
                         getClienteTercerosController().importClienteTercerosBCtl(clientes);
                 }
@@ -358,11 +340,11 @@ namespace VelvoRia.Core.Instances
                         return getClienteTercerosController().lockClienteContacto(clienteContacto, bUpdate);
                 }
                 
-                public Utils.BusinessContainer<Terceros.ClienteContacto> readClienteContacto(String searchText, Int32 rows)
+                public BusinessContainer<Terceros.ClienteContacto> readClienteContacto(String searchText, Int32 rows)
                 {
                         return getClienteTercerosController().readClienteContacto(searchText, rows);
                 }
-                public Utils.BusinessContainer<ClienteContacto> readContactosByCliente(Int32 codCliente)
+                public BusinessContainer<ClienteContacto> readContactosByCliente(Int32 codCliente)
                 {
                         return getClienteTercerosController().readContactosByCliente(codCliente);
                 }
@@ -408,11 +390,11 @@ namespace VelvoRia.Core.Instances
                         return getClienteTercerosController().lockClienteCuenta(clienteCuenta, bUpdate);
                 }
                 
-                public Utils.BusinessContainer<Terceros.ClienteCuenta> readClienteCuenta(String searchText, Int32 rows)
+                public BusinessContainer<Terceros.ClienteCuenta> readClienteCuenta(String searchText, Int32 rows)
                 {
                         return getClienteTercerosController().readClienteCuenta(searchText, rows);
                 }
-                public Utils.BusinessContainer<ClienteCuenta> readCuentasByCliente(Int32 codCliente)
+                public BusinessContainer<ClienteCuenta> readCuentasByCliente(Int32 codCliente)
                 {
                         return getClienteTercerosController().readCuentasByCliente(codCliente);
                 }
@@ -420,7 +402,7 @@ namespace VelvoRia.Core.Instances
                 /// The controller builds accounts for the customer from a long starting value
                 /// (lInicio) and a VAT string (sIva), and returns them as a container.
                 /// </summary>
-                public Utils.BusinessContainer<ClienteCuenta> crearCuentasAutomatico(Int32 codCliente, long lInicio, String sIva)
+                public BusinessContainer<ClienteCuenta> crearCuentasAutomatico(Int32 codCliente, long lInicio, String sIva)
                 {
                         return getClienteTercerosController().crearCuentasAutomatico(codCliente, lInicio, sIva);
                 }
@@ -462,11 +444,11 @@ namespace VelvoRia.Core.Instances
                         return getClienteTercerosController().lockClienteDelegacion(clienteDelegacion, bUpdate);
                 }
                 
-                public Utils.BusinessContainer<Terceros.ClienteDelegacion> readClienteDelegacion(String searchText, Int32 rows)
+                public BusinessContainer<Terceros.ClienteDelegacion> readClienteDelegacion(String searchText, Int32 rows)
                 {
                         return getClienteTercerosController().readClienteDelegacion(searchText, rows);
                 }
-                public Utils.BusinessContainer<ClienteDelegacion> readDelegacionesByCliente(Int32 codCliente)
+                public BusinessContainer<ClienteDelegacion> readDelegacionesByCliente(Int32 codCliente)
                 {
                         return getClienteTercerosController().readDelegacionesByCliente(codCliente);
                 }
@@ -507,11 +489,11 @@ namespace VelvoRia.Core.Instances
                         return getClienteTercerosController().lockClienteDireccionEntrega(clienteDireccionEntrega, bUpdate);
                 }
                 
-                public Utils.BusinessContainer<Terceros.ClienteDireccionEntrega> readClienteDireccionEntrega(String searchText, Int32 rows)
+                public BusinessContainer<Terceros.ClienteDireccionEntrega> readClienteDireccionEntrega(String searchText, Int32 rows)
                 {
                         return getClienteTercerosController().readClienteDireccionEntrega(searchText, rows);
                 }
-                public Utils.BusinessContainer<ClienteDireccionEntrega> readDireccionesEntregaByCliente(Int32 codCliente)
+                public BusinessContainer<ClienteDireccionEntrega> readDireccionesEntregaByCliente(Int32 codCliente)
                 {
                         return getClienteTercerosController().readDireccionesEntregaByCliente(codCliente);
                 }
@@ -549,11 +531,11 @@ namespace VelvoRia.Core.Instances
                         return getClienteTercerosController().lockClienteFinanciero(clienteFinanciero, bUpdate);
                 }
                 
-                public Utils.BusinessContainer<Terceros.ClienteFinanciero> readClienteFinanciero(String searchText, Int32 rows)
+                public BusinessContainer<Terceros.ClienteFinanciero> readClienteFinanciero(String searchText, Int32 rows)
                 {
                         return getClienteTercerosController().readClienteFinanciero(searchText, rows);
                 }
-                public Utils.BusinessContainer<ClienteFinanciero> readFinancieroByCliente(Int32 codCliente)
+                public BusinessContainer<ClienteFinanciero> readFinancieroByCliente(Int32 codCliente)
                 {
                         return getClienteTercerosController().readFinancieroByCliente(codCliente);
                 }
@@ -594,11 +576,11 @@ namespace VelvoRia.Core.Instances
                         return getClienteTercerosController().lockClienteOfertas(clienteOfertas, bUpdate);
                 }
                 
-                public Utils.BusinessContainer<Terceros.ClienteOfertas> readClienteOfertas(String searchText, Int32 rows)
+                public BusinessContainer<Terceros.ClienteOfertas> readClienteOfertas(String searchText, Int32 rows)
                 {
                         return getClienteTercerosController().readClienteOfertas(searchText, rows);
                 }
-                public Utils.BusinessContainer<ClienteOfertas> readOfertasByCliente(Int32 codCliente)
+                public BusinessContainer<ClienteOfertas> readOfertasByCliente(Int32 codCliente)
                 {
                         return getClienteTercerosController().readOfertasByCliente(codCliente);
                 }
@@ -639,11 +621,11 @@ namespace VelvoRia.Core.Instances
                         return getClienteTercerosController().lockClientePago(clientePago, bUpdate);
                 }
                 
-                public Utils.BusinessContainer<Terceros.ClientePago> readClientePago(String searchText, Int32 rows)
+                public BusinessContainer<Terceros.ClientePago> readClientePago(String searchText, Int32 rows)
                 {
                         return getClienteTercerosController().readClientePago(searchText, rows);
                 }
-                public Utils.BusinessContainer<ClientePago> readPagosByCliente(Int32 codCliente)
+                public BusinessContainer<ClientePago> readPagosByCliente(Int32 codCliente)
                 {
                         return getClienteTercerosController().readPagosByCliente(codCliente);
                 }
@@ -681,11 +663,11 @@ namespace VelvoRia.Core.Instances
                         return getClienteTercerosController().lockClienteRepresentante(clienteRepresentante, bUpdate);
                 }
                 
-                public Utils.BusinessContainer<Terceros.ClienteRepresentante> readClienteRepresentante(String searchText, Int32 rows)
+                public BusinessContainer<Terceros.ClienteRepresentante> readClienteRepresentante(String searchText, Int32 rows)
                 {
                         return getClienteTercerosController().readClienteRepresentante(searchText, rows);
                 }
-                public Utils.BusinessContainer<ClienteRepresentante> readRepresentantesByCliente(Int32 codCliente)
+                public BusinessContainer<ClienteRepresentante> readRepresentantesByCliente(Int32 codCliente)
                 {
                         return getClienteTercerosController().readRepresentantesByCliente(codCliente);
                 }
@@ -723,11 +705,11 @@ namespace VelvoRia.Core.Instances
                         return getClienteTercerosController().lockClienteTarifas(clienteTarifas, bUpdate);
                 }
                 
-                public Utils.BusinessContainer<Terceros.ClienteTarifas> readClienteTarifas(String searchText, Int32 rows)
+                public BusinessContainer<Terceros.ClienteTarifas> readClienteTarifas(String searchText, Int32 rows)
                 {
                         return getClienteTercerosController().readClienteTarifas(searchText, rows);
                 }
-                public Utils.BusinessContainer<ClienteTarifas> readTarifasByCliente(Int32 codCliente)
+                public BusinessContainer<ClienteTarifas> readTarifasByCliente(Int32 codCliente)
                 {
                         return getClienteTercerosController().readTarifasByCliente(codCliente);
                 }
@@ -735,7 +717,7 @@ namespace VelvoRia.Core.Instances
                 /// <summary>
                 /// This narrows readTarifasByCliente to a single company.
                 /// </summary>
-                public Utils.BusinessContainer<ClienteTarifas> readTarifasByClienteEmpresa(Int32 codCliente, String codEmpresa)
+                public BusinessContainer<ClienteTarifas> readTarifasByClienteEmpresa(Int32 codCliente, String codEmpresa)
                 {
                         return getClienteTercerosController().readTarifasByClienteEmpresa(codCliente, codEmpresa);
                 }
@@ -825,7 +807,7 @@ namespace VelvoRia.Core.Instances
                         return getProveedorController().readProveedorOrathor(proveedor);
                 }
                 
-                public Utils.BusinessContainer<Terceros.ProveedorOrathor> readProveedorOrathor(String searchText, Int32 rows)
+                public BusinessContainer<Terceros.ProveedorOrathor> readProveedorOrathor(String searchText, Int32 rows)
                 {
                         return getProveedorController().readProveedorOrathor(searchText, rows);
                 }

@@ -2,36 +2,11 @@
 using System;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Exc.Exceptions;
-using VelvoRia.Utils.Exc.Exceptions;
-using VelvoRia.State.Common;
-using VelvoRia.State.Exc.Exceptions;
 using VelvoRia.Utils;
-using VelvoRia.Utils.Common;
-using VelvoRia.Utils.Log;
 
-using VelvoRia.Core.BCAdSuministro;
-using VelvoRia.Core.BCCorporativo;
-using VelvoRia.Core.BCSociedades;
-using VelvoRia.Core.BCTransportes;
-using VelvoRia.Core.BCRetail;
-using VelvoRia.Core.Clientes;
-using VelvoRia.Core.Comun;
-using VelvoRia.Core.CrossDock;
-using VelvoRia.Core.Food;
-using VelvoRia.Core.HACCP;
-using VelvoRia.Core.OCARM;
-using VelvoRia.Core.Productos;
-using VelvoRia.Core.Proveedores;
 using VelvoRia.Core.Terceros;
 using VelvoRia.Core.TransferenciaArchivos;
-using VelvoRia.Core.WebCryon;
 using VelvoRia.Core.WebBrickPoints;
-using VelvoRia.Core.WebMMS;
-using VelvoRia.Core.Web_Locadores;
-using VelvoRia.Core.Web_Vendedores;
-using VelvoRia.Core.WebDataCollector;
-using VelvoRia.Core.WebSistemaMercurio;
 using VelvoRia.Core.WebVentas;
 #endregion
 

@@ -1,4 +1,3 @@
-using Reg_VencimientoDayLogStruct = VelvoRia.Core.ContainerReg.Reg_VencimientoDayLogStruct;
 using System;
 using System.Collections.Generic;
 using DRAWING = System.Drawing;
@@ -7,17 +6,8 @@ using System.Runtime.Remoting.Services;
 using System.Runtime.Remoting.Messaging;
 using VelvoRia.Utils;
 using VelvoRia.Core;
-using VelvoRia.Core.ContainerReg;
-using FileTo = VelvoRia.Core.FileTo;
-using VelvoRia.Core.RenrerixSystem;
 using VelvoRia.Core.WebVentas;
-using VelvoRia.Logica.Renrerix;
-using VelvoRia.Metodos;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Util;
-using VelvoRia.Collections;
-using VelvoRia.Reporting;
-using VelvoRia.WebVentas;
 
 
 namespace VelvoRia.Core.Instances

@@ -6,13 +6,8 @@ using System.Reflection.Emit;
 
 
 using VelvoRia.Core;
-using VelvoRia.Core.Parameter;
-using VelvoRia.Core.Table;
-using VelvoRia.Core.Validation;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Utils.Util;
 
-using VelvoRia.Core.Util.WebVentas;
 using VelvoRia.Core.WebVentas;
 using VelvoRia.Core.Util.Workflow;
 using VelvoRia.Utils.Enums;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 
-using VelvoRia.General;
 using VelvoRia.Utils;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Core.Cartera.Pagos;

@@ -1,43 +1,13 @@
 using System;
 using System.Resources;
 using System.Xml.XPath;
-using Zalvovex.Business;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Enums;
-using VelvoRia.Core.interfaces;
-using VelvoRia.Services.Comunes;
-using VelvoRia.Services.Enums;
-using VelvoRia.Utils.Classes;
 using VelvoRia.Utils.Enums;
-using VelvoRia.Utils.ExceptionBase;
-using VelvoRia.Utils.ExceptionsBusiness;
-using VelvoRia.Utils.Utils;
-using VelvoRia.Utils.Utils.Configuration;
-using VelvoRia.Core.Excepciones;
-using VelvoRia.Core.Services;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Services.Comunes.SearchnGo;
-using VelvoRia.Core.Expedientes;
-using VelvoRia.Core.Nominas;
-using VelvoRia.Utils.Excepciones;
-using VelvoRia.Mailing.Engine;
-using VelvoRia.Mailing.Classes;
 using System.Security.Cryptography;
 using System.Web.Mail;
-using VelvoRia.Persistence.Control;
-using VelvoRia.CloudPayment.PayPal;
-using VelvoRia.Utils.PayPal;
-using VelvoRia.Services.Comunes.RemoteSessionService;
-using VelvoRia.Core.Administracion;
 using VelvoRia.Utils;
-using VelvoRia.Core.Instances.Factories;
-using Zalvovex.Anipre;
-using Zalvovex.Compostar;
-using Zalvovex.Ankhar.Status.Access;
-using Zalvovex.Ankhar.Status.Core;
 
-using VelvoRia.Core.Pqo.Pqo;
-using Zalvovex.Ankhar.Core.Facade;
 
 namespace VelvoRia.Core.Instances
 {

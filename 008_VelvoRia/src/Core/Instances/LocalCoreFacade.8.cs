@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 
-using Zalvovex.Generic;
 using VelvoRia;
 using VelvoRia.Core.Contabilidad;
 using VelvoRia.Core.Contabilidad.InformesContables;
@@ -9,17 +8,9 @@ using VelvoRia.Core.Contabilidad.InformesContables.CuentasAnuales;
 using VelvoRia.Core.Contabilidad.InformesContables.SaldosDeGestion;
 using VelvoRia.Core.CRM;
 using VelvoRia.Core.Util.Contabilidad;
-using VelvoRia.Identity;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Procedures;
-using VelvoRia.Security;
 using VelvoRia.Utils;
-using VelvoRia.Utils.Access;
-using VelvoRia.Utils.Attributes;
 using VelvoRia.Utils.Enums;
-using VelvoRia.Utils.Exceptions;
-using VelvoRia.Utils.Log;
-using Zalvovex.Persistence.Helper;
 
 namespace VelvoRia.Core.Instances
 {

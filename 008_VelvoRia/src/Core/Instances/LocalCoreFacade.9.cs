@@ -5,138 +5,23 @@ using System.Linq;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Core;
 using VelvoRia.Core.Instances;
-using VelvoRia.Core.Compras.Firma;
-using VelvoRia.Core.Compras.Firma.Instances;
-using VelvoRia.Core.Compras.OC;
-using VelvoRia.Core.Compras.OC.Instances;
-using VelvoRia.Core.Compras.PC;
-using VelvoRia.Core.Compras.PC.Instances;
-using VelvoRia.Core.Compras.PD;
-using VelvoRia.Core.Compras.PD.Instances;
-using VelvoRia.Core.Compras.PE;
-using VelvoRia.Core.Compras.PE.Instances;
-using VelvoRia.Core.Compras.PP;
-using VelvoRia.Core.Compras.PP.Instances;
-using VelvoRia.Core.Compras;
-using VelvoRia.Core.Compras.Instances;
-using VelvoRia.Core.Configuracion;
-using VelvoRia.Core.Configuracion.Instances;
-using VelvoRia.Core.Conocimiento;
-using VelvoRia.Core.Conocimiento.Instances;
 using VelvoRia.Core.CRM;
-using VelvoRia.Core.CRM.Instances;
-using VelvoRia.Core.CRM.CampanasMarketing;
-using VelvoRia.Core.CRM.CampanasMarketing.Instances;
 using VelvoRia.Core.Facturacion;
-using VelvoRia.Core.Facturacion.Instances;
-using VelvoRia.Core.Fiscal;
-using VelvoRia.Core.Fiscal.Instances;
-using VelvoRia.Core.General;
-using VelvoRia.Core.General.CamposPersonalizados;
-using VelvoRia.Core.General.CamposPersonalizados.Instances;
-using VelvoRia.Core.General.Instances;
-using VelvoRia.Core.Generica;
-using VelvoRia.Core.Generica.Instances;
-using VelvoRia.Core.GestorCreditos;
-using VelvoRia.Core.GestorCreditos.Instances;
-using VelvoRia.Core.Complementos;
-using VelvoRia.Core.Complementos.Instances;
-using VelvoRia.Core.HumanResources;
-using VelvoRia.Core.HumanResources.Familiares;
-using VelvoRia.Core.HumanResources.Instances;
-using VelvoRia.Core.Importacion;
-using VelvoRia.Core.Importacion.Instances;
-using VelvoRia.Core.Integracion.Importacion.TPV;
-using VelvoRia.Core.Integracion.Importacion.TPV.Instances;
-using VelvoRia.Core.Interfaces;
-using VelvoRia.Core.Interfaces.Instances;
 
-using VelvoRia.Core.Integracion.B2B;
-using VelvoRia.Core.Integracion.B2B.Instances;
-using VelvoRia.Core.Integracion.B2B.TGestion;
-using VelvoRia.Core.Integracion.B2B.TGestion.Instances;
 
-using VelvoRia.Core.Integracion.B2B.ZalvovexTpv;
-using VelvoRia.Core.Integracion.B2B.ZalvovexTpv.Instances;
 
-using VelvoRia.Core.Inventarios;
-using VelvoRia.Core.Inventarios.Instances;
-using VelvoRia.Core.IVA;
-using VelvoRia.Core.IVA.Instances;
-using VelvoRia.Core.Localizacion;
-using VelvoRia.Core.Localizacion.Instances;
-using VelvoRia.Core.Logistica;
-using VelvoRia.Core.Logistica.Instances;
-using VelvoRia.Core.MetodosDinamicos;
-using VelvoRia.Core.MetodosDinamicos.Instances;
-using VelvoRia.Core.Planillas;
-using VelvoRia.Core.Planillas.Instances;
-using VelvoRia.Core.RetailCommerce;
-using VelvoRia.Core.RetailCommerce.Instances;
-using VelvoRia.Core.Stamp;
-using VelvoRia.Core.Stamp.Instances;
 using VelvoRia.Core.Util;
-using VelvoRia.Core.Util.Instances;
-using VelvoRia.Core.Vendedor;
-using VelvoRia.Core.Vendedor.Instances;
-using VelvoRia.Core.Ventas;
-using VelvoRia.Core.Ventas.Instances;
-using VelvoRia.Core.Ventas.OportunidadAccion;
-using VelvoRia.Core.Ventas.OportunidadAccion.Instances;
-using VelvoRia.Core.Ventas.OportunidadDescarte;
-using VelvoRia.Core.Ventas.OportunidadDescarte.Instances;
-using VelvoRia.Core.Useful;
-using VelvoRia.Core.Useful.Instances;
-using VelvoRia.Core.Mantenimientos;
-using VelvoRia.Core.Mantenimientos.Instances;
-using VelvoRia.Core.Helper;
-using VelvoRia.Core.Helper.Instances;
-using VelvoRia.Core.Librerias;
-using VelvoRia.Core.Librerias.Instances;
-using VelvoRia.Core.Telecontrol;
-using VelvoRia.Core.Telecontrol.Instances;
 using VelvoRia.Utils;
-using VelvoRia.Utils.Constants;
 using VelvoRia.Utils.Enums;
-using VelvoRia.Utils.Exceptions;
-using VelvoRia.Core.CalculoVolumenes;
-using VelvoRia.Core.Empleados;
-using VelvoRia.Utils.AccionesFormularios;
 
-using VelvoRia.Core.AulaVirtual;
-using VelvoRia.Core.AulaVirtual.Instances;
-using VelvoRia.Core.InformesPersonalizados;
-using VelvoRia.Core.InformesPersonalizados.Instances;
 
-using VelvoRia.Core.Compras.Precios;
-using VelvoRia.Core.Compras.Precios.Instances;
 
-using VelvoRia.Core.Ventas.Registro.ColaEnvios;
-using VelvoRia.Core.Ventas.Registro.ColaEnvios.Instances;
 
-using VelvoRia.Core.Integracion.Importacion.OKEdi;
-using VelvoRia.Core.Integracion.Importacion.OKEdi.Instances;
 
-using VelvoRia.Core.Incidencias;
-using VelvoRia.Core.Incidencias.Instances;
 
-using VelvoRia.Core.Fabricacion;
-using VelvoRia.Core.Fabricacion.Instances;
 
-using VelvoRia.Core.Inventarios.Picking;
-using VelvoRia.Core.Inventarios.Picking.Instances;
 
-using VelvoRia.Core.Integracion.B2B.Tacteo;
-using VelvoRia.Core.Integracion.B2B.Tacteo.Instances;
-using VelvoRia.Core.Inventarios.ControlStock;
-using VelvoRia.Core.Inventarios.ControlStock.Instances;
-using VelvoRia.Core.Fabricacion.Formulas;
-using VelvoRia.Core.Fabricacion.Formulas.Instances;
-using VelvoRia.Core.CRM.Instances.Competencia;
-using VelvoRia.Core.Print;
-using VelvoRia.Core.WooCommerce;
 
-using VelvoRia.Core.Integracion.CentralizadorMobile;
 
 namespace VelvoRia.Core.Instances
 {

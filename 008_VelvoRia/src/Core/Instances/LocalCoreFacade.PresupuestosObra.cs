@@ -1,8 +1,6 @@
 using System;
-using VelvoRia.Core.Presupuestos.Informes;
 using VelvoRia.Utils;
 using VelvoRia.Utils.Enums;
-using VelvoRia.Core.OfertasOferta.Informes;
 using VelvoRia.Core.PresupuestosObra.Informes;
 
 namespace VelvoRia.Core.Instances

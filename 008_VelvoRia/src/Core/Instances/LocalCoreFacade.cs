@@ -1,14 +1,11 @@
 using System;
 
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Objects;
 
-using VelvoRia.Core.Catalogos;
 
 using VelvoRia.Core.Almacenes;
 
 using VelvoRia.Utils;
-using BrariTor.Utils;
 
 namespace VelvoRia.Core.Instances
 {

@@ -1,9 +1,7 @@
 namespace VelvoRia.Core.Instances {
     using System;
     using System.Collections.Generic;
-    using VelvoRia.Persistence.Interface;
     using VelvoRia.Utils.Enums;
-    using VelvoRia.Utils.Instances;
     using VelvoRia.Persistence.Access;
     using VelvoRia.Persistence;
 

@@ -1,20 +1,9 @@
-using VelvoRia.Core.Facturas;
 using VelvoRia.Core.Instances;
-using VelvoRia.Core.Productos;
-using VelvoRia.Core.RegistroOperaciones;
 using VelvoRia.Core.Terceros;
 using VelvoRia.Core.Util;
-using VelvoRia.Dao;
-using VelvoRia.Lang;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Dao;
-using VelvoRia.Tipos;
 using VelvoRia.Utils;
-using VelvoRia.Core.Acciones.Proyectos;
-using VelvoRia.Core.Acciones.Impresiones;
 using System.Net.Mail;
-using VelvoRia.Core.Acciones.Llamadas;
-using VelvoRia.Core.Communicator.Json;
 
 namespace VelvoRia.Core.Integrations
 {

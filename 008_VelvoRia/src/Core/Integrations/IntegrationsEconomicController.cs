@@ -8,7 +8,6 @@ using VelvoRia.Persistence.Access;
 using VelvoRia.Utils;
 using Economic.Api.Data;
 using Economic.Api;
-using VelvoRia.Lang;
 
 namespace VelvoRia.Core.Integrations
 {

@@ -10,7 +10,6 @@ using VelvoRia.Utils;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Core;
 using VelvoRia.Core.Util;
-using VelvoRia.Core.DatosBase;
 using MedProduDataBase = VelvoRia.Persistence.PresupuestosObra.Mediciones.MedProduDataBase;
 using CosfaolDataBaseContainer = VelvoRia.Persistence.ImputacionCostos.CosfaolDataBaseContainer;
 using CosfaolDataBase = VelvoRia.Persistence.ImputacionCostos.CosfaolDataBase;

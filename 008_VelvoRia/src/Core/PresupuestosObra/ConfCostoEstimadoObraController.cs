@@ -6,7 +6,6 @@ using VelvoRia.Core;
 using VelvoRia.Core.Instances;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Core.Util;
-using VelvoRia.Core.Util.Enums;
 
 namespace VelvoRia.Core.PresupuestosObra
 {

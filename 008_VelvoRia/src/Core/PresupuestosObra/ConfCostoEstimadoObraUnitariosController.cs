@@ -4,12 +4,9 @@ using VelvoRia.Core.Util;
 using VelvoRia.Core.Instances;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.PresupuestosObra;
-using VelvoRia.Utils.Messages;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Persistence;
-using VelvoRia.Persistence.AccessOracle;
 using VelvoRia.Core.ImputacionCostos;
-using VelvoRia.Core.Presupuestos;
 using VelvoRia.Persistence.PresupuestosObra.Presupuestos;
 
 namespace VelvoRia.Core.PresupuestosObra

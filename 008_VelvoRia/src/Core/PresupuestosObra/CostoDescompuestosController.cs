@@ -3,10 +3,8 @@ using VelvoRia.Core.Util;
 using VelvoRia.Core.Instances;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.PresupuestosObra;
-using VelvoRia.Utils.Messages;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Persistence;
-using VelvoRia.Persistence.AccessOracle;
 
 namespace VelvoRia.Core.PresupuestosObra
 {

@@ -6,7 +6,6 @@ using VelvoRia.Core.Instances;
 using VelvoRia.Persistence.PresupuestosObra.Presupuestos;
 using VelvoRia.Persistence.PresupuestosObra.Mediciones;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using VelvoRia.Util.Errors;
 using VelvoRia.Core;
 
 namespace VelvoRia.Core.PresupuestosObra

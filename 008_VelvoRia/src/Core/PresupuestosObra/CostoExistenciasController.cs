@@ -4,7 +4,6 @@ using VelvoRia.Persistence;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Core.Instances;
 using VelvoRia.Persistence.PresupuestosObra;
-using VelvoRia.Util.Errors;
 using VelvoRia.Core.Util;
 using VelvoRia.Core;
 using VelvoRia.Utils.Enums;

@@ -14,7 +14,7 @@ namespace VelvoRia.Core.PresupuestosObra
 {
     /// <summary>
     /// Business controller for pending cost lines. A line is keyed by project code, date and line
-    /// number. Every database or other error leaves here as a RenrerixException, and write, update,
+    /// number. Every database or other error leaves here as a OrathorException, and write, update,
     /// delete and lock roll back the transaction they opened first.
     /// </summary>
     class CostoPendientesController: BaseController
@@ -25,7 +25,7 @@ namespace VelvoRia.Core.PresupuestosObra
         #region "Generics CRUD Methods"
         
         /// <summary>
-        /// Read-only check with no transaction. Any failure is rethrown as a RenrerixException.
+        /// Read-only check with no transaction. Any failure is rethrown as a OrathorException.
         /// </summary>
         public bool existsCostoPendientes(string codObra, DateTime fecha, int codLinea)
         {
@@ -39,11 +39,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -67,11 +67,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -95,12 +95,12 @@ namespace VelvoRia.Core.PresupuestosObra
                 catch (PersistenceException pEx)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(pEx.Message, pEx);
+                    throw new OrathorException(pEx.Message, pEx);
                 }
                 catch (Exception ex)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(ex.Message, ex);
+                    throw new OrathorException(ex.Message, ex);
                 }
             }
         }
@@ -133,12 +133,12 @@ namespace VelvoRia.Core.PresupuestosObra
                         costesPendientes.AddExternalError("fecha", pEx.Message);
                         costesPendientes.AddExternalError("codLinea", pEx.Message);
                     }
-                    throw new RenrerixException(pEx.Message, pEx, actionOnCatch);
+                    throw new OrathorException(pEx.Message, pEx, actionOnCatch);
                 }
                 catch (Exception ex)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(ex.Message, ex);
+                    throw new OrathorException(ex.Message, ex);
                 }
             }
         }
@@ -166,12 +166,12 @@ namespace VelvoRia.Core.PresupuestosObra
             {
                 getInstance().rollbackTransaction();
                 ActionOnCatch actionOnCatch = pEx.PropagateToUI ? ActionOnCatch.AddBusinessControllerMessage : ActionOnCatch.SaveLog;
-                throw new RenrerixException(pEx.Message, pEx, actionOnCatch);
+                throw new OrathorException(pEx.Message, pEx, actionOnCatch);
             }
             catch (Exception ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -214,22 +214,22 @@ namespace VelvoRia.Core.PresupuestosObra
             catch (PersistenceException pEx)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
-            catch (RenrerixException oEx)
+            catch (OrathorException oEx)
             {
                 getInstance().rollbackTransaction();
                 // A message containing ORA-00054 is reported as Locked instead of being rethrown.
-                // Any other RenrerixException is wrapped again.
+                // Any other OrathorException is wrapped again.
                 if (oEx.Message.Contains("ORA-00054"))
                     lockingResult = LockingResult.Locked;
                 else
-                    throw new RenrerixException(oEx.Message, oEx);
+                    throw new OrathorException(oEx.Message, oEx);
             }
             catch (Exception ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             return lockingResult;
         }
@@ -255,11 +255,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -279,11 +279,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -300,11 +300,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pEx)
             {
-                throw new RenrerixException(pEx.Message, pEx);
+                throw new OrathorException(pEx.Message, pEx);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 

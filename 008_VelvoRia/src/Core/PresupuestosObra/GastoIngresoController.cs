@@ -8,17 +8,13 @@ using System.Collections.Generic;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Comunes;
-using VelvoRia.Persistence.Oferta;
 using VelvoRia.Persistence.PresupuestosObra;
 using VelvoRia.Core.ImputacionCostos.Ficheros;
-using VelvoRia.Core.Presupuestos;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.Instances;
-using VelvoRia.Core.DatosEmpresa;
 using VelvoRia.Core.Util;
-using VelvoRia.Core.Oferta;
-using VelvoRia.Utils.Common;
 using VelvoRia.Utils.Enums;
+using VelvoRia.Service.ImputacionCostos.EmpleadosService;
 
 
 namespace VelvoRia.Core.PresupuestosObra
@@ -26,7 +22,7 @@ namespace VelvoRia.Core.PresupuestosObra
 	/// <summary>
 	/// Controller for income/expense headers (CosGioC) and their lines (CosGiol). It also imports
 	/// payroll from XML or spreadsheet files, validates it and turns it into cost lines. Public
-	/// methods wrap errors in RenrerixException. Methods ending in Internal leave the transaction
+	/// methods wrap errors in OrathorException. Methods ending in Internal leave the transaction
 	/// to the caller.
 	/// </summary>
 	internal class GastoIngresoController : BaseController
@@ -63,11 +59,11 @@ namespace VelvoRia.Core.PresupuestosObra
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 		}
 
@@ -92,11 +88,11 @@ namespace VelvoRia.Core.PresupuestosObra
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 		}
 
@@ -131,12 +127,12 @@ namespace VelvoRia.Core.PresupuestosObra
 				catch (PersistenceException ex)
 				{
 					getInstance ().rollbackTransaction ();
-					throw new RenrerixException (ex.Message, ex);
+					throw new OrathorException (ex.Message, ex);
 				}
 				catch (Exception ex)
 				{
 					getInstance ().rollbackTransaction ();
-					throw new RenrerixException (ex.Message, ex);
+					throw new OrathorException (ex.Message, ex);
 				}
 			}
 		}
@@ -171,12 +167,12 @@ namespace VelvoRia.Core.PresupuestosObra
 						gastosIngresoCabecera.AddExternalError ("CodEmpresa" ,ex.Message);
 						action = ActionOnCatch.PropagateToUI;
 					}
-					throw new RenrerixException (ex.Message, ex, action);
+					throw new OrathorException (ex.Message, ex, action);
 				}
 				catch (Exception ex)
 				{
 					getInstance ().rollbackTransaction ();
-					throw new RenrerixException (ex.Message, ex);
+					throw new OrathorException (ex.Message, ex);
 				}
 			}
 		}
@@ -202,12 +198,12 @@ namespace VelvoRia.Core.PresupuestosObra
 				getInstance ().rollbackTransaction ();
 				ActionOnCatch action = ActionOnCatch.NONE;
 				if (ex.PropagateToUI) action = ActionOnCatch.PropagateToUI;
-				throw new RenrerixException (ex.Message, ex, action);
+				throw new OrathorException (ex.Message, ex, action);
 			}
 			catch (Exception ex)
 			{
 				getInstance ().rollbackTransaction ();
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 		}
 
@@ -224,7 +220,7 @@ namespace VelvoRia.Core.PresupuestosObra
 				// fails, it keeps its previous state.
 				gastosIngresoCabecera.setDeleted ();
 			}
-			catch (RenrerixException ex)
+			catch (OrathorException ex)
 			{
 				// The keyed overload reports PropagateToUI through the Action of the exception.
 				// Here that message is also attached to the object's CodEmpresa field.
@@ -277,16 +273,16 @@ namespace VelvoRia.Core.PresupuestosObra
 			catch (PersistenceException ex)
 			{
 				getInstance ().rollbackTransaction ();
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
-			catch (RenrerixException ex)
+			catch (OrathorException ex)
 			{
 				getInstance ().rollbackTransaction ();
 				// A message containing ORA-00054 is reported as AlreadyLocked instead of being
-				// thrown. Every other RenrerixException is rethrown wrapped.
+				// thrown. Every other OrathorException is rethrown wrapped.
 				if (!ex.Message.Contains ("ORA-00054"))
 				{
-					throw new RenrerixException (ex.Message, ex);
+					throw new OrathorException (ex.Message, ex);
 				}
 				else
 				{
@@ -296,7 +292,7 @@ namespace VelvoRia.Core.PresupuestosObra
 			catch (Exception ex)
 			{
 				getInstance ().rollbackTransaction ();
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			return result;
 		}
@@ -323,11 +319,11 @@ namespace VelvoRia.Core.PresupuestosObra
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 		}
 
@@ -357,11 +353,11 @@ namespace VelvoRia.Core.PresupuestosObra
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 		}
 		#endregion
@@ -525,11 +521,11 @@ namespace VelvoRia.Core.PresupuestosObra
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 		}
 
@@ -556,11 +552,11 @@ namespace VelvoRia.Core.PresupuestosObra
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 		}
 
@@ -593,12 +589,12 @@ namespace VelvoRia.Core.PresupuestosObra
 				catch (PersistenceException ex)
 				{
 					getInstance ().rollbackTransaction ();
-					throw new RenrerixException (ex.Message, ex);
+					throw new OrathorException (ex.Message, ex);
 				}
 				catch (Exception ex)
 				{
 					getInstance ().rollbackTransaction ();
-					throw new RenrerixException (ex.Message, ex);
+					throw new OrathorException (ex.Message, ex);
 				}
 			}
 		}
@@ -632,12 +628,12 @@ namespace VelvoRia.Core.PresupuestosObra
 						cosGiol.AddExternalError ("Empresa" ,ex.Message);
 						action = ActionOnCatch.PropagateToUI;
 					}
-					throw new RenrerixException (ex.Message, ex, action);
+					throw new OrathorException (ex.Message, ex, action);
 				}
 				catch (Exception ex)
 				{
 					getInstance ().rollbackTransaction ();
-					throw new RenrerixException (ex.Message, ex);
+					throw new OrathorException (ex.Message, ex);
 				}
 			}
 		}
@@ -665,12 +661,12 @@ namespace VelvoRia.Core.PresupuestosObra
 				getInstance ().rollbackTransaction ();
 				ActionOnCatch action = ActionOnCatch.NONE;
 				if (ex.PropagateToUI) action = ActionOnCatch.PropagateToUI;
-				throw new RenrerixException (ex.Message, ex, action);
+				throw new OrathorException (ex.Message, ex, action);
 			}
 			catch (Exception ex)
 			{
 				getInstance ().rollbackTransaction ();
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 		}
 
@@ -685,7 +681,7 @@ namespace VelvoRia.Core.PresupuestosObra
 				deleteGastoIngreso (cosGiol.Empresa, cosGiol.Contador, cosGiol.NroLinea);
 				cosGiol.setDeleted ();
 			}
-			catch (RenrerixException ex)
+			catch (OrathorException ex)
 			{
 				// A UI-bound delete error is attached to the Empresa field of the line.
 				if (ex.Action == ActionOnCatch.PropagateToUI)
@@ -733,16 +729,16 @@ namespace VelvoRia.Core.PresupuestosObra
 			catch (PersistenceException ex)
 			{
 				getInstance ().rollbackTransaction ();
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
-			catch (RenrerixException ex)
+			catch (OrathorException ex)
 			{
 				getInstance ().rollbackTransaction ();
 				// A message containing ORA-00054 is turned into AlreadyLocked. Other messages are
 				// rethrown.
 				if (!ex.Message.Contains ("ORA-00054"))
 				{
-					throw new RenrerixException (ex.Message, ex);
+					throw new OrathorException (ex.Message, ex);
 				}
 				else
 				{
@@ -752,7 +748,7 @@ namespace VelvoRia.Core.PresupuestosObra
 			catch (Exception ex)
 			{
 				getInstance ().rollbackTransaction ();
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			return result;
 		}
@@ -779,11 +775,11 @@ namespace VelvoRia.Core.PresupuestosObra
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 		}
 		/// <summary>
@@ -807,11 +803,11 @@ namespace VelvoRia.Core.PresupuestosObra
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 		}
 		/// <summary>
@@ -833,11 +829,11 @@ namespace VelvoRia.Core.PresupuestosObra
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 		}
 
@@ -850,11 +846,11 @@ namespace VelvoRia.Core.PresupuestosObra
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 		}
 		/// <summary>
@@ -878,11 +874,11 @@ namespace VelvoRia.Core.PresupuestosObra
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 		}
 		/// <summary>
@@ -938,11 +934,11 @@ namespace VelvoRia.Core.PresupuestosObra
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 		}
 		#endregion
@@ -1187,7 +1183,7 @@ namespace VelvoRia.Core.PresupuestosObra
 			DataSet dsXmlModif = new DataSet ();
 			string sFile = sRuta;
 			// The stream is opened before the try, so a missing or locked file throws without the
-			// RenrerixException wrapping. Once it is open, the finally block always closes it.
+			// OrathorException wrapping. Once it is open, the finally block always closes it.
 			FileStream sXMLFile = new FileStream (sFile, FileMode.Open);
 			try
 			{
@@ -1207,7 +1203,7 @@ namespace VelvoRia.Core.PresupuestosObra
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			finally
 			{
@@ -1306,7 +1302,7 @@ namespace VelvoRia.Core.PresupuestosObra
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			finally
 			{
@@ -1705,7 +1701,7 @@ namespace VelvoRia.Core.PresupuestosObra
 				string sSSCuenta = string.Empty, sInternoCuenta = string.Empty, sSeparador = string.Empty;
 				// The company's two payroll accounts are read once and used for every line built
 				// from this template.
-				Empresa objEmpresa = getInstance().readEmpresaRenrerix(gastoIngreso.Empresa);
+				Empresa objEmpresa = getInstance().readEmpresaOrathor(gastoIngreso.Empresa);
 				sInternoCuenta = objEmpresa.EmcGPsa;
 				sSSCuenta = objEmpresa.EmcGPse;
 
@@ -1713,7 +1709,7 @@ namespace VelvoRia.Core.PresupuestosObra
 				foreach (string sValorCosto in gastoIngreso.ValoresReales.ToArray())
 				{
 					// An entry without a semicolon makes sValores[1] throw. The exception is
-					// wrapped as a RenrerixException below.
+					// wrapped as a OrathorException below.
 					string[] sValores = sValorCosto.Split(';');
 					GastoIngreso objGastoIngreso = new GastoIngreso();
 					switch (sValores[1])
@@ -1786,11 +1782,11 @@ namespace VelvoRia.Core.PresupuestosObra
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 		}
 		/// <summary>
@@ -1993,12 +1989,12 @@ namespace VelvoRia.Core.PresupuestosObra
 				getInstance().rollbackTransaction();
 				ActionOnCatch action = ActionOnCatch.NONE;
 				if (ex.PropagateToUI) action = ActionOnCatch.PropagateToUI;
-				throw new RenrerixException(ex.Message, ex, action);
+				throw new OrathorException(ex.Message, ex, action);
 			}
 			catch (Exception ex)
 			{
 				getInstance().rollbackTransaction();
-				throw new RenrerixException(ex.Message, ex);
+				throw new OrathorException(ex.Message, ex);
 			}
 			return lLineas;
 		}
@@ -2035,11 +2031,11 @@ namespace VelvoRia.Core.PresupuestosObra
 			}
 			catch (PersistenceException ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 			catch (Exception ex)
 			{
-				throw new RenrerixException (ex.Message, ex);
+				throw new OrathorException (ex.Message, ex);
 			}
 		}
 		#endregion

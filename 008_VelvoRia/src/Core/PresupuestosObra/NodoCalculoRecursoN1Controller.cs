@@ -9,7 +9,6 @@ using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.PresupuestosObra;
 using VelvoRia.Persistence.PresupuestosObra.Presupuestos;
 using VelvoRia.Utils;
-using VelvoRia.Utils.Exceptions;
 
 namespace VelvoRia.Core.PresupuestosObra
 {	

@@ -8,7 +8,6 @@ using VelvoRia.Persistence;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.PresupuestosObra;
 using VelvoRia.Utils;
-using VelvoRia.Utils.Exceptions;
 
 namespace VelvoRia.Core.PresupuestosObra
 {	

@@ -3,8 +3,6 @@ using System.Security.AccessControl;
 
 using Google.GData.Photos;
 
-using VelvoRia.Util;
-using VelvoRia.Core.Seguridad.BusinessController;
 using VelvoRia.Persistence;
 using VelvoRia.Utils;
 using VelvoRia.Core.Util;

@@ -1,31 +1,20 @@
 using System;
 using System.Collections.Generic;
-using System.Sql;
 using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Accesos;
 using VelvoRia.Core.Seguridad;
-using VelvoRia.Core.Config;
-using VelvoRia.Core.PresupuestosObra.UnidadObra;
 using VelvoRia.Core.Terceros;
-using VelvoRia.Core.PlanificacionObra.CostosPlan;
 using VelvoRia.Core.PlanificacionObra.Gantt;
-using VelvoRia.Core.PlanificacionObra.PlanProduccion;
-using VelvoRia.Core.PlanificacionObra.PlanRecursos;
 using VelvoRia.Core.Util;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
-using VelvoRia.Core.CategoriasProfesionales;
-using VelvoRia.Core.Planificacion;
 using VelvoRia.Persistence.PresupuestosObra.Obras;
 using VelvoRia.Persistence.Comunes;
 using VelvoRia.Persistence.Seguridad;
 using VelvoRia.Persistence.Terceros;
-using VelvoRia.Persistence.Config;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.PresupuestosObra.Presupuestos;
 using VelvoRia.Persistence.PresupuestosObra.Mediciones;
-using VelvoRia.Persistence.Planificacion;
 using VelvoRia.Persistence.PlanificacionObra.Gantt;
 
 namespace VelvoRia.Core.PresupuestosObra
@@ -50,7 +39,7 @@ namespace VelvoRia.Core.PresupuestosObra
                     // rights when it finds the matching budget.
                     objObra.CanEditEmpresa = objObra.CanEditControlCosto = objObra.CanEditCertificacion = true;
                     // Arguments -1, -1 read every budget of the work with no paging.
-                    objObra.PresupuestosBCtl = ObraController.getInstance().readPresupuestosBCtlByFilterAndPagination(objObra.Codigo, String.Empty, -1, -1);
+                    objObra.PresupuestosBCtl = getInstance().readPresupuestosBCtlByFilterAndPagination(objObra.Codigo, String.Empty, -1, -1);
                     objObra.CanEditEmpresa = this.canEditEmpresaObraBCtl(objObra);
                     this.readDatosCostoYCertificacion(objObra);
                     // These collections are cleared after the totals are worked out, so the
@@ -86,7 +75,7 @@ namespace VelvoRia.Core.PresupuestosObra
                 foreach (ObraBCtl objObra in Container)
                 {
                     objObra.CanEditEmpresa = objObra.CanEditControlCosto = objObra.CanEditCertificacion = true;
-                    objObra.PresupuestosBCtl = ObraController.getInstance().readPresupuestosBCtlByFilterAndPagination(objObra.Codigo, String.Empty, -1, -1);
+                    objObra.PresupuestosBCtl = getInstance().readPresupuestosBCtlByFilterAndPagination(objObra.Codigo, String.Empty, -1, -1);
                     objObra.CanEditEmpresa = this.canEditEmpresaObraBCtl(objObra);
                     this.readDatosCostoYCertificacion(objObra);
                     objObra.setUnchanged();
@@ -127,13 +116,13 @@ namespace VelvoRia.Core.PresupuestosObra
                     {
                         objPresSeleccionadoCostos = presupuesto;
                         obra.PresupCod = presupuesto.TPreCod;
-                        TipoPresupuesto objTipoPresupuesto = ObraController.getInstance().readTipoPresupuesto(presupuesto.TPreCod);
+                        TipoPresupuesto objTipoPresupuesto = getInstance().readTipoPresupuesto(presupuesto.TPreCod);
                         if (objTipoPresupuesto != null)
                         {
                             obra.PresupuestoACosto = objTipoPresupuesto.Descripcion + " [" + presupuesto.TPreCod + "]";
                         }
                         obra.CanEditControlCosto = this.canEditPresupuestoCostoObraBCtl(obra, presupuesto.TPreCod);
-                        MedicionProduccion objMedicionProduccion = ObraController.getInstance().getUltimaMedicionProduccion(obra.Codigo, obra.PresupCod);
+                        MedicionProduccion objMedicionProduccion = getInstance().getUltimaMedicionProduccion(obra.Codigo, obra.PresupCod);
                         if (objMedicionProduccion != null)
                         {
                             obra.UltimaMedicionProduccion = objMedicionProduccion.Fecha;
@@ -147,7 +136,7 @@ namespace VelvoRia.Core.PresupuestosObra
                     }
 
                     //Costes
-                    BusinessContainer<Capitulo> objCapitulos = ObraController.getInstance().readCapitulos(obra.Codigo, presupuesto.TPreCod);
+                    BusinessContainer<Capitulo> objCapitulos = getInstance().readCapitulos(obra.Codigo, presupuesto.TPreCod);
                     if (objCapitulos != null && objCapitulos.Count > 0)
                     {
                         ObraPresDataBase objObraPres = new ObraPresDataBase(dataBaseAccess);
@@ -175,11 +164,11 @@ namespace VelvoRia.Core.PresupuestosObra
                         {
                             if (presupuesto.ObrTPreCos)
                             {
-                                obra.TotalPresupCentroCosto += ObraController.getInstance().getTotalCosto(capitulo, obrCosDec, obrCanDec, obrPretCosDeci);
+                                obra.TotalPresupCentroCosto += getInstance().getTotalCosto(capitulo, obrCosDec, obrCanDec, obrPretCosDeci);
                             }
                             if (presupuesto.ObrTPreCer)
                             {
-                                obra.TotalPresupCertificacion += ObraController.getInstance().getTotalVenta(capitulo, obrCerDec, obrCanDec, obrPretVenDeci);
+                                obra.TotalPresupCertificacion += getInstance().getTotalVenta(capitulo, obrCerDec, obrCanDec, obrPretVenDeci);
                             }
                         }
                     }
@@ -215,7 +204,7 @@ namespace VelvoRia.Core.PresupuestosObra
                 foreach (ObraBCtl objObra in Container)
                 {
                     objObra.CanEditEmpresa = objObra.CanEditControlCosto = objObra.CanEditCertificacion = true;
-                    objObra.PresupuestosBCtl = ObraController.getInstance().readPresupuestosBCtlByFilterAndPagination(objObra.Codigo, String.Empty, -1, -1);
+                    objObra.PresupuestosBCtl = getInstance().readPresupuestosBCtlByFilterAndPagination(objObra.Codigo, String.Empty, -1, -1);
                     objObra.CanEditEmpresa = this.canEditEmpresaObraBCtl(objObra);
                     this.readDatosCostoYCertificacion(objObra);
 
@@ -223,7 +212,7 @@ namespace VelvoRia.Core.PresupuestosObra
                     // is no cost budget, so no planning version is looked up.
                     if (objObra.PresupCod != String.Empty)
                     {
-                        PlanningVersiones objPlanningVersiones = ObraController.getInstance().readPlanningVersionesBaseActiva(objObra.Codigo, objObra.PresupCod);
+                        PlanningVersiones objPlanningVersiones = getInstance().readPlanningVersionesBaseActiva(objObra.Codigo, objObra.PresupCod);
                         if (objPlanningVersiones != null)
                         {
                             objObra.DescripcionVersion = objPlanningVersiones.IdVersion.ToString();
@@ -256,23 +245,23 @@ namespace VelvoRia.Core.PresupuestosObra
             // Client codes of zero or less mean no client.
             if (obra.CodigoClientes > 0)
             {
-                ClienteTercerosBCtl objCliente = ObraController.getInstance().ReadClienteTercerosBCtlHeader(obra.CodigoClientes);
+                ClienteTercerosBCtl objCliente = getInstance().ReadClienteTercerosBCtlHeader(obra.CodigoClientes);
                 if (objCliente != null)
                 {
                     obra.NombreCliente_CodigoCliente = objCliente.NombreCompleto + "[" + objCliente.CltCodM + "]";
                 }
             }
 
-            CodigoPostal objCP = ObraController.getInstance().readCodigoPostal(obra.CodigoPostal);
+            CodigoPostal objCP = getInstance().readCodigoPostal(obra.CodigoPostal);
             if (objCP != null)
             {
                 obra.CodigoPostalAlfanumerico = objCP.CodPos;
                 obra.CodigoPoblacion = objCP.Poblacion;
-                Provincia objProvincia = ObraController.getInstance().readProvincia(objCP.Provincia);
+                Provincia objProvincia = getInstance().readProvincia(objCP.Provincia);
                 if (objProvincia != null)
                 {
                     obra.Provincia_CodigoProvincia = objProvincia.REGIDEN + " [" + objProvincia.REGIACOD + "]";
-                    Pais objPais = ObraController.getInstance().readPais(objProvincia.PAISCOD);
+                    Pais objPais = getInstance().readPais(objProvincia.PAISCOD);
                     if (objPais != null)
                     {
                         obra.Pais_CodigoPais = objPais.Nombre + " [" + objPais.Codigo + "]";
@@ -290,13 +279,13 @@ namespace VelvoRia.Core.PresupuestosObra
         {
             if (obra.Empresa != null)
             {
-                EmpresaBCtl objEmpresa = ObraController.getInstance().readEmpresaBCtlBase(obra.Empresa);
+                EmpresaBCtl objEmpresa = getInstance().readEmpresaBCtlBase(obra.Empresa);
                 if (objEmpresa != null)
                 {
                     obra.DescripcionEmpresa_CodigoEmpresa = objEmpresa.Denominacion + "[" + objEmpresa.EmpCodM + "]";
                     obra.CodigoMonedaEmpresa = objEmpresa.MonedaLegal;
                 }
-                Moneda objMoneda = ObraController.getInstance().readMoneda(obra.CodigoMonedaEmpresa);
+                Moneda objMoneda = getInstance().readMoneda(obra.CodigoMonedaEmpresa);
                 if (objMoneda != null)
                 {
                     obra.DescripcionMoneda_CodigoMoneda = objMoneda.Descripcion + "[" + obra.CodigoMonedaEmpresa + "]";
@@ -481,7 +470,7 @@ namespace VelvoRia.Core.PresupuestosObra
                     foreach (ObrasDataBase objDataBaseObra in Container)
                     {
                         ObraBCtl objObra = (ObraBCtl)objectBaseDataBaseToObjectBCtl(objDataBaseObra);
-                        objObra.Presupuestos = ObraController.getInstance().readPresupuestosByObra(objObra.Codigo);
+                        objObra.Presupuestos = getInstance().readPresupuestosByObra(objObra.Codigo);
                         // If several budgets are flagged, the last one wins for PresupCod and for
                         // both descriptions.
                         foreach (Presupuesto presupuesto in objObra.Presupuestos)
@@ -489,7 +478,7 @@ namespace VelvoRia.Core.PresupuestosObra
                             if (presupuesto.ObrTPreCos)
                             {
                                 objObra.PresupCod = presupuesto.TPreCod;
-                                TipoPresupuesto objTipoPresupuesto = ObraController.getInstance().readTipoPresupuesto(presupuesto.TPreCod);
+                                TipoPresupuesto objTipoPresupuesto = getInstance().readTipoPresupuesto(presupuesto.TPreCod);
                                 if (objTipoPresupuesto != null)
                                 {
                                     objObra.PresupuestoACosto = objTipoPresupuesto.Descripcion + " [" + presupuesto.TPreCod + "]";
@@ -498,7 +487,7 @@ namespace VelvoRia.Core.PresupuestosObra
 
                             if (presupuesto.ObrTPreCer)
                             {
-                                TipoPresupuesto objTipoPresupuesto = ObraController.getInstance().readTipoPresupuesto(presupuesto.TPreCod);
+                                TipoPresupuesto objTipoPresupuesto = getInstance().readTipoPresupuesto(presupuesto.TPreCod);
                                 if (objTipoPresupuesto != null)
                                 {
                                     objObra.PresupuestoAVenta = objTipoPresupuesto.Descripcion + " [" + presupuesto.TPreCod + "]";
@@ -508,7 +497,7 @@ namespace VelvoRia.Core.PresupuestosObra
 
                         // Runs even when no cost budget was found, with PresupCod left at its
                         // prior value.
-                        MedicionProduccion objMedicionProduccion = ObraController.getInstance().getUltimaMedicionProduccion(objObra.Codigo, objObra.PresupCod);
+                        MedicionProduccion objMedicionProduccion = getInstance().getUltimaMedicionProduccion(objObra.Codigo, objObra.PresupCod);
                         if (objMedicionProduccion != null)
                         {
                             objObra.UltimaMedicionProduccion = objMedicionProduccion.Fecha;

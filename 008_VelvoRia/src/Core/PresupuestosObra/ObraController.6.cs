@@ -6,7 +6,6 @@ using VelvoRia.Persistence;
 using VelvoRia.Persistence.PresupuestosObra.Obras;
 using VelvoRia.Core.Util;
 using VelvoRia.Utils;
-using VelvoRia.Utils.Traces;
 using DateUtil = VelvoRia.Utils.DateUtil;
 
 namespace VelvoRia.Core.PresupuestosObra

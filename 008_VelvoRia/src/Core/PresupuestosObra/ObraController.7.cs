@@ -1,14 +1,10 @@
 using System;
 using VelvoRia.Utils;
-using VelvoRia.Utils.Exceptions;
 using VelvoRia.Core;
 using VelvoRia.Core.Util;
 using VelvoRia.Core.PresupuestosObra.Obras;
-using VelvoRia.Core.PresupuestosObra.Comunes;
 using VelvoRia.Persistence;
-using VelvoRia.Persistence.InterfaceBBDD;
 using VelvoRia.Persistence.PresupuestosObra.Obras;
-using VelvoRia.Persistence.PresupuestosObra.Comunes;
 using VelvoRia.Utils.Enums;
 
 namespace VelvoRia.Core.PresupuestosObra

@@ -158,11 +158,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (VelvoRia.Persistence.PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         #region Documento
@@ -192,11 +192,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -227,11 +227,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -250,11 +250,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -271,11 +271,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -295,11 +295,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -338,12 +338,12 @@ namespace VelvoRia.Core.PresupuestosObra
                 catch (PersistenceException pe)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(pe.Message, pe);
+                    throw new OrathorException(pe.Message, pe);
                 }
                 catch (Exception e)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -379,12 +379,12 @@ namespace VelvoRia.Core.PresupuestosObra
                         documentoObra.AddExternalError("CodObra", pe.Message);
                     }
 
-                    throw new RenrerixException(pe.Message, pe, actionOnCatch);
+                    throw new OrathorException(pe.Message, pe, actionOnCatch);
                 }
                 catch (Exception e)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -411,12 +411,12 @@ namespace VelvoRia.Core.PresupuestosObra
                 this.getInstance().rollbackTransaction();
                 ActionOnCatch actionOnCatch = pe.PropagateToUI ? ActionOnCatch.UserMessage : ActionOnCatch.SystemMessage;
 
-                throw new RenrerixException(pe.Message, pe, actionOnCatch);
+                throw new OrathorException(pe.Message, pe, actionOnCatch);
             }
             catch (Exception e)
             {
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -458,14 +458,14 @@ namespace VelvoRia.Core.PresupuestosObra
             catch (PersistenceException pe)
             {
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
-            catch (RenrerixException e)
+            catch (OrathorException e)
             {
                 this.getInstance().rollbackTransaction();
                 if (!e.Message.Contains("ORA-00054"))
                 {
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
 
                 ret = LockingResult.LockNotObtained;
@@ -473,7 +473,7 @@ namespace VelvoRia.Core.PresupuestosObra
             catch (Exception e)
             {
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 
             return ret;
@@ -500,11 +500,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -570,11 +570,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -603,11 +603,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -634,11 +634,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -655,11 +655,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -676,11 +676,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -700,11 +700,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -739,12 +739,12 @@ namespace VelvoRia.Core.PresupuestosObra
                 catch (PersistenceException pe)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(pe.Message, pe);
+                    throw new OrathorException(pe.Message, pe);
                 }
                 catch (Exception e)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -782,12 +782,12 @@ namespace VelvoRia.Core.PresupuestosObra
                 catch (VelvoRia.Persistence.PersistenceException pe)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(pe.Message, pe);
+                    throw new OrathorException(pe.Message, pe);
                 }
                 catch (Exception e)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -820,12 +820,12 @@ namespace VelvoRia.Core.PresupuestosObra
                         archivoObra.AddExternalError("CodObra", pe.Message);
                     }
 
-                    throw new RenrerixException(pe.Message, pe, actionOnCatch);
+                    throw new OrathorException(pe.Message, pe, actionOnCatch);
                 }
                 catch (Exception e)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -858,12 +858,12 @@ namespace VelvoRia.Core.PresupuestosObra
                         archivoObra.AddExternalError("CodObra", pe.Message);
                     }
 
-                    throw new RenrerixException(pe.Message, pe, actionOnCatch);
+                    throw new OrathorException(pe.Message, pe, actionOnCatch);
                 }
                 catch (Exception e)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -898,12 +898,12 @@ namespace VelvoRia.Core.PresupuestosObra
                 this.getInstance().rollbackTransaction();
                 ActionOnCatch actionOnCatch = pe.PropagateToUI ? ActionOnCatch.UserMessage : ActionOnCatch.SystemMessage;
 
-                throw new RenrerixException(pe.Message, pe, actionOnCatch);
+                throw new OrathorException(pe.Message, pe, actionOnCatch);
             }
             catch (Exception e)
             {
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -951,7 +951,7 @@ namespace VelvoRia.Core.PresupuestosObra
             catch (Exception e)
             {
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -990,14 +990,14 @@ namespace VelvoRia.Core.PresupuestosObra
             catch (PersistenceException pe)
             {
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
-            catch (RenrerixException e)
+            catch (OrathorException e)
             {
                 this.getInstance().rollbackTransaction();
                 if (!e.Message.Contains("ORA-00054"))
                 {
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
 
                 ret = LockingResult.LockNotObtained;
@@ -1005,7 +1005,7 @@ namespace VelvoRia.Core.PresupuestosObra
             catch (Exception e)
             {
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 
             return ret;
@@ -1032,11 +1032,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -1064,11 +1064,11 @@ namespace VelvoRia.Core.PresupuestosObra
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         #endregion Archivo

@@ -3,20 +3,16 @@ namespace VelvoRia.Core.PresupuestosObra
 	using System;
     using System.Collections.Generic;
     using VelvoRia.Core;
-    using VelvoRia.Core.Tareas;
     using VelvoRia.Core.PresupuestosObra.Obras;
     using VelvoRia.Core.PresupuestosObra.Presupuestos;
     using VelvoRia.Persistence.PresupuestosObra;
     using VelvoRia.Persistence.PresupuestosObra.Obras;
     using VelvoRia.Persistence.PresupuestosObra.Presupuestos;
 
-	using NSql;
     using VelvoRia.Utils;
-    using ZALVOVEXColaborator;
     using VelvoRia.Persistence;
     using VelvoRia.Persistence.Seguridad;
     using VelvoRia.Core.Seguridad;
-    using VelvoRia.Persistence.PresupuestosObra.Empresas;
     using VelvoRia.Core.Util;
     using VelvoRia.Core.Terceros;
     using VelvoRia.Core.Comunes;

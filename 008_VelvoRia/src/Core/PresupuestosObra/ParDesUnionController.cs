@@ -3,11 +3,8 @@ using VelvoRia.Persistence;
 using VelvoRia.Persistence.PresupuestosObra;
 using VelvoRia.Core.Util;
 using VelvoRia.Core.Instances;
-using VelvoRia.Core.Enums;
 using VelvoRia.Core;
-using VelvoRia.Persistence.Enums;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Core.Utils;
 
 
 namespace VelvoRia.Core.PresupuestosObra

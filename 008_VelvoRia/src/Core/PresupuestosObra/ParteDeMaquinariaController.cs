@@ -1,18 +1,13 @@
 using System;
 using System.Collections;
-using ZalvovexBusinessObjects.Presupuestos;
-using ZalvovexBusinessObjects.Util;
 
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.PresupuestosObra;
 using VelvoRia.Core.Util;
 using VelvoRia.Core.Instances;
-using VelvoRia.Core.Enums;
 using VelvoRia.Core;
-using VelvoRia.Persistence.Enums;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Utils.Enums;
-using VelvoRia.Core.Utils;
 
 
 namespace VelvoRia.Core.PresupuestosObra

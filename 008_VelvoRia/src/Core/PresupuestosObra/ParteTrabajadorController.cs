@@ -3,7 +3,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using VelvoRia.Core.Extensions.Exceptions;
 using VelvoRia.Core.ImputacionCostos.Ficheros;
 using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.Utils;
@@ -13,19 +12,9 @@ using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.PresupuestosObra;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.Contabilidad;
-using VelvoRia.Core.UsuarioOrathor;
-using VelvoRia.Core.UsuarioOrathor.Enums;
-using VelvoRia.Core.Utils.MessageBroker;
-using VelvoRia.Core.Utils;
 using VelvoRia.Core.Util;
-using VelvoRia.Core.Comunes.Empresas;
-using VelvoRia.Resources.Language;
 using VelvoRia.Core.Instances;
-using VelvoRia.Core.Extensions;
-using VelvoRia.Core.Comunes.Enums;
 using VelvoRia.Core.PresupuestosObra.Precios;
-using VelvoRia.Core.PresupuestosObra.Avances;
-using VelvoRia.Core.BusinessObjectsExtensions;
 #endregion
 
 namespace VelvoRia.Core.PresupuestosObra

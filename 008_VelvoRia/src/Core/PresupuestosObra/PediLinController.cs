@@ -7,7 +7,6 @@ using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.PresupuestosObra;
 using VelvoRia.Persistence;
 using VelvoRia.Core.Terceros;
-using VelvoRia.Core.GestionDocumental;
 
 namespace VelvoRia.Core.PresupuestosObra
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using VelvoRia.Persistence;
 using VelvoRia.Core.Instances;
 using VelvoRia.Core.Util;
-using VelvoRia.Persistence.Sistemas;
 using VelvoRia.Persistence.PresupuestosObra;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Utils.Enums;

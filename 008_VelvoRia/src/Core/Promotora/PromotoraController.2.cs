@@ -2,7 +2,6 @@ using System;
 using VelvoRia.Core.Util;
 using VelvoRia.Core;
 using VelvoRia.Persistence;
-using VelvoRia.Persistence.Util.Persistence;
 using VelvoRia.Persistence.Promotora;
 using VelvoRia.Persistence.ImputacionCostos;
 using VelvoRia.Core.Promotora;
@@ -20,7 +19,7 @@ namespace VelvoRia.Core.Promotora {
         /// <summary>
         /// Records billing data in a single transaction: product groups, then product prices, then
         /// cost lines. Any exception rolls back all three steps and is rethrown as a
-        /// RenrerixException, so nothing is half-saved.
+        /// OrathorException, so nothing is half-saved.
         /// </summary>
         public void GenenerarDatosFacturacion(string[][] sDatosProd, string[][] sDatosGastos, DateTime dFecha)
         {
@@ -164,12 +163,12 @@ namespace VelvoRia.Core.Promotora {
             catch (PersistenceException e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -241,11 +240,11 @@ namespace VelvoRia.Core.Promotora {
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             return bExists;
         }
@@ -271,11 +270,11 @@ namespace VelvoRia.Core.Promotora {
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -298,11 +297,11 @@ namespace VelvoRia.Core.Promotora {
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -316,11 +315,11 @@ namespace VelvoRia.Core.Promotora {
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -343,11 +342,11 @@ namespace VelvoRia.Core.Promotora {
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -383,13 +382,13 @@ namespace VelvoRia.Core.Promotora {
                     // If there has been something wrong I must rollback the transaction.
                     base.getInstance().rollbackTransaction();
                     // And I propagate the exception to the developer
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
                 catch (System.Exception e)
                 {
                     // If there has been something wrong I must rollback the transaction.
                     base.getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -425,13 +424,13 @@ namespace VelvoRia.Core.Promotora {
                     // If there has been something wrong I must rollback the transaction.
                     base.getInstance().rollbackTransaction();
                     // And I propagate the exception to the developer
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
                 catch (System.Exception e)
                 {
                     // If there has been something wrong I must rollback the transaction.
                     base.getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -471,13 +470,13 @@ namespace VelvoRia.Core.Promotora {
                 // If there has been something wrong I must rollback the transaction.
                 base.getInstance().rollbackTransaction();
                 // And I propagate the exception to the developer
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
                 // If there has been something wrong I must rollback the transaction.
                 base.getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -536,9 +535,9 @@ namespace VelvoRia.Core.Promotora {
                 // If there has been something wrong I must rollback the transaction.
                 base.getInstance().rollbackTransaction();
                 // And I propagate the exception to the developer
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
-            catch (RenrerixException e)
+            catch (OrathorException e)
             {
 
                 // If there has been something wrong I must rollback the transaction.
@@ -548,7 +547,7 @@ namespace VelvoRia.Core.Promotora {
                 // rethrown.
                 if (!e.Message.Contains("ORA-00054"))
                 {
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
                 else
                 {
@@ -560,7 +559,7 @@ namespace VelvoRia.Core.Promotora {
             {
                 // If there has been something wrong I must rollback the transaction.
                 base.getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 
             return lockResult;
@@ -595,11 +594,11 @@ namespace VelvoRia.Core.Promotora {
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -635,11 +634,11 @@ namespace VelvoRia.Core.Promotora {
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -668,11 +667,11 @@ namespace VelvoRia.Core.Promotora {
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -744,11 +743,11 @@ namespace VelvoRia.Core.Promotora {
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             return bExists;
         }
@@ -780,11 +779,11 @@ namespace VelvoRia.Core.Promotora {
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -833,14 +832,14 @@ namespace VelvoRia.Core.Promotora {
                     // If there has been something wrong I must rollback the transaction.
                     base.getInstance().rollbackTransaction();
                     // And I propagate the exception to the developer
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
 
                 }
                 catch (System.Exception e)
                 {
                     // If there has been something wrong I must rollback the transaction.
                     base.getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -888,14 +887,14 @@ namespace VelvoRia.Core.Promotora {
                     }
 
                     // And I propagate the exception to the developer
-                    throw new RenrerixException(e.Message, e, action);
+                    throw new OrathorException(e.Message, e, action);
 
                 }
                 catch (System.Exception e)
                 {
                     // If there has been something wrong I must rollback the transaction.
                     base.getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -930,13 +929,13 @@ namespace VelvoRia.Core.Promotora {
                 // message to the object's PROMCOD field.
                 ActionOnCatch action = e.PropagateToUI ? ActionOnCatch.None : ActionOnCatch.ShowAsError;
                 // And I propagate the exception to the developer
-                throw new RenrerixException(e.Message, e, action);
+                throw new OrathorException(e.Message, e, action);
             }
             catch (System.Exception e)
             {
                 // If there has been something wrong I must rollback the transaction.
                 base.getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -953,7 +952,7 @@ namespace VelvoRia.Core.Promotora {
                 // after a committed delete.
                 productosCoeficientes.setDeleted();
             }
-            catch (RenrerixException e)
+            catch (OrathorException e)
             {
                 // The message goes on the object only for errors flagged for the UI (Action None).
                 // Either way the exception is rethrown.
@@ -1007,9 +1006,9 @@ namespace VelvoRia.Core.Promotora {
                 // If there has been something wrong I must rollback the transaction.
                 base.getInstance().rollbackTransaction();
                 // And I propagate the exception to the developer
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
-            catch (RenrerixException e)
+            catch (OrathorException e)
             {
 
                 // If there has been something wrong I must rollback the transaction.
@@ -1019,7 +1018,7 @@ namespace VelvoRia.Core.Promotora {
                 // reported as AlreadyLocked instead of being thrown.
                 if (!e.Message.Contains("ORA-00054"))
                 {
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
                 else
                 {
@@ -1031,7 +1030,7 @@ namespace VelvoRia.Core.Promotora {
             {
                 // If there has been something wrong I must rollback the transaction.
                 base.getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 
             return lockResult;
@@ -1062,11 +1061,11 @@ namespace VelvoRia.Core.Promotora {
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -1096,11 +1095,11 @@ namespace VelvoRia.Core.Promotora {
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -1155,17 +1154,17 @@ namespace VelvoRia.Core.Promotora {
             {
                 PromocioDataBase promocioDataBase = new PromocioDataBase(base.dataBaseAccess);
                 promocioDataBase.setPromCod(codigo);
-                // Any failure during the check is rethrown as a RenrerixException. A missing
+                // Any failure during the check is rethrown as a OrathorException. A missing
                 // development simply returns false.
                 bExists = promocioDataBase.exists();
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             return bExists;
         }

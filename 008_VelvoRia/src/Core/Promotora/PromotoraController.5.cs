@@ -2,8 +2,6 @@ using System;
 using VelvoRia.Core.Util;
 using VelvoRia.Core;
 using VelvoRia.Persistence;
-using Zalvovex.ORM.Promotora;
-using Zalvovex.ORM;
 using VelvoRia.Persistence.Promotora;
 
 

@@ -1,7 +1,6 @@
 using VelvoRia.Core;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Promotora;
-using VelvoRia.Utils.Exceptions;
 using VelvoRia.Core.Util;
 using VelvoRia.Utils.Enums;
 using System;
@@ -41,11 +40,11 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -70,12 +69,12 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
 
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -92,11 +91,11 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -119,11 +118,11 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -150,15 +149,15 @@ namespace VelvoRia.Core.Promotora
                 }
                 catch (PersistenceException ex)
                 {
-                    // Every failure is rolled back, then rethrown as RenrerixException with the
+                    // Every failure is rolled back, then rethrown as OrathorException with the
                     // original as inner exception.
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(ex.Message, ex);
+                    throw new OrathorException(ex.Message, ex);
                 }
                 catch (Exception ex)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(ex.Message, ex);
+                    throw new OrathorException(ex.Message, ex);
                 }
             }
         }
@@ -185,12 +184,12 @@ namespace VelvoRia.Core.Promotora
                 catch (PersistenceException ex)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(ex.Message, ex);
+                    throw new OrathorException(ex.Message, ex);
                 }
                 catch (Exception ex)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(ex.Message, ex);
+                    throw new OrathorException(ex.Message, ex);
                 }
             }
         }
@@ -206,7 +205,7 @@ namespace VelvoRia.Core.Promotora
 
         /// <summary>
         /// Delete by key in its own transaction. Any error rolls back and surfaces as
-        /// RenrerixException.
+        /// OrathorException.
         /// </summary>
         public void deleteDistritos(
             int codigo)
@@ -225,12 +224,12 @@ namespace VelvoRia.Core.Promotora
             catch (PersistenceException ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -246,7 +245,7 @@ namespace VelvoRia.Core.Promotora
 
         /// <summary>
         /// Tries to lock the row of this district. Returns SUCCESS, LOCKED or NOT_EXIST. Throws
-        /// RenrerixException for any other database error. bUpdate is not read here.
+        /// OrathorException for any other database error. bUpdate is not read here.
         /// </summary>
         public LockingResult lockDistritos(
             Distritos distritos
@@ -286,9 +285,9 @@ namespace VelvoRia.Core.Promotora
             catch (PersistenceException ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
-            catch (RenrerixException ex)
+            catch (OrathorException ex)
             {
                 getInstance().rollbackTransaction();
 
@@ -301,13 +300,13 @@ namespace VelvoRia.Core.Promotora
                 }
                 else
                 {
-                    throw new RenrerixException(ex.Message, ex);
+                    throw new OrathorException(ex.Message, ex);
                 }
             }
             catch (Exception ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
 
             return result;
@@ -331,11 +330,11 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -368,11 +367,11 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -402,11 +401,11 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -459,11 +458,11 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -488,12 +487,12 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
 
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -506,11 +505,11 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -529,11 +528,11 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -556,12 +555,12 @@ namespace VelvoRia.Core.Promotora
                 catch (PersistenceException ex)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(ex.Message, ex);
+                    throw new OrathorException(ex.Message, ex);
                 }
                 catch (Exception ex)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(ex.Message, ex);
+                    throw new OrathorException(ex.Message, ex);
                 }
             }
         }
@@ -585,12 +584,12 @@ namespace VelvoRia.Core.Promotora
                 catch (PersistenceException ex)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(ex.Message, ex);
+                    throw new OrathorException(ex.Message, ex);
                 }
                 catch (Exception ex)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(ex.Message, ex);
+                    throw new OrathorException(ex.Message, ex);
                 }
             }
         }
@@ -617,12 +616,12 @@ namespace VelvoRia.Core.Promotora
             catch (PersistenceException ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -656,7 +655,7 @@ namespace VelvoRia.Core.Promotora
                     getInstance().rollbackTransaction();
 
                     // Runs after the rollback, so the check is outside the failed lock
-                    // transaction. Its own errors arrive as RenrerixException.
+                    // transaction. Its own errors arrive as OrathorException.
                     if (!existsBarrios(barrios.Codigo))
                     {
                         result = LockingResult.NOT_EXIST;
@@ -674,9 +673,9 @@ namespace VelvoRia.Core.Promotora
             catch (PersistenceException ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
-            catch (RenrerixException ex)
+            catch (OrathorException ex)
             {
                 getInstance().rollbackTransaction();
 
@@ -688,13 +687,13 @@ namespace VelvoRia.Core.Promotora
                 }
                 else
                 {
-                    throw new RenrerixException(ex.Message, ex);
+                    throw new OrathorException(ex.Message, ex);
                 }
             }
             catch (Exception ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
 
             return result;
@@ -718,11 +717,11 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -751,11 +750,11 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -782,11 +781,11 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -838,11 +837,11 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -867,12 +866,12 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
 
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -885,11 +884,11 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -908,11 +907,11 @@ namespace VelvoRia.Core.Promotora
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -935,12 +934,12 @@ namespace VelvoRia.Core.Promotora
                 catch (PersistenceException ex)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(ex.Message, ex);
+                    throw new OrathorException(ex.Message, ex);
                 }
                 catch (Exception ex)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(ex.Message, ex);
+                    throw new OrathorException(ex.Message, ex);
                 }
             }
         }
@@ -964,12 +963,12 @@ namespace VelvoRia.Core.Promotora
                 catch (PersistenceException ex)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(ex.Message, ex);
+                    throw new OrathorException(ex.Message, ex);
                 }
                 catch (Exception ex)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(ex.Message, ex);
+                    throw new OrathorException(ex.Message, ex);
                 }
             }
         }
@@ -996,12 +995,12 @@ namespace VelvoRia.Core.Promotora
             catch (PersistenceException ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -1034,7 +1033,7 @@ namespace VelvoRia.Core.Promotora
                 {
                     getInstance().rollbackTransaction();
 
-                    // Runs after the rollback. A failure here is a RenrerixException and lands in
+                    // Runs after the rollback. A failure here is a OrathorException and lands in
                     // the branch below.
                     if (!existsClientePotencial(clientePotencial.Codigo))
                     {
@@ -1053,9 +1052,9 @@ namespace VelvoRia.Core.Promotora
             catch (PersistenceException ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
-            catch (RenrerixException ex)
+            catch (OrathorException ex)
             {
                 getInstance().rollbackTransaction();
 
@@ -1067,13 +1066,13 @@ namespace VelvoRia.Core.Promotora
                 }
                 else
                 {
-                    throw new RenrerixException(ex.Message, ex);
+                    throw new OrathorException(ex.Message, ex);
                 }
             }
             catch (Exception ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
 
             return result;

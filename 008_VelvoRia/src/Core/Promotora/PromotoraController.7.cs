@@ -4,7 +4,6 @@ using System.Collections;
 using VelvoRia.Core;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence;
-using VelvoRia.Persistence.Interfaces;
 using VelvoRia.Persistence.Promotora;
 using VelvoRia.Utils.Enums;
 

@@ -2,15 +2,11 @@ using System;
 using System.Linq;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence.Util;
-using VelvoRia.Core.Text;
-using VelvoRia.Core.Pagination;
 using VelvoRia.Core.Promotora;
 using VelvoRia.Core;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Persistence;
-using VelvoRia.Core.Security;
 using VelvoRia.Persistence.Promotora;
-using VelvoRia.Core.User;
 
 
 namespace VelvoRia.Core.Promotora

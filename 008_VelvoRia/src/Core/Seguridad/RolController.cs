@@ -8,9 +8,7 @@ using VelvoRia.Utils.Enums;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Core.Instances;
-using VelvoRia.Core.Crypto;
 using VelvoRia.Persistence.Seguridad;
-using VelvoRia.Persistence.Maestro;
 
 namespace VelvoRia.Core.Seguridad
 {

@@ -1,5 +1,4 @@
 using System;
-using VelvoRia.Core.Util.Exceptions;
 using VelvoRia.Core.Instances;
 using System.Security.Principal;
 using VelvoRia.Persistence;

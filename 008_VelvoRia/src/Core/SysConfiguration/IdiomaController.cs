@@ -1,6 +1,5 @@
 using VelvoRia.Core.Util;
 using VelvoRia.Core.Instances;
-using VelvoRia.Core.Util.Exceptions;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Utils.Enums;

@@ -2,14 +2,11 @@ using System;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Core.Instances;
-using VelvoRia.Utils.CriteriaChecker;
 using VelvoRia.Core.Terceros;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Persistence.Terceros;
 using VelvoRia.Persistence;
 using VelvoRia.Core;
-using VelvoRia.Core.Users;
-using VelvoRia.Core.ConfigurationApplication;
 
 
 
@@ -124,7 +121,7 @@ namespace VelvoRia.Core.Terceros {
             // NullReferenceException rather than an OrathorException, and an invalid record is
             // skipped silently with its state unchanged.
             if (this.isValidArchivoTercero(clienteArchivo)) {
-                DataBaseAccess dataBaseAccess = this.getInstance();
+                LocalCoreFacade dataBaseAccess = this.getInstance();
                 try {
 
                     dataBaseAccess.beginTransaction();
@@ -157,7 +154,7 @@ namespace VelvoRia.Core.Terceros {
         public void updateClienteArchivoBCtl(ArchivoTercero clienteArchivo) {
 
             if (this.isValidArchivoTercero(clienteArchivo)) {
-                DataBaseAccess dataBaseAccess = this.getInstance();
+                LocalCoreFacade dataBaseAccess = this.getInstance();
                 try {
 
                     dataBaseAccess.beginTransaction();
@@ -203,7 +200,7 @@ namespace VelvoRia.Core.Terceros {
         /// </summary>
         public void writeClienteArchivo(ArchivoTercero clienteArchivo) {
             if (this.isValidArchivoTercero(clienteArchivo)) {
-                DataBaseAccess dataBaseAccess = this.getInstance();
+                LocalCoreFacade dataBaseAccess = this.getInstance();
                 try {
 
                     dataBaseAccess.beginTransaction();
@@ -239,7 +236,7 @@ namespace VelvoRia.Core.Terceros {
         /// </summary>
         public void writeClienteArchivoBCtl(ArchivoTercero clienteArchivo) {
             if (this.isValidArchivoTercero(clienteArchivo)) {
-                DataBaseAccess dataBaseAccess = this.getInstance();
+                LocalCoreFacade dataBaseAccess = this.getInstance();
                 try {
 
                     dataBaseAccess.beginTransaction();
@@ -312,7 +309,7 @@ namespace VelvoRia.Core.Terceros {
         /// object is bound to this.dataBaseAccess, while the transaction is begun on getInstance().
         /// </summary>
         public void deleteClienteArchivo(int codCliente, long idArchivo) {
-            DataBaseAccess dataBaseAccess = this.getInstance();
+            LocalCoreFacade dataBaseAccess = this.getInstance();
             try {
                 dataBaseAccess.beginTransaction();
                 Net03ClientesArchivosDataBase provinciaDataBase = new Net03ClientesArchivosDataBase(this.dataBaseAccess);
@@ -358,7 +355,7 @@ namespace VelvoRia.Core.Terceros {
         public LockingResult lockClienteArchivo(ArchivoTercero clienteArchivo, bool bUpdate) {
 
             LockingResult lockingResult = LockingResult.LockingError;
-            DataBaseAccess dataBaseAccess = this.getInstance();
+            LocalCoreFacade dataBaseAccess = this.getInstance();
 
             try {
                 dataBaseAccess.beginTransaction();
@@ -623,7 +620,7 @@ namespace VelvoRia.Core.Terceros {
         public void updateProveedorArchivo(ArchivoTercero proveedorArchivo) {
 
             if (this.isValidArchivoTercero(proveedorArchivo)) {
-                DataBaseAccess dataBaseAccess = this.getInstance();
+                LocalCoreFacade dataBaseAccess = this.getInstance();
                 try {
 
                     dataBaseAccess.beginTransaction();
@@ -653,7 +650,7 @@ namespace VelvoRia.Core.Terceros {
         public void updateProveedorArchivoBCtl(ArchivoTercero proveedorArchivo) {
 
             if (this.isValidArchivoTercero(proveedorArchivo)) {
-                DataBaseAccess dataBaseAccess = this.getInstance();
+                LocalCoreFacade dataBaseAccess = this.getInstance();
                 try {
 
                     dataBaseAccess.beginTransaction();
@@ -697,7 +694,7 @@ namespace VelvoRia.Core.Terceros {
         /// </summary>
         public void writeProveedorArchivo(ArchivoTercero proveedorArchivo) {
             if (this.isValidArchivoTercero(proveedorArchivo)) {
-                DataBaseAccess dataBaseAccess = this.getInstance();
+                LocalCoreFacade dataBaseAccess = this.getInstance();
                 try {
 
                     dataBaseAccess.beginTransaction();
@@ -729,7 +726,7 @@ namespace VelvoRia.Core.Terceros {
         /// </summary>
         public void writeProveedorArchivoBCtl(ArchivoTercero proveedorArchivo) {
             if (this.isValidArchivoTercero(proveedorArchivo)) {
-                DataBaseAccess dataBaseAccess = this.getInstance();
+                LocalCoreFacade dataBaseAccess = this.getInstance();
                 try {
 
                     dataBaseAccess.beginTransaction();
@@ -779,7 +776,7 @@ namespace VelvoRia.Core.Terceros {
         /// use the overload that calls setDeleted.
         /// </summary>
         public void deleteProveedorArchivo(int codProveedor, long idArchivo) {
-            DataBaseAccess dataBaseAccess = this.getInstance();
+            LocalCoreFacade dataBaseAccess = this.getInstance();
             try {
                 dataBaseAccess.beginTransaction();
                 Net03ProveedoresArchivosDataBase provinciaDataBase = new Net03ProveedoresArchivosDataBase(this.dataBaseAccess);
@@ -836,7 +833,7 @@ namespace VelvoRia.Core.Terceros {
         public LockingResult lockProveedorArchivo(ArchivoTercero proveedorArchivo, bool bUpdate) {
 
             LockingResult lockingResult = LockingResult.LockingError;
-            DataBaseAccess dataBaseAccess = this.getInstance();
+            LocalCoreFacade dataBaseAccess = this.getInstance();
 
             try {
                 dataBaseAccess.beginTransaction();

@@ -1,18 +1,14 @@
 using System;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Terceros;
-using VelvoRia.Persistence.Cooperativas;
 using VelvoRia.Persistence.Contabilidad;
 using VelvoRia.Persistence.Facturacion;
 using VelvoRia.Utils;
 using VelvoRia.Utils.Enums;
-using VelvoRia.GestorDocumental;
-using VelvoRia.Utils.AccesoBBDD;
 using VelvoRia.Core;
 using VelvoRia.Core.Util;
 using VelvoRia.Core.CRM;
 using VelvoRia.Core.API;
-using VelvoRia.Persistence.Facturacion.Facturas;
 using Zalvovex.WcfBusinessLogicClientAccess;
 
 namespace VelvoRia.Core.Terceros

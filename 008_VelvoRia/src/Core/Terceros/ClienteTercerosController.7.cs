@@ -1,8 +1,5 @@
 using System;
 using VelvoRia.Utils.Enums;
-using VelvoRia.Core.Providers;
-using VelvoRia.Utils.Logging;
-using VelvoRia.Utils.Exceptions;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Terceros;
 using VelvoRia.Core.Comunes;

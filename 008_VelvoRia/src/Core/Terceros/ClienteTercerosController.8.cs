@@ -7,7 +7,6 @@ using VelvoRia.Persistence.Terceros;
 using VelvoRia.Utils;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Utils.Security;
 
 
 namespace VelvoRia.Core.Terceros
@@ -48,7 +47,7 @@ namespace VelvoRia.Core.Terceros
 
             // The company description is optional. If the company is not found, DescripcionEmpresa
             // is left untouched rather than failing the conversion.
-            Empresa empresa = getInstance().readEmpresaRenrerix(teCliCtaDataBase.getclrCiEm());
+            Empresa empresa = getInstance().readEmpresaOrathor(teCliCtaDataBase.getclrCiEm());
             if (empresa != null)
             {
                 clienteCuenta.DescripcionEmpresa = empresa.Denominacion;
@@ -123,7 +122,7 @@ namespace VelvoRia.Core.Terceros
 		///
 		public bool existsClienteContacto(int codigo, int linea)
 		{
-            // Persistence errors and any other exception are both rethrown as RenrerixException
+            // Persistence errors and any other exception are both rethrown as OrathorException
             // with the original as the inner exception.
             try
 			    {
@@ -136,11 +135,11 @@ namespace VelvoRia.Core.Terceros
                 }
             catch(PersistenceException pe)
 			{
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
 			}
 			catch(Exception e)
 			{
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -163,7 +162,7 @@ namespace VelvoRia.Core.Terceros
                 CliContaDataBase.setclrLin(linea);
 
 				// A missing row returns null instead of throwing. Any other failure is wrapped in
-				// RenrerixException.
+				// OrathorException.
 				if (CliContaDataBase.read() == false)
 				{
 					return null;
@@ -175,11 +174,11 @@ namespace VelvoRia.Core.Terceros
             }
             catch (PersistenceException pe)
 			{              
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
 			}
 			catch (Exception e)
 			{
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 		}
 
@@ -249,13 +248,13 @@ namespace VelvoRia.Core.Terceros
                 {
                     getInstance().rollbackTransaction();
 
-                    throw new RenrerixException(pe.Message, pe);
+                    throw new OrathorException(pe.Message, pe);
                 }
                 catch (Exception e)
                 {
                     getInstance().rollbackTransaction();
 
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -274,11 +273,11 @@ namespace VelvoRia.Core.Terceros
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         /// <summary>
@@ -321,14 +320,14 @@ namespace VelvoRia.Core.Terceros
                         clienteContacto.AddExternalError("Codigo", pe.Message);
                     }
 
-                    throw new RenrerixException(pe.Message, pe,
+                    throw new OrathorException(pe.Message, pe,
                         ((pe.PropagateToUI) ? ActionOnCatch.PropagateArrow : ActionOnCatch.NewExceptionArrow));
 				}
 				catch (Exception e)
 				{
 					getInstance().rollbackTransaction();
 
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
 				}
 			}
 		}
@@ -353,11 +352,11 @@ namespace VelvoRia.Core.Terceros
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 
         }
@@ -383,16 +382,16 @@ namespace VelvoRia.Core.Terceros
                 // object's Codigo field before rethrowing.
                 if (pe.PropagateToUI)
                 {
-                    throw new RenrerixException(pe.Message, pe, ActionOnCatch.PropagateArrow);
+                    throw new OrathorException(pe.Message, pe, ActionOnCatch.PropagateArrow);
                 }
                 else
                 {
-                    throw new RenrerixException(pe.Message, pe, ActionOnCatch.NewExceptionArrow);
+                    throw new OrathorException(pe.Message, pe, ActionOnCatch.NewExceptionArrow);
                 }
 			}
 			catch(Exception e)
 			{
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         /// <summary>
@@ -414,7 +413,7 @@ namespace VelvoRia.Core.Terceros
                 // The object is marked deleted only after the commit succeeds.
                 clienteContacto.setDeleted();
             }
-            catch (RenrerixException oe)
+            catch (OrathorException oe)
             {
                 // Only errors marked PropagateArrow are attached to the object's Codigo field. All
                 // errors are rethrown either way.
@@ -473,17 +472,17 @@ namespace VelvoRia.Core.Terceros
 			{
 				getInstance().rollbackTransaction();
 
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
 			}
-            catch (RenrerixException oe)
+            catch (OrathorException oe)
             {
                 getInstance().rollbackTransaction();
 
                 // Only a failure whose message contains the Oracle code ORA-00054 becomes a Locked
-                // result; any other RenrerixException is wrapped again and thrown. Failures from
-                // existsClienteContacto above come back as RenrerixException and end up here too.
+                // result; any other OrathorException is wrapped again and thrown. Failures from
+                // existsClienteContacto above come back as OrathorException and end up here too.
                 if (!oe.Message.Contains("ORA-00054"))                    
-                    throw new RenrerixException(oe.Message, oe);
+                    throw new OrathorException(oe.Message, oe);
 
                 lockResult = LockingResult.Locked;
             }
@@ -491,7 +490,7 @@ namespace VelvoRia.Core.Terceros
 			{
                 getInstance().rollbackTransaction();
 
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 
             return lockResult;
@@ -527,11 +526,11 @@ namespace VelvoRia.Core.Terceros
 				}
 			catch (PersistenceException pe)
 			{
-				throw new RenrerixException(pe.Message , pe);
+				throw new OrathorException(pe.Message , pe);
 			}
 			catch (Exception e)
 			{
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -563,11 +562,11 @@ namespace VelvoRia.Core.Terceros
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -656,11 +655,11 @@ namespace VelvoRia.Core.Terceros
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 
         }
@@ -702,11 +701,11 @@ namespace VelvoRia.Core.Terceros
                 }
             catch(PersistenceException pe)
 			{
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
 			}
 			catch(Exception e)
 			{
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -740,11 +739,11 @@ namespace VelvoRia.Core.Terceros
             }
             catch (PersistenceException pe)
 			{              
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
 			}
 			catch (Exception e)
 			{
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 		}
 
@@ -766,7 +765,7 @@ namespace VelvoRia.Core.Terceros
             // left to IsValid below.
             if (!String.IsNullOrEmpty(clienteFinanciero.Empresa))
             {
-                if (!getInstance().existsEmpresaRenrerix(clienteFinanciero.Empresa))
+                if (!getInstance().existsEmpresaOrathor(clienteFinanciero.Empresa))
                 {
                     clienteFinanciero.AddExternalError("Empresa", "Código de empresa no existe");
                     bValid = false;
@@ -818,13 +817,13 @@ namespace VelvoRia.Core.Terceros
                 {
                     getInstance().rollbackTransaction();
 
-                    throw new RenrerixException(pe.Message, pe);
+                    throw new OrathorException(pe.Message, pe);
                 }
                 catch (Exception e)
                 {
                     getInstance().rollbackTransaction();
 
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }
@@ -842,11 +841,11 @@ namespace VelvoRia.Core.Terceros
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         /// <summary>
@@ -883,14 +882,14 @@ namespace VelvoRia.Core.Terceros
                         clienteFinanciero.AddExternalError("Codigo", pe.Message);
                     }
 
-                    throw new RenrerixException(pe.Message, pe,
+                    throw new OrathorException(pe.Message, pe,
                         ((pe.PropagateToUI) ? ActionOnCatch.PropagateArrow : ActionOnCatch.NewExceptionArrow));
 				}
 				catch (Exception e)
 				{
 					getInstance().rollbackTransaction();
 
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
 				}
 			}
 		}
@@ -916,12 +915,12 @@ namespace VelvoRia.Core.Terceros
                     clienteFinanciero.AddExternalError("Codigo", pe.Message);
                 }
 
-                throw new RenrerixException(pe.Message, pe,
+                throw new OrathorException(pe.Message, pe,
                     ((pe.PropagateToUI) ? ActionOnCatch.PropagateArrow : ActionOnCatch.NewExceptionArrow));
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 
         }
@@ -945,16 +944,16 @@ namespace VelvoRia.Core.Terceros
 			{
                 if (pe.PropagateToUI)
                 {
-                    throw new RenrerixException(pe.Message, pe, ActionOnCatch.PropagateArrow);
+                    throw new OrathorException(pe.Message, pe, ActionOnCatch.PropagateArrow);
                 }
                 else
                 {
-                    throw new RenrerixException(pe.Message, pe, ActionOnCatch.NewExceptionArrow);
+                    throw new OrathorException(pe.Message, pe, ActionOnCatch.NewExceptionArrow);
                 }
 			}
 			catch(Exception e)
 			{
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         /// <summary>
@@ -976,7 +975,7 @@ namespace VelvoRia.Core.Terceros
                 // The object is marked deleted only after the commit succeeds.
                 clienteFinanciero.setDeleted();
             }
-            catch (RenrerixException oe)
+            catch (OrathorException oe)
             {
                 // Only PropagateArrow errors are attached to the Codigo field. The exception is
                 // rethrown in every case.
@@ -1032,16 +1031,16 @@ namespace VelvoRia.Core.Terceros
 			{
 				getInstance().rollbackTransaction();
 
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
 			}
-            catch (RenrerixException oe)
+            catch (OrathorException oe)
             {
                 getInstance().rollbackTransaction();
 
                 // Same rule as for contacts: a failure whose message contains ORA-00054 is
-                // reported as Locked, and any other RenrerixException is wrapped and thrown.
+                // reported as Locked, and any other OrathorException is wrapped and thrown.
                 if (!oe.Message.Contains("ORA-00054"))                    
-                    throw new RenrerixException(oe.Message, oe);
+                    throw new OrathorException(oe.Message, oe);
 
                 lockResult = LockingResult.Locked;
             }
@@ -1049,7 +1048,7 @@ namespace VelvoRia.Core.Terceros
 			{
                 getInstance().rollbackTransaction();
 
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 
             return lockResult;
@@ -1082,11 +1081,11 @@ namespace VelvoRia.Core.Terceros
 				}
 			catch (PersistenceException pe)
 			{
-				throw new RenrerixException(pe.Message , pe);
+				throw new OrathorException(pe.Message , pe);
 			}
 			catch (Exception e)
 			{
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -1118,11 +1117,11 @@ namespace VelvoRia.Core.Terceros
             }
             catch (PersistenceException pe)
             {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -1143,7 +1142,7 @@ namespace VelvoRia.Core.Terceros
 
             // A company that cannot be found leaves DescripcionEmpresa unset instead of raising an
             // error.
-            Empresa empresa = getInstance().readEmpresaRenrerix(teCliFiDataBase.getclrCFEm());
+            Empresa empresa = getInstance().readEmpresaOrathor(teCliFiDataBase.getclrCFEm());
             if (empresa != null)
             {
                 clienteFinanciero.DescripcionEmpresa = empresa.Denominacion;
@@ -1216,11 +1215,11 @@ namespace VelvoRia.Core.Terceros
                 }
             catch(PersistenceException pe)
 			{
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
 			}
 			catch(Exception e)
 			{
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -1254,11 +1253,11 @@ namespace VelvoRia.Core.Terceros
             }
             catch (PersistenceException pe)
 			{              
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
 			}
 			catch (Exception e)
 			{
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 		}
 
@@ -1307,13 +1306,13 @@ namespace VelvoRia.Core.Terceros
                     // transaction.
                     getInstance().rollbackTransaction();
 
-                    throw new RenrerixException(pe.Message, pe);
+                    throw new OrathorException(pe.Message, pe);
                 }
                 catch (Exception e)
                 {
                     getInstance().rollbackTransaction();
 
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
         }

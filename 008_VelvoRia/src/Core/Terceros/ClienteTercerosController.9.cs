@@ -195,11 +195,11 @@ namespace VelvoRia.Core.Terceros
         /// </summary>
         /// <param name="ClientePago">the ClientePago to lock</param>
         /// <returns>Enums.LockingResult</returns>
-        public Orathor.Utils.Enums.LockingResult lockClientePago(ClientePago clientePago, bool bUpdate)
+        public VelvoRia.Utils.Enums.LockingResult lockClientePago(ClientePago clientePago, bool bUpdate)
         {
             // ERROR is the starting value, but every exception path either rethrows or sets
             // NOLOCKED, so this method never returns ERROR itself.
-            Orathor.Utils.Enums.LockingResult locked = Orathor.Utils.Enums.LockingResult.ERROR;
+            VelvoRia.Utils.Enums.LockingResult locked = VelvoRia.Utils.Enums.LockingResult.ERROR;
 
             try
             {
@@ -215,11 +215,11 @@ namespace VelvoRia.Core.Terceros
                     // there but held elsewhere and the result is NOLOCKED.
                     if (!this.existsClientePago(clientePago.Codigo, clientePago.DiaPago))
                     {
-                        locked = Orathor.Utils.Enums.LockingResult.DELETED;
+                        locked = VelvoRia.Utils.Enums.LockingResult.DELETED;
                     }
                     else
                     {
-                        locked = Orathor.Utils.Enums.LockingResult.NOLOCKED;
+                        locked = VelvoRia.Utils.Enums.LockingResult.NOLOCKED;
                     }
                     // there was not lock.
                 }
@@ -227,7 +227,7 @@ namespace VelvoRia.Core.Terceros
                 {
                     // On success the transaction is left open, so the row lock stays held until
                     // the caller commits or rolls back.
-                    locked = Orathor.Utils.Enums.LockingResult.LOCKED;
+                    locked = VelvoRia.Utils.Enums.LockingResult.LOCKED;
                 }
             }
             catch (PersistenceException persistenceExc)
@@ -247,7 +247,7 @@ namespace VelvoRia.Core.Terceros
                 }
                 else
                 {
-                    locked = Orathor.Utils.Enums.LockingResult.NOLOCKED;
+                    locked = VelvoRia.Utils.Enums.LockingResult.NOLOCKED;
                 }
             }
             catch (Exception exc)

@@ -1,48 +1,22 @@
 using System;
 using VelvoRia.Core;
-using VelvoRia.Core.Fichajes;
 using VelvoRia.Core.Instances;
-using VelvoRia.Core.Impuestos;
 using VelvoRia.Core.Contabilidad;
 using VelvoRia.Core.Terceros;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Articulos;
-using VelvoRia.Core.Agrupaciones;
-using VelvoRia.Core.Pririnex;
-using VelvoRia.Pos;
 using VelvoRia.Service;
 using VelvoRia.Core.Util;
-using VelvoRia.Util;
-using VelvoRia.Core.Pedido.Presupuesto;
-using VelvoRia.Core.GestionTalla;
-using VelvoRia.Rrhh;
-using VelvoRia.Core.Agenda;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Utils;
 
-using VelvoRia.Persistence.Articulos;
 using VelvoRia.Persistence.Comunes;
 using VelvoRia.Persistence.Contabilidad;
-using VelvoRia.Persistence.GestionTalla;
-using VelvoRia.Persistence.Impuestos;
-using VelvoRia.Persistence.Pedido;
-using VelvoRia.Persistence.Pedido.Presupuesto;
-using VelvoRia.Persistence.Rrhh;
-using VelvoRia.Persistence.Rrhh.Fichajes;
-using VelvoRia.Persistence.Pririnex;
 using VelvoRia.Persistence.Terceros;
-using VelvoRia.Persistence.Tesoreria;
-using VelvoRia.Persistence.Agrupaciones;
-using VelvoRia.Persistence.Pos;
-using VelvoRia.Persistence.Publicidad;
-using VelvoRia.Persistence.Tickets;
-using VelvoRia.Persistence.Agenda;
 
 using BrariTor;
 using VelvoRia.Core.API;
 using Zalvovex.WcfBusinessLogicClientAccess;
-using BrariTor.MailSender;
 
 namespace VelvoRia.Core.Terceros
 {

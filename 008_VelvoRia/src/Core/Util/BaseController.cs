@@ -1,14 +1,6 @@
-using VelvoRia.Core.Diagnostics;
-using VelvoRia.Core.Exceptions;
 using VelvoRia.Core.Instances;
-using VelvoRia.Core.Securities;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Exceptions;
-using VelvoRia.Security.Management;
-using VelvoRia.Security.Securities;
 using System.Collections.Concurrent;
-using VelvoRia.Security.Securities.Attributes;
-using VelvoRia.Core.Attributes;
 
 namespace VelvoRia.Core.Util
 {
@@ -18,6 +10,9 @@ namespace VelvoRia.Core.Util
     /// </summary>
     internal abstract class BaseController
     {
+
+        /// <summary>Order of day, month and year in the dates the user types and reads.</summary>
+        public const int INPUT_DATE_FORMAT = VelvoRia.Utils.DateUtil.DDMMYYYY;
 
         protected DataBaseAccess dataBaseAccess;
         protected CommonAttributesContainer commonAttributes;

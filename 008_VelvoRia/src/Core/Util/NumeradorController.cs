@@ -2,12 +2,11 @@ using VelvoRia.Core.SysConfiguration.Numerador;
 namespace VelvoRia.Core.Util
 {
     using System;
+    using VelvoRia.Core.Instances;
+    using VelvoRia.Persistence.Access;
+    using VelvoRia.Persistence.SysConfiguration.Numerador;
+    using VelvoRia.Persistence;
 
-    using Orathor.Persistence.Access;
-    using Orathor.Core.Instances;
-    using Orathor.Core;
-    using Orathor.Persistence;
-    using Orathor.Persistence.SysConfiguration.Numerador;
 
     /// <summary>
     /// Business-layer controller for per-company counters, keyed by company code and counter code.

@@ -8,8 +8,8 @@ using VelvoRia.Persistence.SysConfiguration;
 namespace VelvoRia.Core.Util
 {
   using System.Xml;
+  using VelvoRia.Core.SysConfiguration;
 
-  using Orathor.Core.SysConfiguration;
 
   /// <summary>
   /// Business-layer controller for interface translations. Each row is keyed by language, screen,

@@ -6,7 +6,6 @@ using VelvoRia.Persistence.Terceros;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence.PresupuestosObra;
 using System.Collections;
-using VelvoRia.Persistence.Sistemas;
 using VelvoRia.Persistence.PresupuestosObra.Presupuestos;
 
 namespace VelvoRia.Core.Util

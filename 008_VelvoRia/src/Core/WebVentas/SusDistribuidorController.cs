@@ -10,7 +10,7 @@ namespace VelvoRia.Core.WebVentas
 {
     /// <summary>
     /// Business-side access to distributor records. Every public method turns any failure into a
-    /// RenrerixException that keeps the original as its inner exception, so callers only need to
+    /// OrathorException that keeps the original as its inner exception, so callers only need to
     /// catch one type.
     /// </summary>
     internal class SusDistribuidorController : BaseController
@@ -30,11 +30,11 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (PersistenceException exception)
             {
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
             catch (Exception exception)
             {
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
         }
 
@@ -51,11 +51,11 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (PersistenceException exception)
             {
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
             catch (Exception exception)
             {
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
         }
 
@@ -78,11 +78,11 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (PersistenceException exception)
             {
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
             catch (Exception exception)
             {
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
         }
 
@@ -95,11 +95,11 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (PersistenceException exception)
             {
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
             catch (Exception exception)
             {
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
         }
 
@@ -124,18 +124,18 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (PersistenceException exception)
             {
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
             catch (Exception exception)
             {
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
         }
 
         public void updateSusDistribuidor(SusDistribuidor susDistribuidor)
         {
             // Validation runs outside the try block. A null argument therefore raises a
-            // NullReferenceException directly instead of a RenrerixException.
+            // NullReferenceException directly instead of a OrathorException.
             if (isValidSusDistribuidor(susDistribuidor))
             {
                 try
@@ -151,12 +151,12 @@ namespace VelvoRia.Core.WebVentas
                 catch (PersistenceException exception)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(exception.Message, exception);
+                    throw new OrathorException(exception.Message, exception);
                 }
                 catch (Exception exception)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(exception.Message, exception);
+                    throw new OrathorException(exception.Message, exception);
                 }
             }
             else
@@ -165,7 +165,7 @@ namespace VelvoRia.Core.WebVentas
                 // opened. The thrown exception has no message, so callers must read the errors
                 // stored on the object.
                 susDistribuidor.AddExternalError(String.Empty, "Objeto inválido");
-                throw new RenrerixException();
+                throw new OrathorException();
             }
         }
 
@@ -184,18 +184,18 @@ namespace VelvoRia.Core.WebVentas
                 catch (PersistenceException exception)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(exception.Message, exception);
+                    throw new OrathorException(exception.Message, exception);
                 }
                 catch (Exception exception)
                 {
                     this.getInstance().rollbackTransaction();
-                    throw new RenrerixException(exception.Message, exception);
+                    throw new OrathorException(exception.Message, exception);
                 }
             }
             else
             {
                 susDistribuidor.AddExternalError(String.Empty, "Objeto inválido");
-                throw new RenrerixException();
+                throw new OrathorException();
             }
         }
 
@@ -227,12 +227,12 @@ namespace VelvoRia.Core.WebVentas
             catch (PersistenceException exception)
             {
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
             catch (Exception exception)
             {
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
         }
 
@@ -268,11 +268,11 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (PersistenceException exception)
             {
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
             catch (Exception exception)
             {
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
         }
 

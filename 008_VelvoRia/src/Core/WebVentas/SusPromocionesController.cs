@@ -6,7 +6,6 @@ namespace VelvoRia.Core.WebVentas
     using VelvoRia.Persistence;
     using VelvoRia.Persistence.Access;
     using VelvoRia.Core;
-    using VelvoRia.Persistence.Access.Interfaces;
     using VelvoRia.Persistence.WebVentas;
     
     /// <summary>

@@ -7,7 +7,6 @@ namespace VelvoRia.Core.WebVentas
     using VelvoRia.Core.Util;
     using VelvoRia.Persistence.Access;
     using VelvoRia.Persistence.WebVentas;
-    using VelvoRia.Persistence.Access.Interfaces;
     
     /// <summary>
     /// Business-layer access to currencies, countries and tax zones. Currencies are only read here.

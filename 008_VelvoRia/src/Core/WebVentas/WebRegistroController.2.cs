@@ -161,12 +161,12 @@ namespace VelvoRia.Core.WebVentas
             catch (PersistenceException ex)
             {
                 dataBaseAccess.rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
                 dataBaseAccess.rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
         #endregion Operaciones Completar Suscripción Paso 1
@@ -260,7 +260,7 @@ namespace VelvoRia.Core.WebVentas
                 {
                     deshacerAsignacionEsquema(webRegistro, dataBaseAccess);
                 }
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
@@ -269,7 +269,7 @@ namespace VelvoRia.Core.WebVentas
                 {
                     deshacerAsignacionEsquema(webRegistro, dataBaseAccess);
                 }
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
 
             return esquemaFueAsignado;
@@ -520,12 +520,12 @@ namespace VelvoRia.Core.WebVentas
             catch (PersistenceException ex)
             {
                 myDataBaseAccess.rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
                 myDataBaseAccess.rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             finally
             {
@@ -580,12 +580,12 @@ namespace VelvoRia.Core.WebVentas
             catch (PersistenceException ex)
             {
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
                 this.getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -618,11 +618,11 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -676,7 +676,7 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -745,11 +745,11 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -763,11 +763,11 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -786,11 +786,11 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -817,11 +817,11 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (PersistenceException ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
         private string RandomString(int size)

@@ -6,20 +6,13 @@ using System.Web.Security;
 using VelvoRia.Core;
 using VelvoRia.Utils;
 using VelvoRia.Utils.Enums;
-using VelvoRia.Security;
-using VelvoRia.Notificators;
-using VelvoRia.Core.ModulosControl;
-using VelvoRia.Core.EMail;
 using VelvoRia.Config.Encrypters;
-using Zalvovex.Economic.Controllers;
 using VelvoRia.Core.Util;
-using VelvoRia.Core.WebVentas.Enums;
 
 namespace VelvoRia.Core.WebVentas
 {
     partial class WebRegistroController : BaseController
 	{     
-		IEncrypter defaultEncrypter;
         #region WebRegistroUsuarios
 
         public bool isValidWebRegistroUsuarios(WebRegistroUsuarios webRegistroUsuarios)
@@ -45,12 +38,12 @@ namespace VelvoRia.Core.WebVentas
                 catch (Persistence.PersistenceException persistenceException)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(persistenceException.Message, persistenceException);
+                    throw new OrathorException(persistenceException.Message, persistenceException);
                 }
                 catch (Exception exception)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(exception.Message, exception);
+                    throw new OrathorException(exception.Message, exception);
                 }
             }
         }
@@ -71,17 +64,17 @@ namespace VelvoRia.Core.WebVentas
                 catch (Persistence.PersistenceException persistenceException)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(persistenceException.Message, persistenceException);
+                    throw new OrathorException(persistenceException.Message, persistenceException);
                 }
                 catch (Exception exception)
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(exception.Message, exception);
+                    throw new OrathorException(exception.Message, exception);
                 }
             }
             else
             {
-                throw new RenrerixException ("Objeto inválido");
+                throw new OrathorException ("Objeto inválido");
             }
         }
 
@@ -94,11 +87,11 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (Persistence.PersistenceException persistenceException)
             {
-                throw new RenrerixException(persistenceException.Message, persistenceException);
+                throw new OrathorException(persistenceException.Message, persistenceException);
             }
             catch (Exception exception)
             {
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
         }
 
@@ -115,12 +108,12 @@ namespace VelvoRia.Core.WebVentas
             catch (Persistence.PersistenceException persistenceException)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(persistenceException.Message, persistenceException, persistenceException.PropagateToUI ? ActionOnCatch.Propagate : ActionOnCatch.AddTran);
+                throw new OrathorException(persistenceException.Message, persistenceException, persistenceException.PropagateToUI ? ActionOnCatch.Propagate : ActionOnCatch.AddTran);
             }
             catch (Exception exception)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
         }
 
@@ -131,7 +124,7 @@ namespace VelvoRia.Core.WebVentas
                 deleteWebRegistroUsuarios(webRegistroUsuarios.UsuarioEMail);
                 webRegistroUsuarios.setDeleted();
             }
-            catch (RenrerixException renrerixException)
+            catch (OrathorException renrerixException)
             {
                 if (renrerixException.Action == ActionOnCatch.Propagate)
                 {
@@ -173,9 +166,9 @@ namespace VelvoRia.Core.WebVentas
             catch (Persistence.PersistenceException persistenceException)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(persistenceException.Message, persistenceException);
+                throw new OrathorException(persistenceException.Message, persistenceException);
             }
-            catch (RenrerixException renrerixException)
+            catch (OrathorException renrerixException)
             {
                 getInstance().rollbackTransaction();
                 if (renrerixException.Message.Contains("ORA-00054"))
@@ -184,13 +177,13 @@ namespace VelvoRia.Core.WebVentas
                 }
                 else
                 {
-                    throw new RenrerixException(renrerixException.Message, renrerixException);
+                    throw new OrathorException(renrerixException.Message, renrerixException);
                 }
             }
             catch (Exception exception)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
 
             return lockingResult;
@@ -214,11 +207,11 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (Persistence.PersistenceException persistenceException)
             {
-                throw new RenrerixException(persistenceException.Message, persistenceException);
+                throw new OrathorException(persistenceException.Message, persistenceException);
             }
             catch (Exception exception)
             {
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
         }
 
@@ -274,11 +267,11 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (Persistence.PersistenceException persistenceException)
             {
-                throw new RenrerixException(persistenceException.Message, persistenceException);
+                throw new OrathorException(persistenceException.Message, persistenceException);
             }
             catch (Exception exception)
             {
-                throw new RenrerixException(exception.Message, exception);
+                throw new OrathorException(exception.Message, exception);
             }
         }
 

@@ -17,13 +17,9 @@ using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.WebVentas;
 using VelvoRia.Core.WebVentas;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Aplicacion;
 using VelvoRia.Core.Seguridad;
 using System.Web.Services;
-using VelvoRia.Runners;
 using VelvoRia.Persistence;
-using Zalvovex.Metodos;
-using Zalvovex.Comunes;
 
 namespace VelvoRia.Core.WebVentas
 {
@@ -78,7 +74,7 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -115,7 +111,7 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -127,7 +123,7 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -334,7 +330,7 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             finally
             {
@@ -504,12 +500,12 @@ namespace VelvoRia.Core.WebVentas
             catch (PersistenceException e)
             {
                 this.dataBaseAccess.rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
                 this.dataBaseAccess.rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             finally
             {
@@ -605,11 +601,11 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             finally
             {
@@ -701,11 +697,11 @@ namespace VelvoRia.Core.WebVentas
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             finally
             {

@@ -74,9 +74,9 @@ namespace VelvoRia.Core.WebVentas {
 				
 				return loginInfo;
 			} catch (Persistence.PersistenceException pe) {
-				throw new RenrerixException(pe.Message, pe);
+				throw new OrathorException(pe.Message, pe);
 			} catch (Exception e) {
-				throw new RenrerixException (e.Message, e);
+				throw new OrathorException (e.Message, e);
 			} finally {
 				if (usrDbAccessTemp != null) { usrDbAccessTemp.Dispose(); }
 			}
@@ -147,9 +147,9 @@ namespace VelvoRia.Core.WebVentas {
 				
 				return loginInfo;
 			} catch (Persistence.PersistenceException pe) {
-				throw new RenrerixException(pe.Message, pe);
+				throw new OrathorException(pe.Message, pe);
 			} catch (Exception e) {
-				throw new RenrerixException (e.Message, e);
+				throw new OrathorException (e.Message, e);
 			} finally {
 				if (usrDbAccessTemp != null) { usrDbAccessTemp.Dispose(); }
 			}
@@ -272,9 +272,9 @@ namespace VelvoRia.Core.WebVentas {
 				
 				return baseDatosEstructuraDataBase.exists();
 			} catch (Persistence.PersistenceException pe) {
-				throw new RenrerixException(pe.Message, pe);
+				throw new OrathorException(pe.Message, pe);
 			} catch (Exception e) {
-				throw new RenrerixException (e.Message, e);
+				throw new OrathorException (e.Message, e);
 			}
 
 		}
@@ -289,9 +289,9 @@ namespace VelvoRia.Core.WebVentas {
 				BaseDatosEstructura baseDatosEstructura = objectDataBaseToObject(baseDatosEstructuraDataBase);
 				return baseDatosEstructura;
 			} catch (Persistence.PersistenceException pe) {
-				throw new RenrerixException(pe.Message, pe);
+				throw new OrathorException(pe.Message, pe);
 			} catch (Exception e) {
-				throw new RenrerixException (e.Message, e);
+				throw new OrathorException (e.Message, e);
 			}
 		}
 		
@@ -300,9 +300,9 @@ namespace VelvoRia.Core.WebVentas {
 				Persistence.WebVentas.BaseDatosEstructuraDataBaseContainer baseDatosEstructuraDataBaseContainer = new Persistence.WebVentas.BaseDatosEstructuraDataBaseContainer(dataBaseAccess);
 				return baseDatosEstructuraDataBaseContainer.countByFilter(searchText);
 			} catch (Persistence.PersistenceException pe) {
-				throw new RenrerixException(pe.Message, pe);
+				throw new OrathorException(pe.Message, pe);
 			} catch (Exception e) {
-				throw new RenrerixException (e.Message, e);
+				throw new OrathorException (e.Message, e);
 			}
 		}
 		
@@ -316,9 +316,9 @@ namespace VelvoRia.Core.WebVentas {
 				}
 				return container;
 			} catch (Persistence.PersistenceException pe) {
-				throw new RenrerixException(pe.Message, pe);
+				throw new OrathorException(pe.Message, pe);
 			} catch (Exception e) {
-				throw new RenrerixException (e.Message, e);
+				throw new OrathorException (e.Message, e);
 			}
 		}
 	
@@ -332,10 +332,10 @@ namespace VelvoRia.Core.WebVentas {
 					baseDatosEstructura.PersistenceState = PersistenceStateEnum.Persisted;
 				} catch (Persistence.PersistenceException pe) {
 					getInstance().rollbackTransaction();
-					throw new RenrerixException(pe.Message, pe);
+					throw new OrathorException(pe.Message, pe);
 				} catch (Exception e) {
 					getInstance().rollbackTransaction();
-					throw new RenrerixException (e.Message, e);
+					throw new OrathorException (e.Message, e);
 				}
 			}
 		}
@@ -356,10 +356,10 @@ namespace VelvoRia.Core.WebVentas {
 						baseDatosEstructura.AddExternalError ("IdSecuencia", pe.Message);
 						baseDatosEstructura.AddExternalError ("IdParcial", pe.Message);
 					}
-					throw new RenrerixException(pe.Message, pe, actionOnCatch);
+					throw new OrathorException(pe.Message, pe, actionOnCatch);
 				} catch (Exception e) {
 					getInstance().rollbackTransaction();
-					throw new RenrerixException(e.Message, e);
+					throw new OrathorException(e.Message, e);
 				}
 			}
 		}
@@ -380,10 +380,10 @@ namespace VelvoRia.Core.WebVentas {
 			} catch (Persistence.PersistenceException pe) {
 				getInstance().rollbackTransaction();
 				ActionOnCatch actionOnCatch = pe.PropagateToUI? ActionOnCatch.NoAction : ActionOnCatch.LogToDB;
-				throw new RenrerixException(pe.Message, pe, actionOnCatch);
+				throw new OrathorException(pe.Message, pe, actionOnCatch);
 			} catch (Exception e) {
 				getInstance().rollbackTransaction();
-				throw new RenrerixException (e.Message, e);
+				throw new OrathorException (e.Message, e);
 			}
 
 		}
@@ -403,9 +403,9 @@ namespace VelvoRia.Core.WebVentas {
 				}
 				return container;
 			} catch (Persistence.PersistenceException pe) {
-				throw new RenrerixException(pe.Message, pe);
+				throw new OrathorException(pe.Message, pe);
 			} catch (Exception e) {
-				throw new RenrerixException (e.Message, e);
+				throw new OrathorException (e.Message, e);
 			}
 		}
 		
@@ -441,9 +441,9 @@ namespace VelvoRia.Core.WebVentas {
 				
 				return baseDatosActualizadorDataBase.exists();
 			} catch (Persistence.PersistenceException pe) {
-				throw new RenrerixException(pe.Message, pe);
+				throw new OrathorException(pe.Message, pe);
 			} catch (Exception e) {
-				throw new RenrerixException (e.Message, e);
+				throw new OrathorException (e.Message, e);
 			}
 
 		}
@@ -456,9 +456,9 @@ namespace VelvoRia.Core.WebVentas {
 				BaseDatosActualizador baseDatosActualizador = objectDataBaseToObject(baseDatosActualizadorDataBase);
 				return baseDatosActualizador;
 			} catch (Persistence.PersistenceException pe) {
-				throw new RenrerixException(pe.Message, pe);
+				throw new OrathorException(pe.Message, pe);
 			} catch (Exception e) {
-				throw new RenrerixException (e.Message, e);
+				throw new OrathorException (e.Message, e);
 			}
 		}
 		
@@ -467,9 +467,9 @@ namespace VelvoRia.Core.WebVentas {
 				Persistence.WebVentas.BaseDatosActualizadorDataBaseContainer baseDatosActualizadorDataBaseContainer = new Persistence.WebVentas.BaseDatosActualizadorDataBaseContainer(dataBaseAccess);
 				return baseDatosActualizadorDataBaseContainer.countByFilter(searchText);
 			} catch (Persistence.PersistenceException pe) {
-				throw new RenrerixException(pe.Message, pe);
+				throw new OrathorException(pe.Message, pe);
 			} catch (Exception e) {
-				throw new RenrerixException (e.Message, e);
+				throw new OrathorException (e.Message, e);
 			}
 		}
 		
@@ -483,9 +483,9 @@ namespace VelvoRia.Core.WebVentas {
 				}
 				return container;
 			} catch (Persistence.PersistenceException pe) {
-				throw new RenrerixException(pe.Message, pe);
+				throw new OrathorException(pe.Message, pe);
 			} catch (Exception e) {
-				throw new RenrerixException (e.Message, e);
+				throw new OrathorException (e.Message, e);
 			}
 		}
 	
@@ -499,10 +499,10 @@ namespace VelvoRia.Core.WebVentas {
 					baseDatosActualizador.PersistenceState = PersistenceStateEnum.Persisted;
 				} catch (Persistence.PersistenceException pe) {
 					getInstance().rollbackTransaction();
-					throw new RenrerixException(pe.Message, pe);
+					throw new OrathorException(pe.Message, pe);
 				} catch (Exception e) {
 					getInstance().rollbackTransaction();
-					throw new RenrerixException (e.Message, e);
+					throw new OrathorException (e.Message, e);
 				}
 			}
 		}

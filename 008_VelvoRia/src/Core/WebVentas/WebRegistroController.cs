@@ -9,8 +9,6 @@ using VelvoRia.Persistence.WebVentas;
 using VelvoRia.Persistence;
 using VelvoRia.Config.Encrypters;
 using VelvoRia.Utils.Enums;
-using VelvoRia.DataAccess;
-using VelvoRia.Config.Constants;
 
 namespace VelvoRia.Core.WebVentas
 {

@@ -4,6 +4,7 @@ using VelvoRia.Persistence.Util;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Almacenes
 {

@@ -2,6 +2,7 @@ using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 using System;
 using System.Text;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Almacenes
 {

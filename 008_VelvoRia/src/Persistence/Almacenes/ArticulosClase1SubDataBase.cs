@@ -8,6 +8,7 @@ using System.Data.SqlClient;
 using System.Data;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 namespace VelvoRia.Persistence.Almacenes {
     public class ArticulosClase1SubDataBase:GenericDataBaseElement {
         private Int64 IdArticuloClase1;

@@ -4,6 +4,7 @@ namespace VelvoRia.Persistence.Almacenes
     using System.Text;
     using Access;
     using Util;
+    using NumberUtil = VelvoRia.Utils.NumberUtil;
 
     /// <summary>
     /// Implementa el acceso a INVENTARIOSAJUSTESCLASIFICACION

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Almacenes
 {

@@ -3,6 +3,7 @@ using VelvoRia.Persistence.Util;
 using System.Collections.Generic;
 using VelvoRia.Persistence.CRM;
 using System;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.CRM
 {

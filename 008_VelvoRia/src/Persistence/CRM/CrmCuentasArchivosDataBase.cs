@@ -4,6 +4,7 @@ using VelvoRia.Persistence.Util;
 using System.Collections.Generic;
 using System.Text;
 using System.Data.OracleClient;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.CRM
 {

@@ -3,6 +3,7 @@ using System.Text;
 using System.Data;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Access;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.CRM
 {

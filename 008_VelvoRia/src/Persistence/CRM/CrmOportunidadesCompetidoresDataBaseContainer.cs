@@ -90,7 +90,7 @@ namespace VelvoRia.Persistence.CRM
         public void readByOportunidad(long idOportunidad, long idOportunidadVersion)
         {
             string sql = " select* from CRMOPORTUNIDADESCOMPETIDORES ";
-            sql += "where IDOPORTUNIDAD = " + Util.NumberUtil.toString(idOportunidad) + " and IDOPORTUNIDADVERSION = " + Util.NumberUtil.toString(idOportunidadVersion)  ;
+            sql += "where IDOPORTUNIDAD = " + VelvoRia.Utils.NumberUtil.toString(idOportunidad) + " and IDOPORTUNIDADVERSION = " + VelvoRia.Utils.NumberUtil.toString(idOportunidadVersion)  ;
             read(sql);
         }
 

@@ -53,9 +53,9 @@ namespace VelvoRia.Persistence.CRM
             // Numbers are written unquoted and PRINCIPAL quoted after passing through fixString.
             string sql = "insert into CRMOPORTUNIDADESCONTACTOS(IDOPORTUNIDAD,IDOPORTUNIDADVERSION,IDCONTACTO,PRINCIPAL) " +
                                     "values (" +
-											"" + Util.NumberUtil.toString(IDOPORTUNIDAD) + "" + "," + 
-											"" + Util.NumberUtil.toString(IDOPORTUNIDADVERSION) + "" + "," + 
-											"" + Util.NumberUtil.toString(IDCONTACTO) + "" + "," + 
+											"" + VelvoRia.Utils.NumberUtil.toString(IDOPORTUNIDAD) + "" + "," + 
+											"" + VelvoRia.Utils.NumberUtil.toString(IDOPORTUNIDADVERSION) + "" + "," + 
+											"" + VelvoRia.Utils.NumberUtil.toString(IDCONTACTO) + "" + "," + 
 											"'" + Util.Converter.fixString(PRINCIPAL) + "'" +
                                             ")";
       
@@ -86,7 +86,7 @@ namespace VelvoRia.Persistence.CRM
 		public void deleteByOportunidad()
         {
             string sql = "delete from CRMOPORTUNIDADESCONTACTOS where " +
-                            "IDOPORTUNIDAD = " + Util.NumberUtil.toString(this.IDOPORTUNIDAD) + " and IDOPORTUNIDADVERSION = " + Util.NumberUtil.toString(this.IDOPORTUNIDADVERSION);
+                            "IDOPORTUNIDAD = " + VelvoRia.Utils.NumberUtil.toString(this.IDOPORTUNIDAD) + " and IDOPORTUNIDADVERSION = " + VelvoRia.Utils.NumberUtil.toString(this.IDOPORTUNIDADVERSION);
             this.delete(sql);
         }
 
@@ -106,7 +106,7 @@ namespace VelvoRia.Persistence.CRM
         /// </summary>
         public String getWhereCondition()
         {
-            String condition = "IDOPORTUNIDAD = " + Util.NumberUtil.toString(this.IDOPORTUNIDAD) + " and IDOPORTUNIDADVERSION = " + Util.NumberUtil.toString(this.IDOPORTUNIDADVERSION) + " and IDCONTACTO = " + Util.NumberUtil.toString(this.IDCONTACTO);
+            String condition = "IDOPORTUNIDAD = " + VelvoRia.Utils.NumberUtil.toString(this.IDOPORTUNIDAD) + " and IDOPORTUNIDADVERSION = " + VelvoRia.Utils.NumberUtil.toString(this.IDOPORTUNIDADVERSION) + " and IDCONTACTO = " + VelvoRia.Utils.NumberUtil.toString(this.IDCONTACTO);
             return condition;
         }
 

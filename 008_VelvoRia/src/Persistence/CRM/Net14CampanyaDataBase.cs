@@ -5,6 +5,7 @@ using System.Data;
 
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util ;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.CRM {
     public class Net14CampanyaDataBase : GenericDataBaseElement {

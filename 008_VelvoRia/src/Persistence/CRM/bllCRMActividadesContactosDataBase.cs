@@ -2,6 +2,7 @@ using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 using System;
 using System.Data;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.CRM {
     /// <summary>

@@ -4,6 +4,7 @@ using System;
 using System.Data.SqlClient;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 #endregion
 

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Comunes
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using VelvoRia.Persistence.Access;
 
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Comunes
 {

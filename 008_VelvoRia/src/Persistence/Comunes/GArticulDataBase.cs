@@ -3,6 +3,7 @@ using VelvoRia.Persistence.Util;
 using System;
 using System.Linq;
 using System.Text;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 
 namespace VelvoRia.Persistence.Comunes

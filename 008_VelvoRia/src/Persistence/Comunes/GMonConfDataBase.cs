@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using System.Text;
 using VelvoRia.Persistence.Util;
-using ZalvovexTiposDatos;
 
 namespace VelvoRia.Persistence.Comunes
 {

@@ -5,6 +5,7 @@ using System.Text;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Comunes;
 using VelvoRia.Persistence.Access;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Comunes
 {

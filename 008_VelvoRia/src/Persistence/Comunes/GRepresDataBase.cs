@@ -4,6 +4,7 @@ using System.Data.OleDb;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Comunes;
 using VelvoRia.Persistence.Access;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Comunes
 {

@@ -3,6 +3,7 @@ using System.Linq;
 
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 // NAMESPACE
 namespace VelvoRia.Persistence.Comunes

@@ -5,6 +5,7 @@ using System.Text;
 
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 // NAMESPACE
 namespace VelvoRia.Persistence.Comunes

@@ -1,7 +1,5 @@
 using System;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Logs ;
-using VelvoRia.Persistence.Exceptions;
 using VelvoRia.Persistence.Util;
 
 namespace VelvoRia.Persistence.Comunes

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Exceptions;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Comunes
 {

@@ -3,6 +3,7 @@ using System.Text;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Access;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Contabilidad
 {

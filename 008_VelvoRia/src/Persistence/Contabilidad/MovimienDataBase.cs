@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Access;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 namespace VelvoRia.Persistence.Contabilidad{
 	public class MovimienDataBase:GenericDataBaseElement{
 		private String AsiEmp;

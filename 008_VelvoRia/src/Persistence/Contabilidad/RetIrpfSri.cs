@@ -1,6 +1,7 @@
 using System;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 
 namespace VelvoRia.Persistence.Contabilidad

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Access;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 namespace VelvoRia.Persistence.Contabilidad {
     /// <summary>
     /// Data access for one row of the retsop table. Field values are written straight into SQL

@@ -2,7 +2,6 @@ using System;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
-using VelvoRia.ObjectBuilder;
 
 namespace VelvoRia.Persistence.Contabilidad
 {

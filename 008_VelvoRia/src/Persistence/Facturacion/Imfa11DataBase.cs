@@ -2,7 +2,7 @@ using System;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
-using VelvoRia.ObjectBuilder;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Facturacion
 {

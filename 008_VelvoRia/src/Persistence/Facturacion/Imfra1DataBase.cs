@@ -4,6 +4,7 @@ namespace VelvoRia.Persistence.Facturacion
     using System.Data;
     using VelvoRia.Persistence.Access;
     using VelvoRia.Persistence.Util;
+    using NumberUtil = VelvoRia.Utils.NumberUtil;
 
     public class Imfra1DataBase : GenericDataBaseElement
     {

@@ -4,6 +4,7 @@ using VelvoRia.Persistence;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Access;
 using System.Collections;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Facturacion
 {

@@ -3,6 +3,7 @@ namespace VelvoRia.Persistence.Gestion
     using System;
     using VelvoRia.Persistence.Access;
     using VelvoRia.Persistence.Util;
+    using NumberUtil = VelvoRia.Utils.NumberUtil;
 
     public class Admon1DataBase : GenericDataBaseElement
     {

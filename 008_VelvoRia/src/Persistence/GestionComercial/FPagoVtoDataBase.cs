@@ -3,6 +3,7 @@ using System.Text;
 using System.Data;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.GestionComercial {
 	public class FPagoVtoDataBase : GenericDataBaseElement {

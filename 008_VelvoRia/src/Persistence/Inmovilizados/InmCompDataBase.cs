@@ -1,7 +1,6 @@
 using System;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
-using VelvoRia.Persistence.Query;
 
 namespace VelvoRia.Persistence.Inmovilizados
 {
@@ -138,7 +137,7 @@ namespace VelvoRia.Persistence.Inmovilizados
             String query = "insert into inmcomp"+
             "(InmCod,InmComL,InmCAL,InmComFVen,InmComUni,InmComImp,InmComAAno,InmcomAPor,InmComAso,InmComDes,InmComFCom,InmComMat,InmComTip,InmComCGD,InmComCGDe,InmComCGAm,inmcomCGAd,InmComNroF,InmComCPCo,InmComCPDe,InmComVR,InmComFUAm,InmComTipA,InmComEst,ComCAGProm,ComCAGPre,ComCAGPar,ComCAGSub,InmComProd,ComEmpCod,ComCtaInm,ComFamInm,ComSubInm,ComFecC,ComNAsi,ComNMov)"+
             " values "+
-            "('"+ Util.Converter.fixString(this.InmCod) +"',"+ Util.NumberUtil.toString(this.InmComL) +","+ Util.NumberUtil.toString(this.InmCAL) +","+ Util.DateUtil.getDateRepresentation(this.InmComFVen) +","+ Util.NumberUtil.toString(this.InmComUni) +","+ Util.NumberUtil.toString(this.InmComImp) +","+ Util.NumberUtil.toString(this.InmComAAno) +","+ Util.NumberUtil.toString(this.InmcomAPor) +","+ Util.NumberUtil.toString(this.InmComAso) +",'"+ Util.Converter.fixString(this.InmComDes) +"',"+ Util.DateUtil.getDateRepresentation(this.InmComFCom) +",'"+ Util.Converter.fixString(this.InmComMat) +"','"+ Util.Converter.fixString(this.InmComTip) +"','"+ Util.Converter.fixString(this.InmComCGD) +"','"+ Util.Converter.fixString(this.InmComCGDe) +"','"+ Util.Converter.fixString(this.InmComCGAm) +"','"+ Util.Converter.fixString(this.inmcomCGAd) +"','"+ Util.Converter.fixString(this.InmComNroF) +"','"+ Util.Converter.fixString(this.InmComCPCo) +"','"+ Util.Converter.fixString(this.InmComCPDe) +"',"+ Util.NumberUtil.toString(this.InmComVR) +","+ Util.DateUtil.getDateRepresentation(this.InmComFUAm) +",'"+ Util.Converter.fixString(this.InmComTipA) +"','"+ Util.Converter.fixString(this.InmComEst) +"','"+ Util.Converter.fixString(this.ComCAGProm) +"','"+ Util.Converter.fixString(this.ComCAGPre) +"','"+ Util.Converter.fixString(this.ComCAGPar) +"','"+ Util.Converter.fixString(this.ComCAGSub) +"','"+ Util.Converter.fixString(this.InmComProd) +"','"+ Util.Converter.fixString(this.ComEmpCod) +"','"+ Util.Converter.fixString(this.ComCtaInm) +"','"+ Util.Converter.fixString(this.ComFamInm) +"','"+ Util.Converter.fixString(this.ComSubInm) +"',"+ Util.DateUtil.getDateRepresentation(this.ComFecC) +","+ Util.NumberUtil.toString(this.ComNAsi) +","+ Util.NumberUtil.toString(this.ComNMov) +")";
+            "('"+ Util.Converter.fixString(this.InmCod) +"',"+ VelvoRia.Utils.NumberUtil.toString(this.InmComL) +","+ VelvoRia.Utils.NumberUtil.toString(this.InmCAL) +","+ Util.DateUtil.getDateRepresentation(this.InmComFVen) +","+ VelvoRia.Utils.NumberUtil.toString(this.InmComUni) +","+ VelvoRia.Utils.NumberUtil.toString(this.InmComImp) +","+ VelvoRia.Utils.NumberUtil.toString(this.InmComAAno) +","+ VelvoRia.Utils.NumberUtil.toString(this.InmcomAPor) +","+ VelvoRia.Utils.NumberUtil.toString(this.InmComAso) +",'"+ Util.Converter.fixString(this.InmComDes) +"',"+ Util.DateUtil.getDateRepresentation(this.InmComFCom) +",'"+ Util.Converter.fixString(this.InmComMat) +"','"+ Util.Converter.fixString(this.InmComTip) +"','"+ Util.Converter.fixString(this.InmComCGD) +"','"+ Util.Converter.fixString(this.InmComCGDe) +"','"+ Util.Converter.fixString(this.InmComCGAm) +"','"+ Util.Converter.fixString(this.inmcomCGAd) +"','"+ Util.Converter.fixString(this.InmComNroF) +"','"+ Util.Converter.fixString(this.InmComCPCo) +"','"+ Util.Converter.fixString(this.InmComCPDe) +"',"+ VelvoRia.Utils.NumberUtil.toString(this.InmComVR) +","+ Util.DateUtil.getDateRepresentation(this.InmComFUAm) +",'"+ Util.Converter.fixString(this.InmComTipA) +"','"+ Util.Converter.fixString(this.InmComEst) +"','"+ Util.Converter.fixString(this.ComCAGProm) +"','"+ Util.Converter.fixString(this.ComCAGPre) +"','"+ Util.Converter.fixString(this.ComCAGPar) +"','"+ Util.Converter.fixString(this.ComCAGSub) +"','"+ Util.Converter.fixString(this.InmComProd) +"','"+ Util.Converter.fixString(this.ComEmpCod) +"','"+ Util.Converter.fixString(this.ComCtaInm) +"','"+ Util.Converter.fixString(this.ComFamInm) +"','"+ Util.Converter.fixString(this.ComSubInm) +"',"+ Util.DateUtil.getDateRepresentation(this.ComFecC) +","+ VelvoRia.Utils.NumberUtil.toString(this.ComNAsi) +","+ VelvoRia.Utils.NumberUtil.toString(this.ComNMov) +")";
             write(query);
         }
 
@@ -153,14 +152,14 @@ namespace VelvoRia.Persistence.Inmovilizados
             // been set is written with its default value.
             String query =  "update inmcomp set " + 
             "InmCod = '" + Util.Converter.fixString(this.InmCod) + "'" + 
-            ", InmComL = " + Util.NumberUtil.toString(this.InmComL) + "" + 
-            ", InmCAL = " + Util.NumberUtil.toString(this.InmCAL) + "" + 
+            ", InmComL = " + VelvoRia.Utils.NumberUtil.toString(this.InmComL) + "" + 
+            ", InmCAL = " + VelvoRia.Utils.NumberUtil.toString(this.InmCAL) + "" + 
             ", InmComFVen = " + Util.DateUtil.getDateRepresentation(this.InmComFVen) + "" + 
-            ", InmComUni = " + Util.NumberUtil.toString(this.InmComUni) + "" + 
-            ", InmComImp = " + Util.NumberUtil.toString(this.InmComImp) + "" + 
-            ", InmComAAno = " + Util.NumberUtil.toString(this.InmComAAno) + "" + 
-            ", InmcomAPor = " + Util.NumberUtil.toString(this.InmcomAPor) + "" + 
-            ", InmComAso = " + Util.NumberUtil.toString(this.InmComAso) + "" + 
+            ", InmComUni = " + VelvoRia.Utils.NumberUtil.toString(this.InmComUni) + "" + 
+            ", InmComImp = " + VelvoRia.Utils.NumberUtil.toString(this.InmComImp) + "" + 
+            ", InmComAAno = " + VelvoRia.Utils.NumberUtil.toString(this.InmComAAno) + "" + 
+            ", InmcomAPor = " + VelvoRia.Utils.NumberUtil.toString(this.InmcomAPor) + "" + 
+            ", InmComAso = " + VelvoRia.Utils.NumberUtil.toString(this.InmComAso) + "" + 
             ", InmComDes = '" + Util.Converter.fixString(this.InmComDes) + "'" + 
             ", InmComFCom = " + Util.DateUtil.getDateRepresentation(this.InmComFCom) + "" + 
             ", InmComMat = '" + Util.Converter.fixString(this.InmComMat) + "'" + 
@@ -172,7 +171,7 @@ namespace VelvoRia.Persistence.Inmovilizados
             ", InmComNroF = '" + Util.Converter.fixString(this.InmComNroF) + "'" + 
             ", InmComCPCo = '" + Util.Converter.fixString(this.InmComCPCo) + "'" + 
             ", InmComCPDe = '" + Util.Converter.fixString(this.InmComCPDe) + "'" + 
-            ", InmComVR = " + Util.NumberUtil.toString(this.InmComVR) + "" + 
+            ", InmComVR = " + VelvoRia.Utils.NumberUtil.toString(this.InmComVR) + "" + 
             ", InmComFUAm = " + Util.DateUtil.getDateRepresentation(this.InmComFUAm) + "" + 
             ", InmComTipA = '" + Util.Converter.fixString(this.InmComTipA) + "'" + 
             ", InmComEst = '" + Util.Converter.fixString(this.InmComEst) + "'" + 
@@ -186,8 +185,8 @@ namespace VelvoRia.Persistence.Inmovilizados
             ", ComFamInm = '" + Util.Converter.fixString(this.ComFamInm) + "'" + 
             ", ComSubInm = '" + Util.Converter.fixString(this.ComSubInm) + "'" + 
             ", ComFecC = " + Util.DateUtil.getDateRepresentation(this.ComFecC) + "" + 
-            ", ComNAsi = " + Util.NumberUtil.toString(this.ComNAsi) + "" + 
-            ", ComNMov = " + Util.NumberUtil.toString(this.ComNMov) + "" + 
+            ", ComNAsi = " + VelvoRia.Utils.NumberUtil.toString(this.ComNAsi) + "" + 
+            ", ComNMov = " + VelvoRia.Utils.NumberUtil.toString(this.ComNMov) + "" + 
             " where " + getWhereCondition() ;
             update(query);
         }
@@ -211,7 +210,7 @@ namespace VelvoRia.Persistence.Inmovilizados
         {
             // Only the string part of the key is quoted. InmComL is an int and goes in bare.
             String where = "InmCod = '" + Util.Converter.fixString(this.InmCod) + "'" +
-            " and InmComL = " + Util.NumberUtil.toString(this.InmComL) + "";
+            " and InmComL = " + VelvoRia.Utils.NumberUtil.toString(this.InmComL) + "";
             return where;
         }
 

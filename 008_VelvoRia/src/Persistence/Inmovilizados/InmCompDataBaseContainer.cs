@@ -1,7 +1,6 @@
 using System;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
-using VelvoRia.Persistence.Query;
 
 namespace VelvoRia.Persistence.Inmovilizados
 {

@@ -213,7 +213,7 @@ namespace VelvoRia.Persistence.Inmovilizados
               "'" + VelvoRia.Persistence.Util.Converter.fixString( InmEmpCod) + "'," +
               "'" + VelvoRia.Persistence.Util.Converter.fixString( InmDes) + "'," +
               "'" + VelvoRia.Persistence.Util.Converter.fixString( InmCtrKH) + "'," +
-              VelvoRia.Persistence.Util.NumberUtil.toString(InmKmHo) + "," +
+              VelvoRia.Utils.NumberUtil.toString(InmKmHo) + "," +
               "'" + VelvoRia.Persistence.Util.Converter.fixString( InmCtaCod) + "'," +
               "'" + VelvoRia.Persistence.Util.Converter.fixString( InmCtaDes) + "'," +
               "'" + VelvoRia.Persistence.Util.Converter.fixString( InmCtaDCod) + "'," +
@@ -231,8 +231,8 @@ namespace VelvoRia.Persistence.Inmovilizados
               "'" + VelvoRia.Persistence.Util.Converter.fixString( InmTipAmo) + "'," +
               "'" + VelvoRia.Persistence.Util.Converter.fixString( InmStado) + "'," +
               "'" + VelvoRia.Persistence.Util.Converter.fixString( InmResul) + "'," +
-              VelvoRia.Persistence.Util.NumberUtil.toString(InmLCom) + "," +
-              VelvoRia.Persistence.Util.NumberUtil.toString(InmLAmo) + "," +
+              VelvoRia.Utils.NumberUtil.toString(InmLCom) + "," +
+              VelvoRia.Utils.NumberUtil.toString(InmLAmo) + "," +
               "'" + VelvoRia.Persistence.Util.Converter.fixString( TariCod) + "'," +
               "'" + VelvoRia.Persistence.Util.Converter.fixString( InmEmpDen) + "'," +
               "'" + VelvoRia.Persistence.Util.Converter.fixString( InmPromCD) + "'," +
@@ -279,7 +279,7 @@ namespace VelvoRia.Persistence.Inmovilizados
               "InmEmpCod = '" + VelvoRia.Persistence.Util.Converter.fixString(InmEmpCod) + "', " +
               "InmDes = '" + VelvoRia.Persistence.Util.Converter.fixString(InmDes) + "', " +
               "InmCtrKH = '" + VelvoRia.Persistence.Util.Converter.fixString(InmCtrKH) + "', " +
-              "InmKmHo = " + VelvoRia.Persistence.Util.NumberUtil.toString(InmKmHo) + ", " +
+              "InmKmHo = " + VelvoRia.Utils.NumberUtil.toString(InmKmHo) + ", " +
               "InmCtaCod = '" + VelvoRia.Persistence.Util.Converter.fixString(InmCtaCod) + "', " +
               "InmCtaDes = '" + VelvoRia.Persistence.Util.Converter.fixString(InmCtaDes) + "', " +
               "InmCtaDCod = '" + VelvoRia.Persistence.Util.Converter.fixString(InmCtaDCod) + "', " +
@@ -297,8 +297,8 @@ namespace VelvoRia.Persistence.Inmovilizados
               "InmTipAmo = '" + VelvoRia.Persistence.Util.Converter.fixString(InmTipAmo) + "', " +
               "InmStado = '" + VelvoRia.Persistence.Util.Converter.fixString(InmStado) + "', " +
               "InmResul = '" + VelvoRia.Persistence.Util.Converter.fixString(InmResul) + "', " +
-              "InmLCom = " + VelvoRia.Persistence.Util.NumberUtil.toString(InmLCom) + ", " +
-              "InmLAmo = " + VelvoRia.Persistence.Util.NumberUtil.toString(InmLAmo) + ", " +
+              "InmLCom = " + VelvoRia.Utils.NumberUtil.toString(InmLCom) + ", " +
+              "InmLAmo = " + VelvoRia.Utils.NumberUtil.toString(InmLAmo) + ", " +
               "TariCod = '" + VelvoRia.Persistence.Util.Converter.fixString(TariCod) + "', " +
               "InmEmpDen = '" + VelvoRia.Persistence.Util.Converter.fixString(InmEmpDen) + "', " +
               "InmPromCD = '" + VelvoRia.Persistence.Util.Converter.fixString(InmPromCD) + "', " +

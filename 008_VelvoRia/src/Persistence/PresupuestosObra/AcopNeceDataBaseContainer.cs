@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 using NGenerics.DataStructures.General;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.PresupuestosObra
 {

@@ -3,7 +3,7 @@ using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 using System.Text;
 using System.Data.OracleClient;
-using ZalvovexWcfBusinessLogicClientAccess.ZalvovexWcfBusinessLogic;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.PresupuestosObra
 {

@@ -1,9 +1,9 @@
 using System;
-using VelvoRia.BusinessLogic.SqlException;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 using System.Data.SqlClient;
 using System.Data;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.PresupuestosObra
 {

@@ -3,7 +3,6 @@ using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 using System.Data;
 using System.Data.SqlClient;
-using VelvoRia.BusinessLogic.SqlException;
 
 namespace VelvoRia.Persistence.PresupuestosObra
 {

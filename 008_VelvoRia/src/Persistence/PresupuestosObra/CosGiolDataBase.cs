@@ -125,7 +125,7 @@ namespace VelvoRia.Persistence.PresupuestosObra
 		public override void write()
 		{
 			string sql;
-			sql = "insert into COSGIOL(GIEMP,GICONT,GILCONT,GILFECC,GILFECH,GILPROM,GILPR,GILPAR,GILSUB,GILCTA,GILEMP,GILEJE,GILCONCE,GILIMP,GILTIP,GILOBR,GILCAP,GILCON,GILDES,GILCOSTO,GILDESCOS,GILZ1,GILZ2,GILZ3,GILZ4,GILINMO,GILRECON,GILAD1,GILAD2,GILAD3,GILAD4,GILALQPRO,GILEFIM,GILSFIM,GILNFIM,GILINT,GILVUNI,GILVPRE,GILLFIM,GILAST,GILMOV,GILGE1,GILGE2,GILGE3,GILGE4,GILGE5,GILGP,GILCODG,GILDESG,GILGPT,GILUCOD,GILINQ) values ('"+VelvoRia.Persistence.Util.Converter.fixString(GiEmp)+"',"+VelvoRia.Persistence.Util.NumberUtil.toString(GiCont)+","+VelvoRia.Persistence.Util.NumberUtil.toString(GiLCont)+","+VelvoRia.Persistence.Util.DateUtil.getCompleteDateRepresentation(GiLFecc)+","+VelvoRia.Persistence.Util.DateUtil.getCompleteDateRepresentation(GiLFech)+",'"+VelvoRia.Persistence.Util.Converter.fixString(GiLProm)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLPr)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLPar)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLSub)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLCta)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLEmp)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLEje)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLConce)+"',"+VelvoRia.Persistence.Util.NumberUtil.toString(GiLImp)+",'"+VelvoRia.Persistence.Util.Converter.fixString(GiLTip)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLObr)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLCap)+"',"+VelvoRia.Persistence.Util.NumberUtil.toString(GiLCon)+",'"+VelvoRia.Persistence.Util.Converter.fixString(GiLDes)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLCosto)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLDesCos)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLZ1)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLZ2)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLZ3)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLZ4)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLInmo)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLRecon)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLAd1)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLAd2)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLAd3)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLAd4)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLAlqPro)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLEFim)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLSFim)+"',"+VelvoRia.Persistence.Util.NumberUtil.toString(GiLNFim)+","+VelvoRia.Persistence.Util.NumberUtil.toString(GiLInt)+","+VelvoRia.Persistence.Util.NumberUtil.toString(GiLVUni)+","+VelvoRia.Persistence.Util.NumberUtil.toString(GiLVPre)+","+VelvoRia.Persistence.Util.NumberUtil.toString(GiLLFim)+","+VelvoRia.Persistence.Util.NumberUtil.toString(GiLAst)+","+VelvoRia.Persistence.Util.NumberUtil.toString(GiLMov)+",'"+VelvoRia.Persistence.Util.Converter.fixString(GiLGe1)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLGe2)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLGe3)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLGe4)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLGe5)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLGp)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLCodg)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLDesg)+"',"+VelvoRia.Persistence.Util.NumberUtil.toString(GiLGpt)+",'"+VelvoRia.Persistence.Util.Converter.fixString(GiLUCod)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLinq)+"')";
+			sql = "insert into COSGIOL(GIEMP,GICONT,GILCONT,GILFECC,GILFECH,GILPROM,GILPR,GILPAR,GILSUB,GILCTA,GILEMP,GILEJE,GILCONCE,GILIMP,GILTIP,GILOBR,GILCAP,GILCON,GILDES,GILCOSTO,GILDESCOS,GILZ1,GILZ2,GILZ3,GILZ4,GILINMO,GILRECON,GILAD1,GILAD2,GILAD3,GILAD4,GILALQPRO,GILEFIM,GILSFIM,GILNFIM,GILINT,GILVUNI,GILVPRE,GILLFIM,GILAST,GILMOV,GILGE1,GILGE2,GILGE3,GILGE4,GILGE5,GILGP,GILCODG,GILDESG,GILGPT,GILUCOD,GILINQ) values ('"+VelvoRia.Persistence.Util.Converter.fixString(GiEmp)+"',"+VelvoRia.Utils.NumberUtil.toString(GiCont)+","+VelvoRia.Utils.NumberUtil.toString(GiLCont)+","+VelvoRia.Persistence.Util.DateUtil.getCompleteDateRepresentation(GiLFecc)+","+VelvoRia.Persistence.Util.DateUtil.getCompleteDateRepresentation(GiLFech)+",'"+VelvoRia.Persistence.Util.Converter.fixString(GiLProm)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLPr)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLPar)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLSub)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLCta)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLEmp)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLEje)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLConce)+"',"+VelvoRia.Utils.NumberUtil.toString(GiLImp)+",'"+VelvoRia.Persistence.Util.Converter.fixString(GiLTip)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLObr)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLCap)+"',"+VelvoRia.Utils.NumberUtil.toString(GiLCon)+",'"+VelvoRia.Persistence.Util.Converter.fixString(GiLDes)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLCosto)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLDesCos)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLZ1)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLZ2)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLZ3)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLZ4)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLInmo)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLRecon)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLAd1)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLAd2)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLAd3)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLAd4)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLAlqPro)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLEFim)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLSFim)+"',"+VelvoRia.Utils.NumberUtil.toString(GiLNFim)+","+VelvoRia.Utils.NumberUtil.toString(GiLInt)+","+VelvoRia.Utils.NumberUtil.toString(GiLVUni)+","+VelvoRia.Utils.NumberUtil.toString(GiLVPre)+","+VelvoRia.Utils.NumberUtil.toString(GiLLFim)+","+VelvoRia.Utils.NumberUtil.toString(GiLAst)+","+VelvoRia.Utils.NumberUtil.toString(GiLMov)+",'"+VelvoRia.Persistence.Util.Converter.fixString(GiLGe1)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLGe2)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLGe3)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLGe4)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLGe5)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLGp)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLCodg)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLDesg)+"',"+VelvoRia.Utils.NumberUtil.toString(GiLGpt)+",'"+VelvoRia.Persistence.Util.Converter.fixString(GiLUCod)+"','"+VelvoRia.Persistence.Util.Converter.fixString(GiLinq)+"')";
 			write(sql);
 		}
 		public override void update()
@@ -133,8 +133,8 @@ namespace VelvoRia.Persistence.PresupuestosObra
 			string sql;
 			sql = "update COSGIOL set "
 				+ "GIEMP = '" + VelvoRia.Persistence.Util.Converter.fixString(GiEmp) + "', "
-				+ "GICONT = " + VelvoRia.Persistence.Util.NumberUtil.toString(GiCont) + ", "
-				+ "GILCONT = " + VelvoRia.Persistence.Util.NumberUtil.toString(GiLCont) + ", "
+				+ "GICONT = " + VelvoRia.Utils.NumberUtil.toString(GiCont) + ", "
+				+ "GILCONT = " + VelvoRia.Utils.NumberUtil.toString(GiLCont) + ", "
 				+ "GILFECC = " + VelvoRia.Persistence.Util.DateUtil.getCompleteDateRepresentation(GiLFecc) + ", "
 				+ "GILFECH = " + VelvoRia.Persistence.Util.DateUtil.getCompleteDateRepresentation(GiLFech) + ", "
 				+ "GILPROM = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLProm) + "', "
@@ -145,11 +145,11 @@ namespace VelvoRia.Persistence.PresupuestosObra
 				+ "GILEMP = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLEmp) + "', "
 				+ "GILEJE = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLEje) + "', "
 				+ "GILCONCE = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLConce) + "', "
-				+ "GILIMP = " + VelvoRia.Persistence.Util.NumberUtil.toString(GiLImp) + ", "
+				+ "GILIMP = " + VelvoRia.Utils.NumberUtil.toString(GiLImp) + ", "
 				+ "GILTIP = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLTip) + "', "
 				+ "GILOBR = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLObr) + "', "
 				+ "GILCAP = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLCap) + "', "
-				+ "GILCON = " + VelvoRia.Persistence.Util.NumberUtil.toString(GiLCon) + ", "
+				+ "GILCON = " + VelvoRia.Utils.NumberUtil.toString(GiLCon) + ", "
 				+ "GILDES = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLDes) + "', "
 				+ "GILCOSTO = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLCosto) + "', "
 				+ "GILDESCOS = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLDesCos) + "', "
@@ -166,13 +166,13 @@ namespace VelvoRia.Persistence.PresupuestosObra
 				+ "GILALQPRO = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLAlqPro) + "', "
 				+ "GILEFIM = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLEFim) + "', "
 				+ "GILSFIM = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLSFim) + "', "
-				+ "GILNFIM = " + VelvoRia.Persistence.Util.NumberUtil.toString(GiLNFim) + ", "
-				+ "GILINT = " + VelvoRia.Persistence.Util.NumberUtil.toString(GiLInt) + ", "
-				+ "GILVUNI = " + VelvoRia.Persistence.Util.NumberUtil.toString(GiLVUni) + ", "
-				+ "GILVPRE = " + VelvoRia.Persistence.Util.NumberUtil.toString(GiLVPre) + ", "
-				+ "GILLFIM = " + VelvoRia.Persistence.Util.NumberUtil.toString(GiLLFim) + ", "
-				+ "GILAST = " + VelvoRia.Persistence.Util.NumberUtil.toString(GiLAst) + ", "
-				+ "GILMOV = " + VelvoRia.Persistence.Util.NumberUtil.toString(GiLMov) + ", "
+				+ "GILNFIM = " + VelvoRia.Utils.NumberUtil.toString(GiLNFim) + ", "
+				+ "GILINT = " + VelvoRia.Utils.NumberUtil.toString(GiLInt) + ", "
+				+ "GILVUNI = " + VelvoRia.Utils.NumberUtil.toString(GiLVUni) + ", "
+				+ "GILVPRE = " + VelvoRia.Utils.NumberUtil.toString(GiLVPre) + ", "
+				+ "GILLFIM = " + VelvoRia.Utils.NumberUtil.toString(GiLLFim) + ", "
+				+ "GILAST = " + VelvoRia.Utils.NumberUtil.toString(GiLAst) + ", "
+				+ "GILMOV = " + VelvoRia.Utils.NumberUtil.toString(GiLMov) + ", "
 				+ "GILGE1 = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLGe1) + "', "
 				+ "GILGE2 = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLGe2) + "', "
 				+ "GILGE3 = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLGe3) + "', "
@@ -181,7 +181,7 @@ namespace VelvoRia.Persistence.PresupuestosObra
 				+ "GILGP = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLGp) + "', "
 				+ "GILCODG = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLCodg) + "', "
 				+ "GILDESG = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLDesg) + "', "
-				+ "GILGPT = " + VelvoRia.Persistence.Util.NumberUtil.toString(GiLGpt) + ", "
+				+ "GILGPT = " + VelvoRia.Utils.NumberUtil.toString(GiLGpt) + ", "
 				+ "GILUCOD = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLUCod) + "', "
 				+ "GILINQ = '" + VelvoRia.Persistence.Util.Converter.fixString(GiLinq) + "'"
 				+ " where " + getWhereCondition();
@@ -201,7 +201,7 @@ namespace VelvoRia.Persistence.PresupuestosObra
 		}
 		public string getWhereCondition()
 		{
-			string condition = "GIEMP = '"+VelvoRia.Persistence.Util.Converter.fixString(GiEmp)+"' and GICONT = "+VelvoRia.Persistence.Util.NumberUtil.toString(GiCont)+" and GILCONT = "+VelvoRia.Persistence.Util.NumberUtil.toString(GiLCont);
+			string condition = "GIEMP = '"+VelvoRia.Persistence.Util.Converter.fixString(GiEmp)+"' and GICONT = "+VelvoRia.Utils.NumberUtil.toString(GiCont)+" and GILCONT = "+VelvoRia.Utils.NumberUtil.toString(GiLCont);
 			return condition;
 		}
 		public void setGiEmp(string GiEmp)

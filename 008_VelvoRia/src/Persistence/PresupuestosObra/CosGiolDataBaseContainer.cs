@@ -7,10 +7,9 @@ using System.Data.OracleClient;
 
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.PresupuestosObra;
-using VelvoRia.Persistence.Presupuestos;
-using VelvoRia.Persistence.Obra;
 using VelvoRia.Persistence.Util;
 using System.Text; 
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.PresupuestosObra
 {
@@ -579,7 +578,7 @@ namespace VelvoRia.Persistence.PresupuestosObra
         {
             String delete =
                 "DELETE FROM COSGIOL WHERE GIEMP = '" + Converter.fixString(sEmpresa) + "' AND GICONT = " + NumberUtil.toString(iContador);
-            delete(delete);
+            base.delete(delete);
         }
 
         public int getGastoIngresoSec(String empresa, int codigo)

@@ -46,10 +46,10 @@ namespace VelvoRia.Persistence.PresupuestosObra
 				"values ('" +
 				Util.Converter.fixString(COSOBR) + "'," +
 				Util.DateUtil.getCompleteDateRepresentation(COSFECH) + "," +
-				Util.NumberUtil.toString(COSCODLIN) + ",'" +
+				VelvoRia.Utils.NumberUtil.toString(COSCODLIN) + ",'" +
 				Util.Converter.fixString(COSDES) + "'," +
-				Util.NumberUtil.toString(COSUNIDADE) + "," +
-				Util.NumberUtil.toString(COSPRECIO) +
+				VelvoRia.Utils.NumberUtil.toString(COSUNIDADE) + "," +
+				VelvoRia.Utils.NumberUtil.toString(COSPRECIO) +
 				")";
 
 			write(insertStatement);
@@ -57,7 +57,7 @@ namespace VelvoRia.Persistence.PresupuestosObra
 
 		public override void update()
 		{
-			string updateStatement = "update cosptes1 set COSOBR = '" + Util.Converter.fixString(COSOBR) + "', COSFECH = " + Util.DateUtil.getCompleteDateRepresentation(COSFECH) + ", COSCODLIN = " + Util.NumberUtil.toString(COSCODLIN) + ", COSDES = '" + Util.Converter.fixString(COSDES) + "', COSUNIDADE = " + Util.NumberUtil.toString(COSUNIDADE) + ", COSPRECIO = " + Util.NumberUtil.toString(COSPRECIO) + " where "
+			string updateStatement = "update cosptes1 set COSOBR = '" + Util.Converter.fixString(COSOBR) + "', COSFECH = " + Util.DateUtil.getCompleteDateRepresentation(COSFECH) + ", COSCODLIN = " + VelvoRia.Utils.NumberUtil.toString(COSCODLIN) + ", COSDES = '" + Util.Converter.fixString(COSDES) + "', COSUNIDADE = " + VelvoRia.Utils.NumberUtil.toString(COSUNIDADE) + ", COSPRECIO = " + VelvoRia.Utils.NumberUtil.toString(COSPRECIO) + " where "
 				+ getWhereCondition();
 
 			update(updateStatement);
@@ -79,7 +79,7 @@ namespace VelvoRia.Persistence.PresupuestosObra
 
 		public string getWhereCondition()
 		{
-			string condition = "COSOBR = '" + Util.Converter.fixString(COSOBR) + "'" + " and COSFECH = " + Util.DateUtil.getCompleteDateRepresentation(COSFECH) + " and COSCODLIN = " + Util.NumberUtil.toString(COSCODLIN) + "";
+			string condition = "COSOBR = '" + Util.Converter.fixString(COSOBR) + "'" + " and COSFECH = " + Util.DateUtil.getCompleteDateRepresentation(COSFECH) + " and COSCODLIN = " + VelvoRia.Utils.NumberUtil.toString(COSCODLIN) + "";
 
 			return condition;
 		}

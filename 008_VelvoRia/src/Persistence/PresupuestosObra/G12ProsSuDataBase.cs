@@ -5,6 +5,7 @@ using VelvoRia.Persistence.Util;
 using NGenerics.DataStructures.General;
 using System.Data.SqlClient;
 using System.Data;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.PresupuestosObra
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using VelvoRia.Presentation.EstructuraN1;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 using System.Collections;

@@ -7,7 +7,7 @@ namespace VelvoRia.Persistence.PresupuestosObra
 	
 	using VelvoRia.Persistence.Access;
 	using VelvoRia.Persistence.Util;
-	using VelvoRia.Persistence.Exceptions;
+	using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 	
 	public class IntArtDataBase: GenericDataBaseElement 

@@ -1,6 +1,7 @@
 using VelvoRia.Persistence.Access;
 using System;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.PresupuestosObra
 {

@@ -8,6 +8,7 @@ using VelvoRia.Persistence.Access;
 using System.Text;
 
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.PresupuestosObra
 {

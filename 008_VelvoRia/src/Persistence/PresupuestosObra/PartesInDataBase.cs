@@ -3,6 +3,7 @@ using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 using System;
 using System.Data.OracleClient;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 #endregion
 
 namespace VelvoRia.Persistence.PresupuestosObra

@@ -4,6 +4,7 @@ using System.Data;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 using System.Collections;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 
 namespace VelvoRia.Persistence.PresupuestosObra

@@ -4,6 +4,7 @@ using System;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Access;
 using System.Collections.Generic;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Promotora
 {

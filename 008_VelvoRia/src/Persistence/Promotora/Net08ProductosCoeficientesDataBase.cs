@@ -3,6 +3,7 @@ using System.Data;
 using System;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Access;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 namespace VelvoRia.Persistence.Promotora
 {
     public class Net08ProductosCoeficientesDataBase : GenericDataBaseElement

@@ -28,14 +28,14 @@ namespace VelvoRia.Persistence.Promotora
             {
                 // Both conditions match by prefix, so a row is returned when either code starts
                 // with the text.
-                query += " where PROMCOD like '" + Utils.Converter.fixString(searchText) + "%'";
-                query += " or PRODCOD like '" + Utils.Converter.fixString(searchText) + "%'";
+                query += " where PROMCOD like '" + Util.Converter.fixString(searchText) + "%'";
+                query += " or PRODCOD like '" + Util.Converter.fixString(searchText) + "%'";
             }
 
             // Zero or a negative value means no row limit.
             if (rows > 0)
             {
-                query = Utils.DBFormatter.selectTopRows(query, rows);
+                query = Util.DBFormatter.selectTopRows(query, rows);
             }
 
             read(query);

@@ -3,6 +3,7 @@ namespace VelvoRia.Persistence.Promotora
     using System;
     using VelvoRia.Persistence.Access;
     using VelvoRia.Persistence.Util;
+    using NumberUtil = VelvoRia.Utils.NumberUtil;
 
     /// <summary>	
     /// Clase de acceso a datos para la tabla PROMOTORA.Promocio

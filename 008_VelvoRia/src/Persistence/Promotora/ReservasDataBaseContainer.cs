@@ -1,5 +1,4 @@
 using System;
-using VelvoRia.Exceptions;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 

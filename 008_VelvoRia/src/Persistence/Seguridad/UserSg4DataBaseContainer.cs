@@ -1,7 +1,6 @@
 using System;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
-using NGenerics.Sorting;
 
 namespace VelvoRia.Persistence.Seguridad
 {

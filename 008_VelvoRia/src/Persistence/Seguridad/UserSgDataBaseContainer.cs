@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text.RegularExpressions;
-using VelvoRia.Modelo.DataBase;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Access;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using VelvoRia.Modelo.DataBase;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Access;
 

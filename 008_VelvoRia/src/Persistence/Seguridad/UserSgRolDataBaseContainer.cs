@@ -1,5 +1,4 @@
 using System;
-using VelvoRia.Modelo.DataBase;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Access;
 

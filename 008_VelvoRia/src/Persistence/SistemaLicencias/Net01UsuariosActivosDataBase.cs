@@ -1,8 +1,8 @@
 using System;
 using System.Text;
-using VelvoRia.Modelo.DataBase;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Access;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.SistemaLicencias
 {

@@ -4,6 +4,7 @@ using System.Text;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 using System.Data;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 
 namespace VelvoRia.Persistence.Terceros

@@ -1,6 +1,7 @@
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 //Este ProContaDataBase fue generado por código 
 //Si usted lo modifica las actualizaciones no se verán reflejadas

@@ -3,6 +3,7 @@ using VelvoRia.Persistence;
 using VelvoRia.Persistence.Util;
 using System.Data.SqlClient;
 using System;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 //Este ProContaDataBase fue generado por código 
 //Si usted lo modifica las actualizaciones no se verán reflejadas

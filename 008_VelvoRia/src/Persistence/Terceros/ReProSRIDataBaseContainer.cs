@@ -4,6 +4,7 @@ using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 using System;
 using System.Data.SqlClient;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 #endregion
 

@@ -4,6 +4,7 @@ using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Terceros;
 using System.Data;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Terceros
 {

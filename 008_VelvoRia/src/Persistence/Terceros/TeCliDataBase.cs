@@ -1,8 +1,7 @@
 using System;
 using VelvoRia.Persistence.Access;
-using VelvoRia.CrossCutting;
-using VelvoRia.CrossCutting.Exceptions;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Terceros
 {

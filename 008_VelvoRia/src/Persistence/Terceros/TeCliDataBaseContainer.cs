@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using VelvoRia.Persistence.Util;
-using VelvoRia.Persistence.Exceptions;
 using VelvoRia.Persistence.Access;
 namespace VelvoRia.Persistence.Terceros{
 	public class TeCliDataBaseContainer : GenericDataBaseContainer {

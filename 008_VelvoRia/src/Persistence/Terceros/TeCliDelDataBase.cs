@@ -2,8 +2,8 @@ using System;
 using System.Linq;
 using System.Text;
 using VelvoRia.Persistence.Util;
-using VelvoRia.Persistence.Exceptions;
 using VelvoRia.Persistence.Access;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 namespace VelvoRia.Persistence.Terceros{
 	public class TeCliDelDataBase : GenericDataBaseElement {
 		private int cltCod;

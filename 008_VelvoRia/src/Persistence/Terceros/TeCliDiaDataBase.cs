@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using VelvoRia.Persistence.Util;
-using VelvoRia.Persistence.Exceptions;
 using VelvoRia.Persistence.Access;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 namespace VelvoRia.Persistence.Terceros{
 	public class TeCliDiaDataBase : GenericDataBaseElement {
 		private int cltCod;

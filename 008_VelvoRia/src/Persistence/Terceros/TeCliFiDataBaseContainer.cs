@@ -3,6 +3,7 @@ namespace VelvoRia.Persistence.Terceros{
   using System;
   using VelvoRia.Persistence.Access;
   using VelvoRia.Persistence.Util;
+  using NumberUtil = VelvoRia.Utils.NumberUtil;
 
   public class TeCliFiDataBaseContainer : GenericDataBaseContainer {
 

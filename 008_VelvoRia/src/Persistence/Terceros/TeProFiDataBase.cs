@@ -5,6 +5,7 @@ using System.Data.Common;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Config;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Terceros {
     public class TeProFiDataBase : GenericDataBaseElement {

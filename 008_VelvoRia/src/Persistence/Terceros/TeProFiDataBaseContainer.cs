@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using System.Data.Common;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Terceros {
     public class TeProFiDataBaseContainer : GenericDataBaseContainer {

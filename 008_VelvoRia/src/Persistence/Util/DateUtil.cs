@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using Zalvovex.Misc.Errors;
 
 namespace VelvoRia.Persistence.Util {
     public class DateUtil {
@@ -36,6 +35,46 @@ namespace VelvoRia.Persistence.Util {
         public const int DDMMYYYY = 0;
         public const int MMDDYYYY = 1;
         public const int YYYYMMDD = 2;
+
+        /// <summary>
+        /// Reads a date written as three numbers separated by '/', '-' or '.', in the order given
+        /// (DDMMYYYY, MMDDYYYY or YYYYMMDD). "01/01/0001" gives the empty date.
+        /// </summary>
+        public static DateTime parseDate(String date, int order)
+        {
+            return parseCompleteDate(date.Trim().Split(' ')[0], order);
+        }
+
+        /// <summary>
+        /// As parseDate, followed by an optional time "HH:MM[:SS]".
+        /// </summary>
+        public static DateTime parseCompleteDate(String date, int order)
+        {
+            String[] parts = date.Trim().Split(new char[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
+            String[] d = parts[0].Split('/', '-', '.');
+            int day, month, year;
+            switch (order)
+            {
+                case MMDDYYYY: month = int.Parse(d[0]); day = int.Parse(d[1]); year = int.Parse(d[2]); break;
+                case YYYYMMDD: year = int.Parse(d[0]); month = int.Parse(d[1]); day = int.Parse(d[2]); break;
+                default: day = int.Parse(d[0]); month = int.Parse(d[1]); year = int.Parse(d[2]); break;
+            }
+            int hour = 0, minute = 0, second = 0;
+            if (parts.Length > 1)
+            {
+                String[] t = parts[1].Split(':');
+                hour = int.Parse(t[0]);
+                minute = t.Length > 1 ? int.Parse(t[1]) : 0;
+                second = t.Length > 2 ? int.Parse(t[2]) : 0;
+            }
+            return new DateTime(year, month, day, hour, minute, second);
+        }
+
+        /// <summary>As parseCompleteDate with the day first.</summary>
+        public static DateTime parseCompleteDate(String date)
+        {
+            return parseCompleteDate(date, DDMMYYYY);
+        }
 
         /// <summary>
         /// Esta función pasa una fecha a su representación para SQL

@@ -4,9 +4,9 @@ using System.Linq;
 using System.Text;
 using System.Data.Common;
 using VelvoRia.Persistence.Access;
-using VelvoRia.GeneratedCode.FileStructs;
 using System.IO;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Util
 {

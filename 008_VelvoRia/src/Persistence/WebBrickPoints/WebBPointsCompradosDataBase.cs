@@ -3,6 +3,7 @@ namespace VelvoRia.Persistence.WebBrickPoints
 	using System;
 	using VelvoRia.Persistence.Util;
 	using VelvoRia.Persistence.Access;
+	using NumberUtil = VelvoRia.Utils.NumberUtil;
 	
 	/// <summary>
 	/// Persitente para la tabla WebBPointsComprados

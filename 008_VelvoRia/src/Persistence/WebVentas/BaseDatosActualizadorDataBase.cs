@@ -3,6 +3,7 @@ using System.Data;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 using NGenerics.DataStructures.General;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 
 namespace VelvoRia.Persistence.WebVentas {

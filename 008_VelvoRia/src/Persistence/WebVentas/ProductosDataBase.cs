@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using VelvoRia.Persistence.Util;
-using VelvoRia.Persistence.Error;
 using VelvoRia.Persistence.Access;
 
 namespace VelvoRia.Persistence.WebVentas

@@ -1,8 +1,8 @@
 using System;
 using System.Data;
 using VelvoRia.Persistence.Util;
-using VelvoRia.Persistence.Error;
 using VelvoRia.Persistence.Access;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.WebVentas
 {

@@ -2,7 +2,6 @@ namespace VelvoRia.Persistence.WebVentas {
 	using System;
 	using System.Data;
 	using System.Data.Common;
-	using VelvoRia.Util;
 	using VelvoRia.Persistence.Util;
 	using VelvoRia.Persistence.Access;
 	

@@ -23,11 +23,11 @@ namespace VelvoRia.Persistence.WebVentas
 
 			if( searchText.Length > 0 )
 			{
-				expressionSQL += " where translate(upper(PromocionCodigo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Renrerix.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-				expressionSQL += " or translate(upper(PromocionNombre),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Renrerix.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-				expressionSQL += " or translate(upper(PromocionTipo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Renrerix.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-				expressionSQL += " or translate(upper(PromocionActiva),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Renrerix.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-				expressionSQL += " or translate(upper(PromocionCondiciones),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Renrerix.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				expressionSQL += " where translate(upper(PromocionCodigo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+VelvoRia.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				expressionSQL += " or translate(upper(PromocionNombre),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+VelvoRia.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				expressionSQL += " or translate(upper(PromocionTipo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+VelvoRia.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				expressionSQL += " or translate(upper(PromocionActiva),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+VelvoRia.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				expressionSQL += " or translate(upper(PromocionCondiciones),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+VelvoRia.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
 			}
 			
 			if( rows > 0 )
@@ -43,11 +43,11 @@ namespace VelvoRia.Persistence.WebVentas
 			
 			if( searchText.Length > 0 )
 			{
-				expressionSQL += " where translate(upper(PromocionCodigo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Renrerix.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-				expressionSQL += " or translate(upper(PromocionNombre),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Renrerix.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-				expressionSQL += " or translate(upper(PromocionTipo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Renrerix.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-				expressionSQL += " or translate(upper(PromocionActiva),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Renrerix.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-				expressionSQL += " or translate(upper(PromocionCondiciones),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Renrerix.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				expressionSQL += " where translate(upper(PromocionCodigo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+VelvoRia.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				expressionSQL += " or translate(upper(PromocionNombre),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+VelvoRia.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				expressionSQL += " or translate(upper(PromocionTipo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+VelvoRia.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				expressionSQL += " or translate(upper(PromocionActiva),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+VelvoRia.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				expressionSQL += " or translate(upper(PromocionCondiciones),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+VelvoRia.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
 			}
 			
 			return readInt (expressionSQL,"cantidad");			
@@ -59,11 +59,11 @@ namespace VelvoRia.Persistence.WebVentas
 
 			if( searchText.Length > 0 )
 			{
-				expressionSQL += " where translate(upper(PromocionCodigo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Renrerix.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-				expressionSQL += " or translate(upper(PromocionNombre),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Renrerix.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-				expressionSQL += " or translate(upper(PromocionTipo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Renrerix.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-				expressionSQL += " or translate(upper(PromocionActiva),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Renrerix.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-				expressionSQL += " or translate(upper(PromocionCondiciones),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Renrerix.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				expressionSQL += " where translate(upper(PromocionCodigo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+VelvoRia.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				expressionSQL += " or translate(upper(PromocionNombre),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+VelvoRia.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				expressionSQL += " or translate(upper(PromocionTipo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+VelvoRia.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				expressionSQL += " or translate(upper(PromocionActiva),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+VelvoRia.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				expressionSQL += " or translate(upper(PromocionCondiciones),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+VelvoRia.Persistence.Util.Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
 			}
 			
 			readPagination (expressionSQL, begin, end);			

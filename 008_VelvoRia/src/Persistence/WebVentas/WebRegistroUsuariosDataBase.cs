@@ -1,6 +1,7 @@
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 using System;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.WebVentas
 {

@@ -4,6 +4,7 @@ namespace VelvoRia.Persistence.WebVentas {
 		using System.Collections;
 		using VelvoRia.Persistence.Access;
 		using VelvoRia.Persistence.Util;
+		using NumberUtil = VelvoRia.Utils.NumberUtil;
 	#endregion
 
     public class WebSuscripcionesDataBaseContainer : GenericDataBaseContainer {

@@ -9,6 +9,7 @@ using Core = VelvoRia.Core;
 using VelvoRia.Core.Instances;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence;
+using VelvoRia.Core.ImportarExportarDatos.Excel;
 
 namespace VelvoRia.Core.ImportarExportarDatos.Excel
 {

@@ -12,14 +12,10 @@ using VelvoRia.Core.Instances;
 using VelvoRia.Core.Terceros;
 using VelvoRia.Core.Facturacion;
 using VelvoRia.Core.ImputacionCostos;
-using VelvoRia.Core.Produccion;
-using VelvoRia.Core.Maquinaria;
 using VelvoRia.Core.Almacenes;
-using VelvoRia.Core.Servicios;
 
 using VelvoRia.Core.ImportarExportarDatos.Excel;
 using VelvoRia.Core.ImportarExportarDatos.Excel.Excepciones;
-using VelvoRia.Core.ImportarExportarDatos.Xml.Excepciones;
 
 using VelvoRia.Core.ImportarExportarDatos;
 using VelvoRia.Core.ImputacionCostos.Ficheros;

@@ -1,18 +1,16 @@
 using System;
 using System.Collections.Generic;
 
-using VelvoRia.Core.ImputacionCostos.Trabajo;
-using VelvoRia.Core.ImputacionCostos.Comunes;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence;
-using VelvoRia.Persistence.ImputacionCostos.Comunes;
 using VelvoRia.Persistence.ImputacionCostos.Ficheros;
-using VelvoRia.Persistence.ImputacionCostos.Trabajo;
 using VelvoRia.Persistence.Seguridad;
 using VelvoRia.Utils;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Persistence.Comunes;
+using VelvoRia.Core.ImputacionCostos.Empleados.Observaciones;
+using VelvoRia.Core.ImputacionCostos.Empleados.Telefonos;
 
 namespace VelvoRia.Core.ImputacionCostos.Ficheros
 {

@@ -6,11 +6,12 @@ using VelvoRia;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.Util;
-using VelvoRia.Core.ImputacionCostos.FicherosInternos;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.ImputacionCostos.Ficheros;
 using VelvoRia.Persistence.Seguridad;
 using VelvoRia.Core.ImputacionCostos.Ficheros;
+using VelvoRia.Core.ImputacionCostos.Empleados.Observaciones;
+using VelvoRia.Core.ImputacionCostos.Empleados.Telefonos;
 
 namespace VelvoRia.Core.ImputacionCostos.Ficheros
 {

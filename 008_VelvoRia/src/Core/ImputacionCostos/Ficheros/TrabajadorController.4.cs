@@ -8,6 +8,8 @@ using VelvoRia.Core.Comunes;
 using VelvoRia.Core.Util;
 using VelvoRia.Utils;
 using VelvoRia.Persistence.ImputacionCostos.Ficheros;
+using VelvoRia.Core.ImputacionCostos.Empleados.Observaciones;
+using VelvoRia.Core.ImputacionCostos.Empleados.Telefonos;
 
 namespace VelvoRia.Core.ImputacionCostos.Ficheros
 {

@@ -1,12 +1,11 @@
 using System;
-using VelvoRia.Persistence.ImputacionCostos.Pedidos;
 using VelvoRia.Utils;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Comunes;
-using VelvoRia.Persistence.Maestros;
-using VelvoRia.Persistence.Maestros.Impuestos;
 using VelvoRia.Persistence.ImputacionCostos.Ficheros;
 using VelvoRia.Core.Util;
+using VelvoRia.Core.ImputacionCostos.Empleados.Observaciones;
+using VelvoRia.Core.ImputacionCostos.Empleados.Telefonos;
 
 namespace VelvoRia.Core.ImputacionCostos.Ficheros
 {

@@ -8,6 +8,7 @@ using VelvoRia.Utils.Enums;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence;
 using VelvoRia.Utils;
+using VelvoRia.Core.ImputacionCostos.Empleados.Telefonos;
 
 
 

@@ -2,17 +2,12 @@ using System;
 using System.Linq;
 using VelvoRia.Utils;
 using VelvoRia.Utils.Enums;
-using VelvoRia.Utils.Security;
 using VelvoRia.Persistence;
-using VelvoRia.Persistence.Database;
-using VelvoRia.Persistence.DatabaseConditionals;
-using VelvoRia.Persistence.DbSecurityFilters;
-using VelvoRia.Persistence.SessionInformation;
 using VelvoRia.Core;
-using VelvoRia.Core.DatabaseConnections;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence.ImputacionCostos.Ficheros;
 using VelvoRia.Core.ImputacionCostos.Ficheros;
+using VelvoRia.Core.ImputacionCostos.Empleados.Observaciones;
 namespace VelvoRia.Core.ImputacionCostos.Ficheros
 {
 	internal partial class TrabajadorController: BaseController

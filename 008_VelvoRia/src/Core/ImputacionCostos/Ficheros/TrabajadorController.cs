@@ -4,7 +4,6 @@ using VelvoRia.Core.Util;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.ImputacionCostos.Ficheros;
 using VelvoRia.Core.Instances;
-using VelvoRia.Core.Masters;
 using VelvoRia.Utils;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Core.Comunes;

@@ -3,7 +3,6 @@ using System.Linq;
 using VelvoRia.Core.Instances;
 using VelvoRia.Utils.Enums;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Utils.Logs;
 using VelvoRia.Core.Util;
 using VelvoRia.Core;
 using VelvoRia.Persistence.ImputacionCostos.GestionDeCompras;

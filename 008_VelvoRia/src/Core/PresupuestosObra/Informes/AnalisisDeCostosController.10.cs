@@ -1,25 +1,14 @@
 using System;
 using VelvoRia.Core.Util;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using VelvoRia.Core.PresupuestosObra.Articulos;
-using VelvoRia.Core.PresupuestosObra.Quantities;
-using VelvoRia.Core.Preconstruction;
 using VelvoRia.Persistence.Util;
-using VelvoRia.Persistence.PresupuestosObra.Articulos;
 using VelvoRia.Core.PresupuestosObra;
-using VelvoRia.Core.Oradat;
 using VelvoRia.Persistence.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.PresupuestosObra.Informes;
-using VelvoRia.Persistence.PresupuestosObra.Quantities;
-using VelvoRia.Persistence.Preconstruction;
 using VelvoRia.Core.Almacenes;
 using VelvoRia.Persistence.Almacenes;
 using VelvoRia.Core.ImputacionCostos;
-using VelvoRia.Core.AdminObras;
 using VelvoRia.Persistence.ImputacionCostos;
-using VelvoRia.Core.Compras;
-using VelvoRia.Persistence.AdministracionObras;
-using VelvoRia.Persistence.Compras;
 using System.Data.OleDb;
 
 namespace VelvoRia.Core.PresupuestosObra.Informes

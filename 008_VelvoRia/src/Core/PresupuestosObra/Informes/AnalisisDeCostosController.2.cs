@@ -3,7 +3,6 @@ using VelvoRia.Core.Util;
 using System.Web.UI.WebControls;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.PresupuestosObra;
-using VelvoRia.Core.PresupuestosObra.Certificaciones;
 using VelvoRia.Core.ImputacionCostos;
 using VelvoRia.Core.Almacenes;
 using VelvoRia.Core.Costos;

@@ -1,8 +1,5 @@
 using System;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using VelvoRia.Core.PresupuestosObra.ImportacionPresup.Validacion;
-using VelvoRia.Core.PresupuestosObra.ImportacionPresup.Logica;
-using VelvoRia.Core.PresupuestosObra.ImportacionPresup.Enum;
 using VelvoRia.Core.Costos;
 using VelvoRia.Core.Util;
 

@@ -3,16 +3,8 @@ using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.Util;
-using VelvoRia.Core.PresupuestosObra.Plantillas;
 using System.Collections;
 using VelvoRia;
-using VelvoRia.Core.PresupuestosObra.Produccion;
-using VelvoRia.App.PresupuestosObra.Informes;
-using VelvoRia.Core.PresupuestosObra.Certificacion;
-using VelvoRia.Core.Proveedores;
-using VelvoRia.Core.ControlCalidad;
-using VelvoRia.Core.Produccion.ParteTrabajo;
-using VelvoRia.Core.ObrasCoste.ContratacionYVentas;
 
 namespace VelvoRia.Core.PresupuestosObra.Informes
 {
@@ -62,9 +54,9 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
         /// measurement before it with positive sign, so their sum is the stock consumed between the
         /// two. If no later measurement exists, an empty list comes back.
         /// </summary>
-        private Orathor.Core.BusinessContainer<NodoAnalisisGlobal> NodosExistencias(String sObrCod, String sTPreCod, DateTime fecFin)
+        private VelvoRia.Core.BusinessContainer<NodoAnalisisGlobal> NodosExistencias(String sObrCod, String sTPreCod, DateTime fecFin)
         {
-            Orathor.Core.BusinessContainer<NodoAnalisisGlobal> l = new Orathor.Core.BusinessContainer<NodoAnalisisGlobal>();
+            VelvoRia.Core.BusinessContainer<NodoAnalisisGlobal> l = new VelvoRia.Core.BusinessContainer<NodoAnalisisGlobal>();
             DateTime fecAnterior = new DateTime();
             DateTime fecProdu = new DateTime();
             try
@@ -170,13 +162,13 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
         /// <summary>
         /// devuelve una lista de NodoAnalisisDetallado dependiendo de los parametros dados
         /// </summary>
-        public Orathor.Core.BusinessContainer<NodoAnalisisDetallado> readAnalisisDeCostosDetallado(String sObrCod, String sCapCod, String sDesCod, String eTipo, DateTime fecInicio, DateTime fecFin)
+        public VelvoRia.Core.BusinessContainer<NodoAnalisisDetallado> readAnalisisDeCostosDetallado(String sObrCod, String sCapCod, String sDesCod, String eTipo, DateTime fecInicio, DateTime fecFin)
         {
             // Keyed by the node key, so repeated work units add up in one node before they are
             // copied to the result list.
             Hashtable nodoAnalDet = new Hashtable();
-            Orathor.Core.BusinessContainer<NodoAnalisisDetallado> l = new Orathor.Core.BusinessContainer<NodoAnalisisDetallado>();
-            Orathor.Core.BusinessContainer<VelvoRia.Core.PresupuestosObra.Presupuestos.Descompuesto> lisDes = new BusinessContainer<VelvoRia.Core.PresupuestosObra.Presupuestos.Descompuesto>();
+            VelvoRia.Core.BusinessContainer<NodoAnalisisDetallado> l = new VelvoRia.Core.BusinessContainer<NodoAnalisisDetallado>();
+            VelvoRia.Core.BusinessContainer<VelvoRia.Core.PresupuestosObra.Presupuestos.Descompuesto> lisDes = new BusinessContainer<VelvoRia.Core.PresupuestosObra.Presupuestos.Descompuesto>();
             // DateTime(1,1,1) means no start date, and it is passed on unchanged. Any other start
             // date is moved one day later before being used by the actual-cost readers, while the
             // budget measurements below still take the original fecInicio.
@@ -186,7 +178,7 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
                 fEnviar = fecInicio.AddDays(1);
             }
             String sTipPreCod = string.Empty;
-            Orathor.Core.PresupuestosObra.Presupuestos.Presupuesto presupuesto = new VelvoRia.Core.PresupuestosObra.Presupuestos.Presupuesto();
+            VelvoRia.Core.PresupuestosObra.Presupuestos.Presupuesto presupuesto = new VelvoRia.Core.PresupuestosObra.Presupuestos.Presupuesto();
             presupuesto = getInstance().readObraPres(sObrCod);
             // The project's decimal places for quantity, price and cost are kept in fields that
             // the helper methods use afterwards. If there is no budget, the previous values stay
@@ -206,7 +198,7 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
                 if (sDesCod.Equals(string.Empty))
                 {
                     lisDes = ListaDeDescompuestos(sObrCod, sTipPreCod, sCapCod, sDesCod);
-                    foreach (Orathor.Core.PresupuestosObra.Presupuestos.Descompuesto item in lisDes)
+                    foreach (VelvoRia.Core.PresupuestosObra.Presupuestos.Descompuesto item in lisDes)
                     {
                         unidadesMed = Math.Round(UnidadesMedidas(item, fecInicio, fecFin, sTipPreCod), DECCAN);
                         // Work units with zero measured quantity in the period add no budgeted
@@ -219,7 +211,7 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
                 }
                 else
                 {
-                    Orathor.Core.PresupuestosObra.Presupuestos.Descompuesto descItem = new Orathor.Core.PresupuestosObra.Presupuestos.Descompuesto();
+                    VelvoRia.Core.PresupuestosObra.Presupuestos.Descompuesto descItem = new VelvoRia.Core.PresupuestosObra.Presupuestos.Descompuesto();
                     descItem = getInstance().readDescompuesto(sObrCod, sTipPreCod, sCapCod, sDesCod);
                     if (descItem != null)
                     {
@@ -309,22 +301,22 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
         /// <summary>
         /// devuelve una lista de NodoAnalisisDetallado dependiendo del nodoDetallado pasado por parametro 
         /// </summary>
-        public Orathor.Core.BusinessContainer<NodoAnalisisDetallado> readDetCostoUnitario(NodoAnalisisDetallado nodoDet, String eTipo, DateTime FechaInicio, DateTime FechaFin)
+        public VelvoRia.Core.BusinessContainer<NodoAnalisisDetallado> readDetCostoUnitario(NodoAnalisisDetallado nodoDet, String eTipo, DateTime FechaInicio, DateTime FechaFin)
         {
             Hashtable listaNodos = new Hashtable();
-            Orathor.Core.BusinessContainer<NodoAnalisisDetallado> l = new Orathor.Core.BusinessContainer<NodoAnalisisDetallado>();
+            VelvoRia.Core.BusinessContainer<NodoAnalisisDetallado> l = new VelvoRia.Core.BusinessContainer<NodoAnalisisDetallado>();
             if (nodoDet.ImportePrev != 0)
             {
                 String cod_tipopres = getPresupuesto(nodoDet.Obra);
-                BusinessContainer<VelvoRia.Core.PresupuestosObra.Presupuestos.Descompuesto> lisDesglose = new Orathor.Core.BusinessContainer<VelvoRia.Core.PresupuestosObra.Presupuestos.Descompuesto>();
+                BusinessContainer<VelvoRia.Core.PresupuestosObra.Presupuestos.Descompuesto> lisDesglose = new VelvoRia.Core.BusinessContainer<VelvoRia.Core.PresupuestosObra.Presupuestos.Descompuesto>();
                 lisDesglose = ListaDeDescompuestos(nodoDet.Obra, cod_tipopres, nodoDet.Capitulo, nodoDet.Descompuesto);
-                foreach (Orathor.Core.PresupuestosObra.Presupuestos.Descompuesto item in lisDesglose)
+                foreach (VelvoRia.Core.PresupuestosObra.Presupuestos.Descompuesto item in lisDesglose)
                 {
                     // Entries with no chapter are skipped. DescCapitulo on nodoDet is overwritten
                     // for each entry, so the last chapter found wins.
                     if (!item.Capitulo.Equals(String.Empty))
                     {
-                        Orathor.Core.PresupuestosObra.Presupuestos.Capitulo caps = getInstance().readCapitulo(nodoDet.Obra, cod_tipopres, item.Capitulo);
+                        VelvoRia.Core.PresupuestosObra.Presupuestos.Capitulo caps = getInstance().readCapitulo(nodoDet.Obra, cod_tipopres, item.Capitulo);
                         if (caps != null)
                         {
                             nodoDet.DescCapitulo = caps.Descripcion + " [" + caps.Codigo + "]";
@@ -350,8 +342,8 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
                 }
                 if (!nodoDet.Descompuesto.Equals(String.Empty))
                 {
-                    Orathor.Core.PresupuestosObra.Presupuestos.Descompuesto descItem = getInstance().readDescompuesto(nodoDet.Obra, cod_tipopres, nodoDet.Descompuesto);
-                    Orathor.Core.PresupuestosObra.Presupuestos.Capitulo caps = getInstance().readCapitulo(nodoDet.Obra, cod_tipopres, nodoDet.Capitulo);
+                    VelvoRia.Core.PresupuestosObra.Presupuestos.Descompuesto descItem = getInstance().readDescompuesto(nodoDet.Obra, cod_tipopres, nodoDet.Descompuesto);
+                    VelvoRia.Core.PresupuestosObra.Presupuestos.Capitulo caps = getInstance().readCapitulo(nodoDet.Obra, cod_tipopres, nodoDet.Capitulo);
                     if (caps != null)
                     {
                         nodoDet.DescCapitulo = caps.Descripcion + " [" + caps.Codigo + "]";
@@ -402,7 +394,7 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
             {
                 BusinessContainer<VelvoRia.Core.PresupuestosObra.Presupuestos.Unitario> listaUni = new BusinessContainer<VelvoRia.Core.PresupuestosObra.Presupuestos.Unitario>();
                 listaUni = getInstance().getUnitariosDeDescompuesto(descomp.Obra, descomp.Presupuesto, descomp.Codigo);
-                foreach (Orathor.Core.PresupuestosObra.Presupuestos.Unitario item in listaUni)
+                foreach (VelvoRia.Core.PresupuestosObra.Presupuestos.Unitario item in listaUni)
                 {
                     if (item.Codigo.Equals(codUnitario))
                     {
@@ -428,7 +420,7 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
                     NodoAnalisisDetallado nodo = new NodoAnalisisDetallado();
                     nodo.Obra = descomp.Obra;
                     nodo.Capitulo = descomp.Capitulo;
-                    Orathor.Core.PresupuestosObra.Presupuestos.Capitulo caps = getInstance().readCapitulo(descomp.Obra, descomp.Presupuesto, descomp.Capitulo);
+                    VelvoRia.Core.PresupuestosObra.Presupuestos.Capitulo caps = getInstance().readCapitulo(descomp.Obra, descomp.Presupuesto, descomp.Capitulo);
                     if (caps != null)
                     {
                         nodo.DescCapitulo = caps.Descripcion + " [" + caps.Codigo + "]";

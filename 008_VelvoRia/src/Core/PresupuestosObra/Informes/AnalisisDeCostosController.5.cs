@@ -3,11 +3,8 @@ using System.Collections;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.Costos;
-using VelvoRia.Core.Maestros.Ficheros;
 using VelvoRia.Core.ImputacionCostos.Ficheros;
 using VelvoRia.Core.ImputacionCostos;
-using VelvoRia.Core.MediPerAux;
-using VelvoRia.Core.Calculo;
 using VelvoRia.Core.Util;
 
 namespace VelvoRia.Core.PresupuestosObra.Informes

@@ -6,19 +6,10 @@ using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.ImputacionCostos;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Configuraciones;
 using VelvoRia.Core.Costos;
 using VelvoRia.Core.Almacenes;
 using System.Linq;
-using VelvoRia.Core.Comunes.API;
-using VelvoRia.Core.MailFiles;
 using System.Net.Mail;
-using VelvoRia.Core.Stocks;
-using VelvoRia.Core.Maquinaria;
-using VelvoRia.Core.BBDD.PresupuestosBBDD;
-using VelvoRia.Core.BBDD.ComunesBBDD;
-using VelvoRia.Core.BBDD;
-using VelvoRia.Core.PresupuestosObra.CertificacionObra;
 
 namespace VelvoRia.Core.PresupuestosObra.Informes
 {

@@ -1,37 +1,18 @@
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using VelvoRia.Core.PresupuestosObra.Pedidos;
 
 using VelvoRia.Core.ImputacionCostos;
-using VelvoRia.Core.ImputacionCostos.Fases;
 using VelvoRia.Core.ImputacionCostos.Ficheros;
 using VelvoRia.Core.Almacenes;
 using VelvoRia.Core.Terceros;
 using VelvoRia.Core.Inmovilizados;
-using VelvoRia.Core.PresupuestosObra.Partes;
 
 
 using System;
-using VelvoRia.Core.Nominas;
-using VelvoRia.Core.Ofertas;
-using VelvoRia.Core.ImputacionCostos.Fras;
 using System.Collections.ObjectModel;
-using VelvoRia.Core.RecursosHumanos;
-using VelvoRia.Core.ImputacionCostos.AbonosJustificantes;
-
-using VelvoRia.Core.PresupuestosObra.Documentos;
-using VelvoRia.Core.ImputacionCostos.Fras.Parser;
-using VelvoRia.Core.ImputacionCostos.AbonosJustificantes.Documentos;
-using VelvoRia.Core.PresupuestosObra.Partes.Tablas;
-using VelvoRia.Core.Inmovilizados.StockCalendario;
-using VelvoRia.Core.PresupuestosObra.Partes.Trabajador;
-using VelvoRia.Core.PresupuestosObra.Partes.Albaranes;
-using VelvoRia.Core.Inmovilizados.StockCalendario.Facade;
-using VelvoRia.Core.Facturas;
-
-using VelvoRia.Core.Facturas.ContenedorFacturas;
 
 
-using VelvoRia.Core.Presupuestos;
+
+
 using VelvoRia.Core.Util;
 
 

@@ -3,7 +3,6 @@ using VelvoRia.Core.Util;
 using VelvoRia.Core.Instances;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.PresupuestosObra.Mediciones;
-using VelvoRia.Persistence.Catalogos.UnidadesProduccion;
 using VelvoRia.Core.PresupuestosObra.Informes;
 using VelvoRia.Persistence.PresupuestosObra.Presupuestos;
 

@@ -7,21 +7,12 @@ using System.Web.SessionState;
 using VelvoRia.Core;
 using VelvoRia.Core.Util;
 using VelvoRia.Core.Instances;
-using Presentacion.Orathor.Core.ServicioWeb;
-using VelvoRia.Core.UsuariosServicioSMS;
-using VelvoRia.Core.Usuarios;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using VelvoRia.Core.TareasProyecto;
-using VelvoRia.Core.Empresa;
-using VelvoRia.Core.Clientes;
-using VelvoRia.Core.Comunidades;
 
 
 
 using VelvoRia.Persistence;
-using VelvoRia.Persistence.SistemaPersistenceUtil;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Access.Controllers;
 using VelvoRia.Persistence.PresupuestosObra.Presupuestos;
 using VelvoRia.Persistence.PresupuestosObra.Mediciones;
 

@@ -6,7 +6,6 @@ using NGenerics.DataStructures.General;
 using VelvoRia.Core;
 using VelvoRia.Core.Instances;
 using VelvoRia.Core.Util;
-using VelvoRia.Core.Util.Validation;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
@@ -1306,7 +1305,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
 		/// Returns LockingResult.over for node types with no lock case. Rollbacks happen here only
 		/// when the caller is not managing the transaction.
 		/// </summary>
-		public Orathor.Utils.Enums.LockingResult lockNodoPresupuesto(NodoPresupuesto nodoPresupuesto, bool bUpdate)
+		public VelvoRia.Utils.Enums.LockingResult lockNodoPresupuesto(NodoPresupuesto nodoPresupuesto, bool bUpdate)
 		{
 			LockingResult iRetVal = LockingResult.over;
 

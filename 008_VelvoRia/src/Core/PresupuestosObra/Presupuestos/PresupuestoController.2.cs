@@ -7,7 +7,6 @@ using VelvoRia.Persistence.PresupuestosObra.Obras;
 using VelvoRia.Persistence.PresupuestosObra;
 using VelvoRia.Persistence;
 using VelvoRia.Core.PresupuestosObra.Obras;
-using VelvoRia.Core.PresupuestosObra.Suministros;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core;
 using VelvoRia.Utils;
@@ -15,7 +14,6 @@ using VelvoRia.Persistence.PresupuestosObra.Mediciones;
 using VelvoRia.Persistence.Facturacion;
 using VelvoRia.Persistence.ImputacionCostos;
 using VelvoRia.Core.ImputacionCostos;
-using VelvoRia.Core.PresupuestosObra.Trabajos;
 
 namespace VelvoRia.Core.PresupuestosObra.Presupuestos 
 {        

@@ -1,17 +1,13 @@
 using System;
 
-using VelvoRia.Core.Excepciones;
 
 using VelvoRia.Persistence.PresupuestosObra.Presupuestos;
 using VelvoRia.Persistence;
 
 using VelvoRia.Core.Util;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
-using VelvoRia.Core.PresupuestosObra.Partidas;
 using VelvoRia.Utils.Enums;
-using VelvoRia.Core.General.GestionMediciones;
 using System.Collections.Generic;
-using VelvoRia.Core.PresupuestosObra.General;
 
 namespace VelvoRia.Core.PresupuestosObra.Presupuestos
 {

@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
-using VelvoRia.Import;
 using VelvoRia.Core.Util;
 using VelvoRia.Core;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 
 using VelvoRia.Core.PresupuestosObra.Precios;
 using VelvoRia.Core.PresupuestosObra.Presupuestos.Excepciones;
-using VelvoRia.Core.PresupuestosObra.Planificacion;
 using VelvoRia.Persistence.PresupuestosObra.Presupuestos;
+using VelvoRia.Persistence;
 
 
 

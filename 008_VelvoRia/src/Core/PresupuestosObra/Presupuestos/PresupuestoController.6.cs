@@ -1,11 +1,9 @@
 using System;
-using VelvoRia.Core.PresupuestosObra.Ejecuciones;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
 using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.Core.PresupuestosObra.Precios;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence;
-using VelvoRia.Persistence.PresupuestosObra.Ejecuciones;
 using VelvoRia.Persistence.PresupuestosObra.Mediciones;
 using VelvoRia.Persistence.PresupuestosObra.Precios;
 using VelvoRia.Persistence.PresupuestosObra.Presupuestos;

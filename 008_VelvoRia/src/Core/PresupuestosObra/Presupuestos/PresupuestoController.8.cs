@@ -1,13 +1,10 @@
 using System;
 using System.Linq;
-using VelvoRia.Core.PresupuestosObra.Rutinas;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.Util;
-using VelvoRia.Persistence.PresupuestosObra.Rutinas;
 using System.Data.Common;
 using VelvoRia.Core.PresupuestosObra.Precios;
-using VelvoRia.Core.Utils.Extensions;
 using VelvoRia.Persistence.PresupuestosObra.Obras;
 
 namespace VelvoRia.Core.PresupuestosObra.Presupuestos
@@ -393,11 +390,11 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
         /// lock is refused. On success the transaction begun here is left open, so the lock lasts
         /// until the caller commits or rolls back.
         /// </summary>
-        public Orathor.Utils.Enums.LockingResult lockPresupuestoFinal(PresupuestoFinal presupuestoFinal, bool bUpdate)
+        public VelvoRia.Utils.Enums.LockingResult lockPresupuestoFinal(PresupuestoFinal presupuestoFinal, bool bUpdate)
         {
             // Starts as Error, but every path either assigns another result or throws, so Error is
             // never actually returned.
-            Orathor.Utils.Enums.LockingResult result = Orathor.Utils.Enums.LockingResult.Error;
+            VelvoRia.Utils.Enums.LockingResult result = VelvoRia.Utils.Enums.LockingResult.Error;
             try
             {
                 getInstance().beginTransaction();
@@ -410,16 +407,16 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
                     getInstance().rollbackTransaction();
                     if (!this.existsPresupuestoFinal(presupuestoFinal.ObrCod, presupuestoFinal.TPreCod))
                     {
-                        result = Orathor.Utils.Enums.LockingResult.Deleted;
+                        result = VelvoRia.Utils.Enums.LockingResult.Deleted;
                     }
                     else
                     {
-                        result = Orathor.Utils.Enums.LockingResult.Locked;
+                        result = VelvoRia.Utils.Enums.LockingResult.Locked;
                     }
                 }
                 else
                 {
-                    result = Orathor.Utils.Enums.LockingResult.NoError;
+                    result = VelvoRia.Utils.Enums.LockingResult.NoError;
                 }
             }
             catch (PersistenceException pe)
@@ -439,7 +436,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
                 }
                 else
                 {
-                    result = Orathor.Utils.Enums.LockingResult.Locked;
+                    result = VelvoRia.Utils.Enums.LockingResult.Locked;
                 }
             }
             catch (Exception pe)
@@ -527,7 +524,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
 
             // FinLin1 and FinLin2 are stored as text. A trimmed integer such as " 12 " maps to 12,
             // and any non-integer text maps to 0.
-            if (Orathor.Utils.NumberUtil.isIntegerNumber(finalpreDataBase.getFinLin1().Trim()))
+            if (VelvoRia.Utils.NumberUtil.isIntegerNumber(finalpreDataBase.getFinLin1().Trim()))
             {
                 presupuestoFinal.FinLin1 = Convert.ToInt32(finalpreDataBase.getFinLin1().Trim());
             }
@@ -536,7 +533,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
                 presupuestoFinal.FinLin1 = 0;
             }
 
-            if (Orathor.Utils.NumberUtil.isIntegerNumber(finalpreDataBase.getFinLin2().Trim()))
+            if (VelvoRia.Utils.NumberUtil.isIntegerNumber(finalpreDataBase.getFinLin2().Trim()))
             {
                 presupuestoFinal.FinLin2 = Convert.ToInt32(finalpreDataBase.getFinLin2().Trim());
             }

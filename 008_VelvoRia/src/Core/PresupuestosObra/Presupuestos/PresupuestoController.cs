@@ -19,7 +19,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
     /// Public methods that write open and close their own transaction. lockObraPres and the
     /// Internal methods are the exceptions: they leave the transaction to the caller.
     /// </summary>
-    internal class PresupuestoController : BaseController
+    internal partial class PresupuestoController : BaseController
     {
         #region Constructor        
         public PresupuestoController(DataBaseAccess dataBaseAccess, CommonAttributesContainer commonAtributes) : base(dataBaseAccess, commonAtributes)
@@ -96,25 +96,25 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             {
                 getInstance().rollbackTransaction();
                 // BC3 errors reach the caller with their own type so the specific failure stays
-                // visible. Every other error becomes a RenrerixException.
+                // visible. Every other error becomes a OrathorException.
                 throw bc3Ex;
             }
             catch (PersistenceException persEx)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(persEx.Message, persEx);
+                throw new OrathorException(persEx.Message, persEx);
             }
             catch (Exception ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }            
         }
         /// <summary>
         /// Imports from a directory instead of a file. Unlike importarPresupuestoBC3 it writes no
         /// decimal settings, flags or import log. Read errors, duplicate records, duplicate roots
         /// and too many levels are rolled back and returned as status values instead of thrown. Any
-        /// other error is wrapped in RenrerixException.
+        /// other error is wrapped in OrathorException.
         /// </summary>
         public EstadoImportarBC3 importarPresupuestoBC3_BC(string path, string obra, string presupuesto, string usr, string empresa, bool bACosto, int iDecCant, int iDecPCosto)
         {
@@ -169,12 +169,12 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             catch (PersistenceException persEx)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(persEx.Message, persEx);
+                throw new OrathorException(persEx.Message, persEx);
             }
             catch (Exception ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             finally
             {
@@ -206,12 +206,12 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             catch (PersistenceException persEx)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(persEx.Message, persEx);
+                throw new OrathorException(persEx.Message, persEx);
             }
             catch (Exception ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }            
         }
         public byte[] exportarPresupuestoBC3(string sObrCod, string sTPreCod)
@@ -230,12 +230,12 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             catch (PersistenceException persEx)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(persEx.Message, persEx);
+                throw new OrathorException(persEx.Message, persEx);
             }
             catch (Exception ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }            
             return arrayPresupuesto;
         }        
@@ -253,12 +253,12 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             catch (PersistenceException persEx)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(persEx.Message, persEx);
+                throw new OrathorException(persEx.Message, persEx);
             }
             catch (Exception ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }            
         }
         #region deletePresupuesto
@@ -336,12 +336,12 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             catch (PersistenceException persEx)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(persEx.Message, persEx);
+                throw new OrathorException(persEx.Message, persEx);
             }
             catch (Exception ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }        
         private void recalcularTotalesCapituloInternal(Capitulo capitulo, Dictionary<string, decimal> totales, 
@@ -446,17 +446,17 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
                 descompDB.convertirAVenta(sObra, sPresupuesto);
                 parunitDB.convertirAVenta(sObra, sPresupuesto);
             }
-            catch (RenrerixException orEx)
+            catch (OrathorException orEx)
             {
                 throw (orEx);
             }
             catch (PersistenceException persEx)
             {
-                throw new RenrerixException(persEx.Message, persEx);
+                throw new OrathorException(persEx.Message, persEx);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }        
         #region Presupuesto
@@ -481,14 +481,14 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
                 getInstance().commitTransaction();
                 presupuesto.setDeleted();
             }
-            catch (RenrerixException orEx)
+            catch (OrathorException orEx)
             {
                 throw (orEx);
             }
             catch (Exception ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
         public void updateObraPres(Presupuesto presupuesto)
@@ -496,7 +496,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             // An invalid budget is refused before any transaction is opened.
             if (!isValidPresupuesto(presupuesto))
             {
-                throw new RenrerixException();
+                throw new OrathorException();
             }
             try
             {
@@ -510,12 +510,12 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             catch (PersistenceException persEx)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(persEx.Message, persEx);
+                throw new OrathorException(persEx.Message, persEx);
             }
             catch (Exception ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
         public bool existsObraPres(string obrCod, string tpreCod)
@@ -529,11 +529,11 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             }
             catch (PersistenceException persEx)
             {
-                throw new RenrerixException(persEx.Message, persEx);
+                throw new OrathorException(persEx.Message, persEx);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
         /// <summary>
@@ -555,11 +555,11 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             }
             catch (PersistenceException persEx)
             {
-                throw new RenrerixException(persEx.Message, persEx);
+                throw new OrathorException(persEx.Message, persEx);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
         /// <summary>
@@ -580,11 +580,11 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             }
             catch (PersistenceException persEx)
             {
-                throw new RenrerixException(persEx.Message, persEx);
+                throw new OrathorException(persEx.Message, persEx);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
         public BusinessContainer<Presupuesto> readAllPresupuestosObra(string obrCod)
@@ -602,11 +602,11 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             }
             catch (PersistenceException persEx)
             {
-                throw new RenrerixException(persEx.Message, persEx);
+                throw new OrathorException(persEx.Message, persEx);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
         /// <summary>
@@ -628,11 +628,11 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             }
             catch (PersistenceException persEx)
             {
-                throw new RenrerixException(persEx.Message, persEx);
+                throw new OrathorException(persEx.Message, persEx);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
 
@@ -649,11 +649,11 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             }
             catch (PersistenceException persEx)
             {
-                throw new RenrerixException(persEx.Message, persEx);
+                throw new OrathorException(persEx.Message, persEx);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
         public void writePresupuestoObraInternal(Presupuesto presupuesto)
@@ -665,11 +665,11 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             }
             catch (PersistenceException persEx)
             {
-                throw new RenrerixException(persEx.Message, persEx);
+                throw new OrathorException(persEx.Message, persEx);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
         /// <summary>
@@ -686,11 +686,11 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             }
             catch (PersistenceException persEx)
             {
-                throw new RenrerixException(persEx.Message,persEx);
+                throw new OrathorException(persEx.Message,persEx);
             }
             catch (Exception ex)
             {
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
         }
         #endregion Internal methods
@@ -727,9 +727,9 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             catch (PersistenceException persEx)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(persEx.Message, persEx);
+                throw new OrathorException(persEx.Message, persEx);
             }
-            catch (RenrerixException renrerixEx)
+            catch (OrathorException renrerixEx)
             {
                 getInstance().rollbackTransaction();
                 // ORA-00054 is Oracle's resource-busy error and is reported as AlreadyLocked
@@ -740,13 +740,13 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
                 }
                 else
                 {
-                    throw new RenrerixException(renrerixEx.Message, renrerixEx);
+                    throw new OrathorException(renrerixEx.Message, renrerixEx);
                 }
             }
             catch (Exception ex)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(ex.Message, ex);
+                throw new OrathorException(ex.Message, ex);
             }
             return result;
         }

@@ -3,9 +3,7 @@ using System.Collections;
 
 using VelvoRia.Core.Instances;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Generics;
 using VelvoRia.Persistence;
-using MetodosDinamicos.DynamicExecution;
 
 
 namespace VelvoRia.Core.Util.Commons {

@@ -16,7 +16,7 @@ namespace VelvoRia.Core.Util.Comunes {
 
 	/// <summary>
 	/// Maps branch (Delegacion) records between the business object and the GDelegacDataBase
-	/// record, and every failure leaves as a RenrerixException. The public save and delete methods
+	/// record, and every failure leaves as a OrathorException. The public save and delete methods
 	/// each run in their own transaction, while the Internal methods open none and rely on the
 	/// caller's.
 	/// </summary>
@@ -75,12 +75,12 @@ public bool existsDelegacion ( string sEmpCod, Int32 dCodigo )
 	}
 	catch( PersistenceException pe ){
 		// The specific catch has to come before the general one, since C# rejects a general catch
-		// placed first. Both end as a RenrerixException that keeps the original as inner
+		// placed first. Both end as a OrathorException that keeps the original as inner
 		// exception.
-		throw new RenrerixException( pe.Message, pe );
+		throw new OrathorException( pe.Message, pe );
 	}
 	catch( Exception e ){
-		throw new RenrerixException( e.Message, e );
+		throw new OrathorException( e.Message, e );
 	}
 
 	
@@ -111,10 +111,10 @@ public Delegacion readDelegacion( string sEmpCod, Int32 dCodigo )
 		return Delegacion;			// uml.return
  	}
 	catch( PersistenceException pe ){
-		throw new RenrerixException( pe.Message, pe );
+		throw new OrathorException( pe.Message, pe );
 	}
 	catch( Exception e ){
-		throw new RenrerixException( e.Message, e );
+		throw new OrathorException( e.Message, e );
 	}
 }
 		
@@ -140,10 +140,10 @@ public Delegacion readDelegacionDefault( string sEmpCod ){
 		return delegacion;			// uml.return
 	}
 	catch( PersistenceException pe ){
-		throw new RenrerixException( pe.Message, pe );
+		throw new OrathorException( pe.Message, pe );
 	}
 	catch( Exception e ){
-		throw new RenrerixException( e.Message, e );
+		throw new OrathorException( e.Message, e );
 	}
 }
 
@@ -187,10 +187,10 @@ public void updateDelegacion( Delegacion delegacion )
 			delegacion.PersistenceState = PersistenceStateEnum.PERSISTENT;
 		}catch( PersistenceException pe ){
 			getInstance().rollbackTransaction();
-			throw new RenrerixException( pe.Message, pe );
+			throw new OrathorException( pe.Message, pe );
 		}catch( Exception e ){
 			getInstance().rollbackTransaction();
-			throw new RenrerixException( e.Message, e );
+			throw new OrathorException( e.Message, e );
 		}
 	}
 }
@@ -224,10 +224,10 @@ public void writeDelegacion( Delegacion delegacion )
 		ActionOnCatch actionOnCatch = ( pe.PropagateToUI == true ) ? ActionOnCatch.PROPAGATE_TO_UI : ActionOnCatch.ADD_BUSINESS_ERROR; 
 		if( pe.PropagateToUI == true )
 			delegacion.AddExternalError( "Codigo", pe.Message );
-		throw new RenrerixException( pe.Message, pe, actionOnCatch );
+		throw new OrathorException( pe.Message, pe, actionOnCatch );
 	}catch( Exception e ){
 		getInstance().rollbackTransaction();
-		throw new RenrerixException( e.Message, e );
+		throw new OrathorException( e.Message, e );
 	}
 	}
 }
@@ -259,10 +259,10 @@ public void deleteDelegacion( string sEmpCod, Int32 dCodigo )
 		// Only the action is chosen here, because this overload has no object to attach the
 		// message to; the object overload does that.
 		ActionOnCatch actionOnCatch = ( pe.PropagateToUI == true ) ? ActionOnCatch.PROPAGATE_TO_UI : ActionOnCatch.ADD_BUSINESS_ERROR;
-		throw new RenrerixException( pe.Message, pe, actionOnCatch );
+		throw new OrathorException( pe.Message, pe, actionOnCatch );
 	}catch( Exception e ){
 		getInstance().rollbackTransaction();
-		throw new RenrerixException( e.Message, e );
+		throw new OrathorException( e.Message, e );
 	}
 }
 
@@ -278,7 +278,7 @@ public void deleteDelegacion( Delegacion delegac )
 		// The branch is marked deleted only after the row delete has committed, so a failure
 		// leaves the object's state as it was.
 		delegac.setDeleted();
-	}catch( RenrerixException oe ){
+	}catch( OrathorException oe ){
 		// Only errors meant for the UI are attached to the Codigo field, and the exception is
 		// rethrown in every case.
 		if( oe.Action == ActionOnCatch.PROPAGATE_TO_UI )
@@ -318,10 +318,10 @@ public BusinessContainer<Delegacion> readDelegaciones( string searchText, Int32 
 		return delegacionContainer;			// uml.return
     }
 	catch( PersistenceException pe ){
-		throw new RenrerixException( pe.Message, pe );
+		throw new OrathorException( pe.Message, pe );
 	}
 	catch( Exception e ){
-		throw new RenrerixException( e.Message, e );
+		throw new OrathorException( e.Message, e );
 	}
 }
 
@@ -367,10 +367,10 @@ public BusinessContainer<Delegacion> readDelegacionesByEmpresa(string codEmpresa
 		return delegacionContainer;			// uml.return
     }
 	catch( PersistenceException pe ){
-		throw new RenrerixException( pe.Message, pe );
+		throw new OrathorException( pe.Message, pe );
 	}
 	catch( Exception e ){
-		throw new RenrerixException( e.Message, e );
+		throw new OrathorException( e.Message, e );
 	}
 }
 
@@ -385,10 +385,10 @@ public int countDelegacionesByEmpresa( string filtro, string codEmpresa ){
 		return gDelegaModelClassCustomizerContainer.countByEmpresa( filtro, codEmpresa);
     }
 	catch( PersistenceException pe ){
-		throw new RenrerixException( pe.Message, pe );
+		throw new OrathorException( pe.Message, pe );
 	}
 	catch( Exception e ){
-		throw new RenrerixException( e.Message, e );
+		throw new OrathorException( e.Message, e );
 	}
 }	
 public BusinessContainer<Delegacion> readDelegacionesByEmpresaPagination(string filtro, int begin, int end, string codEmpresa)
@@ -425,10 +425,10 @@ public BusinessContainer<Delegacion> readDelegacionesByEmpresaPagination(string 
 		return delegacionContainer;			// uml.return
     }
 	catch( PersistenceException pe ){
-		throw new RenrerixException( pe.Message, pe );
+		throw new OrathorException( pe.Message, pe );
 	}
 	catch( Exception e ){
-		throw new RenrerixException( e.Message, e );
+		throw new OrathorException( e.Message, e );
 	}
 }
 
@@ -450,9 +450,9 @@ public void updateDelegacionInternal( Delegacion delegacion )
 		gDelegaModelClassCustomizer.update( );
 
 	}catch( PersistenceException pe ){
-		throw new RenrerixException( pe.Message, pe );
+		throw new OrathorException( pe.Message, pe );
 	}catch( Exception e ){
-		throw new RenrerixException( e.Message, e );
+		throw new OrathorException( e.Message, e );
 	}
 }
 
@@ -481,9 +481,9 @@ public void writeDelegacionInternal( Delegacion delegacion )
 		ActionOnCatch actionOnCatch = ( pe.PropagateToUI == true ) ? ActionOnCatch.PROPAGATE_TO_UI : ActionOnCatch.ADD_BUSINESS_ERROR; 
 		if( pe.PropagateToUI == true )
 			delegacion.AddExternalError( "Codigo", pe.Message );
-		throw new RenrerixException( pe.Message, pe, actionOnCatch );
+		throw new OrathorException( pe.Message, pe, actionOnCatch );
 	}catch( Exception e ){
-		throw new RenrerixException( e.Message, e );
+		throw new OrathorException( e.Message, e );
 	}
 }
 
@@ -507,9 +507,9 @@ public void deleteDelegacionInternal( string sEmpCod, Int32 dCodigo )
 		
 	}catch( PersistenceException pe ){
 		ActionOnCatch actionOnCatch = ( pe.PropagateToUI == true ) ? ActionOnCatch.PROPAGATE_TO_UI : ActionOnCatch.ADD_BUSINESS_ERROR;
-		throw new RenrerixException( pe.Message, pe, actionOnCatch );
+		throw new OrathorException( pe.Message, pe, actionOnCatch );
 	}catch( Exception e ){
-		throw new RenrerixException( e.Message, e );
+		throw new OrathorException( e.Message, e );
 	}
 }
 

@@ -18,8 +18,6 @@ using VelvoRia.Persistence.Cartera;
 using VelvoRia.Persistence.Gestion;
 using VelvoRia.Persistence.SistemaLicencias;
 using VelvoRia.Persistence.Inmovilizados;
-using VelvoRia.Persistence.Lib;
-using VelvoRia.Core.Common;
 using VelvoRia.Core.Contabilidad;
 using VelvoRia.Core.Instances;
 using VelvoRia.Config;
@@ -58,11 +56,11 @@ namespace VelvoRia.Core.Util.Contabilidad
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -240,7 +238,7 @@ namespace VelvoRia.Core.Util.Contabilidad
 
         /// <summary>
         /// Public entry point. It wraps writeCuentaInternal in its own transaction and rolls back
-        /// on any failure, wrapping the exception in a RenrerixException.
+        /// on any failure, wrapping the exception in a OrathorException.
         /// </summary>
         public void writeCuenta(Cuenta cuenta)
         {
@@ -256,12 +254,12 @@ namespace VelvoRia.Core.Util.Contabilidad
             catch (PersistenceException e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         
@@ -392,12 +390,12 @@ namespace VelvoRia.Core.Util.Contabilidad
             catch (PersistenceException e)
             {
                 this.dataBaseAccess.rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
                 this.dataBaseAccess.rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -527,12 +525,12 @@ namespace VelvoRia.Core.Util.Contabilidad
             catch (PersistenceException e)
             {
                 this.dataBaseAccess.rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
                 this.dataBaseAccess.rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         /// <summary>
@@ -618,11 +616,11 @@ namespace VelvoRia.Core.Util.Contabilidad
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         
@@ -762,7 +760,7 @@ namespace VelvoRia.Core.Util.Contabilidad
 
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -912,7 +910,7 @@ namespace VelvoRia.Core.Util.Contabilidad
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -947,7 +945,7 @@ namespace VelvoRia.Core.Util.Contabilidad
 
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -1067,12 +1065,12 @@ namespace VelvoRia.Core.Util.Contabilidad
             catch (PersistenceException e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -1235,11 +1233,11 @@ namespace VelvoRia.Core.Util.Contabilidad
             }
             catch (PersistenceException e)
             {                
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {                
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -1253,11 +1251,11 @@ namespace VelvoRia.Core.Util.Contabilidad
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -1273,11 +1271,11 @@ namespace VelvoRia.Core.Util.Contabilidad
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         #endregion
@@ -1303,11 +1301,11 @@ namespace VelvoRia.Core.Util.Contabilidad
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -1332,7 +1330,7 @@ namespace VelvoRia.Core.Util.Contabilidad
                 if (movimienDataBase.existsAsiento())
                 {
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException("Ya existe Asiento Regularizacion !!!!");
+                    throw new OrathorException("Ya existe Asiento Regularizacion !!!!");
                 }
 
                 EmpGCCueDataBaseContainer empGCCueDataBaseContainer = new EmpGCCueDataBaseContainer(this.dataBaseAccess);
@@ -1484,12 +1482,12 @@ namespace VelvoRia.Core.Util.Contabilidad
             catch (PersistenceException e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -1588,12 +1586,12 @@ namespace VelvoRia.Core.Util.Contabilidad
             catch (PersistenceException e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -1866,12 +1864,12 @@ namespace VelvoRia.Core.Util.Contabilidad
             catch (PersistenceException e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -1905,12 +1903,12 @@ namespace VelvoRia.Core.Util.Contabilidad
             catch (PersistenceException e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -3835,12 +3833,12 @@ namespace VelvoRia.Core.Util.Contabilidad
             catch (PersistenceException e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         
@@ -3924,11 +3922,11 @@ namespace VelvoRia.Core.Util.Contabilidad
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -3957,11 +3955,11 @@ namespace VelvoRia.Core.Util.Contabilidad
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -3985,7 +3983,7 @@ namespace VelvoRia.Core.Util.Contabilidad
             }           
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -4004,11 +4002,11 @@ namespace VelvoRia.Core.Util.Contabilidad
             }
             catch (PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (System.Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             return retorno;
         }

@@ -48,11 +48,11 @@ namespace VelvoRia.Core.Util.Contabilidad
 			} 
 			catch (VelvoRia.Persistence.PersistenceException pe) 
 			{
-				throw new RenrerixException(pe.Message, pe);
+				throw new OrathorException(pe.Message, pe);
 			} 
 			catch (Exception e) 
 			{
-				throw new RenrerixException(e.Message, e);
+				throw new OrathorException(e.Message, e);
 			}
 
 		}
@@ -84,11 +84,11 @@ namespace VelvoRia.Core.Util.Contabilidad
 			} 
 			catch (VelvoRia.Persistence.PersistenceException pe) 
 			{
-				throw new RenrerixException(pe.Message, pe);
+				throw new OrathorException(pe.Message, pe);
 			} 
 			catch (Exception e) 
 			{
-				throw new RenrerixException(e.Message, e);
+				throw new OrathorException(e.Message, e);
 			}
 		}
 		
@@ -100,7 +100,7 @@ namespace VelvoRia.Core.Util.Contabilidad
 			{
 				// When IsUserHandledTransaction is set, the caller owns begin, commit and
 				// rollback, and this method only does the update. Otherwise the method opens and
-				// closes its own transaction. Errors are wrapped in RenrerixException either way.
+				// closes its own transaction. Errors are wrapped in OrathorException either way.
 				if (!commonAttributes.IsUserHandledTransaction) 
 				{
 					dataBaseAccess.beginTransaction();
@@ -127,7 +127,7 @@ namespace VelvoRia.Core.Util.Contabilidad
 				{
 					dataBaseAccess.rollbackTransaction();
 				}
-				throw new RenrerixException(pe.Message, pe);
+				throw new OrathorException(pe.Message, pe);
 			} 
 			catch (Exception e) 
 			{
@@ -135,7 +135,7 @@ namespace VelvoRia.Core.Util.Contabilidad
 				{	
 					dataBaseAccess.rollbackTransaction();
 				}
-				throw new RenrerixException(e.Message, e);
+				throw new OrathorException(e.Message, e);
 			}
 		}
 		
@@ -169,7 +169,7 @@ namespace VelvoRia.Core.Util.Contabilidad
 					dataBaseAccess.rollbackTransaction();
 				}
 				
-				throw new RenrerixException(pe.Message, pe);
+				throw new OrathorException(pe.Message, pe);
 			} 
 			catch (Exception e) 
 			{
@@ -178,7 +178,7 @@ namespace VelvoRia.Core.Util.Contabilidad
 					dataBaseAccess.rollbackTransaction();
 				}
 
-				throw new RenrerixException(e.Message, e);
+				throw new OrathorException(e.Message, e);
 			}
 		}
 		
@@ -217,7 +217,7 @@ namespace VelvoRia.Core.Util.Contabilidad
 					dataBaseAccess.rollbackTransaction();
 				}
 				
-				throw new RenrerixException(pe.Message, pe);
+				throw new OrathorException(pe.Message, pe);
 			} 
 			catch (Exception e) 
 			{
@@ -226,7 +226,7 @@ namespace VelvoRia.Core.Util.Contabilidad
 					dataBaseAccess.rollbackTransaction();
 				}
 
-				throw new RenrerixException(e.Message, e);
+				throw new OrathorException(e.Message, e);
 			}
 		}
 		
@@ -443,11 +443,11 @@ namespace VelvoRia.Core.Util.Contabilidad
             }
             catch (VelvoRia.Persistence.PersistenceException pe) {
                 
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e) {
                 
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 
         }
@@ -490,9 +490,9 @@ namespace VelvoRia.Core.Util.Contabilidad
                 return returnValue;
                                                                                                     
             } catch (VelvoRia.Persistence.PersistenceException pe) {
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             } catch (Exception e) {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 
         }
@@ -522,12 +522,12 @@ namespace VelvoRia.Core.Util.Contabilidad
                 if (!commonAttributes.IsUserHandledTransaction) {
                     dataBaseAccess.rollbackTransaction();
                 }
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             } catch (Exception e) {
                 if (!commonAttributes.IsUserHandledTransaction) {
                     dataBaseAccess.rollbackTransaction();
                 }
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -566,17 +566,17 @@ namespace VelvoRia.Core.Util.Contabilidad
             
             try {
                 
-                // Read only. Errors are wrapped in RenrerixException like the other lookups.
+                // Read only. Errors are wrapped in OrathorException like the other lookups.
                 EjerciciDataBaseContainer ejerciciDataBaseContainer = new EjerciciDataBaseContainer(dataBaseAccess);
                 return ejerciciDataBaseContainer.getFechaUltAmortizacion(codEmpresa);
             
             } catch (VelvoRia.Persistence.PersistenceException pe) {
                 
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             
             } catch (Exception e) {
                 
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             
             }
         
@@ -595,12 +595,12 @@ namespace VelvoRia.Core.Util.Contabilidad
             catch (VelvoRia.Persistence.PersistenceException pe)
             {
 
-                throw new RenrerixException(pe.Message, pe);
+                throw new OrathorException(pe.Message, pe);
             }
             catch (Exception e)
             {
 
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 

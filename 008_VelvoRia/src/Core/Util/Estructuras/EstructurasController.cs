@@ -1,6 +1,5 @@
 using System;
 
-using VelvoRia.Core.Util.General;
 using VelvoRia.Core.Instances;
 using VelvoRia.Core.Estructuras;
 using VelvoRia.Persistence.Estructuras;

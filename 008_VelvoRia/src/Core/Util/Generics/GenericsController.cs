@@ -1,6 +1,5 @@
 using VelvoRia.Core.Instances;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Generics;
 
 namespace VelvoRia.Core.Util.Generics {
     internal class GenericsController : BaseController {

@@ -1,7 +1,6 @@
 using System;
 using VelvoRia.Persistence;
 using VelvoRia.Utils.Enums;
-using VelvoRia.Utils.Execution;
 using VelvoRia.Persistence.Access;
 
 namespace VelvoRia.Core.Util.Gestion
@@ -338,15 +337,15 @@ namespace VelvoRia.Core.Util.Gestion
         /// Each row is converted with objectDataBaseToObject, so every element starts as
         /// NoModified.
         /// </summary>
-        public Core.Framework.BusinessContainer<Core.Gestion.Bascula> readBasculasTipo(string tipo)
+        public Core.BusinessContainer<Core.Gestion.Bascula> readBasculasTipo(string tipo)
         {
             try
             {
                 Persistence.Gestion.Net10BasculasDataBaseContainer basDataBaseContainer
                     = new Persistence.Gestion.Net10BasculasDataBaseContainer(dataBaseAccess);
                 basDataBaseContainer.readByTipo(tipo);
-                Core.Framework.BusinessContainer<Core.Gestion.Bascula> businessContainer
-                    = new Core.Framework.BusinessContainer<Core.Gestion.Bascula>();
+                Core.BusinessContainer<Core.Gestion.Bascula> businessContainer
+                    = new Core.BusinessContainer<Core.Gestion.Bascula>();
 
                 foreach (Persistence.Gestion.Net10BasculasDataBase net10BasculasDataBase in basDataBaseContainer)
                 {
@@ -364,7 +363,7 @@ namespace VelvoRia.Core.Util.Gestion
             }
         }
 
-        public Core.Framework.BusinessContainer<Core.Gestion.Bascula> readBasculas(string searchText, int rows)
+        public Core.BusinessContainer<Core.Gestion.Bascula> readBasculas(string searchText, int rows)
         {
 
             try
@@ -372,8 +371,8 @@ namespace VelvoRia.Core.Util.Gestion
                 VelvoRia.Persistence.Gestion.Net10BasculasDataBaseContainer basDataBaseContainer
                     = new Persistence.Gestion.Net10BasculasDataBaseContainer(dataBaseAccess);
                 basDataBaseContainer.readByDesc(searchText, rows);
-                Core.Framework.BusinessContainer<Core.Gestion.Bascula> businessContainer
-                    = new Core.Framework.BusinessContainer<Core.Gestion.Bascula>();
+                Core.BusinessContainer<Core.Gestion.Bascula> businessContainer
+                    = new Core.BusinessContainer<Core.Gestion.Bascula>();
 
                 foreach (Persistence.Gestion.Net10BasculasDataBase bas in basDataBaseContainer)
                 {
@@ -391,7 +390,7 @@ namespace VelvoRia.Core.Util.Gestion
             }
         }
 
-        public Core.Framework.BusinessContainer<Core.Gestion.Bascula> readBasculaPagination(string searchText, int begin, int end)
+        public Core.BusinessContainer<Core.Gestion.Bascula> readBasculaPagination(string searchText, int begin, int end)
         {
 
             try
@@ -399,8 +398,8 @@ namespace VelvoRia.Core.Util.Gestion
                 VelvoRia.Persistence.Gestion.Net10BasculasDataBaseContainer basDataBaseContainer
                     = new VelvoRia.Persistence.Gestion.Net10BasculasDataBaseContainer(dataBaseAccess);
                 basDataBaseContainer.readPagination(searchText, begin, end);
-                Core.Framework.BusinessContainer<Core.Gestion.Bascula> businessContainer
-                    = new Core.Framework.BusinessContainer<Core.Gestion.Bascula>();
+                Core.BusinessContainer<Core.Gestion.Bascula> businessContainer
+                    = new Core.BusinessContainer<Core.Gestion.Bascula>();
 
                 foreach (Persistence.Gestion.Net10BasculasDataBase bas in basDataBaseContainer)
                 {
@@ -692,7 +691,7 @@ namespace VelvoRia.Core.Util.Gestion
 
         #region Browse
 
-        public Core.Framework.BusinessContainer<Core.Gestion.BasculaSub> readBasculaSub(string searchText, int rows)
+        public Core.BusinessContainer<Core.Gestion.BasculaSub> readBasculaSub(string searchText, int rows)
         {
 
             try
@@ -700,8 +699,8 @@ namespace VelvoRia.Core.Util.Gestion
                 Persistence.Gestion.Net10BasculasSDDataBaseContainer basSDDataBaseContainer
                     = new Persistence.Gestion.Net10BasculasSDDataBaseContainer(dataBaseAccess);
                 basSDDataBaseContainer.readByDesc(searchText, rows);
-                Core.Framework.BusinessContainer<Core.Gestion.BasculaSub> businessContainer
-                    = new Core.Framework.BusinessContainer<Core.Gestion.BasculaSub>();
+                Core.BusinessContainer<Core.Gestion.BasculaSub> businessContainer
+                    = new Core.BusinessContainer<Core.Gestion.BasculaSub>();
 
                 foreach (Persistence.Gestion.Net10BasculasSDDataBase net10BasculasSDDataBase in basSDDataBaseContainer)
                 {
@@ -723,7 +722,7 @@ namespace VelvoRia.Core.Util.Gestion
         /// Makes one readCentroCostos call per subdirectory row. When no cost centre is found,
         /// DesCentroCostos is left as the new object's default.
         /// </summary>
-        public Core.Framework.BusinessContainer<Core.Gestion.BasculaSub>
+        public Core.BusinessContainer<Core.Gestion.BasculaSub>
             readBasculaSubDirectorios(Core.Gestion.Bascula bascula)
         {
             try
@@ -735,8 +734,8 @@ namespace VelvoRia.Core.Util.Gestion
                     = new VelvoRia.Persistence.Gestion.Net10BasculasSDDataBaseContainer(dataBaseAccess);
                 basSDDataBaseContainer.readByBascula(bascula.Codigo);
 
-                VelvoRia.Core.Framework.BusinessContainer<Core.Gestion.BasculaSub> businessContainer
-                    = new Core.Framework.BusinessContainer<Core.Gestion.BasculaSub>();
+                VelvoRia.Core.BusinessContainer<Core.Gestion.BasculaSub> businessContainer
+                    = new Core.BusinessContainer<Core.Gestion.BasculaSub>();
 
                 foreach (VelvoRia.Persistence.Gestion.Net10BasculasSDDataBase net10BasculasSDDataBase in basSDDataBaseContainer)
                 {
@@ -769,7 +768,7 @@ namespace VelvoRia.Core.Util.Gestion
         /// Unlike the overload above, this one fills neither the scale name nor the cost-centre
         /// description.
         /// </summary>
-        public Core.Framework.BusinessContainer<Core.Gestion.BasculaSub>
+        public Core.BusinessContainer<Core.Gestion.BasculaSub>
             readBasculaSubDirectorios(Core.Gestion.Bascula bascula, string tipo)
         {
             try
@@ -780,8 +779,8 @@ namespace VelvoRia.Core.Util.Gestion
                     = new VelvoRia.Persistence.Gestion.Net10BasculasSDDataBaseContainer(dataBaseAccess);
                 basSDDataBaseContainer.readByBasculaTipoSubD(bascula.Codigo, tipo);
 
-                VelvoRia.Core.Framework.BusinessContainer<Core.Gestion.BasculaSub> businessContainer
-                    = new Core.Framework.BusinessContainer<Core.Gestion.BasculaSub>();
+                VelvoRia.Core.BusinessContainer<Core.Gestion.BasculaSub> businessContainer
+                    = new Core.BusinessContainer<Core.Gestion.BasculaSub>();
 
                 foreach (VelvoRia.Persistence.Gestion.Net10BasculasSDDataBase net10BasculasSDDataBase in basSDDataBaseContainer)
                 {
@@ -814,8 +813,8 @@ namespace VelvoRia.Core.Util.Gestion
                     = new Persistence.Gestion.Net10BasculasSDDataBaseContainer(dataBaseAccess);
                 basSDDataBaseContainer.readByBasculaSubD(codBasculaOri, codSDOri);
 
-                Core.Framework.BusinessContainer<Core.Gestion.BasculaSub>
-                    businessContainer = new Core.Framework.BusinessContainer<Core.Gestion.BasculaSub>();
+                Core.BusinessContainer<Core.Gestion.BasculaSub>
+                    businessContainer = new Core.BusinessContainer<Core.Gestion.BasculaSub>();
 
                 foreach (Persistence.Gestion.Net10BasculasSDDataBase net10BasculasSDDataBase in basSDDataBaseContainer)
                 {

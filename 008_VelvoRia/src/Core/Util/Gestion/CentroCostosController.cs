@@ -5,7 +5,6 @@ using VelvoRia.Core.Util;
 using VelvoRia.Core.Instances;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Financiero;
 using VelvoRia.Persistence.Gestion;
 using VelvoRia.Persistence.Seguridad;
 using System;

@@ -1,5 +1,4 @@
 using System;
-using VelvoRia.Configuration;
 using VelvoRia.Core.Instances;
 using VelvoRia.Core.SysConfiguration.Numerador;
 using VelvoRia.Core.WorkFlow.Instances;

@@ -15,10 +15,9 @@ namespace VelvoRia.Core.Util.Workflow
   using VelvoRia.Core.Workflow.Tareas;
   using VelvoRia.Core.SysConfiguration.Numerador;
   using VelvoRia.Utils;
-  using VelvoRia.Utils.Logging;
 
   /// <summary>
-  /// The data methods turn PersistenceException and any other exception into RenrerixException. The
+  /// The data methods turn PersistenceException and any other exception into OrathorException. The
   /// new exception carries the same message and keeps the original as inner exception.
   /// </summary>
   internal class WorkflowTareasController : BaseController
@@ -58,11 +57,11 @@ namespace VelvoRia.Core.Util.Workflow
       }
       catch (PersistenceException ex)
       {
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
       catch (System.Exception ex)
       {
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
     }
 
@@ -88,11 +87,11 @@ namespace VelvoRia.Core.Util.Workflow
       }
       catch (PersistenceException ex)
       {
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
       catch (System.Exception ex)
       {
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
     }
 
@@ -118,14 +117,14 @@ namespace VelvoRia.Core.Util.Workflow
         if (!commonAttributes.IsUserHandledTransaction)
           dataBaseAccess.rollbackTransaction();
 
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
       catch (System.Exception ex)
       {
         if (!commonAttributes.IsUserHandledTransaction)
           dataBaseAccess.rollbackTransaction();
 
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
     }
 
@@ -175,14 +174,14 @@ namespace VelvoRia.Core.Util.Workflow
         if (!commonAttributes.IsUserHandledTransaction)
           dataBaseAccess.rollbackTransaction();
 
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
       catch (System.Exception ex)
       {
         if (!commonAttributes.IsUserHandledTransaction)
           dataBaseAccess.rollbackTransaction();
 
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
     }
     
@@ -227,14 +226,14 @@ namespace VelvoRia.Core.Util.Workflow
         if (!commonAttributes.IsUserHandledTransaction)
           dataBaseAccess.rollbackTransaction();
 
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
       catch (System.Exception ex)
       {
         if (!commonAttributes.IsUserHandledTransaction)
           dataBaseAccess.rollbackTransaction();
 
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
     }
 
@@ -260,14 +259,14 @@ namespace VelvoRia.Core.Util.Workflow
         if (!commonAttributes.IsUserHandledTransaction)
           dataBaseAccess.rollbackTransaction();
 
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
       catch (System.Exception ex)
       {
         if (!commonAttributes.IsUserHandledTransaction)
           dataBaseAccess.rollbackTransaction();
 
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
     }
 
@@ -465,11 +464,11 @@ namespace VelvoRia.Core.Util.Workflow
       }
       catch (PersistenceException ex)
       {
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
       catch (System.Exception ex)
       {
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
     }
 
@@ -579,11 +578,11 @@ namespace VelvoRia.Core.Util.Workflow
       }
       catch (PersistenceException ex)
       {
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
       catch (System.Exception ex)
       {
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
     }
 
@@ -612,11 +611,11 @@ namespace VelvoRia.Core.Util.Workflow
       }
       catch (PersistenceException ex)
       {
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
       catch (System.Exception ex)
       {
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
     }
 
@@ -754,14 +753,14 @@ namespace VelvoRia.Core.Util.Workflow
         if (!commonAttributes.IsUserHandledTransaction)
           dataBaseAccess.rollbackTransaction();
         
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
       catch (System.Exception ex)
       {
         if (!commonAttributes.IsUserHandledTransaction)
           dataBaseAccess.rollbackTransaction();
         
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
     }
 
@@ -785,11 +784,11 @@ namespace VelvoRia.Core.Util.Workflow
       }
       catch (PersistenceException ex)
       {
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
       catch (System.Exception ex)
       {
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
     }
     
@@ -828,14 +827,14 @@ namespace VelvoRia.Core.Util.Workflow
           if (!commonAttributes.IsUserHandledTransaction)
             dataBaseAccess.rollbackTransaction();
           
-          throw new RenrerixException(ex.Message, ex);
+          throw new OrathorException(ex.Message, ex);
         }
         catch (System.Exception ex)
         {
           if (!commonAttributes.IsUserHandledTransaction)
             dataBaseAccess.rollbackTransaction();
           
-          throw new RenrerixException(ex.Message, ex);
+          throw new OrathorException(ex.Message, ex);
         }
       }
     }
@@ -872,11 +871,11 @@ namespace VelvoRia.Core.Util.Workflow
       }
       catch (PersistenceException ex)
       {
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
       catch (System.Exception ex)
       {
-        throw new RenrerixException(ex.Message, ex);
+        throw new OrathorException(ex.Message, ex);
       }
     }
 

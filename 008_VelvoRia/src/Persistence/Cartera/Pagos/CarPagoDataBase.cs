@@ -4,6 +4,7 @@ namespace VelvoRia.Persistence.Cartera.Pagos
     using VelvoRia.Persistence.Access;
     using VelvoRia.Persistence.Util;
     using System;
+    using NumberUtil = VelvoRia.Utils.NumberUtil;
 
     /// <summary>
     /// Maps one row of the carpago table. The row key is company, supplier number, invoice number,

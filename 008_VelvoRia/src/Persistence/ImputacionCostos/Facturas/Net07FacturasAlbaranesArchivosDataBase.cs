@@ -9,7 +9,7 @@ namespace VelvoRia.Persistence.ImputacionCostos.Facturas
 	using NotNullDataReader = VelvoRia.Persistence.Access.NotNullDataReader;
 	using Converter = VelvoRia.Persistence.Util.Converter;
 	using DateUtil = VelvoRia.Persistence.Util.DateUtil;
-	using NumberUtil = VelvoRia.Persistence.Util.NumberUtil;
+	using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 	/// <summary>
 	/// <b>Description:</b><p> Clase que representa un objeto de la base de datos </p>

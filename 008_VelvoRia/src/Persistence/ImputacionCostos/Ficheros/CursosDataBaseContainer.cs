@@ -5,9 +5,6 @@ using System.Data.SqlClient ;
 using System.Data.Common ;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
-using VelvoRia.Library.Exceptions.LogicExceptions;
-using VelvoRia.Persistence.Port;
-using Renrerix.Library.Exceptions;
 
 
 namespace VelvoRia.Persistence.ImputacionCostos.Ficheros

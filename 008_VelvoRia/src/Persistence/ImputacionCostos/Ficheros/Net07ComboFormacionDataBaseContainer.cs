@@ -1,6 +1,5 @@
 using System;
 using System.Data.OracleClient;
-using VelvoRia.Domain;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 

@@ -1,9 +1,9 @@
 using System;
 using System.Text;
 using System.Data.OracleClient;
-using VelvoRia.Domain;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.ImputacionCostos.Ficheros
 {

@@ -1,10 +1,10 @@
 using System;
 using System.Data.OracleClient;
-using VelvoRia.Domain;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
 using System.Collections.Generic;
 using System.Text;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 
 namespace VelvoRia.Persistence.ImputacionCostos.Ficheros

@@ -2,9 +2,9 @@ using System;
 using System.Data.OracleClient;
 using System.Data.SqlClient;
 using System.Data;
-using VelvoRia.Domain;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 
 namespace VelvoRia.Persistence.ImputacionCostos.Ficheros

@@ -6,9 +6,7 @@ using System.Data.SqlClient ;
 using System.Data.Common ;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
-using VelvoRia.Library.Exceptions.LogicExceptions;
-using VelvoRia.Persistence.Port;
-using Renrerix.Library.Exceptions;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.ImputacionCostos.Ficheros
 {

@@ -5,6 +5,7 @@ using VelvoRia.Persistence;
 using System.Data;
 using System.Data.OracleClient;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 
 namespace VelvoRia.Persistence.ImputacionCostos.Ficheros

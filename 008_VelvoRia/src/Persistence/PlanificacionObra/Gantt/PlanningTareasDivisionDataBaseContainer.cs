@@ -1,11 +1,7 @@
 using System;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Access;
-using VelvoRia.BusinessLogic.PlanificacionObra;
-using VelvoRia.BusinessLogic.PlanificacionObra.Documentation;
-using VelvoRia.BusinessLogic.PlanificacionObra.Api;
-using VelvoRia.BusinessLogic.PlanificacionObra.Tracking;
-using VelvoRia.BusinessLogic.PlanificacionObra.Gantt;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 
 namespace VelvoRia.Persistence.PlanificacionObra.Gantt

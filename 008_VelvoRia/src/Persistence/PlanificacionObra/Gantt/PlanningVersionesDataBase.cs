@@ -4,6 +4,7 @@ namespace VelvoRia.Persistence.PlanificacionObra.Gantt
 	
 	using VelvoRia.Persistence.Access;
 	using VelvoRia.Persistence.Util; 
+	using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 	/// <summary>
 	/// Persistence of one planningversiones row, one schedule version of a work's budget. Each SQL

@@ -1,9 +1,9 @@
 namespace VelvoRia.Persistence.PlanificacionObra.Gantt {
 	using System;
 	using System.Data.Common;
-	using VelvoRia.Util;
 	using VelvoRia.Persistence.Util;
 	using VelvoRia.Persistence.Access;
+	using NumberUtil = VelvoRia.Utils.NumberUtil;
 	
 	public class PlanningVersionesDataBaseContainer : GenericDataBaseContainer {
 		

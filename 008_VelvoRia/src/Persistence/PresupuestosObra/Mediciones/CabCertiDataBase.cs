@@ -2,9 +2,9 @@ using System;
 using System.Text;
 using System.Data;
 
-using VelvoRia.Common.Exceptions;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Access;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.PresupuestosObra.Mediciones
 {

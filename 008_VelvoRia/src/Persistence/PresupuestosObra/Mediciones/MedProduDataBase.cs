@@ -3,6 +3,7 @@ namespace VelvoRia.Persistence.PresupuestosObra.Mediciones
     using VelvoRia.Persistence.Access;
     using VelvoRia.Persistence.Util;
     using System;
+    using NumberUtil = VelvoRia.Utils.NumberUtil;
 
     /// <summary>
     /// One production line of a measurement: the quantity measured (MedMeter) and percentage

@@ -6,7 +6,7 @@ using System.Text;
 
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
-using VelvoRia.Persistence.PresupuestosObra.Constructoras;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.PresupuestosObra.Obras
 {

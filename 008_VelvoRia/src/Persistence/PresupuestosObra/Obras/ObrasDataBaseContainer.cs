@@ -5,7 +5,6 @@ using System.Data;
 using System.Security.Cryptography;
 
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Exceptions;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Seguridad;
 

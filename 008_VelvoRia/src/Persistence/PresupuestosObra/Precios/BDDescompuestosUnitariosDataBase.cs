@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
-using VelvoRia.Persistence.Logging;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 /// <summary>
 /// This code was generated via xml definition. Please do not modify it

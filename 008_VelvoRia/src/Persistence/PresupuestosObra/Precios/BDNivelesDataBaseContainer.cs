@@ -1,6 +1,7 @@
 using System;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 /// <summary>
 /// This code was generated via xml definition. Please do not modify it

@@ -1,6 +1,7 @@
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 //Este BDNivelesUnitariosDataBase fue generado por código 
 //Si usted lo modifica las actualizaciones no se verán reflejadas

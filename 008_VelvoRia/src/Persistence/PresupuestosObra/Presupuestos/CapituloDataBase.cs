@@ -4,6 +4,7 @@ using VelvoRia.Persistence.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
 {

@@ -5,6 +5,7 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
     using System.Data.SqlClient;
     using VelvoRia.Persistence.Access;
     using VelvoRia.Persistence.Util;
+    using NumberUtil = VelvoRia.Utils.NumberUtil;
 
     public class DescompDataBase : GenericDataBaseElement
     {

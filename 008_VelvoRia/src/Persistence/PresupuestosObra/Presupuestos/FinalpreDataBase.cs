@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using VelvoRia.Persistence;
 using VelvoRia.Persistence.Util;
 using VelvoRia.Persistence.Access;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
 {

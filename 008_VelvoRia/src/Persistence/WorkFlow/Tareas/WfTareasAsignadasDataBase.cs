@@ -2,10 +2,8 @@ using System;
 using System.Text;
 using System.Collections.Generic;
 using VelvoRia.Persistence.Util;
-using VelvoRia.Persistence.Constantes;
-using VelvoRia.Persistence.Collections;
-using VelvoRia.Persistence.Base;
 using VelvoRia.Persistence.Access;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Workflow.Tareas
 {

@@ -1,7 +1,7 @@
 using System.Collections;
 using VelvoRia.Persistence.Util;
-using VelvoRia.Persistence.Base;
 using VelvoRia.Persistence.Access;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.Workflow.Tareas
 {

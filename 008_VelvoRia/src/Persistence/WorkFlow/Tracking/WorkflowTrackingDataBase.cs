@@ -1,8 +1,7 @@
 using System;
 using VelvoRia.Persistence.Util;
-using VelvoRia.Persistence.Base;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Collections;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.WorkFlow.Tracking
 {

@@ -5,7 +5,7 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
 {
     /// <summary>
     /// Business operations on articles and their formula lines for one company. Every database
-    /// error reaches callers wrapped in RenrerixException with the original as inner exception;
+    /// error reaches callers wrapped in OrathorException with the original as inner exception;
     /// getPrecioCostoArticulo is the one exception to this.
     /// </summary>
     internal class ArticuloController : BaseController
@@ -39,11 +39,11 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
             }
             catch (Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -71,11 +71,11 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
             }
             catch (Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 
 
@@ -104,11 +104,11 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
             }
             catch (Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -134,11 +134,11 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
             }
             catch (Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -164,11 +164,11 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
             }
             catch (Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -194,16 +194,16 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
             }
             catch (Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         /// <summary>
         /// Unlike the other reads, this has no try/catch, so persistence errors reach the caller as
-        /// thrown, not wrapped in RenrerixException.
+        /// thrown, not wrapped in OrathorException.
         /// </summary>
         public decimal getPrecioCostoArticulo(string codEmp, string codArt)
         {
@@ -269,11 +269,11 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
             }
             catch (Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         public bool isValidArticulo(Articulo articulo)
@@ -282,7 +282,7 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
         }
 
         /// <summary>
-        /// Throws RenrerixException with no message when IsValid fails. That check happens before
+        /// Throws OrathorException with no message when IsValid fails. That check happens before
         /// any transaction is opened.
         /// </summary>
         public void updateArticulo(Articulo articulo)
@@ -318,17 +318,17 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
                 {
                     //Rollback Transaction
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
                 catch (Exception e)
                 {
                     //Rollback Transaction
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
             else
-                throw new RenrerixException();
+                throw new OrathorException();
 
         }
         /// <summary>
@@ -352,7 +352,7 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
                     foreach (ArticuloFormula f in articulo.Formula)
                     {
                         // Each line is validated on its own. One invalid line throws
-                        // RenrerixException, and the catch block below rolls back.
+                        // OrathorException, and the catch block below rolls back.
                         writeArticuloFormula(f);
                     }
 
@@ -365,17 +365,17 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
                 {
                     //Rollback Transaction
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
                 catch (Exception e)
                 {
                     //Rollback Transaction
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
             else
-                throw new RenrerixException();
+                throw new OrathorException();
 
         }
 
@@ -402,12 +402,12 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
             catch (Persistence.PersistenceException e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -512,11 +512,11 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
             }
             catch (Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -539,11 +539,11 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
             }
             catch (Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
 
 
@@ -570,11 +570,11 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
             }
             catch (Persistence.PersistenceException e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
         public bool isValidArticuloFormula(ArticuloFormula formula)
@@ -582,7 +582,7 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
             return formula.IsValid();
         }
         /// <summary>
-        /// Called once per line from updateArticulo. An invalid line throws RenrerixException with
+        /// Called once per line from updateArticulo. An invalid line throws OrathorException with
         /// no message before its own transaction begins.
         /// </summary>
         private void updateArticuloFormula(ArticuloFormula formula)
@@ -609,17 +609,17 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
                 {
                     //Rollback Transaction
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
                 catch (Exception e)
                 {
                     //Rollback Transaction
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
             else
-                throw new RenrerixException();
+                throw new OrathorException();
 
         }
 
@@ -649,17 +649,17 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
                 {
                     //Rollback Transaction
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
                 catch (Exception e)
                 {
                     //Rollback Transaction
                     getInstance().rollbackTransaction();
-                    throw new RenrerixException(e.Message, e);
+                    throw new OrathorException(e.Message, e);
                 }
             }
             else
-                throw new RenrerixException();
+                throw new OrathorException();
 
         }
 
@@ -683,12 +683,12 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
             catch (Persistence.PersistenceException e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 
@@ -709,12 +709,12 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
             catch (Persistence.PersistenceException e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
                 getInstance().rollbackTransaction();
-                throw new RenrerixException(e.Message, e);
+                throw new OrathorException(e.Message, e);
             }
         }
 

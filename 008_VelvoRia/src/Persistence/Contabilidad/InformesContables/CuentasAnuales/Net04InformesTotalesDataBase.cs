@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.Common;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
+using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 
 namespace VelvoRia.Persistence.Contabilidad.InformesContables.CuentasAnuales
