@@ -13,6 +13,7 @@ namespace VelvoRia.Tests
 	/// ConnectionManager picks from Configuration.SqlRepositoryType, and a *DataBase element reads,
 	/// writes, updates, deletes and locks its row.
 	/// </summary>
+	[Collection("Tabla BANCOS")]
 	public class PersistenciaTests
 	{
 		private static DataBaseAccess Abrir()

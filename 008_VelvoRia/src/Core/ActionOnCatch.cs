@@ -8,6 +8,11 @@ namespace VelvoRia.Core
     public enum ActionOnCatch
     {
         None,
+        ActionFk,
+        BusinessKeysError,
+        NotifyUI,
+        PERSISTENCE,
+        Stop,
         ThrowException,
         DisplayMessage,
         MarkObjectAsInvalid,

@@ -279,6 +279,11 @@ namespace VelvoRia.Core
         bool existsArticulo(string eMIBCOD, string aRTCOD);
         decimal getPrecioCostoArticulo(string codEmp, string codArt);
         string[][] getArticulosByFilter(string codEmpresa, string searchText);
+        ImputacionCostos.Ficheros.Articulo readArticulo(string eMIBCOD, string aRTCOD);
+        ImputacionCostos.Ficheros.Articulo readArticuloSinFormula(string codEmp, string codArt);
+        BusinessContainer<ImputacionCostos.Ficheros.Articulo> readArticulos(string searchText, int rows);
+        BusinessContainer<ImputacionCostos.Ficheros.Articulo> readArticulos(string searchText, bool activo, int rows);
+        BusinessContainer<ImputacionCostos.Ficheros.Articulo> readArticulosByFilter(string codEmpresa, string searchText);
         ImputacionCostos.Ficheros.ArticulosDelegacion readArticulosDelegacion(string empresa, string articulo, int cliente, string delegacion);
         BusinessContainer<VelvoRia.Core.ImputacionCostos.Ficheros.ArticulosDelegacion> readArticulosDelegacion(string searchText, int rows);
         BusinessContainer<VelvoRia.Core.ImputacionCostos.Ficheros.ArticulosDelegacion> readArticulosDelegacionByClienteDeleg(int codCliente, string codDeleg);
@@ -1488,6 +1493,10 @@ namespace VelvoRia.Core
         void writeCrmCuentasContactosInternal(CrmCuentasContactos obj);
         Int32 CountCRMInformesCuentas(List<string> lista, List<DateTime> listaFechas);
         BusinessReadResult<CrmCuentas> ReadCRMInformesCuentas(List<string> lista, List<DateTime> listaFechas, int begin, int end);
+        Banco createBanco();
+        void writeBanco(Banco banco);
+        void updateBanco(Banco banco);
+        VelvoRia.Utils.Enums.LockingResult lockBanco(Banco banco, bool bUpdate);
         bool existsBanco(string codBanco);
         Banco readBanco(string codBanco);
         void deleteBanco(string codBanco);

@@ -11,6 +11,14 @@ namespace VelvoRia.Core.Comunes
         PDF,
         XPS,
         HTML,
-        TIFF
+        TIFF,
+        PlainText,
+        OpenOffice,
+        Excel,
+
+        // Other names the callers give the same formats.
+        Word = DOCX,
+        Pdf = PDF,
+        Html = HTML
     }
 }

@@ -19,6 +19,11 @@ namespace VelvoRia.Core.Comunes
         [EnumMemberAttribute]
         DemasiadosNiveles,
         [EnumMemberAttribute]
-        NoEncuentraArchivo
+        NoEncuentraArchivo,
+
+        // Other names the callers give the same states.
+        FINALIZADO_OK = OK,
+        FINALIZADO_INCOMPLETO = ErrorDeLectura,
+        FINALIZADO_SIN_ARCHIVO = NoEncuentraArchivo
     }
 }

@@ -20,7 +20,17 @@ namespace VelvoRia.Core.Comunes
         public enum TiposConfig
         {
             PlantillaMail,
-            CampañaMail
+            CampañaMail,
+            CONFIG_GENERAL,
+            ConfigGetResponse
+        };
+
+        /// <summary>
+        /// Secuencia of each field of a CONFIG_GENERAL row; sequences start at 1.
+        /// </summary>
+        public enum EnumCamposLista
+        {
+            Ruta = 1
         };
 
         public enum TiposProveedores

@@ -32,6 +32,9 @@ namespace VelvoRia.Core.Comunes
 		CentroDeCostos,
 		Letras,
 		Alquileres,
-		CotizacionProducto
+		CotizacionProducto,
+
+		// Another name the callers give the worker templates.
+		Trabajador = DatosDeTrabajadores
     }
 }

@@ -23,6 +23,11 @@ namespace VelvoRia.Core.Seguridad
         [EnumMember]
         Obra,
         [EnumMember]
-        NoAsignado
+        NoAsignado,
+
+        // Other spellings the callers use.
+        EMPRESA = Empresa,
+        ROL = Rol,
+        OBRA = Obra
     }
 }

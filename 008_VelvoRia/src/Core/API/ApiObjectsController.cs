@@ -227,7 +227,7 @@ namespace VelvoRia.Core.API
 				string[] emails = emailList.Trim().Split(new char[]{',',';'});
 				foreach (string email in emails) {
 					if (email.Trim() != "" && email.Contains("@")) {
-						Email.EnviarCorreoDesdeAmazon("noreply@notify.example", email, "BrickControl API warning", message);
+						EmailHelper.sendEmail(new string[] { email }, "BrickControl API warning", message, false);
 					}
 				}
 				

@@ -99,7 +99,7 @@ namespace VelvoRia.Core.Almacenes
 
                 for (int i = 0; i < almacenInfoDataBaseContainer.Count; i++)
                 {
-                    AlmacenInfoDataBase almacenInfoDataBase = almacenInfoDataBaseContainer[i];
+                    AlmacenInfoDataBase almacenInfoDataBase = (AlmacenInfoDataBase)almacenInfoDataBaseContainer[i];
 
                     // The warehouse type is the three characters from index 2 ("EMP", "DEL" or
                     // "PRO"). A Tipo shorter than five characters throws, and the exception

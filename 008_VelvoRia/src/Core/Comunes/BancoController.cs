@@ -859,7 +859,7 @@ namespace VelvoRia.Core.Comunes {
             agencia.Agecod = (String)agenciaDataBase.getAgecod();
             agencia.Denominacion = (String)agenciaDataBase.getAgeden();
             agencia.Direccion = (String)agenciaDataBase.getAgedir();
-            agencia.CodPostal = (String)agenciaDataBase.getAgepostalc();
+            agencia.CodPostal = agenciaDataBase.getAgepostalc();
 
             // Set the PersistenceState
             agencia.PersistenceState = PersistenceStateEnum.SAVED;

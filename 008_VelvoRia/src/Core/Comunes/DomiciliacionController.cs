@@ -756,10 +756,10 @@ namespace VelvoRia.Core.Comunes
 
                                         if (iReciboAgrupado2 != 0)
                                         {
-                                            CarPago carPago = getInstance().readCarPago(sCodOrdenante, isCodact, " ", DateTime.MinValue, Convert.ToInt32(iReciboAgrupado2));
-                                            if (carPago != null)
+                                            CarPago carPagoAgrupado = getInstance().readCarPago(sCodOrdenante, isCodact, " ", DateTime.MinValue, Convert.ToInt32(iReciboAgrupado2));
+                                            if (carPagoAgrupado != null)
                                             {
-                                                fechaVto2 = carPago.getFechaVto();
+                                                fechaVto2 = carPagoAgrupado.getFechaVto();
                                             }
                                         }
                                         else
@@ -790,9 +790,9 @@ namespace VelvoRia.Core.Comunes
                             // numbered from 15 again.
                             importeCab = new decimal(0);
                             iPagoCount = 15;
-                            foreach (CarPago carPago in carPagosAux)
+                            foreach (CarPago carPagoAux in carPagosAux)
                             {
-                                DetallePago detalle7 = new DetallePago(cifOrdenante, proveedor, iPagoCount, carPago, iNroPago.ToString(), iNroFactura, iNroOperacion);
+                                DetallePago detalle7 = new DetallePago(cifOrdenante, proveedor, iPagoCount, carPagoAux, iNroPago.ToString(), iNroFactura, iNroOperacion);
                                 if (detalle7.esLargoFacturaInvalido())
                                 {
                                     bcritica = true;

@@ -351,7 +351,7 @@ namespace VelvoRia.Core.Comunes
             {
                 // Persistence failures are attached to the Codigo field so the form can show them
                 // next to the code. The exception is rethrown either way.
-                if (oe.Action == OrathorException.ActionEnum.PERSISTENCE)
+                if (oe.Action == ActionOnCatch.PERSISTENCE)
                 {
                     formaDePago.AddExternalError("Codigo", oe.Message);
                 }

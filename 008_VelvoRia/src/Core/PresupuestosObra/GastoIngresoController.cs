@@ -1865,7 +1865,7 @@ namespace VelvoRia.Core.PresupuestosObra
 									objGastoIngreso.CentroCosto = "GP";
 									string sNombreCosto = string.Empty;
 									
-									TrabajadorRenrerix objTaOra = getInstance().readTrabajadorRenrerix(rv.Dni);
+									TrabajadorOrathor objTaOra = getInstance().readTrabajadorOrathor(rv.Dni);
 									if (objTaOra != null)
 									{
 										// The worker's payroll name from the master record is
@@ -1954,7 +1954,7 @@ namespace VelvoRia.Core.PresupuestosObra
 									objGastoIngreso.CentroCosto = "GP";
 									string sNombreCosto = string.Empty;
 									
-									TrabajadorRenrerix objTaOra = getInstance().readTrabajadorRenrerix(rv.Dni);
+									TrabajadorOrathor objTaOra = getInstance().readTrabajadorOrathor(rv.Dni);
 									if (objTaOra.NombreCompletoNomina.Equals(rv.Nombre))
 									{
 										sNombreCosto = rv.Dni + " " + objTaOra.NombreCompletoNomina;

@@ -171,7 +171,7 @@ namespace VelvoRia.Core.PresupuestosObra
                     // One supplier read per line, so 40 lines cost 40 extra reads on top of the
                     // query. If any lookup throws, the whole call fails and no partial list is
                     // returned.
-                    proveedorOrathor = VelvoRia.Core.OrathorControllers.getInstance().readProveedorOrathor(objectx.PeLPRRCod);
+                    proveedorOrathor = getInstance().readProveedorOrathor(objectx.PeLPRRCod);
                     objectx.NombreEmpresa = proveedorOrathor.NombreCompleto;
                     pediLinContainer.Add(objectx);
                 }
@@ -210,7 +210,7 @@ namespace VelvoRia.Core.PresupuestosObra
                     ProveedorOrathor proveedorOrathor = new ProveedorOrathor();
                     PediLinDataBase pediLinDataBase = (PediLinDataBase)pediLinEnumerator.Current;
                     objectx = objectDataBaseToObject(pediLinDataBase);
-                    proveedorOrathor = VelvoRia.Core.OrathorControllers.getInstance().readProveedorOrathor(objectx.PeLPRRCod);
+                    proveedorOrathor = getInstance().readProveedorOrathor(objectx.PeLPRRCod);
                     objectx.NombreEmpresa = proveedorOrathor.NombreCompleto;
                     pediLinContainer.Add(objectx);
                 }
@@ -248,7 +248,7 @@ namespace VelvoRia.Core.PresupuestosObra
                     ProveedorOrathor proveedorOrathor = new ProveedorOrathor();
                     PediLinDataBase pediLinDataBase = (PediLinDataBase)pediLinEnumerator.Current;
                     objectx = objectDataBaseToObject(pediLinDataBase);
-                    proveedorOrathor = VelvoRia.Core.OrathorControllers.getInstance().readProveedorOrathor(objectx.PeLPRRCod);
+                    proveedorOrathor = getInstance().readProveedorOrathor(objectx.PeLPRRCod);
                     objectx.NombreEmpresa = proveedorOrathor.NombreCompleto;
                     pediLinContainer.Add(objectx);
                 }

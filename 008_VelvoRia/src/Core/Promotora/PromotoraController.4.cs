@@ -408,14 +408,14 @@ namespace VelvoRia.Core.Promotora
             ibisDetalle.IBICOM= ( string )ibis1DataBase.getIBICOM();
             ibisDetalle.IBITIPPROD= ( string )ibis1DataBase.getIBITIPPROD();
             ibisDetalle.IBIPROD= ( string )ibis1DataBase.getIBIPROD();
-            ibisDetalle.IBIFECCAM = ((DateTime?) ibis1DataBase.getIBIFECCAM());
-            ibisDetalle.IBIPREANT= (  decimal? )ibis1DataBase.getIBIPREANT();
-            ibisDetalle.IBIPREACT= (  decimal? )ibis1DataBase.getIBIPREACT();
-            ibisDetalle.IBIPERCOB= (  decimal? )ibis1DataBase.getIBIPERCOB();
-            ibisDetalle.IBIPRE= (  decimal? )ibis1DataBase.getIBIPRE();
-            ibisDetalle.IBIPAR= (  decimal? )ibis1DataBase.getIBIPAR();
-            ibisDetalle.IBISUBP= (  decimal? )ibis1DataBase.getIBISUBP();
-            ibisDetalle.IBIFECIP = ((DateTime?)ibis1DataBase.getIBIFECIP());
+            ibisDetalle.IBIFECCAM = ibis1DataBase.getIBIFECCAM();
+            ibisDetalle.IBIPREANT= ibis1DataBase.getIBIPREANT();
+            ibisDetalle.IBIPREACT= ibis1DataBase.getIBIPREACT();
+            ibisDetalle.IBIPERCOB= ibis1DataBase.getIBIPERCOB();
+            ibisDetalle.IBIPRE= ibis1DataBase.getIBIPRE();
+            ibisDetalle.IBIPAR= ibis1DataBase.getIBIPAR();
+            ibisDetalle.IBISUBP= ibis1DataBase.getIBISUBP();
+            ibisDetalle.IBIFECIP = ibis1DataBase.getIBIFECIP();
 
 
             // Set last, so the setters above cannot leave the object looking modified.
@@ -433,14 +433,14 @@ namespace VelvoRia.Core.Promotora
             ibisDetalleDataBase.setIBICOM( (string )ibisDetalle.IBICOM);
             ibisDetalleDataBase.setIBITIPPROD( (string )ibisDetalle.IBITIPPROD);
             ibisDetalleDataBase.setIBIPROD( (string )ibisDetalle.IBIPROD);
-            ibisDetalleDataBase.setIBIFECCAM((DateTime? ) ibisDetalle.IBIFECCAM);
-            ibisDetalleDataBase.setIBIPREANT((  decimal? ) ibisDetalle.IBIPREANT);
-            ibisDetalleDataBase.setIBIPREACT((  decimal? ) ibisDetalle.IBIPREACT);
-            ibisDetalleDataBase.setIBIPERCOB((  decimal? ) ibisDetalle.IBIPERCOB);
-            ibisDetalleDataBase.setIBIPRE((  decimal? ) ibisDetalle.IBIPRE);
-            ibisDetalleDataBase.setIBIPAR((  decimal? ) ibisDetalle.IBIPAR);
-            ibisDetalleDataBase.setIBISUBP((  decimal? ) ibisDetalle.IBISUBP);
-            ibisDetalleDataBase.setIBIFECIP((DateTime? ) ibisDetalle.IBIFECIP);
+            ibisDetalleDataBase.setIBIFECCAM(ibisDetalle.IBIFECCAM);
+            ibisDetalleDataBase.setIBIPREANT(ibisDetalle.IBIPREANT);
+            ibisDetalleDataBase.setIBIPREACT(ibisDetalle.IBIPREACT);
+            ibisDetalleDataBase.setIBIPERCOB(ibisDetalle.IBIPERCOB);
+            ibisDetalleDataBase.setIBIPRE(ibisDetalle.IBIPRE);
+            ibisDetalleDataBase.setIBIPAR(ibisDetalle.IBIPAR);
+            ibisDetalleDataBase.setIBISUBP(ibisDetalle.IBISUBP);
+            ibisDetalleDataBase.setIBIFECIP(ibisDetalle.IBIFECIP);
             return ibisDetalleDataBase;
         }
         
@@ -638,30 +638,30 @@ namespace VelvoRia.Core.Promotora
             productosAnexosVL.CodProductoP= ( string )vl_Productos_AnexosDataBase.getP_CODIGO();
             productosAnexosVL.TipoP= ( string )vl_Productos_AnexosDataBase.getP_TIPO();
             productosAnexosVL.CodPromocionP= ( string )vl_Productos_AnexosDataBase.getP_PROMOCION();
-            productosAnexosVL.M2ConstruidosP= (  decimal? )vl_Productos_AnexosDataBase.getP_M2CONSTRUIDOS();
-            productosAnexosVL.M2UtilesP= (  decimal? )vl_Productos_AnexosDataBase.getP_M2UTILES();
-            productosAnexosVL.PrecioP= (  decimal? )vl_Productos_AnexosDataBase.getP_PRECIO();
-            productosAnexosVL.HipotecaP= (  int? )vl_Productos_AnexosDataBase.getP_HIPOTECA();
-            productosAnexosVL.AlquilerP= (  int? )vl_Productos_AnexosDataBase.getP_ALQUILER();
-            productosAnexosVL.NroReservaP= (  decimal? )vl_Productos_AnexosDataBase.getP_NRORESERVA();
+            productosAnexosVL.M2ConstruidosP= vl_Productos_AnexosDataBase.getP_M2CONSTRUIDOS();
+            productosAnexosVL.M2UtilesP= vl_Productos_AnexosDataBase.getP_M2UTILES();
+            productosAnexosVL.PrecioP= vl_Productos_AnexosDataBase.getP_PRECIO();
+            productosAnexosVL.HipotecaP= vl_Productos_AnexosDataBase.getP_HIPOTECA();
+            productosAnexosVL.AlquilerP= vl_Productos_AnexosDataBase.getP_ALQUILER();
+            productosAnexosVL.NroReservaP= vl_Productos_AnexosDataBase.getP_NRORESERVA();
             productosAnexosVL.PortalP= ( string )vl_Productos_AnexosDataBase.getP_PORTAL();
             productosAnexosVL.PlantaP= ( string )vl_Productos_AnexosDataBase.getP_PLANTA();
             productosAnexosVL.PisoP= ( string )vl_Productos_AnexosDataBase.getP_PISO();
-            productosAnexosVL.BLoqueP= ( string )vl_Productos_AnexosDataBase.getP_BLOQUE();
+            productosAnexosVL.BLoqueP= vl_Productos_AnexosDataBase.getP_BLOQUE();
             productosAnexosVL.CodProductoA= ( string )vl_Productos_AnexosDataBase.getA_CODIGO();
             productosAnexosVL.TipoA= ( string )vl_Productos_AnexosDataBase.getA_TIPO();
             productosAnexosVL.CodPromocionA= ( string )vl_Productos_AnexosDataBase.getA_PROMOCION();
-            productosAnexosVL.M2ConstruidosA= (  decimal? )vl_Productos_AnexosDataBase.getA_M2CONSTRUIDOS();
-            productosAnexosVL.M2UtilesA= (  decimal? )vl_Productos_AnexosDataBase.getA_M2UTILES();
-            productosAnexosVL.PrecioA= (  decimal? )vl_Productos_AnexosDataBase.getA_PRECIO();
-            productosAnexosVL.HipotecaA= (  int? )vl_Productos_AnexosDataBase.getA_HIPOTECA();
-            productosAnexosVL.AlquilerA= (  int? )vl_Productos_AnexosDataBase.getA_ALQUILER();
-            productosAnexosVL.FacturableA= (  int? )vl_Productos_AnexosDataBase.getA_FACTURABLE();
-            productosAnexosVL.NroReservaA = (decimal?)vl_Productos_AnexosDataBase.getA_NRORESERVA();
+            productosAnexosVL.M2ConstruidosA= vl_Productos_AnexosDataBase.getA_M2CONSTRUIDOS();
+            productosAnexosVL.M2UtilesA= vl_Productos_AnexosDataBase.getA_M2UTILES();
+            productosAnexosVL.PrecioA= vl_Productos_AnexosDataBase.getA_PRECIO();
+            productosAnexosVL.HipotecaA= vl_Productos_AnexosDataBase.getA_HIPOTECA();
+            productosAnexosVL.AlquilerA= vl_Productos_AnexosDataBase.getA_ALQUILER();
+            productosAnexosVL.FacturableA= vl_Productos_AnexosDataBase.getA_FACTURABLE();
+            productosAnexosVL.NroReservaA = vl_Productos_AnexosDataBase.getA_NRORESERVA();
             productosAnexosVL.PortalA = (string)vl_Productos_AnexosDataBase.getA_PORTAL();
             productosAnexosVL.PlantaA = (string)vl_Productos_AnexosDataBase.getA_PLANTA();
             productosAnexosVL.PisoA = (string)vl_Productos_AnexosDataBase.getA_PISO();
-            productosAnexosVL.BloqueA = (string)vl_Productos_AnexosDataBase.getA_BLOQUE();
+            productosAnexosVL.BloqueA = vl_Productos_AnexosDataBase.getA_BLOQUE();
 
 
             // Set after all the fields so the loaded object starts unmodified.
@@ -679,30 +679,30 @@ namespace VelvoRia.Core.Promotora
             productosAnexosVLDataBase.setP_CODIGO( (string )productosAnexosVL.CodProductoP);
             productosAnexosVLDataBase.setP_TIPO( (string )productosAnexosVL.TipoP);
             productosAnexosVLDataBase.setP_PROMOCION( (string )productosAnexosVL.CodPromocionP);
-            productosAnexosVLDataBase.setP_M2CONSTRUIDOS((  decimal? ) productosAnexosVL.M2ConstruidosP);
-            productosAnexosVLDataBase.setP_M2UTILES((  decimal? ) productosAnexosVL.M2UtilesP);
-            productosAnexosVLDataBase.setP_PRECIO((  decimal? ) productosAnexosVL.PrecioP);
-            productosAnexosVLDataBase.setP_HIPOTECA((  int? ) productosAnexosVL.HipotecaP);
-            productosAnexosVLDataBase.setP_ALQUILER((  int? ) productosAnexosVL.AlquilerP);
-            productosAnexosVLDataBase.setP_NRORESERVA((  decimal? ) productosAnexosVL.NroReservaP);
+            productosAnexosVLDataBase.setP_M2CONSTRUIDOS(productosAnexosVL.M2ConstruidosP);
+            productosAnexosVLDataBase.setP_M2UTILES(productosAnexosVL.M2UtilesP);
+            productosAnexosVLDataBase.setP_PRECIO(productosAnexosVL.PrecioP);
+            productosAnexosVLDataBase.setP_HIPOTECA(productosAnexosVL.HipotecaP);
+            productosAnexosVLDataBase.setP_ALQUILER(productosAnexosVL.AlquilerP);
+            productosAnexosVLDataBase.setP_NRORESERVA(productosAnexosVL.NroReservaP);
             productosAnexosVLDataBase.setP_PORTAL( (string )productosAnexosVL.PortalP);
             productosAnexosVLDataBase.setP_PLANTA( (string )productosAnexosVL.PlantaP);
             productosAnexosVLDataBase.setP_PISO( (string )productosAnexosVL.PisoP);
-            productosAnexosVLDataBase.setP_BLOQUE( (string )productosAnexosVL.BLoqueP);
+            productosAnexosVLDataBase.setP_BLOQUE( productosAnexosVL.BLoqueP);
             productosAnexosVLDataBase.setA_CODIGO( (string )productosAnexosVL.CodProductoA);
             productosAnexosVLDataBase.setA_TIPO( (string )productosAnexosVL.TipoA);
             productosAnexosVLDataBase.setA_PROMOCION( (string )productosAnexosVL.CodPromocionA);
-            productosAnexosVLDataBase.setA_M2CONSTRUIDOS((  decimal? ) productosAnexosVL.M2ConstruidosA);
-            productosAnexosVLDataBase.setA_M2UTILES((  decimal? ) productosAnexosVL.M2UtilesA);
-            productosAnexosVLDataBase.setA_PRECIO((  decimal? ) productosAnexosVL.PrecioA);
-            productosAnexosVLDataBase.setA_HIPOTECA((  int? ) productosAnexosVL.HipotecaA);
-            productosAnexosVLDataBase.setA_ALQUILER((  int? ) productosAnexosVL.AlquilerA);
-            productosAnexosVLDataBase.setA_FACTURABLE((  int? ) productosAnexosVL.FacturableA);
-            productosAnexosVLDataBase.setA_NRORESERVA((decimal? ) productosAnexosVL.NroReservaA);
+            productosAnexosVLDataBase.setA_M2CONSTRUIDOS(productosAnexosVL.M2ConstruidosA);
+            productosAnexosVLDataBase.setA_M2UTILES(productosAnexosVL.M2UtilesA);
+            productosAnexosVLDataBase.setA_PRECIO(productosAnexosVL.PrecioA);
+            productosAnexosVLDataBase.setA_HIPOTECA(productosAnexosVL.HipotecaA);
+            productosAnexosVLDataBase.setA_ALQUILER(productosAnexosVL.AlquilerA);
+            productosAnexosVLDataBase.setA_FACTURABLE(productosAnexosVL.FacturableA);
+            productosAnexosVLDataBase.setA_NRORESERVA(productosAnexosVL.NroReservaA);
             productosAnexosVLDataBase.setA_PORTAL((string) productosAnexosVL.PortalA);
             productosAnexosVLDataBase.setA_PLANTA((string)productosAnexosVL.PlantaA);
             productosAnexosVLDataBase.setA_PISO((string) productosAnexosVL.PisoA);
-            productosAnexosVLDataBase.setA_BLOQUE((string)productosAnexosVL.BloqueA);
+            productosAnexosVLDataBase.setA_BLOQUE(productosAnexosVL.BloqueA);
             return productosAnexosVLDataBase;
         }
         

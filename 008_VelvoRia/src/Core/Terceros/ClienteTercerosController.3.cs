@@ -212,7 +212,7 @@ namespace VelvoRia.Core.Terceros
                     teCliDataBase = this.objectToObjectDataBase(clienteTercerosBCtl);
                     teCliDataBase.update();
                     //Update de los BCtl hijos
-                    this.updateClienteTerceroColeccionesHijasBCtl(clienteTercerosBCtl);
+                    this.updateClienteTercerosColeccionesHijasBCtl(clienteTercerosBCtl);
 
                     // Commit happens only after the parent row and all child collections are
                     // written, so a failure in any child rolls back the parent update too.

@@ -148,7 +148,7 @@ namespace VelvoRia.Core.Terceros
                 }
             }
             foreach (ClienteOfertas oferta in clienteTerceros.ClienteOfertas) {
-                if (oferta.PersistenceState != PersistenceStateEnum.Deleted && oferta.PersistenceState != PersistenceStateEnum.PersistenceCompleted && !isValidClienteOferta(oferta)) {
+                if (oferta.PersistenceState != PersistenceStateEnum.Deleted && oferta.PersistenceState != PersistenceStateEnum.PersistenceCompleted && !isValidClienteOferta(oferta, oferta.PersistenceState == PersistenceStateEnum.New)) {
                     valido = false;
                 }
             }

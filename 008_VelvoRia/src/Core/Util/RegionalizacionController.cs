@@ -404,7 +404,7 @@ namespace VelvoRia.Core.Util
       XmlNode nodoLenguajePersonal = null;
       try
       {
-        String sXmlUrl = Orathor.Config.Configuration.getAppRoot() + "\\Diccionario.xml"; //Ruta del fichero
+        String sXmlUrl = VelvoRia.Config.Configuration.getAppRoot() + "\\Diccionario.xml"; //Ruta del fichero
         try
         {
           myXmlDocument.Load(sXmlUrl);
@@ -415,7 +415,7 @@ namespace VelvoRia.Core.Util
         }
         catch (Exception) { }
 
-        String sXmlUrlPersonal = Orathor.Config.Configuration.getPathServidor() + "\\DiccionarioPersonal.xml"; //Ruta del fichero
+        String sXmlUrlPersonal = VelvoRia.Config.Configuration.getPathServidor() + "\\DiccionarioPersonal.xml"; //Ruta del fichero
         try
         {
           myXmlDocPersonal.Load(sXmlUrlPersonal);

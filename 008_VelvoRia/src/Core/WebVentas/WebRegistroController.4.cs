@@ -93,8 +93,8 @@ namespace VelvoRia.Core.WebVentas
                 WebRegistroUsuarios webRegistroUsuarios = objectDataBaseToObject(webRegistroUsuariosDataBase);
 
                 WebRegistro webRegistro = readWebRegistro(webRegistroUsuarios.RegId);
-                DataBaseAccess dataBaseAccess = new DataBaseAccess(construirCadenaConexion(webRegistro));
-                UsuarioController usuarioController = new UsuarioController(dataBaseAccess, commonAttributes);
+                DataBaseAccess dataBaseAccessEsquema = new DataBaseAccess(construirCadenaConexion(webRegistro));
+                UsuarioController usuarioController = new UsuarioController(dataBaseAccessEsquema, commonAttributes);
                 UsuarioBCtl usuarioBCtl = usuarioController.readUsuarioBCtl(webRegistroUsuarios.UsuarioEMail);
 
                 String connectionString = String.Empty;

@@ -10,6 +10,12 @@ namespace VelvoRia.Persistence.Seguridad {
 		private string USERCOD;
 		private string USEMPCOD;
 
+		/// <summary>
+		/// Position of USERCOD among the columns; callers pass it as the row limit of readByDesc,
+		/// where 0 reads every row.
+		/// </summary>
+		public const int USR_COD = 0;
+
 
 		public UserSg1DataBase(DataBaseAccess dataBaseAccess) : base(dataBaseAccess) {}
 

@@ -42,7 +42,7 @@ namespace VelvoRia.Persistence.Util {
         /// </summary>
         public static DateTime parseDate(String date, int order)
         {
-            return parseCompleteDate(date.Trim().Split(' ')[0], order);
+            return VelvoRia.Utils.DateUtil.parseDate(date, order);
         }
 
         /// <summary>
@@ -50,24 +50,7 @@ namespace VelvoRia.Persistence.Util {
         /// </summary>
         public static DateTime parseCompleteDate(String date, int order)
         {
-            String[] parts = date.Trim().Split(new char[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
-            String[] d = parts[0].Split('/', '-', '.');
-            int day, month, year;
-            switch (order)
-            {
-                case MMDDYYYY: month = int.Parse(d[0]); day = int.Parse(d[1]); year = int.Parse(d[2]); break;
-                case YYYYMMDD: year = int.Parse(d[0]); month = int.Parse(d[1]); day = int.Parse(d[2]); break;
-                default: day = int.Parse(d[0]); month = int.Parse(d[1]); year = int.Parse(d[2]); break;
-            }
-            int hour = 0, minute = 0, second = 0;
-            if (parts.Length > 1)
-            {
-                String[] t = parts[1].Split(':');
-                hour = int.Parse(t[0]);
-                minute = t.Length > 1 ? int.Parse(t[1]) : 0;
-                second = t.Length > 2 ? int.Parse(t[2]) : 0;
-            }
-            return new DateTime(year, month, day, hour, minute, second);
+            return VelvoRia.Utils.DateUtil.parseCompleteDate(date, order);
         }
 
         /// <summary>As parseCompleteDate with the day first.</summary>

@@ -91,5 +91,16 @@ namespace VelvoRia.Persistence.WebVentas
             }
             return resultados;
         }
+
+        /// <summary>
+        /// Writes back every registration held.
+        /// </summary>
+        public void update()
+        {
+            foreach (WebRegistroDataBase registro in this)
+            {
+                registro.update();
+            }
+        }
     }
 }

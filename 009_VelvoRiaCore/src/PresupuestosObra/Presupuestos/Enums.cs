@@ -34,6 +34,19 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
         DemasiadosNiveles,
         [EnumMember]
         NoEncuentraArchivo,
+
+        // Other names the callers give the same states.
+        Ok = OK,
+        Correcto = OK,
+        UnidadesConFormulas = HayUnidadesConFormula,
+        CantidadCeroCapitulos = HayCapitulosNoVacios_CantCero,
+        CantidadMayorUnoCapitulos = HayCapitulosNoVacios_CantMayorUno,
+        SoloExisteUnPorcentaje = HayUnitarioPorcentual_SinPrecedentes,
+        ErrorLectura = ErrorDeLectura,
+        RegistroNoUnico = RegistroDuplicado,
+        RaizNoUnica = RaizDuplicada,
+        NoSeEncontroNingunFichero = NoEncuentraArchivo,
+        SinDirectorioAImportar = NoEncuentraArchivo,
     }
 
     /// <summary>
@@ -77,5 +90,21 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
         DescompuestoPrecios,
         [EnumMember]
         UnitarioPrecios,
+
+        // Other names the callers give the same node types.
+        Desconocido = NoAsignado,
+        capitulo = Capitulo,
+        UNIDADOBRA = Descompuesto,
+        UnidadObra = Descompuesto,
+        Unidad_de_Obra = Descompuesto,
+        UnidadObraText = Descompuesto,
+        Unidad = Descompuesto,
+        Unidad_de_obra_de_medicion = Descompuesto,
+        Unidad_de_obra_de_medicion_fija = Descompuesto,
+        Partida = Descompuesto,
+        elementopres = Descompuesto,
+        DescomposicionContratada = Descompuesto,
+        Mano = Unitario,
+        UnitarioDescompuestoPrecios = UnitarioPrecios,
     }
 }

@@ -59,7 +59,15 @@ namespace VelvoRia.Utils
              [EnumMember]ErrorInterno_SuscrActivaSinHis,        //Suscripción en activo sin movimiento de alta en BPOINTSMOVI
              [EnumMember]ErrorInterno_TipoMovimientoIncorrecto, //Tipo de movimiento dentro del esquema de Bpoints incorrecto
              [EnumMember]ErrorInterno_UsuarioSinEsquema,        //El Usuario no tiene un esquema de BD
-             [EnumMember]ErrorInterno_NullRefenrence           //Error interno de programación
+             [EnumMember]ErrorInterno_NullRefenrence,          //Error interno de programación
+
+             // Other names the callers give the same results.
+             okLogin = LoginCorrecto,
+             ValidLogin = LoginCorrecto,
+             noOkNoUser = ErrorLogin_UsrIncorrecto,
+             UserOrPasswordInvalid = ErrorLogin_UsrIncorrecto,
+             noOkRequest = ErrorInterno_SinEsquema,
+             ErrorDataBD = ErrorInterno_SinEsquema
         }
 
         /// <summary>

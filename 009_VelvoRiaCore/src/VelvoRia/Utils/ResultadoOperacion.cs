@@ -90,7 +90,28 @@ namespace VelvoRia.Utils
             /// Proceso realizado correctamente.
             /// </summary>
             [EnumMember]
-            OK
+            OK,
+
+            // Other names the callers give the same results.
+            CORRECTO = OK,
+            FacturacionCrearFactura = OK,
+            ERRORTIPOCAMBIO = TIPO_CAMBIO_INVALIDO,
+            NoExisteTipoCambio = TIPO_CAMBIO_INVALIDO,
+            ExisteTipoCambioIncorrecto = TIPO_CAMBIO_INVALIDO,
+            FacturacionDetalleDatos = IMPORTE_CERO,
+            ExisteMedicionCertificacion = IMPORTE_CERO,
+            CodigoClienteNoExiste = SIN_CLIENTE_ASOCIADO,
+            NoTieneFormaPago = SIN_FORMA_PAGO_ASOCIADA,
+            ERROREMPTYHN = ERROR_HORA_NORMAL,
+            ERROREMPTYHE = ERROR_HORA_EXTRA,
+            ERROREMPTYHO = ERROR_HORA_NOCTURNA,
+            ERROREMPTYHF = ERROR_HORA_FESTIVA,
+            ERROREMPTYKM = ERROR_COSTO_KM,
+            ERROREMPTYD = ERROR_DIETA,
+            ERROREMPTYMD = ERROR_MEDIA_DIETA,
+            ERROREMPTYDE = ERROR_DIETA_EXT,
+            ERROREMPTYOTRO = ERROR_OTROS_GASTOS,
+            CrearFacturaConError = ERROR
         }
 
         #endregion ENUMS

@@ -19,6 +19,8 @@ using VelvoRia.Core.ImportarExportarDatos.Excel.Excepciones;
 
 using VelvoRia.Core.ImportarExportarDatos;
 using VelvoRia.Core.ImputacionCostos.Ficheros;
+using VelvoRia.Core.ImputacionCostos.Empleados.Telefonos;
+using VelvoRia.Core.ImputacionCostos.Empleados.Observaciones;
 
 
 namespace VelvoRia.Core.ImportarExportarDatos.Excel

@@ -465,7 +465,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
             {
                 // Errors meant for the user are also attached to the Orden field, so a form can
                 // show them next to the key. The exception is rethrown either way.
-                if (oe.Action == OrathorExceptionAction.NotifyUI)
+                if (oe.Action == ActionOnCatch.NotifyUI)
                 {
                     trabajador.AddExternalError("Orden", oe.Message);
                 }

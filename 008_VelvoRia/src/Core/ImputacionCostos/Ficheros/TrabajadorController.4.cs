@@ -182,7 +182,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                     // first-seen order. A full category × company grid is produced.
                     foreach (string cat in listaCategorias)
                     {
-                        Comunes.CategoriaTrabajador categoria = getInstance().readCategoriaTrabajador(cat);
+                        ImputacionCostos.Ficheros.CategoriaTrabajador categoria = getInstance().readCategoriaTrabajador(cat);
                         if (categoria != null)
                             textoCategoria = categoria.Categoria + "[" + cat + "]";
                         else

@@ -159,7 +159,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
             }
             catch (OrathorException oe)
             {
-                if (oe.Action == OrathorException.ExceptionAction.Stop)
+                if (oe.Action == ActionOnCatch.Stop)
                     trabajador.AddExternalError("Orden", oe.Message);
 
                 throw oe;

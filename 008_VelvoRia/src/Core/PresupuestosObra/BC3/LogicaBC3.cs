@@ -12,6 +12,7 @@ using VelvoRia.Persistence.PresupuestosObra.Obras;
 using VelvoRia.Persistence.PresupuestosObra.Presupuestos;
 using VelvoRia.Persistence.PresupuestosObra.Precios;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
+using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.Core.PresupuestosObra.Precios;
 using VelvoRia.Core.PresupuestosObra.BC3.Excepciones;
 using VelvoRia.Core;

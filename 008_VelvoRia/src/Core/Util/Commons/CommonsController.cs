@@ -4,6 +4,7 @@ using System.Collections;
 using VelvoRia.Core.Instances;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence;
+using MetodosDinamicos.DynamicExecution;
 
 
 namespace VelvoRia.Core.Util.Commons {

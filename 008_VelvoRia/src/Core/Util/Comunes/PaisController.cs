@@ -268,7 +268,7 @@ namespace VelvoRia.Core.Util.Comunes
             {
                 // On a foreign-key failure the message is attached to the Codigo field so the
                 // caller can show it next to the code; the exception is rethrown in every case.
-                if (e.Action == OrathorException.ActionFk)
+                if (e.Action == ActionOnCatch.ActionFk)
                 {
                     objPais.AddExternalError("Codigo", e.Message);
                 }

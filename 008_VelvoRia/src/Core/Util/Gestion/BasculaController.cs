@@ -257,7 +257,7 @@ namespace VelvoRia.Core.Util.Gestion
             {
                 // A business-key failure is also recorded on the Codigo field so it can be shown
                 // there. Every OrathorException is still rethrown.
-                if (e.Action == OrathorException.OrathorActionEnum.BusinessKeysError)
+                if (e.Action == ActionOnCatch.BusinessKeysError)
                 {
                     objBascula.AddExternalError("Codigo", e.Message);
                 }

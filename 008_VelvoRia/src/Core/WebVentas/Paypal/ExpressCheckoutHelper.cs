@@ -262,7 +262,9 @@ namespace VelvoRia.Core.WebVentas.Paypal
         public enum Environment
         {
             Live,
-            Sandbox
+            Sandbox,
+            LIVE = Live,
+            SANDBOX = Sandbox
         }
 
         public enum PaymentPeriod

@@ -147,5 +147,16 @@ namespace VelvoRia.Persistence.PresupuestosObra.Mediciones
             String sqlstmt = "truncate table finalcer";
             truncate(sqlstmt);
         }
+
+        /// <summary>
+        /// Inserts every row held.
+        /// </summary>
+        public void write()
+        {
+            foreach (FinalCerDataBase row in this)
+            {
+                row.write();
+            }
+        }
     }
 }

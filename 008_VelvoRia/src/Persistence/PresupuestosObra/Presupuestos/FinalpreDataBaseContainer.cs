@@ -79,5 +79,16 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
 
             truncate(query);
         }
+
+        /// <summary>
+        /// Inserts every row held.
+        /// </summary>
+        public void write()
+        {
+            foreach (FinalpreDataBase row in this)
+            {
+                row.write();
+            }
+        }
     }
 }

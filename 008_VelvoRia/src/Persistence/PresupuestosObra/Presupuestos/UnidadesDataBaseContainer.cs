@@ -135,5 +135,16 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
             string sSql = "DELETE FROM unidades WHERE ObrCod = '" + Converter.fixString(sObrCod) + "' AND TPreCod = '" + Converter.fixString(sTpreCod) + "'";
             delete(sSql);
         }
+
+        /// <summary>
+        /// Elimina las unidades de medición leídas en el contenedor.
+        /// </summary>
+        public void delete()
+        {
+            foreach (UnidadesDataBase unidad in this)
+            {
+                unidad.delete();
+            }
+        }
     }
 }

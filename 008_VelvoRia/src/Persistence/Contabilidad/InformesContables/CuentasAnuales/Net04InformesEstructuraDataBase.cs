@@ -378,5 +378,16 @@ namespace VelvoRia.Persistence.Contabilidad.InformesContables.CuentasAnuales
       sql = sql + " where idInforme = " + NumberUtil.toString(idInforme);
       delete(sql);
     }
+
+    /// <summary>
+    /// Writes back every node held, e.g. after renumbering their Orden.
+    /// </summary>
+    public void update()
+    {
+      foreach (Net04InformesEstructuraDataBase nodo in this)
+      {
+        nodo.update();
+      }
+    }
   }
 }

@@ -1,0 +1,37 @@
+using System;
+using VelvoRia.Persistence.Access;
+
+namespace VelvoRia.Persistence.CRM
+{
+    /// <summary>
+    /// Container of CrmOportunidadesSociosDataBase rows, one element per row returned.
+    /// </summary>
+    public class CrmOportunidadesSociosDataBaseContainer : GenericDataBaseContainer
+    {
+        public CrmOportunidadesSociosDataBaseContainer(DataBaseAccess dataBaseAccess)
+            : base(dataBaseAccess)
+        {
+        }
+
+        public override void read()
+        {
+            this.read("select * from CRMOPORTUNIDADESSOCIOS");
+        }
+
+        public void readByOportunidad(long idOportunidad, long idOportunidadVersion)
+        {
+            read("select * from CRMOPORTUNIDADESSOCIOS where IDOPORTUNIDAD = " + VelvoRia.Utils.NumberUtil.toString(idOportunidad) +
+                " and IDOPORTUNIDADVERSION = " + VelvoRia.Utils.NumberUtil.toString(idOportunidadVersion));
+        }
+
+        internal override void load(NotNullDataReader reader)
+        {
+            while (reader.Read())
+            {
+                CrmOportunidadesSociosDataBase dataBase = new CrmOportunidadesSociosDataBase(dataBaseAccess);
+                dataBase.load(reader);
+                this.Add(dataBase);
+            }
+        }
+    }
+}

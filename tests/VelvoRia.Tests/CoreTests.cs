@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using Xunit;
+using VelvoRia.Config;
+using VelvoRia.Core;
+using VelvoRia.Core.Comunes;
+using VelvoRia.Persistence.Access;
+using VelvoRia.Utils.Enums;
+using Zalvovex.BasesDatos;
+
+namespace VelvoRia.Tests
+{
+	/// <summary>
+	/// The business layer as the programs reach it: CoreFactory.createCore() gives a LocalCoreFacade
+	/// whose BancoController keeps its banks (table BANCOS, with their branches in AGENCIAS).
+	/// </summary>
+	[Collection("Tabla BANCOS")]
+	public class CoreTests
+	{
+		private static ICore AbrirConTablasBancos()
+		{
+			string sBase = AppDomain.CurrentDomain.BaseDirectory;
+			Conexion.OnExternalApplicationStart(Path.Combine(sBase, "Conexiones", "ORATHOR"));
+			Configuration.OnExternalApplicationStart(Path.Combine(sBase, "Config"));
+			DataBaseAccess objAcceso = new DataBaseAccess();
+			objAcceso.executeUpdate("DROP TABLE IF EXISTS BANCOS", false);
+			objAcceso.executeUpdate("CREATE TABLE BANCOS (BANCOD CHAR(4) PRIMARY KEY, BANDEN VARCHAR2(40), BANPAIS CHAR(2), BANBIC CHAR(11))", false);
+			objAcceso.executeUpdate("DROP TABLE IF EXISTS AGENCIAS", false);
+			objAcceso.executeUpdate("CREATE TABLE AGENCIAS (BANCOD CHAR(4), AGECOD CHAR(4), AGEDEN VARCHAR2(30), AGEDIR VARCHAR2(40), AGEPOSTALC NUMBER(5), PRIMARY KEY (BANCOD, AGECOD))", false);
+			objAcceso.Dispose();
+			return CoreFactory.createCore();
+		}
+
+		private static Banco Banco(ICore core, string sCodigo, string sNombre)
+		{
+			Banco objBanco = core.createBanco();
+			objBanco.Codigo = sCodigo;
+			objBanco.Denominacion = sNombre;
+			objBanco.CodPais = "ES";
+			objBanco.Bic = "CAIXESBBXXX";
+			return objBanco;
+		}
+
+		[Fact]
+		public void UnBancoSeEscribeLeeActualizaYBorraPorLaFachada()
+		{
+			using (ICore core = AbrirConTablasBancos())
+			{
+				core.writeBanco(Banco(core, "2100", "La Caixa"));
+				Banco objLeido = core.readBanco("2100");
+				Assert.Equal("La Caixa", objLeido.Denominacion.Trim());
+				Assert.Empty(objLeido.Agencias);
+
+				objLeido.Denominacion = "CaixaBank";
+				core.updateBanco(objLeido);
+				Assert.Equal("CaixaBank", core.readBanco("2100").Denominacion.Trim());
+
+				core.deleteBanco(objLeido);
+				Assert.False(core.existsBanco("2100"));
+				Assert.Null(core.readBanco("2100"));
+			}
+		}
+
+		// lockBanco keeps its transaction open on success; from another facade (another
+		// connection) the row reads as modified outside, and a missing one as no longer existing.
+		[Fact]
+		public void UnBancoBloqueadoPorOtraFachadaNoSeBloquea()
+		{
+			using (ICore primera = AbrirConTablasBancos())
+			using (ICore segunda = CoreFactory.createCore())
+			{
+				Banco objBanco = Banco(primera, "0182", "BBVA");
+				primera.writeBanco(objBanco);
+				try
+				{
+					Assert.Equal(LockingResult.SUCCESSFUL, primera.lockBanco(objBanco, true));
+					Assert.Equal(LockingResult.OBJECT_MODIFIED_OUTSIDE, segunda.lockBanco(objBanco, true));
+					Assert.Equal(LockingResult.OBJECT_NO_LONGER_EXISTS, segunda.lockBanco(Banco(segunda, "9999", "Ninguno"), true));
+				}
+				finally
+				{
+					primera.rollbackTransaction();
+				}
+				Assert.Equal(LockingResult.SUCCESSFUL, segunda.lockBanco(objBanco, true));
+				segunda.rollbackTransaction();
+			}
+		}
+	}
+}
