@@ -1,7 +1,7 @@
 // Stand-in for OracleCommand and OracleTransaction (System.Data.OracleClient, or
 // Oracle.DataAccess.Client when built with ODP): they run on the MySqlCommand and MySqlTransaction
-// of the OracleConnection stand-in. Oracle bind names (:name) become MySQL ones (@name), and
-// MySQL errors come out as OracleException.
+// of the OracleConnection stand-in. The SQL goes through TraduccionOracle, Oracle bind names (:name)
+// become MySQL ones (@name), and MySQL errors come out as OracleException.
 using System;
 using System.Data;
 using System.Data.Common;
@@ -59,7 +59,7 @@ namespace System.Data.OracleClient
 
 		public override int ExecuteNonQuery()
 		{
-			try { return Preparado().ExecuteNonQuery(); }
+			try { return TraduccionOracle.Ejecutar(Preparado(), CommandText); }
 			catch (MySqlException e) { throw new OracleException(e); }
 		}
 
@@ -79,10 +79,10 @@ namespace System.Data.OracleClient
 		{
 			Interno.Connection = objConexion == null ? null : objConexion.Interna;
 			Interno.Transaction = objTransaccion == null ? null : objTransaccion.Interna;
-			Interno.CommandText = CommandText;
+			Interno.CommandText = TraduccionOracle.Traducir(CommandText, Interno);
 			if (Interno.Parameters.Count > 0)
 			{
-				Interno.CommandText = objMarcas.Replace(CommandText, m => m.Value == ":" ? "@" : m.Value);
+				Interno.CommandText = objMarcas.Replace(Interno.CommandText, m => m.Value == ":" ? "@" : m.Value);
 				foreach (MySqlParameter objParametro in Interno.Parameters)
 				{
 					if (objParametro.ParameterName.StartsWith(":"))

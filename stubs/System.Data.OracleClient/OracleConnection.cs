@@ -1,7 +1,7 @@
 // Stand-in for the OracleConnection of System.Data.OracleClient (and, built with ODP, of
 // Oracle.DataAccess.Client): it takes the Oracle connection string the program builds and opens a
 // MySql.Data connection to the MariaDB it names, in sql_mode=ORACLE, giving that database what
-// MariaDB lacks and the program's SQL uses (TO_DATE, USER_TABLES, ALL_TAB_COLUMNS).
+// MariaDB lacks and the program's SQL uses (TO_DATE, TO_NUMBER, USER_TABLES, ALL_TAB_COLUMNS).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -25,6 +25,10 @@ namespace System.Data.OracleClient
 			" fm := REPLACE(REPLACE(REPLACE(REPLACE(fm, 'HH24', '%H'), 'YYYY', '%Y'), 'RRRR', '%Y'), 'YY', '%y');" +
 			" fm := REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(fm, 'RR', '%y'), 'HH', '%h'), 'MI', '%i'), 'MM', '%m'), 'DD', '%d'), 'SS', '%s');" +
 			" RETURN STR_TO_DATE(TRIM(REGEXP_REPLACE(s, '[^0-9A-Za-z]+', ' ')), fm); END",
+			// Oracle's NUMBER is exact: a DECIMAL as wide as MariaDB's; text that is no number is ORA-01722.
+			"CREATE FUNCTION IF NOT EXISTS TO_NUMBER(s VARCHAR2) RETURN DECIMAL(65,30) DETERMINISTIC AS BEGIN" +
+			" IF NOT TRIM(s) REGEXP '^[+-]?([0-9]+[.]?[0-9]*|[.][0-9]+)([eE][+-]?[0-9]+)?$' THEN" +
+			" SIGNAL SQLSTATE '22018' SET MESSAGE_TEXT = 'ORA-01722: invalid number'; END IF; RETURN TRIM(s); END",
 			"CREATE OR REPLACE VIEW USER_TABLES AS SELECT UPPER(TABLE_NAME) TABLE_NAME FROM information_schema.TABLES" +
 			" WHERE TABLE_SCHEMA = DATABASE() AND TABLE_TYPE = 'BASE TABLE'",
 			"CREATE OR REPLACE VIEW ALL_TAB_COLUMNS AS SELECT UPPER(TABLE_SCHEMA) OWNER, UPPER(TABLE_NAME) TABLE_NAME," +

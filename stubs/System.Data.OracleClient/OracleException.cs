@@ -18,6 +18,8 @@ namespace System.Data.OracleClient
 		{
 			{ 1205, 54 },	// lock wait timeout / NOWAIT: resource busy
 			{ 1062, 1 },	// duplicate key: unique constraint violated
+			{ 1451, 2292 },	// row still referenced: child record found
+			{ 1452, 2291 },	// no referenced row: parent key not found
 			{ 1146, 942 }	// table or view does not exist
 		};
 

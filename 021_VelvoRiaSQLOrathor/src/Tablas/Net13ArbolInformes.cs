@@ -48,7 +48,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 			try 
 			{
 				// Indexes the parent columns, which child lookups and foreign key checks use.
-				string[] sql = {"CREATE INDEX NET13ARBOLINFORMES_INDEX ON NET13ARBOLINFORMES ('CODIGOPADRE','DOMINIOPADRE')"};
+				string[] sql = {"CREATE INDEX NET13ARBOLINFORMES_INDEX ON NET13ARBOLINFORMES (CODIGOPADRE,DOMINIOPADRE)"};
 				foreach (string s in sql)
 				{
 					objBBDD.ExecuteNonQuery(s);

@@ -1,0 +1,55 @@
+using System;
+using Xunit;
+using Zalvovex.BasesDatos;
+using VelvoRia.SQLOrathor.CreacionInsercionTablas;
+using VelvoRia.SQLOrathor.Tablas;
+
+namespace VelvoRiaSQLOrathor.Tests
+{
+	public class CreacionBBDDTests
+	{
+		// CREACIONBBDD only brings an existing ORATHOR database up to date: it builds nothing on an empty one.
+		[Fact]
+		public void CrearTablasNoTocaUnaBaseVacia()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+
+			Exception objError = Assert.ThrowsAny<Exception>(() => CreateTables.CrearTablas(objBBDD));
+			Assert.Contains("no tiene creada ninguna tabla", objError.Message);
+			Assert.ThrowsAny<Exception>(() => CreateTables.CalcularVersionBDD(objBBDD));
+		}
+
+		[Fact]
+		public void CrearTablasDejaComoEstaUnaBaseAlDiaYRehaceSusInformes()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			// NetConfiguraciones and the report generator tables, built by the steps that add them.
+			NetConfiguraciones.Construir(objBBDD);
+			NetConfiguraciones.Construir1(objBBDD);
+			Net13Conexiones.Construir(objBBDD);
+			Net13Plantillas.Construir(objBBDD);
+			Net13Culturas.Construir(objBBDD);
+			Net13Informes.Construir(objBBDD);
+			Net13Conexiones.RellenarPorDefecto(objBBDD);
+			Net13Plantillas.RellenarPorDefecto(objBBDD);
+			Net13Informes.RellenarPorDefecto(objBBDD);
+			Net13ArbolInformes.Construir(objBBDD);
+			Net13Informes.Construir1(objBBDD);
+			Net13Informes.Construir2(objBBDD);
+			// 83 is the version the last step of CrearTablas leaves.
+			NetConfiguraciones.SetVersionBDD(83, objBBDD);
+
+			CreateTables.CrearTablas(objBBDD);
+			int iInformes = objBBDD.ExecuteInt("SELECT COUNT(*) FROM Net13Informes");
+			int iNodos = objBBDD.ExecuteInt("SELECT COUNT(*) FROM Net13ArbolInformes");
+			CreateTables.CrearTablas(objBBDD);
+
+			Assert.Equal(83, CreateTables.CalcularVersionBDD(objBBDD));
+			Assert.Equal(iInformes, objBBDD.ExecuteInt("SELECT COUNT(*) FROM Net13Informes"));
+			Assert.Equal(iNodos, objBBDD.ExecuteInt("SELECT COUNT(*) FROM Net13ArbolInformes"));
+			// Each report keeps the code its node carries in the report tree.
+			Assert.Equal("ComunesAgenciasBancarias", objBBDD.ExecuteString("SELECT NombreFuncion FROM Net13Informes WHERE CodInforme = 1 AND DominioInforme = 'Orathor'"));
+			Assert.Equal(1, objBBDD.ExecuteInt("SELECT COUNT(*) FROM Net13ArbolInformes WHERE CodInforme = 1 AND Descripcion = 'Agencias Bancarias'"));
+		}
+	}
+}
