@@ -5,9 +5,7 @@ using WelriTor;
 using DorvoLia;
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Shared.Styles;
-using Infragistics.UltraChart.Data.Style;
 using Infragistics.UltraChart.Resources.Appearance;
-using Infragistics.UltraChart.Core.Layout;
 using Infragistics.UltraChart.Shared.Events;
 using System.Drawing;
 using IxraRex;
@@ -506,7 +504,7 @@ namespace QuameTia
         {
             if (iContador > 0)
             {
-                ZalvovexMessageBox.Show("Debe seleccionar un gráfico valido", "Aviso", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Warning);
+                ZalvovexMessageBox.Show("Debe seleccionar un gráfico valido", "Aviso", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                 e.Cancel = true;
             }
         }

@@ -1,11 +1,6 @@
-using Zalvovex.Generales;
-using Infragistics.UltraChart.Core.Primitives;
-using Infragistics.UltraChart.Data;
 using Infragistics.UltraChart.Shared.Styles;
-using Infragistics.UltraChart.Core.Layers;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.UltraChart.Resources.Appearance;
-using Infragistics.UltraChart.Data.Series;
 
 namespace QuameTia
 {

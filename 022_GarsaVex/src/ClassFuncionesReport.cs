@@ -6,7 +6,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
-using Infragistics.Win.UltraWinGrid;
 using WelriTor;
 
 namespace GarsaVex

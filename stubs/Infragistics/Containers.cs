@@ -16,7 +16,7 @@ namespace Infragistics.Win.UltraWinTree
     public enum ShowExpansionIndicator { Default, Always, Never, CheckOnExpand, CheckOnDisplay }
 
     /// <summary>Look of a tree or node: appearances and image size.</summary>
-    public class Override
+    public partial class Override
     {
         public ShowExpansionIndicator ShowExpansionIndicator { get; set; }
         public Appearance NodeAppearance { get; set; } = new Appearance();
@@ -77,13 +77,13 @@ namespace Infragistics.Win.UltraWinTree
     }
 
     /// <summary>Tree view of UltraTreeNodes with key look-up.</summary>
-    public class UltraTree : TreeView, ISupportInitialize
+    public partial class UltraTree : TreeView, ISupportInitialize
     {
         Appearance appearance; TreeNodesCollection nodes;
         public Appearance Appearance { get { if (appearance == null) Appearance = null; return appearance; } set => Appearance.Swap(ref appearance, value, OnAppearanceChanged); }
         void OnAppearanceChanged(object sender, EventArgs e) => appearance.ApplyTo(this);
         public new TreeNodesCollection Nodes => nodes ?? (nodes = new TreeNodesCollection(base.Nodes));
-        public Override Override { get; } = new Override();
+        public Override Override { get => nodesOverride; set => SetOverride(value); }
         public NodeConnectorStyle NodeConnectorStyle { get => ShowLines ? NodeConnectorStyle.Solid : NodeConnectorStyle.None; set => ShowLines = value != NodeConnectorStyle.None; }
         public UltraTreeNode ActiveNode { get => SelectedNode as UltraTreeNode; set => SelectedNode = value; }
         /// <summary>The node with this key anywhere in the tree, or null.</summary>
@@ -228,7 +228,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
     }
 
     /// <summary>A group of items.</summary>
-    public class UltraExplorerBarGroup
+    public partial class UltraExplorerBarGroup
     {
         public UltraExplorerBarGroup() { Items = new UltraExplorerBarItemsCollection(this); }
         public UltraExplorerBarGroup(string key) : this() { Key = key; }
@@ -269,7 +269,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
     public delegate void ItemClickEventHandler(object sender, ItemEventArgs e);
 
     /// <summary>Explorer bar drawn as a tree: groups with their items; clicking an item raises ItemClick.</summary>
-    public class UltraExplorerBar : TreeView, ISupportInitialize
+    public partial class UltraExplorerBar : TreeView, ISupportInitialize
     {
         public UltraExplorerBar() { Groups = new UltraExplorerBarGroupsCollection(this); ShowRootLines = false; }
         public UltraExplorerBarGroupsCollection Groups { get; }
@@ -301,11 +301,11 @@ namespace Infragistics.Win.UltraWinExplorerBar
 
 namespace Infragistics.Win.UltraWinStatusBar
 {
-    public enum PanelStyle { Text, AutoStatusText, Progress, ControlContainer, Date, Time, Button, StateButton, CursorPosition, KeyState, InsertKeyState, MDIList, Marquee }
+    public enum PanelStyle { Text, AutoStatusText, Progress, ControlContainer, Date, Time, Button, StateButton, CursorPosition, KeyState, InsertKeyState, MDIList, Marquee, Control }
     public enum PanelSizingMode { Default, Fixed, Automatic, Spring, Adjustable }
 
     /// <summary>A panel of the status bar: text, a date/time, or a hosted control.</summary>
-    public class UltraStatusPanel
+    public partial class UltraStatusPanel
     {
         string text; PanelStyle style; Control control; int width; PanelSizingMode sizingMode; bool visible = true;
         internal UltraStatusBar Bar;
@@ -322,11 +322,11 @@ namespace Infragistics.Win.UltraWinStatusBar
         public Appearance Appearance { get; set; } = new Appearance();
         internal ToolStripItem CreateItem()
         {
-            if (style == PanelStyle.ControlContainer && control != null) return new ToolStripControlHost(control) { AutoSize = width == 0 };
+            if ((style == PanelStyle.ControlContainer || style == PanelStyle.Control) && control != null) return Finish(new ToolStripControlHost(control) { AutoSize = width == 0 });
             string shown = style == PanelStyle.Date ? DateTime.Today.ToShortDateString() : style == PanelStyle.Time ? DateTime.Now.ToShortTimeString() : text;
             var label = new ToolStripStatusLabel(shown) { Spring = sizingMode == PanelSizingMode.Spring, TextAlign = ContentAlignment.MiddleLeft };
             if (width > 0 && sizingMode != PanelSizingMode.Spring && sizingMode != PanelSizingMode.Automatic) { label.AutoSize = false; label.Width = width; }
-            return label;
+            return Finish(label);
         }
     }
 

@@ -68,7 +68,7 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
     /// <summary>Number editor: Value is int, double or decimal after NumericType; MaskInput gives the decimals shown.</summary>
-    public class UltraNumericEditor : TextEditorControlBase
+    public partial class UltraNumericEditor : TextEditorControlBase
     {
         public UltraNumericEditor() { Nullable = false; TextAlign = HorizontalAlignment.Right; Value = 0; }
         public NumericType NumericType { get; set; }
@@ -132,7 +132,7 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
     /// <summary>Check box with an Infragistics appearance.</summary>
-    public class UltraCheckEditor : CheckBox, ISupportInitialize
+    public partial class UltraCheckEditor : CheckBox, ISupportInitialize
     {
         Appearance appearance;
         public Appearance Appearance { get { if (appearance == null) Appearance = null; return appearance; } set => Appearance.Swap(ref appearance, value, OnAppearanceChanged); }
@@ -199,7 +199,7 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
     /// <summary>Option buttons built from Items; Value is the DataValue of the checked one.</summary>
-    public class UltraOptionSet : FlowLayoutPanel, ISupportInitialize
+    public partial class UltraOptionSet : FlowLayoutPanel, ISupportInitialize
     {
         Appearance appearance; int checkedIndex = -1;
         public UltraOptionSet() { FlowDirection = FlowDirection.TopDown; Items.Changed = Build; }
@@ -268,10 +268,10 @@ namespace Infragistics.Win.UltraWinEditors
 namespace Infragistics.Win.UltraWinMaskedEdit
 {
     public enum MaskMode { Raw, IncludeLiterals, IncludePromptChars, IncludeBoth, IncludeLiteralsWithPadding }
-    public enum EditAsType { UseSpecifiedMask, String, Integer, Double, Currency, Date, Time, DateTime }
+    public enum EditAsType { UseSpecifiedMask, String, Integer, Double, Currency, Date, Time, DateTime, Text, DecimalNumber }
 
     /// <summary>Masked text box; InputMask in the Infragistics mask language is turned into the WinForms one, DataMode says what Value holds.</summary>
-    public class UltraMaskedEdit : MaskedTextBox, ISupportInitialize
+    public partial class UltraMaskedEdit : MaskedTextBox, ISupportInitialize
     {
         Appearance appearance; string inputMask;
         public Appearance Appearance { get { if (appearance == null) Appearance = null; return appearance; } set => Appearance.Swap(ref appearance, value, OnAppearanceChanged); }
@@ -309,7 +309,7 @@ namespace Infragistics.Win.Misc
     public enum GroupBoxViewStyle { Default, Office2000, OfficeXP, Office2003, VisualStudio2005, Office2007, XP, Rectangular }
 
     /// <summary>Button with an Infragistics appearance (image, colours, alignment).</summary>
-    public class UltraButton : Button
+    public partial class UltraButton : Button
     {
         Appearance appearance;
         public Appearance Appearance { get { if (appearance == null) Appearance = null; return appearance; } set => Appearance.Swap(ref appearance, value, OnAppearanceChanged); }
@@ -320,7 +320,7 @@ namespace Infragistics.Win.Misc
     }
 
     /// <summary>Label with an Infragistics appearance.</summary>
-    public class UltraLabel : Label
+    public partial class UltraLabel : Label
     {
         Appearance appearance;
         public Appearance Appearance { get { if (appearance == null) Appearance = null; return appearance; } set => Appearance.Swap(ref appearance, value, OnAppearanceChanged); }

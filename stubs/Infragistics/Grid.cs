@@ -16,7 +16,7 @@ using Infragistics.Win;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public enum AllowAddNew { Default, No, Yes, FixedAddRowOnTop, FixedAddRowOnBottom, TemplateOnTop, TemplateOnBottom, TemplateOnTopWithTabRepeat, TemplateOnBottomWithTabRepeat }
+    public enum AllowAddNew { Default, No, Yes, FixedAddRowOnTop, FixedAddRowOnBottom, TemplateOnTop, TemplateOnBottom, TemplateOnTopWithTabRepeat, TemplateOnBottomWithTabRepeat, TabRepeat }
     public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
     public enum ChildRow { First, Last }
     public enum UpdateMode { OnRowChange, OnCellChange, OnUpdate, OnRowChangeOrLostFocus, OnCellChangeOrLostFocus }
@@ -30,12 +30,13 @@ namespace Infragistics.Win.UltraWinGrid
     public enum AllowRowSummaries { Default, False, True, BasedOnDataType, SingleSummary, SingleSummaryBasedOnDataType }
     public enum ColumnStyle { Default, Edit, EditButton, CheckBox, TriStateCheckBox, DropDown, DropDownList, DropDownValidate, Button, DropDownCalendar, Date, DateWithoutDropDown, Time, DateTime, Currency, Integer, Double, URL, Image }
     public enum RowSizing { Default, Fixed, Free, AutoFixed, AutoFree, Synchronized }
+    public enum SupportDataErrorInfo { None, RowsOnly, CellsOnly, RowsAndCells }
     [Flags] public enum PropertyCategories { None = 0, AppearanceCollection = 1, Bands = 2, ColScrollRegions = 4, General = 8, Groups = 16, RowScrollRegions = 32, SortedColumns = 64, UnboundColumns = 128, ValueLists = 256, Summaries = 512, ColumnFilters = 1024, All = 2047 }
     public enum RefreshRow { RefreshDisplay, FireInitializeRow, ReloadData }
     public enum UltraGridAction { AddNewRow, EnterEditMode, ExitEditMode, CommitRow, UndoCell, UndoRow, DeleteRows, NextCell, PrevCell, NextCellByTab, PrevCellByTab, NextRow, PrevRow, AboveRow, BelowRow, NextRowFromEdit, PrevRowFromEdit, FirstRowInGrid, LastRowInGrid, FirstCellInRow, LastCellInRow, CloseCellEmbeddableElement, EnterEditModeAndDropdown, ToggleCheckbox }
 
     /// <summary>Defaults for the rows, cells and headers of the grid or of a band; the behaviour ones steer the grid.</summary>
-    public class UltraGridOverride
+    public partial class UltraGridOverride
     {
         AllowAddNew allowAddNew; DefaultableBoolean allowDelete, allowUpdate, rowSelectors; CellClickAction cellClickAction; SelectType selectTypeRow;
         internal Action Changed;
@@ -45,6 +46,9 @@ namespace Infragistics.Win.UltraWinGrid
         public DefaultableBoolean RowSelectors { get => rowSelectors; set { rowSelectors = value; Changed?.Invoke(); } }
         public CellClickAction CellClickAction { get => cellClickAction; set { cellClickAction = value; Changed?.Invoke(); } }
         public SelectType SelectTypeRow { get => selectTypeRow; set { selectTypeRow = value; Changed?.Invoke(); } }
+        SupportDataErrorInfo supportDataErrorInfo;
+        /// <summary>Whether the grid shows the IDataErrorInfo errors of the bound rows and of their cells.</summary>
+        public SupportDataErrorInfo SupportDataErrorInfo { get => supportDataErrorInfo; set { supportDataErrorInfo = value; Changed?.Invoke(); } }
         public SelectType SelectTypeCell { get; set; }
         public SelectType SelectTypeCol { get; set; }
         public AllowRowSummaries AllowRowSummaries { get; set; }
@@ -65,7 +69,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int DefaultRowHeight { get; set; }
     }
 
-    public class GroupByBox
+    public partial class GroupByBox
     {
         public bool Hidden { get; set; }
         public string Prompt { get; set; }
@@ -75,7 +79,7 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>The grid's layout: bands, defaults and looks; Save/Load keep the column settings of each band.</summary>
-    public class UltraGridLayout
+    public partial class UltraGridLayout
     {
         AutoFitStyle autoFitStyle;
         public UltraGridLayout() : this(null) { }
@@ -136,7 +140,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class LayoutsCollection : List<UltraGridLayout> { public UltraGridLayout Add() { var layout = new UltraGridLayout(); Add(layout); return layout; } }
 
-    public class BandsCollection : IEnumerable<UltraGridBand>
+    public partial class BandsCollection : IEnumerable<UltraGridBand>
     {
         internal readonly List<UltraGridBand> List = new List<UltraGridBand>();
         public int Count => List.Count;
@@ -192,7 +196,7 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>A column of a band: bound to a property of the rows, or unbound (values kept in the rows).</summary>
-    public class UltraGridColumn
+    public partial class UltraGridColumn
     {
         bool hidden; int width; string format; Activation activation; internal PropertyDescriptor Property;
         internal UltraGridColumn(UltraGridBand band, string key, PropertyDescriptor property) { Band = band; Key = key; Property = property; Header = new ColumnHeader(this); }
@@ -278,7 +282,7 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>The rows of a band under one parent, read live from the bound list.</summary>
-    public class RowsCollection : IEnumerable<UltraGridRow>
+    public partial class RowsCollection : IEnumerable<UltraGridRow>
     {
         readonly Func<IList> source; readonly UltraGridRow parent;
         internal RowsCollection(UltraGridBand band, Func<IList> source, UltraGridRow parent) { Band = band; this.source = source; this.parent = parent; }
@@ -299,6 +303,8 @@ namespace Infragistics.Win.UltraWinGrid
         public int Count => list.Count;
         public UltraGridColumn this[int index] => list[index];
         public void Add(string key, bool descending) => Add(band.Columns[key], descending);
+        /// <summary>Sorts by the column; the grid shows no group-by rows, so grouping leaves the rows sorted only.</summary>
+        public void Add(string key, bool descending, bool groupBy) => Add(band.Columns[key], descending);
         public void Add(UltraGridColumn column, bool descending)
         {
             list.Remove(column); list.Add(column);
@@ -328,7 +334,7 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>A row: its bound item (ListObject), its cells, and the values of unbound columns.</summary>
-    public class UltraGridRow
+    public partial class UltraGridRow : Infragistics.Shared.SubObjectBase
     {
         internal readonly Dictionary<UltraGridColumn, UltraGridCell> CellCache = new Dictionary<UltraGridColumn, UltraGridCell>();
         internal readonly Dictionary<string, object> Unbound = new Dictionary<string, object>();
@@ -338,7 +344,6 @@ namespace Infragistics.Win.UltraWinGrid
         public object ListObject { get; }
         public UltraGridRow ParentRow { get; }
         public CellsCollection Cells { get; }
-        public object Tag { get; set; }
         public bool IsDataRow => true;
         public bool IsGroupByRow => false;
         public bool IsAddRow => ListObject is DataRowView view && view.IsNew;
@@ -392,7 +397,7 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>A cell: reads and writes its row's bound item (or the row's unbound value).</summary>
-    public class UltraGridCell
+    public partial class UltraGridCell
     {
         Appearance appearance;
         internal UltraGridCell(UltraGridRow row, UltraGridColumn column) { Row = row; Column = column; }
@@ -418,7 +423,7 @@ namespace Infragistics.Win.UltraWinGrid
                 object converted = value;
                 if (value == null && Row.ListObject is DataRowView) converted = DBNull.Value;
                 else if (value != null && !(value is DBNull) && Column.IsBound && !Column.DataType.IsInstanceOfType(value) && value is IConvertible)
-                    converted = Convert.ChangeType(value, Nullable.GetUnderlyingType(Column.DataType) ?? Column.DataType, CultureInfo.CurrentCulture);
+                    converted = Convert.ChangeType(value, System.Nullable.GetUnderlyingType(Column.DataType) ?? Column.DataType, CultureInfo.CurrentCulture);
                 var before = new BeforeCellUpdateEventArgs(this, converted);
                 Row.Band.Grid.RaiseBeforeCellUpdate(before);
                 if (before.Cancel) return;
@@ -533,7 +538,7 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>The grid itself (see the file comment).</summary>
-    public class UltraGridBase : DataGridView, ISupportInitialize
+    public partial class UltraGridBase : DataGridView, ISupportInitialize
     {
         object dataSource; string dataMember; IBindingList watched; UltraGridRow lastActive;
         readonly Dictionary<object, UltraGridRow> rows = new Dictionary<object, UltraGridRow>();
@@ -615,7 +620,7 @@ namespace Infragistics.Win.UltraWinGrid
             base.DataMember = string.Empty; base.DataSource = list;
             watched = List as IBindingList; if (watched != null) watched.ListChanged += OnListChanged;
             SyncColumns(); ApplyBehaviour();
-            InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
+            if (list != null) InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
             if (InitializeRow != null) foreach (var row in Rows) RaiseInitializeRow(row, false);
         }
         void AddBand(UltraGridBand parent, string key, DataTable table, IList list, List<UltraGridBand> old)
@@ -659,6 +664,8 @@ namespace Infragistics.Win.UltraWinGrid
             CellClickAction click = band.CellClickAction != CellClickAction.Default ? band.CellClickAction : layout.CellClickAction;
             SelectionMode = click == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
             MultiSelect = layout.SelectTypeRow != SelectType.Single && layout.SelectTypeRow != SelectType.None;
+            ShowRowErrors = layout.SupportDataErrorInfo == SupportDataErrorInfo.RowsOnly || layout.SupportDataErrorInfo == SupportDataErrorInfo.RowsAndCells;
+            ShowCellErrors = layout.SupportDataErrorInfo == SupportDataErrorInfo.CellsOnly || layout.SupportDataErrorInfo == SupportDataErrorInfo.RowsAndCells;
         }
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e) { base.OnDataBindingComplete(e); SyncColumns(); }
 
@@ -804,6 +811,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             base.OnRowValidating(e);
             var row = RowAt(e.RowIndex);
+            if (row != null && BeforeRowDeactivate != null) { var leave = new CancelEventArgs(); BeforeRowDeactivate(this, leave); if (leave.Cancel) { e.Cancel = true; return; } }
             if (row == null || !(row.ListObject is DataRowView view) || !view.IsEdit) return;
             var before = new CancelableRowEventArgs(row); BeforeRowUpdate?.Invoke(this, before); e.Cancel = before.Cancel;
         }
@@ -817,4 +825,13 @@ namespace Infragistics.Win.UltraWinGrid
 
     /// <summary>The grid (see UltraGridBase).</summary>
     public class UltraGrid : UltraGridBase { }
+}
+
+namespace Infragistics.Shared
+{
+    /// <summary>Base of the grid's rows: the caller's own object kept with the row.</summary>
+    public abstract class SubObjectBase
+    {
+        public object Tag { get; set; }
+    }
 }

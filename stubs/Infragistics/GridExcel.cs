@@ -89,7 +89,7 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
 namespace Infragistics.Win.Printing
 {
     /// <summary>Print preview dialog.</summary>
-    public class UltraPrintPreviewDialog : System.Windows.Forms.PrintPreviewDialog
+    public partial class UltraPrintPreviewDialog : System.Windows.Forms.PrintPreviewDialog
     {
         public UltraPrintPreviewDialog() { }
         public UltraPrintPreviewDialog(IContainer container) { container?.Add(this); }

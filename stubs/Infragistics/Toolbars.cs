@@ -119,7 +119,7 @@ namespace Infragistics.Win.UltraWinToolbars
     }
 
     /// <summary>Drop-down list of a ValueList; choosing raises ToolValueChanged.</summary>
-    public class ComboBoxTool : ToolBase
+    public partial class ComboBoxTool : ToolBase
     {
         int selectedIndex = -1; string text;
         public ComboBoxTool(string key) : base(key) { }
@@ -425,7 +425,7 @@ namespace Infragistics.Win.UltraWinToolbars
     }
 
     /// <summary>Keeps the tools, toolbars and ribbon, draws them as tool strips and raises the tool events.</summary>
-    public class UltraToolbarsManager : Component, ISupportInitialize
+    public partial class UltraToolbarsManager : Component, ISupportInitialize
     {
         bool initializing, visible = true; readonly List<ToolStrip> strips = new List<ToolStrip>();
         internal readonly List<UltraToolbarsDockArea> DockAreas = new List<UltraToolbarsDockArea>();
@@ -437,8 +437,8 @@ namespace Infragistics.Win.UltraWinToolbars
         public Ribbon Ribbon { get; } = new Ribbon();
         public MiniToolbar MiniToolbar { get; } = new MiniToolbar();
         public EventManager EventManager { get; } = new EventManager();
-        public ContainerControl DockWithinContainer { get => container; set { container = value; Render(); } }
-        ContainerControl container;
+        public Control DockWithinContainer { get => container; set { container = value; Render(); } }
+        Control container;
         public Type DockWithinContainerBaseType { get; set; }
         public int DesignerFlags { get; set; }
         public bool HideToolbars { get; set; }

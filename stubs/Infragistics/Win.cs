@@ -10,12 +10,12 @@ using System.Windows.Forms;
 namespace Infragistics.Win
 {
     public enum DefaultableBoolean { Default, True, False }
-    public enum EmbeddableElementDisplayStyle { Default, Standard, Office2000, OfficeXP, Office2003, VisualStudio2005, Office2007, ScenicRibbon, WindowsVista }
+    public enum EmbeddableElementDisplayStyle { Default, Standard, Office2000, OfficeXP, Office2003, VisualStudio2005, Office2007, ScenicRibbon, WindowsVista, Flat, FixedDropDown, HighlightAlternate }
     public enum HAlign { Default, Left, Center, Right }
     public enum VAlign { Default, Top, Middle, Bottom }
     public enum DropDownStyle { Default, DropDown, DropDownList }
-    public enum UIElementBorderStyle { Default, None, Dotted, Dashed, Solid, Inset, Raised, InsetSoft, RaisedSoft, Etched, Rounded1, Rounded4, TwoColor, WindowsVista }
-    public enum GradientStyle { Default, None, Vertical, Horizontal, BackwardDiagonal, ForwardDiagonal, Elliptical, Rectangular, Circular, VerticalBump, HorizontalBump, GlassTop20, GlassTop37, GlassTop50, Glass }
+    public enum UIElementBorderStyle { Default, None, Dotted, Dashed, Solid, Inset, Raised, InsetSoft, RaisedSoft, Etched, Rounded1, Rounded4, TwoColor, WindowsVista, DottedSoft }
+    public enum GradientStyle { Default, None, Vertical, Horizontal, BackwardDiagonal, ForwardDiagonal, Elliptical, Rectangular, Circular, VerticalBump, HorizontalBump, GlassTop20, GlassTop37, GlassTop50, Glass, GlassTop50Percent, GlassVertical }
     public enum ToolTipImage { Default, None, Error, Info, Warning, Custom }
     public enum Office2007ColorScheme { Blue, Black, Silver }
     public enum ButtonDisplayStyle { Always, Never, OnMouseEnter, OnFocus, OnMouseEnterOrFocus, OnRowActivate, OnCellActivate }
@@ -28,7 +28,7 @@ namespace Infragistics.Win
 
     /// <summary>Colours, font, image and alignment of an element; a control it is set on repaints through Changed.</summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class Appearance
+    public partial class Appearance
     {
         Color backColor, foreColor; object image; HAlign textHAlign; VAlign textVAlign;
         internal event EventHandler Changed;
@@ -196,7 +196,7 @@ namespace Infragistics.Win
 namespace Infragistics.Win.UltraWinScrollBar
 {
     public enum ScrollBarViewStyle { Default, Standard, Office2007, VisualStudio2005, XP }
-    public class ScrollBarLook { public ScrollBarViewStyle ViewStyle { get; set; } }
+    public partial class ScrollBarLook { public ScrollBarViewStyle ViewStyle { get; set; } }
 }
 
 namespace Infragistics.Win.UltraWinToolTip

@@ -4,17 +4,15 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BrariTor.Funciones;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Resources;
-using Infragistics.UltraChart.Data;
 namespace QuameTia
 {
     /// <summary>
     /// Formulario para definir ciertas propiedades del gráfico con las que va a contar
     /// </summary>
-    public partial class frmPaso5 : DorvoLia.BaseStep
+    public partial class frmPaso4 : DorvoLia.BaseStep
     {
         /// <summary>
         /// Variable utilizada para determinar el tipo de grafico
@@ -139,14 +137,14 @@ namespace QuameTia
         /// <summary>
         /// Constructor predeterminado
         /// </summary>
-        public frmPaso5()
+        public frmPaso4()
         {
             InitializeComponent();
 
             #region Always Visible Effects
             // One instance of each effect is created and the same four objects are added to every
             // preview chart, so the effect list of every chart holds texture, shadow, 3D and
-            // gradient at indexes 0 to 3 in that order; frmPaso5_ShowStep casts by those indexes,
+            // gradient at indexes 0 to 3 in that order; frmPaso4_ShowStep casts by those indexes,
             // so this order must not change.
             TextureEffect te = new TextureEffect();
             ShadowEffect se = new ShadowEffect();
@@ -182,19 +180,19 @@ namespace QuameTia
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void frmPaso5_ShowStep(object sender, DorvoLia.ShowStepEventArgs e)
+        private void frmPaso4_ShowStep(object sender, DorvoLia.ShowStepEventArgs e)
         {
-            frmPaso4 frmListado;
-            // The data and chart type come from the step registered as "frmPaso4"; if that step is
+            frmPaso3 frmListado;
+            // The data and chart type come from the step registered as "frmPaso3"; if that step is
             // missing or of another type, frmListado is null and the next line throws before any
             // chart is touched.
-            frmListado = Wizard.GetStep("frmPaso4") as frmPaso4;
+            frmListado = Wizard.GetStep("frmPaso3") as frmPaso3;
             #region Always Visible Effects
 
-            // Only the first table of the step 4 data set is charted; any further tables are
+            // Only the first table of the step 3 data set is charted; any further tables are
             // ignored.
-            objDataTableDatos = frmListado.objDataSetDatos.Tables[0];
-            objChartTypeTipoGrafico = (ChartType)frmListado.objChartTypeGrafico;
+            objDataTableDatos = frmListado.pDataSet.Tables[0];
+            objChartTypeTipoGrafico = (ChartType)frmListado.TipoGrafico;
             Fondo = Color.White;
 
 
@@ -202,7 +200,7 @@ namespace QuameTia
             // The 3D rotation tab is shown only when the chart type name contains "3D", for
             // example Column3DChart; every other type hides tab index 3, so the tab order in the
             // designer must keep the rotation page at that index.
-            if (frmListado.objChartTypeGrafico.ToString().IndexOf("3D") == -1)
+            if (frmListado.TipoGrafico.ToString().IndexOf("3D") == -1)
             {
                 objZalvovexTabFormato.Tabs[3].Visible = false;
             }
@@ -675,6 +673,264 @@ namespace QuameTia
                     }
                 }
             }
+        }
+
+        // The handlers and helpers below are named by InitializeComponent and ShowStep but came in
+        // no file; each applies its option to every preview chart, as the handlers above do.
+
+        /// <summary>
+        /// Applies an action to every chart that is a direct child of a tab page of objZalvovexTabFormato
+        /// </summary>
+        private void ParaCadaGrafico(Action<WelriTor.ZalvovexWinChart> accion)
+        {
+            foreach (Control ctr in objZalvovexTabFormato.Controls)
+            {
+                if (ctr is Infragistics.Win.UltraWinTabControl.UltraTabPageControl)
+                {
+                    foreach (Control objeCh in ctr.Controls)
+                    {
+                        if (objeCh is WelriTor.ZalvovexWinChart)
+                        {
+                            accion((WelriTor.ZalvovexWinChart)objeCh);
+                        }
+                    }
+                }
+            }
+        }
+
+        private void frmPaso4_Load(object sender, EventArgs e)
+        {
+            MostrarPropiedades();
+        }
+
+        /// <summary>
+        /// The step is not left while the last chart could not take the data (sError)
+        /// </summary>
+        private void frmPaso4_ValidateStep(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            e.Cancel = !sError.Equals(string.Empty);
+        }
+
+        /// <summary>
+        /// Titulo superior del gráfico
+        /// </summary>
+        private void TituloArriba()
+        {
+            ParaCadaGrafico(delegate (WelriTor.ZalvovexWinChart objZalvovexChart)
+            {
+                objZalvovexChart.TitleTop.Text = objTxtTitulo.Text;
+                objZalvovexChart.TitleTop.Visible = objTxtTitulo.Text.Length != 0;
+                if (objComboBoxAlineacion.SelectedItem != null)
+                {
+                    AlineacionTexto(objZalvovexChart);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Titulo horizontal, bajo el eje X
+        /// </summary>
+        private void TituloAbajo()
+        {
+            ParaCadaGrafico(delegate (WelriTor.ZalvovexWinChart objZalvovexChart)
+            {
+                objZalvovexChart.TitleBottom.Text = objTxtHorizontal.Text;
+                objZalvovexChart.TitleBottom.HorizontalAlign = StringAlignment.Center;
+                objZalvovexChart.TitleBottom.Visible = objTxtHorizontal.Text.Length != 0;
+            });
+        }
+
+        /// <summary>
+        /// Intervalo de las marcas del eje de valores (el X en los gráficos de barras); vacío es automático
+        /// </summary>
+        private void Intervarlos()
+        {
+            double dIntervalo = 0;
+            if (objTxtIntervalos.Text.Trim().Length != 0)
+            {
+                dIntervalo = Convert.ToDouble(objTxtIntervalos.Text);
+            }
+            ParaCadaGrafico(delegate (WelriTor.ZalvovexWinChart objZalvovexChart)
+            {
+                if (objZalvovexChart.ChartType != ChartType.BarChart && objZalvovexChart.ChartType != ChartType.Bar3DChart)
+                {
+                    objZalvovexChart.Axis.Y.TickmarkInterval = dIntervalo;
+                }
+                else
+                {
+                    objZalvovexChart.Axis.X.TickmarkInterval = dIntervalo;
+                }
+            });
+        }
+
+        /// <summary>
+        /// "Serie en Columnas": las filas pasan a ser las series, como lo lee UsrGrafico (ColumnasPorFila)
+        /// </summary>
+        private void Serie()
+        {
+            ParaCadaGrafico(delegate (WelriTor.ZalvovexWinChart objZalvovexChart)
+            {
+                objZalvovexChart.Data.SwapRowsAndColumns = objFilaPorColumnas.Checked;
+                objZalvovexChart.ColorModel.Skin.ApplyRowWise = objFilaPorColumnas.Checked;
+            });
+        }
+
+        private void InicarCero()
+        {
+            ParaCadaGrafico(delegate (WelriTor.ZalvovexWinChart objZalvovexChart)
+            {
+                objZalvovexChart.Data.ZeroAligned = objChkIncioIntervalo.Checked;
+            });
+        }
+
+        /// <summary>
+        /// Selecciona la posición guardada (nombre de LegendLocation); nula deja la del combo
+        /// </summary>
+        private void PosicionLeyenda(string sPosicionLeyenda)
+        {
+            if (sPosicionLeyenda == null || sPosicionLeyenda.Trim().Length == 0)
+            {
+                return;
+            }
+            foreach (Infragistics.Win.ValueListItem objItem in objZalvovexComboBoxPosicion.Items)
+            {
+                if (objItem.DataValue.ToString().Equals(sPosicionLeyenda.Trim()))
+                {
+                    objZalvovexComboBoxPosicion.SelectedItem = objItem;
+                }
+            }
+        }
+
+        private void comboBox3_ValueChanged(object sender, EventArgs e)
+        {
+            if (objZalvovexComboBoxPosicion.SelectedItem == null)
+            {
+                return;
+            }
+            LegendLocation objPosicion = (LegendLocation)Enum.Parse(typeof(LegendLocation), objZalvovexComboBoxPosicion.SelectedItem.DataValue.ToString());
+            ParaCadaGrafico(delegate (WelriTor.ZalvovexWinChart objZalvovexChart)
+            {
+                objZalvovexChart.Legend.Location = objPosicion;
+            });
+        }
+
+        private void comboBox1_ValueChanged(object sender, EventArgs e)
+        {
+            if (objComboBoxAlineacion.SelectedItem != null)
+            {
+                ParaCadaGrafico(AlineacionTexto);
+            }
+        }
+
+        private void objTxtTitulo_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            TituloArriba();
+        }
+
+        private void objTxtVertical_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            TituloVertical();
+        }
+
+        private void textBox4_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            TituloAbajo();
+        }
+
+        /// <summary>
+        /// El intervalo solo admite cifras y el separador decimal
+        /// </summary>
+        private void objTxtIntervalos_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            string sSeparador = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar) && !sSeparador.Equals(e.KeyChar.ToString());
+        }
+
+        private void objTxtIntervalos_Validated(object sender, EventArgs e)
+        {
+            Intervarlos();
+        }
+
+        private void objChkIncioIntervalo_CheckedChanged(object sender, EventArgs e)
+        {
+            InicarCero();
+        }
+
+        private void objFilaPorColumnas_CheckedChanged(object sender, EventArgs e)
+        {
+            Serie();
+        }
+
+        /// <summary>
+        /// Efectos: el orden de la lista es textura, sombra, 3D y pendiente (ver el constructor)
+        /// </summary>
+        private void HabilitarEfecto(int iEfecto, bool bHabilitado)
+        {
+            ParaCadaGrafico(delegate (WelriTor.ZalvovexWinChart objZalvovexChart)
+            {
+                objZalvovexChart.Effects.Effects[iEfecto].Enabled = bHabilitado;
+            });
+        }
+
+        private void chkTexture_CheckedChanged(object sender, EventArgs e)
+        {
+            HabilitarEfecto(0, objChkTexture.Checked);
+        }
+
+        private void chkShadow_CheckedChanged(object sender, EventArgs e)
+        {
+            HabilitarEfecto(1, objChkShadow.Checked);
+        }
+
+        private void chk3D_CheckedChanged(object sender, EventArgs e)
+        {
+            HabilitarEfecto(2, objChk3D.Checked);
+        }
+
+        private void chkGradient_CheckedChanged(object sender, EventArgs e)
+        {
+            HabilitarEfecto(3, objChkGradient.Checked);
+        }
+
+        private void checkBox4_CheckedChanged(object sender, EventArgs e)
+        {
+            ParaCadaGrafico(delegate (WelriTor.ZalvovexWinChart objZalvovexChart) { objZalvovexChart.Axis.Y.MinorGridLines.Visible = checkBox4.Checked; });
+        }
+
+        private void checkBox5_CheckedChanged(object sender, EventArgs e)
+        {
+            ParaCadaGrafico(delegate (WelriTor.ZalvovexWinChart objZalvovexChart) { objZalvovexChart.Axis.Y.MajorGridLines.Visible = checkBox5.Checked; });
+        }
+
+        private void checkBox6_CheckedChanged(object sender, EventArgs e)
+        {
+            ParaCadaGrafico(delegate (WelriTor.ZalvovexWinChart objZalvovexChart) { objZalvovexChart.Axis.X.MinorGridLines.Visible = checkBox6.Checked; });
+        }
+
+        private void checkBox7_CheckedChanged(object sender, EventArgs e)
+        {
+            ParaCadaGrafico(delegate (WelriTor.ZalvovexWinChart objZalvovexChart) { objZalvovexChart.Axis.X.MajorGridLines.Visible = checkBox7.Checked; });
+        }
+
+        /// <summary>
+        /// Rotación 3D: cada barra gira su eje en todos los gráficos y muestra los grados
+        /// </summary>
+        private void trackBar1_Scroll(object sender, EventArgs e)
+        {
+            ParaCadaGrafico(delegate (WelriTor.ZalvovexWinChart objZalvovexChart) { objZalvovexChart.Transform3D.XRotation = objTackBarX.Value; });
+            lblX.Text = string.Format("X Axis Grados: {0}", objTackBarX.Value);
+        }
+
+        private void trackBar2_Scroll(object sender, EventArgs e)
+        {
+            ParaCadaGrafico(delegate (WelriTor.ZalvovexWinChart objZalvovexChart) { objZalvovexChart.Transform3D.YRotation = objTackBarY.Value; });
+            lblY.Text = string.Format("Y Axis Grados: {0}", objTackBarY.Value);
+        }
+
+        private void trackBar3_Scroll(object sender, EventArgs e)
+        {
+            ParaCadaGrafico(delegate (WelriTor.ZalvovexWinChart objZalvovexChart) { objZalvovexChart.Transform3D.ZRotation = objTackBarZ.Value; });
+            lblZ.Text = string.Format("Z Axis Grados: {0}", objTackBarZ.Value);
         }
     }
 }

@@ -20,6 +20,14 @@ namespace Zalvovex.Interfaces
 		/// </summary>
 		private static ArrayList objArrayListExcepciones;
 
+		/// <summary>
+		/// The codes Arbol throws, by the position of their message below.
+		/// </summary>
+		public const int ArbolNulo = 0;
+		public const int ArbolErrorCarga = 1;
+		public const int ArbolErrorCargaXml = 2;
+		public const int NoCodigoLibre = 3;
+
 		static AlnoTraException()
 		{
 			// Inicialización de los mensajes de error. Estos deben llevar implícito cierto código. Así el primero de los

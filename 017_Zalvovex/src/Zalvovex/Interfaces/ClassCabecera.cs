@@ -1037,7 +1037,7 @@ namespace Zalvovex.Interfaces
                             {
                                 objStructTextEditor.DateTimeEditor().Value = null;
                                 DateTime objDateTime = Convert.ToDateTime(objDataTable.Rows[0][sNombreCampo]);
-                                if (!General.General.EsFechaNula(objDateTime))//Si no es hora nula
+                                if (!General.EsFechaNula(objDateTime))//Si no es hora nula
                                 {
                                     objStructTextEditor.DateTimeEditor().Value = objDateTime;
                                 }  

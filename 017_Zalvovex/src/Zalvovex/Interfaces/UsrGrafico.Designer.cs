@@ -8,9 +8,7 @@ using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.UltraWinTabControl;
 using WelriTor;
-using Zalvovex.ZalvovexBBDD;
 using Zalvovex.Interfaces.InputBox;
-using Zalvovex.Interfaces.PreviewVisorInforme;
 using Zalvovex.Interfaces.Util;
 
 namespace Zalvovex.Interfaces
@@ -846,7 +844,7 @@ namespace Zalvovex.Interfaces
 
                 String sIntervalo = InputBox.InputBox.ShowInputBox(
                     UsrGrafico.sConstEstablecerIntervalo,
-                    BrariTor.TipoEntrada.NUMERICO);
+                    "NUMERICO");
                 if (!sIntervalo.Trim().Equals(String.Empty))
                 {
                     if (objZalvovexChart.ChartType != ChartType.BarChart && objZalvovexChart.ChartType != ChartType.StackBarChart)

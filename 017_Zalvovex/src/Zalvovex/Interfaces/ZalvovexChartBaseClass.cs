@@ -1,17 +1,12 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Infragistics.UltraChart.Core.Layers;
-using Infragistics.UltraChart.Data;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Resources.Appearance;
-using Infragistics.UltraChart.Core.Primitives;
-using Infragistics.UltraChart.Data.Series;
 using Zalvovex.BasesDatos;
 using WelriTor;
 using System.Data;
 using Infragistics.Win.UltraWinChart;
-using Infragistics.Win.UIElements;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Zalvovex.Interfaces.InputBox;

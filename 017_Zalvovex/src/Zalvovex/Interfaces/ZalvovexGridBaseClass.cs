@@ -17,6 +17,9 @@ using BrariTor;
 using Infragistics.UltraChart.Shared.Styles;
 using Zalvovex.BasesDatos;
 using System.Collections.Generic;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using GradientStyle = Infragistics.Win.GradientStyle;
+using Appearance = Infragistics.Win.Appearance;
 
 namespace Zalvovex.Interfaces
 {
@@ -2198,11 +2201,11 @@ namespace Zalvovex.Interfaces
 			
 			objFrmAsistente.ShowDialog();
 
-			frmPaso6 objFrmPaso6 = objFrmAsistente.GetStep("frmPaso6")as frmPaso6;
+			frmPaso5 objFrmPaso6 = objFrmAsistente.GetStep("frmPaso5")as frmPaso5;
 			//Si ha llegado al paso de final
 			//Rescato y creo el Grafico
 			if (objFrmPaso6.Finalizar.Equals("OK")){
-				frmPaso5 objFrmPaso5 = objFrmAsistente.GetStep("frmPaso5") as frmPaso5;
+				frmPaso4 objFrmPaso5 = objFrmAsistente.GetStep("frmPaso4") as frmPaso4;
 				UsrGrafico objUsrGrafico = new UsrGrafico();
 
 				objUsrGrafico.TipoGrafico = objFrmPaso5.objZalvovexChartFinal.ChartType;
@@ -3040,7 +3043,7 @@ namespace Zalvovex.Interfaces
 				if (objStructColumnaGrid.getNivelAnidamiento() == iNumeroNivelFila && objStructColumnaGrid.getVisible()){
 					sCampo = Convert.ToString(objUltraGridRow.Cells[objStructColumnaGrid.getCampoBBDD()].Value).Trim();
 					try{
-						iAlturaAuxiliar = General.General.GetSizeF(sCampo, ((System.Windows.Forms.Control)objZalvovexWinGrid).Font,(objUltraGridRow.Cells[objStructColumnaGrid.getCampoBBDD()].Column.Width)).Height;
+						iAlturaAuxiliar = General.GetSizeF(sCampo, ((System.Windows.Forms.Control)objZalvovexWinGrid).Font,(objUltraGridRow.Cells[objStructColumnaGrid.getCampoBBDD()].Column.Width)).Height;
 					}catch (Exception){
 						iAlturaAuxiliar = objUltraGridRow.Height;
 					}

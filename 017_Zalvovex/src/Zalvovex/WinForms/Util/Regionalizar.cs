@@ -9,8 +9,6 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinChart;
 
 using VelvoRia.Core;
-using Zalvovex.BBDD;
-using Zalvovex.BBDD.SqlDom;
 using GarlaVan;
 using DataDynamics.ActiveReports;
 
@@ -173,6 +171,40 @@ namespace Zalvovex.WinForms.Util
 			}
               
         }
+		/// <summary>
+		/// Translates the control's text and, by type, its tabs, tree nodes, status bar panels and
+		/// grid column captions, then walks its child controls. Called by recorrerControles and for
+		/// the control inside a status bar panel; it was in no file.
+		/// </summary>
+		private static void recorrerControlesInternal(Control objControl)
+		{
+			regionalizarControl(objControl);
+			if (objControl is UltraTabControl)
+			{
+				foreach (UltraTab objTab in ((UltraTabControl)objControl).Tabs)
+					regionalizarControl(objTab);
+			}
+			else if (objControl is UltraTree)
+			{
+				foreach (UltraTreeNode objNode in ((UltraTree)objControl).Nodes)
+				{
+					objNode.Text = traducirTexto(objNode.Text);
+					recorrerControlesInternal(objNode);
+				}
+			}
+			else if (objControl is UltraStatusBar)
+			{
+				recorrerPaneles(((UltraStatusBar)objControl).Panels);
+			}
+			else if (objControl is UltraGrid)
+			{
+				foreach (UltraGridBand objBand in ((UltraGrid)objControl).DisplayLayout.Bands)
+					foreach (UltraGridColumn objColumn in objBand.Columns)
+						objColumn.Header.Caption = traducirTexto(objColumn.Header.Caption);
+			}
+			foreach (Control objHijo in objControl.Controls)
+				recorrerControlesInternal(objHijo);
+		}
         /// <summary>
 		/// Recorre el arbol de TreeView de forma recursiva.
 		/// </summary>
