@@ -1,7 +1,7 @@
 // Stand-in for the OracleConnection of System.Data.OracleClient (and, built with ODP, of
 // Oracle.DataAccess.Client): it takes the Oracle connection string the program builds and opens a
 // MySql.Data connection to the MariaDB it names, in sql_mode=ORACLE, giving that database what
-// MariaDB lacks and the program's SQL uses (TO_DATE, TO_NUMBER, USER_TABLES, ALL_TAB_COLUMNS).
+// MariaDB lacks and the program's SQL uses (TO_DATE, TO_NUMBER, TRANSLATE, USER_TABLES, ALL_TAB_COLUMNS).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -29,6 +29,15 @@ namespace System.Data.OracleClient
 			"CREATE FUNCTION IF NOT EXISTS TO_NUMBER(s VARCHAR2) RETURN DECIMAL(65,30) DETERMINISTIC AS BEGIN" +
 			" IF NOT TRIM(s) REGEXP '^[+-]?([0-9]+[.]?[0-9]*|[.][0-9]+)([eE][+-]?[0-9]+)?$' THEN" +
 			" SIGNAL SQLSTATE '22018' SET MESSAGE_TEXT = 'ORA-01722: invalid number'; END IF; RETURN TRIM(s); END",
+			// Oracle's TRANSLATE: each character of s found in de becomes the one at the same place in a, or
+			// goes when a is shorter; characters are compared exactly, whatever the collation.
+			"CREATE FUNCTION IF NOT EXISTS TRANSLATE(s VARCHAR2, de VARCHAR2, a VARCHAR2) RETURN VARCHAR2 DETERMINISTIC AS" +
+			" r VARCHAR2(4000) := ''; c VARCHAR2(4); i INT := 1; j INT; p INT; BEGIN" +
+			" IF s IS NULL OR de IS NULL OR a IS NULL THEN RETURN NULL; END IF;" +
+			" WHILE i <= CHAR_LENGTH(s) LOOP c := SUBSTR(s, i, 1); p := 0; j := 1;" +
+			" WHILE p = 0 AND j <= CHAR_LENGTH(de) LOOP IF BINARY c = BINARY SUBSTR(de, j, 1) THEN p := j; END IF; j := j + 1; END LOOP;" +
+			" IF p = 0 THEN r := r || c; ELSIF p <= CHAR_LENGTH(a) THEN r := r || SUBSTR(a, p, 1); END IF; i := i + 1; END LOOP;" +
+			" RETURN r; END",
 			"CREATE OR REPLACE VIEW USER_TABLES AS SELECT UPPER(TABLE_NAME) TABLE_NAME FROM information_schema.TABLES" +
 			" WHERE TABLE_SCHEMA = DATABASE() AND TABLE_TYPE = 'BASE TABLE'",
 			"CREATE OR REPLACE VIEW ALL_TAB_COLUMNS AS SELECT UPPER(TABLE_SCHEMA) OWNER, UPPER(TABLE_NAME) TABLE_NAME," +

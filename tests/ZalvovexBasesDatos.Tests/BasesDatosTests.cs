@@ -58,6 +58,8 @@ namespace ZalvovexBasesDatos.Tests
 			Assert.Equal(1L, Convert.ToInt64(objBBDD.ExecuteScalar("SELECT COUNT(*) FROM t006consultas")));
 			Assert.Equal(7, objBBDD.ExecuteInt("SELECT COD FROM T006CONSULTAS WHERE" + objBBDD.SQL.TratarFecha("FECHA", dtFecha)));
 			Assert.Equal("Ana", objBBDD.ExecuteString("SELECT NOMBRE FROM T006CONSULTAS"));
+			// The searches by text compare through Oracle's TRANSLATE.
+			Assert.Equal("Ana", objBBDD.ExecuteString("SELECT NOMBRE FROM T006CONSULTAS WHERE TRANSLATE(UPPER('Ána'), 'ÁÉÍÓÚ', 'AEIOU') = UPPER(NOMBRE)"));
 			Assert.Equal(dtFecha, objBBDD.ExecuteDateTime("SELECT FECHA FROM T006CONSULTAS"));
 			// No row reads as the empty value of each type.
 			Assert.Equal(0, objBBDD.ExecuteInt("SELECT COD FROM T006CONSULTAS WHERE COD = 8"));

@@ -269,6 +269,15 @@ namespace VelvoRia.Persistence.Access
         /// <remarks> Use parseSqlSentence function for update sql sentence</remarks>
         public int executeUpdate(String statement, Boolean parseSql)
         {
+            return executeUpdate(statement, parseSql, null);
+        }
+
+        /// <summary>
+        /// Execute a sql update, delete or create sentence whose values go as parameters
+        /// </summary>
+        /// <param name="parameters">names in the statement (":name") and their values</param>
+        public int executeUpdate(String statement, Boolean parseSql, Dictionary<string, object> parameters)
+        {
             lock (this)
             {
                 int count = 0;
@@ -285,6 +294,7 @@ namespace VelvoRia.Persistence.Access
                     command.Transaction = transaction;
                 }
                 command.CommandText = statement;
+                addParameters(command, parameters);
 
                 command.CommandType = CommandType.Text;
 
@@ -294,6 +304,33 @@ namespace VelvoRia.Persistence.Access
                 return count;
             }
         }
+
+        /// <summary>
+        /// Adds the values as parameters of the command. The statement names them as Oracle does
+        /// (":name"); for the other repository types, whose providers name them "@name", the names
+        /// outside literals, quoted names and comments are renamed.
+        /// </summary>
+        private void addParameters(IDbCommand command, Dictionary<string, object> parameters)
+        {
+            if (parameters == null)
+            {
+                return;
+            }
+            bool oracle = Configuration.SqlRepositoryType.StartsWith(ConnectionManager.CONNECTION_TYPE_ORACLE);
+            if (!oracle)
+            {
+                command.CommandText = bindNames.Replace(command.CommandText, m => m.Value == ":" ? "@" : m.Value);
+            }
+            foreach (KeyValuePair<string, object> parameter in parameters)
+            {
+                IDbDataParameter param = command.CreateParameter();
+                param.ParameterName = oracle ? parameter.Key : "@" + parameter.Key.TrimStart(':');
+                param.Value = parameter.Value ?? DBNull.Value;
+                command.Parameters.Add(param);
+            }
+        }
+
+        private static readonly Regex bindNames = new Regex(@"'(?:[^']|'')*'|""[^""]*""|`[^`]*`|--[^\n]*|/\*.*?\*/|(?<![\w:]):(?=[A-Za-z_])", RegexOptions.Singleline);
 
 		/// <summary>
 		/// Execute a sql update, delete or create sentence with BLOB parameters
@@ -366,6 +403,15 @@ namespace VelvoRia.Persistence.Access
 		/// <remarks> Use parseSql function for update sql sentence</remarks>
 		public NotNullDataReader executeQuery(String sqlQuery, bool parseSql)
 		{
+			return executeQuery(sqlQuery, parseSql, null);
+		}
+
+		/// <summary>
+		/// Execute a sql query select sentence whose values go as parameters
+		/// </summary>
+		/// <param name="parameters">names in the statement (":name") and their values</param>
+		public NotNullDataReader executeQuery(String sqlQuery, bool parseSql, Dictionary<string, object> parameters)
+		{
 			Boolean connectionClosed = true;
 			NotNullDataReader dataReader=null;
 			PersistenceException cn=null;
@@ -380,6 +426,7 @@ namespace VelvoRia.Persistence.Access
 
 					sqlQuery=parseSqlSentence(sqlQuery, parseSql);
 					command.CommandText = sqlQuery;
+					addParameters(command, parameters);
 					command.CommandTimeout = 300;
 					if (transaction != null){
 						command.Transaction = transaction;

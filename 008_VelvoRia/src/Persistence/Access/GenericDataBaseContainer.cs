@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using VelvoRia.Persistence.Util;
 
 namespace VelvoRia.Persistence.Access
@@ -41,10 +42,21 @@ namespace VelvoRia.Persistence.Access
 		/// <summary>Runs the query and adds its rows (through load) after those already held.</summary>
 		protected void read(String sql, bool parseSql)
 		{
+			read(sql, parseSql, null);
+		}
+
+		/// <summary>As read(sql), with the values the statement names (":name") as parameters.</summary>
+		protected void read(String sql, Dictionary<string, object> parameters)
+		{
+			read(sql, true, parameters);
+		}
+
+		private void read(String sql, bool parseSql, Dictionary<string, object> parameters)
+		{
 			NotNullDataReader reader = null;
 			try
 			{
-				reader = dataBaseAccess.executeQuery(sql, parseSql);
+				reader = dataBaseAccess.executeQuery(sql, parseSql, parameters);
 				load(reader);
 			}
 			catch (Exception e)
@@ -63,12 +75,13 @@ namespace VelvoRia.Persistence.Access
 		/// <summary>Reads rows begin to end (1-based, both included) of the ordered query.</summary>
 		protected void readPagination(String sql, int begin, int end)
 		{
-			read(DBFormatter.selectPaginationRows(sql, begin, end), true);
+			readPagination(sql, begin, end, true);
 		}
 
 		protected void readPagination(String sql, int begin, int end, bool parseSql)
 		{
-			read(DBFormatter.selectPaginationRows(sql, begin, end), parseSql);
+			Dictionary<string, object> parameters = new Dictionary<string, object>();
+			read(DBFormatter.selectPaginationRows(sql, begin, end, parameters), parseSql, parameters);
 		}
 
 		/// <summary>
@@ -171,17 +184,22 @@ namespace VelvoRia.Persistence.Access
 			return execute(sql, parseSql, "delete");
 		}
 
+		protected int delete(String sql, Dictionary<string, object> parameters)
+		{
+			return execute(sql, true, "delete", parameters);
+		}
+
 		protected int truncate(String sql)
 		{
 			return execute(sql, true, "truncate");
 		}
 
 		/// <summary>Runs the statement and returns the number of rows it touched.</summary>
-		private int execute(String sql, bool parseSql, String method)
+		private int execute(String sql, bool parseSql, String method, Dictionary<string, object> parameters = null)
 		{
 			try
 			{
-				return dataBaseAccess.executeUpdate(sql, parseSql);
+				return dataBaseAccess.executeUpdate(sql, parseSql, parameters);
 			}
 			catch (Exception e)
 			{

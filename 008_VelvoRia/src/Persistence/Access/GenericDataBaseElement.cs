@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace VelvoRia.Persistence.Access
 {
@@ -37,10 +38,21 @@ namespace VelvoRia.Persistence.Access
 		/// </summary>
 		protected bool read(String sql, bool parseSql)
 		{
+			return read(sql, parseSql, null);
+		}
+
+		/// <summary>As read(sql), with the values the statement names (":name") as parameters.</summary>
+		protected bool read(String sql, Dictionary<string, object> parameters)
+		{
+			return read(sql, true, parameters);
+		}
+
+		private bool read(String sql, bool parseSql, Dictionary<string, object> parameters)
+		{
 			NotNullDataReader reader = null;
 			try
 			{
-				reader = dataBaseAccess.executeQuery(sql, parseSql);
+				reader = dataBaseAccess.executeQuery(sql, parseSql, parameters);
 				if (!reader.Read())
 				{
 					return false;
@@ -73,10 +85,20 @@ namespace VelvoRia.Persistence.Access
 		/// <summary>True when the query gives at least one row; the fields are not touched.</summary>
 		protected bool exists(String sql, bool parseSql)
 		{
+			return exists(sql, parseSql, null);
+		}
+
+		protected bool exists(String sql, Dictionary<string, object> parameters)
+		{
+			return exists(sql, true, parameters);
+		}
+
+		private bool exists(String sql, bool parseSql, Dictionary<string, object> parameters)
+		{
 			NotNullDataReader reader = null;
 			try
 			{
-				reader = dataBaseAccess.executeQuery(sql, parseSql);
+				reader = dataBaseAccess.executeQuery(sql, parseSql, parameters);
 				return reader.Read();
 			}
 			catch (Exception e)
@@ -104,6 +126,11 @@ namespace VelvoRia.Persistence.Access
 		protected int readInt(String sql, String column, bool parseSql)
 		{
 			return readValue(sql, column, parseSql, (r, c) => r.GetInt32(c), 0);
+		}
+
+		protected int readInt(String sql, String column, Dictionary<string, object> parameters)
+		{
+			return readValue(sql, column, true, (r, c) => r.GetInt32(c), 0, parameters);
 		}
 
 		protected long readLong(String sql, String column)
@@ -156,12 +183,12 @@ namespace VelvoRia.Persistence.Access
 			return readValue(sql, column, true, (r, c) => r.GetBLOB(c), new byte[0]);
 		}
 
-		private T readValue<T>(String sql, String column, bool parseSql, Func<NotNullDataReader, String, T> get, T none)
+		private T readValue<T>(String sql, String column, bool parseSql, Func<NotNullDataReader, String, T> get, T none, Dictionary<string, object> parameters = null)
 		{
 			NotNullDataReader reader = null;
 			try
 			{
-				reader = dataBaseAccess.executeQuery(sql, parseSql);
+				reader = dataBaseAccess.executeQuery(sql, parseSql, parameters);
 				return reader.Read() ? get(reader, column) : none;
 			}
 			catch (Exception e)
@@ -187,6 +214,12 @@ namespace VelvoRia.Persistence.Access
 			return execute(sql, parseSql, "write");
 		}
 
+		/// <summary>As write(sql), with the values the statement names (":name") as parameters.</summary>
+		protected int write(String sql, Dictionary<string, object> parameters)
+		{
+			return execute(sql, true, "write", parameters);
+		}
+
 		protected int update(String sql)
 		{
 			return execute(sql, true, "update");
@@ -197,8 +230,13 @@ namespace VelvoRia.Persistence.Access
 			return execute(sql, parseSql, "update");
 		}
 
+		protected int update(String sql, Dictionary<string, object> parameters)
+		{
+			return execute(sql, true, "update", parameters);
+		}
+
 		/// <summary>An update whose BLOB values go as parameters (name in the statement, bytes).</summary>
-		protected int update(String sql, System.Collections.Generic.Dictionary<string, byte[]> blobs)
+		protected int update(String sql, Dictionary<string, byte[]> blobs)
 		{
 			try
 			{
@@ -220,12 +258,17 @@ namespace VelvoRia.Persistence.Access
 			return execute(sql, parseSql, "delete");
 		}
 
+		protected int delete(String sql, Dictionary<string, object> parameters)
+		{
+			return execute(sql, true, "delete", parameters);
+		}
+
 		/// <summary>Runs an insert, update or delete and returns the number of rows it touched.</summary>
-		private int execute(String sql, bool parseSql, String method)
+		private int execute(String sql, bool parseSql, String method, Dictionary<string, object> parameters = null)
 		{
 			try
 			{
-				return dataBaseAccess.executeUpdate(sql, parseSql);
+				return dataBaseAccess.executeUpdate(sql, parseSql, parameters);
 			}
 			catch (Exception e)
 			{

@@ -1,7 +1,6 @@
 using System;
+using System.Collections.Generic;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Util;
-using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.CRM
 {
@@ -21,11 +20,11 @@ namespace VelvoRia.Persistence.CRM
 		}
 
 		public bool read(){
-			return read("select * from CRMOPORTUNIDADESSOCIOS where "+getWhereCondition());
+			return read("select * from CRMOPORTUNIDADESSOCIOS where "+getWhereCondition(), getWhereParameters());
 		}
 
 		public bool exists(){
-			return exists("select * from CRMOPORTUNIDADESSOCIOS where "+getWhereCondition());
+			return exists("select * from CRMOPORTUNIDADESSOCIOS where "+getWhereCondition(), getWhereParameters());
 		}
 
 		internal override void load(NotNullDataReader reader){
@@ -38,33 +37,43 @@ namespace VelvoRia.Persistence.CRM
 
 		public override void write()
 		{
-			write("insert into CRMOPORTUNIDADESSOCIOS(IDOPORTUNIDAD,IDOPORTUNIDADVERSION,IDCUENTA,PARTICIPACION,COMENTARIO) values ("+NumberUtil.toString(IDOPORTUNIDAD)+","+NumberUtil.toString(IDOPORTUNIDADVERSION)+","+NumberUtil.toString(IDCUENTA)+","+NumberUtil.toString(PARTICIPACION)+",'"+Converter.fixString(COMENTARIO)+"')");
+			write("insert into CRMOPORTUNIDADESSOCIOS(IDOPORTUNIDAD,IDOPORTUNIDADVERSION,IDCUENTA,PARTICIPACION,COMENTARIO) values (:IDOPORTUNIDAD,:IDOPORTUNIDADVERSION,:IDCUENTA,:PARTICIPACION,:COMENTARIO)", getValueParameters());
 		}
 
 		public override void update()
 		{
-			update("update CRMOPORTUNIDADESSOCIOS set PARTICIPACION = "+NumberUtil.toString(PARTICIPACION)+", COMENTARIO = '"+Converter.fixString(COMENTARIO)+"' where "+getWhereCondition());
+			update("update CRMOPORTUNIDADESSOCIOS set PARTICIPACION = :PARTICIPACION, COMENTARIO = :COMENTARIO where "+getWhereCondition(), getValueParameters());
 		}
 
 		public override void delete()
 		{
-			delete("delete from CRMOPORTUNIDADESSOCIOS where " + getWhereCondition());
+			delete("delete from CRMOPORTUNIDADESSOCIOS where " + getWhereCondition(), getWhereParameters());
 		}
 
 		public void deleteByOportunidad()
 		{
-			delete("delete from CRMOPORTUNIDADESSOCIOS where IDOPORTUNIDAD = "+NumberUtil.toString(IDOPORTUNIDAD)+
-			       " and IDOPORTUNIDADVERSION = "+NumberUtil.toString(IDOPORTUNIDADVERSION));
+			delete("delete from CRMOPORTUNIDADESSOCIOS where IDOPORTUNIDAD = :IDOPORTUNIDAD and IDOPORTUNIDADVERSION = :IDOPORTUNIDADVERSION",
+			       new Dictionary<string, object> { { ":IDOPORTUNIDAD", IDOPORTUNIDAD }, { ":IDOPORTUNIDADVERSION", IDOPORTUNIDADVERSION } });
 		}
 
 		public bool Lock(){
-			return read("select * from CRMOPORTUNIDADESSOCIOS where " + getWhereCondition() + " for update nowait");
+			return read("select * from CRMOPORTUNIDADESSOCIOS where " + getWhereCondition() + " for update nowait", getWhereParameters());
 		}
 
+		/// <summary>The key condition; its values come from getWhereParameters.</summary>
 		public string getWhereCondition() {
-			return "IDOPORTUNIDAD = " + NumberUtil.toString(IDOPORTUNIDAD) +
-				" and IDOPORTUNIDADVERSION = " + NumberUtil.toString(IDOPORTUNIDADVERSION) +
-				" and IDCUENTA = " + NumberUtil.toString(IDCUENTA);
+			return "IDOPORTUNIDAD = :IDOPORTUNIDAD and IDOPORTUNIDADVERSION = :IDOPORTUNIDADVERSION and IDCUENTA = :IDCUENTA";
+		}
+
+		public Dictionary<string, object> getWhereParameters() {
+			return new Dictionary<string, object> { { ":IDOPORTUNIDAD", IDOPORTUNIDAD }, { ":IDOPORTUNIDADVERSION", IDOPORTUNIDADVERSION }, { ":IDCUENTA", IDCUENTA } };
+		}
+
+		private Dictionary<string, object> getValueParameters() {
+			Dictionary<string, object> parameters = getWhereParameters();
+			parameters.Add(":PARTICIPACION", PARTICIPACION);
+			parameters.Add(":COMENTARIO", COMENTARIO);
+			return parameters;
 		}
 
 		public void setIDOPORTUNIDAD(long IDOPORTUNIDAD){ this.IDOPORTUNIDAD=IDOPORTUNIDAD; }

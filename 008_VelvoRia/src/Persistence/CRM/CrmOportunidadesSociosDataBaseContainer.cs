@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using VelvoRia.Persistence.Access;
 
 namespace VelvoRia.Persistence.CRM
@@ -20,8 +21,8 @@ namespace VelvoRia.Persistence.CRM
 
         public void readByOportunidad(long idOportunidad, long idOportunidadVersion)
         {
-            read("select * from CRMOPORTUNIDADESSOCIOS where IDOPORTUNIDAD = " + VelvoRia.Utils.NumberUtil.toString(idOportunidad) +
-                " and IDOPORTUNIDADVERSION = " + VelvoRia.Utils.NumberUtil.toString(idOportunidadVersion));
+            read("select * from CRMOPORTUNIDADESSOCIOS where IDOPORTUNIDAD = :IDOPORTUNIDAD and IDOPORTUNIDADVERSION = :IDOPORTUNIDADVERSION",
+                new Dictionary<string, object> { { ":IDOPORTUNIDAD", idOportunidad }, { ":IDOPORTUNIDADVERSION", idOportunidadVersion } });
         }
 
         internal override void load(NotNullDataReader reader)

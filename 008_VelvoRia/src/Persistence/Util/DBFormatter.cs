@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using VelvoRia.Config;
 
 namespace VelvoRia.Persistence.Util
@@ -27,17 +28,32 @@ namespace VelvoRia.Persistence.Util
 		/// <summary>Rows begin to end (1-based, both included) of the (ordered) query.</summary>
 		public static String selectPaginationRows(String sql, int begin, int end)
 		{
+			return selectPaginationRows(sql, begin, end, (name, number) => number.ToString());
+		}
+
+		/// <summary>
+		/// The same rows, with the bounds as parameters: they are added to parameters under the
+		/// names the returned statement gives them.
+		/// </summary>
+		public static String selectPaginationRows(String sql, int begin, int end, IDictionary<string, object> parameters)
+		{
+			return selectPaginationRows(sql, begin, end, (name, number) => { parameters[":" + name] = number; return ":" + name; });
+		}
+
+		/// <summary>value gives the text that stands in the statement for each bound.</summary>
+		private static String selectPaginationRows(String sql, int begin, int end, Func<String, int, String> value)
+		{
 			switch (Configuration.SqlRepositoryType)
 			{
 				case "MySQL":
-					return sql + " limit " + Math.Max(begin - 1, 0) + ", " + Math.Max(end - begin + 1, 0);
+					return sql + " limit " + value("paginationOffset", Math.Max(begin - 1, 0)) + ", " + value("paginationRows", Math.Max(end - begin + 1, 0));
 				case "SQLServer":
 				case "Access":
 					return "select * from (select row_number() over (order by (select 0)) rnum, a.* from (" + sql + ") a) b" +
-						" where rnum >= " + begin + " and rnum <= " + end;
+						" where rnum >= " + value("paginationBegin", begin) + " and rnum <= " + value("paginationEnd", end);
 				default:
-					return "select * from (select rownum rnum, a.* from (" + sql + ") a where rownum <= " + end + ") b" +
-						" where rnum >= " + begin;
+					return "select * from (select rownum rnum, a.* from (" + sql + ") a where rownum <= " + value("paginationEnd", end) + ") b" +
+						" where rnum >= " + value("paginationBegin", begin);
 			}
 		}
 

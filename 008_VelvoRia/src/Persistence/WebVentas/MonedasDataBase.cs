@@ -1,5 +1,5 @@
 using System;
-using VelvoRia.Persistence.Util;
+using System.Collections.Generic;
 using VelvoRia.Persistence.Access;
 
 namespace VelvoRia.Persistence.WebVentas
@@ -21,12 +21,12 @@ namespace VelvoRia.Persistence.WebVentas
 
 		public bool read()
 		{
-			return read("select * from monedas where " + getWhereCondition());
+			return read("select * from monedas where " + getWhereCondition(), getWhereParameters());
 		}
 
 		public bool exists()
 		{
-			return exists("select * from monedas where " + getWhereCondition());
+			return exists("select * from monedas where " + getWhereCondition(), getWhereParameters());
 		}
 
 		internal override void load(NotNullDataReader reader)
@@ -39,27 +39,42 @@ namespace VelvoRia.Persistence.WebVentas
 
 		public override void write()
 		{
-			write("insert into monedas(MonedaCodigo,MonedaNombre,MonedaActiva,MonedaOrden) values ('" + Converter.fixString(MonedaCodigo) + "','" + Converter.fixString(MonedaNombre) + "','" + Converter.fixString(MonedaActiva) + "'," + MonedaOrden + ")");
+			write("insert into monedas(MonedaCodigo,MonedaNombre,MonedaActiva,MonedaOrden) values (:MonedaCodigo,:MonedaNombre,:MonedaActiva,:MonedaOrden)", getValueParameters());
 		}
 
 		public override void update()
 		{
-			update("update monedas set MonedaNombre = '" + Converter.fixString(MonedaNombre) + "', MonedaActiva = '" + Converter.fixString(MonedaActiva) + "', MonedaOrden = " + MonedaOrden + " where " + getWhereCondition());
+			update("update monedas set MonedaNombre = :MonedaNombre, MonedaActiva = :MonedaActiva, MonedaOrden = :MonedaOrden where " + getWhereCondition(), getValueParameters());
 		}
 
 		public override void delete()
 		{
-			delete("delete from monedas where " + getWhereCondition());
+			delete("delete from monedas where " + getWhereCondition(), getWhereParameters());
 		}
 
 		public bool Lock()
 		{
-			return read("select * from monedas where " + getWhereCondition() + " for update nowait");
+			return read("select * from monedas where " + getWhereCondition() + " for update nowait", getWhereParameters());
 		}
 
+		/// <summary>The key condition; its value comes from getWhereParameters.</summary>
 		public string getWhereCondition()
 		{
-			return "MonedaCodigo = '" + Converter.fixString(MonedaCodigo) + "'";
+			return "MonedaCodigo = :MonedaCodigo";
+		}
+
+		public Dictionary<string, object> getWhereParameters()
+		{
+			return new Dictionary<string, object> { { ":MonedaCodigo", MonedaCodigo } };
+		}
+
+		private Dictionary<string, object> getValueParameters()
+		{
+			Dictionary<string, object> parameters = getWhereParameters();
+			parameters.Add(":MonedaNombre", MonedaNombre);
+			parameters.Add(":MonedaActiva", MonedaActiva);
+			parameters.Add(":MonedaOrden", MonedaOrden);
+			return parameters;
 		}
 
 		public void setMonedaCodigo(string MonedaCodigo) { this.MonedaCodigo = MonedaCodigo; }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Util;
 
 namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
 {
@@ -23,9 +23,8 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
         /// </summary>
         public void readUnitarios(string sObrCod, string sTPreCod, string sParDesCod)
         {
-            read("select * from pardesc3 where ObrCod = '" + Converter.fixString(sObrCod) + "'" +
-                " and TPreCod = '" + Converter.fixString(sTPreCod) + "'" +
-                " and PardesCod = '" + Converter.fixString(sParDesCod) + "'");
+            read("select * from pardesc3 where ObrCod = :ObrCod and TPreCod = :TPreCod and PardesCod = :PardesCod",
+                new Dictionary<string, object> { { ":ObrCod", sObrCod }, { ":TPreCod", sTPreCod }, { ":PardesCod", sParDesCod } });
         }
 
         /// <summary>
@@ -33,9 +32,8 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
         /// </summary>
         public void readReferenciasUnitario(string sObrCod, string sTPreCod, string sParUniCod)
         {
-            read("select * from pardesc3 where ObrCod = '" + Converter.fixString(sObrCod) + "'" +
-                " and TPreCod = '" + Converter.fixString(sTPreCod) + "'" +
-                " and ParUniCod = '" + Converter.fixString(sParUniCod) + "'");
+            read("select * from pardesc3 where ObrCod = :ObrCod and TPreCod = :TPreCod and ParUniCod = :ParUniCod",
+                new Dictionary<string, object> { { ":ObrCod", sObrCod }, { ":TPreCod", sTPreCod }, { ":ParUniCod", sParUniCod } });
         }
 
         /// <summary>
@@ -50,11 +48,10 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
                 string query = "select pardesc3.ParUniCod, parunit.ParUniDes, parunit.ParUniTip, parunit.ParUniPc, pardesc3.PardUniUni" +
                     " from pardesc3 inner join parunit on (pardesc3.ObrCod = parunit.ObrCod and pardesc3.TPreCod = parunit.TPreCod" +
                     " and pardesc3.ParUniCod = parunit.ParUniCod)" +
-                    " where pardesc3.ObrCod = '" + Converter.fixString(codObra) + "'" +
-                    " and pardesc3.TPreCod = '" + Converter.fixString(codPresupuesto) + "'" +
-                    " and pardesc3.PardesCod = '" + Converter.fixString(codDescompuesto) + "'" +
+                    " where pardesc3.ObrCod = :ObrCod and pardesc3.TPreCod = :TPreCod and pardesc3.PardesCod = :PardesCod" +
                     " order by pardesc3.ParUniCod";
-                reader = dataBaseAccess.executeQuery(query);
+                reader = dataBaseAccess.executeQuery(query, true,
+                    new Dictionary<string, object> { { ":ObrCod", codObra }, { ":TPreCod", codPresupuesto }, { ":PardesCod", codDescompuesto } });
                 while (reader.Read())
                 {
                     string[] fila = new string[5];
@@ -97,8 +94,8 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
         /// </summary>
         public void delete(string sObrCod, string sTpreCod)
         {
-            delete("DELETE FROM pardesc3 WHERE ObrCod = '" + Converter.fixString(sObrCod) + "'" +
-                " AND TPreCod = '" + Converter.fixString(sTpreCod) + "'");
+            delete("DELETE FROM pardesc3 WHERE ObrCod = :ObrCod AND TPreCod = :TPreCod",
+                new Dictionary<string, object> { { ":ObrCod", sObrCod }, { ":TPreCod", sTpreCod } });
         }
     }
 }

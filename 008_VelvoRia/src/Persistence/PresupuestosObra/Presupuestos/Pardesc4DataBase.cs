@@ -1,7 +1,6 @@
 using System;
+using System.Collections.Generic;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Util;
-using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
 {
@@ -22,12 +21,12 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
 
         public bool read()
         {
-            return read("select * from pardesc4 where " + getWhereCondition());
+            return read("select * from pardesc4 where " + getWhereCondition(), getWhereParameters());
         }
 
         public bool exists()
         {
-            return exists("select * from pardesc4 where " + getWhereCondition());
+            return exists("select * from pardesc4 where " + getWhereCondition(), getWhereParameters());
         }
 
         internal override void load(NotNullDataReader reader)
@@ -42,26 +41,24 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
 
         public override void write()
         {
-            write("insert into pardesc4(ObrCod,TPreCod,ParDesCoP,ParDesCoH,ParDesUniH,ParDesOrden) values (" +
-                "'" + Converter.fixString(ObrCod) + "'" +
-                ",'" + Converter.fixString(TpreCod) + "'" +
-                ",'" + Converter.fixString(ParDesCoP) + "'" +
-                ",'" + Converter.fixString(ParDesCoH) + "'" +
-                "," + NumberUtil.toString(ParDesUniH) +
-                "," + ParDesOrden +
-                ")");
+            Dictionary<string, object> parameters = getWhereParameters();
+            parameters.Add(":ParDesUniH", ParDesUniH);
+            parameters.Add(":ParDesOrden", ParDesOrden);
+            write("insert into pardesc4(ObrCod,TPreCod,ParDesCoP,ParDesCoH,ParDesUniH,ParDesOrden)" +
+                " values (:ObrCod,:TPreCod,:ParDesCoP,:ParDesCoH,:ParDesUniH,:ParDesOrden)", parameters);
         }
 
         public override void update()
         {
-            update("update pardesc4 set ParDesUniH = " + NumberUtil.toString(ParDesUniH) +
-                ",ParDesOrden = " + ParDesOrden +
-                " where " + getWhereCondition());
+            Dictionary<string, object> parameters = getWhereParameters();
+            parameters.Add(":ParDesUniH", ParDesUniH);
+            parameters.Add(":ParDesOrden", ParDesOrden);
+            update("update pardesc4 set ParDesUniH = :ParDesUniH,ParDesOrden = :ParDesOrden where " + getWhereCondition(), parameters);
         }
 
         public override void delete()
         {
-            delete("delete from pardesc4 where " + getWhereCondition());
+            delete("delete from pardesc4 where " + getWhereCondition(), getWhereParameters());
         }
 
         /// <summary>
@@ -70,15 +67,18 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
         /// </summary>
         public bool Lock()
         {
-            return read("select * from pardesc4 where " + getWhereCondition() + " for update nowait");
+            return read("select * from pardesc4 where " + getWhereCondition() + " for update nowait", getWhereParameters());
         }
 
+        /// <summary>The key condition; its values come from getWhereParameters.</summary>
         public String getWhereCondition()
         {
-            return "ObrCod = '" + Converter.fixString(ObrCod) + "' " +
-                "and TPreCod = '" + Converter.fixString(TpreCod) + "' " +
-                "and ParDesCoP = '" + Converter.fixString(ParDesCoP) + "' " +
-                "and ParDesCoH = '" + Converter.fixString(ParDesCoH) + "'";
+            return "ObrCod = :ObrCod and TPreCod = :TPreCod and ParDesCoP = :ParDesCoP and ParDesCoH = :ParDesCoH";
+        }
+
+        public Dictionary<string, object> getWhereParameters()
+        {
+            return new Dictionary<string, object> { { ":ObrCod", ObrCod }, { ":TPreCod", TpreCod }, { ":ParDesCoP", ParDesCoP }, { ":ParDesCoH", ParDesCoH } };
         }
 
         /// <summary>
@@ -91,8 +91,8 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
 
         public int getMaxNum(string sObrCod, string sTPreCod, string sParDesCoP)
         {
-            return readInt("SELECT MAX(ParDesOrden) AS MAXIMO FROM pardesc4 WHERE ObrCod = '" + Converter.fixString(sObrCod) +
-                "' AND TPreCod = '" + Converter.fixString(sTPreCod) + "' AND ParDesCoP = '" + Converter.fixString(sParDesCoP) + "'", "MAXIMO");
+            return readInt("SELECT MAX(ParDesOrden) AS MAXIMO FROM pardesc4 WHERE ObrCod = :ObrCod AND TPreCod = :TPreCod AND ParDesCoP = :ParDesCoP", "MAXIMO",
+                new Dictionary<string, object> { { ":ObrCod", sObrCod }, { ":TPreCod", sTPreCod }, { ":ParDesCoP", sParDesCoP } });
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
         /// </summary>
         public void deleteByObra(String obrcod)
         {
-            delete("delete from pardesc4 where ObrCod = '" + Converter.fixString(obrcod) + "'");
+            delete("delete from pardesc4 where ObrCod = :ObrCod", new Dictionary<string, object> { { ":ObrCod", obrcod } });
         }
 
         public void setObrCod(string ObrCod) { this.ObrCod = ObrCod; }

@@ -1,6 +1,6 @@
 using System;
+using System.Collections.Generic;
 using VelvoRia.Persistence.Access;
-using VelvoRia.Persistence.Util;
 
 namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
 {
@@ -21,9 +21,8 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
         /// </summary>
         public void readReferenciasPadre(string sObrCod, string sTPreCod, string sParDesCoP)
         {
-            read("select * from pardesc4 where ObrCod = '" + Converter.fixString(sObrCod) + "'" +
-                " and TPreCod = '" + Converter.fixString(sTPreCod) + "'" +
-                " and ParDesCoP = '" + Converter.fixString(sParDesCoP) + "' order by ParDesOrden");
+            read("select * from pardesc4 where ObrCod = :ObrCod and TPreCod = :TPreCod and ParDesCoP = :ParDesCoP order by ParDesOrden",
+                new Dictionary<string, object> { { ":ObrCod", sObrCod }, { ":TPreCod", sTPreCod }, { ":ParDesCoP", sParDesCoP } });
         }
 
         /// <summary>
@@ -31,9 +30,8 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
         /// </summary>
         public void readReferenciasHijo(string sObrCod, string sTPreCod, string sParDesCoH)
         {
-            read("select * from pardesc4 where ObrCod = '" + Converter.fixString(sObrCod) + "'" +
-                " and TPreCod = '" + Converter.fixString(sTPreCod) + "'" +
-                " and ParDesCoH = '" + Converter.fixString(sParDesCoH) + "'");
+            read("select * from pardesc4 where ObrCod = :ObrCod and TPreCod = :TPreCod and ParDesCoH = :ParDesCoH",
+                new Dictionary<string, object> { { ":ObrCod", sObrCod }, { ":TPreCod", sTPreCod }, { ":ParDesCoH", sParDesCoH } });
         }
 
         internal override void load(NotNullDataReader reader)
@@ -56,8 +54,8 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
         /// </summary>
         public void delete(string sObrCod, string sTpreCod)
         {
-            delete("DELETE FROM pardesc4 WHERE ObrCod = '" + Converter.fixString(sObrCod) + "'" +
-                " AND TPreCod = '" + Converter.fixString(sTpreCod) + "'");
+            delete("DELETE FROM pardesc4 WHERE ObrCod = :ObrCod AND TPreCod = :TPreCod",
+                new Dictionary<string, object> { { ":ObrCod", sObrCod }, { ":TPreCod", sTpreCod } });
         }
     }
 }
