@@ -21,8 +21,13 @@ namespace VelvoRiaSQLOrathor.Tests
 			string sTablas = "";
 			foreach (DataRow objFila in objTablas.Rows)
 				sTablas += (sTablas == "" ? "" : ", ") + objFila[0];
+			// CREACIONBBDD adds foreign keys between the tables.
 			if (sTablas != "")
+			{
+				objBBDD.ExecuteNonQuery("SET FOREIGN_KEY_CHECKS = 0");
 				objBBDD.ExecuteNonQuery("DROP TABLE " + sTablas);
+				objBBDD.ExecuteNonQuery("SET FOREIGN_KEY_CHECKS = 1");
+			}
 			return objBBDD;
 		}
 

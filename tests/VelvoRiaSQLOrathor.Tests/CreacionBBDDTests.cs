@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Xunit;
 using Zalvovex.BasesDatos;
 using VelvoRia.SQLOrathor.CreacionInsercionTablas;
@@ -17,6 +18,55 @@ namespace VelvoRiaSQLOrathor.Tests
 			Exception objError = Assert.ThrowsAny<Exception>(() => CreateTables.CrearTablas(objBBDD));
 			Assert.Contains("no tiene creada ninguna tabla", objError.Message);
 			Assert.ThrowsAny<Exception>(() => CreateTables.CalcularVersionBDD(objBBDD));
+		}
+
+		// From the shipped base schema (version 16), CREACIONBBDD takes the database to the current version.
+		[Fact]
+		public void CrearTablasLlevaElEsquemaBaseALaVersionActual()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			string sSentencia = "";
+			foreach (string sLinea in File.ReadAllLines(BaseDePruebas.Carpeta("Esquema", "EsquemaBase.sql")))
+			{
+				if (sLinea.StartsWith("--"))
+					continue;
+				sSentencia += sLinea + "\n";
+				if (sLinea.EndsWith(";"))
+				{
+					objBBDD.ExecuteNonQuery(sSentencia.TrimEnd('\n', ';'));
+					sSentencia = "";
+				}
+			}
+			// The templates are read beside the program (under xunit, the runner's folder), and
+			// Informes\Informes.exe is started from the working directory.
+			string sDirectorioActual = Environment.CurrentDirectory;
+			string[] asPlantillas = { "PlantillasWord", "PlantillasRTF" };
+			try
+			{
+				foreach (string sPlantillas in asPlantillas)
+					foreach (string sFichero in Directory.GetFiles(BaseDePruebas.Carpeta(sPlantillas), "*", SearchOption.AllDirectories))
+					{
+						string sCopia = System.Windows.Forms.Application.StartupPath + sFichero.Substring(BaseDePruebas.Carpeta().Length);
+						Directory.CreateDirectory(Path.GetDirectoryName(sCopia));
+						File.Copy(sFichero, sCopia, true);
+					}
+				Environment.CurrentDirectory = BaseDePruebas.Carpeta();
+				// A run stops at 63, where ORATHOR exports the groups to roles (marked by a CrearRoles.dat
+				// left in the settings folder); the next run goes on.
+				VelvoRia.Config.Configuration.DefaultPath = BaseDePruebas.Carpeta();
+				CreateTables.CrearTablas(objBBDD);
+				Assert.Equal(63, CreateTables.CalcularVersionBDD(objBBDD));
+				CreateTables.CrearTablas(objBBDD);
+			}
+			finally
+			{
+				Environment.CurrentDirectory = sDirectorioActual;
+				foreach (string sPlantillas in asPlantillas)
+					if (Directory.Exists(Path.Combine(System.Windows.Forms.Application.StartupPath, sPlantillas)))
+						Directory.Delete(Path.Combine(System.Windows.Forms.Application.StartupPath, sPlantillas), true);
+			}
+
+			Assert.Equal(83, CreateTables.CalcularVersionBDD(objBBDD));
 		}
 
 		[Fact]
