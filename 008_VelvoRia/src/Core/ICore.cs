@@ -1506,6 +1506,7 @@ namespace VelvoRia.Core
         Agencia readAgencia(string bancod, string agecod);
         void deleteAgencia(string bancod, string agecod);
         void deleteAgencia(Agencia agencia);
+        string[][] getBancoByDesc(string searchText, int rows);
         string[][] getAgenciaBancoByDesc(string sBancod, string searchText, int rows);
         CarPagoContainer createCarPagoContainer();
         CarPago readCarPago(string eMIBCOD, int cPPRO, string cPFACNRO, DateTime cPFACFEC, int cPREC);

@@ -80,7 +80,10 @@ namespace Zalvovex.Interfaces.Util
             RecycleBinFull,
             Stop,
             User,
-            Warning
+            Warning,
+            // Other names that callers give to these icons.
+            Exclamation = Warning, WavingWarning = Warning, Wait = Information, WavingCheck = Information,
+            WavingCross = Error, WavingWarningRed = Error, WavingWarningRedAlterno = Error
         }
 
         /// <summary>
