@@ -18,6 +18,7 @@ namespace Infragistics.Excel
     public enum WorkbookPaletteMode { CustomPalette, StandardPalette }
     public enum FillPatternStyle { Default, None, Solid }
     public enum ExcelDefaultableBoolean { Default, True, False }
+    public enum HorizontalCellAlignment { Default, General, Left, Center, Right, Fill, Justify, Distributed, CenterAcrossSelection }
 
     public class Workbook
     {
@@ -145,12 +146,39 @@ namespace Infragistics.Excel
         {
             Name = name;
             Rows = new WorksheetRowCollection();
+            Columns = new WorksheetColumnCollection();
             DisplayOptions = new WorksheetDisplayOptions();
         }
 
         public string Name { get; set; }
         public WorksheetRowCollection Rows { get; private set; }
+        public WorksheetColumnCollection Columns { get; private set; }
         public WorksheetDisplayOptions DisplayOptions { get; private set; }
+    }
+
+    /// <summary>The columns given a width so far; reading a column by index creates it.</summary>
+    public class WorksheetColumnCollection
+    {
+        private readonly SortedDictionary<int, WorksheetColumn> columns = new SortedDictionary<int, WorksheetColumn>();
+
+        public WorksheetColumn this[int index]
+        {
+            get
+            {
+                WorksheetColumn column;
+                if (!columns.TryGetValue(index, out column)) { column = new WorksheetColumn(index); columns.Add(index, column); }
+                return column;
+            }
+        }
+    }
+
+    public class WorksheetColumn
+    {
+        internal WorksheetColumn(int index) { Index = index; }
+
+        public int Index { get; private set; }
+        /// <summary>In 1/256ths of a character, as Excel counts column widths.</summary>
+        public int Width { get; set; }
     }
 
     public class WorksheetDisplayOptions
@@ -229,6 +257,8 @@ namespace Infragistics.Excel
         public FillPatternStyle FillPattern { get; set; }
         public Color FillPatternForegroundColor { get; set; }
         public ExcelDefaultableBoolean ShrinkToFit { get; set; }
+        public HorizontalCellAlignment Alignment { get; set; }
+        public string FormatString { get; set; }
         public WorkbookFont Font { get; private set; }
     }
 

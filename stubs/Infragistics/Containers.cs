@@ -36,6 +36,8 @@ namespace Infragistics.Win.UltraWinTree
         public new TreeNodesCollection Nodes => nodes ?? (nodes = new TreeNodesCollection(base.Nodes));
         public new UltraTreeNode Parent => base.Parent as UltraTreeNode;
         public bool HasNodes => base.Nodes.Count > 0;
+        /// <summary>Expands this node and every node under it (a WinForms tree shows no expander on leaves, so both kinds act alike).</summary>
+        public void ExpandAll(ExpandAllType expandType) => ExpandAll();
         public bool Expanded { get => IsExpanded; set { if (value) Expand(); else Collapse(); } }
         public bool Selected { get => TreeView != null && TreeView.SelectedNode == this; set { if (value && TreeView != null) TreeView.SelectedNode = this; } }
         public CheckState CheckedState { get => Checked ? CheckState.Checked : CheckState.Unchecked; set => Checked = value == CheckState.Checked; }
@@ -136,6 +138,8 @@ namespace Infragistics.Win.UltraWinTabControl
     {
         readonly UltraTabControl owner;
         internal UltraTabsCollection(UltraTabControl owner) { this.owner = owner; }
+        /// <summary>The tab control these tabs belong to.</summary>
+        public UltraTabControl TabControl => owner;
         public UltraTab this[string key] { get { foreach (var tab in this) if (tab.Key == key) return tab; return null; } }
         public UltraTab Add(string key, string text) { var tab = new UltraTab(key, text); Add(tab); return tab; }
         public void AddRange(UltraTab[] tabs) { foreach (var tab in tabs) Add(tab); }

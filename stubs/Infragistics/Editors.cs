@@ -103,6 +103,8 @@ namespace Infragistics.Win.UltraWinEditors
     public class UltraCurrencyEditor : UltraNumericEditor
     {
         public UltraCurrencyEditor() { NumericType = NumericType.Decimal; Value = 0m; }
+        /// <summary>The amount as a decimal (an empty editor reads as 0).</summary>
+        public new decimal Value { get => base.Value is decimal amount ? amount : 0m; set => base.Value = value; }
         protected override Type ValueType => typeof(decimal);
         protected override NumberStyles Styles => NumberStyles.Currency;
         protected override string Format(object value) => string.IsNullOrEmpty(FormatString) ? ((decimal)value).ToString("C", CultureInfo.CurrentCulture) : base.Format(value);
@@ -144,7 +146,7 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
     /// <summary>Combo box whose entries are ValueListItems, filled from Items or from DataSource/ValueMember/DisplayMember; Value is the chosen DataValue.</summary>
-    public class UltraComboEditor : ComboBox, ISupportInitialize
+    public partial class UltraComboEditor : ComboBox, ISupportInitialize
     {
         Appearance appearance; object dataSource; string displayMember, valueMember; DropDownStyle dropDownStyle;
         public UltraComboEditor() { Items.Changed = Fill; }
@@ -239,6 +241,13 @@ namespace Infragistics.Win.UltraWinEditors
     {
         public new object Image { get => base.Image; set => base.Image = value as Image; }
         public Color BorderShadowColor { get; set; }
+        Appearance appearance;
+        /// <summary>The box shows the appearance's back colour and image (forms use these boxes as colour legends).</summary>
+        public Appearance Appearance
+        {
+            get => appearance;
+            set { appearance = value; if (value == null) return; if (value.BackColor != Color.Empty) BackColor = value.BackColor; if (value.Image is Image image) base.Image = image; }
+        }
     }
 
     /// <summary>Colour picker: a button showing the colour, opening the colour dialog when clicked.</summary>

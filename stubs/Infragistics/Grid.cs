@@ -83,9 +83,12 @@ namespace Infragistics.Win.UltraWinGrid
     {
         AutoFitStyle autoFitStyle;
         public UltraGridLayout() : this(null) { }
-        internal UltraGridLayout(UltraGridBase grid) { Grid = grid; Bands = new BandsCollection(); if (grid != null) Override.Changed = grid.ApplyBehaviour; }
+        // A grid's layout always holds band 0: unbound columns can be added to it before the grid is bound.
+        internal UltraGridLayout(UltraGridBase grid) { Grid = grid; Bands = new BandsCollection(); if (grid != null) { Override.Changed = grid.ApplyBehaviour; Bands.List.Add(new UltraGridBand(grid, null, string.Empty)); } }
         public UltraGridBase Grid { get; }
         public BandsCollection Bands { get; }
+        /// <summary>Save writes every column setting anyway, so this flag only records the request.</summary>
+        public bool ForceSerialization { get; set; }
         public RowsCollection Rows => Grid?.Rows;
         public UltraGridOverride Override { get; } = new UltraGridOverride();
         public Appearance Appearance { get; set; } = new Appearance();
@@ -175,7 +178,11 @@ namespace Infragistics.Win.UltraWinGrid
             var insert = new BeforeRowInsertEventArgs(this, null);
             Grid.RaiseBeforeRowInsert(insert);
             if (insert.Cancel) return null;
-            object item = ((IBindingList)Grid.List).AddNew();
+            // Mono's DataGridView fails when a list adds an item while its own new-row template is shown:
+            // the template is put away for the add.
+            bool template = Grid.AllowUserToAddRows; Grid.AllowUserToAddRows = false;
+            object item;
+            try { item = ((IBindingList)Grid.List).AddNew(); } finally { Grid.AllowUserToAddRows = template; }
             UltraGridRow row = Grid.RowFor(this, item, null);
             Grid.RaiseAfterRowInsert(row);
             row.Activate();
@@ -616,7 +623,9 @@ namespace Infragistics.Win.UltraWinGrid
             DisplayLayout.Bands.List.Clear(); rows.Clear();
             IList list = List;
             DataTable table = dataSource is DataSet set ? set.Tables[Member] : dataSource as DataTable;
-            if (list != null) AddBand(null, table?.TableName ?? Member, table, list, old);
+            // A list's band is named as Infragistics names it: the list's own name (ITypedList), else its item type's.
+            if (list != null) AddBand(null, table?.TableName ?? (Member.Length == 0 ? ListBindingHelper.GetListName(dataSource, null) : Member), table, list, old);
+            else DisplayLayout.Bands.List.Add(old.Find(b => b.ParentBand == null) ?? new UltraGridBand(this, null, Member));
             base.DataMember = string.Empty; base.DataSource = list;
             watched = List as IBindingList; if (watched != null) watched.ListChanged += OnListChanged;
             SyncColumns(); ApplyBehaviour();

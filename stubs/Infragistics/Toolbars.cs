@@ -309,6 +309,8 @@ namespace Infragistics.Win.UltraWinToolbars
         public string Key { get; }
         public string Text { get; set; }
         public ToolsCollection Tools { get; }
+        /// <summary>The tools placed on this toolbar itself (the same collection as Tools).</summary>
+        public ToolsCollection NonInheritedTools => Tools;
         public DockedPosition DockedPosition { get; set; }
         public int DockedColumn { get; set; }
         public int DockedRow { get; set; }

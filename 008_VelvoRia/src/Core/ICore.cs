@@ -65,6 +65,7 @@ namespace VelvoRia.Core
     /// </summary>
     public interface ICore : System.IDisposable
     {
+        BusinessContainer<T> createContainer<T>() where T : BusinessObject;
         BusinessContainer<Presupuestos.PresupuestoBCtl> readPresupuestosBCtlByFilterAndPagination(String obra, String searchText , int begin, int end);
         BusinessContainer<Presupuestos.Presupuesto> readPresupuestosByObra(String codObra);
         void writePresupuestosBCtlObra(Obras.ObraBCtl obra);

@@ -7,6 +7,7 @@ namespace VelvoRia.Core.Comunes
     {
         None,
         SaveFile,
-        DisplayContent
+        DisplayContent,
+        doOnlySaveFile = SaveFile
     };
 }

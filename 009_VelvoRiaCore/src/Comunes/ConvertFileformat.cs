@@ -19,6 +19,9 @@ namespace VelvoRia.Core.Comunes
         // Other names the callers give the same formats.
         Word = DOCX,
         Pdf = PDF,
-        Html = HTML
+        Html = HTML,
+        Word03 = DOC,
+        Word07 = DOCX,
+        Tiff = TIFF
     }
 }

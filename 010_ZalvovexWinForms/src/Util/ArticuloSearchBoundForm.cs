@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using VelvoRia.ProvDAO;
 using VelvoRia.Core;
 using VelvoRia.Core.ImputacionCostos.Ficheros;
 

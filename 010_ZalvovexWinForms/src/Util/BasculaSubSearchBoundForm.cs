@@ -10,8 +10,6 @@ using Infragistics.Win.Misc;
 
 using VelvoRia.Core;
 using VelvoRia.Core.Gestion;
-using VelvoRia.Forms;
-using VelvoRia.Exceptions;
 
 
 namespace Zalvovex.WinForms.Util

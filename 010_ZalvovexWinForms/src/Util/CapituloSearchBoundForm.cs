@@ -1,10 +1,8 @@
 using System.Windows.Forms;
 using System.Data;
 using BrariTor;
-using Zalvovex.Window;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.PresupuestosObra.Precios;
-using VelvoRia.Core.Comun;
 using VelvoRia.Core;
 using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.Core.PresupuestosObra;

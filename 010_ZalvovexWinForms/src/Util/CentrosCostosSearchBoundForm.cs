@@ -1,6 +1,5 @@
 using VelvoRia.Core;
 using VelvoRia.Core.Gestion;
-using Zalvovex.WinForms.Util.Controls.Base;
 
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;

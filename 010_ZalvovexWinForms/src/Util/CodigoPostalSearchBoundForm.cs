@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using VelvoRia.ProvDAO;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
 
@@ -61,7 +60,7 @@ namespace Zalvovex.WinForms.Util
             // sc is reused, so the band, alignment, filtering and grouping set here apply to all
             // three columns.
             sc.BandName = "CodigoPostal";
-            sc.ColHAlignment = Infragistics.Win.UltraWinGrid.ColHAlignment.Left;
+            sc.ColHAlignment = ColHAlignment.Left;
             sc.AllowFiltering = true;
             sc.AllowGrouping = false;
             sc.ReadOnly = true;

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using VelvoRia.ProvDAO;
 using VelvoRia.Core;
 using VelvoRia.Core.ImputacionCostos.Ficheros;
 
@@ -37,7 +36,7 @@ namespace Zalvovex.WinForms.Util
             ZalvovexUltraGridManager.StructColumnInfo sc = new ZalvovexUltraGridManager.StructColumnInfo();
 
             sc.BandName = "FamiliaArticulos";
-            sc.ColHAlignment = Infragistics.Win.UltraWinGrid.ColHAlignment.Left;
+            sc.ColHAlignment = ColHAlignment.Left;
             sc.AllowFiltering = true;
             sc.AllowGrouping = false;
             sc.ReadOnly = true;

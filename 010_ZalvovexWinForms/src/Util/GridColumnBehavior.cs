@@ -1,9 +1,6 @@
 using System.Windows.Forms;
-using VelvoRia.Propiedades;
 using Infragistics.Win.UltraWinGrid;
-using VelvoRia.Gestores;
 using Zalvovex.WinForms.Controllers.Generic;
-using Zalvovex.WinForms.Controllers.Metadata;
 
 namespace Zalvovex.WinForms.Util
 {
@@ -12,7 +9,9 @@ namespace Zalvovex.WinForms.Util
         /// <summary>
         /// Default leaves the grid's own alignment in place.
         /// </summary>
-        Default, Left, Center, Right
+        Default, Left, Center, Right,
+        // Other names that callers give to these alignments.
+        IZQUIERDA = Left, DERECHA = Right, LEFT = Left, Near = Left, Far = Right
     }
 
     public enum ColVAlignment

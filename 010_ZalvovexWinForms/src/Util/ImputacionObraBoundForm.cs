@@ -4,20 +4,19 @@ using Zalvovex.WinForms.Util;
 
 using VelvoRia.Core;
 using BrariTor;
+using General = BrariTor;
 using WelriTor;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using VelvoRia.Core.PresupuestosObra.AcopiosNecesidades;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Obras;
 using IxraRex;
-using VelvoRia.Core.PresupuestosObra.Presupuestos.Narrativa;
 
 namespace Zalvovex.WinForms.Util
 {
 	/// <summary>
 	/// Form used to assign a business object to a job, chapter, item, contract and unit.
 	/// </summary>
-	public class ImputacionObraBoundForm : WelriTor.FormKey
+	public class ImputacionObraBoundForm : FormKey
 	{
         #region Variables Locales
         /// <summary>

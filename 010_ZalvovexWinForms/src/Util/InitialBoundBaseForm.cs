@@ -1,14 +1,12 @@
 using System;
 using IxraRex;
 using System.Windows.Forms;
-using Zalvovex.Reportz.General;
-using Zalvovex.BusinessLogic.General;
 using VelvoRia.Core;
 using WelriTor;
 
 namespace Zalvovex.WinForms.Util
 {
-	public class InitialBoundBaseForm : BrariTor.FormKey
+	public class InitialBoundBaseForm : FormKey
 	{
 		protected VelvoRia.Core.ICore core = null;
 

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using BrariTor;
-using Zalvovex.Window;
+using VelvoRia.Core;
 using VelvoRia.Core.PresupuestosObra.Precios;
 
 namespace Zalvovex.WinForms.Util

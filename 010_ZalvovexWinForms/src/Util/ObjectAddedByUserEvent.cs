@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using VelvoRia.Bloqueos;
-using VelvoRia.Gestores;
 using Infragistics.Win.UltraWinGrid;
 
 namespace Zalvovex.WinForms.Util

@@ -1,5 +1,3 @@
-using VelvoRia.Bloqueos;
-using VelvoRia.Gestores;
 
 namespace Zalvovex.WinForms.Util
 {

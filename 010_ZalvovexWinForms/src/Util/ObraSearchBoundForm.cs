@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using BrariTor;
-using Zalvovex.Window;
+using VelvoRia.Core;
 using VelvoRia.Core.PresupuestosObra.Obras;
 
 namespace Zalvovex.WinForms.Util

@@ -1,7 +1,6 @@
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
 using Infragistics.Win.UltraWinGrid;
-using Zalvovex.WinForms.Util.Controls.Base;
 
 using System.Windows.Forms;
 

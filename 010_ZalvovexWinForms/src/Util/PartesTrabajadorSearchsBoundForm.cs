@@ -10,9 +10,9 @@ using Infragistics.Win.UltraWinGrid;
 
 using Zalvovex.WinForms;
 using IxraRex;
+using Imagenes = IxraRex;
 using Zalvovex.Interfaces.Util;
-using VelvoRia.SessionCircuit;
-using Zalvovex.SDKControles.Decoradores;
+using Controles = WelriTor;
 
 namespace Zalvovex.WinForms.Util
 {

@@ -4,7 +4,6 @@ using Infragistics.Win.UltraWinGrid;
 
 using VelvoRia.Core;
 using VelvoRia.Core.Terceros;
-using Zalvovex.System.Reflection;
 
 namespace Zalvovex.WinForms.Util
 {

@@ -8,6 +8,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using WelriTor;
 using IxraRex;
+using Imagenes = IxraRex;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.Core;
 using Zalvovex.WinForms.Util;

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using VelvoRia;
 using VelvoRia.Core;
 using VelvoRia.Core.Gestion;
-using WelriTor.Ficheros.TablasAuxiliares;
-using Zalvovex.BBDD;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinMaskedEdit;

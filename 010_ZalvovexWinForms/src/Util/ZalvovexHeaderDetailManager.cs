@@ -11,9 +11,7 @@ using System.Collections;
 
 using Infragistics.Win.UltraWinGrid;
 
-using GarlaVan.Client;
 
-using VelvoRia.Util;
 using Zalvovex.Interfaces.Util;
 
 using WelriTor;

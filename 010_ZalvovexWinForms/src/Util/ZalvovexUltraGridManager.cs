@@ -17,7 +17,11 @@ using VelvoRia.Core;
 using System.Globalization;
 using VelvoRia.Utils.Enums;
 using IxraRex;
+using Imagenes = IxraRex;
 using AlnoTra.DataBinding;
+using Interfaz = AlnoTra;
+using Orathor = VelvoRia;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using WelriTor;
 using MetodosDinamicos.DynamicExecution;
 
@@ -744,14 +748,14 @@ namespace Zalvovex.WinForms.Util
                     {
                         objUltraGridColumn.Style = ColumnStyle.EditButton;
                         objUltraGridColumn.CellButtonAppearance.Image = Imagenes.Imagenes.GetBotonBuscarGenerico();
-                        objUltraGridColumn.ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
+                        objUltraGridColumn.ButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
                     }
 
                     // Tipo Button
                     if (objColumnInfo.Button)
                     {
                         objUltraGridColumn.Style = ColumnStyle.Button;
-                        objUltraGridColumn.ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
+                        objUltraGridColumn.ButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
 
                     }
                     // Tipo Button con Imagen
@@ -759,7 +763,7 @@ namespace Zalvovex.WinForms.Util
                     {
                         objUltraGridColumn.Style = ColumnStyle.Button;
                         objUltraGridColumn.CellButtonAppearance.Image = objColumnInfo.ImagenButton;
-                        objUltraGridColumn.ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
+                        objUltraGridColumn.ButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
 
                     }
                     // De solo consulta

@@ -1,6 +1,5 @@
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
-using Zalvovex.WinForms.Util.Controls.Base;
 using Infragistics.Win.UltraWinGrid;
 
 using System.Windows.Forms;

@@ -2,15 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using WelriTor.Controls;
 
 using Zalvovex.WinForms.Controllers.Generic;
 using Zalvovex.WinForms.Controllers.Implementations;
-using Zalvovex.BusinessObjects.Catalogos;
 using Zalvovex.WinForms.Util;
-using Zalvovex.BusinessObjects.Implementaciones.Catalogos;
 using VelvoRia.Core;
-using Zalvovex.Metodos.Dinamicos;
 
 namespace Zalvovex.WinForms.Controllers.Controls
 {
@@ -34,7 +30,10 @@ namespace Zalvovex.WinForms.Controllers.Controls
             Inmovilizado,
             GastosEstructuraN1,
             CentrosCostos,
-            Trabajador
+            Trabajador,
+            // Other names that callers give to these controllers.
+            TrabajadorOrathor = Trabajador, CentroCostos = CentrosCostos, ObraOrathor = Obra,
+            CUENTA = PlanCuentas, EJERCICIO = Ejercicio
         };
 
         private FakeControllerType typeOf;      // El tipo de controlador de la instancia.

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using IxraRex;
+using Imagenes = IxraRex;
 
 namespace Zalvovex.WinForms.Controllers.Controls
 {
@@ -546,6 +547,8 @@ namespace Zalvovex.WinForms.Controllers.Controls
 			Layout3,
 			Layout4,
 			Layout5,
+			// The name other callers give to Layout5 (title, code and description stacked).
+			VERTICAL = Layout5,
 		}
 		#endregion //Enums
 	}

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BrariTor;
-using ZalvovexMetodosDinamicos;
 
 namespace Zalvovex.WinForms.Controllers.Controls {
     public class ZalvovexUserCombo : UserControl {

@@ -103,7 +103,7 @@ namespace Zalvovex.WinForms.Controllers.Implementations
         /// </summary>
         protected override bool showAddForm()
         {
-            Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Insertar no esta habilitado para ser usado desde aquí.", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.INFORMATION);
+            Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Insertar no esta habilitado para ser usado desde aquí.", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
             return false;
         }
 

@@ -102,7 +102,7 @@ namespace Zalvovex.WinForms.Controllers.Implementations
         /// </summary>
         protected override bool showAddForm()
         {
-            Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Insertar no esta habilitado para ser usado desde aquí.", "Información", Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.OK, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.INFORMATION);
+            Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Insertar no esta habilitado para ser usado desde aquí.", "Información", Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.OK, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Information);
             return false;
         }
 

@@ -1,8 +1,6 @@
 using System;
 using Zalvovex.WinForms.Controllers.Controls;
 using VelvoRia.Core;
-using VelvoRia.Core.Exceptions;
-using Zalvovex.WinForms.Searchs.SearchForms.Senior;
 using Zalvovex.WinForms.Searchs.Implementations.Estructuras;
 using System.Windows.Forms;
 using Zalvovex.WinForms.Util;

@@ -1,9 +1,7 @@
 using System;
 using Zalvovex.WinForms.Controllers.Controls;
 using VelvoRia.Core;
-using VelvoRia.Core.Exceptions;
 using Zalvovex.WinForms.Searchs.Implementations.Contabilidad;
-using Zalvovex.WinForms.Searchs.Searchs;
 using System.Windows.Forms;
 using Zalvovex.WinForms.Util;
 using Zalvovex.Interfaces.Util;

@@ -1,7 +1,6 @@
 using System;
 using Zalvovex.WinForms.Controllers.Controls;
 using VelvoRia.Core;
-using VelvoRia.Core.Exceptions;
 using Zalvovex.WinForms.Searchs.Implementations.Provincias;
 using System.Windows.Forms;
 using Zalvovex.WinForms.Util;
@@ -10,7 +9,6 @@ using Zalvovex.WinForms.Controllers.Generic;
 
 
 using VelvoRia.Core.Comunes;
-using Zalvovex.WinForms.Forms.Generales;
 
 
 namespace Zalvovex.WinForms.Controllers.Implementations

@@ -1,8 +1,6 @@
 using System;
 using Zalvovex.WinForms.Controllers.Controls;
 using VelvoRia.Core;
-using VelvoRia.Core.Exceptions;
-using Zalvovex.WinForms.Searchs.Searchs;
 using Zalvovex.WinForms.Searchs.Implementations.Contabilidad;
 using System.Windows.Forms;
 using Zalvovex.WinForms.Util;

@@ -4,10 +4,8 @@ using VelvoRia.Core;
 using System.Windows.Forms;
 using Zalvovex.WinForms.Util;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.WinForms.Searchs.SearchForms.Trabajador;
 using Zalvovex.WinForms.Controllers.Generic;
 using VelvoRia.Core.ImputacionCostos.Ficheros;
-using VelvoRia.Core.Operaciones.Ficheros;
 
 namespace Zalvovex.WinForms.Controllers.Implementations
 {

@@ -1,6 +1,5 @@
 using Zalvovex.WinForms.Controllers.Controls;
 using VelvoRia.Core;
-using VelvoRia.Core.Exceptions;
 using System.Windows.Forms;
 using Zalvovex.Interfaces.Util;
 using Zalvovex.WinForms.Controllers.Generic;

@@ -7,12 +7,12 @@ using WelriTor;
 using Zalvovex.Interfaces.Util;
 using Zalvovex.WinForms.Util;
 using IxraRex;
+using Imagenes = IxraRex;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using VelvoRia.Core;
 using Infragistics.Win.UltraWinEditors;
 using Zalvovex.WinForms;
-using Zalvovex.WinForms.Excel;
 
 namespace Zalvovex.WinForms.Searchs.Generic
 {

@@ -584,6 +584,11 @@ namespace Zalvovex.Interfaces
 				}
 			}
 		}
+		// Callers of one band give no level: the column goes to band 0.
+		public void InsertarColumnaGrid(String sCampoBBDD, String sNombreColumna, int iWidth, int iMinWidth, int iMaxWidth,
+			int iMaxLongitud, bool bAutoNumerico, bool bModoSoloLectura, bool bVisible, String sAlineacion) {
+			InsertarColumnaGrid(sCampoBBDD, sNombreColumna, iWidth, iMinWidth, iMaxWidth, iMaxLongitud, bAutoNumerico, bModoSoloLectura, bVisible, sAlineacion, 0);
+		}
 		public void InsertarColumnaGrid(String sCampoBBDD, String sNombreColumna, int iWidth, int iMinWidth, int iMaxWidth,
 			int iMaxLongitud,bool bAutoNumerico, bool bModoSoloLectura, bool bVisible, String sAlineacion, 
 			int iNivel) {

@@ -2570,7 +2570,17 @@ namespace VelvoRia.LogicaNegocio
         public enum DominioInformeBIR
         {
             Otros = 0,
-            Orathor = 1
+            Orathor = 1,
+            // Domains the report generator, its reports and the role screens name in node keys ("<code>;<domain>").
+            Generico = 2,
+            Personales = 3,
+            Informe = 4,
+            PRIVADO = 5,
+            PÚBLICO = 6,
+            BIR = 7,
+            ZALVOVEX = 8,
+            Listado = 9,
+            Etiqueta = 10
         }
 
         #endregion
@@ -2584,6 +2594,8 @@ namespace VelvoRia.LogicaNegocio
                 return (DominioInformeBIR.Orathor);
             if (sCadena.Equals(DominioInformeBIR.Otros.ToString()))
                 return (DominioInformeBIR.Otros);
+            if (System.Enum.IsDefined(typeof(DominioInformeBIR), sCadena))
+                return ((DominioInformeBIR)System.Enum.Parse(typeof(DominioInformeBIR), sCadena));
             throw new System.FormatException("No se puede convertir el objeto " + sCadena + " al tipo DominioInformeBIR");
         }
         #endregion
@@ -2595,6 +2607,8 @@ namespace VelvoRia.LogicaNegocio
                 return (DominioInformeBIR.Orathor.ToString());
             if (eDominioInformeBIR == DominioInformeBIR.Otros)
                 return (DominioInformeBIR.Otros.ToString());
+            if (System.Enum.IsDefined(typeof(DominioInformeBIR), eDominioInformeBIR))
+                return (eDominioInformeBIR.ToString());
             throw new System.FormatException("El objeto " + eDominioInformeBIR.ToString() + " no pertenece al tipo DominioInformeBIR");
         }
 
@@ -2607,6 +2621,8 @@ namespace VelvoRia.LogicaNegocio
                 return ((int)DominioInformeBIR.Otros);
             if (eDominioInformeBIR == DominioInformeBIR.Orathor)
                 return ((int)DominioInformeBIR.Orathor);
+            if (System.Enum.IsDefined(typeof(DominioInformeBIR), eDominioInformeBIR))
+                return ((int)eDominioInformeBIR);
             throw new System.FormatException("El objeto " + eDominioInformeBIR.ToString() + " no pertenece al tipo DominioInformeBIR");
         }
         #endregion
@@ -2624,6 +2640,8 @@ namespace VelvoRia.LogicaNegocio
             }
             else
             {
+                if (System.Enum.IsDefined(typeof(DominioInformeBIR), iDominio))
+                    return ((DominioInformeBIR)iDominio);
                 throw new System.FormatException("El objeto " + iDominio.ToString() + " no pertenece al tipo DominioInformeBIR");
             }
         }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Zalvovex.WinForms.Searchs.Generic;
 using Zalvovex.WinForms.Util;
-using VelvoRia.Core.Articulos;
 
 namespace Zalvovex.WinForms.Searchs.Implementations.Articulos
 {

@@ -1,6 +1,5 @@
 using BrariTor;
 using IxraRex;
-using Zalvovex.Window;
 using Zalvovex.WinForms.Searchs.Generic;
 using Zalvovex.WinForms.Util;
 using System;

@@ -4,7 +4,6 @@ using Zalvovex.WinForms.Searchs.Generic;
 
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Processes.ComunesProcess;
 
 using Zalvovex.WinForms.Util;
 

@@ -4,7 +4,6 @@ using Zalvovex.WinForms.Searchs.Generic;
 
 using Zalvovex.WinForms.Util;
 
-using VelvoRia.Core.Anmiento.Proveedores;
 
 namespace Zalvovex.WinForms.Searchs.Implementations.Proveedores
 {

@@ -49,7 +49,9 @@ namespace Zalvovex.Interfaces.Util
             OKCancel,
             RetryCancel,
             YesNo,
-            YesNoCancel
+            YesNoCancel,
+            // Other names that callers give to these buttons.
+            Ok = OK, Aceptar = OK, Accept = OK, OkCancel = OKCancel, SiNo = YesNo, Yes_No = YesNo, Yes_No_Cancel = YesNoCancel
         }
 
         /// <summary>
@@ -83,7 +85,9 @@ namespace Zalvovex.Interfaces.Util
             Warning,
             // Other names that callers give to these icons.
             Exclamation = Warning, WavingWarning = Warning, Wait = Information, WavingCheck = Information,
-            WavingCross = Error, WavingWarningRed = Error, WavingWarningRedAlterno = Error
+            WavingCross = Error, WavingWarningRed = Error, WavingWarningRedAlterno = Error,
+            Info = Information, Informacion = Information, Asterisk = Information, Advertencia = Warning, WARNING = Warning,
+            Exclamacion = Warning, Interrogacion = Question, WarningMessage = Warning
         }
 
         /// <summary>

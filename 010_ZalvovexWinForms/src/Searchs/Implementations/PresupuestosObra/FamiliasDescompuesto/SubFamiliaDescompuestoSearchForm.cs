@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using IxraRex;
 
-using Zalvovex.BBDD;
 
 using Zalvovex.WinForms.Util;
 using Zalvovex.WinForms.Searchs.Generic;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using BrariTor;
-using Zalvovex.Window;
 using Zalvovex.WinForms.Searchs.Generic;
 using Zalvovex.WinForms.Util;
 

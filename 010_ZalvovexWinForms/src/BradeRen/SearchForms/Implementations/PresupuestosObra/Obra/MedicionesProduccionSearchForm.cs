@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using BrariTor;
-using Zalvovex.Window;
 using IxraRex;
 using Zalvovex.WinForms.Searchs.Generic;
 using Zalvovex.WinForms.Util;
