@@ -1,5 +1,6 @@
-// Stand-in for Infragistics (see Grid.cs, Editors.cs): the Activated flags of grid rows and cells, and the events raised
-// when a drop-down list closes, on WinForms' DataGridView and ComboBox.
+// Stand-in for Infragistics (see Grid.cs, Editors.cs): the Activated flags of grid rows and cells, the events raised
+// when a drop-down list closes, on WinForms' DataGridView and ComboBox; the option set's flat look; a value list's
+// selected index.
 using System;
 using System.Windows.Forms;
 
@@ -40,5 +41,22 @@ namespace Infragistics.Win.UltraWinEditors
         public event EventHandler AfterCloseUp;
 
         protected override void OnDropDownClosed(EventArgs e) { base.OnDropDownClosed(e); AfterCloseUp?.Invoke(this, e); }
+    }
+
+    public partial class UltraOptionSet
+    {
+        DefaultableBoolean useFlatMode;
+        /// <summary>True draws the option buttons flat.</summary>
+        public DefaultableBoolean UseFlatMode { get => useFlatMode; set { useFlatMode = value; foreach (Control option in Controls) if (option is ButtonBase button) button.FlatStyle = value == DefaultableBoolean.True ? FlatStyle.Flat : FlatStyle.Standard; } }
+        public DefaultableBoolean UseOsThemes { get; set; }
+    }
+}
+
+namespace Infragistics.Win
+{
+    public partial class ValueList
+    {
+        /// <summary>Index of the list's selected item; -1 when none.</summary>
+        public int SelectedIndex { get; set; } = -1;
     }
 }

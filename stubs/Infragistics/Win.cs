@@ -168,7 +168,7 @@ namespace Infragistics.Win
     public enum ValueListSortStyle { None, Ascending, Descending }
 
     /// <summary>A list of data value / display text pairs, used by grid columns and combos.</summary>
-    public class ValueList
+    public partial class ValueList
     {
         public ValueList() { }
         public ValueList(int key) { }

@@ -3,10 +3,8 @@ using System.Data;
 using Zalvovex.Interfaces;
 using GarlaVan;
 using WelriTor;
-using ORATHOR.Configuracion;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.LogicaNegocio;
-using WelriTor.Grids;
 
 namespace ORATHOR
 {

@@ -1,16 +1,12 @@
 using System;
 using Zalvovex.Interfaces;
-using ZalvovexMainFrame;
 using System.Windows.Forms;
 using BrariTor;
-using Zalvovex.BBDD;
 using Zalvovex.BasesDatos;
 using GarlaVan;
-using Zalvovex.Tools.BonusDebugWriter;
 using System.Data;
 using System.Drawing;
 using VelvoRia.LogicaNegocio;
-using ZalvovexMainFrame.Clases;
 
 namespace ORATHOR
 {

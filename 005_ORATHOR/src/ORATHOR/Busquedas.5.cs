@@ -3,6 +3,7 @@ using System.Data;
 using Zalvovex.BasesDatos;
 using System.Windows.Forms;
 using VelvoRia.SQLOrathor;
+using Tablas = VelvoRia.SQLOrathor.Tablas;
 
 namespace ORATHOR
 {

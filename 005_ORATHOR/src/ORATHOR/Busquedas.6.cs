@@ -5,18 +5,15 @@ using System.Collections;
 using System.Windows.Forms;
 
 using Zalvovex.BasesDatos;
-using Zalvovex.Datos;
 using BrariTor;
 using Zalvovex.Interfaces;
-using VelvoRia.DatosNegocio;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.LogicaNegocio.Enumerados.Obras;
 using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
-using Zalvovex.TiposDatos.Enumerados;
-using Zalvovex.TiposDatos.TablasOrathor;
 
 using System.Data;
+using Tablas = VelvoRia.SQLOrathor.Tablas;
 
 #endregion
 
@@ -27,21 +24,8 @@ namespace ORATHOR
     /// patterns are used. Generic FormBusqueda dialogs fill the DataTable given to Inicializar.
     /// Dedicated forms report back through Mensaje into static fields.
     /// </summary>
-    public class Busquedas
+    public partial class Busquedas
     {
-        #region FormsBusqueda
-
-        /// <summary>
-        /// These fields are closed by the create-record click handlers below, so each must refer to
-        /// a live form when its handler runs.
-        /// </summary>
-        private static FormBusqueda objFormBusquedaConductores;
-        private static FormBusqueda objFormBusquedaMatriculas;
-        private static FormBusqueda objFormBusquedaProveedores;
-        private static FormBusqueda objFormBusquedaDocumentosPosibles;
-
-        #endregion
-
         /// <summary>
         /// Permite seleccionar la zonificacion
         /// </summary>

@@ -6,14 +6,10 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using Zalvovex.Bbdd;
-using Zalvovex.Bbdd.SQLBBDD;
-using Zalvovex.Bbdd.Entidades;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
 using BrariTor;
 using VelvoRia.SQLOrathor.Tablas;
-using Zalvovex.Business.Metodos;
 using WelriTor;
 
 namespace ORATHOR
@@ -23,36 +19,8 @@ namespace ORATHOR
     /// fresh form, declares filter fields (InsertarEncabezado) and result columns (InsertarColumna)
     /// against one table, fills the given DataTable and returns it once the dialog closes.
     /// </summary>
-    public class Busquedas
+    public partial class Busquedas
     {
-        #region Declaración de Variables
-
-        /// <summary>
-        /// These fields are overwritten on every call, so they only refer to the most recent dialog
-        /// of each kind. They are static and shared, so two lookups of the same kind open at once
-        /// would share one field.
-        /// </summary>
-        private static FormBusqueda objFormBuscarOferta;
-        private static FormBusqueda objFormBuscarCliente;
-        private static FormBusqueda objFormBuscarProducto;
-        private static FormBusqueda objFormBuscarUsuario;
-        private static FormBusqueda objFormBuscarEstudio;
-        private static FormBusqueda objFormBuscarConstruccion;
-        private static FormBusqueda objFormBuscarTipoOferta;
-        private static FormBusqueda objFormBuscarClienteUsuario;
-        /// <summary>
-        /// The create-record button references are captured from each new form but are not read
-        /// anywhere in this class.
-        /// </summary>
-        private static ZalvovexButton objButtonCrearOferta;
-        private static ZalvovexButton objButtonCrearCliente;
-        private static ZalvovexButton objButtonCrearUsuario;
-        private static ZalvovexButton objButtonCrearEstudio;
-        private static ZalvovexButton objButtonCrearConstruccion;
-        private static ZalvovexButton objButtonCrearTipoOferta;
-
-        #endregion Declaración de Variables
-
         #region Métodos Públicos
 
         /// <summary>

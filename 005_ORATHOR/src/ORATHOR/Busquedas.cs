@@ -231,12 +231,6 @@ namespace ORATHOR
         }
 
 
-        static DataTable objDataTableCentrosDeCostos;
-        static DataTable objDataTableGastosDeEstructura;
-        static DataTable objDataTableGastosDeInmovilizado;
-        static DataTable objDataTableObrasCentroDeNegocio;
-        static DataTable objDataTablePromocionesCentroDeNegocio;
-        static DataTable objDataTableTrabajadoresCentroDeNegocio;
 
 
 

@@ -1,12 +1,8 @@
 using System;
 using System.Windows.Forms;
 using ORATHOR.Comunicacion;
-using ORATHOR.Comunicacion.ModuloNAV;
-using ORATHOR.Comunicacion.ModuloOrathorBBDD;
 using VelvoRia.Core;
-using ORATHOR.Comunicacion.ModuloOrathorTransacciones;
 using System.Collections;
-using ORATHOR.Comunicacion.ModuloAlmacen;
 
 namespace ORATHOR
 {

@@ -4,8 +4,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Zalvovex.WinForms.Util;
-using Zalvovex.BusinessUtils;
-using Zalvovex.BusinessObjects;
 using GarlaVan;
 using WelriTor;
 

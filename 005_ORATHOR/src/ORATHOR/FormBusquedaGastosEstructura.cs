@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 
-using Zalvovex.Util.ADONET;
 
 using WelriTor;
 using Zalvovex.WinForms.Util;

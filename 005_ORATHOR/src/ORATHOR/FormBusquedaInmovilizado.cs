@@ -17,6 +17,7 @@ using VelvoRia.SQLOrathor;
 using Zalvovex.WinForms.Util;
 
 using ORATHOR.Comunicacion;
+using Tablas = VelvoRia.SQLOrathor.Tablas;
 
 namespace ORATHOR
 {

@@ -65,7 +65,7 @@ namespace Zalvovex.WinForms.Util
             ZalvovexUltraGridManager.StructColumnInfo sc = new ZalvovexUltraGridManager.StructColumnInfo();
 
             sc.BandName = "Articulo";
-            sc.ColHAlignment = Infragistics.Win.UltraWinGrid.ColHAlignment.Left;
+            sc.ColHAlignment = ColHAlignment.Left;
             sc.AllowFiltering = true;
             sc.AllowGrouping = false;
             sc.ReadOnly = true;

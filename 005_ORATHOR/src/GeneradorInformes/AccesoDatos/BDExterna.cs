@@ -56,7 +56,7 @@ namespace GeneradorInformes.AccesoDatos
                     //Cargar la cadena de conexion en funcion del tipo de BD
                     if (eTipoBD == TipoBD.Access)
                         CargarConexionAccess(objDataTable.Rows[0]);
-                    else if (eTipoBD == TipoBD.Oracle90 || eTipoBD == TipoBD.Oracle9i || eTipoBD == TipoBD.Oracle10G)
+                    else if (eTipoBD == TipoBD.Oracle || eTipoBD == TipoBD.OracleMS || eTipoBD == TipoBD.OracleOleDB)
                         CargarConexionOracle(objDataTable.Rows[0]);
                     else if (eTipoBD == TipoBD.SQLServer)
                         CargarConexionSQLServer(objDataTable.Rows[0]);

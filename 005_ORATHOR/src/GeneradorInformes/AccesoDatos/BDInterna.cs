@@ -67,8 +67,8 @@ namespace GeneradorInformes.AccesoDatos
                        + this.objBBDD.SQL.TratarNumeroNonQuery(1) + "," + this.objBBDD.SQL.TratarCadena("ORATHOR")
                        + "," + this.objBBDD.SQL.TratarCadena(@"Provider=Microsoft.Jet.OLEDB.4.0;Jet OLEDB:Database Password=<db-password>;Data Source=S:\GX_DATA.mdb") + ","
                        + this.objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.TipoBD.Access)) + ","
-                       + this.objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.Si)) + ","
-                       + this.objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.No)) + ","
+                       + this.objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.True)) + ","
+                       + this.objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.False)) + ","
                        + this.objBBDD.SQL.TratarCadena("<db-password>") + ","
                        + this.objBBDD.SQL.TratarCadena(@"S:\GX_DATA.mdb")
                        + ")";
@@ -85,8 +85,8 @@ namespace GeneradorInformes.AccesoDatos
                        + this.objBBDD.SQL.TratarNumeroNonQuery(1) + "," + this.objBBDD.SQL.TratarCadena("ORATHOR")
                        + "," + this.objBBDD.SQL.TratarCadena("Data Source=ORACLENT;User Id=ORATHOR;Password=<db-password>;") + ","
                        + this.objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.TipoBD.Oracle)) + ","
-                       + this.objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.Si)) + ","
-                       + this.objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.No)) + ","
+                       + this.objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.True)) + ","
+                       + this.objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.False)) + ","
                                  + this.objBBDD.SQL.TratarCadena("ORATHOR") + ","
                        + this.objBBDD.SQL.TratarCadena("<db-password>") + ","
                        + this.objBBDD.SQL.TratarCadena("ORACLENT")
@@ -484,7 +484,7 @@ namespace GeneradorInformes.AccesoDatos
             try
             {
                 //1.-Obtener datos de la conexión
-                sql = "SELECT * FROM Net13Conexiones WHERE UltimaActiva= " + objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.Si));
+                sql = "SELECT * FROM Net13Conexiones WHERE UltimaActiva= " + objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.True));
                 // The query is the only step inside the try; the row reading below it is outside.
                 this.objBBDD.CargarDataTable(objDataTableConexion, sql);
 
@@ -513,7 +513,7 @@ namespace GeneradorInformes.AccesoDatos
             try
             {
                 //1.-Obtener el código de la conexión
-                sql = "SELECT CodConexion FROM Net13Conexiones WHERE UltimaActiva= " + objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.Si));
+                sql = "SELECT CodConexion FROM Net13Conexiones WHERE UltimaActiva= " + objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.True));
                 // Relies on at most one row being flagged; with several rows, the value ExecuteInt
                 // returns decides which one wins.
                 return objBBDD.ExecuteInt(sql);
@@ -626,9 +626,9 @@ namespace GeneradorInformes.AccesoDatos
                 // one connection marked active. Without the transaction, a failure between the two
                 // statements would leave none marked.
                 this.objBBDD.beginTransaction();
-                sql = "UPDATE Net13Conexiones SET UltimaActiva = " + objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.No));
+                sql = "UPDATE Net13Conexiones SET UltimaActiva = " + objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.False));
                 objBBDD.ExecuteNonQuery(sql);
-                sql = "UPDATE Net13Conexiones SET UltimaActiva = " + objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.Si))
+                sql = "UPDATE Net13Conexiones SET UltimaActiva = " + objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.True))
                     + " WHERE CodConexion=" + this.objBBDD.SQL.TratarNumero(iCodConexion);
                 objBBDD.ExecuteNonQuery(sql);
                 this.objBBDD.commitTransaction();
@@ -680,7 +680,7 @@ namespace GeneradorInformes.AccesoDatos
                 }
 
                 // 2.-Marcar todas las conexiones como no predeterminadas
-                sql = "UPDATE Net13Conexiones SET UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.No));
+                sql = "UPDATE Net13Conexiones SET UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.False));
                 this.objBBDD.ExecuteNonQuery(sql);
 
                 // 3.-Insertar la conexión en el fichero de conexiones
@@ -699,8 +699,8 @@ namespace GeneradorInformes.AccesoDatos
                     + objSQLAyuda.TratarCadena(sNombre,50) + ","
                     + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.TipoBD.Access)) + ","
                     + objSQLAyuda.TratarCadena(objBBDDEstaticaAccess.GetCadenaConexion()) + ","
-                    + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.Si)) + ","
-                    + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.No)) + ","
+                    + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.True)) + ","
+                    + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.False)) + ","
                     + objSQLAyuda.TratarCadena(sRuta) + ")";
                 }
                 else
@@ -710,8 +710,8 @@ namespace GeneradorInformes.AccesoDatos
                     + objSQLAyuda.TratarCadena(sNombre,50) + ","
                     + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.TipoBD.Access)) + ","
                     + objSQLAyuda.TratarCadena(objBBDDEstaticaAccess.GetCadenaConexion()) + ","
-                    + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.Si)) + ","
-                    + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.No)) + ","
+                    + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.True)) + ","
+                    + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.False)) + ","
                     + objSQLAyuda.TratarCadena(sRuta) + ","
                     + objSQLAyuda.TratarCadena(sPassword,50) + ")";
                 }
@@ -761,21 +761,21 @@ namespace GeneradorInformes.AccesoDatos
             {
                 this.objBBDD.beginTransaction();
                 // 1.-Marcar todas las conexiones como no predeterminadas
-                string sql = "UPDATE Net13Conexiones SET UltimaActiva = " + this.objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.No));
+                string sql = "UPDATE Net13Conexiones SET UltimaActiva = " + this.objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.False));
                 this.objBBDD.ExecuteNonQuery(sql);
 
                 // 2.-Actualizar la conexión en el fichero de conexiones
                 if (sPassword == null || sPassword == "")
                 {
                     sql = "UPDATE Net13Conexiones SET Nombre = " + objSQLAyuda.TratarCadena(sNombre,50) + ",CadenaConexion = " + objSQLAyuda.TratarCadena(objBBDDEstaticaAccess.GetCadenaConexion())
-                    + ",UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.Si))
+                    + ",UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.True))
                     + ",RutaFicheroBDD = " + objSQLAyuda.TratarCadena(sRuta,255)
                     + " WHERE CodConexion = " + objSQLAyuda.TratarNumero(iCodConexion);
                 }
                 else
                 {
                     sql = "UPDATE Net13Conexiones SET Nombre = " + objSQLAyuda.TratarCadena(sNombre,50) + ",CadenaConexion = " + objSQLAyuda.TratarCadena(objBBDDEstaticaAccess.GetCadenaConexion())
-                    + ",UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.Si))
+                    + ",UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.True))
                     + ",RutaFicheroBDD = " + objSQLAyuda.TratarCadena(sRuta,255) + ",Passwd = " + objSQLAyuda.TratarCadena(sPassword,50)
                     + " WHERE CodConexion = " + objSQLAyuda.TratarNumero(iCodConexion);
                 }
@@ -834,7 +834,7 @@ namespace GeneradorInformes.AccesoDatos
                 }
 
                 // 2.-Marcar todas las conexiones como no predeterminadas
-                sql = "UPDATE Net13Conexiones SET UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.No));
+                sql = "UPDATE Net13Conexiones SET UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.False));
                 this.objBBDD.ExecuteNonQuery(sql);
 
                 // 3.-Insertar la conexión en el fichero de conexiones
@@ -847,8 +847,8 @@ namespace GeneradorInformes.AccesoDatos
                     + objSQLAyuda.TratarCadena(sNombre,50) + ","
                     + objSQLAyuda.TratarCadena(GEnumerados.ToString(eTipoBD)) + ","
                     + objSQLAyuda.TratarCadena(objBBDDEstaticaOracle.GetCadenaConexion()) + ","
-                    + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.Si)) + ","
-                    + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.No)) + ","
+                    + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.True)) + ","
+                    + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.False)) + ","
                     + objSQLAyuda.TratarCadena(sUsuario) + ","
                     + objSQLAyuda.TratarCadena(sPassword,50) + ","
                     + objSQLAyuda.TratarCadena(sServicio) + ")";
@@ -899,11 +899,11 @@ namespace GeneradorInformes.AccesoDatos
             {
                 this.objBBDD.beginTransaction();
                 // 1.-Marcar todas las conexiones como no predeterminadas
-                string sql = "UPDATE Net13Conexiones SET UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.No));
+                string sql = "UPDATE Net13Conexiones SET UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.False));
                 this.objBBDD.ExecuteNonQuery(sql);
                 // 2.-Actualizar la conexión en el fichero de conexiones
                 sql = "UPDATE Net13Conexiones SET Nombre = " + objSQLAyuda.TratarCadena(sNombre,50) + ",CadenaConexion = " + objSQLAyuda.TratarCadena(objBBDDEstaticaOracle.GetCadenaConexion(),255)
-                    + ",UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.Si))
+                    + ",UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.True))
                     + ",Usuario = " + objSQLAyuda.TratarCadena(sUsuario,50) + ",Passwd = " + objSQLAyuda.TratarCadena(sPassword,50) + ",NombreServicioOracle = " + objSQLAyuda.TratarCadena(sServicio,40)
                     + " WHERE CodConexion = " + iCodConexion;
                 this.objBBDD.ExecuteNonQuery(sql);
@@ -961,7 +961,7 @@ namespace GeneradorInformes.AccesoDatos
                 }
 
                 // 2.-Marcar todas las conexiones como no predeterminadas
-                sql = "UPDATE Net13Conexiones SET UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.No));
+                sql = "UPDATE Net13Conexiones SET UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.False));
                 this.objBBDD.ExecuteNonQuery(sql);
 
                 // 3.-Insertar la conexión en el fichero de conexiones
@@ -978,8 +978,8 @@ namespace GeneradorInformes.AccesoDatos
                         + objSQLAyuda.TratarCadena(sNombre, 50) + ","
                         + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.TipoBD.SQLServer)) + ","
                         + objSQLAyuda.TratarCadena(objBBDDEstaticaSQLServer.GetCadenaConexion()) + ","
-                        + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.Si)) + ","
-                        + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.No)) + ","
+                        + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.True)) + ","
+                        + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.False)) + ","
                         + objSQLAyuda.TratarCadena(sUsuario) + ","
                         + objSQLAyuda.TratarCadena(sIPServidor, 15) + ","
                         + objSQLAyuda.TratarCadena(sNombreBDD, 50) + ")";
@@ -991,8 +991,8 @@ namespace GeneradorInformes.AccesoDatos
                         + objSQLAyuda.TratarCadena(sNombre, 50) + ","
                         + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.TipoBD.SQLServer)) + ","
                         + objSQLAyuda.TratarCadena(objBBDDEstaticaSQLServer.GetCadenaConexion()) + ","
-                        + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.Si)) + ","
-                        + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.No)) + ","
+                        + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.True)) + ","
+                        + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.False)) + ","
                         + objSQLAyuda.TratarCadena(sUsuario) + ","
                         + objSQLAyuda.TratarCadena(sPassword, 30) + ","
                         + objSQLAyuda.TratarCadena(sIPServidor, 15) + ","
@@ -1044,19 +1044,19 @@ namespace GeneradorInformes.AccesoDatos
             {
                 this.objBBDD.beginTransaction();
                 // 1.-Marcar todas las conexiones como no predeterminadas
-                string sql = "UPDATE Net13Conexiones SET UltimaActiva = " + this.objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.No));
+                string sql = "UPDATE Net13Conexiones SET UltimaActiva = " + this.objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.False));
                 this.objBBDD.ExecuteNonQuery(sql);
                 // 2.-Actualizar la conexión en el fichero de conexiones
 
                 if (sUsuario.Equals("windows"))
                 {
-                    sql = "UPDATE Net13Conexiones SET Nombre = " + objSQLAyuda.TratarCadena(sNombre, 50) + ",CadenaConexion = " + objSQLAyuda.TratarCadena(objBBDDEstaticaSQLServer.GetCadenaConexion(), 255) + ",UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.Si))
+                    sql = "UPDATE Net13Conexiones SET Nombre = " + objSQLAyuda.TratarCadena(sNombre, 50) + ",CadenaConexion = " + objSQLAyuda.TratarCadena(objBBDDEstaticaSQLServer.GetCadenaConexion(), 255) + ",UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.True))
                     + ",Usuario = " + objSQLAyuda.TratarCadena(sUsuario, 50) + ",IPServidor = " + objSQLAyuda.TratarCadena(sIPServidor, 15) + ",NombreBDD = " + objSQLAyuda.TratarCadena(sNombreBDD, 50)
                     + " WHERE CodConexion = " + objSQLAyuda.TratarNumero(iCodConexion);
                 }
                 else
                 {
-                    sql = "UPDATE Net13Conexiones SET Nombre = " + objSQLAyuda.TratarCadena(sNombre, 50) + ",CadenaConexion = " + objSQLAyuda.TratarCadena(objBBDDEstaticaSQLServer.GetCadenaConexion(), 255) + ",UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.Si))
+                    sql = "UPDATE Net13Conexiones SET Nombre = " + objSQLAyuda.TratarCadena(sNombre, 50) + ",CadenaConexion = " + objSQLAyuda.TratarCadena(objBBDDEstaticaSQLServer.GetCadenaConexion(), 255) + ",UltimaActiva = " + objSQLAyuda.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.True))
                     + ",Usuario = " + objSQLAyuda.TratarCadena(sUsuario, 50) + ",Passwd = " + objSQLAyuda.TratarCadena(sPassword, 50) + ",IPServidor = " + objSQLAyuda.TratarCadena(sIPServidor, 15) + ",NombreBDD = " + objSQLAyuda.TratarCadena(sNombreBDD, 50)
                     + " WHERE CodConexion = " + objSQLAyuda.TratarNumero(iCodConexion);
                 }
@@ -2257,7 +2257,7 @@ namespace GeneradorInformes.AccesoDatos
             {
                 // A tab separates the table name from WHERE; the SQL treats it as whitespace.
                 sql = "SELECT CodCultura FROM Net13Culturas"
-                        + "\tWHERE Activa=" + objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.Si));
+                        + "\tWHERE Activa=" + objBBDD.SQL.TratarCadena(GEnumerados.ToString(GEnumerados.Booleano.True));
                 // Assumes exactly one culture is marked active.
                 return objBBDD.ExecuteInt(sql);
             }

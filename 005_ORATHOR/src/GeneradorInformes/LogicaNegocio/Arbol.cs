@@ -11,7 +11,6 @@ using Zalvovex.BasesDatos;
 using WelriTor;
 using VelvoRia.LogicaNegocio;
 using GarlaVan;
-using Zalvovex.Ficheros;
 using BrariTor;
 using IxraRex;
 using Zalvovex.Interfaces.Util;
@@ -19,9 +18,7 @@ using TelraZo;
 
 using Zalvovex.WinForms.Util;
 
-using Zalvovex.Utiles;
 
-using BrariTor.Selectores;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
 

@@ -11,7 +11,7 @@ namespace GeneradorInformes.LogicaNegocio
 	/// the value is an unknown string, an out-of-range int, or an enum variable cast from an
 	/// undefined number.
 	/// </summary>
-	public class Enumerados
+	public class Enumerados : VelvoRia.LogicaNegocio.Enumerados
 	{
 		/// <summary>
 		/// The int converters below return and accept the implicit ordinal of each member.

@@ -13,7 +13,7 @@ using ORATHOR.ModuloComunes.Ficheros.TablasCambiosDeIBI_Comunidad.AltaConsultaMo
 using ORATHOR.ModuloComunes.Ficheros.TiposDeIva;
 using ORATHOR.ModuloComunes.Ficheros.ZonasTributarias;
 using ORATHOR.ModuloComunes.Ficheros.ACM_Subvenciones_Alquileres;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 
 namespace ORATHOR.Comunicacion
 {

@@ -1,7 +1,5 @@
 using System;
-using VelvoRia.LogicaNegocio.Enumerados;
-using ZalvovexBBDD;
-using ORATHOR.pruebas;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using ORATHOR.ModuloSeguridad.Ficheros;
 using ORATHOR.ModuloSeguridad.Ficheros.Usuarios;
 using System.Windows.Forms;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Zalvovex.BasesDatos;
@@ -25,7 +24,7 @@ namespace ORATHOR.LogicaDeNegocio
 
         public static void MensajeErrorEstandar (System.Exception objException)
         {
-            ZalvovexMessageBox.Show ("El proceso no ha podido realizarse.\n" + MensajeComun (objException), "Atención:", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Error);
+            ZalvovexMessageBox.Show ("El proceso no ha podido realizarse.\n" + MensajeComun (objException), "Atención:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Error);
         }
 
         /// <summary>
@@ -34,13 +33,13 @@ namespace ORATHOR.LogicaDeNegocio
         /// </summary>
         public static void MensajeErrorEstandar (BrariTorException objBrariTorException)
         {
-            ZalvovexMessageBox.Show ("El proceso no ha podido realizarse.\n" + objBrariTorException.GetMensaje (), "Atención:", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Stop);
+            ZalvovexMessageBox.Show ("El proceso no ha podido realizarse.\n" + objBrariTorException.GetMensaje (), "Atención:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Stop);
         }
 
         public static void MensajeErrorGlobal (System.Exception objException)
         {
             // Only the message is shown here. Closing the application is left to the caller.
-            ZalvovexMessageBox.Show ("Se ha producido una excepción en esta opción de menu, por seguridad la aplicación será cerrada de inmediato.\n" + MensajeComun (objException), "Atención:", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Error);
+            ZalvovexMessageBox.Show ("Se ha producido una excepción en esta opción de menu, por seguridad la aplicación será cerrada de inmediato.\n" + MensajeComun (objException), "Atención:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Error);
         }
 
         private static string MensajeComun (System.Exception objException)

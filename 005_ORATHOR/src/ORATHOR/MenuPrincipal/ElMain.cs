@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Zalvovex.Util;
 using System.Xml.Serialization;
 using System.IO;
 using System.Data;
@@ -11,7 +10,7 @@ using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.SQLOrathor.EstructuraLogica;
 using VelvoRia.SQLOrathor.CreacionInsercionTablas;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.Config;
 using VelvoRia.WinForms.ImputacionCostos.ServiciosDeConsulta.Intercambios;
 using GarlaVan;

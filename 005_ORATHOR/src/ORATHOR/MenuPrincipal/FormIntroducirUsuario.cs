@@ -10,7 +10,6 @@ using Zalvovex.BasesDatos;
 using WelriTor;
 using GarlaVan;
 using Zalvovex.Interfaces.Util;
-using VelvoRia.SQLOrathor.Util;
 using BrariTor;
 using Zalvovex.WinForms.Util;
 using IxraRex;
@@ -141,7 +140,7 @@ namespace ORATHOR.MenuPrincipal
             }
             else
             {
-                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Su licencia aún no ha sido registrada.\nSi Ud. ya ha realizado el proceso de registro de licencia\ny aún así recibe este mensaje, por favor\ncontacte con el soporte de ZALVOVEX.\nTeléfono:  +34 900 000 000\nhttp://www.zalvovex.example", "Información:", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Advertencia);
+                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Su licencia aún no ha sido registrada.\nSi Ud. ya ha realizado el proceso de registro de licencia\ny aún así recibe este mensaje, por favor\ncontacte con el soporte de ZALVOVEX.\nTeléfono:  +34 900 000 000\nhttp://www.zalvovex.example", "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                 this.bLicenciaValida = false;
             }
             return this.bLicenciaValida;
@@ -381,7 +380,7 @@ namespace ORATHOR.MenuPrincipal
                 //si no hay licencia general salimos.
                 if (!Seguridad.TieneCif(ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal()))
                 {
-                    Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("No se han encontrado las licencias disponibles. Ejecute en el servidor el LanzadorUpdateServidor.exe", "Información", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Advertencia);
+                    Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("No se han encontrado las licencias disponibles. Ejecute en el servidor el LanzadorUpdateServidor.exe", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                     bAccesoPermitido = false;
                     Application.Exit();
                 }
@@ -419,32 +418,32 @@ namespace ORATHOR.MenuPrincipal
                                     else
                                     {
                                         VelvoRia.SQLOrathor.Tablas.NetConfiguraciones.IncrementarIntentosAccesoSinLicencia(ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                                        Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Se alcanzó la máxima cantidad de usuarios concurrentes permitida", "Información", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Advertencia);
+                                        Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Se alcanzó la máxima cantidad de usuarios concurrentes permitida", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                                     }
                                 }
                                 else
                                 {
-                                    Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Su licencia ha expirado.\n\nContacte con el soporte de ZALVOVEX.\nTeléfono:  +34 900 000 000\nhttp://www.zalvovex.example", "Información:", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Advertencia);
+                                    Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Su licencia ha expirado.\n\nContacte con el soporte de ZALVOVEX.\nTeléfono:  +34 900 000 000\nhttp://www.zalvovex.example", "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                                 }
                             }
                             else
                             {
-                                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Su licencia aún no ha sido registrada.\nSi Ud. ya ha realizado el proceso de registro de licencia\ny aún así recibe este mensaje, por favor\nContacte con el soporte de ZALVOVEX.\nTeléfono:  +34 900 000 000\nhttp://www.zalvovex.example", "Información:", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Advertencia);
+                                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Su licencia aún no ha sido registrada.\nSi Ud. ya ha realizado el proceso de registro de licencia\ny aún así recibe este mensaje, por favor\nContacte con el soporte de ZALVOVEX.\nTeléfono:  +34 900 000 000\nhttp://www.zalvovex.example", "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                             }
                         }
                         else
                         {
-                            Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Usted ya tiene una sesión activa en el sistema en este equipo, o el\nsistema se cerró de forma incorrecta. Si éste fuera el caso, aguarde unos\nminutos y vuelva a intentarlo.", "Información:", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Advertencia);
+                            Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Usted ya tiene una sesión activa en el sistema en este equipo, o el\nsistema se cerró de forma incorrecta. Si éste fuera el caso, aguarde unos\nminutos y vuelva a intentarlo.", "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                         }
                     }
                     else
                     {
-                        Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Usuario inactivo", "Información:", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Advertencia);
+                        Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Usuario inactivo", "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                     }
                 }
                 else
                 {
-                    Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Usuario o contraseña incorrectos", "Información:", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Advertencia);
+                    Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Usuario o contraseña incorrectos", "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                 }
                 BrariTor.Ficheros oFich = new Ficheros();
 
@@ -525,7 +524,7 @@ namespace ORATHOR.MenuPrincipal
                 if (!System.IO.Directory.Exists(sTemp))
                 {
                     Mensaje2 = "La carpeta " + sTemp + " no existe" + "\nLas copias de seguridad no se estan realizando.";
-                    Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(Mensaje2, "Información:", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Advertencia);
+                    Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(Mensaje2, "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                 }
                 else
                 {
@@ -555,21 +554,21 @@ namespace ORATHOR.MenuPrincipal
                         {
                             Mensaje2 = "Las copias de seguridad no se estan realizando correctamente. La ultima copia es del día: " + UltimoGuardado.ToString("yyyy.MM.dd") + "\n\n" + sColorgirl;
 
-                            Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(Mensaje2, "Información:", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Advertencia);
+                            Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(Mensaje2, "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                         }
                     }
                     else
                     {
                         Mensaje2 = "Las copias de seguridad no se estan realizando correctamente.\n\n" + sColorgirl;
 
-                        Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(Mensaje2, "Información:", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Advertencia);
+                        Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(Mensaje2, "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                     }
                 }
             }
             else
             {
                 Mensaje2 = "El archivo " + ArchivoLECTURA + " no existe.\nLas copias de seguridad no se estan realizando.";
-                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(Mensaje2, "Información:", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Advertencia);
+                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(Mensaje2, "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
             }
         }
         private long ObtenerCantidadLicencias(string sDatosXML, string sAplicacion)

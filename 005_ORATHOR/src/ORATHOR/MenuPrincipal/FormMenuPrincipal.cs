@@ -26,7 +26,7 @@ using VelvoRia.Config;
 using VelvoRia.Config.Encrypters;
 using VelvoRia.Core.Seguridad; 
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.EstructuraLogica; 
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.WinForms.MenuPrincipal.Loaders; 

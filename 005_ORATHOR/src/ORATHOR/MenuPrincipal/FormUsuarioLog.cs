@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ZalvovexBusiness.ConsultaPrincipal;
 using VelvoRia.Core;
-using VelvoRia.Clientes.Util;
 
 
 namespace Orathor.MenuPrincipal

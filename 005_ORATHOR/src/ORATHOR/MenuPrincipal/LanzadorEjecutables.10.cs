@@ -2,14 +2,10 @@ using System;
 using System.Diagnostics;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinStatusBar;
-using Zalvovex.WinForms.Generico.DockManager;
-using Zalvovex.WinForms.Generico.Menu;
 using Zalvovex.WinForms.Util;
 using Zalvovex.TiposDatos;
-using ORATHOR.Comunicacion.ModuloGestion;
 using ORATHOR.Comunicacion.ModuloPresupuestosPromotora;
 using Infragistics.Win.UltraWinExplorerBar;
-using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinEditors;
 using System.Windows.Forms;
 using ORATHOR.Comunicacion.ModuloPromotora;
@@ -308,7 +304,7 @@ namespace ORATHOR.MenuPrincipal
                 // This screen is shown inside this process, not launched as an executable. It is
                 // not stored in the process table, so none of the one-run-per-option checks apply
                 // to it.
-                ModuloPresupuestosPromotora.getFormAnalisisViabilidad().Show();
+                Comunicacion.ModuloPresupuestosPromotora.ModuloPresupuestosPromotora.getFormAnalisisViabilidad().Show();
             }
             else if (sNomOpcion.Equals(sAnalisisViab))
             {
@@ -316,11 +312,11 @@ namespace ORATHOR.MenuPrincipal
                 // passed on, so the user gets no error dialog for this option.
                 try
                 {
-                    ModuloPresupuestosPromotora.getFormAnalisisDeViabilidad().Show();
+                    Comunicacion.ModuloPresupuestosPromotora.ModuloPresupuestosPromotora.getFormAnalisisDeViabilidad().Show();
                 }
                 catch (Exception)
                 {
-                    ModuloPresupuestosPromotora.getFormAnalisisDeViabilidad().Close();
+                    Comunicacion.ModuloPresupuestosPromotora.ModuloPresupuestosPromotora.getFormAnalisisDeViabilidad().Close();
                 }
             }
         }

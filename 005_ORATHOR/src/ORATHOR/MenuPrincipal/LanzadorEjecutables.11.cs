@@ -1,21 +1,11 @@
-using ORATHOR.MenuPrincipal.AyudaOrathor;
 using System;
 using System.Diagnostics;
 using Zalvovex.TiposDatos;
-using Zalvovex.BusinessObjects;
-using Vdf.Vfc.Comun.Extender;
-using WelriTor.ControlesEstandar;
 using System.Windows.Forms;
 using Zalvovex.WinForms.Util;
 using Infragistics.Win.UltraWinTree;
-using AlnoTra.MenuPrincipal;
-using WelriTor.NavegadorExplorer;
 using Infragistics.Win;
-using WelriTor.ControlesWorkspaces;
 using Infragistics.Win.UltraWinEditors;
-using WelriTor.ControlesEspeciales;
-using Vdf.Vfc.Firebird;
-using BaseDatos;
 namespace ORATHOR.MenuPrincipal
 {
     public partial class LanzadorEjecutables

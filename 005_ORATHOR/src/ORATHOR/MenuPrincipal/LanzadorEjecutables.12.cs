@@ -5,14 +5,9 @@ using Infragistics.Win.UltraWinTree;
 using System.Collections;
 using System.Diagnostics;
 using System.Windows.Forms;
-using WelriTor.Formularios.FormularioStandardV2;
-using WelriTor.Formularios;
 
 using BrariTor;
 using Zalvovex.TiposDatos;
-using Zalvovex.BBDD.Consultas;
-using Zalvovex.BBDD.Conexiones;
-using Zalvovex.BBDD.EntidadesBBDD;
 
 using VelvoRia.Config;
 

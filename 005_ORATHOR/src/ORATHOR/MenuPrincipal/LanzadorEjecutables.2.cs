@@ -6,13 +6,10 @@ using System.Windows.Forms;
 using System.Security;
 using Infragistics.Win.UltraWinTree;
 
-using Zalvovex.BusinessLogic.Base;
 using Zalvovex.WinForms.Util;
 using VelvoRia.Config;
 using Zalvovex.TiposDatos;
 using GarlaVan;
-using GarlaVan.Base;
-using BrariTor.Config;
 
 using ORATHOR.Comunicacion;
 

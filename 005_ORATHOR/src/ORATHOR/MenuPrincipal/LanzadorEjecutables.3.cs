@@ -2,21 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Diagnostics;
 using VelvoRia.WinForms.ModuloContabilidad.Regularizacion.Procesos.FinEjercicioContable;
-using VelvoRia.WinForms.ModuloContabilidad.CtasAnuales.Informes.DisolucionSociedadLimitada;
-using VelvoRia.WinForms.ModuloContabilidad.CtasAnuales.Informes.ConflictoDerechos;
-using VelvoRia.WinForms.ModuloContabilidad.CtasAnuales.Informes.AportacionesDinerarias;
-using VelvoRia.WinForms.ModuloContabilidad.CtasAnuales.Informes.OperacionesVinculadas;
-using VelvoRia.WinForms.ModuloContabilidad.CtasAnuales.Informes.MemoriaPsp;
-using VelvoRia.WinForms.ModuloContabilidad.CtasAnuales.Informes.Memoria;
-using VelvoRia.WinForms.ModuloContabilidad.CtasAnuales.Informes.PerdidaPsp;
-using VelvoRia.WinForms.ModuloContabilidad.CtasAnuales.Informes.PerdidaOrdinaria;
 using VelvoRia.WinForms.ModuloContabilidad.GestionVsContabilidad;
 using ORATHOR.Comunicacion;
 using System.Data.SqlClient;
-using Zalvovex.ORATHOR.BusinessLogic.ModuloContabilidad.GastosEstructuras.Impuestos;
-using VelvoRia.WinForms.ModuloContabilidad.GastosEstructuras.Impuestos;
-using VelvoRia.WinForms.ModuloContabilidad.GastosEstructuras.Impuestos.Maestros;
-using VelvoRia.WinForms.ModuloContabilidad.GastosEstructuras.Decimales.Maestros;
 
 namespace ORATHOR.MenuPrincipal
 {

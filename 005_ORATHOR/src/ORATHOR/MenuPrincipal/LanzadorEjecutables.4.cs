@@ -4,9 +4,7 @@ using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinToolbars;
 using System.Diagnostics;
 
-using Zalvovex.Oulook;
 
-using Zalvovex.Negocios.Control;
 using ORATHOR.Comunicacion;
 
 

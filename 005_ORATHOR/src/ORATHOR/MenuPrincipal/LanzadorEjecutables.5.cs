@@ -2,32 +2,11 @@ using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
-using VelvoRia.AccesoDatos.Fachadas;
-using VelvoRia.BusinessObjects;
-using VelvoRia.BusinessObjects.Maestros;
-using VelvoRia.Exceptions;
-using VelvoRia.Tab;
-using VelvoRia.WinForms.Anticiposdeclientes;
-using VelvoRia.WinForms.Auxiliares;
 using VelvoRia.WinForms.ModuloContabilidad;
-using VelvoRia.WinForms.ModuloContabilidad.ProcesosEspeciales;
-using VelvoRia.WinForms.Mantenimiento;
-using VelvoRia.WinForms.Traspasos;
-using VelvoRia.WinForms.Widgets;
-using VelvoRia.WinForms.ModuloContabilidad.ProcesosEspecialesII;
 using VelvoRia.WinForms.ModuloContabilidad.ProcesosEspecialesIII;
-using VelvoRia.WinForms.ModuloIVA;
-using VelvoRia.WinForms.Contratos;
-using VelvoRia.WinForms.Activos;
-using VelvoRia.WinForms.EspedientesMultiplesCC;
-using VelvoRia.WinForms.Fin;
-using VelvoRia.WinForms.Calendario;
-using VelvoRia.WinForms.Tareas;
 using Zalvovex.TiposDatos;
 using Zalvovex.WinForms.Util;
-using Orathor.WinForms.General.Impresionfichaconta;
 using ORATHOR.MenuPrincipal;
-using VelvoRia.WinForms.TraspasosLibresAccesoParaOratest;
 
 namespace ORATHOR.MenuPrincipal
 {

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.ServiceProcess;
 using System.Collections;
-using ORATHOR.ContabilidadNS;
 using Hashtable = System.Collections.Hashtable;
 
 namespace ORATHOR.MenuPrincipal

@@ -37,12 +37,12 @@ namespace ORATHOR.MenuPrincipal
             // not use the process table.
             if (sNomOpcion.Equals(OpcionesDelMenu.ModuloImputacionCostos.ICostos.ICompras.NecesidadesCompra))
 			{
-				frmNecesidadesCompra objfrmNecesidadesCompra=ImputacionCostos.GetFormNecesidadesCompra();
+				var objfrmNecesidadesCompra=ImputacionCostos.GetFormNecesidadesCompra();
 				objfrmNecesidadesCompra.Show();
 			}
             else if (sNomOpcion.Equals(OpcionesDelMenu.ModuloImputacionCostos.ICostos.ICompras.IntroCondicionesRecibidas))
 			{
-                frmIntroCondicionesRecibidas objfrmIntroCondicionesRecibidas = ImputacionCostos.GetFormIntroduccionCondicionesRecibidas();
+                var objfrmIntroCondicionesRecibidas = ImputacionCostos.GetFormIntroduccionCondicionesRecibidas();
                 objfrmIntroCondicionesRecibidas.Show();
 			}
             else if (sNomOpcion.Equals(OpcionesDelMenu.ModuloImputacionCostos.ICostos.ICompras.AsignacionProveedores))
@@ -51,13 +51,13 @@ namespace ORATHOR.MenuPrincipal
                 // The same window class serves two options. The string argument selects which of
                 // the two it works as, so the assignment and authorization options must pass
                 // different values.
-                frmAsignacionProveedores objFrmAsignacionProveedores = ImputacionCostos.GetFormAsignacionProveedores("AsignacionProveedores");
+                var objFrmAsignacionProveedores = ImputacionCostos.GetFormAsignacionProveedores("AsignacionProveedores");
 				objFrmAsignacionProveedores.Show();
 			}
             else if (sNomOpcion.Equals(OpcionesDelMenu.ModuloImputacionCostos.ICostos.ICompras.AutorizacionProveedores))
 			{
 				
-                frmAsignacionProveedores objfrmAsignacionProveedores = ImputacionCostos.GetFormAsignacionProveedores("AutorizacionProveedores");
+                var objfrmAsignacionProveedores = ImputacionCostos.GetFormAsignacionProveedores("AutorizacionProveedores");
 				objfrmAsignacionProveedores.Show();
 			}
             else if (sNomOpcion.Equals(ImpCostos_Retenciones))
@@ -121,7 +121,7 @@ namespace ORATHOR.MenuPrincipal
                 // the usual start-once rule applies.
                 if (Configuration.DevelopmentMode)
                 {
-                    frmGastosoIngresos objfrmGastosoIngresos = ImputacionCostos.GetFormGastosoIngresos();
+                    var objfrmGastosoIngresos = ImputacionCostos.GetFormGastosoIngresos();
                     objfrmGastosoIngresos.Show();
                 }
                 else
@@ -248,32 +248,32 @@ namespace ORATHOR.MenuPrincipal
 			{
 				// These options open windows directly, with no process bookkeeping. Each click
 				// asks ImputacionCostos for the form and shows it.
-				frmComprobantesRetencionIva objfrmComprobantesRetencionIva=ImputacionCostos.GetFormComprobantesRetencionIva();
+				var objfrmComprobantesRetencionIva=ImputacionCostos.GetFormComprobantesRetencionIva();
 				objfrmComprobantesRetencionIva.Show();
 			}
             else if (sNomOpcion.Equals(OpcionesDelMenu.ModuloImputacionCostos.ICostos.BorrarFactura))
 			{
-				frmBorrarFactura frmBorrar = ImputacionCostos.GetFormBorrarFactura();
+				var frmBorrar = ImputacionCostos.GetFormBorrarFactura();
 				frmBorrar.Show();
 			}
             else if (sNomOpcion.Equals(OpcionesDelMenu.ModuloImputacionCostos.ICostos.ICompras.GeneracionContratos))
 			{
-				frmGeneracionContratos frmGeneracion = ImputacionCostos.GetFormGeneracionContratos();
+				var frmGeneracion = ImputacionCostos.GetFormGeneracionContratos();
 				frmGeneracion.Show();
 			}
             else if (sNomOpcion.Equals(OpcionesDelMenu.ModuloImputacionCostos.ICostos.ICompras.ValidacionContratos))
 			{
-				frmValidacionContratos frmValidacion = ImputacionCostos.GetFormValidacionContratos();
+				var frmValidacion = ImputacionCostos.GetFormValidacionContratos();
 				frmValidacion.Show();
             }
             else if (sNomOpcion.Equals(OpcionesDelMenu.ModuloImputacionCostos.ICostos.ICompras.MantenimientoContratos))
             {
-                frmMantenimientoContratos frmMantenimiento = ImputacionCostos.GetFormMantenimientoContratos();
+                var frmMantenimiento = ImputacionCostos.GetFormMantenimientoContratos();
                 frmMantenimiento.Show();
             }
             else if (sNomOpcion.Equals(OpcionesDelMenu.ModuloImputacionCostos.ICostos.ICompras.EmisionPedidos))
             {
-                frmEmisionPedidos frmEmisionPedidos = ImputacionCostos.GetFormEmisionPedidos();
+                var frmEmisionPedidos = ImputacionCostos.GetFormEmisionPedidos();
                 frmEmisionPedidos.Show();
             }
 		}
@@ -325,7 +325,7 @@ namespace ORATHOR.MenuPrincipal
                 // The plain option always opens the built-in window, whatever the development
                 // mode. It never touches the process entry that the A option stored under the same
                 // key.
-                frmTrabajadorDatosPersonales FrmTrabajadorDatosPersonales = ImputacionCostos.GetFormTrabajadorDatosPersonales();
+                var FrmTrabajadorDatosPersonales = ImputacionCostos.GetFormTrabajadorDatosPersonales();
                 FrmTrabajadorDatosPersonales.Show();
 			}
             else if (sNomOpcion.Equals(ImpCostos_Trab_ABCMCatTraA))
@@ -345,7 +345,7 @@ namespace ORATHOR.MenuPrincipal
 			{
                 // The plain category option opens the built-in window. Its key in the process
                 // table belongs to the external program started by the A option.
-                frmPuestoTrabajador FrmPuestoTrabajador = ImputacionCostos.GetFormPuestoTrabajador();
+                var FrmPuestoTrabajador = ImputacionCostos.GetFormPuestoTrabajador();
                 FrmPuestoTrabajador.Show();
 			}
             else if (sNomOpcion.Equals(ImpCostos_Trab_ListTra))
@@ -452,27 +452,27 @@ namespace ORATHOR.MenuPrincipal
                 // The calendar and payroll-cost options below only open built-in windows. They are
                 // listed apart from the external-program options, and their relative order does
                 // not matter because their names are distinct.
-                frmCalLaboral FrmCalLaboral = ImputacionCostos.GetFormCalLaboral();
+                var FrmCalLaboral = ImputacionCostos.GetFormCalLaboral();
                 FrmCalLaboral.Show();
 			}
             else if (sNomOpcion.Equals(ImpCostos_Trab_CostosNom_IngCostoNomina))
             {
-                frmIngresoCostosNomina frmIngCostNom = ImputacionCostos.GetFormIngresoCostosNomina();
+                var frmIngCostNom = ImputacionCostos.GetFormIngresoCostosNomina();
                 frmIngCostNom.Show();
             }
             else if (sNomOpcion.Equals(ImpCostos_Trab_Cal_ParamCalendario))
 			{
-                frmParamCalendario FrmParamCalendario = ImputacionCostos.GetFormParamCalendario();
+                var FrmParamCalendario = ImputacionCostos.GetFormParamCalendario();
                 FrmParamCalendario.Show();
 			}
             else if (sNomOpcion.Equals(ImpCostos_Trab_Cal_CalTrabajador))
 			{
-                frmCalTrabajador FrmCalTrabajador = ImputacionCostos.GetFormCalTrabajador();
+                var FrmCalTrabajador = ImputacionCostos.GetFormCalTrabajador();
                 FrmCalTrabajador.Show();
 			}
             else if (sNomOpcion.Equals(ImpCostos_Trab_CostosNom_CostosDelPersonal))
 			{
-                frmCostosDelPersonal FrmCostosDelPersonal = ImputacionCostos.GetFormCostosDelPersonal();
+                var FrmCostosDelPersonal = ImputacionCostos.GetFormCostosDelPersonal();
                 FrmCostosDelPersonal.Show();
 			}
 		}
@@ -500,7 +500,7 @@ namespace ORATHOR.MenuPrincipal
                 // the window opens and the process table is neither read nor written.
                 if (Configuration.DevelopmentMode)
                 {
-                    frmTarifas objFrmTarifas = ImputacionCostos.GetFormTarifas();
+                    var objFrmTarifas = ImputacionCostos.GetFormTarifas();
                     objFrmTarifas.Show();
                 }
 			    else if(!objHashtableProcesos.ContainsKey(Inmovilizado_Tarifas))
@@ -529,7 +529,7 @@ namespace ORATHOR.MenuPrincipal
                 // otherwise the program starts if it has no entry, or restarts if it has exited.
                 if(Configuration.DevelopmentMode)
                 {
-                    frmPartesdeMaquinaria FrmPartesdeMaquinaria = ImputacionCostos.GetFormPartesdeMaquinaria();
+                    var FrmPartesdeMaquinaria = ImputacionCostos.GetFormPartesdeMaquinaria();
                     FrmPartesdeMaquinaria.Show();                    
                 }
                 else if(!objHashtableProcesos.ContainsKey(Inmovilizado_PartesMaq))
@@ -644,7 +644,7 @@ namespace ORATHOR.MenuPrincipal
             {
                 // This window is fetched anew on every click and is not tracked. Repeated clicks
                 // therefore depend on what GetFormMovimientosArticulos returns.
-                frmMovimientosArticulos frmMov = ImputacionCostos.GetFormMovimientosArticulos();
+                var frmMov = ImputacionCostos.GetFormMovimientosArticulos();
                 frmMov.Show();
             }
             else if (sNomOpcion.Equals(Consulta_StockArticulos))

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using VelvoRia.Config;
 using ORATHOR.Comunicacion;
-using OpcionesDelMenu = Zalvovex.TiposDatos.OpcionesDelMenu;
 using Ficheros = ORATHOR.Comunicacion.ModuloPromotora.Ficheros;
 
 using Infragistics.Win.UltraWinTree;

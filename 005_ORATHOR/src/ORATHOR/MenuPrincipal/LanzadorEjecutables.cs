@@ -257,7 +257,7 @@ namespace ORATHOR.MenuPrincipal
             {
                 if (Config.Configuration.DevelopmentMode)
                 {
-                    VelvoRia.WinForms.Comunes.Ficheros.Delegaciones.DelegacionesInitialForm frm = new VelvoRia.WinForms.Comunes.Ficheros.Delegaciones.DelegacionesInitialForm();
+                    System.Windows.Forms.Form frm = Comunicacion.ModuloComunes.getFormDelegaciones(sCodPant, sGrupo);
                     Comunicacion.MenuPrincipal.getFormMenuPrincipal().addFormMDI(frm);
                 }
                 else
@@ -282,7 +282,7 @@ namespace ORATHOR.MenuPrincipal
             {
                 if (Config.Configuration.DevelopmentMode)
                 {
-                    VelvoRia.WinForms.Comunes.Ficheros.TipoIva.IvasInitialForm frm = new VelvoRia.WinForms.Comunes.Ficheros.TipoIva.IvasInitialForm();
+                    ORATHOR.ModuloComunes.Ficheros.TiposDeIva.TipoDeIvaBoundForm frm = new ORATHOR.ModuloComunes.Ficheros.TiposDeIva.TipoDeIvaBoundForm();
                     Comunicacion.MenuPrincipal.getFormMenuPrincipal().addFormMDI(frm);
                 }
                 else
@@ -327,7 +327,7 @@ namespace ORATHOR.MenuPrincipal
             {
                 if (Config.Configuration.DevelopmentMode)
                 {
-                    VelvoRia.WinForms.Comunes.Ficheros.Timbres.TimbresInitialForm frm = new VelvoRia.WinForms.Comunes.Ficheros.Timbres.TimbresInitialForm();
+                    ORATHOR.ModuloComunes.Ficheros.Timbres.TimbresBoundForm frm = new ORATHOR.ModuloComunes.Ficheros.Timbres.TimbresBoundForm();
                     Comunicacion.MenuPrincipal.getFormMenuPrincipal().addFormMDI(frm);
                 }
                 else

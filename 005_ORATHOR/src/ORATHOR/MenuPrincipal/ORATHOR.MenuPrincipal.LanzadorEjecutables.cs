@@ -2,7 +2,6 @@ using System;
 using Microsoft.Win32;
 using VelvoRia.Config;
 using Infragistics.Win.UltraWinTree;
-using BrariTor.Comunes;
 using System.ServiceProcess;
 
 namespace ORATHOR.MenuPrincipal

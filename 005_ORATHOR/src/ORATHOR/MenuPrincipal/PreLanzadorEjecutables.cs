@@ -43,7 +43,7 @@ namespace ORATHOR.MenuPrincipal
                 }
                 // The flag is set only after the modal message is closed, while the timer is
                 // already running.
-                ZalvovexMessageBox.Show("El usuario " + DatosUserGeneral.NombreSesion + " ha sido desconectado de la aplicación\nen forma incorrecta. Por favor, salga del sistema e ingrese nuevamente, de lo\ncontrario la aplicación finalizará en 5 minutos", "Usuario desconectado", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.error);
+                ZalvovexMessageBox.Show("El usuario " + DatosUserGeneral.NombreSesion + " ha sido desconectado de la aplicación\nen forma incorrecta. Por favor, salga del sistema e ingrese nuevamente, de lo\ncontrario la aplicación finalizará en 5 minutos", "Usuario desconectado", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Error);
                 bProcesoCierreIniciado = true;
             }
         }
@@ -79,7 +79,7 @@ namespace ORATHOR.MenuPrincipal
                     if (objUltraTreeNode.Key.Equals("Pruebas"))
                     {
                         String sKeyNode = objUltraTreeNode.Key.Trim();
-                        return ModuloSeguridad.getPruebaFormBancosTerceros(sKeyNode, sGrupo);
+                        return Comunicacion.ModuloSeguridad.getPruebaFormBancosTerceros(sKeyNode, sGrupo);
                     }
                 }
             }
@@ -108,31 +108,31 @@ namespace ORATHOR.MenuPrincipal
                     LanzadorEjecutables.EjecutablesModComunes(objUltraTreeNode, sGrupo); //Sólo escribe en la traza
                     if (sKeyNode.Equals(Ficheros.Paises))
                     {
-                        return ModuloComunes.getFormPaises(sKeyNode, sGrupo);
+                        return Comunicacion.ModuloComunes.getFormPaises(sKeyNode, sGrupo);
                     }
                     else if (sKeyNode.Equals(Ficheros.Provincias))
                     {
-                        return ModuloComunes.getFormProvincias(sKeyNode, sGrupo);
+                        return Comunicacion.ModuloComunes.getFormProvincias(sKeyNode, sGrupo);
                     }
                     else if (sKeyNode.Equals(Ficheros.CPostales))
                     {
-                        return ModuloComunes.getFormCodigoPostales(sKeyNode, sGrupo);
+                        return Comunicacion.ModuloComunes.getFormCodigoPostales(sKeyNode, sGrupo);
                     }
                     else if (sKeyNode.Equals(Ficheros.TiposIVA))
                     {
-                        return ModuloComunes.getFormTiposDeIva(sKeyNode, sGrupo);
+                        return Comunicacion.ModuloComunes.getFormTiposDeIva(sKeyNode, sGrupo);
                     }
                     else if (sKeyNode.Equals(Ficheros.Delegaciones))
                     {
-                        return ModuloComunes.getFormDelegaciones(sKeyNode, sGrupo);
+                        return Comunicacion.ModuloComunes.getFormDelegaciones(sKeyNode, sGrupo);
                     }
                     else if (sKeyNode.Equals(Ficheros.AgenciasBancarias))
                     {
-                        return ModuloComunes.getFormAgenciasBancarias(sKeyNode, sGrupo);
+                        return Comunicacion.ModuloComunes.getFormAgenciasBancarias(sKeyNode, sGrupo);
                     }
                     else if (sKeyNode.Equals(Ficheros.ACMSubvencionesAlquileres))
                     {
-                        return ModuloComunes.getFormACMSubvencionesAlquileres(sKeyNode, sGrupo);
+                        return Comunicacion.ModuloComunes.getFormACMSubvencionesAlquileres(sKeyNode, sGrupo);
                     }
                 }
             }

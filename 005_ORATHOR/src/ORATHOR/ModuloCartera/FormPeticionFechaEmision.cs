@@ -8,10 +8,7 @@ using Zalvovex.WinForms.Util;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.LogicaNegocio;
 using BrariTor;
-using ORATHOR.LogicaDeNegocio.LibreriaXML.SchemaPagare;
 using GarlaVan;
-using SystemGeneralDataSetTableAdapters;
-using ORATHOR.ModuloCartera.ModuloCarteraPagos;
 using Orathor.ModuloCartera.ModuloCarteraPagos.Procesos.Pagares.GeneracionEimpresionPagares;
 
 namespace ORATHOR.ModuloCartera

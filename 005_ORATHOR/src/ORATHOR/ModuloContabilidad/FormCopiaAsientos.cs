@@ -20,7 +20,6 @@ using VelvoRia.Core;
 using ORATHOR.MenuPrincipal;
 using ORATHOR.Comunicacion;
 using WelriTor;
-using Zalvovex.Contabilidad.Orathor;
 using VelvoRia.SQLOrathor.Tablas;
 
 

@@ -7,21 +7,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
 
-using Zalvovex.Interfaces.Runtime;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;
 using GarlaVan;
-using Zalvovex.BusinessLogic;
 using Zalvovex.BasesDatos;
 using WelriTor;
-using VelvoRia.Exceptions;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.Runtime;
-using VelvoRia.BasesDatos;
-using VelvoRia.Controles;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.SQLOrathor.Applicaction;
 using ORATHOR.Comunicacion;
 
 #endregion Includes	

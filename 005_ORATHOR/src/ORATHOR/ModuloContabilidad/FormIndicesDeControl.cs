@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 using VelvoRia.LogicaNegocio;
 using WelriTor;
 using Zalvovex.Interfaces.Util;
-using WelriTor.ClasesAuxiliares;
 using VelvoRia.Core;
 using Zalvovex.Interfaces;
 

@@ -1,17 +1,8 @@
 using DataDynamics.ActiveReports;
 
-using BaseDatos;
-using TiposDatoSql;
-using ZalvovexBusinessObjects;
-using WorkflowEngine;
 using AlnoTra;
-using AlnoTra.Bureaucart;
 
 
-using Utilidades;
-using Utilidades.BaseDatos;
-using Utilidades.Iconos;
-using Utilidades.Especificos;
 
 
 namespace ORATHOR.ModuloGestionComercial

@@ -5,8 +5,6 @@ using System.Drawing;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Data;
-using ZalvovexBusinessObjects.GestionComercial.Informes;
-using TelraZo.GestionComercial;
 
 #endregion
 

@@ -4,8 +4,6 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Windows.Forms;
 using System.Data;
-using BusinessLogic.Util;
-using BusinessUtils;
 #endregion
 
 namespace ORATHOR.ModuloGestionComercial

@@ -4,14 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using ORATHOR.Comunicacion;
 using WelriTor;
-using Zalvovex.ExceptionsExtra;
 using BrariTor;
-using Zalvovex.LogicaNegocio;
-using Zalvovex.LogicaNegocio.Usuarios;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.SQLOrathor.Views;
-using Zalvovex.TipoDatosUtil;
 using Zalvovex.WinForms.Util;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
@@ -24,9 +19,6 @@ using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinChart;
-using Infragistics.Win.Carrousel;
-using Zalvovex.WinForms.BusquedaGenerica;
-using Zalvovex.WinForms.SGI.ListadoTablas;
 
 namespace ORATHOR.ModuloGestionComercial
 {

@@ -1,13 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Zalvovex.ImagenesConIconos;
 using System.Data;
 
 using VelvoRia.LogicaNegocio;
-using VelvoRia.ObjetosNegocio;
-using VelvoRia.InterfazUsuario.Orathor;
-using VelvoRia.Comunicaciones;
-using VelvoRia.ORATHOR;
 
 namespace ORATHOR.ModuloGestionComercial
 {

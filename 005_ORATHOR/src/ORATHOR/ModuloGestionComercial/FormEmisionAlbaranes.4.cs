@@ -2,9 +2,7 @@
 
 using System;
 using System.Windows.Forms;
-using System.Workflow.ComponentModel;
 
-using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinExplorerBar;
@@ -12,37 +10,16 @@ using Infragistics.Win.UltraWinGrid;
 
 using ORATHOR.Comunicacion;
 
-using Zalvovex.AplicacionOFC.ImportacionModificaciones;
 using Zalvovex.BasesDatos;
-using Zalvovex.BusinessLogic;
-using Zalvovex.BusinessLogic.FAPI;
 using WelriTor;
 using GarlaVan;
-using Zalvovex.GlobalDatos;
-using Zalvovex.Impresion;
 using AlnoTra;
-using AlnoTra.Definition;
-using AlnoTra.Workflow;
-using VelvoRia.Busqueda;
-using VelvoRia.Comunicacion;
-using VelvoRia.Controles;
-using VelvoRia.Impresion;
-using VelvoRia.Interfaz;
-using VelvoRia.Interfaz.Actions;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.Metodos;
-using VelvoRia.SQLOrathor.Negocio;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.SQLOrathorView;
-using VelvoRia.Util;
-using Zalvovex.ServiciosWeb;
-using Zalvovex.WinForms.Controles;
 using Zalvovex.WinForms.Util;
-using Zalvovex.WorkflowEngine;
 
 using WelriTor;
 
-using Workflow.ORATHOR;
 
 using ComboItem = Infragistics.Win.ValueListItem;
 

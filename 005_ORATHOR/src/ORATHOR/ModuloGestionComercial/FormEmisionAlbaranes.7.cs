@@ -3,37 +3,24 @@ using System.Data;
 using System.Windows.Forms;
 
 using GarlaVan;
-using Zalvovex.WinForms.Forms;
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.UpdateFormBinding;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor;
 
-using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using ORATHOR.MenuPrincipal;
 
 using Zalvovex.BasesDatos;
 using ORATHOR.Comunicacion;
-using Zalvovex.WinForms.UltraControles;
-using VelvoRia.WinForms.Busquedas;
 using WelriTor;
 using VelvoRia.WinForms.Util;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.Interfaces.Excepciones;
-using Zalvovex.Interfaces.UpdateFormBinding;
-using Zalvovex.Excepciones;
 using BrariTor;
 using System.Windows.Forms.Design;
 using VelvoRia.WinForms;
-using Orathor.Net.PostVenta.DataSet;
-using Zalvovex.Ficheros.Util;
 using VelvoRia;
-using Zalvovex.BasesDatos.ADO_NET;
-using ORATHOR.ExportacionesAEK.Fin4.Compatibilidad_altas_bajas;
-using VelvoRia.LogicaNegocio.Compatibilidad_altas_bajas;
 
 namespace ORATHOR.ModuloGestionComercial
 {

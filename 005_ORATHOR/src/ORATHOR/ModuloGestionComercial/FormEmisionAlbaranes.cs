@@ -1,17 +1,11 @@
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Zalvovex.BusinessObjects;
 using WelriTor;
-using Zalvovex.Excepciones;
 using AlnoTra;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.Controles;
-using Zalvovex.WinForms.Enumerados;
-using Zalvovex.GestionFicherosStd;
-using VelvoRia.LogicaNegocio.DatosDiseno;
 
 
 namespace ORATHOR.ModuloGestionComercial

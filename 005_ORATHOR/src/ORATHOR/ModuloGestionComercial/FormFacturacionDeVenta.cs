@@ -13,11 +13,8 @@ namespace ORATHOR.ModuloGestionComercial {
     using System.Drawing;
     using System.Windows.Forms;
     using Zalvovex.WinForms.Util;
-    using Zalvovex.InterfazGeneral.Migrograbador;
 	using IxraRex;
     using Zalvovex.Interfaces.Util;
-    using SinUpdate;
-    using Zalvovex.Util.Formateador;
     using BrariTor; 
     public partial class FormFacturacionDeVenta : Form, IScreenId {
         

@@ -3,7 +3,6 @@ using System.Data;
 using ORATHOR.Comunicacion;
 using VelvoRia.SQLOrathor.ServiciosDeConsulta.Facturacion;
 using VelvoRia.SQLOrathor.EstructuraLogica;
-using ORATHOR.Comercial.Facturación_Venta;
 using System.Windows.Forms;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;

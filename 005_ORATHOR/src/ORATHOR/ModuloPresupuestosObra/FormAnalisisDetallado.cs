@@ -10,17 +10,10 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
 using Zalvovex;
-using Zalvovex.Util;
-using Zalvovex.BBDD;
-using Zalvovex.BBDD.Comunicacion;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
 using WelriTor;
-using Zalvovex.Mensajes;
-using WelriTor.Eventos;
-using Zalvovex.InterfazUsuario.Interfaz;
 using ORATHOR.Comunicacion;
-using ORATHOR.Comunicacion.ModuloLogicoObras;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
 

@@ -7,16 +7,11 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using VelvoRia.WinForms.Util;
-using VelvoRia.Defs;
-using VelvoRia.Errors;
-using VelvoRia.ExceptionsManager;
-using VelvoRia.Media.Logging;
 using VelvoRia.LogicaNegocio;
 using Zalvovex.WinForms.Util;
 using WelriTor;
 using Zalvovex.Interfaces;
 using BrariTor;
-using Zalvovex.AdministracionSistema.SQLAdministracionSistema;
 
 using VelvoRia.Core.Seguridad;
 using VelvoRia.Core;

@@ -14,7 +14,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
 using System.Drawing;
-using Zalvovex.WinForms.RunTime;
 using GarlaVan;
 using IxraRex;
 using ORATHOR.Comunicacion.ModuloPresupuestosObra;

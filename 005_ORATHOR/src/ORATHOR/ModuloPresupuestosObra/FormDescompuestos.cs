@@ -10,10 +10,8 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
 using Infragistics.Shared;
 using ZalvovexInterfaces = Zalvovex.Interfaces;
-using WelriTor = WelriTor;
 using ZalvovexComun = ORATHOR.Comunicacion;
 using ZalvovexSQL = VelvoRia.SQLOrathor;
-using ZalvovexDatos = Zalvovex.DatosGenerales;
 using ZalvovexSeguridad= VelvoRia.Core.Seguridad;
 
 namespace ORATHOR.ModuloPresupuestosObra

@@ -8,11 +8,8 @@ using VelvoRia.SQLOrathor.ServiciosDeConsulta.PresupuestosObra.InformesObra;
 using VelvoRia.LogicaNegocio;
 using WelriTor;
 using IxraRex;
-using Zalvovex.ExportacionReports;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;
-using VelvoRia.Informes.ObrasCheckList;
-using Zalvovex.WinForms.Orathor;
 using ORATHOR.Comunicacion.ModuloPresupuestosObra;
 using ORATHOR.Comunicacion;
 

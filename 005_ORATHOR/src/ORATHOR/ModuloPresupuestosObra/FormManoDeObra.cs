@@ -15,7 +15,6 @@ using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.WinForms.Util;
-using Zalvovex.Utilidades;
 using Zalvovex.WinForms.Util;
 
 namespace ORATHOR.ModuloPresupuestosObra

@@ -26,8 +26,6 @@ using VelvoRia.Core.Seguridad;
 using VelvoRia.WinForms.Util;
 
 using ORATHOR.Comunicacion;
-using VelvoRia.Core.ObjetoEditable;
-using VelvoRia.Core.Costeo;
 
 
 namespace ORATHOR.ModuloPresupuestosObra

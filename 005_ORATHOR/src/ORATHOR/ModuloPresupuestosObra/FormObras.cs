@@ -22,26 +22,16 @@ using System.Data.SqlClient;
 
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
-using VelvoRia.Core.Impl.Hibernate;
-using VelvoRia.Core.Impl.Dimensiones;
-using VelvoRia.Core.Registros;
 
 using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.SQLOrathor.ServiciosDeConsulta;
 using VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos;
-using VelvoRia.SQLOrathor.ServiciosDeConsulta.InfDiarioObra;
 
 using VelvoRia.WinForms.Util;
-using VelvoRia.WinForms.Controles;
-using VelvoRia.WinForms.Controles.Grid;
 
-using Zalvovex.WinForms.Controles;
-using Zalvovex.WinForms.Controles.Util;
 
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.CargaGrid;
-using Zalvovex.WinForms.Controles.WorkflowEngine;
 
 using BrariTor;
 
@@ -50,9 +40,7 @@ using IxraRex;
 using VelvoRia.LogicaNegocio;
 
 using Zalvovex.Interfaces;
-using VelvoRia.Exceptions;
 
-using Zalvovex.TiposDatos.Formularios;
 using Zalvovex.BasesDatos;
 
 using ORATHOR.Comunicacion;

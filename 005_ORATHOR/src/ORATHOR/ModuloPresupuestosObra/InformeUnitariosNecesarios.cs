@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using ORATHOR.Comunicacion ;
-using ZalvovexTiposDatos;
 
 namespace ORATHOR.ModuloPresupuestosObra
 {

@@ -6,16 +6,10 @@ using System.Data;
 using System.IO;
 using VelvoRia.SQLOrathor.Tablas;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.WinForms.ModuloGeneral;
 using Zalvovex.WinForms.Util;
 using GarlaVan;
-using Zalvovex.BBDDOrathor;
-using Zalvovex.BusinessLogic.Medios.Controladores;
-using Zalvovex.BusinessObjects.Medios.Entidades;
 using VelvoRia.SQLOrathor.EstructuraLogica;
 using ORATHOR.Comunicacion;
-using Zalvovex.Types;
-using Zalvovex.Tools;
 using BrariTor;
 using ORATHOR;
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using ORATHOR.Comunicacion;
-using ORATHOR.Comunicacion.ModuloTerceros;
 using ORATHOR.LogicaDeNegocio;
 using GarlaVan;
 using BrariTor;

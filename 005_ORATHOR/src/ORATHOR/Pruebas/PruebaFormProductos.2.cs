@@ -9,13 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolbars;
 
-using ORATHOR.Eventos;
-using ORATHOR.Comunes;
-using ORATHOR.Productos;
-using ORATHOR.Inmuebles.Logic;
-using ORATHOR.Usuarios;
 using Zalvovex.Interfaces;
-using ORATHOR.Comunes.CamposLogic;
 
 namespace ORATHOR.Pruebas
 {

@@ -10,18 +10,12 @@ using Infragistics.Win.UltraWinTabControl;
 using VelvoRia;
 using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
-using Zalvovex.BusinessObjects;
 using Zalvovex.Interfaces;
-using Zalvovex.StartUp;
-using Zalvovex.FicherosGenericos;
 using WelriTor;
-using WelriTor.Clases;
 using BrariTor;
 using Zalvovex.BasesDatos;
-using Zalvovex.BusinessObjects.Workflow;
 using System.Drawing.Design;
 
-using VelvoRia.Business.Facturacion;
 
 using ORATHOR.Comunicacion;
 

@@ -1,6 +1,5 @@
 using System;
 using Zalvovex.Interfaces;
-using BrariTor.Idioma;
 
 namespace ORATHOR.Pruebas
 {

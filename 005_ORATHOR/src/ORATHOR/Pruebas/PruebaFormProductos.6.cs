@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-using ORATHOR.FormCapaUsuario;
 using ORATHOR.LogicaDeNegocio;
 using Zalvovex.BasesDatos;
 using WelriTor;

@@ -4,19 +4,14 @@ using System.Data;
 
 using Zalvovex.Interfaces.Util;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.LogicaNegocio.Util;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using ORATHOR.Comunicacion;
-using FuncionesComunes;
 using Zalvovex.WinForms.Util;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Zalvovex.Interfaces;
-using Zalvovex.Interfaces.DataBinding;
 
-using Zalvovex.Interfaces.ControlExtension;
-using Local;
 
 
 

@@ -4,7 +4,6 @@ using System;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 using Zalvovex.Interfaces;
-using Zalvovex.Constantes;
 using System.Windows.Forms;
 using Infragistics.Win;
 

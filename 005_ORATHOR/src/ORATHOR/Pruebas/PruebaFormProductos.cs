@@ -1,33 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Zalvovex.Interfaces;
-using WelriTor.Objetos.Propiedades;
-using WelriTor.Objetos.Propiedades.Conversor;
-using Zalvovex.ObjetosNegocio.Consultas;
-using Zalvovex.ObjetosNegocio.Objetos;
-using WelriTor.Objetos;
-using Zalvovex.AccesoDatos.Comandos.Maestros.Clases;
-using Zalvovex.AccesoDatos.Comandos.Maestros.Interfaces;
-using Zalvovex.BBDD.SQLServer;
 using BBDD = Zalvovex.BBDD;
-using Zalvovex.BBDD.Propiedades;
-using Zalvovex.AccesoDatos.Comandos.Interfaces;
-using Zalvovex.Utilidades.Interfaces;
-using Zalvovex.AccesoDatos.Comandos.FuncionesAuxiliares.Interfaces;
-using Zalvovex.Constantes.Codigos.Maestros;
-using Zalvovex.Utilidades.Clases;
-using Zalvovex.Constantes;
-using Zalvovex.Constantes.Codigos.Comandos;
 using Infragistics.Win.UltraWinStatusBar;
-using Zalvovex.Utilidades_GUI;
-using Zalvovex.NegocioAuxiliar;
-using Zalvovex.Enumeraciones;
-using Zalvovex.AccesoDatos.ComandosBDD.Interfaces;
-using Zalvovex.BBDD.Excepciones;
-using Zalvovex.ObjetosNegocio.TiposDatos.Maestros.Redefinicion;
-using Zalvovex.ObjetosNegocio.TiposDatos.Maestros;
-using Zalvovex.ObjetosNegocio.TiposDatos.Maestros.Maestros.Redefinicion;
-using Zalvovex.ObjetosNegocio.TiposDatos.Maestros.Maestros;
 using TiposDatos = Zalvovex.ObjetosNegocio.TiposDatos;
 
 

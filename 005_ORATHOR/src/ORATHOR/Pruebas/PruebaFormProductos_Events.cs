@@ -2,34 +2,21 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using Zalvovex.Comunes;
 using GarlaVan;
 using BrariTor;
 using VelvoRia;
-using BrariTor.BasesDatos.FactoriaBD;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.SQLOrathor.FuncionesSQL;
-using VelvoRia.LogicaNegocio.Enumerados;
-using Zalvovex.View.Actividades;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using Zalvovex.WinForms.Util;
-using Zalvovex.Enumerados;
 using Zalvovex.Interfaces;
-using Zalvovex.Interfaces.Constantes;
-using Zalvovex.Interfaces.Util.ZalvovexMessageBox;
-using Zalvovex.Ejecuciones;
+using static Zalvovex.Interfaces.Util.ZalvovexMessageBox;
 using VelvoRia.LogicaNegocio;
-using ORATHOR.Constantes;
 using ORATHOR.Comunicacion;
-using ORATHOR.Tablas;
 using ORATHOR.LogicaDeNegocio;
-using ORATHOR.Clases;
-using ORATHOR.Constantes.Componentes;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
-using ORATHOR.Presupuesto;
 using ORATHOR.ModuloPromotora;
-using ORATHOR.Clases.Comunes;
 
 namespace ORATHOR.Pruebas
 {

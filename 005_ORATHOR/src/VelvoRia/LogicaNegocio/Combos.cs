@@ -15,8 +15,6 @@ using Zalvovex.BasesDatos;
 using WelriTor;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.Utils;
-using Zalvovex.Workflow.UltraWFDesignerControl;
-using VelvoRia.LogicaNegocio.Calculos;
 
 
 using System.Data;
@@ -979,13 +977,13 @@ namespace VelvoRia.LogicaNegocio
             {
 
                 //Todas las obras
-                objZalvovexComboEditorEstado.Items.Add(Enums.EstadoDeObra.Todos, "Obras Abiertas");
+                objZalvovexComboEditorEstado.Items.Add(Utils.Enums.EstadoDeObra.Todos, "Obras Abiertas");
 
                 //Obras activas (sin cerrar)
-                objZalvovexComboEditorEstado.Items.Add(Enums.EstadoDeObra.Activo, "Obras Activas");
+                objZalvovexComboEditorEstado.Items.Add(Utils.Enums.EstadoDeObra.Activo, "Obras Activas");
 
                 //Obras cerradas
-                objZalvovexComboEditorEstado.Items.Add(Enums.EstadoDeObra.Inactivo, "Obras Cerradas");
+                objZalvovexComboEditorEstado.Items.Add(Utils.Enums.EstadoDeObra.Inactivo, "Obras Cerradas");
             }
             catch (Exception ex)
             {
@@ -1189,10 +1187,10 @@ namespace VelvoRia.LogicaNegocio
             {
                 // The values are EstadosFacturas enum members, so Value must be cast back to that
                 // enum.
-                objZalvovexComboEditorEstadosFacturas.Items.Add(Zalvovex.TiposDatos.GEnumerados.EstadosFacturas.PendienteReimprimir, "Pendiente de reimprimir");
-                objZalvovexComboEditorEstadosFacturas.Items.Add(Zalvovex.TiposDatos.GEnumerados.EstadosFacturas.ReimpresaSinContabilizar, "Reimpresas sin contabilizar");
-                objZalvovexComboEditorEstadosFacturas.Items.Add(Zalvovex.TiposDatos.GEnumerados.EstadosFacturas.ReimpresaContabilizar, "Reimpresas contabilizadas");
-                objZalvovexComboEditorEstadosFacturas.Items.Add(Zalvovex.TiposDatos.GEnumerados.EstadosFacturas.NoDeseaReimprimir, "No desea reimprimir");
+                objZalvovexComboEditorEstadosFacturas.Items.Add(Zalvovex.TiposDatos.GEnumerados.EstadosFacturas.PendienteDeReimprimir, "Pendiente de reimprimir");
+                objZalvovexComboEditorEstadosFacturas.Items.Add(Zalvovex.TiposDatos.GEnumerados.EstadosFacturas.ReImpresa, "Reimpresas sin contabilizar");
+                objZalvovexComboEditorEstadosFacturas.Items.Add(Zalvovex.TiposDatos.GEnumerados.EstadosFacturas.ReImpresaContabilizada, "Reimpresas contabilizadas");
+                objZalvovexComboEditorEstadosFacturas.Items.Add(Zalvovex.TiposDatos.GEnumerados.EstadosFacturas.NoDeseaReImprimir, "No desea reimprimir");
             }
             catch (Exception ex)
             {
@@ -1851,7 +1849,7 @@ namespace VelvoRia.LogicaNegocio
 
         public static void CargarComboIdioma(BBDD objBBDD,ZalvovexComboEditor objCombo)
         {
-            objCombo.Clear();
+            objCombo.Items.Clear();
             objCombo.Items.Add("Todos","Todos");
             objCombo.SelectedIndex = 0;
             try

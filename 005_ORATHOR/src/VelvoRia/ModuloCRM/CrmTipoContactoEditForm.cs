@@ -4,6 +4,7 @@ using VelvoRia.Core.CRM;
 using VelvoRia.Core;
 using Zalvovex.WinForms.Util;
 using Zalvovex.Interfaces.Util;
+using Interfaces = Zalvovex.Interfaces;
 
 namespace VelvoRia.ModuloCRM
 {

@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-using ORATHOR.Comunicacion.ModuloCRM;
 
 using GarlaVan;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.Interfaces.Workflow.Engine;
 using VelvoRia.Core.CRM;
 using Zalvovex.WinForms.Util;
 

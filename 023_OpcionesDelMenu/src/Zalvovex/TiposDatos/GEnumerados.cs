@@ -219,10 +219,6 @@ namespace Zalvovex.TiposDatos
 			SQLServer = 4,
             MySQL = 5,
             Odbc = 6,
-            // Oracle versions the report generator (GeneradorInformes) names; all connect as Oracle.
-            Oracle90 = Oracle,
-            Oracle9i = Oracle,
-            Oracle10G = Oracle,
 		}
 
 
@@ -296,10 +292,7 @@ namespace Zalvovex.TiposDatos
 			/// rely on exactly these codes.
 			/// </summary>
 			False = 0,
-			True = 1,
-			// Spanish names the report generator (GeneradorInformes) uses for the same values.
-			No = False,
-			Si = True
+			True = 1
 		}
 
 

@@ -18,7 +18,7 @@ namespace ORATHOR.Comunicacion.ModuloFacturacion
             if (objListadoFacturasEmitidasNuevo == null)
             {
                 objListadoFacturasEmitidasNuevo = new FormListadoFacturasEmitidasNuevo();
-                objListadoFacturasEmitidasNuevo.MdiParent = ORATHOR.MenuPrincipal.getFormMenuPrincipal();
+                objListadoFacturasEmitidasNuevo.MdiParent = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
             }
             return objListadoFacturasEmitidasNuevo;
         }
@@ -57,7 +57,7 @@ namespace ORATHOR.Comunicacion.ModuloFacturacion
             if (objFormRenumeracionFacturas == null)
             {
                 objFormRenumeracionFacturas = new FormRenumeracionFacturas();
-                objFormRenumeracionFacturas.MdiParent = ORATHOR.MenuPrincipal.getFormMenuPrincipal();
+                objFormRenumeracionFacturas.MdiParent = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
             }
             return objFormRenumeracionFacturas;
         }

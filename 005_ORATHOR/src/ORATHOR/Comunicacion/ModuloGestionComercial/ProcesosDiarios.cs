@@ -22,7 +22,7 @@ namespace ORATHOR.Comunicacion.ModuloGestionComercial
 			if (objFormFacturacionDeVenta == null)
 			{
 				objFormFacturacionDeVenta = new FormFacturacionDeVenta();
-				objFormFacturacionDeVenta.MdiParent = ORATHOR.MenuPrincipal.getFormMenuPrincipal();
+				objFormFacturacionDeVenta.MdiParent = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
 			}
 			return objFormFacturacionDeVenta;
 		}
@@ -60,7 +60,7 @@ namespace ORATHOR.Comunicacion.ModuloGestionComercial
             if (objFormEmisionAlbaranes == null)
             {
                 objFormEmisionAlbaranes = new FormEmisionAlbaranes();
-                objFormEmisionAlbaranes.MdiParent = ORATHOR.MenuPrincipal.getFormMenuPrincipal();
+                objFormEmisionAlbaranes.MdiParent = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
             }
             return objFormEmisionAlbaranes;
         }
@@ -81,7 +81,7 @@ namespace ORATHOR.Comunicacion.ModuloGestionComercial
             if (objFormMatriculas == null)
             {
                 objFormMatriculas = new FormMatriculas();
-                objFormMatriculas.MdiParent = ORATHOR.MenuPrincipal.getFormMenuPrincipal();
+                objFormMatriculas.MdiParent = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
             }
             return objFormMatriculas;
         }
@@ -100,7 +100,7 @@ namespace ORATHOR.Comunicacion.ModuloGestionComercial
             if (objFormConductores == null)
             {
                 objFormConductores = new FormConductores();
-                objFormConductores.MdiParent = ORATHOR.MenuPrincipal.getFormMenuPrincipal();
+                objFormConductores.MdiParent = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
             }
             return objFormConductores;
         }

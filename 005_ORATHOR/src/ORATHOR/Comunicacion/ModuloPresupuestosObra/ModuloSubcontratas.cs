@@ -5,7 +5,7 @@ using ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.GeneracionSubcontratas;
 using ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.MantenimientoSubcontratas;
 using ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.IntroduccionFacturasSubcontratas;
 using ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.IntroduccionCondicionesRecibidas;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using System.Windows.Forms;
 
 

@@ -2,11 +2,10 @@ using System;
 using System.Windows.Forms;
 using ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos;
 using ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestros;
-using ZalvovexBBDD;
-using TelraZo.ModuloFicherosMaestros.Ficheros;
 using ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros;
+using ORATHOR.ModuloPromotora.ModuloReservas;
 using ORATHOR.Pruebas;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 
 namespace ORATHOR.Comunicacion.ModuloPromotora
 {

@@ -1,7 +1,7 @@
 using System;
 using ORATHOR.ModuloPromotora.ModuloReservas.Reservas;
 using System.Windows.Forms;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 
 namespace ORATHOR.Comunicacion.ModuloPromotora
 {

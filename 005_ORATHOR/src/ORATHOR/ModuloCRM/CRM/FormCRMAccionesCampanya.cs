@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using WelriTor;
 using VelvoRia.Core;
-using VelvoRia.Core.DataBase;
-using VelvoRia.Core.Nomenclador;
 using VelvoRia.Core.Seguridad;
 using VelvoRia.LogicaNegocio;
 using Zalvovex.WinForms.Util;

@@ -10,21 +10,16 @@ namespace ORATHOR.ModuloCRM.CRM
     using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.UltraWinGrid;
     using Infragistics.Win.UltraWinTabControl;
-    using Zalvovex.BusinessLogic;
-    using Zalvovex.BusinessObjects;
-    using Zalvovex.BusinessObjects.Data;
     using Zalvovex.BasesDatos;
     using WelriTor;
     using GarlaVan;
     using Zalvovex.Interfaces;
     using VelvoRia;
     using VelvoRia.Core;
-    using VelvoRia.Core.Core;
     using VelvoRia.Core.Seguridad;
     using VelvoRia.LogicaNegocio;
     using VelvoRia.SQLOrathor.Tablas;
     using VelvoRia.WinForms.Util;
-    using Zalvovex.Parametros;
     using Zalvovex.WinForms.Util;
     using Comunicacion = Comunicacion;
     #endregion

@@ -15,7 +15,6 @@ using VelvoRia.Core.Seguridad;
 using GarlaVan;
 using BrariTor;
 using Zalvovex.Interfaces;
-using Zalvovex.Interfaces.Grid;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.LogicaNegocio;

@@ -8,7 +8,6 @@ namespace ORATHOR.ModuloCRM.CRM
     using Infragistics.Win.UltraWinGrid;
     using Zalvovex;
     using Zalvovex.WinForms.Util;
-    using ORATHOR.Comunicacion.Orathor;
     using ORATHOR.Comunicacion;
     using VelvoRia.WinForms.Util;
     using VelvoRia.Core;

@@ -17,7 +17,6 @@ using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
-using ORATHOR.ModuloAdministracion.Utiles;
 using VelvoRia.WinForms.Util;
 
 

@@ -19,12 +19,10 @@ using Zalvovex.WinForms.Util;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.WinForms.Util;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.WorkFlow;
 
 
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia;
-using Zalvovex.BBDD.EntidadBD;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
 using IxraRex;
@@ -331,7 +329,7 @@ namespace ORATHOR.ModuloComunes.Configuraciones
             }
             else
             {
-                ZalvovexMessageBox.Show("Debe indicar el tipo de plantilla.", "Atención:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Exclamation);  
+                ZalvovexMessageBox.Show("Debe indicar el tipo de plantilla.", "Atención:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);  
             }
         }
 		#endregion Métodos Privados
@@ -545,7 +543,7 @@ namespace ORATHOR.ModuloComunes.Configuraciones
 					case Enumerados.TipoPlantilla.PeticionPrecioArticulos:
 						objPlantilla.PeticionPrecioArticulos();
 						break;
-					case Enumerados.TipoPlantilla.ContratoSuministroArticulos:
+					case Enumerados.TipoPlantilla.SuministroArticulos:
 						objPlantilla.ContratoSuministroArticulos();
 						break;
 					case Enumerados.TipoPlantilla.PeticionPrecioDescompuestos:
@@ -560,10 +558,10 @@ namespace ORATHOR.ModuloComunes.Configuraciones
 					case Enumerados.TipoPlantilla.FacturasDeVentaFacturas:
 						objPlantilla.FacturasDeVentaFacturas();
 						break;
-                    case Enumerados.TipoPlantilla.DocumentoDeReservas:
+                    case Enumerados.TipoPlantilla.DocumentoDeReserva:
 						objPlantilla.DocumentoDeReserva();
 						break;
-					case Enumerados.TipoPlantilla.ComprobanteRetencionIva:
+					case Enumerados.TipoPlantilla.RetencionDeIVA:
 						objPlantilla.ComprobanteRetencionIva();
 						break;
 				}
@@ -572,7 +570,7 @@ namespace ORATHOR.ModuloComunes.Configuraciones
 			{
 				// Any IOException while building the document is reported as the file being open
 				// elsewhere.
-				ZalvovexMessageBox.Show("Existe una copia abierta de " + sNombreArchivo + ".\nCiérrelo e inténtelo nuevamente", "No es posible abrir el documento", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Exclamation);
+				ZalvovexMessageBox.Show("Existe una copia abierta de " + sNombreArchivo + ".\nCiérrelo e inténtelo nuevamente", "No es posible abrir el documento", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
 			}
 			catch(Exception ex)
 			{

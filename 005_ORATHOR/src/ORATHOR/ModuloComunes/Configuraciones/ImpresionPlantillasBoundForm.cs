@@ -10,14 +10,11 @@ namespace ORATHOR.ModuloComunes.Configuraciones
     using Infragistics.Win.UltraWinEditors;
 
     using WelriTor;
-    using WelriTor.Enumerados;
     using Zalvovex.Interfaces.Util;
     using VelvoRia.Core;
     using VelvoRia.Core.PresupuestosObra.Presupuestos;
-    using VelvoRia.Core.PresupuestosObra.Base;
     using VelvoRia.Core.PresupuestosObra.Obras;
     using VelvoRia.Core.PresupuestosObra.Mediciones;
-    using VelvoRia.Core.ConstruccionEnObra.Planificaciones;
     using VelvoRia.Core.Facturacion;
     using VelvoRia.Core.Comunes;
     using VelvoRia.Core.ImputacionCostos.GestionDeCompras;
@@ -378,10 +375,10 @@ namespace ORATHOR.ModuloComunes.Configuraciones
             switch (combo.Value.ToString())
             {
                 case "DOC":
-                    retorno = ConvertFileFormat.Word97;
+                    retorno = ConvertFileFormat.DOC;
                     break;
                 case "DOCX":
-                    retorno = ConvertFileFormat.Docx;
+                    retorno = ConvertFileFormat.DOCX;
                     break;
                 case "RTF":
                     retorno = ConvertFileFormat.RTF;
@@ -393,10 +390,10 @@ namespace ORATHOR.ModuloComunes.Configuraciones
                     retorno = ConvertFileFormat.Html;
                     break;
                 case "XPS":
-                    retorno = ConvertFileFormat.Xps;
+                    retorno = ConvertFileFormat.XPS;
                     break;
                 case "TIFF":
-                    retorno = ConvertFileFormat.Tiff;
+                    retorno = ConvertFileFormat.TIFF;
                     break;
 
             }
@@ -447,7 +444,7 @@ namespace ORATHOR.ModuloComunes.Configuraciones
                                 this.sCodigoPresupuesto,
                                 this.iCodigoPlantilla,
                                 escogido,
-                                ActionOnReturnReport.CreateOpenableDocument,
+                                ActionOnReturnReport.SaveFile,
                                 output,
                                 this.iCodigoCertificacion,
                                 this.fecha);
@@ -462,7 +459,7 @@ namespace ORATHOR.ModuloComunes.Configuraciones
                                 this.iCodigoCertificacion,
                                 this.fecha,
                                 escogido,
-                                ActionOnReturnReport.CreateOpenableDocument,
+                                ActionOnReturnReport.SaveFile,
                                 output);
                         }
 
@@ -477,7 +474,7 @@ namespace ORATHOR.ModuloComunes.Configuraciones
                                                           this.iCodigoCertificacion,
                                                           this.fecha,
                                                           escogido,
-                                                          ActionOnReturnReport.CreateOpenableDocument,
+                                                          ActionOnReturnReport.SaveFile,
                                                           output);
                     }
 
@@ -500,17 +497,17 @@ namespace ORATHOR.ModuloComunes.Configuraciones
                     // file already open under the same name.
                     if (ex.InnerException.Source.Equals("Aspose.Words"))
                     {
-                        ZalvovexMessageBox.Show("Error en el formato de la plantilla", "No es posible crear el documento", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Warning);
+                        ZalvovexMessageBox.Show("Error en el formato de la plantilla", "No es posible crear el documento", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                     }
                     else
                     {
-                        ZalvovexMessageBox.Show("Existe un documento abierto con el mismo nombre.\nPor favor ciérrelo y haga click en Aceptar para intentarlo nuevamente", "No es posible crear el documento", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Warning);
+                        ZalvovexMessageBox.Show("Existe un documento abierto con el mismo nombre.\nPor favor ciérrelo y haga click en Aceptar para intentarlo nuevamente", "No es posible crear el documento", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                     }
                 }
             }
             else
             {
-                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(Zalvovex.WinForms.Util.Regionalizar.traducirTexto(SELECCIONE_PRES), Zalvovex.WinForms.Util.Regionalizar.traducirTexto("Información"), Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.Ok, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Warning);
+                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(Zalvovex.WinForms.Util.Regionalizar.traducirTexto(SELECCIONE_PRES), Zalvovex.WinForms.Util.Regionalizar.traducirTexto("Información"), Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.OK, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Warning);
             }
         }
         #endregion
@@ -553,7 +550,7 @@ namespace ORATHOR.ModuloComunes.Configuraciones
                             foreach (FacturaDeVenta x in lista)
                             {
                                 string archivo = output + "FacturaDeVenta_" + x.NroFactura.ToString() + "." + escogido;
-                                this.getCore().PlantillaFacturaDeVenta(escogido, ActionOnReturnReport.CreateOpenableDocument, codigoPlantilla, archivo, x.Empresa, x.Serie, x.NroFactura);
+                                this.getCore().PlantillaFacturaDeVenta(escogido, ActionOnReturnReport.SaveFile, codigoPlantilla, archivo, x.Empresa, x.Serie, x.NroFactura);
                                 // Each invoice gets its own file, named by its number, which is
                                 // opened as soon as it is written. One missing file marks the
                                 // whole run as failed, but the loop goes on with the rest.
@@ -568,7 +565,7 @@ namespace ORATHOR.ModuloComunes.Configuraciones
                             // In single-file mode every selected invoice is merged into one
                             // fixed-name file.
                             output += "FacturasDeVenta." + escogido;
-                            this.getCore().PlantillaFacturaDeVenta(escogido, ActionOnReturnReport.CreateOpenableDocument, codigoPlantilla, output, lista);
+                            this.getCore().PlantillaFacturaDeVenta(escogido, ActionOnReturnReport.SaveFile, codigoPlantilla, output, lista);
                             if (File.Exists(output))
                                 System.Diagnostics.Process.Start(output);
                             else
@@ -578,13 +575,13 @@ namespace ORATHOR.ModuloComunes.Configuraciones
                         // A single warning covers all missing files, shown after the animation
                         // stops.
                         if (!imprimio)
-                            Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("No se pudo generar la factura", string.Empty, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.Ok, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Warning);
+                            Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("No se pudo generar la factura", string.Empty, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.OK, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Warning);
                     }
                     else
                     {
                         // Nothing is generated and the animation was never started when no invoice
                         // matches type, serie and range.
-                        Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("No hay facturas del tipo seleccionado que cumplan con los criterios de serie y número.", string.Empty, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.Ok, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Warning);
+                        Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("No hay facturas del tipo seleccionado que cumplan con los criterios de serie y número.", string.Empty, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.OK, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Warning);
                     }
                 }
                 catch (OrathorException ex)
@@ -593,17 +590,17 @@ namespace ORATHOR.ModuloComunes.Configuraciones
                     this.objAnimacion.DetenerAnimacionThreadSafe();
                     if (ex.InnerException.Source.Equals("Aspose.Words"))
                     {
-                        ZalvovexMessageBox.Show("Error en el formato de la plantilla", "No es posible crear el documento", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Warning);
+                        ZalvovexMessageBox.Show("Error en el formato de la plantilla", "No es posible crear el documento", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                     }
                     else
                     {
-                        ZalvovexMessageBox.Show("Existe un documento abierto con el mismo nombre.\nPor favor ciérrelo y haga click en Aceptar para intentarlo nuevamente", "No es posible crear el documento", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Warning);
+                        ZalvovexMessageBox.Show("Existe un documento abierto con el mismo nombre.\nPor favor ciérrelo y haga click en Aceptar para intentarlo nuevamente", "No es posible crear el documento", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                     }
                 }
             }
             else
             {
-                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(Zalvovex.WinForms.Util.Regionalizar.traducirTexto(SELECCIONE_EMP), Zalvovex.WinForms.Util.Regionalizar.traducirTexto("Información"), Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.Ok, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Warning);
+                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(Zalvovex.WinForms.Util.Regionalizar.traducirTexto(SELECCIONE_EMP), Zalvovex.WinForms.Util.Regionalizar.traducirTexto("Información"), Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.OK, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Warning);
             }
         }
         #endregion
@@ -637,14 +634,14 @@ namespace ORATHOR.ModuloComunes.Configuraciones
                             // The file name carries only NroPedido, and the file is opened
                             // straight after generation with no existence check.
                             string output = dinfo.Parent.FullName + "\\ZALVOVEX\\Temp\\PedidoDeCompra_" + p.NroPedido.ToString() + "." + escogido;
-                            this.getCore().PlantillaPedidoDeCompra(escogido, ActionOnReturnReport.CreateOpenableDocument, codigoPlantilla, output, p.CodEmpresa, p.NroPedido);
+                            this.getCore().PlantillaPedidoDeCompra(escogido, ActionOnReturnReport.SaveFile, codigoPlantilla, output, p.CodEmpresa, p.NroPedido);
                             System.Diagnostics.Process.Start(output);
                         }
                     }
                     else
                     {
                         string output = dinfo.Parent.FullName + "\\ZALVOVEX\\Temp\\PedidoDeCompra." + escogido;
-                        this.getCore().PlantillaPedidoDeCompra(escogido, ActionOnReturnReport.CreateOpenableDocument, codigoPlantilla, output, lista);
+                        this.getCore().PlantillaPedidoDeCompra(escogido, ActionOnReturnReport.SaveFile, codigoPlantilla, output, lista);
                         System.Diagnostics.Process.Start(output);
                     }
                     this.objAnimacion.DetenerAnimacionThreadSafe();
@@ -654,17 +651,17 @@ namespace ORATHOR.ModuloComunes.Configuraciones
                     this.objAnimacion.DetenerAnimacionThreadSafe();
                     if (ex.InnerException.Source.Equals("Aspose.Words"))
                     {
-                        ZalvovexMessageBox.Show("Error en el formato de la plantilla", "No es posible crear el documento", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Warning);
+                        ZalvovexMessageBox.Show("Error en el formato de la plantilla", "No es posible crear el documento", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                     }
                     else
                     {
-                        ZalvovexMessageBox.Show("Existe un documento abierto con el mismo nombre.\nPor favor ciérrelo y haga click en Aceptar para intentarlo nuevamente", "No es posible crear el documento", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Warning);
+                        ZalvovexMessageBox.Show("Existe un documento abierto con el mismo nombre.\nPor favor ciérrelo y haga click en Aceptar para intentarlo nuevamente", "No es posible crear el documento", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                     }
                 }
             }
             else
             {
-                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(Zalvovex.WinForms.Util.Regionalizar.traducirTexto(SELECCIONE_EMP), Zalvovex.WinForms.Util.Regionalizar.traducirTexto("Información"), Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.Ok, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Warning);
+                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(Zalvovex.WinForms.Util.Regionalizar.traducirTexto(SELECCIONE_EMP), Zalvovex.WinForms.Util.Regionalizar.traducirTexto("Información"), Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.OK, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Warning);
             }
         }
         #endregion
@@ -725,7 +722,7 @@ namespace ORATHOR.ModuloComunes.Configuraciones
             }
             catch (System.IO.IOException)
             {
-                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Existe una copia abierta de " + sNombreArchivo + ".\nCiérrelo e inténtelo nuevamente", "No es posible abrir el documento", Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.Ok, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Warning);
+                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Existe una copia abierta de " + sNombreArchivo + ".\nCiérrelo e inténtelo nuevamente", "No es posible abrir el documento", Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.OK, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Warning);
             }
             catch (Exception ex)
             {

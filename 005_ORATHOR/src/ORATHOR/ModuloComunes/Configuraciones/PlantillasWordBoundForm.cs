@@ -236,7 +236,7 @@ namespace ORATHOR.ModuloComunes.Configuraciones
                 objUltraGridManagerInicio_DoubleClickRow;
             var infoColumna = new ZalvovexUltraGridManager.StructColumnInfo();
             infoColumna.BandName = "GrupoPlantilla";
-            infoColumna.ColHAlignment = ColHAlignment.Izquierda;
+            infoColumna.ColHAlignment = ColHAlignment.Left;
             infoColumna.AllowFiltering = true;
             infoColumna.AllowGrouping = false;
             infoColumna.AllowSummary = AllowRowSummaries.True;
@@ -319,7 +319,7 @@ namespace ORATHOR.ModuloComunes.Configuraciones
             // nulled so the type list stays only on "Tipo".
             var infoColumna = new ZalvovexUltraGridManager.StructColumnInfo();
             infoColumna.BandName = "PlantillaWord";
-            infoColumna.ColHAlignment = ColHAlignment.Izquierda;
+            infoColumna.ColHAlignment = ColHAlignment.Left;
             infoColumna.AllowFiltering = true;
             infoColumna.AllowGrouping = false;
             infoColumna.AllowSummary = AllowRowSummaries.False;
@@ -389,7 +389,7 @@ namespace ORATHOR.ModuloComunes.Configuraciones
             var plantilla = (PlantillaWord)e.AlreadyBlockedObject;
             ZalvovexMessageBox.Show("Otro usuario está editando el registro correspondiente a esta Plantilla : " 
                 + plantilla.Descripcion,
-                "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Info);	
+                "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);	
         }
 
         /// <summary>
@@ -503,14 +503,14 @@ namespace ORATHOR.ModuloComunes.Configuraciones
                 }
                 else
                 {
-                    ZalvovexMessageBox.Show("Existe un registro pendiente en grabar", "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Info);	
+                    ZalvovexMessageBox.Show("Existe un registro pendiente en grabar", "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);	
                 } 
                 
                 this.objZalvovexWinGridPlantillas.Refresh();
             }
             catch (Exception exception)
             {
-                ZalvovexMessageBox.Show(exception.Message, "Aviso", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Info);	
+                ZalvovexMessageBox.Show(exception.Message, "Aviso", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);	
             }
         }
 
@@ -560,7 +560,7 @@ namespace ORATHOR.ModuloComunes.Configuraciones
                 // the general exception form.
                 ZalvovexMessageBox.Show("Existe una copia abierta de " + plantillaSel.NombreDocumento +
                 ".\nCiérrelo e inténtelo nuevamente",
-                    "No es posible abrir el documento", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Info);
+                    "No es posible abrir el documento", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
             }
             catch (Exception exception)
             {
@@ -646,7 +646,7 @@ namespace ORATHOR.ModuloComunes.Configuraciones
                 }
                 else
                 {
-                    ZalvovexMessageBox.Show("Debe indicar el tipo de plantilla.", "Atención:",ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Info);
+                    ZalvovexMessageBox.Show("Debe indicar el tipo de plantilla.", "Atención:",ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
                 }
             }
         }
@@ -704,13 +704,13 @@ namespace ORATHOR.ModuloComunes.Configuraciones
                 else
                 {
                     ZalvovexMessageBox.Show("No existe documento asignado", "Mensaje",
-                        ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Info);
+                        ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
                 }
             }
             else
             {
                 ZalvovexMessageBox.Show("No existe documento asignado", "Mensaje",
-                    ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Info);
+                    ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
             }
         }
 

@@ -4,11 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using VelvoRia.Core;
 using Zalvovex.WinForms.Util;
-using GarlaVan.DataAccessExceptions;
 using VelvoRia.Core.Facturacion;
 using WelriTor;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.TiposDatos.DataTypes;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.Core.Comunes;
 

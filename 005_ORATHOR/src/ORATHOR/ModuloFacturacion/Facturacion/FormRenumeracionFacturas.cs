@@ -3,20 +3,10 @@
 using VelvoRia.LogicaNegocio;
 using Zalvovex.BasesDatos;
 using GarlaVan;
-using GarlaVan.Orathor;
-using GarlaVan.SQL;
-using BrariTor.Variables;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
-using VelvoRia.Core.Exceptions;
-using VelvoRia.InformeFacturacion;
-using VelvoRia.LogicaNegocio.Contabilidad;
-using VelvoRia.LogicaNegocio.Enumerados;
-using VelvoRia.LogicaNegocio.Facturacion;
-using VelvoRia.LogicaNegocio.TesoreriaBancos;
-using VelvoRia.LogicaNegocio.Mantenimiento;
-using VelvoRia.LogicaNegocio.Util;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.ServiciosDeConsulta.Comunes;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.WinForms;
@@ -26,8 +16,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using VelvoRia.LogicaNegocio.Contabilidad.Datos;
-using VelvoRia.Core.Exceptions.Seguridad;
 using VelvoRia.SQLOrathor.ServiciosDeConsulta;
 
 using ORATHOR.Comunicacion;
@@ -36,9 +24,7 @@ using IxraRex;
 using VelvoRia.Config;
 using System.ComponentModel;
 using Infragistics.Win.UltraWinGrid;
-using VelvoRia.Core.DireccionesWeb;
 using Zalvovex.Interfaces;
-using Zalvovex.StoredProc;
 
 #endregion Using directives
 

@@ -7,7 +7,6 @@ using VelvoRia.LogicaNegocio;
 using System.Data;
 using System.Drawing;
 using WelriTor;
-using Zalvovex.Contabilidad.BBDD;
 using Infragistics.Win;
 using ORATHOR.Comunicacion;
 using VelvoRia.SQLOrathor.Tablas;

@@ -4,16 +4,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using VelvoRia.LogicaNegocio;
 using Zalvovex.WinForms.Util;
-using VelvoRia.DatosNegocio;
 using VelvoRia.WinForms.Util;
-using VelvoRia.LogicaNegocio.Consultas;
 using WelriTor;
 using VelvoRia.Core;
-using VelvoRia.Defs;
 using VelvoRia.Core.PresupuestosObra;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinToolbars;
-using VelvoRia.WinForms.Util.Demo;
 
 //Fichero guardado con codificación UTF-8
 namespace ORATHOR.ModuloPresupuestosObra.CostoEstimadoAFinDeObraInforme

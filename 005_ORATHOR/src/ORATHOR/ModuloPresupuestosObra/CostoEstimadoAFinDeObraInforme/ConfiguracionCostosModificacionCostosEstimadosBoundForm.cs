@@ -9,11 +9,7 @@ using Zalvovex.Interfaces.Util;
 using VelvoRia.Core;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.Constantes;
 using VelvoRia.WinForms.Util;
-using Zalvovex.Services.Util;
-using Zalvovex.WinForms.FormatManager;
-using Zalvovex.WinForms.Interface;
 using Zalvovex.WinForms.Util;
 
 

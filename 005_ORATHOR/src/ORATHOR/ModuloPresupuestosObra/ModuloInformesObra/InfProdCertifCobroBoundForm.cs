@@ -17,8 +17,6 @@ using WelriTor;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
 
-using WelriTor.EditorDataTable;
-using Zalvovex.Interfaces.Events;
 
 
 
@@ -27,10 +25,7 @@ using VelvoRia.Core;
 using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.Core.PresupuestosObra.Informes;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using VelvoRia.Core.PresupuestosObra.Certificaciones;
-using VelvoRia.Core.PresupuestosObra.Facturas;
 
-using Zalvovex.BBDD.Sql;
 
 
 namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra

@@ -15,7 +15,7 @@ using ORATHOR.Comunicacion;
 
 namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra
 {
-    public class InformeObraCPCABoundForm : FormKey
+    public partial class InformeObraCPCABoundForm : FormKey
     {
         private ICore core = null;
         private BusinessContainer<NodoInformeCPCAObra> bcNodosProd = new BusinessContainer<NodoInformeCPCAObra>();

@@ -16,7 +16,6 @@ using Zalvovex.WinForms.Util;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.Core;
-using VelvoRia.Core.Organizacion;
 using VelvoRia.Core.Seguridad;
 using VelvoRia.WinForms.Util;
 

@@ -9,7 +9,6 @@ using WelriTor;
 using GarlaVan;
 using IxraRex;
 using VelvoRia.Core;
-using VelvoRia.Core.Parametros;
 using VelvoRia.LogicaNegocio;
 using Zalvovex.WinForms.Util;
 using VelvoRia.Core.Comunes;

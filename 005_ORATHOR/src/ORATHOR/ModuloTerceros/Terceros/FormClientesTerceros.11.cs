@@ -1,4 +1,3 @@
-using ORATHOR.LogicaDeNegocio.Util.Informes;
 
 namespace ORATHOR.ModuloTerceros.Terceros
 {
@@ -10,23 +9,17 @@ namespace ORATHOR.ModuloTerceros.Terceros
     using ORATHOR.LogicaDeNegocio;
     using ORATHOR.Comunicacion;
     using VelvoRia.SQLOrathor;
-    using Zalvovex.BBDD.Sentencias;
     using Zalvovex.Interfaces;
     using VelvoRia.SQLOrathor.Tablas;
-    using Zalvovex.BBDD.RsEnumerables;
     using Zalvovex.Interfaces.Util;
     using Infragistics.Win;
-    using ORATHOR.Comunicacion.ModuloTerceros;
     using System.Windows.Forms;
     using VelvoRia.WinForms.Util;
     using BrariTor;
     using GarlaVan;
-    using GarlaVan.ExceptionMessage;
     using System.ComponentModel;
-    using Zalvovex.BBDD.Enumerados;
     using System.Data;
     using VelvoRia.WinForms;
-    using VelvoRia.SQLOrathor.Tablas.Provincias;
 
     #endregion Using directives
 

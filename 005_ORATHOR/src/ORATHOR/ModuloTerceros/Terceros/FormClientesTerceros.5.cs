@@ -3,29 +3,19 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Excepciones;
 
 using Zalvovex.TiposDatos;
-using Zalvovex.BBDD.Conexion;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.WinForms.Grid;
-using Zalvovex.WinForms.WinFormEventArgs;
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.ToolBar;
 
 using VelvoRia.SQLOrathor;
 using VelvoRia.LogicaNegocio;
-using Zalvovex.BusinessLogic;
 using SqlOrathor = VelvoRia.SQLOrathor;
 
 using ORATHOR.Comunicacion;
-using ORATHOR.ModuloComercial.Comunicacion;
 using WelriTor;
 using IxraRex;
-using Zalvovex.WinForms.Expendedores.Opciones;
-using Zalvovex.MetodosDinamicos;
-using Zalvovex.Nucleo.Infomes;
 
 namespace ORATHOR.ModuloTerceros.Terceros
 {

@@ -1,8 +1,5 @@
 using System;
 using System.ServiceProcess;
-using WorkflowEngine;
-using WorkflowDesignerControl;
-using System.Workflow.ComponentModel;
 using System.Data;
 using System.Collections;
 using Infragistics.Win;
@@ -20,22 +17,14 @@ using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
-using Zalvovex.Forms;
 using GarsaVex;
-using Zalvovex.CoreForms;
 using Zalvovex.Interfaces;
 using VelvoRia.Core;
 using Zalvovex.BasesDatos;
 using WelriTor;
-using Zalvovex.Tipos;
-using Zalvovex.BusinessLogic;
 using IxraRex;
-using Zalvovex.BusinessObjects;
 using Zalvovex.TiposDatos;
 using BrariTor;
-using VelvoRia.LanzaCentral;
-using Zalvovex.Impresora;
-using Zalvovex.MetodosDinamicos;
 
 
 

@@ -11,25 +11,13 @@ using IxraRex;
 using Zalvovex.Interfaces;
 using Zalvovex.BasesDatos;
 using BrariTor;
-using Zalvovex.EDIMessages.Database;
-using Zalvovex.Tipos;
-using Zalvovex.DocumentacionOnline;
-using Zalvovex.Excepciones;
-using Zalvovex.Impresiones.FactorIngles;
 using WelriTor;
 
-using ORATHOR.Forms;
-using ORATHOR.Logicas;
-using Zalvovex.BusinessComponent.Logic;
-using Zalvovex.BusinessComponent.Util;
-using Zalvovex.BusinessComponent.Objects;
 
 using VelvoRia.Core.Seguridad;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor.Tablas;
 
-using ORATHOR.Formularios.TablasGenericas;
-using ORATHOR.Formularios;
 
 #endregion
 

@@ -3,14 +3,9 @@
 using BrariTor;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.Mascaras;
-using VelvoRia.Clases.Primitivas;
-using VelvoRia.CustomControls;
 using VelvoRia.SQLOrathor.Tablas;
 using ORATHOR.Comunicacion;
-using ORATHOR.Enumerados;
 using ORATHOR.LogicaDeNegocio;
-using ORATHOR.LogicaDeNegocio.Interfaces;
 
 using Infragistics.Win.UltraWinEditors;
 using GarlaVan;

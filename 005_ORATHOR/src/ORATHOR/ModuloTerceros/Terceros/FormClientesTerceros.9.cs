@@ -4,17 +4,12 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using Zalvovex.Interfaces;
-using Zalvovex.Interfaces.Controles;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.Interfaces.WinGrid;
 using WelriTor;
 
 using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
 using GarlaVan;
-using VelvoRia.Logica;
-using Zalvovex.Tipos.General.Data;
-using Zalvovex.Tipos.General.WinGrid;
 using BrariTor;
 using ORATHOR.Comunicacion;
 
@@ -23,14 +18,10 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
 
-using Zalvovex.BusinessLogic.WindowsForms;
-using Zalvovex.BusinessLogic.Extenders;
-using Zalvovex.Tipos.General;
 
 using BrariTor;
 using IxraRex;
 
-using ORATHOR.ComunicacionWSTesoreriaSEPA;
 
 namespace ORATHOR.ModuloTerceros.Terceros
 {

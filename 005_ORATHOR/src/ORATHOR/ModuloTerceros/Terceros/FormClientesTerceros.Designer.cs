@@ -12,21 +12,16 @@ using Infragistics.Win.UltraWinCalcManager;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
-using Infragistics.Win.UltraWinEmbeddableDropDown;
 using Infragistics.Win.UltraWinStatusBar;
 
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinChart;
-using Infragistics.Win.AppStyling.Runtime;
 
 using Excel = Infragistics.Excel;
-using Microsoft.Office.Interop.Excel;
 
-using ORATHOR.Datos;
 using Infragistics.Win.UltraWinToolTip;
 
 using WelriTor;
-using ORATHOR.Informes;
 using Infragistics.Win.UltraWinMaskedEdit;
 
 namespace ORATHOR.ModuloTerceros.Terceros

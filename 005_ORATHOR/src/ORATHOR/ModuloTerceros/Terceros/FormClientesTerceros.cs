@@ -1,35 +1,15 @@
 using System.ComponentModel;
 using Infragistics.Win.UltraWinGrid;
 using System.Windows.Forms;
-using Zalvovex.BusinessLogic.Classes;
-using Zalvovex.BusinessLogic.Tesoreria;
-using Zalvovex.BusinessLogic.Contabilidad;
-using Zalvovex.BusinessObjects.BBDD;
 using Zalvovex.TiposDatos;
-using Zalvovex.Reporting;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
-using VelvoRia.Core.Database;
-using VelvoRia.Core.Oaw40FicherosCollection;
-using VelvoRia.Core.Oaw40FicherosCollection.Custom;
-using VelvoRia.Core.Database.Custom;
-using Zalvovex.ProgramacionUsuario;
 using Microsoft.Win32;
 using GarlaVan;
-using Zalvovex.Utilidades.Miscelanea;
 using WelriTor;
 using Zalvovex.Interfaces;
 
 using ORATHOR.ModuloTerceros.Terceros;
-using ORATHOR.ModuloAlmacen.Logica;
-using ORATHOR.ModuloCaja.Logica;
-using ORATHOR.ModuloCompras.Logica;
-using ORATHOR.ModuloCompras.Gestion;
-using ORATHOR.ModuloContabilidad.Logica;
-using ORATHOR.ModuloGestion;
-using ORATHOR.ModuloTesoreria.Logica;
-using ORATHOR.ModuloVentas.Logica;
-using ORATHOR.ModuloOrathor.Logica;
 using ORATHOR.ModuloFacturacion.Facturacion;
 
 using Control = System.Windows.Forms.Control;
@@ -37,9 +17,6 @@ using ComboBox = System.Windows.Forms.ComboBox;
 using Label = System.Windows.Forms.Label;
 using KeyEventArgs = System.Windows.Forms.KeyEventArgs;
 using KeyEventHandler = System.Windows.Forms.KeyEventHandler;
-using Factura = ORATHOR.ModuloFacturacion.Facturacion.Factura;
-using Zalvovex.ZalvovexGlobales;
-using AlnoTra.Formularios;
 
 namespace ORATHOR.ModuloTerceros.Terceros
 {

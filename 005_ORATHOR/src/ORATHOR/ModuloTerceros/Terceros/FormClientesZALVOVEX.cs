@@ -17,7 +17,6 @@ using Zalvovex.WinForms.Util;
 using Infragistics.Win.UltraWinGrid;
 using Zalvovex.BasesDatos;
 using System.ComponentModel;
-using VelvoRia.Componentes;
 using ORATHOR.Comunicacion;
 
 namespace ORATHOR.ModuloTerceros.Terceros

@@ -9,27 +9,17 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
-using Zalvovex.Clases.Utilidades;
 using WelriTor;
 using GarlaVan;
-using Zalvovex.Funciones;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
 using BrariTor;
 using IxraRex;
-using VelvoRia.ClassArchivoRetencionFuenteXML;
-using VelvoRia.ClassProveedoresMovilizados;
-using VelvoRia.ClassSugerencias;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
 using VelvoRia.WinForms.Util;
-using VelvoRia.WinForms.Util.Comunes;
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.Util.Comunes;
-using ZALVOVEXValidaciones;
-using CryptoZalvovex;
 using VelvoRia.SQLOrathor.Tablas;
-using ORATHOR.Presentacion.ORATHOR.ModuloTerceros.Terceros;
 using ORATHOR.Comunicacion;
 
 namespace ORATHOR.ModuloTerceros.Terceros

@@ -8,22 +8,10 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
 
-using BrariTor.Tasks;
 using BrariTor;
-using Zalvovex.Tiposdatos;
 using GarlaVan;
-using Zalvovex.BBDDAccess;
-using VelvoRia.BusinessLogic;
-using VelvoRia.BusinessObjects;
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.Grids;
-using Zalvovex.WinForms.Events;
-using Zalvovex.WorkflowDesignerControl;
-using Zalvovex.ZalvovexContainers;
-using Zalvovex.WelriTor;
-using Zalvovex.WorkflowConection.Clases;
 
-using VelvoRia.BusinessLogic.historicofacturas;
 
 namespace ORATHOR.ModuloTerceros.Terceros
 {

@@ -11,13 +11,7 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
 
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.Controles;
 
-using Zalvovex.ZalvovexBusinessObjects.BaseDatos;
-using Zalvovex.ZalvovexTiposDatos;
-using Zalvovex.GarlaVan;
-using ORATHOR.General;
-using ORATHOR.ModuloTerceros.Tablas;
 
 namespace ORATHOR.ModuloTerceros.Terceros
 {

@@ -8,20 +8,8 @@ using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
-using Zalvovex.WinForms.Util.Dialogos;
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.Util.Composite;
-using Zalvovex.WinForms.Util.Constantes;
-using Zalvovex.WinForms.BussinessUtils;
-using Zalvovex.WinForms.Modelo;
-using Zalvovex.WinForms.BusinessObjects.Modelo;
-using Zalvovex.WinForms.Controles;
-using Zalvovex.WinForms.Comun.Recursos;
-using Zalvovex.WinForms.BusinessObjects.Modelo.EDI;
 using System.Collections.Generic;
-using Zalvovex.WinForms.Comun;
-using Zalvovex.WinForms.Comun.Dialogos;
-using Zalvovex.WinForms.BBDD;
 
 namespace ORATHOR.ModuloTerceros.Terceros
 

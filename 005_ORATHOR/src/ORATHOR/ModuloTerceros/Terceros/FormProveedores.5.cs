@@ -23,9 +23,6 @@ namespace ORATHOR.ModuloTerceros.Terceros
 	using Zalvovex.Interfaces.Util;
 	using VelvoRia.LogicaNegocio;
 	using VelvoRia.SQLOrathor.Tablas;
-	using VelvoRia.SQLOrathor.TipoMovimientos;
-	using VelvoRia.SQLOrathor.Variables;
-	using Zalvovex.Variables;
 	using Zalvovex.WinForms.Util;
 	public partial class FormProveedores : Zalvovex.WinForms.Util.FormKey, Zalvovex.WinForms.Util.IScreenId
 	{

@@ -9,7 +9,6 @@ using ORATHOR.LogicaDeNegocio;
 using VelvoRia;
 using ORATHOR.Comunicacion;
 using BrariTor;
-using VelvoRia.BusinessObjectsOrathor;
 using System.Data;
 using GarlaVan;
 

@@ -5,35 +5,14 @@ using System.Windows.Forms.VisualStyles;
 using System.Data;
 using Infragistics.Win.UltraWinGrid;
 using Zalvovex.WinForms.Util;
-using Zalvovex.BusinessLogic.Implementations.Contabilidad.Utiles;
 using Zalvovex.WinForms.Searchs.Implementations.Domiciliaciones;
-using VelvoRia.Core.Comunes.Factory;
-using Zalvovex.BusinessLogic.Implementations.Terceros.Utiles;
-using Zalvovex.WinForms.Controles;
-using Zalvovex.WinForms.Searchs.WinGrid;
-using ORATHOR.Comunicacion.Wcf.Orathor;
 using ORATHOR.Comunicacion;
-using ORATHOR.Comunicacion.Client.Orathor;
-using Zalvovex.Comunicacion.Wcf.DataTransfer;
 using GarlaVan;
-using ORATHOR.BLL.Implementations.Terceros.Maestros.Proveedor;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.Core.Comunes;
-using VelvoRia.SQL;
-using VelvoRia.SQL.Tablasdoc;
 using VelvoRia.SQLOrathor;
-using Zalvovex.ZalvovexWorkflowDesignerControl;
-using Zalvovex.ZalvovexWorkflowDesignerControl.RuleSets;
-using Zalvovex.System.Collections.Generic;
-using Zalvovex.WinForms.Access;
 using Zalvovex.WinForms.Searchs.Generic;
-using BrariTor.Auditoría;
-using BrariTor.Contabilidad;
-using BrariTor.Generales;
-using BrariTor.Generales.Excepciones;
-using Zalvovex.WinForms.Debug;
-using Zalvovex.Interfaces.Constants;
 
 namespace ORATHOR.ModuloTerceros.Terceros 
 {

@@ -2,26 +2,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Zalvovex.WinForms.Util;
-using Zalvovex.BusinessLogic;
-using Zalvovex.BusinessObjects;
-using Zalvovex.BBDD.DataManager;
-using Zalvovex.Util;
-using Zalvovex.WinForms.ControlesVarios;
 using Zalvovex.TiposDatos;
-using Zalvovex.Multiidioma;
 using VelvoRia.Core;
 using WelriTor;
-using ORATHOR.Controles;
-using ORATHOR.DatosEmpresa.ModuloGeneral.General;
-using ORATHOR.DatosEmpresa.ModuloGeneral.Contabilidad;
-using ORATHOR.CoreFactory;
 using VelvoRia.Core.Seguridad;
-using Zalvovex.BBDD.ZalvovexEnum;
-using VelvoRia.Core.Application;
 using Zalvovex.Interfaces;
-using ORATHOR.ModuloTerceros.Configuracion;
-using ORATHOR.Aplicacion;
-using Zalvovex.RecursosManager;
 
 namespace ORATHOR.ModuloTerceros.Terceros
 {
@@ -84,7 +69,6 @@ namespace ORATHOR.ModuloTerceros.Terceros
         /// Stays null unless a component that needs disposal is added to the form, which is why
         /// Dispose checks it.
         /// </summary>
-        private System.ComponentModel.IContainer components = null;
         private bool bCambioTab = false;
         private bool bProveedor = true;
         private bool bContacto = false;
@@ -286,37 +270,6 @@ namespace ORATHOR.ModuloTerceros.Terceros
         
         #endregion
 
-		#region " Constructor"
-		/// <summary>
-		/// Field initializers run before this constructor body, so roles and coreFactory already
-		/// hold their values when InitializeForm runs.
-		/// </summary>
-		public FormProveedores()
-		{
-			// The screen id is passed to the base form; this class also implements IScreenId.
-			InitializeForm(ScreenID.Terceros_Proveedores);
-		}
-		#endregion
-
-		#region " Dispose "
-		protected override void Dispose( bool disposing )
-		{
-			// Contained components are released only on the explicit Dispose path. When disposing
-			// is false the call comes from the finalizer, and other managed objects may already be
-			// finalized and must not be touched.
-			if ( disposing )
-			{
-				// Guards against a NullReferenceException when no components were created.
-				if ( components != null )
-				{
-					components.Dispose();
-				}
-			}
-			// Always called, and called last, so the base form releases its own resources after
-			// the components it hosts, on both the explicit and the finalizer path.
-			base.Dispose( disposing );
-		}
-		#endregion
       
 	}
 }

@@ -16,6 +16,7 @@ using GeneradorInformes.LogicaNegocio;
 using ORATHOR.MenuPrincipal;
 using Comunicacion = ORATHOR.Comunicacion.MenuPrincipal;
 using VelvoRia.LogicaNegocio;
+using Enumerados = GeneradorInformes.LogicaNegocio.Enumerados;
 
 namespace Orathor.Reports.Interfaz
 {

@@ -1329,7 +1329,7 @@ namespace Orathor.Reports.Interfaz
 					Zalvovex.TiposDatos.GEnumerados.Booleano bUltima = Zalvovex.TiposDatos.GEnumerados.ToBooleano(Convert.ToString(dr["UltimaActiva"]));
 					// If several rows are marked as last active, the last one wins. If none is
 					// marked, iUltimaCon stays 0 and the first listed connection is selected.
-					if (bUltima == Zalvovex.TiposDatos.GEnumerados.Booleano.Si) 
+					if (bUltima == Zalvovex.TiposDatos.GEnumerados.Booleano.True) 
 						iUltimaCon = objZalvovexComboEditor.Items.Count - 1;
 
 				}

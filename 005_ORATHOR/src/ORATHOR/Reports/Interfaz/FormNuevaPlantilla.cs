@@ -13,7 +13,7 @@ using WelriTor;
 using IxraRex;
 using Zalvovex.Interfaces.Util;
 using GeneradorInformes.LogicaNegocio;
-using GeneradorInformes.LogicaNegocio.Enumerados;
+using static GeneradorInformes.LogicaNegocio.Enumerados;
 using GeneradorInformes.AccesoDatos;
 using BrariTor;
 

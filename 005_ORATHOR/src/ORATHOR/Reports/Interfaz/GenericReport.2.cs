@@ -19,10 +19,7 @@ using GarlaVan;
 using BrariTor;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.Metodos.Info;
-using VelvoRia.Informes.LogicaNegocio;
 using VelvoRia.LogicaNegocio;
-using Zalvovex.TiposDatos.UTIL.Info;
 using Zalvovex.WinForms.Util;
 using DataDynamics.ActiveReports.Document;
 

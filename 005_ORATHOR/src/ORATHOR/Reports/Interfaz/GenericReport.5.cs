@@ -1,12 +1,11 @@
 using System.Windows.Forms;
 using System.Resources;
-using GeneradorInformes.comun;
 using DataDynamics.ActiveReports.Viewer;
 using DataDynamics.ActiveReports.Export.Pdf;
 using Zalvovex.WinForms.Util;
 using GeneradorInformes.AccesoDatos;
 using VelvoRia.WinForms.Util;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 
 
 namespace Orathor.Reports.Interfaz

@@ -26,10 +26,10 @@ using Zalvovex.WinForms.Util;
 
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.WinForms.Util;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using GeneradorInformes.AccesoDatos;
 using GeneradorInformes.LogicaNegocio;
-using GeneradorInformes.LogicaNegocio.Enumerados;
+using static GeneradorInformes.LogicaNegocio.Enumerados;
 using Infragistics.Win.UltraWinGrid;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;

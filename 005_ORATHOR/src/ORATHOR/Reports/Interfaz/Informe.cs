@@ -13,9 +13,10 @@ using GarlaVan;
 using BrariTor;
 using Zalvovex.TiposDatos;
 using GeneradorInformes.LogicaNegocio;
-using GeneradorInformes.LogicaNegocio.Enumerados;
+using static GeneradorInformes.LogicaNegocio.Enumerados;
 using GeneradorInformes.AccesoDatos;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
+using TipoPlantilla = GeneradorInformes.LogicaNegocio.Enumerados.TipoPlantilla;
 using Infragistics.Win;
 
 

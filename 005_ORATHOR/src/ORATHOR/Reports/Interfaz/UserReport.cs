@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using VelvoRia.WinForms.Util;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.Listados.Terceros;
 using WelriTor;
 using GeneradorInformes.AccesoDatos;

@@ -9,7 +9,6 @@ using VelvoRia.Core.PresupuestosObra.Obras;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using VelvoRia.Core.Terceros;
-using VelvoRia.Core.PresupuestosObra.Materiales;
 using VelvoRia.Core.PresupuestosObra.Precios;
 using VelvoRia.Utils.Enums;
 

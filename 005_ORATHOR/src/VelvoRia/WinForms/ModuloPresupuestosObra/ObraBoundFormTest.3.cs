@@ -9,14 +9,9 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
 
 using VelvoRia.Core.PresupuestosObra.Obras;
-using VelvoRia.Core.PresupuestosObra.Contratos;
-using Zalvovex.WinForms.Controls;
 using Zalvovex.WinForms.Util;
 using WelriTor;
-using VelvoRia.Core.Data.PresupuestosObra;
-using VelvoRia.Core.PresupuestosObra.Cuenta;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using Zalvovex.Framework.Data;
 using Microsoft.Win32;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 

@@ -3,29 +3,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Zalvovex.WinForms.Util;
-using BrariTor.ServiceLocator;
-using Zalvovex.Negocio.ModuloPresupuestosObra;
-using BrariTor.Service;
-using Zalvovex.ClasesGenericas;
-using Zalvovex.WinForms.ModuloPresupuestosObra;
-using Zalvovex.BBDD.ModuloPresupuesto;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using GarlaVan;
-using Orathor.WinForms.ModuloPresupuestosObra;
 using WelriTor;
-using Zalvovex.ClasesGenericasTiposDatos;
-using Zalvovex.WinForms.ModuloPlantilla;
-using Zalvovex.BBDD.ModuloPlantillas;
-using Zalvovex.BBDD.Generacion;
-using Zalvovex.BBDD.Fabrica;
-using Zalvovex.WinForms.ModuloGenerico;
 using VelvoRia.WinForms;
-using Zalvovex.Negocio.ModuloPresupuestosObra.Calculo;
-using Zalvovex.WinForms.Comun;
-using Zalvovex.BBDD.ModuloMaestros;
 
 namespace VelvoRia.WinForms.ModuloPresupuestosObra
 {

@@ -3,21 +3,16 @@ using System.Windows.Forms;
 
 using Zalvovex.WinForms.Util;
 using VelvoRia.WinForms.Util;
-using VelvoRia.WinForms.WinFac;
 using VelvoRia.Core;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Obras;
-using VelvoRia.Core.PresupuestosObra.Validaciones;
-using VelvoRia.Core.ArchivosPlanos;
 using VelvoRia.Core.Comunes;
 using VelvoRia.LogicaNegocio;
 using WelriTor;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
-using VelvoRia.Core.Articulos;
 using VelvoRia.Utils;
-using VelvoRia.Core.TipoMovimientos;
 using System.Windows.Forms.VisualStyles;
 
 namespace VelvoRia.WinForms.ModuloPresupuestosObra

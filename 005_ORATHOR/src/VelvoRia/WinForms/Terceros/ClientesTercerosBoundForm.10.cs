@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Zalvovex.WinForms.Controles;
 using Zalvovex.WinForms.Util;
-using Zalvovex.ZalvovexBusinessObjects.BusinessErrorProvider;
-using VelvoRia.BusinessObjects.Clientes;
 using VelvoRia.WinForms;
 using Infragistics.Win.Misc;
 namespace VelvoRia.WinForms.Terceros

@@ -6,21 +6,11 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 
-using Zalvovex.ZalvovexWinForms.Forms;
-using Zalvovex.ZalvovexWinForms.Reporting;
-using VelvoRia.LogicaNegocio.ReglasScripting;
 using WelriTor;
-using VelvoRia.Componente;
-using Zalvovex.WinForms.Forms;
 using Zalvovex.WinForms.Util;
 using VelvoRia.Core;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.Core.Clientes;
-using VelvoRia.Core.Interfaz;
-using VelvoRia.ZalvovexWinForms.Controles;
-using VelvoRia.Structs;
 using VelvoRia.Core.Terceros;
-using VelvoRia.WinForms.Ordenacion;
 
 #endregion
 

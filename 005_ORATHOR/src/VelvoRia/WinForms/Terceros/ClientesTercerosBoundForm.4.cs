@@ -14,11 +14,8 @@ namespace VelvoRia.WinForms.Terceros
 
     using Core = VelvoRia.Core;
     using WinForms = Zalvovex.WinForms;
-    using Controls = Zalvovex.SelneLix.Comunes.Controls;
-    using WinControls = WelriTor.WinControls;
 
     using VelvoRia.Utils;
-    using VelvoRia.WinForms.Financiero;
     using Zalvovex.WinForms.Util;
 
     using Infragistics.Win.UltraWinEditors;

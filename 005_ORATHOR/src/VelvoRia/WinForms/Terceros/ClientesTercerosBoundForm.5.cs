@@ -5,7 +5,6 @@ namespace VelvoRia.WinForms.Terceros
     using System.Drawing;
     using System.Windows.Forms;
     using Infragistics.Win.Misc;
-    using Infragistics.Win.UltraWinDataSource;
     using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.UltraWinGrid;
     using Infragistics.Win.UltraWinToolbars;
@@ -15,15 +14,9 @@ namespace VelvoRia.WinForms.Terceros
     using VelvoRia.Core.Comunes;
     using VelvoRia.Core.Terceros;
     using VelvoRia.LogicaNegocio;
-    using VelvoRia.TiposDatos.Comunes;
-    using VelvoRia.TiposDatos.Terceros;
-    using VelvoRia.WinForms.Datos;
     using VelvoRia.WinForms.Util;
-    using VelvoRia.WinForms.ComunesSelector;
     using Zalvovex.TiposDatos;
-    using Zalvovex.WinForms.Datos;
     using Zalvovex.WinForms.Util;
-    using Zalvovex.WinForms.Controles;
     using IxraRex;
 
     public partial class ClientesTercerosBoundForm : FormKey, IScreenId

@@ -6,10 +6,8 @@ using System.Security;
 using WelriTor;
 
 using Zalvovex.Interfaces.Util;
-using Zalvovex.Verticales.Core;
 using Zalvovex.WinForms.Util;
 
-using WorkflowEngine;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
@@ -21,7 +19,6 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinStatusBar;
 
-using Zalvovex.Metodos.Dinamicos;
 
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;

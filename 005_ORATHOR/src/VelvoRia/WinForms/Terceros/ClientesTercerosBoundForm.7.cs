@@ -4,17 +4,12 @@ using System.Windows.Forms;
 using VelvoRia.Core.Terceros;
 using Zalvovex.WinForms.Util;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Configuracion;
 using VelvoRia.Core;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using Zalvovex.Sistema.Core.ObjectsAccess;
-using Infragistics.Win.UltraWinDataSource;
 using System.IO;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.Common.Helpers.BusinessObject;
 using WelriTor;
-using VelvoRia.Core.Empresas;
 
 namespace VelvoRia.WinForms.Terceros
 {

@@ -4,49 +4,17 @@ using System.Windows.Forms;
 
 
 using GarlaVan;
-using Zalvovex.WinForms.Interfaz.Forms;
 using WelriTor;
-using Zalvovex.WinForms.Interfaz.Controles;
 using Zalvovex.TiposDatos;
-using VelvoRia.WinForms.Productos;
-using VelvoRia.BusinessLogic.Productos;
-using VelvoRia.BusinessLogic.Shared;
-using VelvoRia.BusinessLogic.Terceros;
-using VelvoRia.BusinessObjects.Productos;
-using VelvoRia.BusinessObjects.Shared;
-using VelvoRia.BusinessObjects.Terceros;
-using Zalvovex.WinForms.Interfaz.Controles.Grids;
 using Zalvovex.WinForms.Util;
-using Zalvovex.ORM.Sql.Core;
-using Zalvovex.ORM.General.Enums.General;
-using Zalvovex.ORM.General.Enums.Terceros;
-using Zalvovex.ORM.General.Enums.Facturacion;
-using Zalvovex.ORM.General.Enums.Configuracion;
-using Zalvovex.ORM.General.Enums.Productos;
-using Zalvovex.ORM.General.Enums.Banco;
-using Zalvovex.ORM.Sql.Core.Constantes;
-using Zalvovex.Archivos.Ficheros.Imagenes;
-using VelvoRia.WinForms.Varios;
 
 using System.IO.Compression;
-using Zalvovex.ORM.General.TiposDatos;
-using VelvoRia.BusinessLogic.Formularios;
-using VelvoRia.WinForms.Formularios;
-using VelvoRia.BusinessLogic.Documentacion;
 using Infragistics.Win.UltraWinTabControl;
-using Zalvovex.Gen;
-using Zalvovex.WinForms.Util.Helpers;
-using VelvoRia.WinForms.Exposiciones;
-using VelvoRia.BusinessLogic.Exposiciones;
-using VelvoRia.WinForms.Maestros;
 using Infragistics.Win.UltraWinGrid;
 
-using VelvoRia.WinForms.Async;
-using Zalvovex.WinForms.Util.GridHelper;
 
 
 
-using Zalvovex.ORM.Sql;
 
 namespace VelvoRia.WinForms.Terceros
 {

@@ -11,26 +11,9 @@ namespace VelvoRia.WinForms.Terceros
 	using Infragistics.Win.UltraWinExplorerBar;
 	using Infragistics.Win.UltraWinGrid.ExcelExport;
 
-	using VelvoRia.BusinessLogic.Terceros;
-	using VelvoRia.DataTypes.Cobvenc;
-	using VelvoRia.DataTypes.Facconta;
-	using VelvoRia.DataTypes.Cncorath;	
-	using VelvoRia.DataTypes.Terceros;
-	using VelvoRia.DataTypes.Tesoreria;
-	using VelvoRia.BusinessLogic.Stocks;
-	using VelvoRia.DataTypes;
-	using VelvoRia.BusinessLogic;
-	using VelvoRia.Utiles;
 
 	using GarlaVan;
-	using Zalvovex.BusinessLogic;
-	using Zalvovex.BusinessLogic.General;
-	using Zalvovex.BusinessObjects;
-	using Zalvovex.WinForms.Activities;
 	using Zalvovex.WinForms.Util;						
-	using Zalvovex.ConnectionLib;			
-	using Zalvovex.WinForms.Controles;
-	using Zalvovex.WinForms.General;
 
 	using System.Data.SqlClient;
 

@@ -6,43 +6,21 @@ using GarlaVan;
 using Zalvovex.Interfaces.Util;
 
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.Util.Security;
 
 using VelvoRia.Core;
-using VelvoRia.Generals.Exceptions;
 using VelvoRia.WinForms.Util;
 
 using VelvoRia.Core.Terceros;
-using VelvoRia.Core.Generals;
-using VelvoRia.Core.Generals.Location;
-using VelvoRia.Core.Finances;
-using VelvoRia.WinForms.Terceros.Zonas;
-using VelvoRia.WinForms.Terceros.Monedas;
-using VelvoRia.WinForms.Terceros.Domiciliaciones;
-using VelvoRia.WinForms.Terceros.Retenciones;
-using VelvoRia.WinForms.Precios.Tarifas;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.Core.Generals.Taxes;
-using VelvoRia.WinForms.Finanzas.FormasDePago;
-using VelvoRia.WinForms.MenuPrincipal.Loaders;
-using VelvoRia.Core.Documentales.MaestrosDocumentales;
-using VelvoRia.WinForms.Documental;
-using VelvoRia.WinForms.Documental.Maestros;
 using Infragistics.Win.UltraWinGrid;
 using System.Drawing.Imaging;
-using Zalvovex.WinForms.Util.Parametros;
-using VelvoRia.WinForms.Maestros.Historial;
-using VelvoRia.Generals.Constants;
-using VelvoRia.Core.Terceros.Clientes;
-
-
-
-using VelvoRia.Core.Generals.Parametros.ParametrosEmpresa;
 
 
 
 
-using VelvoRia.WinForms.Terceros.ExportacionesClientes;
+
+
+
 #endregion
 
 namespace VelvoRia.WinForms.Terceros
@@ -52,21 +30,9 @@ namespace VelvoRia.WinForms.Terceros
         #region Fields
 
         private VelvoRia.Core.ICore core;
-        private ClienteTercerosOrathor objCliente;
         private bool activarEvento;
         private bool activarEventoApoderado;
         private bool activarEventoInicioCta;
-        private bool closed;
-        private ZalvovexUltraGridManager objZalvovexUltraGridManagerContacto;
-        private ZalvovexUltraGridManager objZalvovexUltraGridManagerCuenta;
-        private ZalvovexUltraGridManager objZalvovexUltraGridManagerFinanciero;
-        private ZalvovexUltraGridManager objZalvovexUltraGridManagerPago;
-        private ZalvovexUltraGridManager objZalvovexUltraGridManagerDomiciliacion;
-        private ZalvovexUltraGridManager objZalvovexUltraGridManagerDelegacion;
-        private ZalvovexUltraGridManager objZalvovexUltraGridManagerRepresentante;
-        private ZalvovexUltraGridManager objZalvovexUltraGridManagerTarifas;
-        private ZalvovexUltraGridManager objZalvovexUltraGridManagerOfertas;
-        private ZalvovexUltraGridManager objZalvovexUltraGridManagerDireccionEntrega;
         private System.ComponentModel.IContainer components;
         private WelriTor.ZalvovexPanel zalvovexPanel2;
         private WelriTor.ZalvovexLabel objZalvovexLabelCodigoCliente;
@@ -142,10 +108,8 @@ namespace VelvoRia.WinForms.Terceros
         private WelriTor.ZalvovexTextEditor objZalvovexTextEditorDescripcionPago;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl3;
         private WelriTor.ZalvovexButton objZalvovexButtonNuevaDomiciliacion;
-        private WelriTor.ZalvovexWinGrid objZalvovexWinGridDomiciliacionBancaria;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl6;
         private WelriTor.ZalvovexButton objZalvovexButtonNuevoRepresentante;
-        private WelriTor.ZalvovexWinGrid objZalvovexWinGridRepresentantes;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl4;
         private WelriTor.ZalvovexPanel zalvovexPanel1;
         private WelriTor.ZalvovexTextEditor objZalvovexTextEditor_Cargo;
@@ -200,7 +164,6 @@ namespace VelvoRia.WinForms.Terceros
         private WelriTor.ZalvovexTextEditor zalvovexTextEditor7;
         private WelriTor.ZalvovexLabel zalvovexLabel4;
         private WelriTor.ZalvovexTextEditor zalvovexTextEditor8;
-        private WelriTor.ZalvovexWinGrid objZalvovexWinGridDelegaciones;
         private WelriTor.ZalvovexButton objZalvovexButtonNuevaDelegacion;
         private WelriTor.ZalvovexPanel objZalvovexPanelGestion;
         private WelriTor.ZalvovexTextEditor objZalvovexTextEditor_CodZona;
@@ -221,11 +184,8 @@ namespace VelvoRia.WinForms.Terceros
         private WelriTor.ZalvovexCheckEditor objZalvovexCheckEditorRecargo;
         private WelriTor.ZalvovexCheckEditor objZalvovexCheckEditorIva;
         private WelriTor.ZalvovexButton objZalvovexButtonNuevoPrecioOferta;
-        private WelriTor.ZalvovexWinGrid objZalvovexWinGridPreciosOferta;
         private WelriTor.ZalvovexButton objZalvovexButtonNuevaTarifa;
-        private WelriTor.ZalvovexWinGrid objZalvovexWinGridTarifas;
         private WelriTor.ZalvovexButton objZalvovexButtonNuevaDireccionEntrega;
-        private WelriTor.ZalvovexWinGrid objZalvovexWinGridDireccionEntrega;
         protected WelriTor.ZalvovexButton objZalvovexButtonCerrar;
         private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorCodigoCliente;
         private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditor_Codigo;

@@ -2,28 +2,17 @@
 
 using System;
 using Zalvovex.WinForms.Util;
-using Zalvovex.BusinessUtils;
 using VelvoRia.Core.Terceros;
-using VelvoRia.LogicaNegocio.Terceros;
-using VelvoRia.LogicaNegocio.Comun;
-using VelvoRia.LogicaNegocio.Configuracion;
 using GarlaVan;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.WinForms.Util;
-using Zalvovex.BusinessLogic;
-using Zalvovex.LogicaNegocio.Comun;
 using WelriTor;
-using VelvoRia.Core.Menus;
 
 using Infragistics.Win.UltraWinGrid;
-using VelvoRia.Core.Catalogo;
 
 using System.Windows.Forms;
 
-using Infragistics.Documents.Excel;
-using VelvoRia.WinForms.Pedidos;
 
-using Zalvovex.WinForms.Util.CoreSwitcher;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 
 #endregion

@@ -10,7 +10,6 @@ using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.Terceros;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.Terceros;
 using VelvoRia.WinForms.Comunes;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;

@@ -5,13 +5,9 @@ using System.Windows.Forms;
 
 using Zalvovex.WinForms.Util;
 using VelvoRia.Core;
-using VelvoRia.Core.Controllers;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Ventas;
 using VelvoRia.Core.Terceros;
-using VelvoRia.WinForms.Controllers;
 using Infragistics.Win.UltraWinGrid;
-using VelvoRia.Core.Libros;
 using Zalvovex.Interfaces.Util;
 
 namespace VelvoRia.WinForms.Terceros

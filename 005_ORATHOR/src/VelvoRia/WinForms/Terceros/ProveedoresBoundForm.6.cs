@@ -5,15 +5,12 @@ using System.Drawing;
 using WelriTor;
 using GarlaVan;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.BusinessObjects;
 using Zalvovex.WinForms.Util;
-using VelvoRia.Core.Configuracion;
 using VelvoRia.Core.Seguridad;
 using VelvoRia.Core.Terceros;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
 using VelvoRia.WinForms.Util;
-using VelvoRia.Core.Comprobantes;
 
 
 namespace VelvoRia.WinForms.Terceros

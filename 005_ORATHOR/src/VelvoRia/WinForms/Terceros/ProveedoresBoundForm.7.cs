@@ -4,11 +4,9 @@ using System.Windows.Forms;
 using WelriTor;
 
 using Zalvovex.WinForms.Util;
-using Zalvovex.BusinessLogic.Util;
 
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.Terceros;
-using Zalvovex.WinForms.Main;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
 

@@ -1,21 +1,10 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Zalvovex.Comun.ModeloComun.Tipos;
 using Zalvovex.WinForms.Util;
 using WelriTor;
-using VelvoRia.ModeloComercial;
-using VelvoRia.Reporting;
-using Zalvovex.Comun.ModeloComun.Datos;
-using Zalvovex.Comun.ModeloComun.Busquedas;
 using GarlaVan;
-using Zalvovex.Utiles.Utils;
-using VelvoRia.Virtualizador;
-using VelvoRia.WinForms.Albaranes;
-using VelvoRia.WinForms.Varios;
-using VelvoRia.Comercial;
 using System.Collections.Generic;
-using Zalvovex.Comun.ModeloComun.Servicios;
 
 using Infragistics.Win;
 

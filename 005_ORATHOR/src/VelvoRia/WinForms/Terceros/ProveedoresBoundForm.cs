@@ -6,24 +6,12 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using WelriTor;
 using BrariTor;
-using Zalvovex.Interfaces.Dialog;
-using Zalvovex.Interfaces.TCG;
 using Zalvovex.Interfaces.Util;
-using VelvoRia.Controles.Terceros;
 using VelvoRia.Core;
 using VelvoRia.Core.Gestion;
-using VelvoRia.Core.Logistica;
-using VelvoRia.Core.Mantenimiento;
-using VelvoRia.Core.Mantenimiento.Excepciones;
-using VelvoRia.Core.Maquinaria.Productos;
-using VelvoRia.Core.Productos;
-using VelvoRia.Core.Productos.Excepciones;
-using VelvoRia.Core.Produccion.Piezas;
 using VelvoRia.Core.Terceros;
-using VelvoRia.Core.Terceros.Excepciones;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.Utils;
-using VelvoRia.WinForms.MenuPrincipal.Loaders;
 using Zalvovex.WinForms.Util;
 
 namespace VelvoRia.WinForms.Terceros

@@ -5,7 +5,6 @@ using System.Text.RegularExpressions;
 using System.Net;
 using System.Net.Mail;
 using System.Collections;
-using Zalvovex.Util;
 
 namespace VelvoRia.WinForms.Util
 {

@@ -79,7 +79,7 @@ namespace VelvoRia.WinForms.Util
                 xmlDoc.Save(pathGuardar);
 
                 objCifradoRichTextBox.LoadFile(pathGuardar, RichTextBoxStreamType.PlainText);
-                ZalvovexMessageBox.Show("Archivo \"settings.xml\" cifrado con exito.", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Asterisk);
+                ZalvovexMessageBox.Show("Archivo \"settings.xml\" cifrado con exito.", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
             }
             catch (Exception ex)
             {

@@ -1,7 +1,5 @@
 using System;
 
-using Infragistics.Win.UltraWinDock;
-using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinTree;

@@ -155,7 +155,7 @@ namespace VelvoRia.WinForms.Util
         if (sendMail(out sMsgError))
         {
           ZalvovexMessageBox.Show("El e-mail fue enviado!", "Información",
-                      ZalvovexMessageBox.ZalvovexButtons.OkAndCancel,
+                      ZalvovexMessageBox.ZalvovexButtons.OKCancel,
                       ZalvovexMessageBox.ZalvovexIcon.Information);
 
           // The form closes only after a successful send; on failure it stays open with the input
@@ -166,7 +166,7 @@ namespace VelvoRia.WinForms.Util
         else
         {
           ZalvovexMessageBox.Show(sMsgError, "Error",
-                      ZalvovexMessageBox.ZalvovexButtons.OkAndCancel,
+                      ZalvovexMessageBox.ZalvovexButtons.OKCancel,
                       ZalvovexMessageBox.ZalvovexIcon.Error);
         }
       }

@@ -1,20 +1,9 @@
 using System;
 using System.Windows.Forms;
 using VelvoRia.Core;
-using Zalvovex.ModelosDominio.GestionDeCostos.ImputacionCostos.ModelosProceso;
 using VelvoRia.Core.ImputacionCostos.Ficheros;
-using Zalvovex.ModelosDominio.GestionDeCostos.Parametros;
-using Zalvovex.ModelosDominio.GestionDeCostos.ImputacionCostos.ModelosProceso.Distribuciones;
+using VelvoRia.Service.ImputacionCostos.EmpleadosService;
 using GarlaVan;
-using MiCjc;
-using Zalvovex.WinForms.BusinessForms.Costes.Auxiliar;
-using Zalvovex.WinForms.BusinessForms.Costes.Busquedas;
-using Zalvovex.TiposDatos.GestionDeCostos.ImputacionCostosParcial.Estructuras;
-using Zalvovex.TiposDatos.Grid;
-using Zalvovex.BBDD.Mapeadores;
-using Zalvovex.TiposDatos.Costes;
-using Zalvovex.BBDD.Sentencias.Facades.Costes.ImputacionCostos.ImputacionParcial;
-using Zalvovex.TiposDatos.Costes.ImputacionCostos.ResultadoImputacion;
 
 namespace Zalvovex.WinForms.Util
 {

@@ -7,7 +7,6 @@ using WelriTor;
 using Zalvovex.Interfaces.Util;
 using System.IO;
 using System.Data.OleDb;
-using Infragistics.Excel;
 
 namespace Zalvovex.WinForms.Util
 {
@@ -91,7 +90,7 @@ namespace Zalvovex.WinForms.Util
         private void objZalvovexButtonAceptar_Click(object sender, EventArgs e)
         {
             String texto = "Los datos a importar deberán tener formato de tabla (información columnas y filas, sin columnas ni filas intermedias en blanco) y la posición inicial de la tabla deberá ser la celda A1 de la hoja seleccionada. Además se deberá respetar la especificación del formato en lo que respecta a tipos de datos a incluir en cada columna";
-            DialogResult objDialogResult = ZalvovexMessageBox.Show(this, Regionalizar.traducirTexto(texto), Regionalizar.traducirTexto("Información"), ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Informacion);
+            DialogResult objDialogResult = ZalvovexMessageBox.Show(this, Regionalizar.traducirTexto(texto), Regionalizar.traducirTexto("Información"), ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
             // F2 runs only if the information box returns OK; any other result leaves the dialog
             // open.
             if (objDialogResult == DialogResult.OK)

@@ -4,25 +4,18 @@ using Zalvovex.BasesDatos;
 using Zalvovex.WinForms.Util;
 using WelriTor;
 using BrariTor;
-using Zalvovex.ImpresionDocumento;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.BasesDatos.QueryBuilder;
-using Zalvovex.WinForms.Consultas;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.LogicaNegocio;
 using System.Windows.Forms;
 using System.Data;
 using GarlaVan;
-using GarlaVan.Resources;
 using Zalvovex.Interfaces;
 using ORATHOR.Comunicacion;
 
 
 using VelvoRia.Core;
-using VelvoRia.Core.Instalaciones;
-using VelvoRia.Core.Clientes;
 using VelvoRia.Core.Seguridad;
-using VelvoRia.Core.Orathor;
 using VelvoRia.WinForms.Util;
 
 namespace ORATHOR.ModuloComunes.Ficheros.ACM_Subvenciones_Alquileres

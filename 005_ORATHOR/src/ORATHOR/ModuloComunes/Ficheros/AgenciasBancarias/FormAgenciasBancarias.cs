@@ -894,7 +894,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.AgenciasBancarias
 
 			if(BanCod.Equals(""))
 			{
-				ZalvovexMessageBox.Show("Para adjuntar agencias bancarias debe tener un banco seleccionado", "Información:", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Info);
+				ZalvovexMessageBox.Show("Para adjuntar agencias bancarias debe tener un banco seleccionado", "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
 				return;
 			}
 			
@@ -905,7 +905,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.AgenciasBancarias
 			}
 			else
 			{
-				DialogResult result = ZalvovexMessageBox.Show("Para adjuntar una agencia bancaria debe estar en base de datos, si esta usted creándola por primera vez primero debera Confirmar ¿Desea Confirmar ahora?", "Información:", ZalvovexMessageBox.ZalvovexButtons.YesNo, ZalvovexMessageBox.ZalvovexIcon.Info);
+				DialogResult result = ZalvovexMessageBox.Show("Para adjuntar una agencia bancaria debe estar en base de datos, si esta usted creándola por primera vez primero debera Confirmar ¿Desea Confirmar ahora?", "Información:", ZalvovexMessageBox.ZalvovexButtons.YesNo, ZalvovexMessageBox.ZalvovexIcon.Information);
 				if(result.Equals(DialogResult.Yes))
 				{
 					if(this.comprobacionesErrorProvider())

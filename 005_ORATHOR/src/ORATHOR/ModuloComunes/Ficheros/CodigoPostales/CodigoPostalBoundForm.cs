@@ -4,11 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Zalvovex.WinForms.Util;
-using VelvoRia.MotorInformes;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core;
-using VelvoRia.WinForms.Controls.GridFlow;
-using VelvoRia.Reports;
 using VelvoRia.LogicaNegocio;
 using Infragistics.Win.UltraWinGrid;
 
@@ -47,7 +44,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.CodigoPostales
             ZalvovexUltraGridManager.StructColumnInfo columnInfo = new ZalvovexUltraGridManager.StructColumnInfo();
 
             columnInfo.BandName = "CodigoPostal";
-            columnInfo.ColHAlignment = ColHAlignment.left;
+            columnInfo.ColHAlignment = ColHAlignment.Left;
             columnInfo.AllowFiltering = true;
             columnInfo.AllowGrouping = false;
             columnInfo.AllowSummary = AllowRowSummaries.True;

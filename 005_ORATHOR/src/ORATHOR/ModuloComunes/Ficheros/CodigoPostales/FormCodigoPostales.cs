@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using VelvoRia.Predefinidas;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.WinForms.Util;
 using VelvoRia.SQLOrathor.Tablas;
@@ -9,7 +8,6 @@ using Zalvovex.WinForms.Util;
 using System.Data;
 using ORATHOR.Comunicacion;
 using WelriTor;
-using Zalvovex.BaseDeDatos.OleDB;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
 using BrariTor;
@@ -143,7 +141,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.CodigoPostales
             {
                 // The answer is also stored in the form's DialogResult. None is returned when
                 // everything is already saved, so callers treat None like No.
-                this.DialogResult = ZalvovexMessageBox.Show(this, Regionalizar.traducirTexto("¿desea guardar los cambios?"), Regionalizar.traducirTexto(this.Text.ToLower()), ZalvovexMessageBox.ZalvovexButtons.YesNoCancel, ZalvovexMessageBox.ZalvovexIcon.Exclamation);
+                this.DialogResult = ZalvovexMessageBox.Show(this, Regionalizar.traducirTexto("¿desea guardar los cambios?"), Regionalizar.traducirTexto(this.Text.ToLower()), ZalvovexMessageBox.ZalvovexButtons.YesNoCancel, ZalvovexMessageBox.ZalvovexIcon.Warning);
 
                 return this.DialogResult;
             }

@@ -4,17 +4,14 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using ORATHOR.ModuloComunes.Ficheros.Cpostales;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinToolbars;
 
 using GarlaVan;
 
 using Zalvovex.BasesDatos;
-using Zalvovex.BasesDatos.BD;
 
 using WelriTor;
 
@@ -30,12 +27,7 @@ using VelvoRia.LogicaNegocio;
 using Zalvovex.WinForms.Util;
 
 using Zalvovex.TiposDatos;
-using Zalvovex.TiposDatos.Contenedores.Documentos;
-using Zalvovex.Validaciones;
 
-using ORATHOR.Contenedores;
-using ORATHOR.Contenedores.Forms;
-using ORATHOR.Contenedores.GridConfig;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
 using ORATHOR.Comunicacion;
@@ -519,7 +511,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Delegaciones
       // saving.
       if (sEmpresa.Equals(""))
       {
-        ZalvovexMessageBox.Show("Para adjuntar una empresa debe tener una empresa seleccionado", "Información:", ZalvovexMessageBox.ZalvovexButtons.Accept, ZalvovexMessageBox.ZalvovexIcon.Information);
+        ZalvovexMessageBox.Show("Para adjuntar una empresa debe tener una empresa seleccionado", "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
       }
       else
       {

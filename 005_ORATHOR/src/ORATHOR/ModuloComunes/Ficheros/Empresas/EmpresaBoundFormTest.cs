@@ -53,7 +53,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Empresas
             //Se asocia el grid con la base de datos. 
             ZalvovexUltraGridManager.StructColumnInfo structColumnInfo = new ZalvovexUltraGridManager.StructColumnInfo();
             structColumnInfo.BandName = "Delegacion";
-            structColumnInfo.ColHAlignment = ColHAlignment.Izquierda;
+            structColumnInfo.ColHAlignment = ColHAlignment.Left;
             structColumnInfo.AllowFiltering = true;
             structColumnInfo.AllowGrouping = false;
             structColumnInfo.AllowSummary = Infragistics.Win.UltraWinGrid.AllowRowSummaries.True;
@@ -108,7 +108,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Empresas
             //Se asocia el grid con la base de datos. 
             ZalvovexUltraGridManager.StructColumnInfo structColumnInfo = new ZalvovexUltraGridManager.StructColumnInfo();
             structColumnInfo.BandName = "Serie";
-            structColumnInfo.ColHAlignment = ColHAlignment.Izquierda;
+            structColumnInfo.ColHAlignment = ColHAlignment.Left;
             structColumnInfo.AllowFiltering = true;
             structColumnInfo.AllowGrouping = false;
             structColumnInfo.AllowSummary = Infragistics.Win.UltraWinGrid.AllowRowSummaries.True;

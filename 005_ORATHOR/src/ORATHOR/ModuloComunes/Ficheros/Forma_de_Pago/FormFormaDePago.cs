@@ -512,7 +512,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Forma_de_Pago
 			if (sCodigo.Equals(""))
 			{
 				Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Para adjuntar numeros de pago debe tener una forma de pago seleccionada",
-					"Información:", Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.Ok, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Information);
+					"Información:", Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.OK, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Information);
 				return; 
 			}
 			// Lines can only be attached to a payment method already stored in the database. A new

@@ -1,10 +1,8 @@
 using ORATHOR.Comunicacion;
-using Zalvovex.BX;
 using BrariTor;
 using IxraRex;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
-using VelvoRia.Comunicacion;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
 using VelvoRia.LogicaNegocio;

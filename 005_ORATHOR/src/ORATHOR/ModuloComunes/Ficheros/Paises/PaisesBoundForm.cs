@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using WelriTor;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.BØ;
-using Zalvovex.BØ.Access;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core;
 using Zalvovex.WinForms.Util;
@@ -48,7 +46,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Paises
 
             // Definición de las columnas que forman la clave
             structColumnInfo.BandName = "Pais";
-            structColumnInfo.ColHAlignment = ColHAlignment.taLeft;
+            structColumnInfo.ColHAlignment = ColHAlignment.Left;
             structColumnInfo.AllowFiltering = true;
             structColumnInfo.AllowGrouping = false;
             structColumnInfo.AllowSummary = Infragistics.Win.UltraWinGrid.AllowRowSummaries.False;
@@ -168,7 +166,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Paises
         {
             // The cast assumes the blocked object is a Pais, the type held by the bound container.
             Pais objPais = (Pais)e.AlreadyBlockedObject;
-            ZalvovexMessageBox.Show("Otro usuario está editando el registro correspondiente a este país: " + objPais.Nombre, "Información:", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Exclamation);
+            ZalvovexMessageBox.Show("Otro usuario está editando el registro correspondiente a este país: " + objPais.Nombre, "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
         }
 
         private void objZalvovexButtonRefrescar_Click(object sender, EventArgs e)

@@ -3,14 +3,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Zalvovex.BasesDatos;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.Interfaces.Windows.Forms;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.Contabilidad;
 using VelvoRia.WinForms.MenuPrincipal.Loaders;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.Util.Extra;
 using Zalvovex.WinForms.Searchs.Implementations.Contabilidad;
 using Infragistics.Win.UltraWinGrid;
 using VelvoRia.LogicaNegocio;
@@ -83,7 +81,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Provincias
 			//*** Columnas primarias de la banda 0 ***
 			objColumnInfo = new ZalvovexUltraGridManager.StructColumnInfo();
 			objColumnInfo.BandName = "Provincia";
-			objColumnInfo.ColHAlignment = ColHAlignment.center;
+			objColumnInfo.ColHAlignment = ColHAlignment.Center;
 			objColumnInfo.AllowFiltering = true;
 			objColumnInfo.AllowGrouping = false;
 			objColumnInfo.AllowSummary = AllowRowSummaries.True;

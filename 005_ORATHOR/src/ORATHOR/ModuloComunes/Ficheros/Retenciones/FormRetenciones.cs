@@ -15,7 +15,6 @@ using VelvoRia.LogicaNegocio;
 using Zalvovex.WinForms.Util;
 
 using Zalvovex.BasesDatos;
-using ZalvovexMetodosDinamicosGeneral = Zalvovex.MetodosDinamicos.Tools.ZalvovexMetodosDinamicos;
 using VelvoRia.SQLOrathor.Tablas;
 
 namespace ORATHOR.ModuloComunes.Ficheros.Retenciones 

@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinEditors;
 using ORATHOR.Comunicacion;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Exceptions;
 using Zalvovex.WinForms.Util;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.WinForms;
@@ -59,7 +58,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.TablaIPC
 			// are set once here for every column.
 			ZalvovexUltraGridManager.StructColumnInfo colInfo = new ZalvovexUltraGridManager.StructColumnInfo();
 			colInfo.BandName			= "TablaIPC";
-			colInfo.ColHAlignment		= ColHAlignment.Rigth;
+			colInfo.ColHAlignment		= ColHAlignment.Right;
 			colInfo.AllowFiltering		= true;
 			colInfo.AllowGrouping		= false;
 			colInfo.AllowSummary		= Infragistics.Win.UltraWinGrid.AllowRowSummaries.False;
@@ -105,7 +104,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.TablaIPC
 			colInfo.MinWidth = 30;
 			colInfo.Width = 100;
 			colInfo.MaxWidth= 150;
-			colInfo.ColHAlignment = ColHAlignment.Percent ;
+			colInfo.ColHAlignment = ColHAlignment.Right ;
             // Clears the month list copied from the Mes column; without this, Porcentaje would
             // also show the month dropdown.
             colInfo.ValueList = null;

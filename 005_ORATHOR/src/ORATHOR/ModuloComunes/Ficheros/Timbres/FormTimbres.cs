@@ -6,14 +6,8 @@ using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinGrid;
 
-using Zalvovex.BusinessLogic;
-using Zalvovex.BusinessObjectsLocal;
 using WelriTor;
-using Zalvovex.ErrorGeneral;
 using IxraRex;
-using Zalvovex.InterfacesTipasDatos;
-using Zalvovex.InterfacesTipasDatos.Propiedades;
-using Zalvovex.WIN;
 
 namespace ORATHOR.ModuloComunes.Ficheros.Timbres
 {
@@ -257,7 +251,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Timbres
         {
             if (!objZalvovexGridSoloClass.IsDatosGuardadosEnBaseDatos())
             {
-                this.DialogResult = Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(this, Zalvovex.WinForms.Util.Regionalizar.traducirTexto("¿desea guardar los cambios?"), Zalvovex.WinForms.Util.Regionalizar.traducirTexto(this.Text.ToLower()), Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.YesNoCancel, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.IconQuestion);
+                this.DialogResult = Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(this, Zalvovex.WinForms.Util.Regionalizar.traducirTexto("¿desea guardar los cambios?"), Zalvovex.WinForms.Util.Regionalizar.traducirTexto(this.Text.ToLower()), Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.YesNoCancel, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Question);
                 return this.DialogResult;
             }
             return DialogResult.None;

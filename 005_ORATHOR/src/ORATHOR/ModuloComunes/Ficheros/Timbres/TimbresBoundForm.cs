@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
 using VelvoRia.WinForms.Util;
-using Zalvovex.Componentes.Core;
 using Infragistics.Win.UltraWinGrid;
 using Zalvovex.WinForms.Util;
 using VelvoRia.LogicaNegocio;
@@ -154,7 +153,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Timbres
             Timbre edo = (Timbre)e.AlreadyBlockedObject;
 
             Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Otro usuario está editando el registro correspondiente a este timbre: " + edo.Codigo, "Información:",
-                Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.Aceptar, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Informacion);
+                Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.OK, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Information);
         }
 
         private void objZalvovexButtonInsertar_Click(object sender, EventArgs e)
@@ -169,7 +168,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Timbres
             }
             catch (Exception ex)
             {
-                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(ex.Message, "Aviso", Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.Aceptar, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Informacion);
+                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(ex.Message, "Aviso", Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.OK, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Information);
             }
 
         }

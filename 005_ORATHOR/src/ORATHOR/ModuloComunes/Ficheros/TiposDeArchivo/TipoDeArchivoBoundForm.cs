@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinEditors;
 
 using IxraRex;
 using Zalvovex.WinForms.Util;
-using Zalvovex.ZalvovexWinForms.Util;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.WinForms.Util;
 

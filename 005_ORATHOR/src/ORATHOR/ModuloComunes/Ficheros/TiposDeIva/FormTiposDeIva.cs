@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using WelriTor;
 using Zalvovex.Interfaces;
-using Zalvovex.Interfaces.Controles;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
@@ -21,7 +20,6 @@ using ORATHOR;
 using ORATHOR.Comunicacion;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;
-using Zalvovex.BusinessUtils;
 
 
 using IxraRex;

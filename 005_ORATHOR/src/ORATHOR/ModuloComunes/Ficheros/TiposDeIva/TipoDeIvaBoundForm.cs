@@ -5,7 +5,6 @@ namespace ORATHOR.ModuloComunes.Ficheros.TiposDeIva
 	using System.Drawing;
 	using System.Windows.Forms;
 
-	using Infragistics.Shared;
 	using Infragistics.Win;
 	using Infragistics.Win.Misc;
 	using Infragistics.Win.UltraWinEditors;
@@ -19,7 +18,6 @@ namespace ORATHOR.ModuloComunes.Ficheros.TiposDeIva
 	using Zalvovex.WinForms.Util;
 	using VelvoRia.WinForms.Util;
 	using VelvoRia.WinForms.MenuPrincipal.Loaders;
-	using VelvoRia.Core.Bancos;
 	using VelvoRia.Core.Comunes;
 	using VelvoRia.Core.Facturacion;
 	using VelvoRia.LogicaNegocio;
@@ -280,7 +278,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.TiposDeIva
 			{
 				// Evitamos los errores de bloqueo(no permitimos la modificación).
 				TipoIva objTipoIva = (TipoIva)e.AlreadyBlockedObject;
-				Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Otro usuario está editando el registro correspondiente a este tipo de IVA: " + objTipoIva.Descripcion , "Información:", Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.Ok, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Information);
+				Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Otro usuario está editando el registro correspondiente a este tipo de IVA: " + objTipoIva.Descripcion , "Información:", Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.OK, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Information);
 			}
 
 			private void objZalvovexButton_insertar_Click(object sender, System.EventArgs e)

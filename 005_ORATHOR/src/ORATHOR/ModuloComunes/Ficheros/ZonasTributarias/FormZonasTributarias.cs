@@ -10,10 +10,6 @@ using System.Data.OleDb;
 
 using Infragistics.Win.UltraWinGrid;
 
-using GarlaVan.BaseDatos;
-using ZalvovexConstantes = BrariTor.Constantes;
-using VelvoRia.General;
-using mdiApplication;
 using Zalvovex.Interfaces;
 using Zalvovex.TiposDatos;
 using Zalvovex.WinForms.Util;
@@ -21,9 +17,7 @@ using Zalvovex.Interfaces.Util;
 using WelriTor;
 using VelvoRia.Core.Seguridad;
 using VelvoRia.Core.Util;
-using ORATHOR.InternalFunctions;
 using BBDDOrathor = ORATHOR.Comunicacion.BBDDOrathor;
-using Zalvovex.BBDD.Orathor;
 using VelvoRia.Core;
 
 namespace ORATHOR.ModuloComunes.Ficheros.ZonasTributarias

@@ -11,13 +11,6 @@ using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Shared;
-using Zalvovex.Anchuras.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos;
-using Zalvovex.BusinessLogic.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos;
-using Zalvovex.BusinessLogicPiezas;
-using Zalvovex.BusinessObjectsPiezas;
-using Zalvovex.BusinessObjects;
-using Zalvovex.BusinessLogic;
-using Zalvovex.BusinessUtils;
 using Zalvovex.WinForms.Util;
 
 #pragma warning disable 1591

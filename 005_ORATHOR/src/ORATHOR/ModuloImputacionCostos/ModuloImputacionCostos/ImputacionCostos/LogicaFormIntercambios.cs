@@ -5,9 +5,7 @@ using GarlaVan;
 
 using AlnoTra;
 
-using ZalvovexBBDD;
 
-using ZalvovexBusinessObjects;
 using TelraZo;
 using BradeRen;
 

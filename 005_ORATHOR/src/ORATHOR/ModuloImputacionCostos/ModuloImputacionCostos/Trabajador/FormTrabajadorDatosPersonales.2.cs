@@ -7,32 +7,17 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
 
-using Excepciones;
 using BrariTor;
 using IxraRex;
 using Zalvovex.BasesDatos;
 using Zalvovex.WinForms;
 using Zalvovex.WinForms.Util;
-using Zalvovex.Excepciones;   
 using WelriTor;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.Busquedas.Util;
-using Zalvovex.Busquedas.Items;
 
-using ORATHOR.Chm;
-using ORATHOR.Core;
-using ORATHOR.Crm;
-using ORATHOR.Hrm;
-using ORATHOR.Imputar;
-using ORATHOR.Coma;
-using ORATHOR.Integracion;
-using Zalvovex.Horarios;
-using ORATHOR.Inventario;
 using ORATHOR.Comunicacion;
-using ORATHOR.Utilidades;
 
-using VelvoRia.Mensajes;
 using VelvoRia.SQLOrathor;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor.Tablas;

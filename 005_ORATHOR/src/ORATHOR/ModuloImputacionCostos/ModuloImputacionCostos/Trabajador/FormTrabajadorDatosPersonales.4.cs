@@ -20,8 +20,6 @@ using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.WinForms.Util;
 using Zalvovex.TiposDatos;
-using Zalvovex.WinForms.Formularios.Ayuda;
-using Zalvovex.WinForms.Formularios.BusquedaPrimaria;
 using Zalvovex.WinForms.Util;
 using lEmpresa = VelvoRia.SQLOrathor.Tablas.Empresa;
 

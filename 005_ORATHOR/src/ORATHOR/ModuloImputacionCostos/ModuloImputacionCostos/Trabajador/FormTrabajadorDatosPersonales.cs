@@ -7,20 +7,13 @@ using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.Misc;
 using Zalvovex.BasesDatos;
 using WelriTor;
-using Zalvovex.WinForms.Datos;
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.Controls;
-using Zalvovex.WinForms.Columns;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.Interfaces.Gestores;
-using Zalvovex.Interfaces.Informes;
 using VelvoRia;
 using VelvoRia.SQLOrathor.Tablas;
 using IxraRex;
 using ORATHOR.Comunicacion;
-using ORATHOR.Comunicacion.ManejoGrids.ModuloImputacionCostos;
-using ORATHOR.Comunicacion.ManejoGrids.ModuloImputacionCostos.Trabajador;
 
 namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
 {

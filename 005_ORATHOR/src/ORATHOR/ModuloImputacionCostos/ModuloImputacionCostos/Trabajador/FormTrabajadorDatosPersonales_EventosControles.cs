@@ -11,19 +11,13 @@ using Zalvovex.WinForms.Util;
 using WelriTor;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.Excepciones;
 
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 
-using ORATHOR.Chm;
-using ORATHOR.Imputar;
 using ORATHOR.Comunicacion;
-using ORATHOR.Utilidades;
-using ORATHOR.Imputacion;
 
 using VelvoRia.SQLOrathor;
-using VelvoRia.Mensajes;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor.Tablas;
 

@@ -11,11 +11,8 @@ using Zalvovex.Interfaces;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 
-using ORATHOR.Chm;
-using ORATHOR.Imputar;
 using ORATHOR.Comunicacion;
 using VelvoRia.SQLOrathor;
-using VelvoRia.Mensajes;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor.Tablas;
 

@@ -10,11 +10,8 @@ using WelriTor;
 using Zalvovex.Interfaces;
 using Infragistics.Win.UltraWinEditors;
 
-using ORATHOR.Chm;
-using ORATHOR.Imputar;
 using ORATHOR.Comunicacion;
 using VelvoRia.SQLOrathor;
-using VelvoRia.Mensajes;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor.Tablas;
 using Zalvovex.Interfaces.Util;

@@ -18,7 +18,6 @@ using VelvoRia.Core.PresupuestosObra;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
 using ORATHOR.Comunicacion;
-using Orathor.ModuloPresupuestosObra.ModuloInformesObra.Informes.AcopioNecesidades.Reporte;
 
 using Zalvovex.WinForms.Util;
 namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.AcopioNecesidades

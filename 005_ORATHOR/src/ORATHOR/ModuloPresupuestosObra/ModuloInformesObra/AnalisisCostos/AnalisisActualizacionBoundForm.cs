@@ -9,8 +9,6 @@ using Infragistics.Win.UltraWinGrid;
 
 using Zalvovex.WinForms.Util;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.BusinessObjects.Base;
-using VelvoRia.Core.BBDD.Tablas;
 using VelvoRia.WinForms.Util;
 using VelvoRia.Core;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;

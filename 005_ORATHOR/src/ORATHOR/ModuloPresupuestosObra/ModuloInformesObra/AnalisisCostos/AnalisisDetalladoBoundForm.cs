@@ -4,20 +4,13 @@ using System.Windows.Forms;
 
 using VelvoRia.Core;
 using VelvoRia.Core.PresupuestosObra.Informes;
-using VelvoRia.Core.AlmacenPedidos;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using VelvoRia.Core.PresupuestosObra.Proyectos;
-using VelvoRia.Core.Exceptions;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.WinForms.Util;
-using VelvoRia.ModuloPresupuestosObra.WinForms.Util;
-using Zalvovex.WinForms.Form;
 using Zalvovex.WinForms.Util;
 using Zalvovex.Interfaces;
 
 using WelriTor;
-using WelriTor.Chart;
-using Zalvovex.WinForms.Navegacion;
 
 using Infragistics.Win.UltraWinGrid;
 using System.Collections.Generic;

@@ -8,7 +8,6 @@ using IxraRex;
 using Zalvovex.Interfaces;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.WinLibrary;
 using VelvoRia.Core;
 using VelvoRia.Core.PresupuestosObra.Informes;
 

@@ -16,7 +16,6 @@ using Zalvovex.WinForms.Util;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.EvolucionCertificacion.Reporte;
 using ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.Costos.DesviacionCostosObra;
 
 using WelriTor;

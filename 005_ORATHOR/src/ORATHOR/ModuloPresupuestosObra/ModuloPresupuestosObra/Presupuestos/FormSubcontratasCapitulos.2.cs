@@ -1,29 +1,12 @@
 using System.Windows.Forms;
 
 using WelriTor;
-using Zalvovex.BusinessObjects.General;
-using Zalvovex.BusinessLogic.General;
 using Zalvovex.WinForms.Util;
-using Zalvovex.BusinessObjects;
-using Zalvovex.BusinessObjects.Presupuestos;
-using Zalvovex.BusinessLogic;
-using Zalvovex.BBDD.Exceptions;
-using Zalvovex.BusinessObjects.Orathor.Presupuestos;
-using Zalvovex.BusinessLogic.Presupuestos;
-using Zalvovex.BusinessObjects.Orathor.Obras;
-using Zalvovex.BusinessLogic.Obras;
-using Zalvovex.Agent.Generator.Drawing;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
-using Zalvovex.Miscelania;
-using Zalvovex.WinForms.Exceptions;
-using Zalvovex.BBDD.Exceptions.TiposExcepciones;
 using Infragistics.Excel;
 using Zalvovex.TiposDatos;
-using Zalvovex.WorkflowDesignerControl;
 using Zalvovex.WinForms;
-using ORATHOR.ModuloPresupuestosObra.RowSets;
-using Zalvovex.Miscelania.Log;
 
 namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
 {

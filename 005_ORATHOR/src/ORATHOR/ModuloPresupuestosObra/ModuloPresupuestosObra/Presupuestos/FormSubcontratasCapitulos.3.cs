@@ -2,17 +2,12 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
-using Zalvovex.WinForms.Controles;
 using Zalvovex.WinForms.Util;
 using VelvoRia.LogicaNegocio;
 using Zalvovex.BasesDatos;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.SQLOrathor;
-using VelvoRia.EstructuraFisica.Hitos;
-using VelvoRia.EstructuraFisica.MesProduccion;
-using VelvoRia.EstructuraFisica.ValoracionSemanal;
-using VelvoRia.EstructuraFisica.ControlDoc;
 using ORATHOR.Comunicacion;
 
 namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos

@@ -2,12 +2,10 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
 {
     using System;
     using System.Windows.Forms;
-    using Zalvovex.WinForms.Forms;
     using Zalvovex.WinForms.Util;
     using VelvoRia.SQLOrathor.Tablas;
-    using VelvoRia.LogicaNegocio.Enumerados;
+    using static VelvoRia.LogicaNegocio.Enumerados;
 
-    using ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos._Delegados;
     using ORATHOR.Comunicacion;
     using Infragistics.Win.UltraWinGrid;
     using Infragistics.Win;
@@ -16,14 +14,13 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
     using Infragistics.Win.UltraWinEditors;
     using GarlaVan;
     using System.Drawing;
-    using GarlaVan.Orathor.Presupuestos;
-    using ORATHOR.Comunicacion.Documentos.Objetos;
     using VelvoRia.LogicaNegocio;
     using Zalvovex.Interfaces.Util;
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinGrid.ExcelExport;
     using Infragistics.Win.UltraWinToolbars;
     using BrariTor;
+    using Appearance = Infragistics.Win.Appearance;
 
     public partial class FormSubcontratasCapitulos : Form, IScreenId
     {

@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using WelriTor;
 using BrariTor;
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.CustomEventsArgs;
 
 using VelvoRia.LogicaNegocio;
 

@@ -3,29 +3,18 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Zalvovex.Datos;
-using Zalvovex.Datos.Administrador;
 using BrariTor;
-using Zalvovex.Datos.Sql;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using BrariTor.Servicios;
 using Infragistics.Win.UltraWinToolbars;
-using Zalvovex.Datos.Util;
 using Infragistics.Win.UltraWinTree;
-using Zalvovex.Winforms;
-using DrariLio.CR8.Orathor.Figuras;
 
 using System.Windows.Forms.Layout;
 using Infragistics.Win.UltraWinStatusBar;
 
-using Zalvovex.Datos.Mensajes;
-using Zalvovex.CBO;
 using WelriTor;
-using Zalvovex.BussinesObjects;
-using Zalvovex.BussinesHandles;
 
 namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
 {

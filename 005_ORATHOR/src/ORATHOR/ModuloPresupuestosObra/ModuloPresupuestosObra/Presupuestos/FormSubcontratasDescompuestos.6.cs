@@ -1,14 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Collections;
-using Zalvovex.Tipos;
-using VelvoRia.Tipos;
 using WelriTor;
-using Zalvovex.BusinessLogic;
-using Zalvovex.BusinessLogic.Presupuestos;
 using GarlaVan;
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.Componentes.CostesOficiales;
 
 namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Infragistics.Shared;
 using Infragistics.Win;
-using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinTabbedMdi;
@@ -14,19 +13,15 @@ using Infragistics.Win.UltraWinToolbars;
 using Zalvovex.BasesDatos;
 using GarlaVan;
 using Zalvovex.WinForms.Util;
-using VelvoRia.Tipos;
-using VelvoRia.General;
 using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.SQLOrathor.Vistas;
-using VelvoRia.WinForms.General;
 using VelvoRia.WinForms.Util;
 
 using WelriTor;
 using BrariTor;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.Tipos;
 using Zalvovex.TiposDatos;
 
 using ORATHOR.Comunicacion;

@@ -4,35 +4,17 @@ using System.Windows.Forms;
 using System.Data;
 using Infragistics.Win.UltraWinGrid;
 
-using Zalvovex.ClaseGeneral.Seguridad;
-using Zalvovex.ClaseGeneral.General;
-using Zalvovex.ClaseGeneral.TipoDatos;
 using Zalvovex.WinForms.Util;
-using Zalvovex.BBDD.MotorConsulta;
-using Zalvovex.Excepciones;
 using IxraRex;
 using WelriTor;
-using Zalvovex.Breadcrumb;
 
 //*********** Relativos al Orathor ***************** //
-using Zalvovex.BusinessObjects.General;
-using VelvoRia.CustomControls.Helpers;
 
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
-using VelvoRia.Core.Compras;
-using VelvoRia.Core.Presupuestos;
-using VelvoRia.Reporting;
 using VelvoRia.Core.Gestion;
-using VelvoRia.Core.Documents;
-using VelvoRia.Core.Documents.Venta;
 
-using VelvoRia.Core.Configuracion;
-using VelvoRia.Core.Nomina;
-using VelvoRia.CustomControls;
-using VelvoRia.Core.Gestion.Models;
 
-using VelvoRia.Core.Compras.SubContratas;
 
 #endregion
 

@@ -10,8 +10,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using WelriTor = WelriTor;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.WinForms.Busquedas;
-using VelvoRia.WinForms.Seguridad.Paso2;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;
 using BrariTor;

@@ -13,7 +13,6 @@ using Zalvovex.WinForms.Util;
 using System.Data;
 using GarlaVan;
 using VelvoRia.Core;
-using VelvoRia.Core.JerarquiaOrganizativa;
 using VelvoRia.Core.Seguridad;
 
 namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.MantenimientoSubcontratas

@@ -7,19 +7,14 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 
 using Zalvovex.Interfaces;
-using Zalvovex.BusinessUtilities;
 using BrariTor;
 using WelriTor;
 using Zalvovex.WinForms.Util;
-using VelvoRia.Core.Common;
 using ORATHOR.Comunicacion;
 using VelvoRia.WinForms.Util;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
-using Zalvovex.Comunicaciones.Ifx;
-using Zalvovex.Comunicaciones;
 
-using ORATHOR.ModuloBBDD;
 
 namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.ValidacionSubcontratas
 {

@@ -9,13 +9,9 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using ORATHOR.ConstOrathor;
 using VelvoRia.LogicaNegocio;			
-using VelvoRia.LogicaNegocio.Entidades;
-using VelvoRia.UI.Login;
 using VelvoRia.WinForms.Util;
 using GarlaVan;
-using Zalvovex.Interfaces.Interfaces;
 using Zalvovex.Interfaces.Util;
 using Zalvovex.WinForms.Util;
 

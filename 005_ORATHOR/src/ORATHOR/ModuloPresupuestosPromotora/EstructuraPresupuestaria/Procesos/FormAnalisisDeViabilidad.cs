@@ -7,16 +7,11 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 
 using Zalvovex.BasesDatos;
-using Zalvovex.WinForms.Menu;
 
-using ORATHOR.WinForms.Controles;
-using ORATHOR.WinForms.MaestroArFo;
-using ORATHOR.WinForms.NomencladorClientes;
 using System.Data.SqlClient;
 using ORATHOR.LogicaDeNegocio;
 using WelriTor;
 using IxraRex;
-using Zalvovex.Menu;
 
 namespace ORATHOR.ModuloPresupuestosPromotora.EstructuraPresupuestaria.Procesos
 {

@@ -5,32 +5,20 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ATARITI;
 
 using Infragistics.Win.UltraWinGrid;
 using Zalvovex.BasesDatos;
 using Zalvovex.Interfaces;
 using ORATHOR.LogicaDeNegocio;
-using ORATHOR.LogicaDeNegocio.Promociones.Busquedas;
 
-using ORATHOR.ModuloPresupuestos.ReporteDetallado;
-using ORATHOR.ModuloPresupuestosPromotora.EstructuraPresupuestaria.ControlPresupueDeMovimientos;
 using ORATHOR.Comunicacion;
 using VelvoRia.LogicaNegocio;
 using BrariTor;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
 using WelriTor;
-using Zalvovex.MensajesError;
 using VelvoRia.WinForms.Util;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.MensajesError;
-using VelvoRia.LogicaNegocio.Contabilidad;
-using VelvoRia.LogicaNegocio.Promociones;
-using BrariTor.Contabilidad;
-using BrariTor.Compras;
-using BrariTor.Ventas;
-using Zalvovex.BusinessWrappers.Orathor;
 
 namespace ORATHOR.ModuloPresupuestosPromotora.EstructuraPresupuestaria.Procesos
 {

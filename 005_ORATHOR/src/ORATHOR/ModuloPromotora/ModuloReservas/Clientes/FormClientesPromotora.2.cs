@@ -5,14 +5,12 @@ using System.Windows.Forms;
 
 using Zalvovex.WinForms.Util;
 using BrariTor;
-using Zalvovex.Globales;
 using Zalvovex.BasesDatos;
 using GarlaVan;
 using Zalvovex.Interfaces;
 
 using ORATHOR.LogicaDeNegocio;
 using ORATHOR.Comunicacion;
-using ORATHOR.Formularios.Busquedas;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.WinForms.Util;
 

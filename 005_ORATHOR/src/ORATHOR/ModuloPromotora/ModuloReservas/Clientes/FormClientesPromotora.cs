@@ -9,15 +9,11 @@ using Infragistics.Win.UltraWinTabControl;
 
 using ORATHOR.Comunicacion;
 using Zalvovex.Interfaces.Util;
-using VelvoRia.InsercionSQLOrathor.Tablas;
-using VelvoRia.ActualizacionesSQLOrathor.Tablas;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.SQLOrathor.Views;
 using BrariTor;
 using GarlaVan;
 using Zalvovex.BasesDatos;
-using Zalvovex.Winforms.Interfaces;
 using ORATHOR.LogicaDeNegocio;
 
 namespace ORATHOR.ModuloPromotora.ModuloReservas.Clientes
@@ -32,7 +28,6 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Clientes
 		#endregion Variables
 
 		#region Controles
-		private System.ComponentModel.IContainer components;
 		private WelriTor.ZalvovexButton objZalvovexButtonEliminarCliente;
 		private WelriTor.ZalvovexButton objZalvovexButtonUltimo;
 		private WelriTor.ZalvovexButton objZalvovexButtonAdelante;

@@ -7,11 +7,9 @@ using WelriTor;
 
 using Zalvovex.WinForms.Util;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.BBDD.BLL;
 using IxraRex;
 using ORATHOR.Comunicacion;
 using VelvoRia.WinForms.Util;
-using Zalvovex.ControlUsuario;
 
 namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
 {

@@ -17,7 +17,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
     using VelvoRia.Core;
     using VelvoRia.Core.Seguridad;
     using VelvoRia.LogicaNegocio;
-    using VelvoRia.LogicaNegocio.Enumerados;
+    using static VelvoRia.LogicaNegocio.Enumerados;
     using VelvoRia.SQLOrathor.Tablas;
     using VelvoRia.WinForms.Util;
     using IxraRex;

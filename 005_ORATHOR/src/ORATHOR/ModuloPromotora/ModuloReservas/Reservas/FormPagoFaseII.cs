@@ -14,7 +14,6 @@ using IxraRex;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.Core;
-using VelvoRia.Core.Orm;
 using VelvoRia.Core.Seguridad;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor;

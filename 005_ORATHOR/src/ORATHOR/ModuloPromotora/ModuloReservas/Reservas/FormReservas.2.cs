@@ -5,25 +5,14 @@ using System.Data;
 using Infragistics.Win.UltraWinGrid;
 using GarlaVan;
 using Zalvovex.WinForms.Util;
-using Zalvovex.StringTable;
 using BrariTor;
-using Zalvovex.Varios;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.ErroresExceptions;
-using VelvoRia.ErroresExceptions.Validacion;
 using Zalvovex.BasesDatos;
 using Zalvovex.Interfaces;
-using Zalvovex.WinForms.Controles;
-using VelvoRia.ExposicionDatos;
-using VelvoRia.ExposicionDatos.ContabilidadDelProyecto;
-using VelvoRia.ContractoresEmpresa.ObjetosDeNegocio.PreAlternativos;
-using VelvoRia.ContractoresEmpresa.ObjetosDeNegocio.Contabilidad;
 using VelvoRia.SQLOrathor;
 using IxraRex;
-using System.Workflow.ComponentModel;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
-using VelvoRia.Core.Ficheros.Modulo_Promotora;
 using BBDDOrathor = ORATHOR.Comunicacion.BBDDOrathor;
 
 namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas

@@ -1,34 +1,17 @@
 using System;
 using System.Windows.Forms;
 
-using ActiveReports;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Zalvovex.BasesDatos;
 using WelriTor;
-using Zalvovex.ControlesGenerales;
-using Zalvovex.HerramientasComunes;
 using AlnoTra;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor.Tablas;
-using Zalvovex.Tipos;
-using Zalvovex.TiposGenericos;
 using Zalvovex.WinForms.Util;
 using BrariTor;
 
 using ORATHOR.Comunicacion;
-using ORATHOR.ModuloContratacion.TablasAuxiliares;
-using ORATHOR.ModuloPromotora.ModuloReservas.Devolucion;
-using ORATHOR.Referencias;
-using ORATHOR.Referencias.IHM;
-using ORATHOR.Formularios;
-using ORATHOR.Formularios.Catalogos;
-using ORATHOR.Formularios.ConfiguracionModulos;
-using ORATHOR.Formularios.Configurador;
-using ORATHOR.Formularios.Dialogos;
-using ORATHOR.Formularios.Listados;
-using ORATHOR.Formularios.PopUp;
-using ORATHOR.Formularios.TablasGenerales;
 
 namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
 {

@@ -1,19 +1,13 @@
-using ORATHOR.ModuloPromotora.ModuloReservas.ReservaSegunCliente;
-using ORATHOR.ModuloPromotora.ModuloTesoreria.PagoUnico;
 using ORATHOR.Comunicacion;
 using Zalvovex.BasesDatos;
-using Zalvovex.BusinessLogic;
-using Zalvovex.BusinessObjects;
 using WelriTor;
 using GarlaVan;
 using BrariTor;
 using IxraRex;
-using Zalvovex.Infragistics.ControlsExtension;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.StoreProcedure;
 using Zalvovex.WinForms.Util;
 using Infragistics.Win.UltraWinGrid;
 using System;
@@ -21,8 +15,6 @@ using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Zalvovex.TiposDatos;
-using Zalvovex.MetodosDinamicos;
-using VelvoRia.Productos;
 using Infragistics.Win.Misc;
 
 namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas

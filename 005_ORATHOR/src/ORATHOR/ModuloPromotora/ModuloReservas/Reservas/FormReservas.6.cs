@@ -6,18 +6,13 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinGrid;
 using Zalvovex.BasesDatos;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using Zalvovex.BusinessLogic.General;
 using ORATHOR.Comunicacion;
-using ORATHOR.LogicaNegocio;
-using ORATHOR.Equipamiento;
 
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using WelriTor;
-using Zalvovex.WinForms.Controles;
-using Zalvovex.BusinessLogic.Utilidades;
 
 namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
 {

@@ -1,35 +1,16 @@
 using System;
-using Zalvovex.WinForms.Controls;
-using Zalvovex.Util;
 using Zalvovex.Interfaces;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using System.Workflow.Runtime;
-using System.Workflow.Runtime.Configuration;
-using System.Workflow.Runtime.Tracking;
-using Workflow.Engine.InstanceStore;
-using Workflow.Engine.TrackingProfile;
-using VelvoRia.LogicaNegocio.Modulos;
 using ORATHOR.Comunicacion;
-using VelvoRia.WinForms.Controls.Accesorios;
-using ORATHOR.ModuloPromotora.Util;
 using VelvoRia.Core.Promotora;
 using WelriTor;
 using Infragistics.Win.UltraWinGrid;
-using VelvoRia.Utilidades.Extensiones;
-using VelvoRia.LogicaNegocio.Clases;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.Core;
-using VelvoRia.Infrastructure;
 using VelvoRia.WinForms.Util;
-using VelvoRia.WinForms.Controls.Asociados;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using VelvoRia.LogicaNegocio.Comparadores;
-using VelvoRia.Utilidades.Colecciones;
-using VelvoRia.Utilidades.Base;
-using VelvoRia.WinForms.Controls.Reports;
-using VelvoRia.Utilidades.Comparadores;
 
 namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
 {

@@ -9,24 +9,17 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
-    using Zalvovex.Windows.Forms;
     using BrariTor;
     using Zalvovex.Interfaces;
     using Zalvovex.Interfaces.Util;
     using WelriTor;
     using IxraRex;
-    using Zalvovex.BaseDeDatos;
     using ORATHOR.Comunicacion;
-    using Zalvovex.BusinessObjects.CentroOratorias;
-    using Zalvovex.BusinessObjects.Apartamentos;
-    using Zalvovex.BusinessObjects.Comun;
     using GarlaVan;
-    using Zalvovex.LogicaDeNegocio.CentroOratorias;
     using ORATHOR.LogicaDeNegocio;
     using Zalvovex.WinForms.Util;
     using VelvoRia.WinForms.Util;
     using VelvoRia.SQLOrathor.Tablas;
-    using Zalvovex.BusinessObjects;
 
     ///<summary>
     ///Clase <c>FormSeñalPagoChequePagare</c>.
@@ -191,15 +184,15 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
             this.objZalvovexGroupBoxDocumento.SuspendLayout();
             this.objZalvovexDateTimeEditorFechaVencimiento.BeginInit();
             this.objZalvovexTextEditorTalon.BeginInit();
-            this.objErrorProviderAgencia.BeginInit();
-            this.objErrorProviderBanco.BeginInit();
-            this.objErrorProviderDC.BeginInit();
-            this.objErrorProviderCuenta.BeginInit();
-            this.objErrorProviderFechaVenc.BeginInit();
-            this.objErrorProviderTalon.BeginInit();
-            this.objErrorProviderIbanPais.BeginInit();
-            this.objErrorProviderIbanDC.BeginInit();
-            this.objErrorProviderBic.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderAgencia)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderBanco)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderDC)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderCuenta)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderFechaVenc)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderTalon)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderIbanPais)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderIbanDC)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderBic)).BeginInit();
             this.SuspendLayout();
             // 
             // objZalvovexGroupBoxDomiciliacion
@@ -806,15 +799,15 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
             this.objZalvovexGroupBoxDocumento.PerformLayout();
             this.objZalvovexDateTimeEditorFechaVencimiento.EndInit();
             this.objZalvovexTextEditorTalon.EndInit();
-            this.objErrorProviderAgencia.EndInit();
-            this.objErrorProviderBanco.EndInit();
-            this.objErrorProviderDC.EndInit();
-            this.objErrorProviderCuenta.EndInit();
-            this.objErrorProviderFechaVenc.EndInit();
-            this.objErrorProviderTalon.EndInit();
-            this.objErrorProviderIbanPais.EndInit();
-            this.objErrorProviderIbanDC.EndInit();
-            this.objErrorProviderBic.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderAgencia)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderBanco)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderDC)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderCuenta)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderFechaVenc)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderTalon)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderIbanPais)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderIbanDC)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderBic)).EndInit();
             this.ResumeLayout(false);
 
 		}

@@ -4,7 +4,7 @@ using ORATHOR.LogicaDeNegocio;
 using GarlaVan;
 using IxraRex;
 using Zalvovex.Interfaces.Util;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using Zalvovex.BasesDatos;
 using ORATHOR.ModuloComunes.Configuraciones;
 using ORATHOR.Comunicacion;

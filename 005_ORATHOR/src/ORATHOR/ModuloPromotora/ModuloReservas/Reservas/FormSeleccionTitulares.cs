@@ -8,7 +8,6 @@ using System.Data;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
 using GarlaVan;
-using Zalvovex.InterfazBaseDatos;
 using Zalvovex.TiposDatos;
 using IxraRex;
 using ORATHOR.Comunicacion;
@@ -130,7 +129,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
 			this.zalvovexTextEditor4.BeginInit();
 			this.zalvovexTextEditor5.BeginInit();
 			this.zalvovexTextEditor6.BeginInit();
-			this.objErrorProviderGridTitulares.BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.objErrorProviderGridTitulares)).BeginInit();
 			this.SuspendLayout();
 			//
 			// objZalvovexGroupBoxTitulares
@@ -399,7 +398,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
 			this.zalvovexTextEditor4.EndInit();
 			this.zalvovexTextEditor5.EndInit();
 			this.zalvovexTextEditor6.EndInit();
-			this.objErrorProviderGridTitulares.EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.objErrorProviderGridTitulares)).EndInit();
 			this.ResumeLayout(false);
 
 		}

@@ -20,6 +20,7 @@ using IxraRex;
 using GarlaVan;
 using Zalvovex.BasesDatos;
 using ORATHOR.Comunicacion;
+using Tablas = VelvoRia.SQLOrathor.Tablas;
 
 namespace ORATHOR.ModuloSeguridad.Ficheros.Usuarios
 {

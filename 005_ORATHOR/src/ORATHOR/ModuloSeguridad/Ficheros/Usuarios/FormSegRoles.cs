@@ -11,7 +11,6 @@ using VelvoRia.SQLOrathor.Tablas;
 using Zalvovex.Interfaces;
 using Infragistics.Win.UltraWinGrid;
 using Zalvovex.Interfaces.Util;
-using VelvoRia.SQLOrathor.Exceptions;
 using IxraRex;
 using VelvoRia.LogicaNegocio;
 using Zalvovex.WinForms.Searchs.Implementations.Seguridad;

@@ -4,8 +4,6 @@ using System.Data;
 using IxraRex;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor;
-using VelvoRia.Seguridad;
-using VelvoRia.Seguridad.Usuario;
 using System.Windows.Forms;
 using VelvoRia.Config;
 using Zalvovex.Interfaces.Util;

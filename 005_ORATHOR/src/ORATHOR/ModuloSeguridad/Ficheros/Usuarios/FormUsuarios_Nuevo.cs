@@ -13,7 +13,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolbars;
-using Infragistics.Win.UltraWinDock;
 using Zalvovex.WinForms.Util;
 using BrariTor;
 using VelvoRia.Core;

@@ -6,7 +6,6 @@ using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
 using Zalvovex.WinForms.Util;
 using VelvoRia.Core;
-using VelvoRia.WinForms.Controles;
 using WelriTor;
 using VelvoRia.Core.Seguridad;
 using VelvoRia.WinForms.Util;

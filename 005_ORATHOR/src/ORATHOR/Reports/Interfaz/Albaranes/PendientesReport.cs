@@ -4,16 +4,13 @@ using System.Drawing;
 using System.Data;
 
 using Zalvovex.WinForms.Util;
-using Zalvovex.Cp.Interfaz.Util;
 using Zalvovex.Interfaces.Util;
 using System.Collections;
 using VelvoRia.WinForms.Util;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using GeneradorInformes.AccesoDatos;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
-using VelvoRia.Util;
-using VelvoRia.Interfaz.Util;
 
 namespace Orathor.Reports.Interfaz.Albaranes
 {

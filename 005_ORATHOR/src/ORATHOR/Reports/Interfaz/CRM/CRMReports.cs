@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 
 using VelvoRia.WinForms.Util;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.Listados.CRM;
 
 using GeneradorInformes.AccesoDatos;

@@ -6,12 +6,11 @@ using GeneradorInformes.AccesoDatos;
 using Infragistics.Win;
 using WelriTor;
 using BrariTor;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor;
 using Infragistics.Win.UltraWinEditors;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;
-using GeneradorInformes.Genericos;
 
 namespace Orathor.Reports.Interfaz.Cartera
 {

@@ -1,7 +1,6 @@
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;
-using GeneradorInformes.Genericos;
 using GeneradorInformes.AccesoDatos;
 using System.Collections;
 using System.Data;

@@ -1,16 +1,13 @@
 using System.Collections;
 using System.Data;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
-using VelvoRia.LogicaNegocio.Constantes;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Zalvovex.WinForms.Util;
 using VelvoRia.WinForms.Util;
 using GeneradorInformes.AccesoDatos;
-using VelvoRia.Reports.Grids;
-using VelvoRia.InformesBIR.InformesVisualizar;
 using VelvoRia.SQLOrathor.Listados.Comunes;
 
 namespace Orathor.Reports.Interfaz.Comunes

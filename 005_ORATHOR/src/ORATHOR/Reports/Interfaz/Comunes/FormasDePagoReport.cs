@@ -4,14 +4,11 @@ using Infragistics.Win.UltraWinGrid;
 using Zalvovex.WinForms.Util;
 using VelvoRia.WinForms.Util;
 using WelriTor;
-using VelvoRia.LogicaNegocio.Enumerados;
-using VelvoRia.LogicaNegocio.BusinessObjects;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using System.Data;
 using Infragistics.Win;
 using GeneradorInformes.AccesoDatos;
-using VelvoRia.InformesBIR.InformesVisualizar;
 using VelvoRia.SQLOrathor.Listados.Comunes;
-using VelvoRia.Reports.Grids;
 
 namespace Orathor.Reports.Interfaz.Comunes
 {

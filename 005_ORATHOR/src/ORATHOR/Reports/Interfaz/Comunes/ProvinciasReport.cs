@@ -4,15 +4,11 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Zalvovex.WinForms.Util;
 using VelvoRia.WinForms.Util;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using Infragistics.Win;
-using VelvoRia.LogicaNegocio.Constantes;
 using GeneradorInformes.AccesoDatos;
-using VelvoRia.InformesBIR.InformesVisualizar;
-using VelvoRia.LogicaNegocio.BusinessObjects;
 using WelriTor;
 using VelvoRia.SQLOrathor.Listados.Comunes;
-using VelvoRia.Reports.Grids;
 
 namespace Orathor.Reports.Interfaz.Comunes
 {

@@ -3,21 +3,16 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.Listados.Contabilidad;
 using WelriTor;
 using Zalvovex.WinForms.Util;
 using VelvoRia.WinForms.Util;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using VelvoRia.LogicaNegocio.BusinessObjects;
 using Infragistics.Win;
 using GeneradorInformes.AccesoDatos;
-using VelvoRia.Reports.Forms;
-using VelvoRia.Reports.Grids;
 using Orathor.Reports.Interfaz.Comunes;
-using VelvoRia.LogicaNegocio.Constantes;
-using ZALVOVEXMensajeria;
 
 namespace Orathor.Reports.Interfaz.Contabilidad
 {

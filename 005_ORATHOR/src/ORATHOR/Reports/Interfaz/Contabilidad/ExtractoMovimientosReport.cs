@@ -7,7 +7,7 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using VelvoRia.WinForms.Util;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.Listados.Contabilidad;
 
 

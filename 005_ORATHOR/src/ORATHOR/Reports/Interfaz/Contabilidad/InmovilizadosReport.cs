@@ -10,7 +10,7 @@ using GeneradorInformes.AccesoDatos;
 using VelvoRia.SQLOrathor.ServiciosDeConsulta.Comunes;
 using VelvoRia.Core;
 
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using Zalvovex.WinForms.Util;
 using VelvoRia.WinForms.Util;
 

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Data;
 
 using VelvoRia.WinForms.Util;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.Listados.AnalisisCostos;
 
 using GeneradorInformes.AccesoDatos;

@@ -1,16 +1,13 @@
 using System.Collections;
 using System.Windows.Forms;
 using System.Data;
-using ActiveReports;
 using BrariTor;
 using Zalvovex.WinForms.Util;
 using VelvoRia.WinForms.Util;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor.Listados.Facturacion;
 using GeneradorInformes.LogicaNegocio;
-using Orathor.Reports.Impresora;
 using GeneradorInformes.AccesoDatos;
-using VelvoRia.WinForms.Util.Visualizador;
 
 namespace Orathor.Reports.Interfaz.Facturas
 {

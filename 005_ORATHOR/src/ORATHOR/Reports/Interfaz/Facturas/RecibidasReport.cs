@@ -4,14 +4,10 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Windows.Forms;
-using Zalvovex.ORM;
-using VelvoRia.LogicaNegocio.BO;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.Listados.Contabilidad;
-using VelvoRia.SQLOrathor.Listados.Fabricacion;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;
-using Zalvovex.Pantallas.Formularios;
 using GeneradorInformes.AccesoDatos;
 
 #endregion

@@ -1,5 +1,5 @@
 using BrariTor;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using Zalvovex.WinForms.Util;
 
 namespace Orathor.Reports.Interfaz.GestionComercial

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using GeneradorInformes.AccesoDatos;
 using BrariTor;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.Listados.ImputacionCostos.Articulos;
 using VelvoRia.WinForms.Util;
 using WelriTor;

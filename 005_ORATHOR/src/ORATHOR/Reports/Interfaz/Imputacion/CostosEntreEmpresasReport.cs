@@ -9,12 +9,8 @@ namespace Orathor.Reports.Interfaz.Imputacion
 	using System.Windows.Forms;
 
 	using Logica = VelvoRia.LogicaNegocio;
-	using Business = VelvoRia.BusinessObjects;
-	using Generator = VelvoRia.ReportGenerator;
 	using GeneradorInformes.AccesoDatos;
 	using WelriTor;
-	using VelvoRia.WinForms.Utilidades;
-	using VelvoRia.WinForms.Controls;
 	using Infragistics.Win;
 	using Infragistics.Win.UltraWinEditors;
 	using Zalvovex.WinForms.Util;

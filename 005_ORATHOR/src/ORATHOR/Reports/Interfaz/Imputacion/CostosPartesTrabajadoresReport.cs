@@ -10,11 +10,8 @@ namespace Orathor.Reports.Interfaz.Imputacion
     using System.Windows.Forms;
 
     using Logica = VelvoRia.LogicaNegocio;
-	using Business = VelvoRia.BusinessObjects;
-	using Generator = VelvoRia.ReportGenerator;
 	using GeneradorInformes.AccesoDatos;
 	using Zalvovex.WinForms.Util;
-    using VelvoRia.WinForms.Utilidades;
     using WelriTor;
     using Infragistics.Win.UltraWinEditors;
 

@@ -5,11 +5,8 @@ namespace Orathor.Reports.Interfaz.Imputacion
 	using System.Collections;
 	using System.Data;
 	using Logica = VelvoRia.LogicaNegocio;
-	using Business = VelvoRia.BusinessObjects;
-	using Generator = VelvoRia.ReportGenerator;
 	using GeneradorInformes.AccesoDatos;
 	using Zalvovex.WinForms.Util;
-    using VelvoRia.WinForms.Utilidades;
 
 	#endregion
 

@@ -5,29 +5,18 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ActiveReports.Export.Pdf;
 
 using GeneradorInformes.AccesoDatos;
-using Orathor.Reports.Util;
-using Orathor.Reports.Interfaz.CarpetaGeneradorInformes;
 
 using WelriTor;
 using GarlaVan;
 using BrariTor;
-using VelvoRia.BusinessObjects;
 using VelvoRia.Config;
-using VelvoRia.Controls;
-using VelvoRia.Control;
-using VelvoRia.LogicaNegocio.Enumerados;
-using Orathor.Reports.Interfaz.Basico;
-using GeneradorInformes.Reports;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using System.Windows;
 using VelvoRia.WinForms.Util;
 using VelvoRia.SQLOrathor;
-using Zalvovex.Comun.Util;
 using VelvoRia.SQLOrathor.Listados.ImputacionCostos.Articulos;
-using Zalvovex.TiposDatos.ControlesESP;
-using VelvoRia.ControlesESP;
 
 namespace Orathor.Reports.Interfaz.Imputacion
 {

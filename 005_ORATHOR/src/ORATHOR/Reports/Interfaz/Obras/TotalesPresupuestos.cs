@@ -5,7 +5,7 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;
 using WelriTor;

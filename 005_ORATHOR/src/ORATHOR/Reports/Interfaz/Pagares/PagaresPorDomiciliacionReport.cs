@@ -1,4 +1,4 @@
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.Listados.Pagares;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;

@@ -1,7 +1,7 @@
 using GeneradorInformes.AccesoDatos;
 using WelriTor;
 using BrariTor;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.Listados.Promotora.Productos;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;

@@ -4,14 +4,10 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Drawing;
 
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.Core;
-using VelvoRia.ReportOrathorUpdate;
-using VelvoRia.WinForms.ReportGenerator;
-using Zalvovex.WinForms.Interfaz;
 using GeneradorInformes;
 using GeneradorInformes.AccesoDatos;
-using GeneradorInformes.DatosInforme;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Zalvovex.WinForms.Util;

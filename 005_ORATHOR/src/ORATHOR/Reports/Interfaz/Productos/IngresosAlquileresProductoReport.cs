@@ -1,13 +1,12 @@
 using System;
 using System.Collections;
 using System.Data;
-using Zalvovex.BussinesUtils;
 using VelvoRia.SQLOrathor.Listados.Promotora.Alquileres;
 using Zalvovex.WinForms.Util;
 using VelvoRia.WinForms.Util;
 using GeneradorInformes.AccesoDatos;
 using BrariTor;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 
 
 namespace Orathor.Reports.Interfaz.Productos

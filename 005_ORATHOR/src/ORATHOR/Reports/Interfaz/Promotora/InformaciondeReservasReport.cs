@@ -1,13 +1,7 @@
 using System;
 using GeneradorInformes.AccesoDatos;
-using GeneradorInformes.PlantillasInformes;
-using Orathor.SQL.Listados.Promotora.InformacionReserva;
 using BrariTor;
-using VelvoRia.Comun;
-using VelvoRia.LogicaNegocio.Beans.Listados;
-using VelvoRia.LogicaNegocio.Beans.Listados.Promotoras.InformacionReserva;
-using VelvoRia.LogicaNegocio.Enumerados;
-using VelvoRia.Parametros;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.Listados.Promotora.InformacionReserva;
 using VelvoRia.WinForms.Util;
 using System.Data;

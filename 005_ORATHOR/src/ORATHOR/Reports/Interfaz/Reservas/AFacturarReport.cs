@@ -10,11 +10,9 @@ using Zalvovex.WinForms.Util;
 using VelvoRia.WinForms.Util;
 using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Listados.Promotora.Reservas;
-using GarlaVan.Exceptions;
 using BradeRen.Utils;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using WelriTor;
-using Zalvovex.BBDD.Conexion;
 using Infragistics.Win.UltraWinEditors;
 
 namespace Orathor.Reports.Interfaz.Reservas

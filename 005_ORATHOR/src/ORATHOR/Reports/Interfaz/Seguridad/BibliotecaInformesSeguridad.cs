@@ -8,11 +8,9 @@ using GeneradorInformes.AccesoDatos;
 using Zalvovex.WinForms.Util;
 using VelvoRia.WinForms.Util;
 using VelvoRia.SQLOrathor;
-using GarlaVan.Exceptions;
 using BradeRen.Utils;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using WelriTor;
-using Zalvovex.BBDD.Conexion;
 using Infragistics.Win.UltraWinEditors;
 
 namespace Orathor.Reports.Interfaz.Seguridad

@@ -3,7 +3,7 @@ using System.Collections;
 using GeneradorInformes.AccesoDatos;
 using Zalvovex.WinForms.Util;
 using VelvoRia.WinForms.Util;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.Listados.Terceros;
 
 namespace Orathor.Reports.Interfaz.Terceros

@@ -6,7 +6,7 @@ using Infragistics.Win;
 using Zalvovex.WinForms.Util;
 using VelvoRia.WinForms.Util;
 using VelvoRia.WinForms.MenuPrincipal.Loaders;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.Listados.Terceros;
 using GeneradorInformes.AccesoDatos;
 

@@ -15,6 +15,7 @@ using Zalvovex.WinForms.Util;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace VelvoRia.WinForms.Comunes.Configuraciones
 {
@@ -304,7 +305,7 @@ namespace VelvoRia.WinForms.Comunes.Configuraciones
                 //Si tiene una linea insertada previamente y esta no ingresada, solicita ingresar nombre primero.
                 if (bNuevaLineaPrevia)
                 {
-                    ZalvovexMessageBox.Show("Insertó una nueva linea previamente\ny dicha linea no tiene ninguna traducción.\nIngrese al menos una traducción", "Información",ZalvovexMessageBox.ZalvovexButtons.OK,ZalvovexMessageBox.ZalvovexIcon.INFORMACION);
+                    ZalvovexMessageBox.Show("Insertó una nueva linea previamente\ny dicha linea no tiene ninguna traducción.\nIngrese al menos una traducción", "Información",ZalvovexMessageBox.ZalvovexButtons.OK,ZalvovexMessageBox.ZalvovexIcon.Information);
                     // This assumes the pending new line is still the active row. It puts the
                     // cursor back in its third cell so the user completes it.
                     objZalvovexWinGrid.ActiveRow.Cells[2].Activate();
@@ -348,7 +349,7 @@ namespace VelvoRia.WinForms.Comunes.Configuraciones
                 bNuevaLineaPrevia = false;
                 //Validar que se encuentra seleccionado uno o muchos registros, para eliminarlos.
                 if (objZalvovexWinGrid.Selected.Rows.Count == 0)
-                    ZalvovexMessageBox.Show("Seleccione un registro!", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.INFORMACION);
+                    ZalvovexMessageBox.Show("Seleccione un registro!", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
                 else
                 {
                     foreach (UltraGridRow row in objZalvovexWinGrid.Selected.Rows)
@@ -539,7 +540,7 @@ namespace VelvoRia.WinForms.Comunes.Configuraciones
                         {
                             crearXML(regionalizaciones, sIdioma, spath,nombre,propietario);
                         }
-                        ZalvovexMessageBox.Show("Diccionario exportado con exito.", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.INFORMACION);
+                        ZalvovexMessageBox.Show("Diccionario exportado con exito.", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
                     }
                 }
             }
@@ -608,7 +609,7 @@ namespace VelvoRia.WinForms.Comunes.Configuraciones
                         // reloaded so it shows the imported texts.
                         getCoreFactory().importarRegionalizacion(traducciones,propietario);
                         cargarGrid();
-                        ZalvovexMessageBox.Show("Importación de diccionario exitosa.", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.INFORMACION);
+                        ZalvovexMessageBox.Show("Importación de diccionario exitosa.", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
                     }
                 }
             }
@@ -671,7 +672,7 @@ namespace VelvoRia.WinForms.Comunes.Configuraciones
             // one to be created first.
             if (bnidioma.getSize() < 1)
             {
-                ZalvovexMessageBox.Show("Para trabajar con este modulo, es necesario\nal menos insertar una definición de idioma en el sistema.\nEjecute primero Modulo Comunes -> Configuraciones -> Idioma.", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.INFORMACION);
+                ZalvovexMessageBox.Show("Para trabajar con este modulo, es necesario\nal menos insertar una definición de idioma en el sistema.\nEjecute primero Modulo Comunes -> Configuraciones -> Idioma.", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
                 this.Close();
             }
             // The ZALVOVEX dictionary buttons start hidden in the designer and are shown only when

@@ -16,7 +16,6 @@ using Zalvovex.WinForms.Util;
 
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Extensions;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.WinForms.MenuPrincipal.Loaders;
 using VelvoRia.WinForms.Util;
@@ -93,15 +92,15 @@ namespace VelvoRia.WinForms.Comunes.Ficheros
 		{
 			objZalvovexHeaderDetailManager = new ZalvovexHeaderDetailManager(getCore(), typeof(Banco));
 
-			objZalvovexHeaderDetailManager.BindProperty2Control(objZalvovexTextEditor_codEntidad, ZalvovexHeaderDetailManager.PropertyControl.TEXT, "Codigo", true);
-			objZalvovexHeaderDetailManager.BindProperty2Control(objZalvovexTextEditor_descEntidad, ZalvovexHeaderDetailManager.PropertyControl.TEXT, "Denominacion");
+			objZalvovexHeaderDetailManager.BindProperty2Control(objZalvovexTextEditor_codEntidad, ZalvovexHeaderDetailManager.PropertyControl.Text, "Codigo", true);
+			objZalvovexHeaderDetailManager.BindProperty2Control(objZalvovexTextEditor_descEntidad, ZalvovexHeaderDetailManager.PropertyControl.Text, "Denominacion");
 
 			objZalvovexHeaderDetailManager.SetNavigatorControl(objZalvovexControlCabecera);
 
-			objZalvovexHeaderDetailManager.SetCommandButton(objZalvovexButton_confirmar, ZalvovexHeaderDetailManager.HeaderCommand.SAVE);
-			objZalvovexHeaderDetailManager.SetCommandButton(objZalvovexButton_eliminar, ZalvovexHeaderDetailManager.HeaderCommand.DELETE);
-			objZalvovexHeaderDetailManager.SetCommandButton(objZalvovexButton_nuevo, ZalvovexHeaderDetailManager.HeaderCommand.CREATE);
-			objZalvovexHeaderDetailManager.SetCommandButton(objZalvovexButton_refrescar, ZalvovexHeaderDetailManager.HeaderCommand.REFRESH);
+			objZalvovexHeaderDetailManager.SetCommandButton(objZalvovexButton_confirmar, ZalvovexHeaderDetailManager.HeaderCommand.Confirm);
+			objZalvovexHeaderDetailManager.SetCommandButton(objZalvovexButton_eliminar, ZalvovexHeaderDetailManager.HeaderCommand.Delete);
+			objZalvovexHeaderDetailManager.SetCommandButton(objZalvovexButton_nuevo, ZalvovexHeaderDetailManager.HeaderCommand.New);
+			objZalvovexHeaderDetailManager.SetCommandButton(objZalvovexButton_refrescar, ZalvovexHeaderDetailManager.HeaderCommand.Refresh);
 
 			objZalvovexHeaderDetailManager.Bind2Grid(objZalvovexUltraGridManagerAgencia, "Agencias");
 
@@ -125,7 +124,7 @@ namespace VelvoRia.WinForms.Comunes.Ficheros
 			objStructColumnInfo = new ZalvovexUltraGridManager.StructColumnInfo();
 			objStructColumnInfo.BandName = "Agencia";
 
-			objStructColumnInfo.ColHAlignment = ColHAlignment.Derecha;
+			objStructColumnInfo.ColHAlignment = ColHAlignment.Right;
 			objStructColumnInfo.AllowFiltering = true;
 			objStructColumnInfo.AllowGrouping = false;
 			objStructColumnInfo.AllowSummary = AllowRowSummaries.False;
@@ -143,7 +142,7 @@ namespace VelvoRia.WinForms.Comunes.Ficheros
 			objStructColumnInfo.ColumnName = "Denominacion";
 			objStructColumnInfo.ColumnCaption = "Denominación";
 
-			objStructColumnInfo.ColHAlignment = ColHAlignment.Izquierda;
+			objStructColumnInfo.ColHAlignment = ColHAlignment.Left;
 
 			objStructColumnInfo.MinWidth = 100;
 			objStructColumnInfo.Width = 150;
@@ -165,7 +164,7 @@ namespace VelvoRia.WinForms.Comunes.Ficheros
 
             // The earlier columns switched alignment to left, so right alignment has to be set
             // again here.
-            objStructColumnInfo.ColHAlignment = ColHAlignment.Derecha;
+            objStructColumnInfo.ColHAlignment = ColHAlignment.Right;
             objStructColumnInfo.EditButton = true;
 
             objStructColumnInfo.MinWidth = 90;
@@ -177,7 +176,7 @@ namespace VelvoRia.WinForms.Comunes.Ficheros
             objStructColumnInfo.ColumnName = "Poblacion";
             objStructColumnInfo.ColumnCaption = "Población";
 
-            objStructColumnInfo.ColHAlignment = ColHAlignment.Izquierda;
+            objStructColumnInfo.ColHAlignment = ColHAlignment.Left;
             // Turned off again because the postal code column turned it on and the setting would
             // otherwise carry over.
             objStructColumnInfo.EditButton = false;

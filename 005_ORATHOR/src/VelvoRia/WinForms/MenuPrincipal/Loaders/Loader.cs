@@ -11,7 +11,7 @@ using VelvoRia.Config;
 using ORATHOR.MenuPrincipal;
 using System.Threading;
 using Zalvovex.WinForms.Util;
-using Zalvovex.TiposDatos.GEnumerados;
+using static Zalvovex.TiposDatos.GEnumerados;
 using BrariTor;
 using Zalvovex.Interfaces.Util;
 
@@ -295,7 +295,7 @@ namespace VelvoRia.WinForms.MenuPrincipal.Loaders
                         else
                         {
                             Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("No se detectó Microsoft Office 2007 en el sistema. \nNo se puede continuar con la planificación.", "ZALVOVEX Orathor",
-                                        ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Error);
+                                        ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Error);
                         }
                     }
                     keyMachine.Close();
@@ -305,13 +305,13 @@ namespace VelvoRia.WinForms.MenuPrincipal.Loaders
                 {
                     agregarInfoEnLog("**179: Error no existe version en settings.xml");
                     Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("No se encontró la versión de la Planificacion a instalar en setting.xml. Por favor,  comuníquese con ZALVOVEX.",
-                                       "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Error);
+                                       "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Error);
                 }
             }
             catch (System.Exception exc)
             {
                 Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(exc.Message + " .La planificación no puede continuar.", "ZALVOVEX Orathor",
-                    ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Error);
+                    ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Error);
                 agregarInfoEnLog("**178: Error en lanzador" + exc.ToString());
             }
 
@@ -491,7 +491,7 @@ namespace VelvoRia.WinForms.MenuPrincipal.Loaders
                     if (keyValue == null || (int)keyValue != 1)
                     {
                         ZalvovexMessageBox.Show("Error: No se detectó NET Framwork 3.5 en el sistema. \nA Deberá instalarlo e iniciar Orathor. ",
-                                                 "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Warning);
+                                                 "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                         agregarInfoEnLog("** No se encontro NTFr 3.5");
                         return false;
                     }
@@ -499,7 +499,7 @@ namespace VelvoRia.WinForms.MenuPrincipal.Loaders
                 else
                 {
                     ZalvovexMessageBox.Show("Error: No se detectó NET Framwork 3.5 en el sistema. \nA Deberá instalarlo e iniciar Orathor. ",
-                                             "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Warning);
+                                             "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                     agregarInfoEnLog("**No se encontro NTFr 3.5");
                     return false;
                     
@@ -516,7 +516,7 @@ namespace VelvoRia.WinForms.MenuPrincipal.Loaders
                     if (keyValue == null || (int)keyValue != 1)
                     {
                         ZalvovexMessageBox.Show("Error: No se detectó VSTO 3.0 en el sistema. \nA Deberá instalarlo e iniciar Orathor. ",
-                                                 "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Warning);
+                                                 "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                         agregarInfoEnLog("** No se encontro VSTO 3.0");
                         return false;
                     }
@@ -524,7 +524,7 @@ namespace VelvoRia.WinForms.MenuPrincipal.Loaders
                 else
                 {
                     ZalvovexMessageBox.Show("Error: No se detectó VSTO 3.0 en el sistema. \nA Deberá instalarlo e iniciar Orathor. ",
-                                                 "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Warning);
+                                                 "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                     agregarInfoEnLog("** No se encontro VSTO 3.0");
                     return false;
                 }
@@ -553,7 +553,7 @@ namespace VelvoRia.WinForms.MenuPrincipal.Loaders
                 if (flag == false)
                 {
                     ZalvovexMessageBox.Show("Error: No se detectó Ms Project PIA 2007 en el sistema. \nA Deberá instalarlo e iniciar Orathor. ",
-                                                 "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Warning);
+                                                 "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                     agregarInfoEnLog("** No se encontro MS PIA 2007");
                     return false;                   
                 }
@@ -607,7 +607,7 @@ namespace VelvoRia.WinForms.MenuPrincipal.Loaders
                                 // directly instead of the VSTO installer.
                                 sPath_AddIn = sDrivePath + PATH_PLAN + sVersionAddIn + FILE_SETUP;
                                 Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Atención: A continuación se instalará la Planificación. \nUna vez finalizado, ejecute nuevamente la aplicación.",
-                                    "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Warning);
+                                    "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
 
                                 agregarInfoEnLog("OK A continuacion se instalara version:" + sVersionAddIn);
                                 sArgumentosInstalador = string.Empty;//NO IMPORTAN ESTOS PARAMETROS
@@ -755,13 +755,13 @@ namespace VelvoRia.WinForms.MenuPrincipal.Loaders
                 if (exception.ErrorCode == -2147467259)
                 {
                     Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Error: No se detectó navegador de internet en el sistema. La Planificación no puede ejecutarse. ",
-                                         "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Error);
+                                         "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Error);
                 }
             }
             catch (System.Exception exc)
             {
                 Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Error: " + exc.Message + ". La Planificación no puede ejecutarse. ",
-                                        "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Error);
+                                        "ZALVOVEX Orathor", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Error);
             }
         }
 
@@ -923,7 +923,7 @@ namespace VelvoRia.WinForms.MenuPrincipal.Loaders
                             //Si el sistema operativo es uno de vista, seteamos la resolucion de pantalla
                             //para cada uno de los winexec, de forma tal que la aplicacion pueda abrir su
                             //ventana a 1024x768, y no sea en windows mode 640x480.
-                            if (BrariTor.General.GetSistemaOperativo().Equals(TipoSO.Vista))
+                            if (BrariTor.General.GetSistemaOperativo().Equals(TipoSO.WindowsVista))
                             {
                                 //Al cadena debe estar en formato doble ///, ; pero como la clase Esta escapeando cada caracter ya que es un reemplazo
                                 //Hace que sea necesario escribir ///// para un error de 2/ (string interpretado por C#, escapeo, y registro)
@@ -1269,7 +1269,7 @@ namespace VelvoRia.WinForms.MenuPrincipal.Loaders
                     break;
                 case "0200090": if (Configuration.DevelopmentMode) form = new ORATHOR.ModuloComunes.Ficheros.CodigoPostales.CodigoPostalBoundForm(); else exeGenexus = "UTCPosNU.exe";
                     break;
-                case "0200127": if (Configuration.DevelopmentMode) form = new VelvoRia.WinForms.Comunes.Ficheros.Delegaciones.DelegacionesInitialForm(); else exeGenexus = "UTGDelegaciones.exe";
+                case "0200127": if (Configuration.DevelopmentMode) form = ORATHOR.Comunicacion.ModuloComunes.getFormDelegaciones(scrId, VelvoRia.LogicaNegocio.DatosUser.Grupo); else exeGenexus = "UTGDelegaciones.exe";
                     break;
                 case "0200089": exeGenexus = "UTBancos.exe";
                     break;
@@ -2477,14 +2477,14 @@ namespace VelvoRia.WinForms.MenuPrincipal.Loaders
             {
                 case "0300024": exeGenexus = "UTTeCli.exe";
                     break;
-                case "0300005": form = new VelvoRia.WinForms.Terceros.ClientesTercerosBoundInitialForm();
+                case "0300005": form = new VelvoRia.WinForms.Terceros.ClientesTercerosBoundForm();
                     break;
                 // Opens only when internal usage is configured; otherwise nothing happens.
                 case "0300001": if (Configuration.InternalUsage) form = ORATHOR.Comunicacion.ModuloTerceros.Terceros.GetFormClientesZALVOVEX();
                     break;
                 case "0300023": exeGenexus = "UTTePro.exe";
                     break;
-                case "0300006": form = new VelvoRia.WinForms.Terceros.ProveedoresBoundInitialForm();
+                case "0300006": form = new VelvoRia.WinForms.Terceros.ProveedoresBoundForm();
                     break;
                 case "0300004": if (Configuration.DevelopmentMode) form = ORATHOR.Comunicacion.ModuloTerceros.Terceros.GetFormBancosTerceros(); else exeGenexus = "UTTeBan.exe";
                     break;

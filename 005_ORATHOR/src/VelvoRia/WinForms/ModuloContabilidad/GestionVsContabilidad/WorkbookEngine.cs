@@ -5,13 +5,7 @@ using Infragistics.Excel;
 using System.Drawing;
 using WelriTor;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.Comunes.ExceptionsTypes.BBDD;
-using Zalvovex.Comunes.Enumerados;
-using Zalvovex.Comunes;
-using Zalvovex.LogicaNegocio.Entidades;
-using Zalvovex.LogicaNegocio.Entidades.Contabilidad.GestionVsContabilidad;
 using VelvoRia.WinForms.Util;
-using VelvoRia.WinForms.Properties;
 using Zalvovex.WinForms.Util;
 
 

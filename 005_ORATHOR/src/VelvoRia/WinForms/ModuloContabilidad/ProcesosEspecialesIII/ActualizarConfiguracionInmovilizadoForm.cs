@@ -7,7 +7,6 @@ using WelriTor;
 using Zalvovex.Interfaces.Util;
 using Zalvovex.WinForms.Controllers.Controls;
 using VelvoRia.WinForms.Util;
-using VelvoRia.WinForms.Util.Adapters;
 using Zalvovex.WinForms.Controllers.Generic;
 using Zalvovex.WinForms.Util;
 using GarlaVan;

@@ -4,15 +4,12 @@ using System.Windows.Forms;
 using System.Data;
 using System.IO;
 using Infragistics.Win.UltraWinGrid;
-using Zalvovex.Libreria;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.Interfaces.Controls;
 using GarlaVan;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.Core;
 using Zalvovex.WinForms.Util;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.WinForms.Util_WinForms;
 using ORATHOR;
 
 

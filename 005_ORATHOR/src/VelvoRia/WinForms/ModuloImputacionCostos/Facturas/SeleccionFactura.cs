@@ -13,7 +13,6 @@ using VelvoRia.LogicaNegocio;
 using Zalvovex.WinForms.Util;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.Terceros;
-using VelvoRia.Core.Referenciales;
 using BrariTor;
 using VelvoRia.Core.Seguridad;
 using Zalvovex.Interfaces.Util;

@@ -178,7 +178,7 @@ namespace VelvoRia.WinForms.ModuloImputacionCostos.Trabajador
         {
             objUltraGridManager.ClearColumns();
 
-            ZalvovexUltraGridManager.StructColumnInfo structColumnInfo;
+            ZalvovexUltraGridManager.StructColumnInfo structColumnInfo = new ZalvovexUltraGridManager.StructColumnInfo();
 
             structColumnInfo.BandName = "ArchivoTrabajador";
             structColumnInfo.ColHAlignment = ColHAlignment.Left;

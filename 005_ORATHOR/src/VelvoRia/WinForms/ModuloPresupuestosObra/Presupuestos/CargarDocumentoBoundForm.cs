@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using WelriTor.UltraWinGrid;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.PresupuestosObra.Obras;
@@ -14,6 +13,7 @@ using GarlaVan;
 using ORATHOR.ModuloComunes.Ficheros.TiposDeArchivo;
 using VelvoRia.Core;
 
+using Imagenes = IxraRex;
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 {
     /// <summary>

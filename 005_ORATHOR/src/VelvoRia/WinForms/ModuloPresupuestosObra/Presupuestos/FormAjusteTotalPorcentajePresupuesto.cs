@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using WelriTor;
 
+using Imagenes = IxraRex;
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 {
     public partial class FormAjusteTotalPorcentajePresupuesto : FormKey

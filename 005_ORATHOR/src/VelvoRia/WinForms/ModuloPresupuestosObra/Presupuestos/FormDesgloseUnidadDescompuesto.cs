@@ -9,7 +9,6 @@ using Zalvovex.WinForms.Util;
 using VelvoRia.Core;
 using System.Data;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using VelvoRia.WinForms.ModuloPresupuestosObra.Obras;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Security;

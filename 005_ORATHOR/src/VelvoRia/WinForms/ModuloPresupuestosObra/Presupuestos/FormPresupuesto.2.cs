@@ -7,12 +7,9 @@ using Zalvovex.WinForms.Util;
 // Grid
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using VelvoRia.WinForms.ControlesUsuario.PresupuestosObra.Presupuestos;
-using VelvoRia.WinForms.ControlesUsuario.ControlesArbol.PresupuestosObra.Presupuestos;
 using VelvoRia.Core;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.PresupuestosObra.Precios;
-using VelvoRia.ControlesUsuario;
 
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 {

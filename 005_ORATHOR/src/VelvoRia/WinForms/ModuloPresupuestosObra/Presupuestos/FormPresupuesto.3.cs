@@ -7,18 +7,12 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinStatusBar;
 using BradeRen.Utils;
-using BradeRen.Precios;
 using GarlaVan;
-using Zalvovex.Gui.Ayuda;
 using Zalvovex.Interfaces.Util;
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.Controls;
-using Zalvovex.WinForms.Controls.WorkFlow;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.PresupuestosObra.Precios;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
-using VelvoRia.Core.PresupuestosObra.PlanObra;
-using Zalvovex.ORM;
 
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 {

@@ -11,7 +11,6 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
     using WelriTor;
     using Zalvovex.Interfaces;
     using Zalvovex.Interfaces.Util;
-    using VelvoRia.Controles.Eventos;
     using VelvoRia.Core;
     using VelvoRia.Core.PresupuestosObra.Precios;
     using VelvoRia.Core.PresupuestosObra.Presupuestos;
@@ -19,7 +18,6 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
     using Zalvovex.WinForms.Searchs.Implementations.Comunes;
     using Zalvovex.WinForms.Util;
     using Layout;
-    using Orathor.Core.PresupuestosObra.Presupuestos.Interfaces;
 
     public partial class FormPresupuesto : FormKey, IScreenId
     {

@@ -13,26 +13,17 @@ using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.PresupuestosObra.Precios;
 using WelriTor;
 using VelvoRia.Core.Workflow;
-using VelvoRia.Core.Flujo;
-using VelvoRia.SupportService.Interfaces;
 using VelvoRia.Config;
-using Zalvovex.BusinessUtils;
 using BrariTor;
 using GarlaVan;
 
+using Controles = WelriTor;
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 {
     public partial class FormPresupuesto : FormKey, IScreenId
     {
 
 
-        private const string SELECCIONE_PRES = "Debe seleccionar un presupuesto primero.";
-        private const string COL_IMAGEN = "Imagen";
-        private const string COL_CODIGO = "Codigo";
-        private const string COL_UNIDADES = "Unidades";
-        private const string COL_DESCRIPCION = "Descripcion";
-        private const string COL_PRECIO_COSTO = "PrecioCosto";
-        private const string COL_PRODUCCION_DIARIA = "ProdDiaria";
 
         /// <summary>
         /// Este método se añade aquí para acceder a la funcionalidad que nos 

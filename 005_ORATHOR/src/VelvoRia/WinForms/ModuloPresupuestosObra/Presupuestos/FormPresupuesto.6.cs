@@ -11,13 +11,10 @@ using Zalvovex.Interfaces.Util;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
-using VelvoRia.Core.PresupuestosObra.BaseExportacion;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Precios;
 using VelvoRia.Core.PresupuestosObra.Precios.Excepciones;
-using VelvoRia.WinForms.Components.PresupuestosObra.Util;
 using VelvoRia.WinForms.MenuPrincipal.Loaders;
-using Zalvovex.WinForms.Resources;
 using Zalvovex.WinForms.Util;
 
 

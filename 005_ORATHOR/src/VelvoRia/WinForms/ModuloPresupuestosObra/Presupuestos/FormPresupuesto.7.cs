@@ -6,7 +6,6 @@ using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.WinForms.Util;
-using VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos.BC3;
 using BrariTor;
 using Zalvovex.WinForms.Util;
 using System;

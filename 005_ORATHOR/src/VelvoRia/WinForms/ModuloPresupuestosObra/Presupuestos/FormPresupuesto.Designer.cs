@@ -14,17 +14,17 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
         {
             private ModoPantalla tipoPantalla;
             private string sCodigoObra = string.Empty, sCodigoPresupuesto = string.Empty, sCodigoMaestroPrecios = string.Empty;
-            private Orathor.Core.PresupuestosObra.Presupuestos.NodoPresupuesto objRaiz;
-            private Orathor.Core.PresupuestosObra.Presupuestos.NodoPresupuesto objPadreActual;
-            private Orathor.Core.PresupuestosObra.Presupuestos.NodoPresupuesto objUlitmaUnidadObra;
+            private VelvoRia.Core.PresupuestosObra.Presupuestos.NodoPresupuesto objRaiz;
+            private VelvoRia.Core.PresupuestosObra.Presupuestos.NodoPresupuesto objPadreActual;
+            private VelvoRia.Core.PresupuestosObra.Presupuestos.NodoPresupuesto objUlitmaUnidadObra;
             private Zalvovex.WinForms.Util.ZalvovexUltraGridManager objGridMgr;
             private UserControlSubPantalla objUserControlSubPantalla;
-            private Orathor.Core.BusinessContainer<Orathor.Core.PresupuestosObra.Presupuestos.NodoPresupuesto> objListaNodos;
+            private VelvoRia.Core.BusinessContainer<VelvoRia.Core.PresupuestosObra.Presupuestos.NodoPresupuesto> objListaNodos;
             private ContextMenuStrip objContextMenuGrid;
-            private Dictionary<string, Orathor.Core.PresupuestosObra.Presupuestos.NodoPresupuesto> objHistorialNodos = new Dictionary<string, VelvoRia.Core.PresupuestosObra.Presupuestos.NodoPresupuesto>();
+            private Dictionary<string, VelvoRia.Core.PresupuestosObra.Presupuestos.NodoPresupuesto> objHistorialNodos = new Dictionary<string, VelvoRia.Core.PresupuestosObra.Presupuestos.NodoPresupuesto>();
             private object oCellOldValue;
 
-            private Orathor.Core.ICore core;
+            private VelvoRia.Core.ICore core;
             
             private bool bUnidadesInsertadasByForm;
 
@@ -34,7 +34,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
             private int iDigitosPCosto = 2;
             private int iDigitosPVenta = 2;
 
-            public Datos(Orathor.Core.ICore core)
+            public Datos(VelvoRia.Core.ICore core)
             {
                 objUserControlSubPantalla = new UserControlSubPantalla();
                 objGridMgr = new Zalvovex.WinForms.Util.ZalvovexUltraGridManager(objUserControlSubPantalla.UserControlPresupuesto.Grid);
@@ -74,20 +74,20 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
                 set { sCodigoMaestroPrecios = value; }
             }
 
-            public Orathor.Core.PresupuestosObra.Presupuestos.NodoPresupuesto NodoRaiz { get { return objRaiz; } set { objRaiz = value; } }
-            public Orathor.Core.PresupuestosObra.Presupuestos.NodoPresupuesto NodoPadre { get { return objPadreActual; } set { objPadreActual = value; } }
-            public Orathor.Core.PresupuestosObra.Presupuestos.NodoPresupuesto UltimoUnidadObraNavegada 
+            public VelvoRia.Core.PresupuestosObra.Presupuestos.NodoPresupuesto NodoRaiz { get { return objRaiz; } set { objRaiz = value; } }
+            public VelvoRia.Core.PresupuestosObra.Presupuestos.NodoPresupuesto NodoPadre { get { return objPadreActual; } set { objPadreActual = value; } }
+            public VelvoRia.Core.PresupuestosObra.Presupuestos.NodoPresupuesto UltimoUnidadObraNavegada 
             { 
                 get { return objUlitmaUnidadObra; } 
                 set 
                 {
-                    if (value.Elemento is Orathor.Core.PresupuestosObra.Presupuestos.Descompuesto && ((Orathor.Core.PresupuestosObra.Presupuestos.Descompuesto)value.Elemento).Tipo == "1")
+                    if (value.Elemento is VelvoRia.Core.PresupuestosObra.Presupuestos.Descompuesto && ((VelvoRia.Core.PresupuestosObra.Presupuestos.Descompuesto)value.Elemento).Tipo == "1")
                         objUlitmaUnidadObra = value;
-                    else if (value.Elemento is Orathor.Core.PresupuestosObra.Presupuestos.Capitulo)
+                    else if (value.Elemento is VelvoRia.Core.PresupuestosObra.Presupuestos.Capitulo)
                         objUlitmaUnidadObra = null;
                 }
             }
-            public Orathor.Core.BusinessContainer<Orathor.Core.PresupuestosObra.Presupuestos.NodoPresupuesto> ListaNodos { get { return objListaNodos; } set { objListaNodos = value; } }
+            public VelvoRia.Core.BusinessContainer<VelvoRia.Core.PresupuestosObra.Presupuestos.NodoPresupuesto> ListaNodos { get { return objListaNodos; } set { objListaNodos = value; } }
             public Zalvovex.WinForms.Util.ZalvovexUltraGridManager GridManager { get { return objGridMgr; } set { objGridMgr = value; } }
             public UserControlSubPantalla UserControlSubPantalla { get { return objUserControlSubPantalla; } }
             public UserControlPresupuesto UserControlPresupuesto { get { return objUserControlSubPantalla.UserControlPresupuesto; } }
@@ -96,8 +96,8 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
             public ContextMenuStrip MenuContextual { get { return objContextMenuGrid; } set { objContextMenuGrid = value; } }
             public bool UnidadesInsertedByForm { get { return this.bUnidadesInsertadasByForm; } set { this.bUnidadesInsertadasByForm = value; } }
             public object CellOldValue { get { return oCellOldValue; } set { oCellOldValue = value; } }
-            public Dictionary<string, Orathor.Core.PresupuestosObra.Presupuestos.NodoPresupuesto> HistorialNodos { get { return this.objHistorialNodos; } }
-            public Orathor.Core.ICore Core { get { return core; } }
+            public Dictionary<string, VelvoRia.Core.PresupuestosObra.Presupuestos.NodoPresupuesto> HistorialNodos { get { return this.objHistorialNodos; } }
+            public VelvoRia.Core.ICore Core { get { return core; } }
 
             public int DigitosCalculoCosto { get { return iDigitosCalculoCosto; } set { iDigitosCalculoCosto = value; } }
             public int DigitosCalculoVenta { get { return iDigitosCalculoVenta; } set { iDigitosCalculoVenta = value; } }

@@ -14,24 +14,14 @@ using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinTabbedMdi;
 
-using Zalvovex.Excepciones;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.PresupuestosObra.Precios;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
 using VelvoRia.Core;
 using VelvoRia.LogicaNegocio;
 using Zalvovex.WinForms.Util;
-using VelvoRia.WinForms.GeneradorInformes;
 
-using VelvoRia.WinForms.ModuloPresupuestosObra.EstudioCostos;
-using Zalvovex.ORATHOR.LogicaNegocio;
 using Zalvovex.Interfaces;
-using VelvoRia.WinForms.ModuloPresupuestosObra.Subcontrataciones;
-using Zalvovex.BusinessObjects.Import;
-using VelvoRia.WinForms.ModuloEscandallo.Documentos;
-using VelvoRia.WinForms.ModuloPresupuestosObra.Precios;
-using VelvoRia.WinForms.ModuloPresupuestosObra.Mediciones;
-using VelvoRia.WinForms.ModuloPresupuestosObra.Redondeo;
 
 
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos

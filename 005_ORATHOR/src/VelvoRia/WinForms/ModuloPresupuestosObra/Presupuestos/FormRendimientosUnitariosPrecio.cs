@@ -8,6 +8,7 @@ using VelvoRia.Core.PresupuestosObra.Precios;
 using WorkflowEngine;
 using System.Globalization;
 
+using Controles = WelriTor;
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 {
     public class FormRendimientosUnitariosPrecio : FormKey, IScreenId

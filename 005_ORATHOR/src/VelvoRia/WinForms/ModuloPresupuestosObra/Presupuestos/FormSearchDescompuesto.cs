@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Zalvovex.BusinessUtils;
 using WelriTor;
 using Zalvovex.Interfaces;
 using VelvoRia.Core;
@@ -14,6 +13,7 @@ using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using Zalvovex.WinForms.Util;
 using IxraRex;
 
+using Imagenes = IxraRex;
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 {
    public class FormSearchDescompuesto : FormKey

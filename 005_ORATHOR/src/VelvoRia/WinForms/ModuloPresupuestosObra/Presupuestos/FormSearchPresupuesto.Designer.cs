@@ -1,3 +1,4 @@
+using Controles = WelriTor;
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 {
     partial class FormSearchPresupuesto

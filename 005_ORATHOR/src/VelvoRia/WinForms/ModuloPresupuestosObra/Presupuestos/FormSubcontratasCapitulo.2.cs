@@ -1,3 +1,4 @@
+using Imagenes = IxraRex;
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 {    
     #region

@@ -4,6 +4,7 @@ using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using Zalvovex.WinForms.Util;
 
+using Imagenes = IxraRex;
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 {
     /// <summary>

@@ -6,11 +6,11 @@ using Zalvovex.Interfaces.Util;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.Util;
 using Zalvovex.WinForms.Util;
 using ProcesoInterface=Zalvovex.Interfaces;
 using Zalvovex.Interfaces;
 
+using Imagenes = IxraRex;
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 {
     public partial class UserControlImprimir : UserControl

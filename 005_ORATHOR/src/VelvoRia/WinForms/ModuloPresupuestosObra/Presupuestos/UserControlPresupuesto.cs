@@ -1,12 +1,11 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Zalvovex.ModuloGeneral;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolbars;
-using Zalvovex.ModuloPresupuestosObra.LogicaNegocios.PlantillaGenerico;
 
+using Imagenes = IxraRex;
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 {
     public partial class UserControlPresupuesto : System.Windows.Forms.UserControl

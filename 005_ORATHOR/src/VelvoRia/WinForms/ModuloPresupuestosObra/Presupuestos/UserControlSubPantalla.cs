@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using VelvoRia.BusinessObjects.ModuloPresupuestosObra.Presupuestos;
 
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 {

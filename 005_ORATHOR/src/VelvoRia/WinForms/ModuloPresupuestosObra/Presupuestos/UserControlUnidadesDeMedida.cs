@@ -11,6 +11,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Runtime.Serialization;
 
+using Imagenes = IxraRex;
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 {
     public partial class UserControlUnidadesDeMedida : UserControl

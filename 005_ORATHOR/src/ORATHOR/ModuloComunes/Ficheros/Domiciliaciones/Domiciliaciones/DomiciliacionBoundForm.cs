@@ -78,7 +78,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.Domiciliaciones
             colInfo.MinWidth = 30;
             colInfo.Width = 60;
             colInfo.MaxWidth = 100;
-            colInfo.ColHAlignment = ColHAlignment.right;
+            colInfo.ColHAlignment = ColHAlignment.Right;
             objUltraGridManager.AddVisibleColumn(colInfo);
 
             colInfo.ColumnName = "Denominacion";
@@ -87,7 +87,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.Domiciliaciones
             colInfo.MinWidth = 30;
             colInfo.Width = 150;
             colInfo.MaxWidth = 200;
-            colInfo.ColHAlignment = ColHAlignment.left;
+            colInfo.ColHAlignment = ColHAlignment.Left;
             objUltraGridManager.AddVisibleColumn(colInfo);
 
             colInfo.ColumnName = "BancoTercero";
@@ -96,7 +96,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.Domiciliaciones
             colInfo.MinWidth = 30;
             colInfo.Width = 100;
             colInfo.MaxWidth = 150;
-            colInfo.ColHAlignment = ColHAlignment.center;
+            colInfo.ColHAlignment = ColHAlignment.Center;
 
             colInfo.ValueList = null;
 
@@ -108,7 +108,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.Domiciliaciones
             colInfo.MinWidth = 30;
             colInfo.Width = 100;
             colInfo.MaxWidth = 150;
-            colInfo.ColHAlignment = ColHAlignment.center;
+            colInfo.ColHAlignment = ColHAlignment.Center;
 
             colInfo.ValueList = null;
 
@@ -120,7 +120,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.Domiciliaciones
             colInfo.MinWidth = 30;
             colInfo.Width = 100;
             colInfo.MaxWidth = 150;
-            colInfo.ColHAlignment = ColHAlignment.center;
+            colInfo.ColHAlignment = ColHAlignment.Center;
 
             colInfo.ValueList = null;
 
@@ -134,7 +134,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.Domiciliaciones
             colInfo.MinWidth = 30;
             colInfo.Width = 100;
             colInfo.MaxWidth = 150;
-            colInfo.ColHAlignment = ColHAlignment.center;
+            colInfo.ColHAlignment = ColHAlignment.Center;
 
             colInfo.ValueList = null;
 
@@ -147,7 +147,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.Domiciliaciones
             colInfo.MinWidth = 30;
             colInfo.Width = 100;
             colInfo.MaxWidth = 150;
-            colInfo.ColHAlignment = ColHAlignment.center;
+            colInfo.ColHAlignment = ColHAlignment.Center;
 
             colInfo.ValueList = null;
 
@@ -159,7 +159,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.Domiciliaciones
             colInfo.MinWidth = 30;
             colInfo.Width = 100;
             colInfo.MaxWidth = 150;
-            colInfo.ColHAlignment = ColHAlignment.center;
+            colInfo.ColHAlignment = ColHAlignment.Center;
 
             colInfo.ValueList = null;
 
@@ -173,7 +173,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.Domiciliaciones
             colInfo.MinWidth = 30;
             colInfo.Width = 100;
             colInfo.MaxWidth = 150;
-            colInfo.ColHAlignment = ColHAlignment.center;
+            colInfo.ColHAlignment = ColHAlignment.Center;
 
             colInfo.ValueList = null;
 
@@ -185,7 +185,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.Domiciliaciones
             colInfo.MinWidth = 30;
             colInfo.Width = 100;
             colInfo.MaxWidth = 150;
-            colInfo.ColHAlignment = ColHAlignment.center;
+            colInfo.ColHAlignment = ColHAlignment.Center;
 
             colInfo.ValueList = null;
 

@@ -193,7 +193,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.Domiciliaciones
 				// The answer is stored in the form's DialogResult property as well as returned.
 				DialogResult = Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show
 					(this, Regionalizar.traducirTexto("¿desea guardar los cambios?"), Regionalizar.traducirTexto(this.Text.ToLower()), 
-					Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.YesNoCancel, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Confirmation);
+					Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.YesNoCancel, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Question);
 				return DialogResult;
 			}
 			return DialogResult.None;

@@ -379,7 +379,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.RangosDocumentos
             
             // The message names the debit code and the NumeroDesde to NumeroHasta range of the row
             // that another user holds.
-            ZalvovexMessageBox.Show(strMsg, "Información:", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Warning);            
+            ZalvovexMessageBox.Show(strMsg, "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);            
         }
 
         #endregion ObjZalvovexWinGrid_ObjectAlreadyBlocked       
@@ -407,7 +407,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.RangosDocumentos
             {
                 // A failure creating the row or reading the sequence is shown as a warning, and
                 // nothing is added.
-                ZalvovexMessageBox.Show(objException.Message, "Aviso", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Warning);
+                ZalvovexMessageBox.Show(objException.Message, "Aviso", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
             }
         }
 

@@ -16,9 +16,6 @@ using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
-using VelvoRia.Core.Workflows;
-using VelvoRia.Core.Interceptadores;
-using VelvoRia.Core.Logs;
 using ORATHOR.Comunicacion;
 
 
@@ -1323,7 +1320,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.TablasCambiosDeIBI_Comunidad.AltaConsul
 				// These are the same dependencies that ComprobacionesErrorProvider checks.
 				if (this.objZalvovexWinGrid_AltaConsultaModificacion.Rows[e.Cell.Row.Index].Cells["IBIPRE"].Text == String.Empty)
 				{
-					ZalvovexMessageBox.Show("Primero debe escojer un presupuesto para asociarlo a una partida", "Información:", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Info);
+					ZalvovexMessageBox.Show("Primero debe escojer un presupuesto para asociarlo a una partida", "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
 				}
 				else
 				{
@@ -1340,7 +1337,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.TablasCambiosDeIBI_Comunidad.AltaConsul
 			{
 				if (this.objZalvovexWinGrid_AltaConsultaModificacion.Rows[e.Cell.Row.Index].Cells["IBIPRE"].Text == String.Empty || this.objZalvovexWinGrid_AltaConsultaModificacion.Rows[e.Cell.Row.Index].Cells["IBIPAR"].Text == String.Empty)
 				{
-					ZalvovexMessageBox.Show("Primero debe escojer un presupuesto y una partida para asociarlo a una subpartida", "Información:", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Info);
+					ZalvovexMessageBox.Show("Primero debe escojer un presupuesto y una partida para asociarlo a una subpartida", "Información:", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
 				}
 				else
 				{

@@ -112,7 +112,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
             this.objZalvovexCurrencyEditorValorRetIvaBien.BeginInit();
             this.objZalvovexComboEditorTipoComprobante.BeginInit();
             this.zalvovexGroupBox5.SuspendLayout();
-            this.objErrorProviderFechaAnula.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderFechaAnula)).BeginInit();
             this.SuspendLayout();
             // 
             // objZalvovexGroupBoxDatosFactura
@@ -1035,7 +1035,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
             this.objZalvovexCurrencyEditorValorRetIvaBien.EndInit();
             this.objZalvovexComboEditorTipoComprobante.EndInit();
             this.zalvovexGroupBox5.ResumeLayout(false);
-            this.objErrorProviderFechaAnula.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderFechaAnula)).EndInit();
             this.ResumeLayout(false);
         }
         #endregion

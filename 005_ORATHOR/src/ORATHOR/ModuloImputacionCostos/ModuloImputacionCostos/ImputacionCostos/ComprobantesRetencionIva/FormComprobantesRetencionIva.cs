@@ -6,13 +6,11 @@ using System.Data;
 using System.Collections;
 
 using GarlaVan;
-using Zalvovex.WinForms.Interfaces;
 using Zalvovex.WinForms.Util;
 using Zalvovex.BasesDatos;
 using BrariTor;
 using VelvoRia.LogicaNegocio;
 using TipoPlantilla = VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla;
-using VelvoRia.LogicaNegocio.Lectura;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.WinForms.Util;
 using Zalvovex.Interfaces;
@@ -161,8 +159,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
             this.objZalvovexGroupBoxAcciones.SuspendLayout();
             this.objZalvovexNumericEditorCodigoPlantilla.BeginInit();
             this.objZalvovexTextEditorDescripcionPlantilla.BeginInit();
-            this.objErrorProviderPlantilla.BeginInit();
-            this.objErrorProviderGridFacturas.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderPlantilla)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderGridFacturas)).BeginInit();
             this.SuspendLayout();
             // 
             // objZalvovexGroupBoxFiltros
@@ -578,8 +576,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
             this.objZalvovexGroupBoxAcciones.PerformLayout();
             this.objZalvovexNumericEditorCodigoPlantilla.EndInit();
             this.objZalvovexTextEditorDescripcionPlantilla.EndInit();
-            this.objErrorProviderPlantilla.EndInit();
-            this.objErrorProviderGridFacturas.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderPlantilla)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderGridFacturas)).EndInit();
             this.ResumeLayout(false);
 
         }

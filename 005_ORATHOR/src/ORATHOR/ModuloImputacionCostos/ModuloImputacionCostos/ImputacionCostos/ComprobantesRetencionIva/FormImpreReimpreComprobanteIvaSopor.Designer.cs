@@ -8,14 +8,8 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.Controles.Editores;
-using Zalvovex.WinForms.Controles.Editores.Imagenes;
-using Zalvovex.WinForms.Controles.Editores.Fechas;
-using Zalvovex.WinForms.Controles.Editores.Nombres;
-using Zalvovex.WinForms.Controles.Editores.Combos;
 using ORATHOR.Comunicacion;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.Constantes;
 using GarlaVan;
 using Orathor.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.ComprobantesRetencionIva;
 

@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinDock;
 using Infragistics.Win;
 
 using Zalvovex.BasesDatos;
-using Zalvovex.Excepciones;
 using Zalvovex.WinForms;
 using Zalvovex.WinForms.Util;
 
@@ -19,7 +18,7 @@ using VelvoRia.LogicaNegocio;
 
 using WelriTor;
 using ORATHOR.Comunicacion;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using IxraRex;
 
 namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.ComprobantesRetencionIva

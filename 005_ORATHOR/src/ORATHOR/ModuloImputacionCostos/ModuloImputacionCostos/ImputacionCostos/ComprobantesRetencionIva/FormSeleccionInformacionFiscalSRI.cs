@@ -6,7 +6,6 @@ using VelvoRia.LogicaNegocio;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;
 using IxraRex;
-using VelvoRia.ObjetosNegocio;
 using WelriTor;
 
 namespace Orathor.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.ComprobantesRetencionIva

@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 using GarlaVan;
 using BrariTor;
 using Zalvovex.Interfaces.Util;
-using VelvoRia.BusinessObjects;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
 using ORATHOR.Comunicacion;

@@ -9,7 +9,6 @@ using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
 using Zalvovex.BasesDatos;
 using VelvoRia.SQLOrathor;
-using VelvoRia.WinForms.Informes;
 using Zalvovex.WinForms.Util;
 using ORATHOR.Comunicacion;
 using ORATHOR.LogicaDeNegocio;
@@ -19,7 +18,7 @@ using VelvoRia.LogicaNegocio;
 
 namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calendario
 {
-    public class FormFestivos : Zalvovex.WinForms.Util.FormKey, Zalvovex.WinForms.Util.IScreenId
+    public partial class FormFestivos : Zalvovex.WinForms.Util.FormKey, Zalvovex.WinForms.Util.IScreenId
     {
         /// <summary>
         /// The company code and description are only set by the constructors. Later changes live in

@@ -18,7 +18,6 @@ using Zalvovex.Interfaces.Util;
 using BrariTor;
 
 using VelvoRia;
-using VelvoRia.BasesDatos;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.WinForms.Util;
 

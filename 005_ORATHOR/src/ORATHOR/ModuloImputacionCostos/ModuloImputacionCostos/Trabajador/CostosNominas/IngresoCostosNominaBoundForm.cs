@@ -14,6 +14,7 @@ using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.ImputacionCostos.Ficheros;
 using VelvoRia.Core.PresupuestosObra;
+using VelvoRia.Service.ImputacionCostos.EmpleadosService;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.WinForms.Util;

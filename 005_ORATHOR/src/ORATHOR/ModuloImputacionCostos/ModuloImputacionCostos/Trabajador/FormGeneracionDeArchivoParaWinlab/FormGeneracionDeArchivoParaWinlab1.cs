@@ -14,7 +14,6 @@ using Zalvovex.WinForms.Util;
 using Zalvovex.BasesDatos;
 using IxraRex;
 using VelvoRia.SQLOrathor;
-using Zalvovex.Interfaces.ZalvovexGridBaseClass_EditarInsertarColumna;
 using Zalvovex.Interfaces.Util;
 using ORATHOR.Comunicacion;
 

@@ -17,7 +17,6 @@ using VelvoRia.Core.PresupuestosObra.Mediciones;
 using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.WinForms.MenuPrincipal.Loaders;
-using ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.Costos.DesviacionCostosObra.Reportes;
 using ORATHOR.MenuPrincipal;
 using ORATHOR.Comunicacion;
 using Zalvovex.Interfaces;

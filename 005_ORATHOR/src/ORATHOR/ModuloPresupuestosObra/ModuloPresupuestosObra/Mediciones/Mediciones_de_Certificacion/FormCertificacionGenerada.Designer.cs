@@ -5,7 +5,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinGridExcelExport;
 namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion {
     public partial class FormCertificacionGenerada : Zalvovex.WinForms.Util.FormKey, Zalvovex.WinForms.Util.IScreenId {
 

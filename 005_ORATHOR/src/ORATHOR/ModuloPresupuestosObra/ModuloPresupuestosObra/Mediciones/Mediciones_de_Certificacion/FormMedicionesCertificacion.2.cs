@@ -8,38 +8,17 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 
-using Zalvovex.BusinessUtils;
-using Zalvovex.BusinessUtils.Formulas;
-using WelriTor.Enum;
 using GarlaVan;
 using IxraRex;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.Metodos;
-using VelvoRia.BBDD;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.PresupuestosObra.Certificaciones;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
-using VelvoRia.TiposDatos;
-using Zalvovex.Tipos.Orathor;
-using Zalvovex.WinForms.Controls;
-using Zalvovex.WinForms.Controls.UltraGrid;
-using Zalvovex.WinForms.Controls.Utiles;
-using Zalvovex.WinForms.Reports.Viewer;
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.Util.Arbol;
-using Zalvovex.WinForms.Util.Arbol.Nodos;
-using ZalvovexControlFichero.ControlFichero;
-using ZalvovexMetodosDinamicos;
-using ZalvovexPermisos;
 
-using OrathorSinUpdate.GestionCobros.Regiva;
 
 using ORATHOR.MenuPrincipal;
-using ORATHOR.PresupuestosObra.Mediciones.ListadosMediciones.OrathorListadosMedicionesCertificadas;
-using ORATHOR.PresupuestosObra.Mediciones.ListadosMediciones.OrathorListadosMedicionesCertificadas.Info;
-using ORATHOR.Properties;
 
 namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion
 {

@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using VelvoRia.Core.General;
 
 using Zalvovex.WinForms.Util;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.Comunes;
-using Zalvovex.WinForms.Util.Clases;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
 
-using ORATHOR.ModuloGestionDocumental.Clases;
 using Zalvovex.Interfaces.Util;
 using IxraRex;
 

@@ -9,10 +9,8 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 
 using Zalvovex.WinForms.Util;
-using WelriTor.Util;
 using Zalvovex.Interfaces;
 using VelvoRia.Core;
-using Zalvovex.TiposDatos.Momentaneos;
 
 namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion
 {

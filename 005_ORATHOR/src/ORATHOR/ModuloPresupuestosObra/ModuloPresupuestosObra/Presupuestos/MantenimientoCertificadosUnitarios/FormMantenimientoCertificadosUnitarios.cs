@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Zalvovex.BasesDatos;
 using Zalvovex.Interfaces;
-using Zalvovex.Tipos;
 using WelriTor;
 using Zalvovex.WinForms.Util;
 using BrariTor;
@@ -18,7 +17,6 @@ using VelvoRia.Core.Seguridad;
 using VelvoRia.WinForms.Util;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.SQLOrathor.Metodos;
 
 namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos.MantenimientoCertificadosUnitarios
 {

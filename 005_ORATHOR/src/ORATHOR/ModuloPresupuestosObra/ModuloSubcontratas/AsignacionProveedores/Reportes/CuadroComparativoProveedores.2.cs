@@ -6,12 +6,8 @@ using System.Data.SqlClient;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using AlnoTra;
-using ZalvovexTiposDatos;
-using ZalvovexMetodosDinamicos;
-using ZalvovexBusinessObjects;
 using BradeRen;
 using TelraZo;
-using ZalvovexBBDD;
 
 namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedores.Reportes
 {

@@ -7,29 +7,17 @@ using WelriTor;
 using IxraRex;
 using VelvoRia.Core.Promotora;
 using VelvoRia.Core;
-using VelvoRia.Core.Partida;
-using Zalvovex.Interfaces.Cartas;
 using Zalvovex.Interfaces.Util;
 using Zalvovex.TiposDatos;
 using GarlaVan;
 using BrariTor;
 using System.IO;
-using Zalvovex.BBDD.Servicios;
-using Zalvovex.BBDD.WorkFlowsZALVOVEX;
 using VelvoRia.WinForms.Util;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Comunes.Estadisticas.ModuloLicencias;
 using VelvoRia.Core.PresupuestosObra.Obras;
 using VelvoRia.LogicaNegocio;
 using ORATHOR;
 using ORATHOR.ModuloComunes.Configuraciones;
-using VelvoRia.Core.ContabilidadMayor;
-using ORATHOR.ModuloContabilidadMayor.ModuloTraspasos.Traspasos;
-using Zalvovex.WinForms.Componentes;
-using VelvoRia.Core.ContabilidadMayor.Traspasos;
-using VelvoRia.Core.ContabilidadMayor.Plan;
-using Zalvovex.ORATHOR;
-using Zalvovex.WinForms.Componentes.Formularios;
 
 namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestros
 {

@@ -1,6 +1,5 @@
 namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestros {
     using Infragistics.Win;
-    using Infragistics.Win.UltraWinDataSource;
     using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.UltraWinGrid;
     using Infragistics.Win.UltraWinGrid.ExcelExport;
@@ -9,25 +8,14 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
     using Infragistics.Win.UltraWinTabControl;
     using Infragistics.Win.UltraWinToolbars;
     using ORATHOR.Comunicacion;
-    using ORATHOR.Controles.WinForms.WinControles;
     using BrariTor;
     using VelvoRia;
     using VelvoRia.Core;
-    using VelvoRia.Recursos.Properties;
-    using VelvoRia.SQLOrathor.Reports;
     using VelvoRia.SQLOrathor.Tablas;
-    using VelvoRia.SQLOrathor.Tablas.Adriano;
-    using VelvoRia.SQLOrathor.Tablas.Atributo;
-    using VelvoRia.Util;
-    using Zalvovex.WinForms.Controls;
-    using Zalvovex.WinForms.Exceptions;
-    using Zalvovex.WinForms.Tool;
-    using Zalvovex.WinForms.Tool.WinGridTool;
     using Zalvovex.WinForms.Util;
     using System;
     using System.Drawing;
     using System.Windows.Forms;
-    using WorkFlow.Workspace.App.WFCommunication;
 
     public partial class FormPromocionesM : Form, IScreenId {
         /// <summary>

@@ -6,7 +6,6 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
     using Zalvovex.BasesDatos;
     using Infragistics.Win.UltraWinGrid;
     using Zalvovex.WinForms.Util;
-    using Zalvovex.TiposDatos.Comun;
     using WelriTor;
     using System.Data;
     using VelvoRia.SQLOrathor.Tablas;
@@ -16,7 +15,6 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
     using ORATHOR.LogicaDeNegocio;
     using GarlaVan;
     using BrariTor;
-    using VelvoRia.TiposOrathor;
     using Zalvovex.Interfaces;
 
     public partial class FormPromociones : Form, IScreenId

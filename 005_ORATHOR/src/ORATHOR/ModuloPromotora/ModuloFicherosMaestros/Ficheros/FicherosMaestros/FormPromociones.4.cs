@@ -12,11 +12,6 @@ using BrariTor;
 using GarlaVan;
 using WelriTor;
 using IxraRex;
-using Zalvovex.BusinessObjects.General;
-using Zalvovex.BusinessObjects.Orathor;
-using Zalvovex.TiposDatos.ObjetosNegocio.Orathor;
-using Zalvovex.BusinessLogic.Orathor;
-using Zalvovex.TiposDatos.Util;
 
 namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestros
 {

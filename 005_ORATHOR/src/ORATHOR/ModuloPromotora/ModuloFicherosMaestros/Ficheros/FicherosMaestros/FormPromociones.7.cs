@@ -9,11 +9,9 @@ using Infragistics.Shared;
 using Infragistics.Win;
 
 using Zalvovex.BasesDatos;
-using VelvoRia.Networks;
 using BrariTor;
 using Zalvovex.WinForms;
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.ObjetosComuneFormulario;
 using VelvoRia.Core.Seguridad;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
@@ -22,12 +20,9 @@ using VelvoRia.LogicaNegocio;
 using GarlaVan;
 
 using ORATHOR.Comunicacion;
-using ORATHOR.Security;
 using ORATHOR.LogicaDeNegocio;
 
-using Zalvovex.GestionDocumental;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.LectorErroresWS;
 using IxraRex;
 
 namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestros

@@ -6,19 +6,11 @@ using Infragistics.Win.UltraWinGrid;
 using System.Data.SqlClient;
 using ORATHOR.LogicaDeNegocio;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.Clases;
 using ORATHOR.Comunicacion;
-using VelvoRia.Clases.Recursos;
 using GarlaVan;
 using BrariTor;
 using Zalvovex.Interfaces.Util;
 using Zalvovex.WinForms.Util;
-using VelvoRia.Clases.Util;
-using Zalvovex.SqlQuery.Abstractions;
-using Zalvovex.Business.BusinessObjects.EntitiesCreators.Builders;
-using VelvoRia.SQLOrathor.InstructionBuilder.Concretos.Querys.Tablas;
-using VelvoRia.SQLOrathor.InstructionBuilder.Concretos.Querys.Tablas.EmPmArqs;
-using VelvoRia.SQLOrathor.InstructionBuilder.Concretos.Querys;
 using Infragistics.Excel;
 
 namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestros

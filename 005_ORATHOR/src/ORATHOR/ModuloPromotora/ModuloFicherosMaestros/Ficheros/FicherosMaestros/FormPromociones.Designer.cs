@@ -4,10 +4,6 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
     using System.Drawing;
     using System.Windows.Forms;
     using System.Resources;
-    using WorkflowEngine;
-    using WorkflowEngine.DataAccessLayer;
-    using WorkflowEngine.Exceptions;
-    using WorkflowEngine.Resources;
     /// <summary> 
     /// Clase Promociones
     /// </summary>

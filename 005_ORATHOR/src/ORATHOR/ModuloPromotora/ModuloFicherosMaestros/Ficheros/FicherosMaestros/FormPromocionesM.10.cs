@@ -5,21 +5,14 @@ using System.Data.SqlClient;
 
 using Zalvovex.WinForms.Util;
 using Zalvovex.BasesDatos;
-using Zalvovex.BusinessLogic.DataSetCustom;
-using Zalvovex.Constantes;
 using GarlaVan;
 using BrariTor;
 using VelvoRia.SQLOrathor.Tablas;
 
 using ORATHOR.LogicaDeNegocio;
 using ORATHOR.Comunicacion;
-using Zalvovex.BusinessObjects.Datos;
-using Zalvovex.BusinessLogic.DataSet;
 using Infragistics.Win.UltraWinGrid;
-using ORATHOR.Versiones;
 using Infragistics.Win;
-using ORATHOR.Instalaciones.Versiones5.SQL;
-using Zalvovex.BusinessOrathor.Orathor;
 using VelvoRia.LogicaNegocio;
 
 namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestros

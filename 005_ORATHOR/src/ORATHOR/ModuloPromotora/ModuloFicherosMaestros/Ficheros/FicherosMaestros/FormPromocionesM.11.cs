@@ -7,21 +7,17 @@ using System.ComponentModel;
 
 using Infragistics.Win.UltraWinGrid;
 
-using Zalvovex.Logica;
 using Zalvovex.Interfaces.Util;
 using GarlaVan;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using Zalvovex.WinForms.Util;
-using VelvoRia.SQLOrathor.Busquedas;
 using VelvoRia.WinForms.Util;
 using BrariTor;
 using Zalvovex.BasesDatos;
 using Zalvovex.Interfaces;
 using WelriTor;
-using Zalvovex.Tipos;
 using VelvoRia.SQLOrathor;
-using VelvoRia.BusinessLogic;
 
 using ORATHOR.LogicaDeNegocio;
 using ORATHOR.Comunicacion;

@@ -7,17 +7,6 @@ using System.Windows.Forms;
 using BrariTor;
 using Zalvovex.WinForms.Util;
 using WelriTor;
-using ORATHOR.ModuloGesCoin.ModuloFlujosTesoreria.TablasGestion.Datasets;
-using ORATHOR.ModuloPromotora.ModuloFicherosMaestros.TablasPromocion;
-using Zalvovex.Util;
-using ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Utilidades;
-using ORATHOR.ModuloPromotora.ModuloFicherosMaestros.ProcesosBatch;
-using Orathor.GesInm.ModuloGestionCRM.ModuloFicherosMaestros.TablasCRM;
-using ORATHOR.ModuloPromotora.ModuloFicherosMaestros.ConstructoraTemporal;
-using Orathor.GestionContratosExplotacion.General.Utilidades;
-using Zalvovex.WinForms.Interfaz;
-using Orathor.ModuloGestionContratosExplotacion.ModuloFicherosMaestros.TablasGestion;
-using Zalvovex.Log;
 
 #endregion
 

@@ -5,22 +5,7 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using Zalvovex.ClasesBase;
-using Zalvovex.ComponenteWinForms;
-using Zalvovex.WelriTor;
-using Zalvovex.WelriTor.ZalvovexFiltrosDinamicos;
-using Zalvovex.WelriTor.ZalvovexReportExplorer;
-using Zalvovex.GarlaVan;
 using Zalvovex.WinForms.Util;
-using Zalvovex.Business.BusinessInterfaces;
-using Zalvovex.Business.BusinessLogics;
-using Zalvovex.ClasesBase.ZalvovexBBDD;
-using Zalvovex.ClasesBase.BrariTor;
-using Zalvovex.Traductor;
-using Zalvovex.ClasesBase.ZalvovexConstantes;
-using Zalvovex.ClasesBase.ZalvovexSesion;
-using Zalvovex.WinForms.Personalizacion;
-using Zalvovex.Visores;
 
 namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestros
 {

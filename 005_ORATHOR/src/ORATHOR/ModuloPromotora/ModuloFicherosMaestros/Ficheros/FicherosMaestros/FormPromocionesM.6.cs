@@ -5,21 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.ComponentModel;
-using Zalvovex.BusinessObjects;
-using Zalvovex.BusinessObjects.General;
-using Zalvovex.BusinessObjects.Prospecto;
-using Zalvovex.GeneralControls;
-using Zalvovex.BusinessObjects.FicherosMaestros;
-using Zalvovex.ProyectosBackOffice.Promotora.Ficheros.FicherosDeProyecto;
 using Infragistics.Win.UltraWinTabControl;
-using Zalvovex.ProyectosBackOffice.Promotora.Ficheros.FicherosDeProyecto.GestionProyectos.Reservas;
-using Zalvovex.Bussines;
-using Zalvovex.ProyectosBackOffice.Promotora.Ficheros.FicherosDeClientes.Clientes;
 using System.Drawing.Printing;
 
-using Zalvovex.ProyectosBackOffice.Promotora.Ficheros.Tesoreria;
-using Zalvovex.Businessframework.BaseDatos;
-using Zalvovex.Businessmodule.Lcla;
 #endregion
 
 namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestros

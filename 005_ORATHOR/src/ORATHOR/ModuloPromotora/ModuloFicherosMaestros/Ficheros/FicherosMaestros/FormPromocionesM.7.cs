@@ -12,15 +12,10 @@ using Zalvovex.WinForms.Util;
 using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
 using Zalvovex.BasesDatos;
-using Zalvovex.Utilidades;
 using BrariTor;
 using VelvoRia;
 using Zalvovex.WinForms;
-using ORATHOR.ModuloPromotora.ModuloFicherosComunes;
-using VelvoRia.DataSets;
 using Infragistics.Win.UltraWinGrid;
-using ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Auxiliares;
-using ORATHOR.ModuloPromotora.ModuloFicheroConfiguracion.AnadirEliminarTipos;
 
 
 namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestros

@@ -13,14 +13,12 @@ using Infragistics.Shared;
 using ORATHOR.Comunicacion;
 using ORATHOR.LogicaDeNegocio;
 using BrariTor;
-using VelvoRia.General;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
 using GarlaVan;
 using Zalvovex.WinForms.Util;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.SQLOrathor.ProgLogInsign;
 using Imagenes = IxraRex;
 
 #endregion

@@ -7,13 +7,10 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
     using BrariTor;
     using Zalvovex.Interfaces.Util;
     using VelvoRia.LogicaNegocio;
-    using VelvoRia.SQLOrathor.Procedimientos;
     using VelvoRia.SQLOrathor.Tablas;
     using Zalvovex.WinForms.Util;
     using ORATHOR.Comunicacion;
     using ORATHOR.LogicaDeNegocio;
-    using ORATHOR.LogicaDeNegocio.Generales;
-    using ORATHOR.ModuloFicherosMaestros;
     using System;
     using System.Data;
     using System.Windows.Forms;

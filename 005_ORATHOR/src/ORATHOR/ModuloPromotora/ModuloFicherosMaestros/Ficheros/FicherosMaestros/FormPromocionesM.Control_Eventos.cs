@@ -15,7 +15,6 @@ using Zalvovex.WinForms.Util;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Interface;
 
 using Infragistics.Win.UltraWinGrid;
 

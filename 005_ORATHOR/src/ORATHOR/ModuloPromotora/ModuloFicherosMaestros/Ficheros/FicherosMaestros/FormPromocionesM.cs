@@ -6,7 +6,6 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
     using System.Data;
     using System.Windows.Forms;
     using Infragistics.Win;
-    using Infragistics.Win.AppStyling;
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.UltraWinGrid;
@@ -17,35 +16,23 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
     
     public partial class FormPromocionesM : System.Windows.Forms.Form, IScreenId {
         
-        private WelriTor.ZalvovexButton objZalvovexButtonUltimo;
         
-        private WelriTor.ZalvovexButton objZalvovexButtonAdelante;
         
-        private WelriTor.ZalvovexButton objZalvovexButtonAtras;
         
-        private WelriTor.ZalvovexButton objZalvovexButtonPrimero;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorNumeroRegistro;
         
-        private WelriTor.ZalvovexLabel objZalvovexLabelNumeroRegistro;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelDe;
         
         private WelriTor.ZalvovexPanel objZalvovexPanelCabecera;
         
-        private WelriTor.ZalvovexButton objZalvovexButtonEliminarPromocion;
         
-        private WelriTor.ZalvovexButton objZalvovexButtonNuevaPromocion;
         
-        private WelriTor.ZalvovexButton objZalvovexButtonRefrescarPromocion;
         
-        private WelriTor.ZalvovexButton objZalvovexButtonConfirmarPromocion;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorCodigoPromocion;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelTipo;
         
-        private WelriTor.ZalvovexComboEditor objZalvovexComboEditorTipo;
         
         private WelriTor.ZalvovexTabControl objZalvovexTabControlPromociones;
         
@@ -73,33 +60,26 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         
         private WelriTor.ZalvovexPanel objZalvovexPanelFechas;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorDatosObra;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelDatosObra;
         
-        private WelriTor.ZalvovexDateTimeEditor objZalvovexDateTimeEditorFechaCalProv;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelFechaCalProv;
         
-        private WelriTor.ZalvovexDateTimeEditor objZalvovexDateTimeEditorFechaLiqObra;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelFechaLiqObra;
         
-        private WelriTor.ZalvovexDateTimeEditor objZalvovexDateTimeEditorFechaFinObra;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelFechaFinObra;
 
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorNumExoCalProv;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelNumExoCalProv;
         
         private WelriTor.ZalvovexPanel objZalvovexPanelBancos;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorPoliza;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelPoliza;
         
-        private WelriTor.ZalvovexDateTimeEditor objZalvovexDateTimeEditorFechaEntrega;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelFechaEntrega;
         
@@ -107,7 +87,6 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 
         private WelriTor.ZalvovexLabel objZalvovexLabelInteres;
 
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorPrestamo;
 
         private WelriTor.ZalvovexLabel objZalvovexLabelPrestamo;
         
@@ -115,7 +94,6 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         
         private WelriTor.ZalvovexButton objZalvovexButtonBuscarAgencia;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorAgencia;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelAgencia;
         
@@ -123,7 +101,6 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         
         private WelriTor.ZalvovexButton objZalvovexButtonBuscarBanco;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorBanco;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelBanco;
         
@@ -133,13 +110,11 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         
         private WelriTor.ZalvovexButton objZalvovexButtonBuscarFase;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorFase;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelFase;
         
         private WelriTor.ZalvovexTextEditor objZalvovexTextEditorDescripcionZona;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorZona;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelZona;
         
@@ -159,23 +134,19 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         
         private WelriTor.ZalvovexLabel objZalvovexLabelPostal;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorDireccion;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelDireccion;
         
         private WelriTor.ZalvovexButton objZalvovexButtonBuscarEmpresa;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorEmpresa;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelEmpresa;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelCodigo;
 
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorInteres;
 
         private WelriTor.ZalvovexButton objZalvovexButtonNuevaLineaAquitectos;
         
-        private WelriTor.ZalvovexWinGrid objZalvovexWinGridAquitectos;
         
         private WelriTor.ZalvovexPanel zalvovexPanel1;
         
@@ -186,73 +157,54 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         /// instances declared below. Disposing this container releases them, so any new component
         /// of that kind has to be added to it to be released with the form.
         /// </summary>
-        private System.ComponentModel.IContainer components;
         
-        private WelriTor.ZalvovexCurrencyEditor objZalvovexCurrencyEditorPrecioGaraje;
         
-        private WelriTor.ZalvovexCurrencyEditor objZalvovexCurrencyEditorPrecioTrastero;
         
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorPostal;
         
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorTotalPromocion;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelTotalPromocion;
 
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorTotalChalets;
 
         private WelriTor.ZalvovexLabel objZalvovexLabelTotalChalets;
 
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorTotalOficinas;
 
         private WelriTor.ZalvovexLabel objZalvovexLabelTotalOficinas;
 
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorTotalGarajes;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelTotalGarajes;
         
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorTotalTrasteros;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelTotalTrasteros;
         
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorTotalViviendas;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelTotalViviendas;
 
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorNumeroChalets;
 
         private WelriTor.ZalvovexLabel objZalvovexLabelNumeroChalets;
 
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorNumeroOficinas;
 
         private WelriTor.ZalvovexLabel objZalvovexLabelNumeroOficinas;
 
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorNumeroGarajes;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelNumeroGarajes;
         
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorNumeroTrasteros;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelNumeroTrasteros;
         
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorNumeroVivienda;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelNumeroVivienda;
         
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorTotalLocales;
         
         private WelriTor.ZalvovexLabel zalvovexLabelTotalLocales;
         
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorNumeroLocales;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelNumeroLocales;
         
         private WelriTor.ZalvovexTextEditor objZalvovexTextEditorDescripcionEmpresa;
         
-        private WelriTor.ZalvovexCheckEditor objZalvovexCheckEditorLlega;
         
         private WelriTor.ZalvovexButton objZalvovexButtonBuscarPromocion;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorLecturaPromocion;
         
         /// <summary>
         /// Each ErrorProvider covers one field, grid or tab. Because they are separate instances,
@@ -287,11 +239,9 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         
         private WelriTor.ZalvovexGroupBox objZalvovexGroupBoxDatosConstructor;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorNombreConstructora;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelNombreConstructora;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorDireccionConstructora;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelDireccionConstructora;
         
@@ -299,15 +249,12 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         
         private WelriTor.ZalvovexTextEditor objZalvovexTextEditorNotarioPoblacion;
 
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorPostalNotario;
 
         private WelriTor.ZalvovexTextEditor objZalvovexTextEditorPostalNotario;
 
-        private WelriTor.ZalvovexDateTimeEditor objZalvovexDateTimeEditorFecha;
 
         private WelriTor.ZalvovexLabel objZalvovexLabelFecha;
 
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorNumeroProtocolo;
 
         private WelriTor.ZalvovexLabel objZalvovexLabelNumeroProtocolo;
         
@@ -317,19 +264,15 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         
         private WelriTor.ZalvovexGroupBox objZalvovexGroupBoxDatosPoligono;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorLade;
 
         private WelriTor.ZalvovexLabel objZalvovexLabelLade;
 
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorPertenecia;
 
         private WelriTor.ZalvovexLabel objZalvovexLabelPertenencia;
 
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorSistema;
 
         private WelriTor.ZalvovexLabel objZalvovexLabelSistema;
 
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorParcela;
 
         private WelriTor.ZalvovexLabel obZalvovexLabelParcela;
 
@@ -339,7 +282,6 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 
         private WelriTor.ZalvovexUltraPictureBox objZalvovexUltraPictureBoxLogo;
 
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorArchivo;
         
         private WelriTor.ZalvovexGroupBox objZalvovexGroupBoxDatosEstadisticos;
         
@@ -351,11 +293,9 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         
         private WelriTor.ZalvovexGroupBox objZalvovexGroupBoxDatosNotario;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorTelefonoNotaria;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelTelefonoNotaria;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorDireccionNotaria;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelDireccionNotaria;
         
@@ -363,11 +303,9 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         
         private WelriTor.ZalvovexLabel objZalvovexLabelDomiciliacion;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorDomiciliacion;
         
         private WelriTor.ZalvovexButton objZalvovexButtonBuscarDomiciliacion;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorPersonaContacto;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelPersonaContacto;
         
@@ -375,7 +313,6 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         
         private WelriTor.ZalvovexLabel objZalvovexLabelPostalNotaria;
         
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorNotaria;
         
         private WelriTor.ZalvovexLabel objZalvovexLabelNotaria;
 
@@ -383,25 +320,20 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 
         private WelriTor.ZalvovexButton objZalvovexButtonBuscarPostalNotaria;
 
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorPoblacionJudicial;
 
         private WelriTor.ZalvovexLabel objZalvovexLabelPoblacionNotario;
 
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorNombreNotario;
 
         private WelriTor.ZalvovexLabel objZalvovexLabelNombreNotario;
 
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorPostalNotaria;
 
         private WelriTor.ZalvovexButton objZalvovexButtonBuscarPoblacionNotario;
 
-        private WelriTor.ZalvovexWinGrid objZalvovexWinGridConstructivos;
         
         private WelriTor.ZalvovexGroupBox objZalvovexGroupBoxDatosConstructivos;
 
         private WelriTor.ZalvovexButton objZalvovexButtonNuevaLineaConstructivo;
         
-        private WelriTor.ZalvovexWinGrid objZalvovexWinGridFechaEntrega;
         
         private WelriTor.ZalvovexButton objZalvovexButtonGenerarPortales;
         
@@ -443,7 +375,6 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         /// </summary>
         private bool bCambioTab;
         
-        private bool bPromocion;
         
         private bool bEstado;
         
@@ -474,26 +405,20 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         /// </summary>
         private VelvoRia.Core.BusinessContainer<VelvoRia.Core.Seguridad.RolOrathor> roles;
 
-        private VelvoRia.Core.ICore objCore;
 
-        private Zalvovex.Interfaces.ClassCabecera objClassCabecera;
 
         /// <summary>
         /// The architects grid is the only grid here wrapped in ZalvovexGridClass. Every other grid
         /// uses ZalvovexGridSoloClass, so code written for one wrapper type cannot be assumed to
         /// carry over to the other.
         /// </summary>
-        private Zalvovex.Interfaces.ZalvovexGridClass objZalvovexGridClassArquitectos;
 
         /// <summary>
         /// There is one ZalvovexGridSoloClass field per grid-backed list. Adding a new grid to the
         /// form means adding a matching field and an ErrorProvider pair as well.
         /// </summary>
-        private Zalvovex.Interfaces.ZalvovexGridSoloClass objZalvovexGridSoloClassResponsable;
 
-        private Zalvovex.Interfaces.ZalvovexGridSoloClass objZalvovexGridSoloClassFechaEntrega;
 
-        private Zalvovex.Interfaces.ZalvovexGridSoloClass objZalvovexGridSoloClassConstructivos;
 
         private Zalvovex.Interfaces.ZalvovexGridSoloClass objZalvovexGridSoloClassDireccionDefinitiva;
         
@@ -523,11 +448,8 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 
         private System.Windows.Forms.ToolTip objToolTipPromociones;
 
-        private WelriTor.ZalvovexComboEditor objZalvovexComboEditorParroquia;
 
-        private WelriTor.ZalvovexComboEditor objZalvovexComboEditorBarrio;
 
-        private WelriTor.ZalvovexComboEditor objZalvovexComboEditorPlusvalia;
 
         private WelriTor.ZalvovexLabel objZalvovexLabelParroquia;
 
@@ -535,7 +457,6 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 
         private WelriTor.ZalvovexLabel objZalvovexLabelPlusvalia;
 
-        private WelriTor.ZalvovexDateTimeEditor objZalvovexDateTimeEditorFechaRecepcion;
 
         private WelriTor.ZalvovexLabel objZalvovexLabelFechaRecepcion;
 
@@ -551,9 +472,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         /// These two flags start as false. Until they are set, the form has to behave as though
         /// changes are not allowed and confidential data may not be shown.
         /// </summary>
-        private bool bPermitirCambios;
 
-        private bool bVerDatosConfidenciales;
 
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl8;
 
@@ -621,11 +540,9 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 
         private WelriTor.ZalvovexWinGrid objZalvovexWinGridTipoPromociones;
 
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorTelefono;
 
         private WelriTor.ZalvovexLabel objZalvovexLabelTelefono;
 
-        private WelriTor.ZalvovexDateTimeEditor objZalvovexDateTimeEditorFechaInicio;
 
         private WelriTor.ZalvovexLabel objZalvovexLabelFechaInicio;
 
@@ -665,9 +582,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 
         private System.Windows.Forms.ErrorProvider objErrorProviderTabTerminaciones;
 
-        private WelriTor.ZalvovexTextEditor objZalvovexTextEditorAseguradora;
 
-        private WelriTor.ZalvovexButton objZalvovexButtonDistribGastos;
 
         private System.Windows.Forms.ErrorProvider objErrorProviderTabEstadistico;
 
@@ -679,13 +594,11 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         /// Because this is a numeric editor, the penalty percentage comes back as a number and not
         /// as text. Any range check on it has to be done by the code that reads the value.
         /// </summary>
-        private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorPorcentajeMulta;
 
         private WelriTor.ZalvovexGroupBox zalvovexGroupBox3;
 
         private WelriTor.ZalvovexButton objZalvovexButtonNuevaLineaResponsables;
 
-        private WelriTor.ZalvovexWinGrid objZalvovexWinGridResponsables;
 
         private WelriTor.ZalvovexGroupBox zalvovexGroupBox2;
 

@@ -8,7 +8,6 @@ using Zalvovex.WinForms.Util;
 using GarlaVan;
 using WelriTor;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.PromotoraAlquiler.Status;
 using ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros;
 using IxraRex;
 using Zalvovex.Interfaces;

@@ -8,7 +8,7 @@ using IxraRex;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.Promotora;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using Zalvovex.WinForms.Util;
 using Infragistics.Win.UltraWinGrid;
 

@@ -8,14 +8,9 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinEditors;
 
-using Orathor.Ficheros.Productos;
 
-using Zalvovex.ComponentModel;
-using Zalvovex.Comun.Clases;
 
-using Zalvovex.Winforms.Controles;
 using Zalvovex.WinForms.Util;
-using Zalvovex.Comun;
 using Zalvovex;
 
 namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos

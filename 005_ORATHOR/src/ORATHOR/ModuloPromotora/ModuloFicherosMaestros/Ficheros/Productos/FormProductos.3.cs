@@ -10,53 +10,26 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinChart;
-using SHDocVw;
 
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.Controles;
-using Zalvovex.WinForms.Imagenes;
-using Zalvovex.WinForms.Configuracion;
-using Zalvovex.WinForms.Productos;
 
-using Zalvovex.BusinessLogic.Productos;
 
-using Zalvovex.BusinessLogic;
-using Zalvovex.BusinessUtils;
 using GarlaVan;
 
-using Zalvovex.BBDD.DataSetBBDD;
 
-using GridPeonOra.Imagenes;
 
 using Infragistics.Win;
-using Zalvovex.BusinessObjects.Documentum;
 
-using Zalvovex.BusinessObjects.Solicitudes;
-using Zalvovex.BusinessObjects.Oratrans;
-using ORATHOR.Common.BBDD;
 using System.Data.Common;
 
 using System.Data.OleDb;
 
-using Zalvovex.BusinessObjects.Traspasos.ProductosEnviar;
-using Zalvovex.IO.Vesta.Traspasos;
-using Zalvovex.WinForms.Mensajes;
-using Zalvovex.BusinessObjects.Orasys;
-using Zalvovex.Traspasos.Traspasos.IntegracionProductos;
 
-using ORGADOCPROJECoraLib;
-using ORGADOCPROJECOraExplorer.Buscador;
 
-using Orathor2005.Oratrans;
-using Orathor2005.DataSetGlobal;
 using System.ServiceProcess;
-using ORGADOCPROJECOra;
-using ORGADOCPROJECoraLib.ErroresWs;
 
-using Zalvovex.BusinessObjects.Rest;
 using BrariTor;
 
-using Vesta.WS.Metodos;
 
 
 

@@ -2,40 +2,13 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using ORATHOR.ModuloPromotora.ModuloMetodosDinamicos.MetodosDinamicos;
 
-using ORATHOR.ModuloPromotora.ModuloExcepciones;
-using ORATHOR.ModuloPromotora.ModuloMantenimiento;
-using ORATHOR.ModuloPromotora.ModuloInterfaz;
-using ORATHOR.ModuloPromotora.ModuloBusinessUtils;
-using ORATHOR.ModuloPromotora.ModuloControles;
-using ORATHOR.ModuloPromotora.ModuloBBDD;
-using ORATHOR.ModuloPromotora.ModuloImagenes;
 
 using System.Drawing.Imaging;
 
-using ORATHOR.ModuloGeneral.ModuloBusinessObjects;
-using ORATHOR.ModuloGeneral.ModuloBusinessObjects.BusinessProductos;
-using ORATHOR.ModuloGeneral.ModuloBusinessObjects.BusinessArchivosMaestros;
-using ORATHOR.ModuloGeneral.ModuloBusinessObjects.BusinessGeneral;
-using ORATHOR.ModuloGeneral.ModuloBusinessObjects.BusinessSeguridadAcceso;
-using ORATHOR.ModuloGeneral.ModuloBusinessLogic;
-using ORATHOR.ModuloGeneral.ModuloBusinessLogic.ProductosLogic;
-using ORATHOR.ModuloGeneral.ModuloBusinessLogic.ArchivosMaestrosLogic;
-using ORATHOR.ModuloGeneral.ModuloBusinessLogic.SeguridadAccesoLogic;
 
-using ORATHOR.ModuloContabilidad.BusinessDocumentosHeader;
-using ORATHOR.ModuloContabilidad.BusinessProcesoDocumentos.BusinessDocumentosProcesoDocumentos;
-using ORATHOR.ModuloContabilidad.DocumentosProcesoDocumentos;
-using ORATHOR.ModuloGeneral.ModuloBusinessObjects.BusinessContabilidad;
-using ORATHOR.Utils.ModuloUtilidades.ModuloUtilidadesTipoDatos;
 using Infragistics.Shared;
-using ORATHOR.Utils.ModuloOrathorUpdateDatos;
-using ORATHOR.Utils.ModuloOrathorUpdateDatos.OrathorUpdateDatosForms;
-using ZalvovexBusinessObjects.ArchivosMaestros.EmpresasBusiness;
-using TelraZo.ArchivosMaestrosLogic.EmpresasLogic;
 using BradeRen;
-using ZalvovexBusinessObjects.BusinessContabilidad.BusinessPlanCuentas;
 
 
 namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos

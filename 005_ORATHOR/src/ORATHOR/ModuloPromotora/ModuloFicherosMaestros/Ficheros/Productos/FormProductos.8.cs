@@ -2,35 +2,19 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ORATHOR.PropertiesSettings;
 using Zalvovex.BasesDatos;
-using Zalvovex.BusinessLogic.IMultiIdiomaService;
-using Zalvovex.BusinessUtils;
-using Zalvovex.BusinessUtils.MetodosDinamicos;
 using WelriTor;
 using BrariTor;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.Core;
 using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.WinForms.Informes;
 using VelvoRia.WinForms.Promotora.Ficheros.Productos;
-using VelvoRia.WinForms.Promotora.Ficheros.Promotor;
-using VelvoRia.WinForms.Promotora.Ficheros.Promotor.Grupos;
-using VelvoRia.WinForms.Promotora.Ficheros.Promotor.Vendedores;
-using VelvoRia.WinForms.Promotora.Graficos;
-using VelvoRia.WinForms.Promotora.Informes;
-using VelvoRia.WinForms.Promotora.ListasValores;
-using VelvoRia.WinForms.Promotora.Marketing;
-using VelvoRia.WinForms.Promotora.Operaciones;
-using VelvoRia.WinForms.Promotora.WizardSetValue;
-using VelvoRia.WinForms.Usuarios;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;
 using Infragistics.Win.UltraWinGrid;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using ORATHOR.ModuloPromotora.ModuloReservas.Reservas;
-using Zalvovex.Interfaces.Interfaces.Hijos;
 
 
 #endregion

@@ -18,7 +18,6 @@ using Infragistics.Win.UltraWinTree;
 using ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos;
 using WelriTor;
 using Zalvovex.WinForms.Util;
-using AlnoTra.Properties;
 
 
 namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos

@@ -8,27 +8,7 @@ using System.Resources;
 using Infragistics.Win.UltraWinGrid;
 
 using Zalvovex.WinForms.Util;
-using Zalvovex.ZalvovexWinForms.UserControls.Controles;
-using Zalvovex.ZalvovexWinForms.UserControls.Panels;
-using Zalvovex.ZalvovexWinForms.UserControls.Labels;
-using Zalvovex.ZalvovexWinForms.UserControls.Buttons;
-using Zalvovex.ZalvovexWinForms.UserControls.Editors;
-using Zalvovex.ZalvovexWinForms.UserControls.Grids;
-using Zalvovex.ZalvovexWinForms.UserControls.Toolbars;
-using Zalvovex.ZalvovexWinForms.UserControls.Imagenes;
-using Zalvovex.ZalvovexWinForms.UserControls.Tab;
-using Zalvovex.ZalvovexWinForms.UserControls.Bibliografias;
-using Zalvovex.ZalvovexWinForms.UserControls.Editors.Textos;
-using Zalvovex.ZalvovexWinForms.UserControls.Editors.Numericos;
-using Zalvovex.ZalvovexWinForms.UserControls.Editors.TipoFecha;
 
-using Zalvovex.ZalvovexManagedQuery;
-using Zalvovex.ZalvovexDataAccessObjects.DAOTablas;
-using Zalvovex.ZalvovexDataAccessObjects.DAOBasicas;
-using Zalvovex.ZalvovexWinForms.DatosAplicacion;
-using Zalvovex.ZalvovexMultilingual.Multilingual;
-using Zalvovex.ZalvovexBusinessObjects.Objetos.Cuentas;
-using Zalvovex.TelraZo.LogicaNegocio.Cuentas;
 
 namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos
 {

@@ -14,14 +14,11 @@ using WelriTor;
 using IxraRex;
 
 using VelvoRia.Core;
-using VelvoRia.Core.Negocio;
 using VelvoRia.Core.Seguridad;
 
 using ORATHOR.Comunicacion;
 using ORATHOR.Comunicacion.ModuloPromotora;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.Generales;
-using VelvoRia.LogicaNegocio.Productos;
 using Infragistics.Win.UltraWinGrid;
 
 namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos

@@ -15,36 +15,19 @@ using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 
-using Activa.Bql.Parser;
-using BXQ = BXQuery;
 
-using Zalvovex.Comunicaciones.Outlook;
 using Zalvovex.WinForms.Util;
 using VelvoRia.SQLOrathor;
 using GarlaVan;
 using Zalvovex.Interfaces;
 using Zalvovex.BasesDatos;
-using Zalvovex.Ficheros;
 using Zalvovex.TiposDatos;
-using Zalvovex.Shared;
 using Zalvovex.BasesDatos;
-using ORATHOR.Classes;
 using ORATHOR.Comunicacion;
 using WelriTor;
-using Zalvovex.ExcepcionesExterioresConMensajesUsuarios;
-using Zalvovex.BancoMSP;
 using ORATHOR.LogicaDeNegocio;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.DAO.Tablas;
-using VelvoRia.DAO;
-using Zalvovex.WinForms.Viewer.Pdf;
-using VelvoRia.Varios;
-using ORATHOR.Foros;
 using BrariTor;
-using Zalvovex.Comunicaciones.Sms;
-using Zalvovex.Catalogo2;
-using VelvoRia.DAO.Tablas.Workflow;
-using Zalvovex.Workflow;
 
 using Y = ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros;
 

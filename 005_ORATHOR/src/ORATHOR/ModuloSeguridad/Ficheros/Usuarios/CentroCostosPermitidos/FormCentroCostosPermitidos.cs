@@ -17,7 +17,6 @@ namespace ORATHOR.ModuloSeguridad.Ficheros.Usuarios.CentroCostosPermitidos
 	using VelvoRia.LogicaNegocio;
 	using VelvoRia.SQLOrathor;
 	using VelvoRia.SQLOrathor.Tablas;
-	using VelvoRia.Interfaz;
 	using VelvoRia.WinForms.Util;
 	using VelvoRia.Core.Seguridad;
 	using VelvoRia.Core;

@@ -9,15 +9,11 @@ using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinGrid;
 
-using VelvoRia.Clases;
-using VelvoRia.Wrapper;
 using BrariTor;
 using IxraRex;
 using WelriTor;
 using Zalvovex.WinForms;
 using Zalvovex.WinForms.Util;
-using Zalvovex.ControlesNavegacion;
-using Zalvovex.ControlesOrathor.Componentes;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
 using GarlaVan;
@@ -281,7 +277,7 @@ namespace ORATHOR.ModuloSeguridad.Ficheros.Usuarios.EmpresasPermitidas
             {
                 if (!objZalvovexGridSoloClass.IsDatosGuardadosEnBaseDatos())
                 {
-                    DialogResult = ZalvovexMessageBox.Show(this, Regionalizar.traducirTexto("¿desea guardar los cambios?"), Regionalizar.traducirTexto(Text.ToLower()), ZalvovexMessageBox.ZalvovexButtons.OkCancelYesNo, ZalvovexMessageBox.ZalvovexIcon.Question);
+                    DialogResult = ZalvovexMessageBox.Show(this, Regionalizar.traducirTexto("¿desea guardar los cambios?"), Regionalizar.traducirTexto(Text.ToLower()), ZalvovexMessageBox.ZalvovexButtons.YesNoCancel, ZalvovexMessageBox.ZalvovexIcon.Question);
                     return DialogResult;
                 }
                 return DialogResult.None;

@@ -13,14 +13,12 @@ using ORATHOR.LogicaDeNegocio;
 using ORATHOR.Comunicacion;
 using IxraRex;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.SQLOrathor.Tablas.Versiones;
 using Zalvovex.WinForms.Util;
 using GarlaVan;
 using BrariTor;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
 using Zalvovex.Interfaces;
-using VelvoRia.LogicaNegocio.LogicaLocal;
 
 namespace ORATHOR.ModuloSeguridad.Ficheros.Usuarios.PromocionesPermitidas
 {

@@ -15,7 +15,6 @@ using VelvoRia.Core.Cartera.Pagos;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Utils;
 using Zalvovex.WinForms.Searchs.Implementations.Domiciliaciones;
-using VelvoRia.WinForms.Cartera.Pagos.Pagares.Reportes;
 using Zalvovex.WinForms.Searchs.Generic;
 using Zalvovex.WinForms.Util;
 using Zalvovex.Interfaces.Util;

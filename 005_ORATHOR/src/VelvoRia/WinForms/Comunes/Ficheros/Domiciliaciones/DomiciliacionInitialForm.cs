@@ -5,6 +5,7 @@ using Zalvovex.WinForms.Util;
 using VelvoRia.WinForms.Util;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
+using Interfaces = Zalvovex.Interfaces;
 
 namespace VelvoRia.WinForms.Comunes.Ficheros.Domiciliaciones
 {

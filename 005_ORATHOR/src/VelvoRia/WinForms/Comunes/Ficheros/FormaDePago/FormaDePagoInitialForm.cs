@@ -3,10 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
-using Zalvovex.DataAccess;
 using Zalvovex.WinForms.Util;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.Util;
 using VelvoRia.WinForms.Util;
 
 namespace VelvoRia.WinForms.Comunes.Ficheros.FormaDePago

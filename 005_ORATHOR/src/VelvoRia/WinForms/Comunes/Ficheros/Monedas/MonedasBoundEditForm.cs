@@ -131,7 +131,7 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.Monedas
 			try
 			{
 				objZalvovexHeaderDetailManager = 
-					new ZalvovexHeaderDetailManager(getCore() , typeof(Orathor.Core.Comunes.Moneda));
+					new ZalvovexHeaderDetailManager(getCore() , typeof(VelvoRia.Core.Comunes.Moneda));
 				
 				objZalvovexHeaderDetailManager.BindProperty2Control(objZalvovexTextEditorCodigo , ZalvovexHeaderDetailManager.PropertyControl.Text ,  "Codigo" , true);
 				objZalvovexHeaderDetailManager.BindProperty2Control(objZalvovexTextEditorNombre , ZalvovexHeaderDetailManager.PropertyControl.Text ,  "Descripcion");

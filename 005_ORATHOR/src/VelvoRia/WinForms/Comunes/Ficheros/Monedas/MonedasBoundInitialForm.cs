@@ -4,10 +4,7 @@ using Zalvovex.WinForms.Util;
 using WelriTor;
 
 using VelvoRia.Core;
-using VelvoRia.Core.General;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Comunes.PartidasOrathor;
-using VelvoRia.Core.Inventario;
 using Infragistics.Win.UltraWinGrid;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.WinForms.Util;
@@ -219,7 +216,7 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.Monedas
         private void MonedasBoundInitialForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The main-menu loader is told the form is closing so it can release this screen.
-            Orathor.WinForms.MenuPrincipal.Loaders.Loader.liberarForm(this);
+            VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.liberarForm(this);
         }
         #endregion
 

@@ -8,6 +8,7 @@ using VelvoRia.LogicaNegocio;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;
 using IxraRex;
+using Controles = WelriTor;
 
 namespace VelvoRia.WinForms.Comunes.Ficheros.Monedas
 {
@@ -103,7 +104,7 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.Monedas
 
 		public void setScreenId()
 		{
-			Orathor.WinForms.Util.ScreenId objScreenId = new Orathor.WinForms.Util.ScreenId("02", "0200140");
+			VelvoRia.WinForms.Util.ScreenId objScreenId = new VelvoRia.WinForms.Util.ScreenId("02", "0200140");
 			// Appends the screen identifier to the existing caption rather than replacing it.
 			this.Text = this.Text + objScreenId.ToString();
 		}
@@ -189,7 +190,7 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.Monedas
 
 			structColInfo.BandName = "TipoCambio";
 			// Overridden further down by Left before the first column is added.
-			structColInfo.ColHAlignment = ColHAlignment.NotDeclared;
+			structColInfo.ColHAlignment = ColHAlignment.Default;
 			structColInfo.ColumnName = COL_CODMONEDAO;
 			structColInfo.ColumnCaption = "Moneda Extranjera";
 			// Only the currency columns are flagged as keys. Tipo Conversión turns the flag off
@@ -345,7 +346,7 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.Monedas
 			if (!control)
 			{
 				DisposeCore();
-				Orathor.WinForms.MenuPrincipal.Loaders.Loader.liberarForm(this);
+				VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.liberarForm(this);
 			}
 		}
 

@@ -129,7 +129,7 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.Provincias
             this.objZalvovexDomainComboBoxZonas.Predecessor = null;
             this.objZalvovexDomainComboBoxZonas.Size = new System.Drawing.Size(177, 22);
             this.objZalvovexDomainComboBoxZonas.TabIndex = 7;
-            this.objZalvovexDomainComboBoxZonas.TypeOf = Zalvovex.WinForms.Controllers.Controls.ComboControllerType.TABLA;
+            this.objZalvovexDomainComboBoxZonas.TypeOf = Zalvovex.WinForms.Controllers.Controls.ComboControllerType.ZonaTributaria;
             // 
             // paisFakeComboBox
             // 
@@ -144,7 +144,7 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.Provincias
             this.paisFakeComboBox.TabIndex = 5;
             this.paisFakeComboBox.Title = "País";
             this.paisFakeComboBox.TitleWidth = 85;
-            this.paisFakeComboBox.TypeOf = Zalvovex.WinForms.Controllers.Controls.ZalvovexDomainFakeComboBox.FakeControllerType.PAIS;
+            this.paisFakeComboBox.TypeOf = Zalvovex.WinForms.Controllers.Controls.ZalvovexDomainFakeComboBox.FakeControllerType.Pais;
             // 
             // objZalvovexNumericEditorCodigo
             // 

@@ -2,15 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using VelvoRia.Core;
-using VelvoRia.Core.System;
 using VelvoRia.Core.Comunes;
-using VelvoRia.Core.Comunes.Find;
-using VelvoRia.Core.Comunes.Ficheros;
-using VelvoRia.Core.Comunes.Ficheros.Entradas;
-using VelvoRia.Core.Systema;
-using VelvoRia.Core.Logistica;
-using VelvoRia.Core.Logistica.Cadenas;
-using VelvoRia.Logging;
 using Zalvovex.Interfaces.Util;
 
 namespace VelvoRia.WinForms.Comunes.Ficheros.Provincias

@@ -8,7 +8,6 @@ using IxraRex;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.Core;
 using VelvoRia.Core.Contabilidad.InformesContables.CuentasAnuales;
-using VelvoRia.WinForms.MenuPrincipal.Loaders;
 using Zalvovex.WinForms.Searchs.Generic;
 using Zalvovex.WinForms.Searchs.Implementations.Contabilidad;
 using Zalvovex.WinForms.Util;

@@ -14,7 +14,6 @@ namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales
     using Zalvovex.Interfaces.Util;
     using VelvoRia.Core;
     using VelvoRia.Core.Contabilidad.InformesContables.CuentasAnuales;
-    using VelvoRia.WinFormsManager;
     using Zalvovex.WinForms.Searchs.Implementations.Contabilidad;
     using Zalvovex.WinForms.Util;
 

@@ -9,16 +9,12 @@ using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;
 
 using VelvoRia.Core;
-using VelvoRia.Core.Config;
 using VelvoRia.Core.Contabilidad.InformesContables;
 using VelvoRia.Core.Contabilidad.InformesContables.CuentasAnuales;
-using VelvoRia.Core.Contabilidad.MaestroCuentas;
+using static VelvoRia.Core.Contabilidad.MaestroCuentas;
 
 using Zalvovex.Interfaces.Util;
 
-using Zalvovex.Tipos;
-using Zalvovex.Generales;
-using Zalvovex.WinForms.Comun;
 
 namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales
 {

@@ -11,10 +11,7 @@ using IxraRex;
 using AlnoTra.DataBinding;
 using VelvoRia.Core.Contabilidad;
 using VelvoRia.Core.Contabilidad.InformesContables.CuentasAnuales;
-using VelvoRia.Core.Contabilidad.InformesContables.CuentasAnuales.Util;
 using WelriTor;
-using Zalvovex.WinForms.Util.Excepciones;
-using Infragistics.Win.AppStyling;
 using Infragistics.Win.UltraWinTree;
 
 namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales

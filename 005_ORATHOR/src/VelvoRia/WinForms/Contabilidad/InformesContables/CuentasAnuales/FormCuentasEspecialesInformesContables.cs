@@ -9,7 +9,6 @@ namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales
 
     using Zalvovex.WinForms.Searchs.Implementations.Contabilidad;
     using VelvoRia.LogicaNegocio;
-    using VelvoRia.WinForms.MenuPrincipal.Loaders;
     using VelvoRia.WinForms.Util;
     using Zalvovex.WinForms.Searchs.Generic;
     using Zalvovex.WinForms.Util;

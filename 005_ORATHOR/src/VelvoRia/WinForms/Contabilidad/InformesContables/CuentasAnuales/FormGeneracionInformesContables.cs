@@ -7,7 +7,6 @@ using Zalvovex.Interfaces;
 using WelriTor;
 using Zalvovex.WinForms.Searchs.Generic;
 using Zalvovex.WinForms.Searchs.Implementations.Contabilidad;
-using VelvoRia.WinForms.MenuPrincipal.Loaders;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.Contabilidad;

@@ -1,3 +1,4 @@
+using Controles = WelriTor;
 namespace VelvoRia.WinForms.ImputacionCostos.GestionDeCompras.MantenimientoContratos
 {
     partial class FormAnularContratos

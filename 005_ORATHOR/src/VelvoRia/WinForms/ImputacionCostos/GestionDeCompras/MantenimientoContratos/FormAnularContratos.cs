@@ -3,13 +3,13 @@ using System.Windows.Forms;
 
 using VelvoRia.Core;
 using VelvoRia.Core.PresupuestosObra;
-using VelvoRia.WinForms.Core;
 
 using Zalvovex.BasesDatos;
 using Zalvovex.Interfaces.Util;
 using Zalvovex.WinForms.Util;
 using VelvoRia.WinForms.Util;
 using VelvoRia.SQLOrathor;
+using EstructuraLogica = VelvoRia.SQLOrathor.EstructuraLogica;
 
 namespace VelvoRia.WinForms.ImputacionCostos.GestionDeCompras.MantenimientoContratos
 {

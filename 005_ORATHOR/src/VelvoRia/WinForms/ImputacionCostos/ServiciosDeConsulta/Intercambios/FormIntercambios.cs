@@ -265,7 +265,7 @@ namespace VelvoRia.WinForms.ImputacionCostos.ServiciosDeConsulta.Intercambios
 			sParcela = objZalvovexTextEditorParcela.Text.Trim();
 			try
 			{
-				System.Data.DataSet dsAlbaranIntercambios = Intercambios.dsAlbaranDeIntercambios(iNumeroAlbaran, sEncargado, sSuPedido, sFase, sZona, sParcela, objBBDD);
+				System.Data.DataSet dsAlbaranIntercambios = VelvoRia.SQLOrathor.ServiciosDeConsulta.ImputacionCostos.Intercambios.Intercambios.dsAlbaranDeIntercambios(iNumeroAlbaran, sEncargado, sSuPedido, sFase, sZona, sParcela, objBBDD);
 				AlbaranIntercambios objReport = new AlbaranIntercambios(dsAlbaranIntercambios);
 				// The report must run before its Document is handed to the viewer, so the viewer
 				// receives the generated pages.

@@ -8,13 +8,7 @@ using Infragistics.Win.UltraWinGrid;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
-using VelvoRia.Core.IO;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.ElementosInformales;
-using VelvoRia.LogicaNegocio.IO;
-using VelvoRia.LogicaNegocio.Impresiones;
-using VelvoRia.WinForms.Documentos.Reports;
-using VelvoRia.WinForms.Seguridad.Ficheros.Usuarios;
 using VelvoRia.WinForms.Util;
 using VelvoRia.WinForms.MenuPrincipal.Loaders;
 using Zalvovex.WinForms.Util;
@@ -208,7 +202,7 @@ namespace VelvoRia.WinForms.Seguridad.Ficheros.Grupos
                 }
                 else
                 {
-                    ZalvovexMessageBox.Show("El rol <" + tipo.Codigo + "> no se puede borrar, está asignado a uno o más usuarios.", "Información", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Information);
+                    ZalvovexMessageBox.Show("El rol <" + tipo.Codigo + "> no se puede borrar, está asignado a uno o más usuarios.", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
                     return false;
                 }
 
@@ -227,7 +221,7 @@ namespace VelvoRia.WinForms.Seguridad.Ficheros.Grupos
             // skips it.
             ZalvovexMessageBox.Show("El item fue borrado con éxito!",
                                 "Información",
-                               ZalvovexMessageBox.ZalvovexButtons.Ok,
+                               ZalvovexMessageBox.ZalvovexButtons.OK,
                                ZalvovexMessageBox.ZalvovexIcon.Information);
 
             return true;

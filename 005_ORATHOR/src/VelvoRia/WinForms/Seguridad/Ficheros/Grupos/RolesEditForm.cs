@@ -9,7 +9,7 @@ using VelvoRia.Config.Encrypters;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.WinForms.Util;
 using Zalvovex.TiposDatos;
 using Infragistics.Win.UltraWinTree;
@@ -18,6 +18,7 @@ using Zalvovex.Interfaces;
 using GeneradorInformes.LogicaNegocio;
 using BrariTor;
 using Zalvovex.Interfaces.Util;
+using Interfaces = Zalvovex.Interfaces;
 using ORATHOR.Comunicacion;
 
 
@@ -143,7 +144,7 @@ namespace VelvoRia.WinForms.Seguridad.Ficheros.Grupos
                     {
                         if (coreFactory.existsRolOrathor(rol.Codigo))
                         {
-                            ZalvovexMessageBox.Show(this, "El Rol <" + rol.Codigo + "> ya exite, vuelva a crear uno nuevo", "Información", Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.Aceptar, Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Informacion);
+                            ZalvovexMessageBox.Show(this, "El Rol <" + rol.Codigo + "> ya exite, vuelva a crear uno nuevo", "Información", Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.OK, Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Information);
                         }
                         else
                         {
@@ -410,12 +411,12 @@ namespace VelvoRia.WinForms.Seguridad.Ficheros.Grupos
 
                         if (sIsEncrypted.Equals("true"))
                         {
-                            text = defaultEncrypter.DecryptString(node.Attributes["text"].InnerText);
+                            text = defaultEncrypter.DecryptString(node.Attributes["text"].InnerText, null);
                             // An encrypted entry with an empty tag keeps tag as "", because
                             // decrypting is skipped.
                             if (node.Attributes["tag"].InnerText.Length > 0)
                             {
-                                tag = defaultEncrypter.DecryptString(node.Attributes["tag"].InnerText);
+                                tag = defaultEncrypter.DecryptString(node.Attributes["tag"].InnerText, null);
                             }
                         }
                         else
@@ -639,7 +640,7 @@ namespace VelvoRia.WinForms.Seguridad.Ficheros.Grupos
                     // here.
                     if (rol.hasChanged())
                     {
-                        DialogResult respuesta = ZalvovexMessageBox.Show(this, "¿Desea guardar los cambios realizados?", "Se han detectado cambios", ZalvovexMessageBox.ZalvovexButtons.AceptarCancelarNo, ZalvovexMessageBox.ZalvovexIcon.Pregunta);
+                        DialogResult respuesta = ZalvovexMessageBox.Show(this, "¿Desea guardar los cambios realizados?", "Se han detectado cambios", ZalvovexMessageBox.ZalvovexButtons.YesNoCancel, ZalvovexMessageBox.ZalvovexIcon.Question);
                         switch (respuesta)
                         {
                             case DialogResult.No:

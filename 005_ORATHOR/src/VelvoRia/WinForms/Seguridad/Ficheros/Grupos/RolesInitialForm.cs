@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
-using Zalvovex.WinForms.Controles.Controles;
 using Zalvovex.WinForms.Util;
 using Zalvovex.Interfaces.Util;
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Workflow.ComponentModel.Serialization;
 using System.Workflow.ComponentModel.Compiler;
 using System.Windows.Forms;
-using Zalvovex.Business.Exceptions;
 using Infragistics.Win.UltraWinGrid;
 using WelriTor;
 using Infragistics.Win;
@@ -17,7 +16,6 @@ using WorkflowEngine.Core;
 using VelvoRia.Core.Seguridad;
 using Zalvovex.WinForms.Util;
 using VelvoRia.WinForms.Util;
-using Zalvovex.Business;
 using VelvoRia.Config;
 
 namespace VelvoRia.WinForms.Workflow.AgendaDeTareas.Tareas

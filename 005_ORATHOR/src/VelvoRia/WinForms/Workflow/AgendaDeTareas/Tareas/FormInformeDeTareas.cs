@@ -14,7 +14,6 @@ using VelvoRia.Core.Workflow.Tareas;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.WinForms.Util;
 using WelriTor;
-using VelvoRia.Core.Externos;
 using BrariTor;
 
 namespace VelvoRia.WinForms.Workflow.AgendaDeTareas.Tareas

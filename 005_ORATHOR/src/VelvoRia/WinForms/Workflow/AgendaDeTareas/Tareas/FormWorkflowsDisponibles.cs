@@ -23,7 +23,7 @@ namespace VelvoRia.WinForms.Workflow.AgendaDeTareas.Tareas
     public class FormWorkflowsDisponibles : FormKey, IScreenId
     {
         #region Variables de Instancia
-        private Orathor.Core.ICore coreFactory = Orathor.Core.CoreFactory.createCore();
+        private VelvoRia.Core.ICore coreFactory = VelvoRia.Core.CoreFactory.createCore();
         /// <summary>
         /// The engine factory is created once per form and reused for every start.
         /// </summary>

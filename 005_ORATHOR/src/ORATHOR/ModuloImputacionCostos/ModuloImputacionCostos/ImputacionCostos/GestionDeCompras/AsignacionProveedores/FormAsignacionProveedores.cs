@@ -15,7 +15,7 @@ using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
 using VelvoRia.WinForms.Util;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor.EstructuraLogica;
 using VelvoRia.SQLOrathor.Tablas;
 using ORATHOR.Comunicacion;

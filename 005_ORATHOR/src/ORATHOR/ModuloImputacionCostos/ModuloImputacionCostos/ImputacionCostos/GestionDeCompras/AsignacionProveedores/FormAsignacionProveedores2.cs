@@ -6,7 +6,7 @@ using Zalvovex.BasesDatos;
 using Zalvovex.Interfaces;
 using VelvoRia.Core;
 using VelvoRia.Core.WorkFlow.TiposResultado;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;

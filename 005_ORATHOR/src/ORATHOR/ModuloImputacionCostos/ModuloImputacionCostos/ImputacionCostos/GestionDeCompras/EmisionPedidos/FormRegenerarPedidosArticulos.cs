@@ -10,7 +10,6 @@ using BrariTor.GeneracionDeDocumentos;
 using IxraRex;
 using VelvoRia.Config;
 using VelvoRia.Core;
-using VelvoRia.Core.Mensajes;
 using VelvoRia.Core.Seguridad;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor.EstructuraLogica;

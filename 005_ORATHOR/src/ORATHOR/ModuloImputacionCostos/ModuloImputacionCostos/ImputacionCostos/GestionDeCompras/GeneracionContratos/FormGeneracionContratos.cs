@@ -14,7 +14,7 @@ using Zalvovex.Interfaces;
 using VelvoRia.Core.Seguridad;
 using BrariTor;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using Zalvovex.WinForms.Util;
 using Zalvovex.BasesDatos;
 using BrariTor.GeneracionDeDocumentos;

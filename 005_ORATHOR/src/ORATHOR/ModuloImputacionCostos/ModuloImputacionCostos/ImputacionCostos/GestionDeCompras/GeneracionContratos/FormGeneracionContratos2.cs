@@ -13,7 +13,7 @@ using VelvoRia.Core.WorkFlow;
 using VelvoRia.Core.Seguridad;
 using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using Zalvovex.WinForms.Util;
 using VelvoRia.LogicaNegocio;
 using Zalvovex.Interfaces;

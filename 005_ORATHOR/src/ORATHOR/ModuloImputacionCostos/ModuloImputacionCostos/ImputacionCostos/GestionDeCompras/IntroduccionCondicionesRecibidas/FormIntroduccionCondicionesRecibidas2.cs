@@ -20,11 +20,9 @@ using IxraRex;
 
 using ZalvovexGridSoloClass = Zalvovex.Interfaces.ZalvovexGridSoloClass;
 using EstadoArticulo = VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo;
-using Orathor.Framework.GestionImputacionCostos;
 
 using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
-using VelvoRia.WinForms.Busquedas;
 using ORATHOR.Comunicacion;
 using VelvoRia.LogicaNegocio;
 

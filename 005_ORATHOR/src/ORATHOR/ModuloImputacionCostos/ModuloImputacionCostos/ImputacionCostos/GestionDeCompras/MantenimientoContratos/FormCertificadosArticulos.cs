@@ -13,7 +13,6 @@ using IxraRex;
 using Zalvovex.Interfaces.Util;
 using Zalvovex.WinForms.Util;
 using Infragistics.Win.UltraWinGrid;
-using VelvoRia.SQLOrathor.SQLCommand;
 using Comunicacion = ORATHOR.Comunicacion;
 using ORATHOR.Comunicacion;
 using VelvoRia.Core;

@@ -10,7 +10,6 @@ using Zalvovex.Interfaces;
 using WelriTor;
 using GarlaVan;
 using Zalvovex.Interfaces.Util;
-using Zalvovex.Contratos;
 using BrariTor;
 using BrariTor.GeneracionDeDocumentos;
 using VelvoRia.LogicaNegocio;

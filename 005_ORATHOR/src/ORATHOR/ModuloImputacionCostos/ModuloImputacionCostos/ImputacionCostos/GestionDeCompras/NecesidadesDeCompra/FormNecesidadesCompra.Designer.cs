@@ -1,5 +1,4 @@
 using System;
-using WelriTor = WelriTor;
 namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.GestionDeCompras.NecesidadesDeCompra
 {
     /// <summary>

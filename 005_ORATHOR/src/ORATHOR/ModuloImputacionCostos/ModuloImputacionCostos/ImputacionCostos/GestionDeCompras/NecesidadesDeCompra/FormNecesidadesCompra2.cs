@@ -20,8 +20,6 @@ using VelvoRia.Core.Seguridad;
 using VelvoRia.WinForms.Util;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor;
-using VelvoRia.RecursosGenerales;
-using VelvoRia.SQLOrathor.Datos.GestionCompras.NecesidadesDeCompra;
 
 using ORATHOR.Comunicacion;
 using ORATHOR.ModuloComunes.Configuraciones;

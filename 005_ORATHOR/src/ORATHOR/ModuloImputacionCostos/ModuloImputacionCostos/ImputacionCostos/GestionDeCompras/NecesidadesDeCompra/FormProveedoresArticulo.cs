@@ -13,9 +13,8 @@ using Zalvovex.WinForms.Util;
 using Zalvovex.BasesDatos;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.WinForms.Util;
-using VelvoRia.WinForms.Busquedas;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.Enumerados;
+using static VelvoRia.LogicaNegocio.Enumerados;
 using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
 using IxraRex;
@@ -24,7 +23,6 @@ using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
 
 using ORATHOR.Comunicacion;
-using ORATHOR.BasesDatos;
 
 
 namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.GestionDeCompras.NecesidadesDeCompra {

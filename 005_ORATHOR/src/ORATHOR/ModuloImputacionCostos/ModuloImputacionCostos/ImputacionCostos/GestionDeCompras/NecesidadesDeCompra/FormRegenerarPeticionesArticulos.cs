@@ -13,7 +13,6 @@ using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.WinForms.Util;
 using VelvoRia.LogicaNegocio;
-using VelvoRia.LogicaNegocio.GestionDocumental;
 using Zalvovex.BasesDatos;
 using IxraRex;
 using Zalvovex.Interfaces;
@@ -22,7 +21,6 @@ using BrariTor;
 using BrariTor.GeneracionDeDocumentos;
 using Zalvovex.WinForms;
 using Zalvovex.WinForms.Util;
-using Zalvovex.WinForms.Controles;
 using WelriTor;
 
 using VelvoRia.Config;

@@ -8,7 +8,6 @@ using System.Data;
 using Zalvovex.Interfaces;
 using Zalvovex.BasesDatos;
 using Zalvovex.WinForms.Util;
-using Zalvovex.Interfaces.Busquedas.Widgets;
 using System.Data.SqlClient;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;

@@ -14,7 +14,6 @@ using VelvoRia.Core;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.Core.Seguridad;
 using BrariTor;
-using Zalvovex.SQLMetodos;
 using VelvoRia.WinForms.Util;
 using VelvoRia.SQLOrathor.Tablas;
 

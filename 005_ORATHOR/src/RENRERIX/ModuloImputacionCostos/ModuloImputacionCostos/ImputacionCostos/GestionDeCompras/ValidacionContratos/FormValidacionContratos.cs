@@ -14,9 +14,10 @@ using GarlaVan;
 using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
 using WelriTor;
-using VelvoRia.SQLRenrerix.EstructuraLogica;
-using VelvoRia.SQLRenrerix.Tablas;
-using RENRERIX.Comunicacion;
+using VelvoRia.SQLOrathor.EstructuraLogica;
+using VelvoRia.SQLOrathor.Tablas;
+using ORATHOR;
+using ORATHOR.Comunicacion;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
 using BrariTor;
@@ -49,7 +50,7 @@ namespace RENRERIX.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCosto
 		private ZalvovexButton					objZalvovexButtonBusquedaObra;
 
 		private IContainer					components;
-		private BusinessContainer<RolRenrerix> roles;
+		private BusinessContainer<RolOrathor> roles;
 		private ICore						coreFactory;
 		private string						empresa;
 		private string						articulo;
@@ -104,7 +105,7 @@ namespace RENRERIX.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCosto
 			this.objZalvovexTextEditorCodigoObra.Text = obra;			
 			// coreFactory is created inside ConstruirGrid, so InicializarForm must run before this
 			// lookup or the call hits a null reference.
-			VelvoRia.Core.PresupuestosObra.Obras.ObraRenrerix obraRenrerix = this.coreFactory.readObraRenrerix(obra);
+			VelvoRia.Core.PresupuestosObra.Obras.ObraBCtl obraRenrerix = this.coreFactory.readObraBCtl(obra);
             if (obraRenrerix != null)
             {
 				this.objZalvovexTextEditorDescripcionObra.Text = obraRenrerix.Descripcion;
@@ -161,7 +162,7 @@ namespace RENRERIX.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCosto
 			// The table order fixes the bands. The column calls below pass 0 for contract fields
 			// and 1 for article fields, matching this array.
 			objZalvovexGridBaseClass = new global::Zalvovex.Interfaces.ZalvovexGridBaseClass(ref this.objZalvovexWinGrid, ref this.objDataSetContratos, false, 
-																					BBDDRenrerix.GetConexionPrincipal(), 
+																					BBDDOrathor.GetConexionPrincipal(), 
 																					new string[] {"Contratos", "Articulos"});
 
 			//Representar las columnas del grid
@@ -210,9 +211,9 @@ namespace RENRERIX.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCosto
 			objZalvovexGridBaseClass.IdGrid = this.objZalvovexWinGrid.Tag.ToString();
 
 			bool encontrado = false;
-			RolRenrerix renrerixRol = null;
+			RolOrathor renrerixRol = null;
 			this.coreFactory = CoreFactory.createCore();
-			this.roles = this.coreFactory.readRolesRenrerixByUser(DatosUserGeneral.Nombre);
+			this.roles = this.coreFactory.readRolesOrathorByUser(DatosUserGeneral.Nombre);
 			// Stops at the first role of the user with permission for screen 0700144. If none has
 			// it, IdRol is left unset.
 			for (int i = 0; i < roles.getSize() && !encontrado; i++)
@@ -454,7 +455,7 @@ namespace RENRERIX.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCosto
 				// A blank code skips the lookup and leaves the previous description in place.
 				if (!this.objZalvovexTextEditorCodigoObra.Text.Trim().Equals(""))
 				{
-					this.objZalvovexTextEditorDescripcionObra.Text =	Obra.Descripcion(this.objZalvovexTextEditorCodigoObra.Text.Trim(),BBDDRenrerix.GetConexionPrincipal());
+					this.objZalvovexTextEditorDescripcionObra.Text =	Obra.Descripcion(this.objZalvovexTextEditorCodigoObra.Text.Trim(),BBDDOrathor.GetConexionPrincipal());
 				}
 			}
 			catch (BrariTorException sge)
@@ -509,10 +510,10 @@ namespace RENRERIX.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCosto
 			string codigoObra = this.objZalvovexTextEditorCodigoObra.Text;
 			// The price database is resolved once from the project code, outside the transaction,
 			// and reused for every certification insert.
-			string bdPrecios = Obra.BaseDatosPrecios(codigoObra, BBDDRenrerix.GetConexionPrincipal());
+			string bdPrecios = Obra.BaseDatosPrecios(codigoObra, BBDDOrathor.GetConexionPrincipal());
 			int contratosValidados=0;
 
-			BBDD objBBDD=BBDDRenrerix.GetConexionPrincipal();			
+			BBDD objBBDD=BBDDOrathor.GetConexionPrincipal();			
 
 			try
 			{
@@ -577,7 +578,7 @@ namespace RENRERIX.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCosto
 		/// </summary>
 		private void RefrescarGrid()
 		{
-			BBDD objBBDD=BBDDRenrerix.GetConexionPrincipal();
+			BBDD objBBDD=BBDDOrathor.GetConexionPrincipal();
 			try
 			{
 				// The read runs inside a transaction that is committed before the grid is rebound,
@@ -628,7 +629,7 @@ namespace RENRERIX.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCosto
 		/// </summary>
 		private void RefrescarGridPorContrato()
 		{
-			BBDD objBBDD=BBDDRenrerix.GetConexionPrincipal();
+			BBDD objBBDD=BBDDOrathor.GetConexionPrincipal();
 			try
 			{
 				// Same flow as RefrescarGrid, but filtered by the empresa, articulo and proveedor
@@ -677,7 +678,7 @@ namespace RENRERIX.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCosto
 		private void FormValidacionContratos_Closed(object sender, System.EventArgs e)
 		{
 			// Releases the form's registration by its Name when it closes.
-			RENRERIX.Comunicacion.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.LiberarReferencia(this.Name);
+			ORATHOR.Comunicacion.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.LiberarReferencia(this.Name);
 		}
 
         #region IScreenId Members

@@ -1,4 +1,3 @@
-using Orathor.Reports.Generico;
 
 namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales.Reportes
 {

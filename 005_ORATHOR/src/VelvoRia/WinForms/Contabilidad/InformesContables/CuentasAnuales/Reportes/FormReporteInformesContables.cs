@@ -1,4 +1,3 @@
-using Orathor.Reports.Generico;
 
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.Contabilidad.InformesContables.CuentasAnuales;

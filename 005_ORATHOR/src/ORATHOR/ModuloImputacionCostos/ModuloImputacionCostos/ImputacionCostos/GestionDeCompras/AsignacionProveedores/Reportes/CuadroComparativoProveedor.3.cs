@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Data.SqlClient;
-using WelriTor.ZalvovexActiveReports;
 namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.GestionDeCompras.AsignacionProveedores.Reportes
 {
 	public partial class CuadroComparativoProveedor : DataDynamics.ActiveReports.ActiveReport3

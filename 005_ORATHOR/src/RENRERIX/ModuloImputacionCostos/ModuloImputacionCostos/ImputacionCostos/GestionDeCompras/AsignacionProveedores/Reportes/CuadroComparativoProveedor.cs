@@ -1,4 +1,4 @@
-namespace RENRERIX.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.GestionDeCompras.AsignacionProveedores.Reportes
+namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.GestionDeCompras.AsignacionProveedores.Reportes
 {
     using DataDynamics.ActiveReports;
     using DataDynamics.ActiveReports.Document;
