@@ -8,7 +8,6 @@ using Zalvovex.BasesDatos;
 using BrariTor;
 using Zalvovex.Interfaces;
 using static VelvoRia.LogicaNegocio.Enumerados;
-using VelvoRia.LogicaNegocio.Enumerados.Obras;
 using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
 
@@ -42,16 +41,16 @@ namespace ORATHOR
                 // table "Zonifica". This must match the column name in the SELECT below or the
                 // grid finds no data for it.
                 objFormBusquedaZonifica.InsertarEncabezado("ZonObrDes", "Descripción zona", "Zonifica");
-                objFormBusquedaZonifica.InsertarColumna(ColumnNames.ZoniDesc.ZonDesCod, "Código zona", VelvoRia.SQLOrathor.Tablas.ZoniDesc.TABLA);
+                objFormBusquedaZonifica.InsertarColumna("ZonDesCod", "Código zona", "ZONIDESC");
                 objFormBusquedaZonifica.InsertarColumna("ZonObrDes", "Descripción zona", "Zonifica");
                 // The widths add up to 150 + 580 = 730 for the two grid columns.
-                objFormBusquedaZonifica.SetTamañoColumna(ColumnNames.ZoniDesc.ZonDesCod, 150);
+                objFormBusquedaZonifica.SetTamañoColumna("ZonDesCod", 150);
                 objFormBusquedaZonifica.SetTamañoColumna("ZonObrDes", 580);
                 objFormBusquedaZonifica.SetVisibleButtonCrearRegistro(false);
                 // The table passed here is the one returned after the dialog closes. Whatever rows
                 // the form places in it are the caller's selection, and it stays empty if nothing
                 // is chosen.
-                objFormBusquedaZonifica.Inicializar("Búsqueda de Zonas", "Zonas", VelvoRia.SQLOrathor.Tablas.ZoniDesc.TABLA, objDataTableZonifica);
+                objFormBusquedaZonifica.Inicializar("Búsqueda de Zonas", "Zonas", "ZONIDESC", objDataTableZonifica);
                 // Every filter fragment is joined with a bare "WHERE" and "AND" that have no
                 // surrounding spaces. The text from TratarCadena and TratarNumero must therefore
                 // supply its own leading and trailing spaces, or keywords and column names run
@@ -60,11 +59,11 @@ namespace ORATHOR
                                 " FROM ZoniDesc INNER JOIN Zonifica" +
                                 " ON ZoniDesc.ZonDesCod = Zonifica.ZonObrCod" +
                                 " WHERE" +
-                                objBBDDOrathor.SQL.TratarCadena(ColumnNames.Zonifica.ObrCod, sCodigoObra) + "AND" +
-                                objBBDDOrathor.SQL.TratarCadena(ColumnNames.Zonifica.TPreCod, ObraPres.PresuProduccion(sCodigoObra, objBBDDOrathor)) + "AND" +
-                                objBBDDOrathor.SQL.TratarCadena(ColumnNames.Zonifica.CapCod, sCodigoCapitulo) + "AND" +
-                                objBBDDOrathor.SQL.TratarNumero(ColumnNames.Zonifica.ParDesCon, (object)sCodigoContrato) + "AND" +
-                                objBBDDOrathor.SQL.TratarCadena(ColumnNames.Zonifica.ParDesCod, sCodigoDescompuesto);
+                                objBBDDOrathor.SQL.TratarCadena("ObrCod", sCodigoObra) + "AND" +
+                                objBBDDOrathor.SQL.TratarCadena("TPreCod", ObraPres.PresuProduccion(sCodigoObra, objBBDDOrathor)) + "AND" +
+                                objBBDDOrathor.SQL.TratarCadena("CapCod", sCodigoCapitulo) + "AND" +
+                                objBBDDOrathor.SQL.TratarNumero("ParDesCon", (object)sCodigoContrato) + "AND" +
+                                objBBDDOrathor.SQL.TratarCadena("ParDesCod", sCodigoDescompuesto);
                 // Replaces the form's default query with the join. Only zones that have a
                 // description row in ZoniDesc can appear.
                 objFormBusquedaZonifica.setSelectBusqueda(sSelectZonifica);
@@ -91,15 +90,15 @@ namespace ORATHOR
 
                 /// Creamos la búsqueda /////////////////////////////////////////////////////////////
                 FormBusqueda objFormBusquedaUnitariosBasicos = new FormBusqueda(objBBDDOrathor);
-                objFormBusquedaUnitariosBasicos.InsertarEncabezado(ColumnNames.ParUnit.ParUniDes, "Descripción unitario", VelvoRia.SQLOrathor.Tablas.ParUnit.TABLA);
+                objFormBusquedaUnitariosBasicos.InsertarEncabezado("ParUniDes", "Descripción unitario", "PARUNIT");
                 // "ANUniCod" is a literal name tied to the AcopNece table. It must stay in step
                 // with the first column of the SELECT below.
-                objFormBusquedaUnitariosBasicos.InsertarColumna("ANUniCod", "Código unitario", VelvoRia.SQLOrathor.Tablas.AcopNece.TABLA);
-                objFormBusquedaUnitariosBasicos.InsertarColumna(ColumnNames.ParUnit.ParUniDes, "Descripción unitario", VelvoRia.SQLOrathor.Tablas.ParUnit.TABLA);
+                objFormBusquedaUnitariosBasicos.InsertarColumna("ANUniCod", "Código unitario", "ACOPNECE");
+                objFormBusquedaUnitariosBasicos.InsertarColumna("ParUniDes", "Descripción unitario", "PARUNIT");
                 objFormBusquedaUnitariosBasicos.SetTamañoColumna("ANUniCod", 150);
-                objFormBusquedaUnitariosBasicos.SetTamañoColumna(ColumnNames.ParUnit.ParUniDes, 580);
+                objFormBusquedaUnitariosBasicos.SetTamañoColumna("ParUniDes", 580);
                 objFormBusquedaUnitariosBasicos.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaUnitariosBasicos.Inicializar("Búsqueda de Unitarios", "Unitarios", VelvoRia.SQLOrathor.Tablas.AcopNece.TABLA, objDataTableUnitariosBasicos);
+                objFormBusquedaUnitariosBasicos.Inicializar("Búsqueda de Unitarios", "Unitarios", "ACOPNECE", objDataTableUnitariosBasicos);
                 // The join matches on both obra and unit code, so a unit code from another obra
                 // cannot pair with this obra's description.
                 String sSelectUnitariosBasicos = "SELECT ANUniCod, ParUniDes" +
@@ -136,28 +135,28 @@ namespace ORATHOR
                 FormBusqueda objFormBusquedaUnitariosBasicos = new FormBusqueda(objBBDDOrathor);
                 // The obra header is only a display and filter field. It is not one of the grid
                 // columns, which show unit code and description only.
-                objFormBusquedaUnitariosBasicos.InsertarEncabezado(ColumnNames.ParUnit.ObrCod, "Código obra", VelvoRia.SQLOrathor.Tablas.ParUnit.TABLA);
-                objFormBusquedaUnitariosBasicos.InsertarEncabezado(ColumnNames.ParUnit.ParUniDes, "Descripción unitario", VelvoRia.SQLOrathor.Tablas.ParUnit.TABLA);
-                objFormBusquedaUnitariosBasicos.InsertarColumna(ColumnNames.ParUnit.ParUniCod, "Código unitario", VelvoRia.SQLOrathor.Tablas.ParUnit.TABLA);
-                objFormBusquedaUnitariosBasicos.InsertarColumna(ColumnNames.ParUnit.ParUniDes, "Descripción unitario", VelvoRia.SQLOrathor.Tablas.ParUnit.TABLA);
-                objFormBusquedaUnitariosBasicos.SetTamañoColumna(ColumnNames.ParUnit.ParUniCod, 150);
-                objFormBusquedaUnitariosBasicos.SetTamañoColumna(ColumnNames.ParUnit.ParUniDes, 580);
+                objFormBusquedaUnitariosBasicos.InsertarEncabezado("ObrCod", "Código obra", "PARUNIT");
+                objFormBusquedaUnitariosBasicos.InsertarEncabezado("ParUniDes", "Descripción unitario", "PARUNIT");
+                objFormBusquedaUnitariosBasicos.InsertarColumna("ParUniCod", "Código unitario", "PARUNIT");
+                objFormBusquedaUnitariosBasicos.InsertarColumna("ParUniDes", "Descripción unitario", "PARUNIT");
+                objFormBusquedaUnitariosBasicos.SetTamañoColumna("ParUniCod", 150);
+                objFormBusquedaUnitariosBasicos.SetTamañoColumna("ParUniDes", 580);
                 objFormBusquedaUnitariosBasicos.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaUnitariosBasicos.Inicializar("Búsqueda de Unitarios", "Unitarios", VelvoRia.SQLOrathor.Tablas.ParUnit.TABLA, objDataTableUnitariosBasicos);
+                objFormBusquedaUnitariosBasicos.Inicializar("Búsqueda de Unitarios", "Unitarios", "PARUNIT", objDataTableUnitariosBasicos);
 
                 //Colocamos el codigo de obra
-                objFormBusquedaUnitariosBasicos.SetTextEditorValor(ColumnNames.ParUnit.ObrCod, sCodigoObra);
-                objFormBusquedaUnitariosBasicos.SetTextEditorDisabled(ColumnNames.ParUnit.ObrCod);
+                objFormBusquedaUnitariosBasicos.SetTextEditorValor("ObrCod", sCodigoObra);
+                objFormBusquedaUnitariosBasicos.SetTextEditorDisabled("ObrCod");
 
 
                 String sSelectUnitariosBasicos;
                 sSelectUnitariosBasicos = "SELECT ParUniCod, ParUniDes"
                                           + " FROM ParUnit"
                                           + " WHERE" +
-                                          objBBDDOrathor.SQL.TratarCadena(ColumnNames.ParUnit.ObrCod, sCodigoObra) + "AND" +
-                                          objBBDDOrathor.SQL.TratarCadena(ColumnNames.ParUnit.TPreCod, ObraPres.PresuProduccion(sCodigoObra, objBBDDOrathor)) + "AND" +
+                                          objBBDDOrathor.SQL.TratarCadena("ObrCod", sCodigoObra) + "AND" +
+                                          objBBDDOrathor.SQL.TratarCadena("TPreCod", ObraPres.PresuProduccion(sCodigoObra, objBBDDOrathor)) + "AND" +
                                           " ParUniCod NOT IN (SELECT ANUniCod FROM AcopNece WHERE" + 
-                                          objBBDDOrathor.SQL.TratarCadena(ColumnNames.AcopNece.ObrCod, sCodigoObra) + "AND" +
+                                          objBBDDOrathor.SQL.TratarCadena("ObrCod", sCodigoObra) + "AND" +
                                           objBBDDOrathor.SQL.NuloCaracter("AcopNece.ANCapCod") + "AND" +
                                           objBBDDOrathor.SQL.NuloCaracter("AcopNece.ANDesCod") + "AND" +
                                           objBBDDOrathor.SQL.NuloNumerico("AcopNece.ANDesCon") + ")";
@@ -185,19 +184,19 @@ namespace ORATHOR
                 FormBusqueda objFormBusquedaCentrosCostosNivel1 = new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
                 // Level 1 has no parent code, so there is no custom SELECT. The search runs with
                 // only the table and columns given to the form.
-                objFormBusquedaCentrosCostosNivel1.InsertarColumna(VelvoRia.SQLOrathor.Tablas.Admon1.AdCod1, "Código", VelvoRia.SQLOrathor.Tablas.Admon1.TABLA);
-                objFormBusquedaCentrosCostosNivel1.InsertarColumna(VelvoRia.SQLOrathor.Tablas.Admon1.AdDes1, "Descripcion", VelvoRia.SQLOrathor.Tablas.Admon1.TABLA);
+                objFormBusquedaCentrosCostosNivel1.InsertarColumna("AdCod1", "Código", "ADMON1");
+                objFormBusquedaCentrosCostosNivel1.InsertarColumna("AdDes1", "Descripcion", "ADMON1");
                 // Only level 1 shows the accounting account column. Level 1 has three columns
                 // sized 80 + 120 + 140 = 340, while levels 2 to 4 show two.
-                objFormBusquedaCentrosCostosNivel1.InsertarColumna(VelvoRia.SQLOrathor.Tablas.Admon1.AdVDes, "Cuenta Contable", VelvoRia.SQLOrathor.Tablas.Admon1.TABLA);
-                objFormBusquedaCentrosCostosNivel1.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.Admon1.AdCod1, 80);
-                objFormBusquedaCentrosCostosNivel1.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.Admon1.AdDes1, 120);
-                objFormBusquedaCentrosCostosNivel1.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.Admon1.AdVDes, 140);
+                objFormBusquedaCentrosCostosNivel1.InsertarColumna("AdVDes", "Cuenta Contable", "ADMON1");
+                objFormBusquedaCentrosCostosNivel1.SetTamañoColumna("AdCod1", 80);
+                objFormBusquedaCentrosCostosNivel1.SetTamañoColumna("AdDes1", 120);
+                objFormBusquedaCentrosCostosNivel1.SetTamañoColumna("AdVDes", 140);
                 objFormBusquedaCentrosCostosNivel1.SetVisibleButtonCrearRegistro(false);
                 // The second argument of setOrdenarPorColumna is true at every level, so each cost
                 // centre list is ordered by its own code column the same way.
-                objFormBusquedaCentrosCostosNivel1.setOrdenarPorColumna(VelvoRia.SQLOrathor.Tablas.Admon1.AdCod1, true);
-                objFormBusquedaCentrosCostosNivel1.Inicializar("Búsqueda de codigo", "Código", VelvoRia.SQLOrathor.Tablas.Admon1.TABLA, objDataTableActiNivel1);
+                objFormBusquedaCentrosCostosNivel1.setOrdenarPorColumna("AdCod1", true);
+                objFormBusquedaCentrosCostosNivel1.Inicializar("Búsqueda de codigo", "Código", "ADMON1", objDataTableActiNivel1);
                 objFormBusquedaCentrosCostosNivel1.buscar();
                 objFormBusquedaCentrosCostosNivel1.ShowDialog();
                 return objDataTableActiNivel1;
@@ -219,18 +218,18 @@ namespace ORATHOR
 
                 /// Creamos la búsqueda /////////////////////////////////////////////////////////////
                 FormBusqueda objFormBusquedaCentrosCostosNivel2 = new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaCentrosCostosNivel2.InsertarColumna(VelvoRia.SQLOrathor.Tablas.Admon2.AdCod2, "Código", VelvoRia.SQLOrathor.Tablas.Admon2.TABLA);
-                objFormBusquedaCentrosCostosNivel2.InsertarColumna(VelvoRia.SQLOrathor.Tablas.Admon2.AdDes2, "Descripcion", VelvoRia.SQLOrathor.Tablas.Admon2.TABLA);
-                objFormBusquedaCentrosCostosNivel2.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.Admon2.AdCod2, 80);
-                objFormBusquedaCentrosCostosNivel2.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.Admon2.AdDes2, 120);
-                objFormBusquedaCentrosCostosNivel2.setOrdenarPorColumna(VelvoRia.SQLOrathor.Tablas.Admon2.AdCod2, true);
+                objFormBusquedaCentrosCostosNivel2.InsertarColumna("AdCod2", "Código", "ADMON2");
+                objFormBusquedaCentrosCostosNivel2.InsertarColumna("AdDes2", "Descripcion", "ADMON2");
+                objFormBusquedaCentrosCostosNivel2.SetTamañoColumna("AdCod2", 80);
+                objFormBusquedaCentrosCostosNivel2.SetTamañoColumna("AdDes2", 120);
+                objFormBusquedaCentrosCostosNivel2.setOrdenarPorColumna("AdCod2", true);
                 objFormBusquedaCentrosCostosNivel2.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaCentrosCostosNivel2.Inicializar("Búsqueda de codigo", "Código", VelvoRia.SQLOrathor.Tablas.Admon2.TABLA, objDataTableActiNivel1);
+                objFormBusquedaCentrosCostosNivel2.Inicializar("Búsqueda de codigo", "Código", "ADMON2", objDataTableActiNivel1);
                 // Level 2 codes are only unique within a level 1 code, so the list is limited to
                 // the parent passed in.
-                objFormBusquedaCentrosCostosNivel2.setSelectBusqueda("SELECT " + VelvoRia.SQLOrathor.Tablas.Admon2.AdCod2 + ", " + VelvoRia.SQLOrathor.Tablas.Admon2.AdDes2 + " " +
-                                                                     "FROM " + VelvoRia.SQLOrathor.Tablas.Admon2.TABLA + " " +
-                                                                     "WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.Admon2.AdCod1, sAdCod1));
+                objFormBusquedaCentrosCostosNivel2.setSelectBusqueda("SELECT " + "AdCod2" + ", " + "AdDes2" + " " +
+                                                                     "FROM " + "ADMON2" + " " +
+                                                                     "WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("AdCod1", sAdCod1));
                 objFormBusquedaCentrosCostosNivel2.buscar();
                 objFormBusquedaCentrosCostosNivel2.ShowDialog();
                 return objDataTableActiNivel1;
@@ -252,19 +251,19 @@ namespace ORATHOR
 
                 /// Creamos la búsqueda /////////////////////////////////////////////////////////////
                 FormBusqueda objFormBusquedaCentrosCostosNivel3 = new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaCentrosCostosNivel3.InsertarColumna(VelvoRia.SQLOrathor.Tablas.Admon3.AdCod3, "Código", VelvoRia.SQLOrathor.Tablas.Admon3.TABLA);
-                objFormBusquedaCentrosCostosNivel3.InsertarColumna(VelvoRia.SQLOrathor.Tablas.Admon3.AdDes3, "Descripcion", VelvoRia.SQLOrathor.Tablas.Admon3.TABLA);
-                objFormBusquedaCentrosCostosNivel3.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.Admon3.AdCod3, 80);
-                objFormBusquedaCentrosCostosNivel3.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.Admon3.AdDes3, 120);
-                objFormBusquedaCentrosCostosNivel3.setOrdenarPorColumna(VelvoRia.SQLOrathor.Tablas.Admon3.AdCod3, true);
+                objFormBusquedaCentrosCostosNivel3.InsertarColumna("AdCod3", "Código", "ADMON3");
+                objFormBusquedaCentrosCostosNivel3.InsertarColumna("AdDes3", "Descripcion", "ADMON3");
+                objFormBusquedaCentrosCostosNivel3.SetTamañoColumna("AdCod3", 80);
+                objFormBusquedaCentrosCostosNivel3.SetTamañoColumna("AdDes3", 120);
+                objFormBusquedaCentrosCostosNivel3.setOrdenarPorColumna("AdCod3", true);
                 objFormBusquedaCentrosCostosNivel3.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaCentrosCostosNivel3.Inicializar("Búsqueda de codigo", "Código", VelvoRia.SQLOrathor.Tablas.Admon3.TABLA, objDataTableActiNivel1);
+                objFormBusquedaCentrosCostosNivel3.Inicializar("Búsqueda de codigo", "Código", "ADMON3", objDataTableActiNivel1);
                 // Level 3 rows are filtered by both parent codes. A level 2 code alone does not
                 // identify its parent across different level 1 branches.
-                objFormBusquedaCentrosCostosNivel3.setSelectBusqueda("SELECT " + VelvoRia.SQLOrathor.Tablas.Admon3.AdCod3 + ", " + VelvoRia.SQLOrathor.Tablas.Admon3.AdDes3 + " " +
-                                                                     "FROM " + VelvoRia.SQLOrathor.Tablas.Admon3.TABLA + " " +
-                                                                     "WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.Admon3.AdCod1, sAdCod1) + "AND" +
-                                                                     Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.Admon3.AdCod2, sAdCod2));
+                objFormBusquedaCentrosCostosNivel3.setSelectBusqueda("SELECT " + "AdCod3" + ", " + "AdDes3" + " " +
+                                                                     "FROM " + "ADMON3" + " " +
+                                                                     "WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("AdCod1", sAdCod1) + "AND" +
+                                                                     Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("AdCod2", sAdCod2));
                 objFormBusquedaCentrosCostosNivel3.buscar();
                 objFormBusquedaCentrosCostosNivel3.ShowDialog();
                 return objDataTableActiNivel1;
@@ -286,20 +285,20 @@ namespace ORATHOR
 
                 /// Creamos la búsqueda /////////////////////////////////////////////////////////////
                 FormBusqueda objFormBusquedaCentrosCostosNivel4 = new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaCentrosCostosNivel4.InsertarColumna(VelvoRia.SQLOrathor.Tablas.Admon4.AdCod4, "Código", VelvoRia.SQLOrathor.Tablas.Admon4.TABLA);
-                objFormBusquedaCentrosCostosNivel4.InsertarColumna(VelvoRia.SQLOrathor.Tablas.Admon4.AdDes4, "Descripción", VelvoRia.SQLOrathor.Tablas.Admon4.TABLA);
-                objFormBusquedaCentrosCostosNivel4.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.Admon4.AdCod4, 80);
-                objFormBusquedaCentrosCostosNivel4.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.Admon4.AdDes4, 120);
-                objFormBusquedaCentrosCostosNivel4.setOrdenarPorColumna(VelvoRia.SQLOrathor.Tablas.Admon4.AdCod4, true);
+                objFormBusquedaCentrosCostosNivel4.InsertarColumna("AdCod4", "Código", "ADMON4");
+                objFormBusquedaCentrosCostosNivel4.InsertarColumna("AdDes4", "Descripción", "ADMON4");
+                objFormBusquedaCentrosCostosNivel4.SetTamañoColumna("AdCod4", 80);
+                objFormBusquedaCentrosCostosNivel4.SetTamañoColumna("AdDes4", 120);
+                objFormBusquedaCentrosCostosNivel4.setOrdenarPorColumna("AdCod4", true);
                 objFormBusquedaCentrosCostosNivel4.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaCentrosCostosNivel4.Inicializar("Búsqueda de codigo", "Código", VelvoRia.SQLOrathor.Tablas.Admon4.TABLA, objDataTableActiNivel1);
+                objFormBusquedaCentrosCostosNivel4.Inicializar("Búsqueda de codigo", "Código", "ADMON4", objDataTableActiNivel1);
                 // Each deeper level adds one more parent code to the filter. Level 4 needs all
                 // three ancestors, in the order AdCod1, AdCod2, AdCod3.
-                objFormBusquedaCentrosCostosNivel4.setSelectBusqueda("SELECT " + VelvoRia.SQLOrathor.Tablas.Admon4.AdCod4 + ", " + VelvoRia.SQLOrathor.Tablas.Admon4.AdDes4 + " " +
-                                                                     "FROM " + VelvoRia.SQLOrathor.Tablas.Admon4.TABLA + " " +
-                                                                     "WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.Admon4.AdCod1, sAdCod1) + "AND" +
-                                                                     Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.Admon4.AdCod2, sAdCod2) + "AND" +
-                                                                     Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.Admon4.AdCod3, sAdCod3));
+                objFormBusquedaCentrosCostosNivel4.setSelectBusqueda("SELECT " + "AdCod4" + ", " + "AdDes4" + " " +
+                                                                     "FROM " + "ADMON4" + " " +
+                                                                     "WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("AdCod1", sAdCod1) + "AND" +
+                                                                     Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("AdCod2", sAdCod2) + "AND" +
+                                                                     Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("AdCod3", sAdCod3));
                 objFormBusquedaCentrosCostosNivel4.buscar();
                 objFormBusquedaCentrosCostosNivel4.ShowDialog();
                 return objDataTableActiNivel1;
@@ -321,19 +320,19 @@ namespace ORATHOR
 
                 /// Creamos la búsqueda /////////////////////////////////////////////////////////////
                 FormBusqueda objFormBusquedaGastosEstructuraNivel1 = new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaGastosEstructuraNivel1.InsertarColumna(VelvoRia.SQLOrathor.Tablas.GEstru1.GeCod1, "Código", VelvoRia.SQLOrathor.Tablas.GEstru1.TABLA);
-                objFormBusquedaGastosEstructuraNivel1.InsertarColumna(VelvoRia.SQLOrathor.Tablas.GEstru1.GeDes1, "Descripción", VelvoRia.SQLOrathor.Tablas.GEstru1.TABLA);
-                objFormBusquedaGastosEstructuraNivel1.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.GEstru1.GeCod1, 80);
+                objFormBusquedaGastosEstructuraNivel1.InsertarColumna("GeCod1", "Código", "GESTRU1");
+                objFormBusquedaGastosEstructuraNivel1.InsertarColumna("GeDes1", "Descripción", "GESTRU1");
+                objFormBusquedaGastosEstructuraNivel1.SetTamañoColumna("GeCod1", 80);
                 // The description column is wider here than for cost centres: 80 + 260 = 340.
-                objFormBusquedaGastosEstructuraNivel1.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.GEstru1.GeDes1, 260);
+                objFormBusquedaGastosEstructuraNivel1.SetTamañoColumna("GeDes1", 260);
                 objFormBusquedaGastosEstructuraNivel1.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaGastosEstructuraNivel1.Inicializar("Búsqueda de nivel1 de gastos de estructura", "Nivel1", VelvoRia.SQLOrathor.Tablas.GEstru1.TABLA, objDataTableGastosEstructuraNivel1);
+                objFormBusquedaGastosEstructuraNivel1.Inicializar("Búsqueda de nivel1 de gastos de estructura", "Nivel1", "GESTRU1", objDataTableGastosEstructuraNivel1);
                 // Level 1 overhead is the only level filtered by company, and it uses the
                 // signed-in user's company from DatosUserGeneral. Deeper levels filter only by
                 // parent codes.
-                objFormBusquedaGastosEstructuraNivel1.setSelectBusqueda("SELECT " + VelvoRia.SQLOrathor.Tablas.GEstru1.GeCod1 + ", " + VelvoRia.SQLOrathor.Tablas.GEstru1.GeDes1 +
-                                                                        " FROM " + VelvoRia.SQLOrathor.Tablas.GEstru1.TABLA +
-                                                                        " WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.GEstru1.GeEmp, DatosUserGeneral.Empresa));
+                objFormBusquedaGastosEstructuraNivel1.setSelectBusqueda("SELECT " + "GeCod1" + ", " + "GeDes1" +
+                                                                        " FROM " + "GESTRU1" +
+                                                                        " WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("GeEmp", DatosUserGeneral.Empresa));
                 objFormBusquedaGastosEstructuraNivel1.buscar();
                 objFormBusquedaGastosEstructuraNivel1.ShowDialog();
                 return objDataTableGastosEstructuraNivel1;
@@ -355,17 +354,17 @@ namespace ORATHOR
 
                 /// Creamos la búsqueda /////////////////////////////////////////////////////////////
                 FormBusqueda objFormBusquedaGastosEstructuraNivel2 = new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaGastosEstructuraNivel2.InsertarColumna(VelvoRia.SQLOrathor.Tablas.GEstru2.GeCod2, "Código", VelvoRia.SQLOrathor.Tablas.GEstru2.TABLA);
-                objFormBusquedaGastosEstructuraNivel2.InsertarColumna(VelvoRia.SQLOrathor.Tablas.GEstru2.GeDes2, "Descripción", VelvoRia.SQLOrathor.Tablas.GEstru2.TABLA);
-                objFormBusquedaGastosEstructuraNivel2.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.GEstru2.GeCod2, 80);
-                objFormBusquedaGastosEstructuraNivel2.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.GEstru2.GeDes2, 260);
+                objFormBusquedaGastosEstructuraNivel2.InsertarColumna("GeCod2", "Código", "GESTRU2");
+                objFormBusquedaGastosEstructuraNivel2.InsertarColumna("GeDes2", "Descripción", "GESTRU2");
+                objFormBusquedaGastosEstructuraNivel2.SetTamañoColumna("GeCod2", 80);
+                objFormBusquedaGastosEstructuraNivel2.SetTamañoColumna("GeDes2", 260);
                 objFormBusquedaGastosEstructuraNivel2.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaGastosEstructuraNivel2.Inicializar("Búsqueda de nivel2 de gastos de estructura", "Nivel2", VelvoRia.SQLOrathor.Tablas.GEstru2.TABLA, objDataTableGastosEstructuraNivel2);
+                objFormBusquedaGastosEstructuraNivel2.Inicializar("Búsqueda de nivel2 de gastos de estructura", "Nivel2", "GESTRU2", objDataTableGastosEstructuraNivel2);
                 // Same cascade as the cost centres. Each overhead level is filtered by every
                 // ancestor code, so a caller must pass codes from the levels already chosen.
-                objFormBusquedaGastosEstructuraNivel2.setSelectBusqueda("SELECT " + VelvoRia.SQLOrathor.Tablas.GEstru2.GeCod2 + ", " + VelvoRia.SQLOrathor.Tablas.GEstru2.GeDes2 +
-                                                                        " FROM " + VelvoRia.SQLOrathor.Tablas.GEstru2.TABLA +
-                                                                        " WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.GEstru2.GeCod1, sCodigoNivel1));
+                objFormBusquedaGastosEstructuraNivel2.setSelectBusqueda("SELECT " + "GeCod2" + ", " + "GeDes2" +
+                                                                        " FROM " + "GESTRU2" +
+                                                                        " WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("GeCod1", sCodigoNivel1));
                 objFormBusquedaGastosEstructuraNivel2.buscar();
                 objFormBusquedaGastosEstructuraNivel2.ShowDialog();
                 return objDataTableGastosEstructuraNivel2;
@@ -387,16 +386,16 @@ namespace ORATHOR
 
                 /// Creamos la búsqueda /////////////////////////////////////////////////////////////
                 FormBusqueda objFormBusquedaGastosEstructuraNivel3 = new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaGastosEstructuraNivel3.InsertarColumna(VelvoRia.SQLOrathor.Tablas.GEstru3.GeCod3, "Código", VelvoRia.SQLOrathor.Tablas.GEstru3.TABLA);
-                objFormBusquedaGastosEstructuraNivel3.InsertarColumna(VelvoRia.SQLOrathor.Tablas.GEstru3.GeDes3, "Descripción", VelvoRia.SQLOrathor.Tablas.GEstru3.TABLA);
-                objFormBusquedaGastosEstructuraNivel3.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.GEstru3.GeCod3, 80);
-                objFormBusquedaGastosEstructuraNivel3.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.GEstru3.GeDes3, 260);
+                objFormBusquedaGastosEstructuraNivel3.InsertarColumna("GeCod3", "Código", "GESTRU3");
+                objFormBusquedaGastosEstructuraNivel3.InsertarColumna("GeDes3", "Descripción", "GESTRU3");
+                objFormBusquedaGastosEstructuraNivel3.SetTamañoColumna("GeCod3", 80);
+                objFormBusquedaGastosEstructuraNivel3.SetTamañoColumna("GeDes3", 260);
                 objFormBusquedaGastosEstructuraNivel3.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaGastosEstructuraNivel3.Inicializar("Búsqueda de nivel3 de gastos de estructura", "Nivel3", VelvoRia.SQLOrathor.Tablas.GEstru3.TABLA, objDataTableGastosEstructuraNivel3);
-                objFormBusquedaGastosEstructuraNivel3.setSelectBusqueda("SELECT " + VelvoRia.SQLOrathor.Tablas.GEstru3.GeCod3 + ", " + VelvoRia.SQLOrathor.Tablas.GEstru3.GeDes3 +
-                                                                        " FROM " + VelvoRia.SQLOrathor.Tablas.GEstru3.TABLA +
-                                                                        " WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.GEstru3.GeCod1, sCodigoNivel1) + "AND" +
-                                                                        Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.GEstru3.GeCod2, sCodigoNivel2));
+                objFormBusquedaGastosEstructuraNivel3.Inicializar("Búsqueda de nivel3 de gastos de estructura", "Nivel3", "GESTRU3", objDataTableGastosEstructuraNivel3);
+                objFormBusquedaGastosEstructuraNivel3.setSelectBusqueda("SELECT " + "GeCod3" + ", " + "GeDes3" +
+                                                                        " FROM " + "GESTRU3" +
+                                                                        " WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("GeCod1", sCodigoNivel1) + "AND" +
+                                                                        Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("GeCod2", sCodigoNivel2));
                 objFormBusquedaGastosEstructuraNivel3.buscar();
                 objFormBusquedaGastosEstructuraNivel3.ShowDialog();
                 return objDataTableGastosEstructuraNivel3;
@@ -418,17 +417,17 @@ namespace ORATHOR
 
                 /// Creamos la búsqueda /////////////////////////////////////////////////////////////
                 FormBusqueda objFormBusquedaGastosEstructuraNivel4 = new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaGastosEstructuraNivel4.InsertarColumna(VelvoRia.SQLOrathor.Tablas.GEstru4.GeCod4, "Código", VelvoRia.SQLOrathor.Tablas.GEstru4.TABLA);
-                objFormBusquedaGastosEstructuraNivel4.InsertarColumna(VelvoRia.SQLOrathor.Tablas.GEstru4.GeDes4, "Descripción", VelvoRia.SQLOrathor.Tablas.GEstru4.TABLA);
-                objFormBusquedaGastosEstructuraNivel4.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.GEstru4.GeCod4, 80);
-                objFormBusquedaGastosEstructuraNivel4.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.GEstru4.GeDes4, 260);
+                objFormBusquedaGastosEstructuraNivel4.InsertarColumna("GeCod4", "Código", "GESTRU4");
+                objFormBusquedaGastosEstructuraNivel4.InsertarColumna("GeDes4", "Descripción", "GESTRU4");
+                objFormBusquedaGastosEstructuraNivel4.SetTamañoColumna("GeCod4", 80);
+                objFormBusquedaGastosEstructuraNivel4.SetTamañoColumna("GeDes4", 260);
                 objFormBusquedaGastosEstructuraNivel4.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaGastosEstructuraNivel4.Inicializar("Búsqueda de nivel4 de gastos de estructura", "Nivel4", VelvoRia.SQLOrathor.Tablas.GEstru4.TABLA, objDataTableGastosEstructuraNivel4);
-                objFormBusquedaGastosEstructuraNivel4.setSelectBusqueda("SELECT " + VelvoRia.SQLOrathor.Tablas.GEstru4.GeCod4 + ", " + VelvoRia.SQLOrathor.Tablas.GEstru4.GeDes4 +
-                                                                        " FROM " + VelvoRia.SQLOrathor.Tablas.GEstru4.TABLA +
-                                                                        " WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.GEstru4.GeCod1, sCodigoNivel1) + "AND" +
-                                                                        Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.GEstru4.GeCod2, sCodigoNivel2) + "AND" +
-                                                                        Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.GEstru4.GeCod3, sCodigoNivel3));
+                objFormBusquedaGastosEstructuraNivel4.Inicializar("Búsqueda de nivel4 de gastos de estructura", "Nivel4", "GESTRU4", objDataTableGastosEstructuraNivel4);
+                objFormBusquedaGastosEstructuraNivel4.setSelectBusqueda("SELECT " + "GeCod4" + ", " + "GeDes4" +
+                                                                        " FROM " + "GESTRU4" +
+                                                                        " WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("GeCod1", sCodigoNivel1) + "AND" +
+                                                                        Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("GeCod2", sCodigoNivel2) + "AND" +
+                                                                        Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("GeCod3", sCodigoNivel3));
                 objFormBusquedaGastosEstructuraNivel4.buscar();
                 objFormBusquedaGastosEstructuraNivel4.ShowDialog();
                 return objDataTableGastosEstructuraNivel4;
@@ -450,20 +449,20 @@ namespace ORATHOR
 
                 /// Creamos la búsqueda /////////////////////////////////////////////////////////////
                 FormBusqueda objFormBusquedaGastosEstructuraNivel5 = new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaGastosEstructuraNivel5.InsertarColumna(VelvoRia.SQLOrathor.Tablas.GEstru5.GeCod5, "Código", VelvoRia.SQLOrathor.Tablas.GEstru5.TABLA);
-                objFormBusquedaGastosEstructuraNivel5.InsertarColumna(VelvoRia.SQLOrathor.Tablas.GEstru5.GeDes5, "Descripción", VelvoRia.SQLOrathor.Tablas.GEstru5.TABLA);
-                objFormBusquedaGastosEstructuraNivel5.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.GEstru5.GeCod5, 80);
-                objFormBusquedaGastosEstructuraNivel5.SetTamañoColumna(VelvoRia.SQLOrathor.Tablas.GEstru5.GeDes5, 260);
+                objFormBusquedaGastosEstructuraNivel5.InsertarColumna("GeCod5", "Código", "GESTRU5");
+                objFormBusquedaGastosEstructuraNivel5.InsertarColumna("GeDes5", "Descripción", "GESTRU5");
+                objFormBusquedaGastosEstructuraNivel5.SetTamañoColumna("GeCod5", 80);
+                objFormBusquedaGastosEstructuraNivel5.SetTamañoColumna("GeDes5", 260);
                 objFormBusquedaGastosEstructuraNivel5.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaGastosEstructuraNivel5.Inicializar("Búsqueda de nivel5 de gastos de estructura", "Nivel5", VelvoRia.SQLOrathor.Tablas.GEstru5.TABLA, objDataTableGastosEstructuraNivel5);
+                objFormBusquedaGastosEstructuraNivel5.Inicializar("Búsqueda de nivel5 de gastos de estructura", "Nivel5", "GESTRU5", objDataTableGastosEstructuraNivel5);
                 // Level 5 takes all four ancestor codes. Passing them out of order selects a
                 // different branch, or none at all.
-                objFormBusquedaGastosEstructuraNivel5.setSelectBusqueda("SELECT " + VelvoRia.SQLOrathor.Tablas.GEstru5.GeCod5 + ", " + VelvoRia.SQLOrathor.Tablas.GEstru5.GeDes5 +
-                                                                        " FROM " + VelvoRia.SQLOrathor.Tablas.GEstru5.TABLA +
-                                                                        " WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.GEstru5.GeCod1, sCodigoNivel1) + "AND" +
-                                                                        Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.GEstru5.GeCod2, sCodigoNivel2) + "AND" +
-                                                                        Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.GEstru5.GeCod3, sCodigoNivel3) + "AND" +
-                                                                        Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.GEstru5.GeCod4, sCodigoNivel4));
+                objFormBusquedaGastosEstructuraNivel5.setSelectBusqueda("SELECT " + "GeCod5" + ", " + "GeDes5" +
+                                                                        " FROM " + "GESTRU5" +
+                                                                        " WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("GeCod1", sCodigoNivel1) + "AND" +
+                                                                        Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("GeCod2", sCodigoNivel2) + "AND" +
+                                                                        Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("GeCod3", sCodigoNivel3) + "AND" +
+                                                                        Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("GeCod4", sCodigoNivel4));
                 objFormBusquedaGastosEstructuraNivel5.buscar();
                 objFormBusquedaGastosEstructuraNivel5.ShowDialog();
                 return objDataTableGastosEstructuraNivel5;
@@ -570,16 +569,16 @@ namespace ORATHOR
                 DataTable objDataTableAnalisisViabilidad = new DataTable();
 
                 FormBusqueda objFormBusqueda = new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusqueda.InsertarEncabezado(Tablas.Net09AnalisisViabilidad.Descripcion, "Descripción", Tablas.Net09AnalisisViabilidad.TABLA);
+                objFormBusqueda.InsertarEncabezado("Descripcion", "Descripción", "NET09ANALISISVIABILIDAD");
                 // "Código" is a literal column name used as both key and caption. It has to match
                 // a real column of the viability table for the grid to fill.
-                objFormBusqueda.InsertarColumna("Código", "Código", Tablas.Net09AnalisisViabilidad.TABLA);
-                objFormBusqueda.InsertarColumna(Tablas.Net09AnalisisViabilidad.Descripcion, "Descripción", Tablas.Net09AnalisisViabilidad.TABLA);
+                objFormBusqueda.InsertarColumna("Código", "Código", "NET09ANALISISVIABILIDAD");
+                objFormBusqueda.InsertarColumna("Descripcion", "Descripción", "NET09ANALISISVIABILIDAD");
                 objFormBusqueda.SetTamañoColumna("Código", 120);
-                objFormBusqueda.SetTamañoColumna(Tablas.Net09AnalisisViabilidad.Descripcion, 250);
+                objFormBusqueda.SetTamañoColumna("Descripcion", 250);
                 objFormBusqueda.SetVisibleButtonCrearRegistro(false);
                 // No custom SELECT is set, so every viability study in the table is listed.
-                objFormBusqueda.Inicializar("Búsqueda de Analisis de Viabilidad", "Analisis de Viabilidad encontrados", Tablas.Net09AnalisisViabilidad.TABLA, objDataTableAnalisisViabilidad);
+                objFormBusqueda.Inicializar("Búsqueda de Analisis de Viabilidad", "Analisis de Viabilidad encontrados", "NET09ANALISISVIABILIDAD", objDataTableAnalisisViabilidad);
                 objFormBusqueda.buscar();
                 objFormBusqueda.ShowDialog();
                 return objDataTableAnalisisViabilidad;
@@ -615,28 +614,28 @@ namespace ORATHOR
                 FormBusqueda objFormBusqueda = new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
                 // The company code serves as a header filter only. It is not among the four grid
                 // columns.
-                objFormBusqueda.InsertarEncabezado(Tablas.EmConfG.EmIBCod, "C. Empresa", Tablas.EmConfG.TABLA);
-                objFormBusqueda.InsertarColumna(Tablas.EmConfG.CGasObr, "C. Gasto", Tablas.EmConfG.TABLA);
-                objFormBusqueda.InsertarColumna(Tablas.EmConfG.DGasObr, "Descripción", Tablas.EmConfG.TABLA);
-                objFormBusqueda.InsertarColumna(Tablas.EmConfG.CtaGObr, "C. Cuenta", Tablas.EmConfG.TABLA);
-                objFormBusqueda.InsertarColumna(Tablas.EmConfG.CtaDObr, "Descripcion", Tablas.EmConfG.TABLA);
-                objFormBusqueda.SetTamañoColumna(Tablas.EmConfG.CGasObr, 120);
-                objFormBusqueda.SetTamañoColumna(Tablas.EmConfG.DGasObr, 215);
-                objFormBusqueda.SetTamañoColumna(Tablas.EmConfG.CtaGObr, 120);
-                objFormBusqueda.SetTamañoColumna(Tablas.EmConfG.CtaDObr, 215);
+                objFormBusqueda.InsertarEncabezado("EmIBCod", "C. Empresa", "EMCONFG");
+                objFormBusqueda.InsertarColumna("CGasObr", "C. Gasto", "EMCONFG");
+                objFormBusqueda.InsertarColumna("DGasObr", "Descripción", "EMCONFG");
+                objFormBusqueda.InsertarColumna("CtaGObr", "C. Cuenta", "EMCONFG");
+                objFormBusqueda.InsertarColumna("CtaDObr", "Descripcion", "EMCONFG");
+                objFormBusqueda.SetTamañoColumna("CGasObr", 120);
+                objFormBusqueda.SetTamañoColumna("DGasObr", 215);
+                objFormBusqueda.SetTamañoColumna("CtaGObr", 120);
+                objFormBusqueda.SetTamañoColumna("CtaDObr", 215);
                 objFormBusqueda.SetVisibleButtonCrearRegistro(false);
-                objFormBusqueda.Inicializar("Gastos y cuentas", "Gastos y cuentas", Tablas.EmConfG.TABLA, objDataTableGastos);
+                objFormBusqueda.Inicializar("Gastos y cuentas", "Gastos y cuentas", "EMCONFG", objDataTableGastos);
 
                 //Colocamos el codigo de empresa
-                objFormBusqueda.SetTextEditorValor(Tablas.EmConfG.EmIBCod, sCodigoEmpresa);
-                objFormBusqueda.SetTextEditorDisabled(Tablas.EmConfG.EmIBCod);
+                objFormBusqueda.SetTextEditorValor("EmIBCod", sCodigoEmpresa);
+                objFormBusqueda.SetTextEditorDisabled("EmIBCod");
 
                 String sSelectGastos;
                 // Selects the expense code and description along with the account code and
                 // description, in the same order as the grid columns inserted above.
-                sSelectGastos = "SELECT " + Tablas.EmConfG.CGasObr + ", " + Tablas.EmConfG.DGasObr + ", " + Tablas.EmConfG.CtaGObr + ", " + Tablas.EmConfG.CtaDObr +
-                                " FROM " + Tablas.EmConfG.TABLA +
-                                " WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(Tablas.EmConfG.EmIBCod, sCodigoEmpresa);
+                sSelectGastos = "SELECT " + "CGasObr" + ", " + "DGasObr" + ", " + "CtaGObr" + ", " + "CtaDObr" +
+                                " FROM " + "EMCONFG" +
+                                " WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("EmIBCod", sCodigoEmpresa);
 
                 objFormBusqueda.setSelectBusqueda(sSelectGastos);
                 objFormBusqueda.buscar();
@@ -663,13 +662,13 @@ namespace ORATHOR
                 FormBusqueda objFormBusqueda = new FormBusqueda(objBBDDOrathor);
                 // The family code appears both as a header filter and as the first grid column,
                 // under the same caption.
-                objFormBusqueda.InsertarEncabezado(Tablas.FAMIMO.FAMIMOCOD, "C. Familia", Tablas.FAMIMO.TABLA);
-                objFormBusqueda.InsertarColumna(Tablas.FAMIMO.FAMIMOCOD, "C. Familia", Tablas.FAMIMO.TABLA);
-                objFormBusqueda.InsertarColumna(Tablas.FAMIMO.FAMIMODES, "Descripción", Tablas.FAMIMO.TABLA);
-                objFormBusqueda.SetTamañoColumna(Tablas.FAMIMO.FAMIMOCOD, 100);
-                objFormBusqueda.SetTamañoColumna(Tablas.FAMIMO.FAMIMODES, 300);
+                objFormBusqueda.InsertarEncabezado("FAMIMOCOD", "C. Familia", "FAMIMO");
+                objFormBusqueda.InsertarColumna("FAMIMOCOD", "C. Familia", "FAMIMO");
+                objFormBusqueda.InsertarColumna("FAMIMODES", "Descripción", "FAMIMO");
+                objFormBusqueda.SetTamañoColumna("FAMIMOCOD", 100);
+                objFormBusqueda.SetTamañoColumna("FAMIMODES", 300);
                 objFormBusqueda.SetVisibleButtonCrearRegistro(false);
-                objFormBusqueda.Inicializar("Familias", "Familias", Tablas.FAMIMO.TABLA, objDataTableFamilias);
+                objFormBusqueda.Inicializar("Familias", "Familias", "FAMIMO", objDataTableFamilias);
                 // No custom SELECT is set, so the whole asset family table is listed.
                 objFormBusqueda.buscar();
                 objFormBusqueda.ShowDialog();
@@ -693,13 +692,13 @@ namespace ORATHOR
 
                 /// Creamos la búsqueda /////////////////////////////////////////////////////////////
                 FormBusqueda objFormBusqueda = new FormBusqueda(objBBDDOrathor);
-                objFormBusqueda.InsertarEncabezado(Tablas.GFamilia.FamCod, "C. Familia", Tablas.GFamilia.TABLA);
-                objFormBusqueda.InsertarColumna(Tablas.GFamilia.FamCod, "C. Familia", Tablas.GFamilia.TABLA);
-                objFormBusqueda.InsertarColumna(Tablas.GFamilia.FamDes, "Descripción", Tablas.GFamilia.TABLA);
-                objFormBusqueda.SetTamañoColumna(Tablas.GFamilia.FamCod, 100);
-                objFormBusqueda.SetTamañoColumna(Tablas.GFamilia.FamDes, 300);
+                objFormBusqueda.InsertarEncabezado("FamCod", "C. Familia", "GFAMILIA");
+                objFormBusqueda.InsertarColumna("FamCod", "C. Familia", "GFAMILIA");
+                objFormBusqueda.InsertarColumna("FamDes", "Descripción", "GFAMILIA");
+                objFormBusqueda.SetTamañoColumna("FamCod", 100);
+                objFormBusqueda.SetTamañoColumna("FamDes", 300);
                 objFormBusqueda.SetVisibleButtonCrearRegistro(false);
-                objFormBusqueda.Inicializar("Familias", "Familias", Tablas.GFamilia.TABLA, objDataTableFamilias);
+                objFormBusqueda.Inicializar("Familias", "Familias", "GFAMILIA", objDataTableFamilias);
                 // Lists every family in GFamilia with no filter beyond what the user types in the
                 // header.
                 objFormBusqueda.buscar();
@@ -726,23 +725,23 @@ namespace ORATHOR
                 FormBusqueda objFormBusqueda = new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
                 // The family code is a locked header field. Subfamilies are shown only for the
                 // family passed in, and their codes are only meaningful together with it.
-                objFormBusqueda.InsertarEncabezado(Tablas.GFamili1.FamCod, "C. Familia", Tablas.GFamili1.TABLA);
-                objFormBusqueda.InsertarEncabezado(Tablas.GFamili1.FamSCod, "C. SubFamilia", Tablas.GFamili1.TABLA);
-                objFormBusqueda.InsertarColumna(Tablas.GFamili1.FamSCod, "C. SubFamilia", Tablas.GFamili1.TABLA);
-                objFormBusqueda.InsertarColumna(Tablas.GFamili1.FamSDes, "Descripción", Tablas.GFamili1.TABLA);
-                objFormBusqueda.SetTamañoColumna(Tablas.GFamili1.FamSCod, 100);
-                objFormBusqueda.SetTamañoColumna(Tablas.GFamili1.FamSDes, 300);
+                objFormBusqueda.InsertarEncabezado("FamCod", "C. Familia", "GFAMILI1");
+                objFormBusqueda.InsertarEncabezado("FamSCod", "C. SubFamilia", "GFAMILI1");
+                objFormBusqueda.InsertarColumna("FamSCod", "C. SubFamilia", "GFAMILI1");
+                objFormBusqueda.InsertarColumna("FamSDes", "Descripción", "GFAMILI1");
+                objFormBusqueda.SetTamañoColumna("FamSCod", 100);
+                objFormBusqueda.SetTamañoColumna("FamSDes", 300);
                 objFormBusqueda.SetVisibleButtonCrearRegistro(false);
-                objFormBusqueda.Inicializar("SubFamilias", "SubFamilias", Tablas.GFamili1.TABLA, objDataTableSubFamilias);
+                objFormBusqueda.Inicializar("SubFamilias", "SubFamilias", "GFAMILI1", objDataTableSubFamilias);
 
                 //Colocamos el codigo de la familia
-                objFormBusqueda.SetTextEditorValor(Tablas.GFamili1.FamCod, sCodigoFamilia);
-                objFormBusqueda.SetTextEditorDisabled(Tablas.GFamili1.FamCod);
+                objFormBusqueda.SetTextEditorValor("FamCod", sCodigoFamilia);
+                objFormBusqueda.SetTextEditorDisabled("FamCod");
 
                 String sSelectSubFamilias;
-                sSelectSubFamilias = "SELECT " + Tablas.GFamili1.FamSCod + ", " + Tablas.GFamili1.FamSDes +
-                                    " FROM " + Tablas.GFamili1.TABLA +
-                                    " WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena(Tablas.GFamili1.FamCod, sCodigoFamilia);
+                sSelectSubFamilias = "SELECT " + "FamSCod" + ", " + "FamSDes" +
+                                    " FROM " + "GFAMILI1" +
+                                    " WHERE" + Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("FamCod", sCodigoFamilia);
 
                 objFormBusqueda.setSelectBusqueda(sSelectSubFamilias);
                 objFormBusqueda.buscar();
@@ -894,20 +893,20 @@ namespace ORATHOR
                 FormBusqueda objFormBusqueda = new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
                 // Five header filters are set here, while the grid puts D.N.I. last instead of
                 // second.
-                objFormBusqueda.InsertarEncabezado(Tablas.CliPoten.CLICOD, "Código", Tablas.CliPoten.TABLA);
-                objFormBusqueda.InsertarEncabezado(Tablas.CliPoten.CLIDNI, "D.N.I.", Tablas.CliPoten.TABLA);
-                objFormBusqueda.InsertarEncabezado(Tablas.CliPoten.CLINOM, "Nombre", Tablas.CliPoten.TABLA);
-                objFormBusqueda.InsertarEncabezado(Tablas.CliPoten.CLIAPE1, "Apellido1", Tablas.CliPoten.TABLA);
-                objFormBusqueda.InsertarEncabezado(Tablas.CliPoten.CLIAPE2, "Apellido2", Tablas.CliPoten.TABLA);
-                objFormBusqueda.InsertarColumna(Tablas.CliPoten.CLICOD, "Código", Tablas.CliPoten.TABLA);
-                objFormBusqueda.InsertarColumna(Tablas.CliPoten.CLINOM, "Nombre", Tablas.CliPoten.TABLA);
-                objFormBusqueda.InsertarColumna(Tablas.CliPoten.CLIAPE1, "Apellido1", Tablas.CliPoten.TABLA);
-                objFormBusqueda.InsertarColumna(Tablas.CliPoten.CLIAPE2, "Apellido2", Tablas.CliPoten.TABLA);
-                objFormBusqueda.InsertarColumna(Tablas.CliPoten.CLIDNI, "D.N.I.", Tablas.CliPoten.TABLA);
+                objFormBusqueda.InsertarEncabezado("CLICOD", "Código", "CLIPOTEN");
+                objFormBusqueda.InsertarEncabezado("CLIDNI", "D.N.I.", "CLIPOTEN");
+                objFormBusqueda.InsertarEncabezado("CLINOM", "Nombre", "CLIPOTEN");
+                objFormBusqueda.InsertarEncabezado("CLIAPE1", "Apellido1", "CLIPOTEN");
+                objFormBusqueda.InsertarEncabezado("CLIAPE2", "Apellido2", "CLIPOTEN");
+                objFormBusqueda.InsertarColumna("CLICOD", "Código", "CLIPOTEN");
+                objFormBusqueda.InsertarColumna("CLINOM", "Nombre", "CLIPOTEN");
+                objFormBusqueda.InsertarColumna("CLIAPE1", "Apellido1", "CLIPOTEN");
+                objFormBusqueda.InsertarColumna("CLIAPE2", "Apellido2", "CLIPOTEN");
+                objFormBusqueda.InsertarColumna("CLIDNI", "D.N.I.", "CLIPOTEN");
                 objFormBusqueda.SetVisibleButtonCrearRegistro(false);
                 // No custom SELECT is set, so all potential clients are searchable and the
                 // create-record button stays hidden.
-                objFormBusqueda.Inicializar("Clientes Potenciales", "Clientes Potenciale", Tablas.CliPoten.TABLA, objDataTableClientesPotenciales);
+                objFormBusqueda.Inicializar("Clientes Potenciales", "Clientes Potenciale", "CLIPOTEN", objDataTableClientesPotenciales);
                 objFormBusqueda.buscar();
                 objFormBusqueda.ShowDialog();
                 return objDataTableClientesPotenciales;
