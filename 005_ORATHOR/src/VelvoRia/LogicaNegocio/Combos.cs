@@ -2487,8 +2487,7 @@ namespace VelvoRia.LogicaNegocio
                 {
                     // PESOS is left out of this grid value list only. The editor overload above
                     // includes every FormaDeMedir.
-                    // PESOS by name: 021's FormaDeMedir has no PESOS member (yet).
-                    if (!formaDeMedir.ToString().Equals("PESOS"))
+                    if (!formaDeMedir.ToString().Equals(Enumerados.FormaDeMedir.PESOS.ToString()))
                     {
                         valueListFormasDeMedir.ValueListItems.Add(formaDeMedir, Enumerados.ToString(formaDeMedir));
                     }
@@ -2644,10 +2643,9 @@ namespace VelvoRia.LogicaNegocio
             objZalvovexComboEditor.Items.Clear();
             // Only campaigns whose Estado equals the Abierta state are listed, ordered by code.
             // The condition comes from TratarCadena on the SQL helper of the given connection.
-            // "Abierta" by name: 021's EstadoClienteCampanya has no Abierta member (yet).
             String sSQL = "SELECT CodCampanya,Descripcion" +
                           " FROM Net14Campanya " +
-                          " WHERE " + objBBDD.SQL.TratarCadena("Estado", "Abierta") +
+                          " WHERE " + objBBDD.SQL.TratarCadena("Estado", Enumerados.EstadoClienteCampanya.Abierta.ToString()) +
                           " ORDER BY CodCampanya";
             DataTable dtTiposFacturas = new DataTable();
             objBBDD.CargarDataTable(dtTiposFacturas, sSQL);

@@ -2385,7 +2385,9 @@ namespace VelvoRia.LogicaNegocio
         {
             Origen = 0,
             Medicion = 1,
-            TantoPorCiento = 2
+            TantoPorCiento = 2,
+            // Measured by weight: Combos names it.
+            PESOS = 3
         }
 
         #endregion
@@ -2777,7 +2779,9 @@ namespace VelvoRia.LogicaNegocio
         {
             NoActivo = 0,
             Activo = 1,
-            EnCurso = 2
+            EnCurso = 2,
+            // The campaigns' open state that Combos reads clients by.
+            Abierta = 3
         }
 
         #endregion
