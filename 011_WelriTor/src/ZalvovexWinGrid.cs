@@ -27,6 +27,14 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 		private ZalvovexCalcManager objZalvovexCalcManager;
 		private int iEventCount;
 
+		/// <summary>
+		/// The Infragistics grid this control is (the screens reach its layout through this name).
+		/// </summary>
+		public UltraGrid objUltraGrid
+		{
+			get { return this; }
+		}
+
 
 		/// <summary>
 		/// Hooks layout and key handling so that every instance adds rows from a template row at

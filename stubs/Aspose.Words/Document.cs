@@ -1,5 +1,6 @@
 // Stand-in for Aspose.Words' Document (Aspose.Words needs a paid licence): a Word document held
-// as a .docx in memory through DocumentFormat.OpenXml. It loads a .docx template (or HTML as text),
+// as a .docx in memory through DocumentFormat.OpenXml. It loads a .docx template (an RTF one as its
+// paragraphs, text and MERGEFIELD fields, or HTML as text),
 // is filled by its MailMerge, can take the sections of another document and saves as .docx, text,
 // HTML, RTF or PDF (the last three with the document's text only).
 using System;
@@ -66,15 +67,34 @@ namespace Aspose.Words
 		/// <summary>A new empty document.</summary>
 		public Document()
 		{
-			objWord = WordprocessingDocument.Create(objPaquete, WordprocessingDocumentType.Document);
-			objWord.AddMainDocumentPart().Document = new W.Document(new W.Body());
+			objWord = Nuevo(objPaquete);
 			MailMerge = new MailMerge(this);
 		}
 
-		/// <summary>Loads a .docx document (a Word template).</summary>
+		private static WordprocessingDocument Nuevo(MemoryStream objPaquete)
+		{
+			WordprocessingDocument objNuevo = WordprocessingDocument.Create(objPaquete, WordprocessingDocumentType.Document);
+			objNuevo.AddMainDocumentPart().Document = new W.Document(new W.Body());
+			return objNuevo;
+		}
+
+		/// <summary>Loads a .docx document (a Word template), or an RTF one.</summary>
 		public Document(Stream stream)
 		{
 			stream.CopyTo(objPaquete);
+			byte[] abInicio = new byte[5];
+			objPaquete.Position = 0;
+			objPaquete.Read(abInicio, 0, 5);
+			if (Encoding.ASCII.GetString(abInicio) == "{\\rtf")
+			{
+				string sRtf = Encoding.GetEncoding(1252).GetString(objPaquete.ToArray());
+				objPaquete.SetLength(0);
+				objWord = Nuevo(objPaquete);
+				RtfLector.Leer(sRtf, Body);
+				MailMerge = new MailMerge(this);
+				return;
+			}
+			objPaquete.Position = 0;
 			try
 			{
 				objWord = WordprocessingDocument.Open(objPaquete, true);

@@ -312,5 +312,19 @@ namespace WelriTor.Tests
 
             }
         }
+
+        [Fact]
+        public void ElEditorEnriquecidoSeCreaConSuCintaYDevuelveElTexto()
+        {
+            var texto = new TextObject { PlainText = "", Formatted = "", FormattedText = "<b>Muro</b> de ladrillo" };
+            var editor = new ZalvovexRichTextAndRibbon(texto) { Size = new Size(700, 500) };
+            using (Mostrar(editor))
+            {
+                TextObject devuelto = editor.getTexto();
+                Assert.Equal("Muro de ladrillo", devuelto.PlainText);
+                Assert.Contains("font-weight:bold;", devuelto.FormattedText);
+                Assert.Contains("Muro", devuelto.FormattedText);
+            }
+        }
     }
 }

@@ -280,7 +280,23 @@ namespace Zalvovex.Tests
 			objOtra.InicializarFormPersonalizable("FORMPRUEBA", "ADMIN", objBBDD);
 			Assert.Equal(new Size(520, 410), objOtra.Size);
 			Assert.Equal(7, objOtra.CodigoOpcionMenu);
+			Assert.Equal(iIzquierda + 20, objOtra.objBoton.Left);
 			objOtra.Dispose();
+
+			// The button's row holds the state it had on screen; once the administrator disables it
+			// and the screen's permissions are no longer total, the button opens disabled.
+			PermisoControl objPermiso = VelvoRia.SQLOrathor.Tablas.NetSeguridadPermisosControles.BuscarPermiso(7, "objBoton", objBBDD);
+			Assert.True(objPermiso.EstaHabilitado && objPermiso.EsVisible);
+			objPermiso.EstaHabilitado = false;
+			objPermiso.GuardarDatosSeguridadYDiseño(objBBDD);
+			VelvoRia.SQLOrathor.Tablas.NetSeguridadOpcionesMenu.GuardarDatosSeguridadYDiseño(new PermisoPantalla(7, "7", "ADMIN", false, false) { Height = 410, Width = 520 }, objBBDD);
+			FormPrueba objTercera = new FormPrueba();
+			objTercera.Show();
+			objTercera.InicializarFormPersonalizable("FORMPRUEBA", "ADMIN", objBBDD);
+			Assert.False(objTercera.objBoton.Enabled);
+			Assert.True(objTercera.objBoton.Visible);
+			Assert.Equal(iIzquierda + 20, objTercera.objBoton.Left);
+			objTercera.Dispose();
 		}
 	}
 }

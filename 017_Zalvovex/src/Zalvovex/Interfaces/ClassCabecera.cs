@@ -217,7 +217,8 @@ namespace Zalvovex.Interfaces
             objArrayClavesNumeros.InsertCampo(sCampoIN);
         }
 
-        public void InsertarTextEditor(ref ZalvovexTextEditor objZalvovexTextEditorIN, string sCampoIN, string sTipoText)
+        // Callers that give no type bind a text field.
+        public void InsertarTextEditor(ref ZalvovexTextEditor objZalvovexTextEditorIN, string sCampoIN, string sTipoText = "System.String")
         {
             StructTextEditor objStructTextEditorIN = new StructTextEditor(objZalvovexTextEditorIN, sCampoIN, "TextEditor", sTipoText, objBBDD);
             objArrayListTextEditor.Add(objStructTextEditorIN);

@@ -866,14 +866,13 @@ namespace Zalvovex.Interfaces
         }
 
         /// <summary>
-        /// Crea un nuevo Permiso que por defecto tendrá todas sus propiedades a null y el flag de cambios a false.
+        /// Crea un nuevo Permiso con los datos del control (nombre, padre, diseño y estado actuales) y el flag de cambios a false.
         /// </summary>
+        /// <param name="objControl">Control del permiso.</param>
         /// <returns>Nuevo Permiso</returns>
-        private PermisoControl CrearPermisoControl()
+        private PermisoControl CrearPermisoControl(Control objControl)
         {
-            // Only the menu option code and the changed flag are set here. Everything else keeps
-            // PermisoControl's defaults.
-            PermisoControl objPermiso = new PermisoControl();
+            PermisoControl objPermiso = new PermisoControl(objControl, objControl.Parent == null ? null : objControl.Parent.Name);
 
             objPermiso.CodigoOpcionMenu = this.CodigoOpcionMenu;
             objPermiso.PermisoCambiado = false;
@@ -1451,7 +1450,7 @@ namespace Zalvovex.Interfaces
                 if (!objHashTablePermisos.ContainsKey(objControlContenedor.Name)) //Si no está contando en la hash de permisos, hay que añadirlo.
                 {
                     //rellenar los datos de CodigoOpcionMenu, el Nombre del Control y dejar inicializado a null el resto
-                    objPermiso = this.CrearPermisoControl();
+                    objPermiso = this.CrearPermisoControl(objControlContenedor);
 
                     objHashTablePermisos.Add(objControlContenedor.Name, objPermiso);
 
@@ -1480,7 +1479,7 @@ namespace Zalvovex.Interfaces
                     if (!objHashTablePermisos.ContainsKey(objControlHijo.Name)) //Si no está contando en la hash de permisos, hay que añadirlo.
                     {
                         //rellenar los datos de CodigoOpcionMenu, el Nombre del Control y dejar inicializado a null el resto
-                        objPermiso = this.CrearPermisoControl();
+                        objPermiso = this.CrearPermisoControl(objControlHijo);
 
                         objHashTablePermisos.Add(objControlHijo.Name, objPermiso);
 
@@ -1507,7 +1506,7 @@ namespace Zalvovex.Interfaces
                     if (!objHashTablePermisos.ContainsKey(objTST.Name)) //Si no está contando en la hash de permisos, hay que añadirlo.
                     {
                         //rellenar los datos de CodigoOpcionMenu, el Nombre del Control y dejar inicializado a null el resto
-                        objPermiso = this.CrearPermisoControl();
+                        objPermiso = this.CrearPermisoControl(objTST);
 
                         objHashTablePermisos.Add(objTST.Name, objPermiso);
 
@@ -1612,7 +1611,7 @@ namespace Zalvovex.Interfaces
             if (!objHashTablePermisos.ContainsKey(objTabPage.Name)) //Si no está contando en la hash de permisos, hay que añadirlo.
             {
                 //rellenar los datos de CodigoOpcionMenu, el Nombre del Control y dejar inicializado a null el resto
-                PermisoControl objPermiso = this.CrearPermisoControl();
+                PermisoControl objPermiso = this.CrearPermisoControl(objTabPage);
 
                 objHashTablePermisos.Add(objTabPage.Name, objPermiso);
 

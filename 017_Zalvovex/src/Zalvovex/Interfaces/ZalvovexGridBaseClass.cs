@@ -584,6 +584,12 @@ namespace Zalvovex.Interfaces
 				}
 			}
 		}
+		// FormProductos names the kind of column; its columns (Otro) are plain ones of band 0.
+		public enum TipoColumna { Otro }
+		public void InsertarColumnaGrid(String sCampoBBDD, String sNombreColumna, int iWidth, int iMinWidth, int iMaxWidth,
+			int iMaxLongitud, bool bAutoNumerico, bool bModoSoloLectura, bool bVisible, String sAlineacion, TipoColumna eTipoColumna) {
+			InsertarColumnaGrid(sCampoBBDD, sNombreColumna, iWidth, iMinWidth, iMaxWidth, iMaxLongitud, bAutoNumerico, bModoSoloLectura, bVisible, sAlineacion, 0);
+		}
 		// Callers of one band give no level: the column goes to band 0.
 		public void InsertarColumnaGrid(String sCampoBBDD, String sNombreColumna, int iWidth, int iMinWidth, int iMaxWidth,
 			int iMaxLongitud, bool bAutoNumerico, bool bModoSoloLectura, bool bVisible, String sAlineacion) {
@@ -925,7 +931,7 @@ namespace Zalvovex.Interfaces
 				}
 			}
 		}
-		public void setColumnaExterna(String sKeyCol, bool bColExterna, int iIndColExterna) {
+		public void setColumnaExterna(String sKeyCol, bool bColExterna, int iIndColExterna = 0) {
 			if (bColExterna){
 				foreach (StructColumnaGrid objStructColumnaGrid in this.objArrayListColumnasGrid){
 					if (objStructColumnaGrid.getCampoBBDD().Equals(sKeyCol)){

@@ -1,6 +1,9 @@
 using System.Collections;
 using System.Windows.Forms;
 using Zalvovex.BasesDatos;
+using WelriTor;
+using Infragistics.Win.UltraWinTabControl;
+using VelvoRia.SQLOrathor.Tablas;
 
 
 namespace Zalvovex.Interfaces
@@ -132,6 +135,11 @@ namespace Zalvovex.Interfaces
         /// Contiene una instancia del estado de ejecución del control, a nivel de parametrización. 
         /// </summary>
         private PermisosEstadoEjecucion objEstadoEjecucion;
+        /// <summary>
+        /// Control del que se toman los datos de diseño al guardar (el que se inicializó o cuyo
+        /// estado de ejecución se estableció). Null en un permiso leído de la BD y aún no usado.
+        /// </summary>
+        private Control objControl;
         /// <summary>
         /// Propiedad para acceder al estado de redimensionar un control.
         /// </summary>
@@ -289,6 +297,15 @@ namespace Zalvovex.Interfaces
             HabilitadoCambiarTamaño = false;
             this.objEstadoEjecucion = new PermisosEstadoEjecucion();
         }
+        /// <summary>
+        /// Constructor con los datos iniciales de un control de la pantalla.
+        /// </summary>
+        /// <param name="objControl">el control</param>
+        /// <param name="sCodigoPadre">nombre del control que lo contiene</param>
+        public PermisoControl(Control objControl, string sCodigoPadre) : this()
+        {
+            InicializarPermisoControl(objControl, sCodigoPadre);
+        }
         public PermisosEstadoEjecucion EstadoEjecucion
         {
             get
@@ -302,6 +319,18 @@ namespace Zalvovex.Interfaces
         /// <param name="objBBDD"></param>
 		public void GuardarDatosSeguridadYDiseño(BBDD objBBDD)
 		{
+			// The layout is the control's as it stands (moved or resized in edit mode); the
+			// enabled and visible flags are the permission's own, since edit mode shows and
+			// enables every control.
+			if (objControl != null)
+			{
+				iTop = objControl.Top;
+				iLeft = objControl.Left;
+				iHeight = objControl.Height;
+				iWidth = objControl.Width;
+			}
+			NetSeguridadPermisosControles.GuardarDatosSeguridadYDiseño(this, objBBDD);
+			bCambiado = false;
 		}
         /// <summary>
         /// Establece el estado de ejecución del control.
@@ -309,7 +338,25 @@ namespace Zalvovex.Interfaces
         /// <param name="objControl">el control</param>
         public void EstablecerEstadoEjecucion(object objControl)
         {
-            
+            Control objControlEstado = objControl as Control;
+            if (objControlEstado == null) return;
+            this.objControl = objControlEstado;
+            objEstadoEjecucion.Habilitado = objControlEstado.Enabled;
+            if (objControlEstado is UltraTabPageControl)
+            {
+                // A tab page is shown and enabled through its Tab.
+                objEstadoEjecucion.Habilitado = ((UltraTabPageControl)objControlEstado).Tab.Enabled;
+                objEstadoEjecucion.Visible = ((UltraTabPageControl)objControlEstado).Tab.Visible;
+            }
+            else if (objControlEstado is ISHMControlPersonalizable)
+            {
+                objEstadoEjecucion.Visible = ((ISHMControlPersonalizable)objControlEstado).ZalvovexVisible;
+                objEstadoEjecucion.SoloLectura = ((ISHMControlPersonalizable)objControlEstado).SoloLectura;
+            }
+            else
+            {
+                objEstadoEjecucion.Visible = objControlEstado.Visible;
+            }
         }
         /// <summary>
         /// Carga datos iniciales
@@ -318,8 +365,17 @@ namespace Zalvovex.Interfaces
         /// <param name="sCodigoPadre"></param>
 		private void InicializarPermisoControl(Control  objControl,string sCodigoPadre)
 		{
-			
-
+			this.objControl = objControl;
+			sNombreControl = objControl.Name;
+			this.sCodigoPadre = sCodigoPadre;
+			iTop = objControl.Top;
+			iLeft = objControl.Left;
+			iHeight = objControl.Height;
+			iWidth = objControl.Width;
+			EstablecerEstadoEjecucion(objControl);
+			// The permission starts as the screen shows the control.
+			bVisible = objEstadoEjecucion.Visible;
+			bHabilitado = objEstadoEjecucion.Habilitado;
 		}
 	}
 }

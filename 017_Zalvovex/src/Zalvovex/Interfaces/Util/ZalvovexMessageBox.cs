@@ -51,7 +51,8 @@ namespace Zalvovex.Interfaces.Util
             YesNo,
             YesNoCancel,
             // Other names that callers give to these buttons.
-            Ok = OK, Aceptar = OK, Accept = OK, OkCancel = OKCancel, SiNo = YesNo, Yes_No = YesNo, Yes_No_Cancel = YesNoCancel
+            Ok = OK, Aceptar = OK, Accept = OK, OkCancel = OKCancel, SiNo = YesNo, Yes_No = YesNo, Yes_No_Cancel = YesNoCancel, VerificarAceptarCancelar = OKCancel,
+            btnOK = OK, btnOKCancelar = OKCancel, Close = OK, SaveNoCancel = YesNoCancel
         }
 
         /// <summary>
@@ -87,7 +88,12 @@ namespace Zalvovex.Interfaces.Util
             Exclamation = Warning, WavingWarning = Warning, Wait = Information, WavingCheck = Information,
             WavingCross = Error, WavingWarningRed = Error, WavingWarningRedAlterno = Error,
             Info = Information, Informacion = Information, Asterisk = Information, Advertencia = Warning, WARNING = Warning,
-            Exclamacion = Warning, Interrogacion = Question, WarningMessage = Warning
+            Exclamacion = Warning, Interrogacion = Question, WarningMessage = Warning,
+            ERROR = Error, errorGrave = Error, infomativo = Information, INFORMATION = Information, Mensaje = Information,
+            Pregunta = Question, interrogante = Question, Aviso = Warning,
+            iError = Error, iStop = Stop, iWarning = Warning, iQuestion = Question, Error_ = Error, error = Error,
+            // The box always draws an icon: callers asking for none get the information one.
+            None = Information
         }
 
         /// <summary>

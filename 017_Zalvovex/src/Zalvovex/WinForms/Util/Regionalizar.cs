@@ -96,7 +96,7 @@ namespace Zalvovex.WinForms.Util
 
             return bReturn;
         }
-		public static string traducirTexto(string clave)
+		public static string traducirTexto(this string clave)
 		{
 			return Regionalizar.traducirTexto(clave, screenId);
 		}

@@ -1,0 +1,65 @@
+using System;
+using System.Collections;
+using System.IO;
+using Xunit;
+using VelvoRia.Config;
+using VelvoRia.Core;
+using VelvoRia.Core.Comunes;
+using VelvoRia.Core.ImputacionCostos.GestionDeCompras;
+using VelvoRia.SQLOrathor.Tablas;
+using Zalvovex.BasesDatos;
+using static Zalvovex.TiposDatos.GEnumerados;
+
+namespace VelvoRia.Tests
+{
+	/// <summary>
+	/// The Word template job (PlantillaWordController through the Aspose.Words stand-in): a template
+	/// shipped in 021's PlantillasRTF, stored in NetPlantillasWord as CREACIONBBDD stores it, filled
+	/// with a purchase order as the template printing screen asks for it.
+	/// </summary>
+	[Collection("Tabla BANCOS")]
+	public class PlantillaWordTests
+	{
+		[Fact]
+		public void UnPedidoDeCompraRellenaSuPlantillaWord()
+		{
+			string sBase = AppDomain.CurrentDomain.BaseDirectory;
+			Conexion.OnExternalApplicationStart(Path.Combine(sBase, "Conexiones", "ORATHOR"));
+			Configuration.OnExternalApplicationStart(Path.Combine(sBase, "Config"));
+			BBDD objBBDD = new BBDD(Conexion.CadenaConexion, TipoBD.OracleMS);
+			objBBDD.AbrirConexion();
+			// The database of .ci/start-db holds the base schema, without the templates table; one that
+			// CREACIONBBDD brought up keeps its table and loses only this test's row.
+			bool bCrear = objBBDD.ExecuteInt64("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'netplantillasword'") == 0;
+			if (bCrear)
+			{
+				NetPlantillasWord.Construir(objBBDD);
+				NetPlantillasWord.Construir1(objBBDD);
+			}
+			long lCodigo = 0;
+			try
+			{
+				lCodigo = NetPlantillasWord.InsertaNuevaPlantilla(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PedidosManuales, "Pedidos de Compra con Precios (estilo 01)", "PedCompraConPrecios_01.rtf", objBBDD);
+				objBBDD.InsertarFichero("NetPlantillasWord", "Documento", File.ReadAllBytes(Path.Combine(sBase, "PlantillasRTF", "PedCompraConPrecios_01.rtf")),
+					new ArrayList { "Codigo" }, new ArrayList { lCodigo });
+
+				Pedido objPedido = new Pedido { CodEmpresa = "01", NroPedido = 4711, FechaPedido = new DateTime(2024, 5, 6), FechaEntrega = new DateTime(2024, 5, 20), Nombre = "Ferralla Norte" };
+				string sSalida = Path.Combine(Path.GetTempPath(), "PedidoDeCompra.txt");
+				using (ICore core = CoreFactory.createCore())
+					core.PlantillaPedidoDeCompra(ConvertFileFormat.PlainText, ActionOnReturnReport.SaveFile, (int)lCodigo, sSalida, new BusinessContainer<Pedido> { objPedido });
+
+				string sTexto = File.ReadAllText(sSalida);
+				Assert.Contains("Pedidos de Compra con Precios (estilo 01)", sTexto);
+				Assert.Contains("4711", sTexto);
+				Assert.Contains(new DateTime(2024, 5, 6).ToShortDateString(), sTexto);
+				Assert.DoesNotContain("<<", sTexto);
+			}
+			finally
+			{
+				if (bCrear) NetPlantillasWord.Destruir(objBBDD);
+				else objBBDD.ExecuteNonQuery("DELETE FROM NetPlantillasWord WHERE Codigo = " + lCodigo);
+				objBBDD.CerrarConexion();
+			}
+		}
+	}
+}
