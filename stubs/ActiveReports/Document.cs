@@ -1,6 +1,6 @@
 // Stand-in for DataDynamics ActiveReports (not served): the Document a report run produces, a list
 // of pages, each holding what its sections printed (texts with their place, lines, boxes,
-// pictures). A page draws itself with System.Drawing for the viewer and the TIFF export, and
+// pictures). A page draws itself with System.Drawing for the viewer, the printer and the TIFF export, and
 // gives its text line by line for the other exports.
 using System;
 using System.Collections;
@@ -32,6 +32,34 @@ namespace DataDynamics.ActiveReports.Document
 		internal void OnPagesChanged() { PagesChanged?.Invoke(this, EventArgs.Empty); }
 
 		public void Dispose() { Pages.Clear(); }
+
+		private Printer printer;
+		/// <summary>The printer the pages go to (a PrintDocument: its PrinterSettings choose the printer).</summary>
+		public Printer Printer { get { return printer ?? (printer = new Printer(this)); } }
+
+		/// <summary>Sends every page to the printer; the dialogs the real library offers are not shown.</summary>
+		public bool Print(bool showPrintDialog, bool showPrintProgressDialog)
+		{
+			if (Pages.Count == 0) return false;
+			Printer.Print();
+			return true;
+		}
+	}
+
+	/// <summary>Prints the pages of a Document one per sheet, drawn by Page.Draw.</summary>
+	public class Printer : System.Drawing.Printing.PrintDocument
+	{
+		private readonly Document document;
+		private int next;
+		internal Printer(Document document) { this.document = document; }
+		protected override void OnBeginPrint(System.Drawing.Printing.PrintEventArgs e) { next = 0; base.OnBeginPrint(e); }
+		protected override void OnPrintPage(System.Drawing.Printing.PrintPageEventArgs e)
+		{
+			e.Graphics.PageUnit = GraphicsUnit.Display;
+			document.Pages[next++].Draw(e.Graphics, 100);
+			e.HasMorePages = next < document.Pages.Count;
+			base.OnPrintPage(e);
+		}
 	}
 
 	public class PagesCollection : IEnumerable

@@ -14,6 +14,7 @@ namespace Infragistics.Win.UltraWinTree
 {
     public enum NodeConnectorStyle { Default, None, Dotted, Solid, Dashed, Inset }
     public enum ShowExpansionIndicator { Default, Always, Never, CheckOnExpand, CheckOnDisplay }
+    public enum NodePosition { First, Last, Next, Previous }
 
     /// <summary>Look of a tree or node: appearances and image size.</summary>
     public partial class Override
@@ -26,7 +27,7 @@ namespace Infragistics.Win.UltraWinTree
     }
 
     /// <summary>Tree node with a Key (the WinForms Name) and Infragistics members.</summary>
-    public class UltraTreeNode : TreeNode
+    public partial class UltraTreeNode : TreeNode
     {
         TreeNodesCollection nodes;
         public UltraTreeNode() { }
@@ -43,6 +44,22 @@ namespace Infragistics.Win.UltraWinTree
         public CheckState CheckedState { get => Checked ? CheckState.Checked : CheckState.Unchecked; set => Checked = value == CheckState.Checked; }
         public Override Override { get; } = new Override();
         public UltraTree Control => TreeView as UltraTree;
+        /// <summary>The node before or after this one, or the first or last, among the nodes of its parent; null past either end.</summary>
+        public UltraTreeNode GetSibling(NodePosition position)
+        {
+            TreeNodeCollection siblings = base.Parent != null ? base.Parent.Nodes : TreeView?.Nodes;
+            switch (position)
+            {
+                case NodePosition.Previous: return PrevNode as UltraTreeNode;
+                case NodePosition.Next: return NextNode as UltraTreeNode;
+                case NodePosition.First: return siblings == null || siblings.Count == 0 ? null : siblings[0] as UltraTreeNode;
+                default: return siblings == null || siblings.Count == 0 ? null : siblings[siblings.Count - 1] as UltraTreeNode;
+            }
+        }
+        /// <summary>A WinForms tree node holds nothing to release.</summary>
+        public void Dispose() { }
+        /// <summary>Moves this node into the nodes given, at the index given.</summary>
+        public void Reposition(TreeNodesCollection nodes, int index) { Remove(); nodes.Insert(Math.Min(index, nodes.Count), this); }
         TreeNodeCollection hiddenIn; int hiddenAt;
         /// <summary>A hidden node is taken out of its collection and put back at its place when shown.</summary>
         public bool Visible
@@ -106,7 +123,7 @@ namespace Infragistics.Win.UltraWinTabs
 namespace Infragistics.Win.UltraWinTabControl
 {
     /// <summary>A tab: its Text is shown on its TabPage.</summary>
-    public class UltraTab
+    public partial class UltraTab
     {
         string text; UltraTabPageControl page; bool visible = true;
         internal UltraTabControl Control;
@@ -119,6 +136,7 @@ namespace Infragistics.Win.UltraWinTabControl
         public bool Visible { get => visible; set { visible = value; Control?.Rebuild(); } }
         public bool Enabled { get => page == null || page.Enabled; set { if (TabPage == null) TabPage = new UltraTabPageControl(); page.Enabled = value; } }
         public Appearance Appearance { get; set; } = new Appearance();
+        public Appearance SelectedAppearance { get; set; } = new Appearance();
         public int Index => Control == null ? -1 : Control.Tabs.IndexOf(this);
         public bool Selected { get => Control != null && Control.SelectedTab == this; set { if (value && Control != null) Control.SelectedTab = this; } }
         public bool Active { get => Selected; set => Selected = value; }
@@ -166,22 +184,32 @@ namespace Infragistics.Win.UltraWinTabControl
     public delegate void SelectedTabChangedEventHandler(object sender, SelectedTabChangedEventArgs e);
 
     /// <summary>Tab control whose pages are the TabPages of its Tabs; switching raises SelectedTabChanged.</summary>
-    public class UltraTabControl : TabControl, ISupportInitialize
+    /// <summary>Infragistics' base of the tab controls: code casts to it to reach Tabs and SelectedTab.</summary>
+    public abstract class UltraTabControlBase : TabControl
+    {
+        public abstract UltraTabsCollection Tabs { get; }
+        public new abstract UltraTab SelectedTab { get; set; }
+    }
+
+    public partial class UltraTabControl : UltraTabControlBase, ISupportInitialize
     {
         UltraTab previous; bool rebuilding;
-        public UltraTabControl() { Tabs = new UltraTabsCollection(this); SharedControls = new SharedControlsCollection(ShowShared); }
-        public UltraTabsCollection Tabs { get; }
+        public UltraTabControl() { tabs = new UltraTabsCollection(this); SharedControls = new SharedControlsCollection(ShowShared); }
+        readonly UltraTabsCollection tabs;
+        public override UltraTabsCollection Tabs => tabs;
         public UltraTabSharedControlsPage SharedControlsPage { get; set; }
+        public Appearance SelectedTabAppearance { get; set; } = new Appearance();
+        public Appearance TabHeaderAreaAppearance { get; set; } = new Appearance();
         /// <summary>Controls shown on every tab: they move to the page of the selected tab.</summary>
         public SharedControlsCollection SharedControls { get; }
         public DefaultableBoolean UseHotTracking { get => HotTrack ? DefaultableBoolean.True : DefaultableBoolean.False; set => HotTrack = value == DefaultableBoolean.True; }
         public DefaultableBoolean UseFlatMode { get; set; }
         public bool AllowTabMoving { get; set; }
-        internal void ShowShared() { if (base.SelectedTab != null) foreach (var control in SharedControls) base.SelectedTab.Controls.Add(control); }
+        internal void ShowShared() { if (((TabControl)this).SelectedTab != null) foreach (var control in SharedControls) ((TabControl)this).SelectedTab.Controls.Add(control); }
         public Infragistics.Win.UltraWinTabs.TabOrientation TabOrientation { get; set; }
         public Infragistics.Win.UltraWinTabs.TextOrientation TextOrientation { get; set; }
         public Appearance Appearance { get; set; } = new Appearance();
-        public new UltraTab SelectedTab { get => (base.SelectedTab as UltraTabPageControl)?.Tab; set { if (value?.TabPage != null) base.SelectedTab = value.TabPage; } }
+        public override UltraTab SelectedTab { get => (((TabControl)this).SelectedTab as UltraTabPageControl)?.Tab; set { if (value?.TabPage != null) ((TabControl)this).SelectedTab = value.TabPage; } }
         public UltraTab ActiveTab { get => SelectedTab; set => SelectedTab = value; }
         public event SelectedTabChangedEventHandler SelectedTabChanged;
         protected override void OnSelectedIndexChanged(EventArgs e)
@@ -349,11 +377,12 @@ namespace Infragistics.Win.UltraWinStatusBar
     }
 
     /// <summary>Status strip showing one item per visible panel.</summary>
-    public class UltraStatusBar : StatusStrip, ISupportInitialize
+    public partial class UltraStatusBar : StatusStrip, ISupportInitialize
     {
         public UltraStatusBar() { Panels = new UltraStatusPanelsCollection(this); }
         public UltraStatusPanelsCollection Panels { get; }
         public Appearance Appearance { get; set; } = new Appearance();
+        public UIElementBorderStyle BorderStyle { get; set; }
         internal void Rebuild()
         {
             SuspendLayout(); Items.Clear();

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public enum NumericType { Integer, Double, Decimal }
+    public enum NumericType { Integer, Double, Decimal, Currency = Decimal }
 
     /// <summary>Text box holding a typed Value: Parse reads the text, Format writes it back.</summary>
     public class TextEditorControlBase : TextBox, ISupportInitialize
@@ -55,8 +55,23 @@ namespace Infragistics.Win.UltraWinEditors
             Show();
             base.OnValidating(e);
         }
-        protected override void OnEnter(EventArgs e) { base.OnEnter(e); AfterEnterEditMode?.Invoke(this, e); }
-        protected override void OnLeave(EventArgs e) { base.OnLeave(e); AfterExitEditMode?.Invoke(this, e); }
+        /// <summary>Raised on entering the editor; cancelling keeps the text from being edited until it is left.</summary>
+        public event CancelEventHandler BeforeEnterEditMode;
+        bool editCancelled;
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            var before = new CancelEventArgs();
+            BeforeEnterEditMode?.Invoke(this, before);
+            if (before.Cancel) { if (!ReadOnly) { ReadOnly = true; editCancelled = true; } return; }
+            AfterEnterEditMode?.Invoke(this, e);
+        }
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            if (editCancelled) { ReadOnly = false; editCancelled = false; return; }
+            AfterExitEditMode?.Invoke(this, e);
+        }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -68,13 +83,22 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
     /// <summary>Number editor: Value is int, double or decimal after NumericType; MaskInput gives the decimals shown.</summary>
-    public partial class UltraNumericEditor : TextEditorControlBase
+    /// <summary>Infragistics' bases of the masked editors: code casts to them to set TabNavigation, DisplayStyle, PromptChar.</summary>
+    public class UltraWinEditorMaskedControlBase : TextEditorControlBase
+    {
+        public Infragistics.Win.UltraWinMaskedEdit.MaskedEditTabNavigation TabNavigation { get; set; }
+    }
+    public class UltraNumericEditorBase : UltraWinEditorMaskedControlBase
+    {
+        public string MaskInput { get; set; }
+    }
+
+    public partial class UltraNumericEditor : UltraNumericEditorBase
     {
         public UltraNumericEditor() { Nullable = false; TextAlign = HorizontalAlignment.Right; Value = 0; }
         public NumericType NumericType { get; set; }
         public object MinValue { get; set; }
         public object MaxValue { get; set; }
-        public string MaskInput { get; set; }
         public string FormatString { get; set; }
         public ButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
         protected virtual Type ValueType => NumericType == NumericType.Integer ? typeof(int) : NumericType == NumericType.Double ? typeof(double) : typeof(decimal);
@@ -111,12 +135,13 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
     /// <summary>Date editor: Value is a DateTime, or null when empty and Nullable.</summary>
-    public class UltraDateTimeEditor : TextEditorControlBase
+    public partial class UltraDateTimeEditor : TextEditorControlBase
     {
         public string FormatString { get; set; }
         public string MaskInput { get; set; }
-        public object MinDate { get; set; }
-        public object MaxDate { get; set; }
+        /// <summary>The earliest and latest dates the editor takes (the earliest also stands for an empty date).</summary>
+        public DateTime MinDate { get; set; } = DateTime.MinValue;
+        public DateTime MaxDate { get; set; } = DateTime.MaxValue;
         public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
         public DateTime DateTime { get => Value is DateTime date ? date : DateTime.Today; set => Value = value; }
         protected override object EmptyValue() => Nullable ? null : (object)DateTime.Today;
@@ -125,7 +150,7 @@ namespace Infragistics.Win.UltraWinEditors
         {
             if (text.Trim().Length == 0) return EmptyValue();
             DateTime date = DateTime.Parse(text, CultureInfo.CurrentCulture);
-            if ((MinDate != null && date < System.Convert.ToDateTime(MinDate)) || (MaxDate != null && date > System.Convert.ToDateTime(MaxDate)))
+            if (date < MinDate || date > MaxDate)
                 throw new ArgumentOutOfRangeException(nameof(text), text, "Fuera de rango");
             return date;
         }
@@ -237,7 +262,7 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
     /// <summary>Picture box whose Image may be set as any object (only images are shown).</summary>
-    public class UltraPictureBox : PictureBox
+    public partial class UltraPictureBox : PictureBox
     {
         public new object Image { get => base.Image; set => base.Image = value as Image; }
         public Color BorderShadowColor { get; set; }
@@ -277,7 +302,7 @@ namespace Infragistics.Win.UltraWinEditors
 namespace Infragistics.Win.UltraWinMaskedEdit
 {
     public enum MaskMode { Raw, IncludeLiterals, IncludePromptChars, IncludeBoth, IncludeLiteralsWithPadding }
-    public enum EditAsType { UseSpecifiedMask, String, Integer, Double, Currency, Date, Time, DateTime, Text, DecimalNumber }
+    public enum EditAsType { UseSpecifiedMask, String, Integer, Double, Currency, Date, Time, DateTime, Text, DecimalNumber, Numeric, UInt64 }
 
     /// <summary>Masked text box; InputMask in the Infragistics mask language is turned into the WinForms one, DataMode says what Value holds.</summary>
     public partial class UltraMaskedEdit : MaskedTextBox, ISupportInitialize
@@ -314,7 +339,6 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 
 namespace Infragistics.Win.Misc
 {
-    public enum UIElementButtonStyle { Default, Button, Button3D, Flat, Borderless, Office2003ToolbarButton, Office2007RibbonButton, VisualStudio2005Button, WindowsVistaButton }
     public enum GroupBoxViewStyle { Default, Office2000, OfficeXP, Office2003, VisualStudio2005, Office2007, XP, Rectangular }
 
     /// <summary>Button with an Infragistics appearance (image, colours, alignment).</summary>
@@ -326,6 +350,16 @@ namespace Infragistics.Win.Misc
         public UIElementButtonStyle ButtonStyle { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
         public bool ShowFocusRect { get; set; }
+        public bool WrapText { get; set; } = true;
+    }
+
+    /// <summary>Infragistics' base of its labels and buttons; code casts a label to it to set UseMnemonic on the label.</summary>
+    public class ControlBase
+    {
+        readonly Label label;
+        ControlBase(Label label) { this.label = label; }
+        public bool UseMnemonic { get => label.UseMnemonic; set => label.UseMnemonic = value; }
+        public static explicit operator ControlBase(UltraLabel label) => new ControlBase(label);
     }
 
     /// <summary>Label with an Infragistics appearance.</summary>

@@ -28,7 +28,7 @@ namespace Infragistics.Win.UltraWinGrid
     public enum AutoFitStyle { None, ResizeAllColumns, ExtendLastColumn }
     public enum RowSelectorNumberStyle { None, DataRowIndex, RowIndex, VisibleIndex, ListIndex }
     public enum AllowRowSummaries { Default, False, True, BasedOnDataType, SingleSummary, SingleSummaryBasedOnDataType }
-    public enum ColumnStyle { Default, Edit, EditButton, CheckBox, TriStateCheckBox, DropDown, DropDownList, DropDownValidate, Button, DropDownCalendar, Date, DateWithoutDropDown, Time, DateTime, Currency, Integer, Double, URL, Image }
+    public enum ColumnStyle { Default, Edit, EditButton, CheckBox, TriStateCheckBox, DropDown, DropDownList, DropDownValidate, Button, DropDownCalendar, Date, DateWithoutDropDown, Time, DateTime, Currency, Integer, Double, URL, Image, IntegerWithSpin }
     public enum RowSizing { Default, Fixed, Free, AutoFixed, AutoFree, Synchronized }
     public enum SupportDataErrorInfo { None, RowsOnly, CellsOnly, RowsAndCells }
     [Flags] public enum PropertyCategories { None = 0, AppearanceCollection = 1, Bands = 2, ColScrollRegions = 4, General = 8, Groups = 16, RowScrollRegions = 32, SortedColumns = 64, UnboundColumns = 128, ValueLists = 256, Summaries = 512, ColumnFilters = 1024, All = 2047 }
@@ -154,7 +154,7 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>A level of the data: band 0 is the bound list, each child band a relation of its parent's rows.</summary>
-    public class UltraGridBand
+    public partial class UltraGridBand
     {
         internal UltraGridBand(UltraGridBase grid, UltraGridBand parent, string key) { Grid = grid; ParentBand = parent; Key = key; Columns = new ColumnsCollection(this); }
         public UltraGridBase Grid { get; }
@@ -190,25 +190,25 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class ColumnHeader
+    public partial class ColumnHeader : HeaderBase
     {
         string caption; int visiblePosition = -1; readonly UltraGridColumn column;
         internal ColumnHeader(UltraGridColumn column) { this.column = column; }
         public UltraGridColumn Column => column;
         public string Caption { get => caption ?? column.Key; set { caption = value; column.Sync(); } }
         public int VisiblePosition { get => visiblePosition < 0 ? column.Index : visiblePosition; set { visiblePosition = value; column.Band.Grid.SyncColumns(); } }
-        public Appearance Appearance { get; set; } = new Appearance();
+        public AppearanceBase Appearance { get; set; } = new Appearance();
         public string ToolTipText { get; set; }
         public bool Fixed { get; set; }
     }
 
     /// <summary>A column of a band: bound to a property of the rows, or unbound (values kept in the rows).</summary>
-    public partial class UltraGridColumn
+    public partial class UltraGridColumn : Infragistics.Shared.KeyedSubObjectBase
     {
         bool hidden; int width; string format; Activation activation; internal PropertyDescriptor Property;
         internal UltraGridColumn(UltraGridBand band, string key, PropertyDescriptor property) { Band = band; Key = key; Property = property; Header = new ColumnHeader(this); }
         public UltraGridBand Band { get; internal set; }
-        public string Key { get; }
+        public override string Key { get; }
         public int Index => Band.Columns.List.IndexOf(this);
         public bool IsBound => Property != null;
         public Type DataType { get => Property?.PropertyType ?? dataType ?? typeof(string); set => dataType = value; }
@@ -315,9 +315,11 @@ namespace Infragistics.Win.UltraWinGrid
         public void Add(UltraGridColumn column, bool descending)
         {
             list.Remove(column); list.Add(column);
-            if (column.View != null) band.Grid.Sort(column.View, descending ? ListSortDirection.Descending : ListSortDirection.Ascending);
+            // The rows are the bound list's: an unbound column (values kept beside the list) is recorded as sorted only.
+            if (column.View != null && column.IsBound) band.Grid.Sort(column.View, descending ? ListSortDirection.Descending : ListSortDirection.Ascending);
         }
         public void Clear() => list.Clear();
+        public bool Contains(UltraGridColumn column) => list.Contains(column);
         public IEnumerator<UltraGridColumn> GetEnumerator() => list.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -457,12 +459,17 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridColumn SourceColumn { get; set; }
         public string DisplayFormat { get; set; }
         public Appearance Appearance { get; set; } = new Appearance();
+        public IFormatProvider DisplayFormatProvider { get; set; }
+        public SummaryPosition SummaryPosition { get; set; }
+        /// <summary>The column under which the summary shows (with SummaryPosition.UseSummaryPositionColumn).</summary>
+        public UltraGridColumn SummaryPositionColumn { get; set; }
     }
     public enum SummaryType { Average, Count, Maximum, Minimum, Sum, Custom, Formula }
     public class SummarySettingsCollection : List<SummarySettings>
     {
         public SummarySettings Add(SummaryType type, UltraGridColumn column) { var summary = new SummarySettings { SummaryType = type, SourceColumn = column, Key = column?.Key }; Add(summary); return summary; }
         public SummarySettings Add(string key, SummaryType type, UltraGridColumn column) { var summary = Add(type, column); summary.Key = key; return summary; }
+        public SummarySettings Add(SummaryType type, ICustomSummaryCalculator calculator, UltraGridColumn column, SummaryPosition position, UltraGridColumn positionColumn) { var summary = Add(type, column); summary.SummaryPosition = position; summary.SummaryPositionColumn = positionColumn; return summary; }
     }
 
     /// <summary>What is selected: rows and cells of the grid.</summary>
@@ -623,8 +630,9 @@ namespace Infragistics.Win.UltraWinGrid
             DisplayLayout.Bands.List.Clear(); rows.Clear();
             IList list = List;
             DataTable table = dataSource is DataSet set ? set.Tables[Member] : dataSource as DataTable;
-            // A list's band is named as Infragistics names it: the list's own name (ITypedList), else its item type's.
-            if (list != null) AddBand(null, table?.TableName ?? (Member.Length == 0 ? ListBindingHelper.GetListName(dataSource, null) : Member), table, list, old);
+            // A list's band is named as Infragistics names it: the list's own name (ITypedList), else its item type's
+            // (a BindingSource's by its inner list: Mono's BindingSource names an empty list "Object").
+            if (list != null) AddBand(null, table?.TableName ?? (Member.Length == 0 ? ListBindingHelper.GetListName(dataSource is BindingSource bindingSource ? bindingSource.List : dataSource, null) : Member), table, list, old);
             else DisplayLayout.Bands.List.Add(old.Find(b => b.ParentBand == null) ?? new UltraGridBand(this, null, Member));
             base.DataMember = string.Empty; base.DataSource = list;
             watched = List as IBindingList; if (watched != null) watched.ListChanged += OnListChanged;
@@ -842,5 +850,11 @@ namespace Infragistics.Shared
     public abstract class SubObjectBase
     {
         public object Tag { get; set; }
+    }
+
+    /// <summary>A sub-object with a key (a grid column): code casts to it to read the key.</summary>
+    public abstract class KeyedSubObjectBase : SubObjectBase
+    {
+        public abstract string Key { get; }
     }
 }

@@ -30,6 +30,31 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
         public UltraGridExcelExporter(IContainer container) { container?.Add(this); }
         public event CellExportingEventHandler CellExporting;
 
+        /// <summary>Writes the grid's rows (and their child bands, indented) into a worksheet of an Infragistics.Excel workbook: a line of captions per band, then a line per row.</summary>
+        public void Export(UltraGrid grid, Infragistics.Excel.Worksheet worksheet)
+        {
+            int rowNumber = 0;
+            void Band(RowsCollection rows, int level)
+            {
+                if (rows.Count == 0) return;
+                List<UltraGridColumn> columns = Visible(rows.Band);
+                for (int c = 0; c < columns.Count; c++) worksheet.Rows[rowNumber].Cells[level + c].Value = columns[c].Header.Caption;
+                rowNumber++;
+                foreach (var row in rows)
+                {
+                    for (int c = 0; c < columns.Count; c++)
+                    {
+                        var e = new CellExportingEventArgs(row, columns[c], row.Cells[columns[c]].Value, rowNumber, level + c);
+                        CellExporting?.Invoke(this, e);
+                        if (!e.Cancel) worksheet.Rows[rowNumber].Cells[level + c].Value = e.Value is DBNull ? null : e.Value;
+                    }
+                    rowNumber++;
+                    foreach (var child in row.ChildBands) if (!child.Band.Hidden) Band(child.Rows, level + 1);
+                }
+            }
+            Band(grid.Rows, 0);
+        }
+
         public void Export(UltraGrid grid, string fileName)
         {
             using (var document = SpreadsheetDocument.Create(fileName, SpreadsheetDocumentType.Workbook))

@@ -11,11 +11,11 @@ using System.Windows.Forms;
 namespace Infragistics.Win
 {
     public enum HeaderStyle { Default, Standard, XPThemed, WindowsXPCommand, WindowsVista }
-    public enum TextTrimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+    public enum TextTrimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath, NoneWithLineLimit, EllipsisWithoutCharacter, EllipsisRight = EllipsisCharacter }
     public enum GradientAlignment { Default, Element, Client, Form, Container }
     public enum ImageBackgroundStyle { Default, Centered, Stretched, Tiled }
 
-    public partial class Appearance
+    public partial class AppearanceBase
     {
         public TextTrimming TextTrimming { get; set; }
         public GradientAlignment BackGradientAlignment { get; set; }
@@ -52,7 +52,7 @@ namespace Infragistics.Win.UltraWinGrid
 {
     using Infragistics.Win.UltraWinScrollBar;
 
-    public enum HeaderClickAction { Default, Select, SortSingle, SortMulti, SortMultiForCurrentBand, ExternalSortSingle, ExternalSortMulti }
+    public enum HeaderClickAction { Default, Select, SortSingle, SortMulti, SortMultiForCurrentBand, ExternalSortSingle, ExternalSortMulti, SortMultiSelect }
     public enum FilterUIType { Default, HeaderIcons, FilterRow }
     public enum FilterEvaluationTrigger { Default, OnCellValueChange, OnEnterKey, OnEnterKeyOrLeaveCell, OnEnterKeyOrLeaveRow, OnLeaveCell, OnLeaveRow }
     public enum FilterOperatorLocation { Default, WithOperand, AboveOperand, Hidden }
@@ -63,7 +63,9 @@ namespace Infragistics.Win.UltraWinGrid
     public enum ScrollBounds { ScrollToLastItem, ScrollToFill }
     public enum ScrollStyle { Default, Immediate, Deferred }
     public enum Scrollbars { Default, None, Horizontal, Vertical, Both, Automatic }
-    public enum UseScrollWindow { None, OnlyColumnHeaders, VisibleRows }
+    public enum UseScrollWindow { None, OnlyColumnHeaders, VisibleRows, VerticalOnly, ScrollArea }
+    public enum RowFilterMode { Default, AllRowsInBand, SiblingRowsOnly }
+    public enum FixedHeaderIndicator { Default, Button, InSwapDropDown, None }
     public enum GridRowType { DataRow, GroupByRow }
     public enum ExcludeFromColumnChooser { Default, True, False }
     public enum Nullable { Automatic, Null, EmptyString, Nothing, Disallow }
@@ -88,6 +90,8 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance CardAreaAppearance { get; set; } = new Appearance();
         public Appearance GroupByRowAppearance { get; set; } = new Appearance();
         public Appearance TemplateAddRowAppearance { get; set; } = new Appearance();
+        public RowFilterMode RowFilterMode { get; set; }
+        public FixedHeaderIndicator FixedHeaderIndicator { get; set; }
     }
 
     public partial class GroupByBox
@@ -116,6 +120,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UseScrollWindow UseScrollWindow { get; set; }
         public ScrollBarLook ScrollBarLook { get; } = new ScrollBarLook();
         public bool PriorityScrolling { get; set; }
+        public int InterBandSpacing { get; set; }
     }
 
     public partial class BandsCollection
@@ -182,5 +187,13 @@ namespace Infragistics.Win.UltraWinGrid
     {
         /// <summary>Raised before the active row is left; cancelling keeps it active.</summary>
         public event CancelEventHandler BeforeRowDeactivate;
+        /// <summary>Forgets the band and column settings kept from earlier data sources: the next one starts afresh.</summary>
+        public void ResetDisplayLayout()
+        {
+            DisplayLayout.Bands.List.Clear();
+            DisplayLayout.Bands.List.Add(new UltraGridBand(this, null, string.Empty));
+            if (DataSource == null) Columns.Clear();
+        }
+        public void ResetLayouts() => Layouts.Clear();
     }
 }

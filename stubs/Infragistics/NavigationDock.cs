@@ -171,7 +171,7 @@ namespace Infragistics.Win.UltraWinDock
     }
 
     /// <summary>A pane holding one control of the form.</summary>
-    public class DockableControlPane : DockablePaneBase
+    public partial class DockableControlPane : DockablePaneBase
     {
         public DockableControlPane() { Id = Guid.NewGuid(); }
         public DockableControlPane(Guid id, Guid floatingParentId, int floatingIndex, Guid dockedParentId, int dockedIndex) { Id = id; }
@@ -183,7 +183,7 @@ namespace Infragistics.Win.UltraWinDock
     public class DockablePanesCollection : Collection<DockablePaneBase> { public void AddRange(DockablePaneBase[] panes) { foreach (var pane in panes) Add(pane); } }
 
     /// <summary>An area of the form that groups panes.</summary>
-    public class DockAreaPane : DockablePaneBase
+    public partial class DockAreaPane : DockablePaneBase
     {
         public DockAreaPane(DockedLocation location, Guid id) { DockedLocation = location; Id = id; }
         public DockedLocation DockedLocation { get; set; }
@@ -199,7 +199,7 @@ namespace Infragistics.Win.UltraWinDock
     public delegate void CancelablePaneButtonEventHandler(object sender, CancelablePaneButtonEventArgs e);
 
     /// <summary>Keeps the form's dock areas and panes.</summary>
-    public class UltraDockManager : Component, ISupportInitialize
+    public partial class UltraDockManager : Component, ISupportInitialize
     {
         public UltraDockManager() { }
         public UltraDockManager(IContainer container) { container?.Add(this); }

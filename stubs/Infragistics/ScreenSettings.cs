@@ -74,7 +74,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 namespace Infragistics.Win.UltraWinMaskedEdit
 {
-    public enum MaskedEditTabNavigation { NextSection, NextControl }
+    public enum MaskedEditTabNavigation { NextSection, NextControl, Application, NextItem }
 
     public partial class UltraMaskedEdit
     {
@@ -86,10 +86,6 @@ namespace Infragistics.Win.UltraWinEditors
 {
     using Infragistics.Win.UltraWinMaskedEdit;
 
-    public partial class UltraNumericEditor
-    {
-        public MaskedEditTabNavigation TabNavigation { get; set; }
-    }
 
     public partial class UltraCheckEditor
     {
@@ -144,7 +140,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
     public partial class ComboBoxTool
     {
-        public Appearance EditAppearance { get; set; } = new Appearance();
+        public AppearanceBase EditAppearance { get; set; } = new Appearance();
     }
 }
 

@@ -13,16 +13,16 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinToolbars
 {
     public enum DockedPosition { Top, Bottom, Left, Right, Floating }
-    public enum ToolDisplayStyle { Default, DefaultForToolType, ImageOnlyOnToolbars, TextOnlyAlways, TextOnlyInMenus, ImageAndText }
+    public enum ToolDisplayStyle { Default, DefaultForToolType, ImageOnlyOnToolbars, TextOnlyAlways, TextOnlyInMenus, ImageAndText, ImageOnly = ImageOnlyOnToolbars, ImageOnlyOnMenus = 6 }
     public enum StateButtonToolbarDisplayStyle { Glyph, IconAndText, Default }
     public enum StateButtonMenuDisplayStyle { DisplayCheckmark, DisplayToolImage }
     public enum RibbonToolSize { Default, ImageOnly, Small, Normal, Medium, Large }
     public enum RibbonGroupToolLayoutDirection { Default, TopToBottom, LeftToRight }
     public enum LabelMenuDisplayStyle { Default, Caption, IconAndDescription }
     public enum ItemStyle { Default, ImageOnly, TextOnly, ImageAndText, TextPictureRight, TextPictureBelow }
-    public enum DropDownArrowStyle { Default, None, Standard, SplitButton, Segmented }
+    public enum DropDownArrowStyle { Default, None, Standard, SplitButton, Segmented, DoubleBar }
     public enum MiniToolbarAutoShow { Default, Disabled }
-    public enum ToolbarStyle { Default, Office2000, OfficeXP, Office2003, VisualStudio2005, Office2007, WindowsVista }
+    public enum ToolbarStyle { Default, Office2000, OfficeXP, Office2003, VisualStudio2005, Office2007, WindowsVista, Professional }
     public enum ToolbarEventIds { ToolClick, ToolValueChanged, GalleryToolItemClick, GalleryToolActiveItemChange, BeforeToolDropdown, AfterToolCloseup }
 
     public class AppearancesSmall { public Appearance Appearance { get; set; } = new Appearance(); }
@@ -68,13 +68,15 @@ namespace Infragistics.Win.UltraWinToolbars
         public object Tag { get; set; }
         public SharedProps SharedProps { get; }
         public InstanceProps InstanceProps { get; } = new InstanceProps();
+        /// <summary>The control a container tool shows (a popup container drops it down).</summary>
+        public virtual Control Control { get; set; }
         public UltraToolbarsManager ToolbarsManager { get; internal set; }
         public bool EnabledResolved => SharedProps.Enabled;
         internal string Caption => SharedProps.Caption ?? Key;
         internal UltraToolbarsManager Manager => ToolbarsManager;
         internal virtual void Clicked() => Manager?.RaiseToolClick(this, null);
         internal virtual ToolStripItem Create() { var button = new ToolStripButton(); button.Click += (sender, e) => Clicked(); return button; }
-        internal ToolStripItem Render() { var item = Create(); Items.Add(item); Show(item); return item; }
+        internal ToolStripItem Render() { var item = Create(); Items.Add(item); Show(item); item.MouseEnter += (sender, e) => Manager?.RaiseMouseEnterElement(this); return item; }
         internal void Refresh() { foreach (var item in Items) Show(item); }
         internal virtual void Show(ToolStripItem item)
         {
@@ -166,8 +168,10 @@ namespace Infragistics.Win.UltraWinToolbars
         string text;
         public TextBoxTool(string key) : base(key) { }
         public string Text { get => text; set { text = value; Refresh(); } }
+        /// <summary>Colours and font of the text box (the forms copy the company box's one to the title boxes).</summary>
+        public AppearanceBase EditAppearance { get; set; } = new Appearance();
         internal override ToolStripItem Create() { var box = new ToolStripTextBox(); box.TextChanged += (sender, e) => { text = box.Text; Manager?.RaiseToolValueChanged(this); }; return box; }
-        internal override void Show(ToolStripItem item) { item.Enabled = SharedProps.Enabled; item.Visible = SharedProps.Visible; if (item.Text != (text ?? "")) item.Text = text ?? ""; }
+        internal override void Show(ToolStripItem item) { item.Enabled = SharedProps.Enabled; item.Visible = SharedProps.Visible; if (item.Text != (text ?? "")) item.Text = text ?? ""; if (item is ToolStripTextBox box) EditAppearance?.ApplyTo(box.TextBox); }
     }
 
     /// <summary>Colour button: opens the colour dialog; a chosen colour raises ToolValueChanged.</summary>
@@ -273,10 +277,12 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         public PopupMenuTool(string key) : base(key) { Tools = new ToolsCollection(null); }
         public ToolsCollection Tools { get; }
+        public PopupMenuSettings Settings { get; } = new PopupMenuSettings();
+        public DropDownArrowStyle DropDownArrowStyle { get; set; }
         internal override ToolStripItem Create()
         {
             var button = new ToolStripDropDownButton();
-            button.DropDownOpening += (sender, e) => { button.DropDownItems.Clear(); foreach (var tool in Tools) button.DropDownItems.Add(Manager.Root(tool).RenderInMenu()); };
+            button.DropDownOpening += (sender, e) => { Manager?.RaiseBeforeToolDropdown(this); button.DropDownItems.Clear(); foreach (var tool in Tools) button.DropDownItems.Add(Manager.Root(tool).RenderInMenu()); };
             return button;
         }
     }
@@ -285,7 +291,7 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         public ControlContainerTool(string key) : base(key) { }
         public string ControlName { get; set; }
-        public Control Control { get; set; }
+        public override Control Control { get; set; }
         internal override ToolStripItem Create() => Control == null ? new ToolStripLabel() : (ToolStripItem)new ToolStripControlHost(Control);
     }
 
@@ -297,18 +303,25 @@ namespace Infragistics.Win.UltraWinToolbars
         public ToolBase this[string key] { get { foreach (var tool in this) if (tool.Key == key) return tool; throw new KeyNotFoundException(key); } }
         public bool Exists(string key) { foreach (var tool in this) if (tool.Key == key) return true; return false; }
         public void AddRange(ToolBase[] tools) { foreach (var tool in tools) Add(tool); }
+        public ToolBase GetItem(int index) => this[index];
         public ToolBase AddTool(string key) { foreach (var tool in manager.Tools) if (tool.Key == key) { Add(tool); return tool; } throw new KeyNotFoundException(key); }
         public void AddToolRange(string[] keys) { foreach (var key in keys) AddTool(key); }
         protected override void InsertItem(int index, ToolBase item) { if (manager != null) item.ToolbarsManager = manager; base.InsertItem(index, item); }
     }
 
     /// <summary>A toolbar: a ToolStrip of its tools (a MenuStrip for the main menu bar).</summary>
-    public class UltraToolbar
+    /// <summary>What toolbars share: their tools.</summary>
+    public abstract class UltraToolbarBase
+    {
+        public abstract ToolsCollection Tools { get; }
+    }
+
+    public partial class UltraToolbar : UltraToolbarBase
     {
         public UltraToolbar(string key) { Key = key; Tools = new ToolsCollection(null); }
         public string Key { get; }
         public string Text { get; set; }
-        public ToolsCollection Tools { get; }
+        public override ToolsCollection Tools { get; }
         /// <summary>The tools placed on this toolbar itself (the same collection as Tools).</summary>
         public ToolsCollection NonInheritedTools => Tools;
         public DockedPosition DockedPosition { get; set; }
@@ -317,6 +330,8 @@ namespace Infragistics.Win.UltraWinToolbars
         public bool IsMainMenuBar { get; set; }
         public bool Visible { get; set; } = true;
         public bool IsStockToolbar { get; set; }
+        public Point FloatingLocation { get; set; }
+        public Size FloatingSize { get; set; }
     }
 
     public class UltraToolbarsCollection : Collection<UltraToolbar>
@@ -415,6 +430,9 @@ namespace Infragistics.Win.UltraWinToolbars
         public GalleryToolItem Item { get; }
     }
     public delegate void ToolEventHandler(object sender, ToolEventArgs e);
+    /// <summary>Raised before a menu tool drops its tools down, so they can be enabled for the moment.</summary>
+    public class BeforeToolDropdownEventArgs : ToolEventArgs { public BeforeToolDropdownEventArgs(ToolBase tool) : base(tool) { } public bool Cancel { get; set; } }
+    public delegate void BeforeToolDropdownEventHandler(object sender, BeforeToolDropdownEventArgs e);
     public delegate void ToolClickEventHandler(object sender, ToolClickEventArgs e);
     public delegate void GalleryToolItemEventHandler(object sender, GalleryToolItemEventArgs e);
 
@@ -457,7 +475,9 @@ namespace Infragistics.Win.UltraWinToolbars
         public event GalleryToolItemEventHandler GalleryToolItemClick, GalleryToolActiveItemChange;
 
         internal void RaiseToolClick(ToolBase tool, ListToolItem item) { if (EventManager.IsEnabled(ToolbarEventIds.ToolClick)) ToolClick?.Invoke(this, new ToolClickEventArgs(tool, item)); }
-        internal void RaiseToolValueChanged(ToolBase tool) { if (EventManager.IsEnabled(ToolbarEventIds.ToolValueChanged)) ToolValueChanged?.Invoke(this, new ToolEventArgs(tool)); }
+        public event BeforeToolDropdownEventHandler BeforeToolDropdown;
+        internal void RaiseBeforeToolDropdown(ToolBase tool) { if (EventManager.IsEnabled(ToolbarEventIds.BeforeToolDropdown)) BeforeToolDropdown?.Invoke(this, new BeforeToolDropdownEventArgs(tool)); }
+        internal void RaiseToolValueChanged(ToolBase tool) { if (EventManager.IsEnabled(ToolbarEventIds.ToolValueChanged)) { ToolValueChanged?.Invoke(this, new ToolEventArgs(tool)); (tool as ComboBoxTool)?.RaiseOwnValueChanged(this); } }
         internal void RaiseGalleryEvent(ToolbarEventIds id, PopupGalleryTool tool, GalleryToolItem item)
         {
             if (!EventManager.IsEnabled(id)) return;
@@ -530,7 +550,7 @@ namespace Infragistics.Win.UltraWinToolbars
             var entry = new ToolStripMenuItem(); tool.Items.Add(entry); tool.Show(entry);
             if (tool is PopupMenuTool menu)
             {
-                entry.DropDownOpening += (sender, e) => { entry.DropDownItems.Clear(); foreach (var child in menu.Tools) entry.DropDownItems.Add(tool.Manager.Root(child).RenderInMenu()); };
+                entry.DropDownOpening += (sender, e) => { tool.Manager?.RaiseBeforeToolDropdown(menu); entry.DropDownItems.Clear(); foreach (var child in menu.Tools) entry.DropDownItems.Add(tool.Manager.Root(child).RenderInMenu()); };
                 entry.DropDownItems.Add(new ToolStripSeparator());
             }
             else entry.Click += (sender, e) => tool.Clicked();

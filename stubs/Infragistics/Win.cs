@@ -10,12 +10,12 @@ using System.Windows.Forms;
 namespace Infragistics.Win
 {
     public enum DefaultableBoolean { Default, True, False }
-    public enum EmbeddableElementDisplayStyle { Default, Standard, Office2000, OfficeXP, Office2003, VisualStudio2005, Office2007, ScenicRibbon, WindowsVista, Flat, FixedDropDown, HighlightAlternate }
+    public enum EmbeddableElementDisplayStyle { Default, Standard, Office2000, OfficeXP, Office2003, VisualStudio2005, Office2007, ScenicRibbon, WindowsVista, Flat, FixedDropDown, HighlightAlternate, UltraFlat, FlatBorderless, StandardAlternate }
     public enum HAlign { Default, Left, Center, Right }
     public enum VAlign { Default, Top, Middle, Bottom }
     public enum DropDownStyle { Default, DropDown, DropDownList }
-    public enum UIElementBorderStyle { Default, None, Dotted, Dashed, Solid, Inset, Raised, InsetSoft, RaisedSoft, Etched, Rounded1, Rounded4, TwoColor, WindowsVista, DottedSoft }
-    public enum GradientStyle { Default, None, Vertical, Horizontal, BackwardDiagonal, ForwardDiagonal, Elliptical, Rectangular, Circular, VerticalBump, HorizontalBump, GlassTop20, GlassTop37, GlassTop50, Glass, GlassTop50Percent, GlassVertical }
+    public enum UIElementBorderStyle { Default, None, Dotted, Dashed, Solid, Inset, Raised, InsetSoft, RaisedSoft, Etched, Rounded1, Rounded4, TwoColor, WindowsVista, DottedSoft, Rounded4Fast = Rounded4, Rounded4Thick = 15, MaterialRaised = 16, FixedSingle = Solid }
+    public enum GradientStyle { Default, None, Vertical, Horizontal, BackwardDiagonal, ForwardDiagonal, Elliptical, Rectangular, Circular, VerticalBump, HorizontalBump, GlassTop20, GlassTop37, GlassTop50, Glass, GlassTop50Percent, GlassVertical, GlassTop, GlassBottom }
     public enum ToolTipImage { Default, None, Error, Info, Warning, Custom }
     public enum Office2007ColorScheme { Blue, Black, Silver }
     public enum ButtonDisplayStyle { Always, Never, OnMouseEnter, OnFocus, OnMouseEnterOrFocus, OnRowActivate, OnCellActivate }
@@ -28,12 +28,12 @@ namespace Infragistics.Win
 
     /// <summary>Colours, font, image and alignment of an element; a control it is set on repaints through Changed.</summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public partial class Appearance
+    public abstract partial class AppearanceBase
     {
         Color backColor, foreColor; object image; HAlign textHAlign; VAlign textVAlign;
         internal event EventHandler Changed;
-        public Appearance() { FontData = new FontData(this); }
-        public Appearance(string key) : this() { Key = key; }
+        protected AppearanceBase() { FontData = new FontData(this); }
+        protected AppearanceBase(string key) : this() { Key = key; }
         public string Key { get; set; }
         public Color BackColor { get => backColor; set { backColor = value; OnChanged(); } }
         public Color ForeColor { get => foreColor; set { foreColor = value; OnChanged(); } }
@@ -98,13 +98,21 @@ namespace Infragistics.Win
         }
     }
 
+    /// <summary>The appearance the code creates; its settings are those of AppearanceBase (the type appearance properties take).</summary>
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    public class Appearance : AppearanceBase
+    {
+        public Appearance() { }
+        public Appearance(string key) : base(key) { }
+    }
+
     /// <summary>Font settings of an appearance; Default values keep the control's font.</summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
     public class FontData
     {
-        readonly Appearance owner; DefaultableBoolean bold, italic, underline, strikeout; string name; float sizeInPoints;
+        readonly AppearanceBase owner; DefaultableBoolean bold, italic, underline, strikeout; string name; float sizeInPoints;
         public FontData() { }
-        internal FontData(Appearance owner) { this.owner = owner; }
+        internal FontData(AppearanceBase owner) { this.owner = owner; }
         public DefaultableBoolean Bold { get => bold; set { bold = value; owner?.OnChanged(); } }
         public DefaultableBoolean Italic { get => italic; set { italic = value; owner?.OnChanged(); } }
         public DefaultableBoolean Underline { get => underline; set { underline = value; owner?.OnChanged(); } }
@@ -182,7 +190,7 @@ namespace Infragistics.Win
     }
 
     /// <summary>A part of a control's drawing that the mouse can be over.</summary>
-    public class UIElement { public virtual object GetContext(Type type) => null; }
+    public partial class UIElement { public virtual object GetContext(Type type) => null; }
     public class UIElementEventArgs : EventArgs { public UIElementEventArgs(UIElement element) { Element = element; } public UIElement Element { get; } }
     public delegate void UIElementEventHandler(object sender, UIElementEventArgs e);
 

@@ -44,6 +44,8 @@ namespace System.Data.OracleClient
 			// TO_CHAR(x) of one argument: MariaDB's takes no number; CONCAT(x) gives the same text
 			// of a date or string, and of a number too.
 			s = Llamadas(s, "TO_CHAR", (sFuncion, lstArgumentos) => lstArgumentos.Count == 1 ? "CONCAT(" + lstArgumentos[0] + ")" : null);
+			// TO_DATE(x) of one argument reads x in the session's date format, Spain's DD/MM/YYYY.
+			s = Llamadas(s, "TO_DATE", (sFuncion, lstArgumentos) => lstArgumentos.Count == 1 ? "TO_DATE(" + lstArgumentos[0] + ", 'DD/MM/YYYY')" : null);
 			// RTRIM/LTRIM(x, 'c'): MariaDB's take one argument; with one character to cut, TRIM does it.
 			s = Llamadas(s, "RTRIM|LTRIM", (sFuncion, lstArgumentos) => lstArgumentos.Count == 2 && Regex.IsMatch(lstArgumentos[1], "^\u0001\\d+\u0002$") &&
 				lstLiterales[int.Parse(lstArgumentos[1].Trim('\u0001', '\u0002'))].Length == 3 ?
@@ -83,6 +85,10 @@ namespace System.Data.OracleClient
 				if (objTabla.Success)
 					s = objTabla.Groups[1].Value + string.Join(", ", Clausulas(objTabla.Groups[3].Value).SelectMany(c => Clausula(c, objTabla.Groups[2].Value, objComando)));
 			}
+			// A date written as text ('dd/mm/yyyy') compared with a value: Oracle reads it in the session's date
+			// format, Spain's DD/MM/YYYY; MariaDB would read no date in it.
+			s = Regex.Replace(s, "(=|<>|<|>)\\s*\u0001(\\d+)\u0002", m => Regex.IsMatch(lstLiterales[int.Parse(m.Groups[2].Value)], @"^'\d{1,2}/\d{1,2}/\d{1,4}'$") ?
+				m.Groups[1].Value + " TO_DATE(" + m.Value.Substring(m.Groups[2].Index - m.Index - 1) + ", 'DD/MM/YYYY')" : m.Value);
 			return Regex.Replace(s, "\u0001(\\d+)\u0002", m => lstLiterales[int.Parse(m.Groups[1].Value)]);
 		}
 

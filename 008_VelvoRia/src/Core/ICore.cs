@@ -1078,6 +1078,9 @@ namespace VelvoRia.Core
         BusinessContainer<WebSuscripciones> readWebSuscripciones(string searchText, int rows);
         VelvoRia.Core.Workflow.Tareas.TareasAdministrativas readTareaAdministrativaByActivity(string workflow, int nroTarea);
         string[][] getTareasAdministrativasByDesc(string searchText, int rows);
+        BusinessContainer<VelvoRia.Core.Workflow.Tareas.FicheroTareasAdmin> readFicheroTareasAdminInstance(string sInstance);
+        VelvoRia.Core.Workflow.Tareas.FicheroTareasAdmin createFicheroTareasAdmin();
+        void writeFicheroTareasAdmin(VelvoRia.Core.Workflow.Tareas.FicheroTareasAdmin ficheroTareasAdmin);
         WfDesigner readWfDesigner(string code);
         void updateWfDesigner(WfDesigner wfDesigner);
         String[][] getWfDesignerByDesc(String searchText, Boolean rolesAsignados, int rows);
@@ -1243,6 +1246,7 @@ namespace VelvoRia.Core
         int getRangosDocumentosSec();
         bool existsRepresentante(string empresa, int codigo);
         Representante readRepresentante(string empresa, int codigo);
+        BusinessContainer<Representante> readByDescRepresentante(string searchText, int rows);
         bool existsRetencion(string codRetencion);
         Retencion readRetencion(string codRetencion);
         string[][] getRetencionByDesc(string searchText, int rows);
@@ -1264,6 +1268,7 @@ namespace VelvoRia.Core
         BusinessContainer<TablaIPC> readTablaIPC(string searchText, int rows);
         bool existsTarifa(string empresa, int codigo);
         Tarifa readTarifa(string empresa, int codigo);
+        BusinessContainer<Tarifa> readByDescTarifa(string searchText, int rows);
         void deleteTarifa(string empresa, int codigo);
         void deleteTarifa(Tarifa tarifa);
         decimal getTarifaPrecioVenta(string codEmpresa, int codTarifa, string codArticulo);

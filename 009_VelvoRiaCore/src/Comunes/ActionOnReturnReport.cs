@@ -8,6 +8,8 @@ namespace VelvoRia.Core.Comunes
         None,
         SaveFile,
         DisplayContent,
-        doOnlySaveFile = SaveFile
+        doOnlySaveFile = SaveFile, Ver = DisplayContent, Open = DisplayContent,
+        // Print the document returned.
+        PRINT
     };
 }

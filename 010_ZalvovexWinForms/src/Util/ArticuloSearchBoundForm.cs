@@ -13,6 +13,9 @@ namespace Zalvovex.WinForms.Util
     /// </summary>
     public class ArticuloSearchBoundForm : SearchBoundBaseForm
     {
+        /// <summary>Places of the columns shown (getSelectedRow): item, family, subfamily, name.</summary>
+        public enum enumDatosArticulos { cod_articulo, cod_familia, cod_subfamilia, descripcion }
+
         private VelvoRia.Core.BusinessContainer<Articulo> bcArticulo;
         private System.ComponentModel.IContainer components;
         /// <summary>

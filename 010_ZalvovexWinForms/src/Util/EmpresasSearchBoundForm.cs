@@ -9,6 +9,9 @@ namespace Zalvovex.WinForms.Util
 {
     public class EmpresasSearchBoundForm : SearchBoundBaseForm
     {
+        /// <summary>Places of the columns shown (getSelectedRow): code, tax id, name.</summary>
+        public enum enumDatosTerceros { codigo_tercero, cif_tercero, nombre_tercero }
+
         private bool seleccion;
         private System.ComponentModel.IContainer components;
         BusinessContainer<Empresa> bcEmpresa = new BusinessContainer<Empresa>();

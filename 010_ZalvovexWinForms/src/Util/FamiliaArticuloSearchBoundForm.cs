@@ -13,6 +13,9 @@ namespace Zalvovex.WinForms.Util
     /// </summary>
     public class FamiliaArticuloSearchBoundForm : SearchBoundBaseForm
     {
+        /// <summary>Places of the columns shown (getSelectedRow): family, name.</summary>
+        public enum enumDatosFamiliaArticulos { cod_familia, descripcion }
+
         private System.ComponentModel.IContainer components;
 
         #region Inicialización y reestructuración

@@ -22,7 +22,12 @@ namespace Zalvovex.WinForms.Util
         public FormException(Exception exception)
         {
             InitializeComponent();
-            mostrar(exception, exception.Message, MessageBoxIcon.Error);
+            // Caught as plain exceptions, the program's own still show their own text and icon.
+            ZalvovexException zalvovexException = exception as ZalvovexException;
+            if (zalvovexException != null)
+                mostrar(exception, zalvovexException.GetMensaje(), zalvovexException.GetTipo());
+            else
+                mostrar(exception, exception.Message, MessageBoxIcon.Error);
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace Zalvovex.WinForms.Util
         /// </summary>
         Default, Left, Center, Right,
         // Other names that callers give to these alignments.
-        IZQUIERDA = Left, DERECHA = Right, LEFT = Left, Near = Left, Far = Right
+        IZQUIERDA = Left, DERECHA = Right, LEFT = Left, Near = Left, Far = Right, colLeft = Left, colCenter = Center, colRight = Right, ALLigth = Left, ALCenter = Center, ALRight = Right, RIGHT = Right, RIGTH = Right, CENTER = Center, centro = Center, derecha = Right, CenterLeft = Left, CenterRight = Right
     }
 
     public enum ColVAlignment

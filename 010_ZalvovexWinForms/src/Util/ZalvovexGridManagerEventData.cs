@@ -35,7 +35,9 @@ namespace Zalvovex.WinForms.Util
     /// </summary>
     public class GridBeforeCommitSaveEventArgs : System.ComponentModel.CancelEventArgs
     {
-        public enum eSaveAction {Write, Update};
+        // onCreate/onDelete: the budget screen's names. This manager saves only writes and updates
+        // (deletions go through BeforeDelete), so Delete is never raised here.
+        public enum eSaveAction {Write, Update, Delete, onCreate = Write, onDelete = Delete};
         private eSaveAction eSave;
 
         private ICore objCoreAccess;

@@ -80,6 +80,16 @@ namespace GeneradorInformes.LogicaNegocio
 			, Profesional
 		}
 
+		/// <summary>
+		/// Codes of the report tree's errors: positions in ZalvovexBIRException's message list.
+		/// </summary>
+		public static class CodigoMensajesErrorBIR
+		{
+			public const int ARBOL_INFORMES_ERROR_CARGANDO = 1;
+			public const int ARBOL_INFORMES_ERROR_CREANDO_INFORME = 35;
+			public const int ARBOL_INFORMES_ERROR_ELIMINANDO_INFORME = 40;
+		}
+
 		#region USER PROCEDURES
 
 		public static int ToInt(Visualizacion eVisualizacion)

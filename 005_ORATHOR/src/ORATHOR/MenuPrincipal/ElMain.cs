@@ -539,37 +539,37 @@ namespace ORATHOR.MenuPrincipal
                     // falls into the final else and is logged as an incorrect parameter.
                     if (lineaComandos.ToUpper().Equals("FORMFICHEROSADJUNTOSFACTURAS") && asArgumentos.Length == 7)
                     {
-                        // The storage type must match the enum name exactly, case included. Any
+                        // The file type (Imagen or Otros) must match the enum name exactly, case included. Any
                         // other value does nothing and shows no message.
-                        if (asArgumentos[1] == TipoFichero.ServidorZALVOVEX.ToString())
+                        if (asArgumentos[1] == TipoFichero.Imagen.ToString())
                         {
-                            FicherosAdjuntos.Facturas(TipoFichero.ServidorZALVOVEX, asArgumentos[2], asArgumentos[3], asArgumentos[4], asArgumentos[5], asArgumentos[6]);
+                            FicherosAdjuntos.Facturas(TipoFichero.Imagen, asArgumentos[2], asArgumentos[3], asArgumentos[4], asArgumentos[5], asArgumentos[6]);
                         }
-                        else if (asArgumentos[1] == TipoFichero.OracleFSEntidad.ToString())
+                        else if (asArgumentos[1] == TipoFichero.Otros.ToString())
                         {
-                            FicherosAdjuntos.Facturas(TipoFichero.OracleFSEntidad, asArgumentos[2], asArgumentos[3], asArgumentos[4], asArgumentos[5], asArgumentos[6]);
+                            FicherosAdjuntos.Facturas(TipoFichero.Otros, asArgumentos[2], asArgumentos[3], asArgumentos[4], asArgumentos[5], asArgumentos[6]);
                         }
                     }
                     if (lineaComandos.ToUpper().Equals("FORMFICHEROSADJUNTOSOBRAS") && asArgumentos.Length == 3)
                     {
-                        if (asArgumentos[1] == TipoFichero.ServidorZALVOVEX.ToString())
+                        if (asArgumentos[1] == TipoFichero.Imagen.ToString())
                         {
-                            FicherosAdjuntos.Obras(TipoFichero.ServidorZALVOVEX, asArgumentos[2]);
+                            FicherosAdjuntos.Obras(TipoFichero.Imagen, asArgumentos[2]);
                         }
-                        else if (asArgumentos[1] == TipoFichero.OracleFSEntidad.ToString())
+                        else if (asArgumentos[1] == TipoFichero.Otros.ToString())
                         {
-                            FicherosAdjuntos.Obras(TipoFichero.OracleFSEntidad, asArgumentos[2]);
+                            FicherosAdjuntos.Obras(TipoFichero.Otros, asArgumentos[2]);
                         }
                     }
                     if (lineaComandos.ToUpper().Equals("FORMFICHEROSADJUNTOSPEDIDOS") && asArgumentos.Length == 4)
                     {
-                        if (asArgumentos[1] == TipoFichero.ServidorZALVOVEX.ToString())
+                        if (asArgumentos[1] == TipoFichero.Imagen.ToString())
                         {
-                            FicherosAdjuntos.Pedidos(TipoFichero.ServidorZALVOVEX, asArgumentos[2], asArgumentos[3]);
+                            FicherosAdjuntos.Pedidos(TipoFichero.Imagen, asArgumentos[2], asArgumentos[3]);
                         }
-                        else if (asArgumentos[1] == TipoFichero.OracleFSEntidad.ToString())
+                        else if (asArgumentos[1] == TipoFichero.Otros.ToString())
                         {
-                            FicherosAdjuntos.Pedidos(TipoFichero.OracleFSEntidad, asArgumentos[2], asArgumentos[3]);
+                            FicherosAdjuntos.Pedidos(TipoFichero.Otros, asArgumentos[2], asArgumentos[3]);
                         }
                     }
                     // Only this check owns the final else. Any command other than
@@ -580,13 +580,13 @@ namespace ORATHOR.MenuPrincipal
                     {
                         if (asArgumentos.Length == 7)
                         {
-                            if (asArgumentos[1] == TipoFichero.ServidorZALVOVEX.ToString())
+                            if (asArgumentos[1] == TipoFichero.Imagen.ToString())
                             {
-                                FicherosAdjuntos.FacturasAlbaranes(TipoFichero.ServidorZALVOVEX, asArgumentos[2], asArgumentos[3], asArgumentos[4], asArgumentos[5], asArgumentos[6]);
+                                FicherosAdjuntos.FacturasAlbaranes(TipoFichero.Imagen, asArgumentos[2], asArgumentos[3], asArgumentos[4], asArgumentos[5], asArgumentos[6]);
                             }
-                            else if (asArgumentos[1] == TipoFichero.OracleFSEntidad.ToString())
+                            else if (asArgumentos[1] == TipoFichero.Otros.ToString())
                             {
-                                FicherosAdjuntos.FacturasAlbaranes(TipoFichero.OracleFSEntidad, asArgumentos[2], asArgumentos[3], asArgumentos[4], asArgumentos[5], asArgumentos[6]);
+                                FicherosAdjuntos.FacturasAlbaranes(TipoFichero.Otros, asArgumentos[2], asArgumentos[3], asArgumentos[4], asArgumentos[5], asArgumentos[6]);
                             }
                         }
                     }

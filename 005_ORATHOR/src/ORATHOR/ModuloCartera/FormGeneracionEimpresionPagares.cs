@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data.SqlTypes;
 using ORATHOR.Comunicacion;
+using ORATHOR.Comunicacion.ModuloCartera;
 using ORATHOR.MenuPrincipal;
 using WelriTor;
 using GarlaVan;

@@ -183,7 +183,7 @@ namespace ORATHOR.ModuloContabilidad
 
                     // The confirmation form receives the same transaction, so whatever it writes
                     // through it is committed or rolled back together with the deletions.
-                    FormIntroducirUsuarioLog formulario = MenuPrincipal.getFormIntroducirUsuarioLog( sCuentaIvaRepercutido, sValorIvaRepercutido, this.Name, objTransaccion );
+                    ORATHOR.MenuPrincipal.FormIntroducirUsuarioLog formulario = Comunicacion.MenuPrincipal.getFormIntroducirUsuarioLog( sCuentaIvaRepercutido, sValorIvaRepercutido, this.Name, objTransaccion );
                     formulario.ShowDialog();
 
                     // bPermitirExcepciones is only set in Mensaje, when the message name is

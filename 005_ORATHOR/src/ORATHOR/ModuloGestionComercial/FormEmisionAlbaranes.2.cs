@@ -90,15 +90,15 @@ namespace ORATHOR.ModuloGestionComercial
             Combos.CargarComboCentrosDeNegocio(this.objZalvovexComboEditorCodigoCentroCostoOrigen);
 
             // Eliminar el while de los combos
-            this.objZalvovexComboEditorCodigoCentroNegocioDestino.Items.RemoveAt(Enumerados.ToInt(Enumerados.CentroDeNegocio.WhileDelMaquina));
+            this.objZalvovexComboEditorCodigoCentroNegocioDestino.Items.RemoveAt(Enumerados.ToInt(Enumerados.CentroDeNegocio.CI));
             // Both combos are filled with the same list, so the same enum index removes the same
             // entry from each. The removal happens before the defaults are chosen, so the indexes
             // on the next lines point into the shortened list.
-            this.objZalvovexComboEditorCodigoCentroCostoOrigen.Items.RemoveAt(Enumerados.ToInt(Enumerados.CentroDeNegocio.WhileDelMaquina));
+            this.objZalvovexComboEditorCodigoCentroCostoOrigen.Items.RemoveAt(Enumerados.ToInt(Enumerados.CentroDeNegocio.CI));
 
             // Combos seleccionar seado
-            this.objZalvovexComboEditorCodigoCentroNegocioDestino.SelectedItem = this.objZalvovexComboEditorCodigoCentroNegocioDestino.Items[Enumerados.ToInt(Enumerados.CentroDeNegocio.Graneles)];
-            this.objZalvovexComboEditorCodigoCentroCostoOrigen.SelectedItem = this.objZalvovexComboEditorCodigoCentroCostoOrigen.Items[Enumerados.ToInt(Enumerados.CentroDeNegocio.EstacionDeFiltrado)];
+            this.objZalvovexComboEditorCodigoCentroNegocioDestino.SelectedItem = this.objZalvovexComboEditorCodigoCentroNegocioDestino.Items[Enumerados.ToInt(Enumerados.CentroDeNegocio.CC)];
+            this.objZalvovexComboEditorCodigoCentroCostoOrigen.SelectedItem = this.objZalvovexComboEditorCodigoCentroCostoOrigen.Items[Enumerados.ToInt(Enumerados.CentroDeNegocio.CC)];
 
             // CheckBoxs
 

@@ -126,8 +126,8 @@ namespace ORATHOR.ModuloGestionComercial
                 // Each destination business area builds its own destination table and description,
                 // and takes its address from a different source. A value that matches none of the
                 // branches leaves the previous description and address on screen.
-                if (eCentroDeNegocioDestino.Equals(Enumerados.CentroDeNegocio.Comercial) || 
-                    eCentroDeNegocioDestino.Equals(Enumerados.CentroDeNegocio.Inversiones))
+                if (eCentroDeNegocioDestino.Equals(Enumerados.CentroDeNegocio.PR) || 
+                    eCentroDeNegocioDestino.Equals(Enumerados.CentroDeNegocio.AL))
                 {
                     string sCodigoPromocio; string sCodigoPresupuesto; string sCodigoPartida; string sCodigoSubpartida;
 
@@ -155,7 +155,7 @@ namespace ORATHOR.ModuloGestionComercial
                     objZalvovexTextEditorDireccion.Text = VelvoRia.SQLOrathor.Tablas.Promocio.Direccion(sCodigoPromocio, 
                         objBBDD) + " " + VelvoRia.SQLOrathor.Tablas.Promocio.DireccionComplemento(sCodigoPromocio, objBBDD);
                 }
-                else if (eCentroDeNegocioDestino.Equals(Enumerados.CentroDeNegocio.Construccion))
+                else if (eCentroDeNegocioDestino.Equals(Enumerados.CentroDeNegocio.OB))
                 {
                     string sCodigoObra; string sCodigoCapitulo; string sCodigoDescompuesto; 
                     Int64 lCodigoContrato; string sCodigoZona; string sCodigoUnitario;
@@ -188,7 +188,7 @@ namespace ORATHOR.ModuloGestionComercial
                     objZalvovexTextEditorDireccion.Text = VelvoRia.SQLOrathor.Tablas.Obra.Direccion(sCodigoObra, 
                         objBBDD) + " " + VelvoRia.SQLOrathor.Tablas.Obra.DireccionComplemento(sCodigoObra, objBBDD);
                 }
-                else if (eCentroDeNegocioDestino.Equals(Enumerados.CentroDeNegocio.AltaAmortizacion))
+                else if (eCentroDeNegocioDestino.Equals(Enumerados.CentroDeNegocio.GI))
                 {
                     string sCodigoInmovilizado; string sCodigoTipoInmovilizado; string sCodigoEmpresaInmovilizado;
 
@@ -214,7 +214,7 @@ namespace ORATHOR.ModuloGestionComercial
                         objBBDD) + " " + VelvoRia.SQLOrathor.Tablas.Empresa.DireccionComplemento(sCodigoEmpresaInmovilizado, 
                         objBBDD);
                 }
-                else if (eCentroDeNegocioDestino.Equals(Enumerados.CentroDeNegocio.CentroCostos))
+                else if (eCentroDeNegocioDestino.Equals(Enumerados.CentroDeNegocio.CC))
                 {
                     string sCodigoNivel1Destino; string sCodigoNivel2Destino; string sCodigoNivel3Destino; 
                     string sCodigoNivel4Destino; string sCodigoEmpresaDestino;
@@ -306,7 +306,7 @@ namespace ORATHOR.ModuloGestionComercial
                         }
                     }
                 }
-                else if (eCentroDeNegocioDestino.Equals(Enumerados.CentroDeNegocio.CentroCosto1))
+                else if (eCentroDeNegocioDestino.Equals(Enumerados.CentroDeNegocio.GE))
                 {
                     string sCodigoNivel1Destino; string sCodigoNivel2Destino; string sCodigoNivel3Destino; 
                     string sCodigoNivel4Destino; string sCodigoNivel5Destino; string sCodigoEmpresaDestino;
@@ -342,7 +342,7 @@ namespace ORATHOR.ModuloGestionComercial
                         objBBDD) + " " + VelvoRia.SQLOrathor.Tablas.Empresa.DireccionComplemento(sCodigoEmpresaDestino, 
                         objBBDD);
                 }
-                else if (eCentroDeNegocioDestino.Equals(Enumerados.CentroDeNegocio.Personal))
+                else if (eCentroDeNegocioDestino.Equals(Enumerados.CentroDeNegocio.GP))
                 {
                     // For the personnel area the destination is a worker plus an expense code and
                     // an account. The worker code is stored as Int64.

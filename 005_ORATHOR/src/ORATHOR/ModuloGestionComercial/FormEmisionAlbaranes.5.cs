@@ -166,29 +166,29 @@ namespace ORATHOR.ModuloGestionComercial
                         // The destination company drives the fallback purchase account and the
                         // cost price below. It stays empty for destination types not listed here,
                         // and the later lookups then run with an empty company.
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Promocion) || this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.PromocionReparacion))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.PR) || this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.AL))
                         {
                             // Every destination branch reads row 0 of the destination table, so
                             // that table must hold a selected row before saving.
                             sIDEmpTA = Promocio.Empresa(Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][0]), objConexionPrincipal);
                         }
-                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Obra))
+                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.OB))
                         {
                             sIDEmpTA = Obra.Empresa(Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][0]), objConexionPrincipal);
                         }
-                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Inmovilizado))
+                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.GI))
                         {
                             sIDEmpTA = Inmovili.Empresa(Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][0]), objConexionPrincipal);
                         }
-                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.CentroDeCoste))
+                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.CC))
                         {
                             sIDEmpTA = Admon1.Empresa(Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][0]), objConexionPrincipal);
                         }
-                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Clientes))
+                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.GE))
                         { 
                             sIDEmpTA = GEstru1.Empresa(Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][0]), objConexionPrincipal);
                         }
-                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Trabajador))
+                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.GP))
                         {
                             sIDEmpTA = Trabaja1.Empresa(Convert.ToInt64(objDataTableCentroNegociosDestino.Rows[0][0]), objZalvovexDateTimeEditorFechaHora.DateTime, objConexionPrincipal);
                         }
@@ -200,7 +200,7 @@ namespace ORATHOR.ModuloGestionComercial
                         objIntArt.objDateTimeIntFec = objZalvovexDateTimeEditorFechaHora.DateTime;
                         // Works-specific columns are filled only for works destinations. For other
                         // types these fields keep whatever default IntArt gives them.
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Obra))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.OB))
                         {
                             objIntArt.sIDObrCod = Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][0]);
                             // The budget type is taken from the works' production budget, not
@@ -215,7 +215,7 @@ namespace ORATHOR.ModuloGestionComercial
                         objIntArt.sIOAD2 = Convert.ToString(objDataTableCentroCostosOrigen.Rows[0][1]);
                         objIntArt.sIOAD3 = Convert.ToString(objDataTableCentroCostosOrigen.Rows[0][2]);
                         objIntArt.sIOAD4 = Convert.ToString(objDataTableCentroCostosOrigen.Rows[0][3]);
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.CentroDeCoste))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.CC))
                         {
                             objIntArt.sIDAD1 = Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][0]);
                             objIntArt.sIDAD2 = Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][1]);
@@ -224,9 +224,9 @@ namespace ORATHOR.ModuloGestionComercial
                         }
                         // The origin is always a cost centre on this screen, so its type is fixed
                         // and only the destination type varies.
-                        objIntArt.sIOCosto = CentroDeNegocio.CentroDeCoste.ToString();
+                        objIntArt.sIOCosto = CentroDeNegocio.CC.ToString();
                         objIntArt.sIDCosto = this.eCentroDeNegocioDestino.ToString();
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Obra))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.OB))
                         {
                             objIntArt.sIDZ1 = Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][4]);
                         }
@@ -247,7 +247,7 @@ namespace ORATHOR.ModuloGestionComercial
                         String sIDCta1 = "";
                         // Promotion destination: the subitem account is used first, with the
                         // item-level account as the fallback.
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Promocion) || this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.PromocionReparacion))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.PR) || this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.AL))
                         {
                             sIDCta1 = PresuSub.CuentaSubpartida(Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][0]), Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][1]), Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][2]), Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][3]), objConexionPrincipal);   
 
@@ -256,7 +256,7 @@ namespace ORATHOR.ModuloGestionComercial
                                 sIDCta1 = Presu1.CuentaContable(Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][0]), Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][1]), Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][2]), objConexionPrincipal);
                             }
                         }
-                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Obra))
+                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.OB))
                         {
                             // Works destination: works plus family, then the article's purchase
                             // account, then the works expense account.
@@ -272,7 +272,7 @@ namespace ORATHOR.ModuloGestionComercial
                                 }
                             }
                         }
-                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Inmovilizado))
+                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.GI))
                         {
                             String sIDInmo = Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][0]);
                             TipoInmovilizado eTipoInmo = VelvoRia.LogicaNegocio.Enumerados.ToTipoInmovilizado(Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][1]));
@@ -281,7 +281,7 @@ namespace ORATHOR.ModuloGestionComercial
                             // be set to use a budget account. The subitem picks the subitem-level
                             // account over the item-level one. If any link is missing, the asset's
                             // own repairs account is used.
-                            if (eTipoInmo.Equals(TipoInmovilizado.Reparacion))
+                            if (eTipoInmo.Equals(TipoInmovilizado.R))
                             {
                                 String sPromoRepaInmo = Inmovili.PromocionReparaciones(sIDInmo, objConexionPrincipal);
                                 if (!sPromoRepaInmo.Equals(""))
@@ -310,7 +310,7 @@ namespace ORATHOR.ModuloGestionComercial
                                     sIDCta1 = Inmovili.CuentaReparaciones(sIDInmo, objConexionPrincipal);
                                 }
                             }
-                            else if (eTipoInmo.Equals(TipoInmovilizado.Consumo))
+                            else if (eTipoInmo.Equals(TipoInmovilizado.C))
                             {
                                 // Consumption assets follow the same chain using the consumption
                                 // links. The final fallback is still the repairs account, just as
@@ -343,13 +343,13 @@ namespace ORATHOR.ModuloGestionComercial
                                 }
                             }
                         }
-                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.CentroDeCoste))
+                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.CC))
                         {
                             // Cost centre to cost centre: the destination account mirrors the
                             // origin account already resolved above.
                             sIDCta1 = objIntArt.sIOCta1;
                         }
-                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Clientes))
+                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.GE))
                         {
                             // Customer structure accounts depend on how many levels the structure
                             // has. Only 2 to 5 levels are handled; any other count leaves the
@@ -372,7 +372,7 @@ namespace ORATHOR.ModuloGestionComercial
                                 sIDCta1 = GEstru5.CuentaContable(Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][0]), Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][1]), Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][2]), Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][3]), Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][4]), objConexionPrincipal);
                             }
                         }
-                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Trabajador))
+                        else if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.GP))
                         {
                             // For a worker, column 2 of the destination row already holds the
                             // account, so no lookup is done.
@@ -387,18 +387,18 @@ namespace ORATHOR.ModuloGestionComercial
                         }
                         objIntArt.sIDCta1 = sIDCta1;
 
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Inmovilizado))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.GI))
                         {
                             objIntArt.sIDInmo = Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][0]);
                         }
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Inmovilizado))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.GI))
                         {
                             // For asset destinations, column 1 holds the asset type code. It is
                             // the same value parsed above into the asset type.
                             objIntArt.sIDReCon = Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][1]);
                         }
 
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Promocion) || this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.PromocionReparacion))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.PR) || this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.AL))
                         {
                             objIntArt.sIDProm = Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][0]);
                             objIntArt.sIDPre = Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][1]);
@@ -407,7 +407,7 @@ namespace ORATHOR.ModuloGestionComercial
                         }
                         objIntArt.sIODesCos = objZalvovexTextEditorDescripcionCentroCostoOrigen.Text.Trim();
                         objIntArt.sIDDesCos = objZalvovexTextEditorDescripcionCentroNegocioDestino.Text.Trim();
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Clientes))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.GE))
                         {
                             objIntArt.sIDGE1 = Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][0]);
                             objIntArt.sIDGE2 = Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][1]);
@@ -415,18 +415,18 @@ namespace ORATHOR.ModuloGestionComercial
                             objIntArt.sIDGE4 = Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][3]);
                             objIntArt.sIDGE5 = Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][4]);
                         }
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Trabajador))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.GP))
                         {
                             objIntArt.sIDCodG = Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][1]);
                             // The expense description is looked up for the destination company, so
                             // that company must be resolved first (see above).
                             objIntArt.sIDDesG = EmConfG.DescripcionGasto(sIDEmpTA, objIntArt.sIDCodG, objConexionPrincipal);
                         }
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Obra))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.OB))
                         {
                             objIntArt.sIDUCod = Convert.ToString(objDataTableCentroNegociosDestino.Rows[0][5]);
                         }
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Trabajador))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.GP))
                         {
                             objIntArt.iIDGPT = Convert.ToInt64(objDataTableCentroNegociosDestino.Rows[0][0]);
                         }                        
@@ -441,7 +441,7 @@ namespace ORATHOR.ModuloGestionComercial
                         // time, not at the current time.
                         objIntArt1.decLIArtPc = Intercambios.PrecioCosto(sIDEmpTA, objIntArt1.sLIArtCod, objZalvovexDateTimeEditorFechaHora.DateTime, objConexionPrincipal);
                         objIntArt1.objDateTimeLIIntFec = objIntArt.objDateTimeIntFec;                        
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Obra))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.OB))
                         {
                             objIntArt1.sLIIDObr = objIntArt.sIDObrCod;
                             objIntArt1.sLIIDTPre = objIntArt.sIDTPreCod;
@@ -454,7 +454,7 @@ namespace ORATHOR.ModuloGestionComercial
                         objIntArt1.sLIIOAD2 = objIntArt.sIOAD2;
                         objIntArt1.sLIIOAD3 = objIntArt.sIOAD3;
                         objIntArt1.sLIIOAD4 = objIntArt.sIOAD4;
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.CentroDeCoste))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.CC))
                         {
                             objIntArt1.sLIIDAD1 = objIntArt.sIDAD1;
                             objIntArt1.sLIIDAD2 = objIntArt.sIDAD2;
@@ -463,20 +463,20 @@ namespace ORATHOR.ModuloGestionComercial
                         }
                         objIntArt1.sLIIOCost = objIntArt.sIOCosto;
                         objIntArt1.sLIIDCost = objIntArt.sIDCosto;
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Obra))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.OB))
                         {
                             objIntArt1.sLIIDZ1 = objIntArt.sIDZ1;
                         }
                         objIntArt1.sLIIOCta1 = objIntArt.sIOCta1;
                         objIntArt1.sLIIDCta1 = objIntArt.sIDCta1;
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Inmovilizado))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.GI))
                         {
                             objIntArt1.sLIIDInmo = objIntArt.sIDInmo;
                         }
                         // Copied for every destination type. It is only set on the header for
                         // assets, so other types carry the header's default value.
                         objIntArt1.sLIIDReCo = objIntArt.sIDReCon;
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Promocion) || this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.PromocionReparacion))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.PR) || this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.AL))
                         {
                             objIntArt1.sLIIDProm = objIntArt.sIDProm;
                             objIntArt1.sLIIDPre = objIntArt.sIDPre;
@@ -485,11 +485,11 @@ namespace ORATHOR.ModuloGestionComercial
                         }
                         objIntArt1.sLIIODesC = objIntArt.sIODesCos;
                         objIntArt1.sLIIDDesC = objIntArt.sIDDesCos;
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Obra))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.OB))
                         {
                             objIntArt1.sLIDUCod = objIntArt.sIDUCod;
                         }
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Clientes))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.GE))
                         {
                             objIntArt1.sLIDGE1 = objIntArt.sIDGE1;
                             objIntArt1.sLIDGE2 = objIntArt.sIDGE2;
@@ -499,7 +499,7 @@ namespace ORATHOR.ModuloGestionComercial
                         }
                         objIntArt1.sLIDCodG = objIntArt.sIDCodG;
                         objIntArt1.sLIDDesG = objIntArt.sIDDesG;
-                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.Trabajador))
+                        if (this.eCentroDeNegocioDestino.Equals(CentroDeNegocio.GP))
                         {
                             objIntArt1.iLIDGPT = objIntArt.iIDGPT;
                         }

@@ -233,12 +233,12 @@ namespace ORATHOR.ModuloGestionComercial
                 // the combo items must match that mapping. Any other kind leaves the fields
                 // unchanged.
                 this.eCentroDeNegocioDestino = Enumerados.ToCentroDeNegocio(this.objZalvovexComboEditorCodigoCentroNegocioDestino.SelectedIndex);
-                if (this.eCentroDeNegocioDestino == Enumerados.CentroDeNegocio.Promocion)
+                if (this.eCentroDeNegocioDestino == Enumerados.CentroDeNegocio.PR)
                 {
                     // Promotions accept expense, expense-plus-unit-cost and income types.
                     // Construction units below use unit cost instead of plain expense, so the two
                     // lists overlap but are not identical.
-                    DataTable dtbPromocionesCentroNegocioDestino = Busquedas.PromocionesCentroDeNegocio(new Enumerados.TipoGastoIngreso[] { Enumerados.TipoGastoIngreso.Gasto, Enumerados.TipoGastoIngreso.GastoCostoUnidadConstructiva, Enumerados.TipoGastoIngreso.Ingreso });
+                    DataTable dtbPromocionesCentroNegocioDestino = Busquedas.PromocionesCentroDeNegocio(new Enumerados.TipoGastoIngreso[] { Enumerados.TipoGastoIngreso.PR, Enumerados.TipoGastoIngreso.PV, Enumerados.TipoGastoIngreso.CO });
                     if (dtbPromocionesCentroNegocioDestino.Rows.Count > 0)
                     {
                         this.objDataTableCentroNegociosDestino = dtbPromocionesCentroNegocioDestino.Copy();
@@ -250,7 +250,7 @@ namespace ORATHOR.ModuloGestionComercial
                         this.objZalvovexTextEditorDireccion.Text = Promocio.Direccion(strPromocion, objBBDD) + " " + Promocio.DireccionComplemento(strPromocion, objBBDD);
                     }
                 }
-                else if (this.eCentroDeNegocioDestino == Enumerados.CentroDeNegocio.Obra)
+                else if (this.eCentroDeNegocioDestino == Enumerados.CentroDeNegocio.OB)
                 {
                     DataTable dtbObrasCentroNegocioDestino = Busquedas.ObrasCentroDeNegocio();
                     if (dtbObrasCentroNegocioDestino.Rows.Count > 0)
@@ -266,7 +266,7 @@ namespace ORATHOR.ModuloGestionComercial
                         this.objZalvovexTextEditorDireccion.Text = Obra.Direccion(strObra, objBBDD) + " " + Obra.DireccionComplemento(strObra, objBBDD);
                     }
                 }
-                else if (this.eCentroDeNegocioDestino == Enumerados.CentroDeNegocio.GastoDeInmovilizado)
+                else if (this.eCentroDeNegocioDestino == Enumerados.CentroDeNegocio.GI)
                 {
                     DataTable dtbGastosDeInmovilizado = Busquedas.GastosDeInmovilizado();
                     if (dtbGastosDeInmovilizado.Rows.Count > 0)
@@ -283,7 +283,7 @@ namespace ORATHOR.ModuloGestionComercial
                         this.objZalvovexTextEditorDireccion.Text = Empresa.Direccion(strCodigoEmpresa, objBBDD) + " " + Empresa.DireccionComplemento(strCodigoEmpresa, objBBDD);
                     }
                 }
-                else if (this.eCentroDeNegocioDestino == Enumerados.CentroDeNegocio.CentroDeCosto)
+                else if (this.eCentroDeNegocioDestino == Enumerados.CentroDeNegocio.CC)
                 {
                     DataTable dtbCentroCostosDestino = Busquedas.CentrosDeCostos();
                     if (dtbCentroCostosDestino.Rows.Count > 0)
@@ -349,9 +349,9 @@ namespace ORATHOR.ModuloGestionComercial
                                     }
                     }
                 }
-                else if (this.eCentroDeNegocioDestino == Enumerados.CentroDeNegocio.UnidadConstructiva)
+                else if (this.eCentroDeNegocioDestino == Enumerados.CentroDeNegocio.AL)
                 {
-                    DataTable dtbUnidadesCentroNegocioDestino = Busquedas.PromocionesCentroDeNegocio(new Enumerados.TipoGastoIngreso[] { Enumerados.TipoGastoIngreso.CostoUnidadConstructiva, Enumerados.TipoGastoIngreso.GastoCostoUnidadConstructiva, Enumerados.TipoGastoIngreso.Ingreso });
+                    DataTable dtbUnidadesCentroNegocioDestino = Busquedas.PromocionesCentroDeNegocio(new Enumerados.TipoGastoIngreso[] { Enumerados.TipoGastoIngreso.GA });
                     if (dtbUnidadesCentroNegocioDestino.Rows.Count > 0)
                     {
                         this.objDataTableCentroNegociosDestino = dtbUnidadesCentroNegocioDestino.Copy();
@@ -363,7 +363,7 @@ namespace ORATHOR.ModuloGestionComercial
                         this.objZalvovexTextEditorDireccion.Text = Promocio.Direccion(strPromocion, objBBDD) + " " + Promocio.DireccionComplemento(strPromocion, objBBDD);
                     }
                 }
-                else if (this.eCentroDeNegocioDestino == Enumerados.CentroDeNegocio.GastosDeEstructura)
+                else if (this.eCentroDeNegocioDestino == Enumerados.CentroDeNegocio.GE)
                 {
                     DataTable dtbGastosDeEstructura = Busquedas.GastosDeEstructura();
                     if (dtbGastosDeEstructura.Rows.Count > 0)
@@ -379,7 +379,7 @@ namespace ORATHOR.ModuloGestionComercial
                         this.objZalvovexTextEditorDireccion.Text = Empresa.Direccion(strCodigoEmpresa, objBBDD) + " " + Empresa.DireccionComplemento(strCodigoEmpresa, objBBDD);
                     }
                 }
-                else if (this.eCentroDeNegocioDestino == Enumerados.CentroDeNegocio.Trabajador)
+                else if (this.eCentroDeNegocioDestino == Enumerados.CentroDeNegocio.GP)
                 {
                     // Workers are searched as of the date and time on the screen. The same date is
                     // used to resolve the worker's company, so changing the date can change both

@@ -6,6 +6,7 @@ using GarlaVan;
 using Zalvovex.WinForms.Util;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.SQLOrathor;
+using SQLOrathor = VelvoRia.SQLOrathor;
 
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
@@ -243,8 +244,8 @@ namespace ORATHOR.ModuloGestionComercial
            
             // The combo items are taken by position from the enum value, so the item order in each
             // combo must match Enumerados.CentroDeNegocio.
-            objZalvovexComboEditorCodigoCentroNegocioDestino.SelectedItem = objZalvovexComboEditorCodigoCentroNegocioDestino.Items[Enumerados.ToInt(Enumerados.CentroDeNegocio.Cantera)];
-            objZalvovexComboEditorCodigoCentroCostoOrigen.SelectedItem = objZalvovexComboEditorCodigoCentroCostoOrigen.Items[Enumerados.ToInt(Enumerados.CentroDeNegocio.SoleraCantera)];
+            objZalvovexComboEditorCodigoCentroNegocioDestino.SelectedItem = objZalvovexComboEditorCodigoCentroNegocioDestino.Items[Enumerados.ToInt(Enumerados.CentroDeNegocio.CC)];
+            objZalvovexComboEditorCodigoCentroCostoOrigen.SelectedItem = objZalvovexComboEditorCodigoCentroCostoOrigen.Items[Enumerados.ToInt(Enumerados.CentroDeNegocio.CC)];
 
             // The flag is raised before setting CheckedValue so the CheckedChanged handler does
             // not run during the reset. CheckedVentaCliente is then called directly, so the

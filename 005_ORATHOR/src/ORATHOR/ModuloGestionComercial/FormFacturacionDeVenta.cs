@@ -4,6 +4,7 @@ namespace ORATHOR.ModuloGestionComercial {
     using WelriTor;
     using Zalvovex.BasesDatos;
     using ORATHOR.Comunicacion;
+    using ORATHOR.MenuPrincipal;
     using System.Data;
     using System.Collections;
     using VelvoRia.SQLOrathor.Tablas;

@@ -30,11 +30,11 @@ namespace ORATHOR.ModuloGestionComercial
             
 
             FacturaAlbaranes objReport = new FacturaAlbaranes();
-            objReport.DataSource = objDataSetFactura;
+            objReport.setDataSet(objDataSetFactura);
             objReport.DataMember = "FacturaLin";
             objReport.Run();
 
-            Viewer objViewer = new Viewer();
+            FormVisorReportAlbaran objViewer = new FormVisorReportAlbaran();
             //Asigno el documento fabricado
             objViewer.objViewer.Document = objReport.Document;
 

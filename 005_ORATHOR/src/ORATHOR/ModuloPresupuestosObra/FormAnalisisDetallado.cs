@@ -599,7 +599,7 @@ namespace ORATHOR.ModuloPresupuestosObra
 			objZalvovexGridBaseClassCostos.setDecimal("DesvConsumo");
 			
 			objZalvovexGridBaseClassCostos.IdFormulario="1200155";
-			objZalvovexWinGridCostos.Tg= "1200155-1";
+			objZalvovexWinGridCostos.Tag= "1200155-1";
 			objZalvovexGridBaseClassCostos.IdGrid = objZalvovexWinGridCostos.Tag.ToString();
 			
 			bool tienePermisos=false;
@@ -1105,7 +1105,7 @@ namespace ORATHOR.ModuloPresupuestosObra
 			}
 			else if(Convert.ToString(objArrayListParametrosFinal[1]).Equals("FormCapitulos"))
 			{
-				VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos.CostosUniArt.ArticulosSueltos(ref objDataTableCostos, Convert.ToString(objArrayListParametrosFinal[2]), Convert.ToString(objArrayListParametrosFinal[3]), Convert.ToString(objArrayListParametrosFinal[9]), desde, hasta, Comunicacion.BBDDOrathor.GetConexionPrincipal());
+				VelvoRia.SQLRenrerix.ServiciosDeConsulta.AnalisisCostos.CostosUniArt.ArticulosSueltos(ref objDataTableCostos, Convert.ToString(objArrayListParametrosFinal[2]), Convert.ToString(objArrayListParametrosFinal[3]), Convert.ToString(objArrayListParametrosFinal[9]), desde, hasta, Comunicacion.BBDDOrathor.GetConexionPrincipal());
 			}
 			else if(Convert.ToString(objArrayListParametrosFinal[1]).Equals("FormDescompuestos"))
 			{

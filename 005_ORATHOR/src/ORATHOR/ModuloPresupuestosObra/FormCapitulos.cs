@@ -649,7 +649,7 @@ namespace ORATHOR.ModuloPresupuestosObra
         /// </summary>
         private void FormCapitulos_Closed(object sender, System.EventArgs e)
         {
-            ModuloInformesObra.LiberarReferencia(this.Name);
+            Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.LiberarReferencia(this.Name);
         }
 
         /// <summary>
@@ -730,7 +730,7 @@ namespace ORATHOR.ModuloPresupuestosObra
                 {
                     // Releases any FormDescompuestos registered earlier before a new one is
                     // created.
-                    ModuloInformesObra.LiberarReferencia("FormDescompuestos");
+                    Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.LiberarReferencia("FormDescompuestos");
                     // The chapter is inserted at index 1, so from there on the received parameters
                     // 1 to 9 move up by one position.
                     ArrayList objArrayListParametros = new ArrayList();
@@ -774,11 +774,11 @@ namespace ORATHOR.ModuloPresupuestosObra
                         objArrayListParametros.Add(objArrayListParametrosFinal[9]);
                         objArrayListParametros.Add(objArrayListParametrosFinal[2]);
 
-                        ModuloInformesObra.getFormSeleccionInforme().Mensaje(this.Name, objArrayListParametros);
+                        Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormSeleccionInforme().Mensaje(this.Name, objArrayListParametros);
                         // ShowDialog blocks until report selection closes; the cursor and label
                         // are reset only after that.
-                        ModuloInformesObra.getFormSeleccionInforme().ShowDialog();
-                        ModuloInformesObra.getFormSeleccionInforme().Activate();
+                        Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormSeleccionInforme().ShowDialog();
+                        Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormSeleccionInforme().Activate();
                     }
                 }
                 this.Cursor = System.Windows.Forms.Cursors.Default;

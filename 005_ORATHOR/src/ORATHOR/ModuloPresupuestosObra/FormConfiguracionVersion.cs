@@ -170,8 +170,8 @@ namespace Orathor.ModuloPresupuestosObra
             this.objZalvovexComboEditorCostoPrevisto.BeginInit();
             this.ultraTabPageControl1.SuspendLayout();
             this.objZalvovexWinGridCostos.BeginInit();
-            this.objErrorProviderComboObras.BeginInit();
-            this.objErrorProviderComboBox.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderComboObras)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderComboBox)).BeginInit();
             this.FormCostoEstimado_Fill_Panel.SuspendLayout();
             this.objZalvovexTabControl.BeginInit();
             this.objZalvovexTabControl.SuspendLayout();
@@ -710,8 +710,8 @@ namespace Orathor.ModuloPresupuestosObra
             this.objZalvovexComboEditorCostoPrevisto.EndInit();
             this.ultraTabPageControl1.ResumeLayout(false);
             this.objZalvovexWinGridCostos.EndInit();
-            this.objErrorProviderComboObras.EndInit();
-            this.objErrorProviderComboBox.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderComboObras)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.objErrorProviderComboBox)).EndInit();
             this.FormCostoEstimado_Fill_Panel.ResumeLayout(false);
             this.objZalvovexTabControl.EndInit();
             this.objZalvovexTabControl.ResumeLayout(false);

@@ -500,7 +500,7 @@ namespace ORATHOR.ModuloPresupuestosObra
         private void FormCostoEstimadoAFinDeObra_Closed(object sender, EventArgs e)
         {
             // The reference is released under the form's Name, "FormCostoEstimadoAFinDeObra".
-            ModuloInformesObra.LiberarReferencia(this.Name);
+            Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.LiberarReferencia(this.Name);
         }
 
 
@@ -1096,7 +1096,7 @@ namespace ORATHOR.ModuloPresupuestosObra
             // ShowDialog blocks until the settings window closes. MdiParent is assigned only after
             // it returns.
             oCalculoVersiones.ShowDialog();
-            oCalculoVersiones.MdiParent = (Form)MenuPrincipal.getFormMenuPrincipal();
+            oCalculoVersiones.MdiParent = (Form)Comunicacion.MenuPrincipal.getFormMenuPrincipal();
 
         }
 

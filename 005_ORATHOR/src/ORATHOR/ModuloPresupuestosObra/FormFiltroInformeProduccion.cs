@@ -558,7 +558,7 @@ namespace ORATHOR.ModuloPresupuestosObra
 		private void FormFiltroInformeProduccion_Closed(object sender, System.EventArgs e)
 		{
 			// This runs only on a real close. Aceptar and Cancelar just hide the window.
-			ModuloInformesObra.LiberarReferencia("FormFiltroInformeProduccion");
+			Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.LiberarReferencia("FormFiltroInformeProduccion");
 		}
 
 		public void setScreenId()

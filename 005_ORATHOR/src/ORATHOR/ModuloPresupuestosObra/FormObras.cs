@@ -1495,16 +1495,16 @@ namespace ORATHOR.ModuloPresupuestosObra
 							// Entries are positional, so reordering these calls changes what
 							// Mensaje receives in each slot. The values come from the module's
 							// registered FormObra instance rather than from this.
-							alInformacion.Add(ModuloInformesObra.getFormObra().GetObra());
-							alInformacion.Add(ModuloInformesObra.getFormObra().GetOptionSet());
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetObra());
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetOptionSet());
 							alInformacion.Add(Convert.ToString(this.objZalvovexTextEditorEjercicio.Text));
-							alInformacion.Add(ModuloInformesObra.getFormObra().GetFDesde());
-							alInformacion.Add(ModuloInformesObra.getFormObra().GetFHasta());
-							alInformacion.Add(ModuloInformesObra.getFormObra().GetPeriodoDesde());
-							alInformacion.Add(ModuloInformesObra.getFormObra().GetPeriodoHasta());
-							alInformacion.Add(ModuloInformesObra.getFormObra().GetOrigenDesde());
-							alInformacion.Add(ModuloInformesObra.getFormObra().GetOrigenHasta());
-							alInformacion.Add(ModuloInformesObra.getFormObra().getColor());
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetFDesde());
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetFHasta());
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetPeriodoDesde());
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetPeriodoHasta());
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetOrigenDesde());
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetOrigenHasta());
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().getColor());
 							// Creamos instancia del form del grid de capítulos y realizamos una segunda llamada a este enviándole
 							FormCapitulos frmCap = new FormCapitulos(objZalvovexCheckEditorCap.Checked);
 							frmCap.Mensaje (this.Name,alInformacion);
@@ -1520,30 +1520,30 @@ namespace ORATHOR.ModuloPresupuestosObra
 							// The caption is overwritten before GetInformacionCabecera reads it
 							// into the first slot, so this line must stay ahead of the Add calls.
 							// From here on the screen-id suffix is gone from the caption.
-							this.Text = "Obra: " + ModuloInformesObra.getFormObra().GetObra() + "     Periodo Desde: " + ModuloInformesObra.getFormObra().GetPeriodoDesde() + "     Periodo Hasta: " + ModuloInformesObra.getFormObra().GetPeriodoHasta();
-							alInformacion.Add(ModuloInformesObra.getFormObra().GetInformacionCabecera());
-							alInformacion.Add(ModuloInformesObra.getFormObra().GetNombreForm());
-							alInformacion.Add(ModuloInformesObra.getFormObra().GetObra());
+							this.Text = "Obra: " + Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetObra() + "     Periodo Desde: " + Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetPeriodoDesde() + "     Periodo Hasta: " + Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetPeriodoHasta();
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetInformacionCabecera());
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetNombreForm());
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetObra());
 							// Two empty strings fill the fourth and fifth slots so that the later
 							// entries keep their positions.
 							alInformacion.Add("");
 							alInformacion.Add("");
-							alInformacion.Add(ModuloInformesObra.getFormObra().GetPeriodoDesde());
-							alInformacion.Add(ModuloInformesObra.getFormObra().GetPeriodoHasta());
-							alInformacion.Add(ModuloInformesObra.getFormObra().GetOrigenDesde());
-							alInformacion.Add(ModuloInformesObra.getFormObra().GetOrigenHasta());
-							alInformacion.Add(ModuloInformesObra.getFormObra().GetCentroCosto());
-							alInformacion.Add(ModuloInformesObra.getFormObra().getColor());
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetPeriodoDesde());
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetPeriodoHasta());
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetOrigenDesde());
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetOrigenHasta());
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().GetCentroCosto());
+							alInformacion.Add(Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormObra().getColor());
 							alInformacion.Add(Convert.ToString(this.objZalvovexTextEditorEjercicio.Text));
 							// A form with an MDI parent cannot be shown modally, so the parent is
 							// cleared before ShowDialog.
-							ModuloInformesObra.getFormSeleccionInforme().MdiParent = null;
-							ModuloInformesObra.getFormSeleccionInforme().Mensaje(this.Name,alInformacion);
+							Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormSeleccionInforme().MdiParent = null;
+							Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormSeleccionInforme().Mensaje(this.Name,alInformacion);
 							// The module reference is released only when the dialog closes with
 							// OK.
-							if (ModuloInformesObra.getFormSeleccionInforme().ShowDialog(this) == DialogResult.OK)
+							if (Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.getFormSeleccionInforme().ShowDialog(this) == DialogResult.OK)
 							{
-								ModuloInformesObra.LiberarReferencia("FormSeleccionInforme");
+								Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.LiberarReferencia("FormSeleccionInforme");
 							}
 						}
 						this.Cursor = Cursors.Default;
@@ -1759,7 +1759,7 @@ namespace ORATHOR.ModuloPresupuestosObra
 		private void FormObras_Closed(object sender, System.EventArgs e)
 		{
 			// Releases the module's reference to this form by name.
-			ModuloInformesObra.LiberarReferencia(this.Name);
+			Comunicacion.ModuloPresupuestosObra.ModuloInformesObra.LiberarReferencia(this.Name);
 		}
 		#endregion
 

@@ -441,7 +441,7 @@ namespace ORATHOR.ModuloTerceros
             objColumnInfo.Decimal = true;
             objColumnInfo.Precision = 2;
             objColumnInfo.Width = 150;
-            objColumnInfo.ColHAlignment = Zalvovex.WinForms.Util.ColHAlignment.Rigth;
+            objColumnInfo.ColHAlignment = Zalvovex.WinForms.Util.ColHAlignment.Right;
             this.objZalvovexUltraGridManagerPrecios.AddVisibleColumn(objColumnInfo);
 
             objColumnInfo.ColumnName = "Descuento";

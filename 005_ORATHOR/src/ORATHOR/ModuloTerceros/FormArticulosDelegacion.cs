@@ -663,7 +663,7 @@ namespace ORATHOR.ModuloTerceros
 
 		private void FormArticulosDelegacion_Closed(object sender, System.EventArgs e)
 		{
-			Terceros.LiberarReferencia(this.Name);
+			ORATHOR.Comunicacion.ModuloTerceros.Terceros.LiberarReferencia(this.Name);
 		}
 
 		#endregion

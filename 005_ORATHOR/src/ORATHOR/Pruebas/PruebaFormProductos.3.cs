@@ -330,7 +330,7 @@ namespace ORATHOR.Pruebas
         {
             // Release this form's entry in the module's open-form registry, keyed by the form's
             // Name, so it can be opened again.
-            ModuloPromotora.Ficheros.liberarReferencia(this.Name);
+            Comunicacion.ModuloPromotora.Ficheros.liberarReferencia(this.Name);
         }
 
         /// <summary>

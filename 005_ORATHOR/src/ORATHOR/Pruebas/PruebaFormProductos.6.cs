@@ -19,7 +19,6 @@ using VelvoRia.SQLOrathor.Tablas;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using child = WelriTor.ZalvovexChildForm;
 using Erp = ORATHOR.Comunicacion.BBDDOrathor;
 
 #endregion

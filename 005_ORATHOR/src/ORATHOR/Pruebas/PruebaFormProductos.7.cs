@@ -1,6 +1,7 @@
 using System;
 
 using System.Data;
+using Local = ORATHOR;
 
 using Zalvovex.Interfaces.Util;
 using VelvoRia.SQLOrathor.Tablas;
@@ -291,7 +292,7 @@ namespace ORATHOR.Pruebas
                         Comunicacion.ModuloPromotora.Ficheros.getFormTipoReserva(cod, objZalvovexTextEditorCodigoProducto.Text.Trim(), codigoE , sCodigoVendedor , sCodigoGrupo).ShowDialog();
                         break;
                     case "Venta":
-                        FormReservas frmReservas = Comunicacion.ModuloPromotora.Reservas.getFormReservas(cod, objZalvovexTextEditorCodigoProducto.Text.Trim(), codigoE, sCodigoVendedor, sCodigoGrupo, TipoAccion.Nuevo);
+                        FormReservas frmReservas = Comunicacion.ModuloPromotora.Reservas.getFormReservas(cod, objZalvovexTextEditorCodigoProducto.Text.Trim(), codigoE, sCodigoVendedor, sCodigoGrupo, TipoAccion.A);
                         frmReservas.ShowDialog();
                         break;
                     case "Alquiler":

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Zalvovex.Interfaces;
-using BBDD = Zalvovex.BBDD;
 using Infragistics.Win.UltraWinStatusBar;
-using TiposDatos = Zalvovex.ObjetosNegocio.TiposDatos;
 
 
 namespace ORATHOR.Pruebas

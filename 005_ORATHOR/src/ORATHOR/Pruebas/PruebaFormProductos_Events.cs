@@ -9,6 +9,7 @@ using VelvoRia.SQLOrathor.Tablas;
 using static VelvoRia.LogicaNegocio.Enumerados;
 using Zalvovex.WinForms.Util;
 using Zalvovex.Interfaces;
+using Zalvovex.Interfaces.Util;
 using static Zalvovex.Interfaces.Util.ZalvovexMessageBox;
 using VelvoRia.LogicaNegocio;
 using ORATHOR.Comunicacion;
@@ -454,7 +455,7 @@ namespace ORATHOR.Pruebas
                 // is not yet in the database. The database check uses the untrimmed text, while
                 // the attachment call uses the trimmed code.
                 if ((Producto.isCodigoProductoEnBBDD(objZalvovexTextEditorCodigoProducto.Text, BBDDOrathor.GetConexionPrincipal()) || bNuevoRegistro)) // que exista el codigo del producto en la BBDD
-                    FicherosAdjuntos.Productos(objZalvovexTextEditorCodigoProducto.Text.Trim(), TipoFichero.RutaFicherosAdjuntos);
+                    FicherosAdjuntos.Productos(objZalvovexTextEditorCodigoProducto.Text.Trim(), TipoFichero.Otros);
                 else
                     ZalvovexMessageBox.Show(Regionalizar.traducirTexto("Por favor introduzca un código de producto válido"), Regionalizar.traducirTexto("Error"), ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Warning);
             }
@@ -475,7 +476,7 @@ namespace ORATHOR.Pruebas
             try
             {
                 if ((Producto.isCodigoProductoEnBBDD(objZalvovexTextEditorCodigoProducto.Text, BBDDOrathor.GetConexionPrincipal()) || bNuevoRegistro)) // que exista el codigo del producto en la BBDD
-                    FicherosAdjuntos.Productos(objZalvovexTextEditorCodigoProducto.Text.Trim(), TipoFichero.RutaImagenesAdjuntos);
+                    FicherosAdjuntos.Productos(objZalvovexTextEditorCodigoProducto.Text.Trim(), TipoFichero.Imagen);
                 else
                     ZalvovexMessageBox.Show(Regionalizar.traducirTexto("Por favor introduzca un código de producto válido"), Regionalizar.traducirTexto("Error"), ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Warning);
             }

@@ -94,24 +94,25 @@ namespace VelvoRia.LogicaNegocio
 
         public static Infragistics.Win.Appearance GetApariencia(Enumerados.EstadoDescompSubcontrata eEstadoDescompSubcontrata)
         {
-            // Each subcontract state is translated to the article state of the same name, so a
-            // resource in a breakdown gets the same colour as an article in that state. A new
+            // Each subcontract state is translated to the article state of the same name (Subcontratado
+            // to Contratado), so a resource in a breakdown gets the same colour as an article in that
+            // state. A new
             // EstadoDescompSubcontrata value needs its own case here, or it falls to the default
             // and throws.
             switch (eEstadoDescompSubcontrata)
             {
-                case Enumerados.EstadoDescompSubcontrata.Ejecucion:
-                    return Apariencias.GetApariencia(Enumerados.EstadoArticulo.Ejecucion);
-                case Enumerados.EstadoDescompSubcontrata.ParcialmenteProyectado:
-                    return Apariencias.GetApariencia(Enumerados.EstadoArticulo.ParcialmenteProyectado);
-                case Enumerados.EstadoDescompSubcontrata.ProyectadoEjeEnIndividual:
-                    return Apariencias.GetApariencia(Enumerados.EstadoArticulo.ProyectadoEjeEnIndividual);
-                case Enumerados.EstadoDescompSubcontrata.ProyectadoPreEnIndividual:
-                    return Apariencias.GetApariencia(Enumerados.EstadoArticulo.ProyectadoPreEnIndividual);
-                case Enumerados.EstadoDescompSubcontrata.ProyectadoTotalmente:
-                    return Apariencias.GetApariencia(Enumerados.EstadoArticulo.ProyectadoTotalmente);
-                case Enumerados.EstadoDescompSubcontrata.ContratadaAparte:
-                    return Apariencias.GetApariencia(Enumerados.EstadoArticulo.ContratadaAparte);
+                case Enumerados.EstadoDescompSubcontrata.NoPedidoPrecio:
+                    return Apariencias.GetApariencia(Enumerados.EstadoArticulo.NoPedidoPrecio);
+                case Enumerados.EstadoDescompSubcontrata.PedidoPrecio:
+                    return Apariencias.GetApariencia(Enumerados.EstadoArticulo.PedidoPrecio);
+                case Enumerados.EstadoDescompSubcontrata.RecibidoPrecio:
+                    return Apariencias.GetApariencia(Enumerados.EstadoArticulo.RecibidoPrecio);
+                case Enumerados.EstadoDescompSubcontrata.Propuesto:
+                    return Apariencias.GetApariencia(Enumerados.EstadoArticulo.Propuesto);
+                case Enumerados.EstadoDescompSubcontrata.Autorizado:
+                    return Apariencias.GetApariencia(Enumerados.EstadoArticulo.Autorizado);
+                case Enumerados.EstadoDescompSubcontrata.Subcontratado:
+                    return Apariencias.GetApariencia(Enumerados.EstadoArticulo.Contratado);
                 default:
                     // Any value without a case lands here, including a number cast to the enum
                     // that has no named member. The error is a FormatException, so callers
@@ -132,46 +133,46 @@ namespace VelvoRia.LogicaNegocio
             // never affects other rows or later calls.
             Infragistics.Win.Appearance oAppearance = new Appearance();
 
-            // Only the listed states get a colour. NoControladoPorCliente is accepted here but has
-            // no counterpart in EstadoDescompSubcontrata, so it can only be reached through this
+            // Only the listed states get a colour. PendienteAsignar is accepted here but has no
+            // counterpart in EstadoDescompSubcontrata, so it can only be reached through this
             // overload.
-            if (eEstadoArticulo == Enumerados.EstadoArticulo.NoControladoPorCliente)
+            if (eEstadoArticulo == Enumerados.EstadoArticulo.PendienteAsignar)
             {
                 oAppearance.BackColor = Color.White;
                 oAppearance.BackColor2 = Color.MistyRose;
                 oAppearance.BackGradientStyle = GradientStyle.BackwardDiagonal;
             }
-            else if (eEstadoArticulo == Enumerados.EstadoArticulo.Ejecucion)
+            else if (eEstadoArticulo == Enumerados.EstadoArticulo.NoPedidoPrecio)
             {
                 oAppearance.BackColor = Color.White;
                 oAppearance.BackColor2 = Color.NavajoWhite;
                 oAppearance.BackGradientStyle = GradientStyle.BackwardDiagonal;
             }
-            else if (eEstadoArticulo == Enumerados.EstadoArticulo.ParcialmenteProyectado)
+            else if (eEstadoArticulo == Enumerados.EstadoArticulo.PedidoPrecio)
             {
                 oAppearance.BackColor = Color.White;
                 oAppearance.BackColor2 = Color.LemonChiffon;
                 oAppearance.BackGradientStyle = GradientStyle.BackwardDiagonal;
             }
-            else if (eEstadoArticulo == Enumerados.EstadoArticulo.ProyectadoEjeEnIndividual)
+            else if (eEstadoArticulo == Enumerados.EstadoArticulo.RecibidoPrecio)
             {
                 oAppearance.BackColor = Color.White;
                 oAppearance.BackColor2 = Color.PaleGreen;
                 oAppearance.BackGradientStyle = GradientStyle.BackwardDiagonal;
             }
-            else if (eEstadoArticulo == Enumerados.EstadoArticulo.ProyectadoPreEnIndividual)
+            else if (eEstadoArticulo == Enumerados.EstadoArticulo.Propuesto)
             {
                 oAppearance.BackColor = Color.White;
                 oAppearance.BackColor2 = Color.PaleTurquoise;
                 oAppearance.BackGradientStyle = GradientStyle.BackwardDiagonal;
             }
-            else if (eEstadoArticulo == Enumerados.EstadoArticulo.ProyectadoTotalmente)
+            else if (eEstadoArticulo == Enumerados.EstadoArticulo.Autorizado)
             {
                 oAppearance.BackColor = Color.White;
                 oAppearance.BackColor2 = Color.LightSteelBlue;
                 oAppearance.BackGradientStyle = GradientStyle.BackwardDiagonal;
             }
-            else if (eEstadoArticulo == Enumerados.EstadoArticulo.ContratadaAparte)
+            else if (eEstadoArticulo == Enumerados.EstadoArticulo.Contratado)
             {
                 oAppearance.BackColor = Color.White;
                 oAppearance.BackColor2 = Color.Plum;

@@ -6,6 +6,7 @@ using GarlaVan;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.Core.CRM;
 using Zalvovex.WinForms.Util;
+using CRM = ORATHOR.Comunicacion.ModuloCRM.CRM;
 
 namespace VelvoRia.ModuloCRM
 {

@@ -23,20 +23,36 @@ namespace Zalvovex.Interfaces
         private readonly ArrayList aFiltrosValores;
         private readonly string sTabla;
         private readonly string sConsulta;
-        private readonly TipoFichero eTipoFichero;
+        private readonly string sTipoFichero;
         private readonly BBDD objBBDD;
         private readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
 
         public FormFicherosAdjuntos(string sCampoCodigo, ArrayList aFiltrosCampos, ArrayList aFiltrosValores, string sTabla, string sConsulta, TipoFichero eTipoFichero, BBDD objBBDD)
+            : this(sCampoCodigo, aFiltrosCampos, aFiltrosValores, sTabla, sConsulta, eTipoFichero.ToString(), objBBDD)
+        {
+        }
+
+        /// <summary>
+        /// The documents or the mails ("Documento" or "Mail") of a CRM client, in NET14ARCHIVOS.
+        /// </summary>
+        public FormFicherosAdjuntos(long iCodigoCliente, string sTipoFichero)
+            : this("ArchivoCodigo", new ArrayList { "ClientesCodigo" }, new ArrayList { iCodigoCliente }, "NET14ARCHIVOS", null, sTipoFichero, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal())
+        {
+        }
+
+        /// <summary>
+        /// With no query given, the rows shown are those of the filter values and the file type.
+        /// </summary>
+        private FormFicherosAdjuntos(string sCampoCodigo, ArrayList aFiltrosCampos, ArrayList aFiltrosValores, string sTabla, string sConsulta, string sTipoFichero, BBDD objBBDD)
         {
             this.sCampoCodigo = sCampoCodigo;
             this.aFiltrosCampos = aFiltrosCampos;
             this.aFiltrosValores = aFiltrosValores;
             this.sTabla = sTabla;
             this.sConsulta = sConsulta;
-            this.eTipoFichero = eTipoFichero;
+            this.sTipoFichero = sTipoFichero;
             this.objBBDD = objBBDD;
-            Text = "Ficheros adjuntos (" + eTipoFichero + ")";
+            Text = "Ficheros adjuntos (" + sTipoFichero + ")";
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new System.Drawing.Size(560, 320);
             Panel botones = new Panel { Dock = DockStyle.Bottom, Height = 40 };
@@ -60,7 +76,26 @@ namespace Zalvovex.Interfaces
         public void Refrescar()
         {
             DataTable dtFicheros = new DataTable(sTabla);
-            objBBDD.CargarDataTable(dtFicheros, sConsulta);
+            if (sConsulta != null)
+            {
+                objBBDD.CargarDataTable(dtFicheros, sConsulta);
+            }
+            else
+            {
+                IDbCommand comando = Comando("SELECT * FROM " + sTabla + " WHERE TipoFichero = :codigo", sTipoFichero);
+                for (int i = 0; i < aFiltrosCampos.Count; i++)
+                {
+                    comando.CommandText += " AND " + aFiltrosCampos[i] + " = :filtro" + i;
+                    IDbDataParameter parametro = comando.CreateParameter();
+                    parametro.ParameterName = ":filtro" + i;
+                    parametro.Value = aFiltrosValores[i];
+                    comando.Parameters.Add(parametro);
+                }
+                using (IDataReader lector = comando.ExecuteReader())
+                {
+                    dtFicheros.Load(lector);
+                }
+            }
             if (dtFicheros.Columns.Contains("Fichero"))
             {
                 dtFicheros.Columns.Remove("Fichero");
@@ -113,7 +148,7 @@ namespace Zalvovex.Interfaces
                 {
                     fila[(string)aFiltrosCampos[i]] = aFiltrosValores[i];
                 }
-                fila["TipoFichero"] = eTipoFichero.ToString();
+                fila["TipoFichero"] = sTipoFichero;
                 fila["NombreFichero"] = Path.GetFileName(dialogo.FileName);
                 fila["Descripcion"] = Path.GetFileNameWithoutExtension(dialogo.FileName);
                 dtFila.Rows.Add(fila);

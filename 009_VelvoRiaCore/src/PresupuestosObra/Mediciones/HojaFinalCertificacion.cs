@@ -10,6 +10,9 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
     [DataContract(IsReference = true)]
     public class HojaFinalCertificacion : BusinessObject
     {
+        /// <summary>The name of the grid band that shows these objects (the class name).</summary>
+        public const string NODE_NAME = "HojaFinalCertificacion";
+
         private string obra;
         private string presupuesto;
         private int certificacion;

@@ -13,6 +13,9 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
 	[DataContract(IsReference = true, Name = "NodeProjectCertification", Namespace = "Core")]
 	public class NodoMedicionCertificacion : BusinessObject
 	{
+		/// <summary>The grid column showing Descripcion.</summary>
+		public const string COL_DESCRIPCION = "Descripcion";
+
 		#region Propiedades
 		[DataMember(Name = "Parent", Order = 230)]
 		public NodoPresupuesto Padre

@@ -62,7 +62,10 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
         [EnumMember]
         Manual,
         [EnumMember]
-        Ninguno
+        Ninguno,
+        // The budget screens' names: read from the work's own budget, taken from the price
+        // database, typed in new (or by the intelligent code entry), and reached by navigation.
+        DataBase = Particular, GestorDatabase = Maestro, New = Manual, Inteligente = Manual, NoTabla = Ninguno, NAVEGACION = Ninguno, CopiarDe = Ninguno
     }
 
     /// <summary>
@@ -106,5 +109,20 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
         DescomposicionContratada = Descompuesto,
         Mano = Unitario,
         UnitarioDescompuestoPrecios = UnitarioPrecios,
+        // The budget screen's tree also holds the roots of the chapters and of the decomposed
+        // items and a node waiting to be filled (FormPresupuesto).
+        [EnumMember]
+        RaizCapitulos = 8,
+        [EnumMember]
+        RaizDescompuestos = 9,
+        [EnumMember]
+        Espera = 10,
+        // The budget and certification screens' names for the same node types.
+        CAPITULO = Capitulo, TipoNodoPresRaiz = Capitulo,
+        DESCOMPUESTO = Descompuesto, UNIDAD_OBRA = Descompuesto, TipoNodoPresDesc = Descompuesto,
+        UNITARIO = Unitario, TipoNodoPresUnit = Unitario,
+        TARIFA = NivelPrecios, Nivel = NivelPrecios, TipoNodoPresNivel = NivelPrecios,
+        TARIFA_DESCOMPUESTO = DescompuestoPrecios, DescompuestoPrecio = DescompuestoPrecios, PartidaPrecio = DescompuestoPrecios, TipoNodoPresDescPrecios = DescompuestoPrecios,
+        UnitarioPrecio = UnitarioPrecios, Precio = UnitarioPrecios, TipoNodoPresUnitPrecios = UnitarioPrecios,
     }
 }

@@ -226,4 +226,13 @@ namespace VelvoRia.Utils
             return true;
         }
     }
+
+    /// <summary>FormPagoFaseIV writes due dates as date.getDateRepresentation(): the day/month/year form.</summary>
+    public static class DateUtilExtensions
+    {
+        public static string getDateRepresentation(this DateTime date)
+        {
+            return DateUtil.getDateRepresentation(date, DateUtil.DDMMYYYY);
+        }
+    }
 }

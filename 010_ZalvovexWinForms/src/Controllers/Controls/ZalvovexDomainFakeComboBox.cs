@@ -33,7 +33,9 @@ namespace Zalvovex.WinForms.Controllers.Controls
             Trabajador,
             // Other names that callers give to these controllers.
             TrabajadorOrathor = Trabajador, CentroCostos = CentrosCostos, ObraOrathor = Obra,
-            CUENTA = PlanCuentas, EJERCICIO = Ejercicio
+            CUENTA = PlanCuentas, EJERCICIO = Ejercicio, EMPR = Empresa,
+            // FormBusquedaPagares' supplier selector (its code is the proveedor the promissory notes are filtered by).
+            CLIENTES = Proveedor
         };
 
         private FakeControllerType typeOf;      // El tipo de controlador de la instancia.

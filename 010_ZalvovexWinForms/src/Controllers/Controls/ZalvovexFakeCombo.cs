@@ -549,6 +549,8 @@ namespace Zalvovex.WinForms.Controllers.Controls
 			Layout5,
 			// The name other callers give to Layout5 (title, code and description stacked).
 			VERTICAL = Layout5,
+			// The name ExportacionDatosContaplusForm gives to Layout2 (buttons on the top row, description under the code).
+			SearchOnTopDoubleField = Layout2,
 		}
 		#endregion //Enums
 	}

@@ -771,7 +771,11 @@ namespace VelvoRia.LogicaNegocio
 			Letras = 30,
 			Alquileres = 31,
 			PedidosManuales = 32,
-			CotizacionProducto = 33
+			CotizacionProducto = 33,
+			// FormBoundConfigPlantillas' templates for the documents of a promotion.
+			PromocionDocumentos = 34,
+			// PagaresConPlantillasForm's name for the promissory-note templates (pagare and letter).
+			PAGARE_LIBRE = Pagares
 		}
 
 		#endregion
@@ -1422,7 +1426,9 @@ namespace VelvoRia.LogicaNegocio
 		public enum TipoInmovilizado
 		{
 			R=0,
-			C=1
+			C=1,
+			// Both kinds (the fixed-asset search starts on it).
+			Todos=2
 		}
 		#endregion
 		#region Conversor string ==> TipoInmovilizado
@@ -1449,6 +1455,8 @@ namespace VelvoRia.LogicaNegocio
 				return ("Reparación");
 			if (objTipoInmovilizado == Enumerados.TipoInmovilizado.C)
 				return ("Consumo");
+			if (objTipoInmovilizado == Enumerados.TipoInmovilizado.Todos)
+				return ("Todos");
 			throw new System.FormatException("El objeto " + objTipoInmovilizado.ToString() +
 				" no pertenece al tipo TipoInmovilizado");
 		}
@@ -1463,6 +1471,8 @@ namespace VelvoRia.LogicaNegocio
 				return (Enumerados.TipoInmovilizado.R);
 			if (iCod == 1)
 				return (Enumerados.TipoInmovilizado.C);
+			if (iCod == 2)
+				return (Enumerados.TipoInmovilizado.Todos);
 			throw new System.FormatException("No se puede convertir el objeto " + iCod +
 				" al tipo TipoInmovilizado");
 		}
@@ -1475,6 +1485,8 @@ namespace VelvoRia.LogicaNegocio
 				return (0);
 			if (objTipoInmovilizado == Enumerados.TipoInmovilizado.C)
 				return (1);
+			if (objTipoInmovilizado == Enumerados.TipoInmovilizado.Todos)
+				return (2);
 			throw new System.FormatException("El objeto " + objTipoInmovilizado.ToString() +
 				" no pertenece al tipo TipoInmovilizado");
 		}
@@ -1485,7 +1497,7 @@ namespace VelvoRia.LogicaNegocio
 
 		public static ArrayList ObtenerArrayListTipoInmovilizado()
 		{
-			ArrayList alTemp = new ArrayList((int)Enumerados.TipoInmovilizado.C + 1);
+			ArrayList alTemp = new ArrayList((int)Enumerados.TipoInmovilizado.Todos + 1);
 			for (int i = 0; i < alTemp.Capacity; i++)
 			{
 				alTemp.Add(Enumerados.ToTipoInmovilizado(i));
@@ -1719,7 +1731,12 @@ namespace VelvoRia.LogicaNegocio
 			RecibidoPrecio = 3,
 			Propuesto = 4,
 			Autorizado = 5,
-			Contratado = 6
+			Contratado = 6,
+			// The purchase stages after the contract that FormMantenimientoAcopNece refuses to
+			// delete: ordered, fully received, fully received and all invoiced.
+			ConPedido = 7,
+			CompleRecep = 8,
+			CompleRecepTodaFactu = 9
 		}
 
 		#endregion
@@ -1768,6 +1785,12 @@ namespace VelvoRia.LogicaNegocio
 				return ("Autorizado para contratar");
 			if (objEstadoArticulo == Enumerados.EstadoArticulo.Contratado)
 				return ("Contratado");
+			if (objEstadoArticulo == Enumerados.EstadoArticulo.ConPedido)
+				return ("Con pedido");
+			if (objEstadoArticulo == Enumerados.EstadoArticulo.CompleRecep)
+				return ("Completamente recepcionado");
+			if (objEstadoArticulo == Enumerados.EstadoArticulo.CompleRecepTodaFactu)
+				return ("Completamente recepcionado y todo facturado");
 			throw new System.FormatException("El objeto " + objEstadoArticulo.ToString() +
 				" no pertenece al tipo EstadoArticulo");
 		}
@@ -2048,7 +2071,9 @@ namespace VelvoRia.LogicaNegocio
 		public enum TipoFichero
 		{
 			Imagen = 0,
-			Otros = 1
+			Otros = 1,
+			// The quotes FormSeleccionPlantillaWord keeps among the files of a product.
+			COTIZACION = 4
 		}
 		#endregion
 
@@ -2781,7 +2806,9 @@ namespace VelvoRia.LogicaNegocio
             Activo = 1,
             EnCurso = 2,
             // The campaigns' open state that Combos reads clients by.
-            Abierta = 3
+            Abierta = 3,
+            // A prospect the CRM clients screen adds or imports (Net14Clientes.Estado holds the name).
+            Potencial = 4
         }
 
         #endregion
@@ -2848,7 +2875,10 @@ namespace VelvoRia.LogicaNegocio
         public enum EstadoCampanya
         {
             NoActivo = 0,
-            Activo = 1
+            Activo = 1,
+            // The states the campaigns screen gives a campaign (Net14Campanya.Estado holds the name).
+            Abierta = 2,
+            Cerrada = 3
         }
         #endregion
 
@@ -2870,6 +2900,8 @@ namespace VelvoRia.LogicaNegocio
                 return ("Activo");
             if (eEstadoCampanya == EstadoCampanya.NoActivo)
                 return ("No activo");
+            if (eEstadoCampanya == EstadoCampanya.Abierta || eEstadoCampanya == EstadoCampanya.Cerrada)
+                return (eEstadoCampanya.ToString());
             throw new System.FormatException("El objeto " + eEstadoCampanya.ToString() + " no pertenece al tipo EstadoCampanya");
         }
 
@@ -2978,7 +3010,9 @@ namespace VelvoRia.LogicaNegocio
         public enum TipoAccion
         {
             A = 0,
-            M = 1
+            M = 1,
+            // FormTipoReserva opens a reservation to look at it: neither a new one (A) nor a change (M).
+            Ninguna = 2
         }
         #endregion
 

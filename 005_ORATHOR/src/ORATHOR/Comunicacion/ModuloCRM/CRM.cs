@@ -1,4 +1,5 @@
 using ORATHOR.ModuloCRM.CRM;
+using Zalvovex.Interfaces;
 
 namespace ORATHOR.Comunicacion.ModuloCRM
 {

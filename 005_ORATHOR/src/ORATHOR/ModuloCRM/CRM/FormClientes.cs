@@ -2839,7 +2839,7 @@ namespace ORATHOR.ModuloCRM.CRM
                     Convert.ToInt32(objZalvovexNumericEditorCP.Value),
                     Convert.ToDateTime(objZalvovexDateTimeEditor_FechaContactoInicial.Value)
                     );
-                MenuPrincipal.getFormMenuPrincipal().addFormMDI(fcp);
+                ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal().addFormMDI(fcp);
                 return true;
             }
             else

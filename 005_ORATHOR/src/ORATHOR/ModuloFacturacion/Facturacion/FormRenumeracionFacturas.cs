@@ -1403,13 +1403,13 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
 
 			if (Configuration.DevelopmentMode)
 			{
-                frmSeleccionBound = ORATHOR.Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(TipoPlantilla.AlbaranesAlbaran, this.Name);
+                frmSeleccionBound = ORATHOR.Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(eTipoPlantilla, this.Name);
 				frmSeleccionBound.ShowDialog(this);
                 iNroPlantillaModelo = frmSeleccionBound.CodigoTipoPlantilla;
 			}
 			else
 			{
-                frmSeleccion = ORATHOR.Comunicacion.ModuloComunes.getFormSeleccionPlantilla(TipoPlantilla.AlbaranesAlbaran, this.Name);
+                frmSeleccion = ORATHOR.Comunicacion.ModuloComunes.getFormSeleccionPlantilla(eTipoPlantilla, this.Name);
 				frmSeleccion.ShowDialog(this);
 				iNroPlantillaModelo = frmSeleccion.CodigoTipoPlantilla;
 			}
@@ -1418,7 +1418,7 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
             // the invoice-template fields.
             switch (eTipoPlantilla)
             {
-                case TipoPlantilla.FacturasVentaAlbaranes:
+                case TipoPlantilla.FacturasDeVentaAlbaranes:
                     objNumericEditorCodigoPlantillaAlbaranes.Value = iNroPlantillaModelo;
                     objZalvovexTextEditorCAlbaranes.Text = NetPlantillasWord.Descripcion(iNroPlantillaModelo, BBDDOrathor.GetConexionPrincipal());
                     break;
@@ -1442,7 +1442,7 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
 	        if (sTabla.ToUpper().Trim() == "GFACVEN1")
 	        {
 	            string mensaje = "La plantilla seleccionada no correspode a reimpresión de facturas con albaranes.";
-	            if (eTipoPlantillaAlbaranes == TipoPlantilla.FacturasVentaAlbaranes)
+	            if (eTipoPlantillaAlbaranes == TipoPlantilla.FacturasDeVentaAlbaranes)
 	            {
 	                resul = true;
                     objErrorProviderAlbaranes.SetError(objNumericEditorCodigoPlantillaAlbaranes, "");
@@ -1455,7 +1455,7 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
             else if (sTabla.ToUpper().Trim() == "IMFRA")
 	        {
 	            string mensaje = "La plantilla seleccionada no correspode a reimpresión de facturas sin albaranes.";
-	            if (eTipoPlantillaFacturas == TipoPlantilla.FacturasVentaFacturas)
+	            if (eTipoPlantillaFacturas == TipoPlantilla.FacturasDeVentaFacturas)
 	            {
 	                resul = true;
                     objErrorProviderFacturas.SetError(objNumericEditorCodigoPlantillaFacturas, "");
@@ -1596,13 +1596,13 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
         {
             // The expected type is stored before the dialog opens. ValidarPlantillasElegidas
             // checks this stored value, not the editor.
-            eTipoPlantillaAlbaranes = TipoPlantilla.FacturasVentaAlbaranes;
+            eTipoPlantillaAlbaranes = TipoPlantilla.FacturasDeVentaAlbaranes;
             BuscarPlantilla(eTipoPlantillaAlbaranes);
         }
 
         private void objZalvovexBotonBuscarSinAlba_Click(object sender, EventArgs e)
         {
-            eTipoPlantillaFacturas = TipoPlantilla.FacturasVentaFacturas;
+            eTipoPlantillaFacturas = TipoPlantilla.FacturasDeVentaFacturas;
             BuscarPlantilla(eTipoPlantillaFacturas);
         }
 

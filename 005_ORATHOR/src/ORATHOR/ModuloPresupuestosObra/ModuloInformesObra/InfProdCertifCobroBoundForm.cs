@@ -692,7 +692,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra
 			this.objZalvovexWinGridInformePCC.Clave = false;
 			this.objZalvovexWinGridInformePCC.ColorDeFondo = System.Drawing.Color.Empty;
 			this.objZalvovexWinGridInformePCC.Cursor = System.Windows.Forms.Cursors.Default;
-			this.objZalvovexWinGridInformePCC.EventCounter = ((ulong)(0ul));
+			this.objZalvovexWinGridInformePCC.EventCounter = 0;
 			this.objZalvovexWinGridInformePCC.Location = new System.Drawing.Point(3, 3);
 			this.objZalvovexWinGridInformePCC.ModificableDiseño = true;
 			this.objZalvovexWinGridInformePCC.ModificableHabilitado = true;
@@ -717,7 +717,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra
 			this.objZalvovexWinGridInformePCR.Clave = false;
 			this.objZalvovexWinGridInformePCR.ColorDeFondo = System.Drawing.Color.Empty;
 			this.objZalvovexWinGridInformePCR.Cursor = System.Windows.Forms.Cursors.Default;
-			this.objZalvovexWinGridInformePCR.EventCounter = ((ulong)(0ul));
+			this.objZalvovexWinGridInformePCR.EventCounter = 0;
 			this.objZalvovexWinGridInformePCR.Location = new System.Drawing.Point(1, 3);
 			this.objZalvovexWinGridInformePCR.ModificableDiseño = true;
 			this.objZalvovexWinGridInformePCR.ModificableHabilitado = true;
@@ -741,7 +741,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra
 			this.objZalvovexWinGridInformeAC.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right));
 			this.objZalvovexWinGridInformeAC.Clave = false;
 			this.objZalvovexWinGridInformeAC.ColorDeFondo = System.Drawing.Color.Empty;
-			this.objZalvovexWinGridInformeAC.EventCounter = ((ulong)(0ul));
+			this.objZalvovexWinGridInformeAC.EventCounter = 0;
 			this.objZalvovexWinGridInformeAC.Location = new System.Drawing.Point(3, 3);
 			this.objZalvovexWinGridInformeAC.ModificableDiseño = true;
 			this.objZalvovexWinGridInformeAC.ModificableHabilitado = true;
@@ -765,7 +765,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra
 			this.objZalvovexWinGridDomiciliacionBancaria.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right));
 			this.objZalvovexWinGridDomiciliacionBancaria.Clave = false;
 			this.objZalvovexWinGridDomiciliacionBancaria.ColorDeFondo = System.Drawing.Color.Empty;
-			this.objZalvovexWinGridDomiciliacionBancaria.EventCounter = ((ulong)(0ul));
+			this.objZalvovexWinGridDomiciliacionBancaria.EventCounter = 0;
 			this.objZalvovexWinGridDomiciliacionBancaria.Location = new System.Drawing.Point(8, 48);
 			this.objZalvovexWinGridDomiciliacionBancaria.ModificableDiseño = true;
 			this.objZalvovexWinGridDomiciliacionBancaria.ModificableHabilitado = true;
@@ -789,7 +789,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra
 			this.objZalvovexWinGridRepresentantes.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right));
 			this.objZalvovexWinGridRepresentantes.Clave = false;
 			this.objZalvovexWinGridRepresentantes.ColorDeFondo = System.Drawing.Color.Empty;
-			this.objZalvovexWinGridRepresentantes.EventCounter = ((ulong)(0ul));
+			this.objZalvovexWinGridRepresentantes.EventCounter = 0;
 			this.objZalvovexWinGridRepresentantes.Location = new System.Drawing.Point(8, 131);
 			this.objZalvovexWinGridRepresentantes.ModificableDiseño = true;
 			this.objZalvovexWinGridRepresentantes.ModificableHabilitado = true;

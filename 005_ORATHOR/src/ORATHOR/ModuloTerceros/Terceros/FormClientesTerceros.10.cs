@@ -25,7 +25,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
 
             if (e.Cell.Column.Key.ToUpper().Equals("CLRCIEM"))
             {            
-                DataTable pDataTableTemp = Busquedas.Busquedas.Empresas();
+                DataTable pDataTableTemp = Busquedas.Empresas();
                 if (pDataTableTemp.Rows.Count > 0)
                 {
                     //Colocamos el campo empresa
@@ -37,7 +37,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
             }
             if (e.Cell.Column.Key.ToUpper().Equals("CLRCBANC"))
             {
-                DataTable pDataTableTemp = Busquedas.Busquedas.Bancos();
+                DataTable pDataTableTemp = Busquedas.Bancos();
                 if (pDataTableTemp.Rows.Count > 0)
                 {
                     //Colocamos el campo banco
@@ -56,7 +56,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
                 }
                 //Agencias
 
-                DataTable pDataTableTemp = Busquedas.Busquedas.Agencias(Convert.ToString(objZalvovexWinGridDomiciliacionBancaria.Rows[e.Cell.Row.Index].Cells["ClRCBanC"].Value));
+                DataTable pDataTableTemp = Busquedas.Agencias(Convert.ToString(objZalvovexWinGridDomiciliacionBancaria.Rows[e.Cell.Row.Index].Cells["ClRCBanC"].Value));
                 // The branch lookup is filtered by the bank value in the same row, so changing the
                 // bank later does not clear a branch already chosen.
                 if (pDataTableTemp.Rows.Count > 0)
@@ -446,7 +446,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
         {
             try
             {
-                DataTable pDataTableTemp = Busquedas.Busquedas.Zonas();
+                DataTable pDataTableTemp = Busquedas.Zonas();
                 if (pDataTableTemp.Rows.Count > 0)
                 {
                     objZalvovexTextEditor_CodigoZona.Text = Convert.ToString(pDataTableTemp.Rows[0][0]).Trim();
@@ -474,7 +474,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
         {
             try
             {
-                DataTable pDataTableTemp = Busquedas.Busquedas.Monedas();
+                DataTable pDataTableTemp = Busquedas.Monedas();
                 if (pDataTableTemp.Rows.Count > 0)
                 {
                     objZalvovexTextEditor_CodigoMoneda.Text = Convert.ToString(pDataTableTemp.Rows[0][0]).Trim();
@@ -571,7 +571,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
             if (e.Cell.Column.Key.ToUpper().Equals("CLEMREP"))
             {
          
-                DataTable pDataTableTemp = Busquedas.Busquedas.Empresas();
+                DataTable pDataTableTemp = Busquedas.Empresas();
                 if (pDataTableTemp.Rows.Count > 0)
                 {
                     //Colocamos el campo empresa
@@ -589,7 +589,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
                 }
 
                 // Representatives are filtered by the company in this row.
-                DataTable pDataTableTemp = Busquedas.Busquedas.Representante(Convert.ToString(objZalvovexWinGridEmpresa.Rows[e.Cell.Row.Index].Cells["CLEMREP"].Value));
+                DataTable pDataTableTemp = Busquedas.Representante(Convert.ToString(objZalvovexWinGridEmpresa.Rows[e.Cell.Row.Index].Cells["CLEMREP"].Value));
                 if (pDataTableTemp.Rows.Count > 0)
                 {
                     //Colocamos el campo representante
@@ -607,7 +607,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
             if (e.Cell.Column.Key.ToUpper().Equals("CLEMDEL"))
             {
                 
-                DataTable pDataTableTemp = Busquedas.Busquedas.Empresas();
+                DataTable pDataTableTemp = Busquedas.Empresas();
                 if (pDataTableTemp.Rows.Count > 0)
                 {
                     //Colocamos el campo empresa
@@ -624,7 +624,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
                     return;
                 }
 
-                DataTable pDataTableTemp = Busquedas.Busquedas.Delegacion(Convert.ToString(objZalvovexWinGridRepresentante.Rows[e.Cell.Row.Index].Cells["CLEMDEL"].Value));
+                DataTable pDataTableTemp = Busquedas.Delegacion(Convert.ToString(objZalvovexWinGridRepresentante.Rows[e.Cell.Row.Index].Cells["CLEMDEL"].Value));
                 if (pDataTableTemp.Rows.Count > 0)
                 {
                     //Colocamos el campo delegación

@@ -182,7 +182,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
                 // result leaves the cell unchanged.
                 if (e.Cell.Column.Key.ToUpper().Equals("CLTTAREM"))
                 {
-                    DataTable dtDatosTarifa = VelvoRia.WinForms.Busquedas.Empresas();
+                    DataTable dtDatosTarifa = Busquedas.Empresas();
                     if (dtDatosTarifa.Rows.Count > 0)
                     {
                         this.objZalvovexWinGridTarifas.Rows[e.Cell.Row.Index].Cells["CLTTAREM"].Value = Convert.ToString(dtDatosTarifa.Rows[0][0]).Trim();
@@ -226,7 +226,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
         {
             if (e.Cell.Column.Key.ToUpper().Equals("CLTARTEM"))
             {
-                DataTable dtDatosTarifa = VelvoRia.WinForms.Busquedas.Empresas();
+                DataTable dtDatosTarifa = Busquedas.Empresas();
                 if (dtDatosTarifa.Rows.Count > 0)
                 {
                     this.objZalvovexWinGridPreciosOferta.Rows[e.Cell.Row.Index].Cells["CLTARTEM"].Value = Convert.ToString(dtDatosTarifa.Rows[0][0]).Trim();
@@ -236,7 +236,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
             {
                 // The article lookup is filtered by the row's company, and an empty company is
                 // passed on as an empty string.
-                DataTable dtDatosTarifa = VelvoRia.WinForms.Busquedas.Articulos(Convert.ToString(this.objZalvovexWinGridPreciosOferta.Rows[e.Cell.Row.Index].Cells["CLTARTEM"].Value));
+                DataTable dtDatosTarifa = Busquedas.Articulos(Convert.ToString(this.objZalvovexWinGridPreciosOferta.Rows[e.Cell.Row.Index].Cells["CLTARTEM"].Value));
                 if (dtDatosTarifa.Rows.Count > 0)
                 {
                     this.objZalvovexWinGridPreciosOferta.Rows[e.Cell.Row.Index].Cells["CLTARTCOD"].Value = Convert.ToString(dtDatosTarifa.Rows[0][0]).Trim();
@@ -616,7 +616,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
         {
             try
             {
-                DataTable dtDatosCPostal = VelvoRia.WinForms.Busquedas.CodigosPostales();
+                DataTable dtDatosCPostal = Busquedas.CodigosPostales();
                 if (dtDatosCPostal.Rows.Count > 0)
                 {
                     // Lookup columns 0, 1 and 2 fill the postal code, the town and the stored

@@ -3,6 +3,7 @@
 using System;
 using System.Windows.Forms;
 using System.Collections;
+using System.Data;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;

@@ -12,6 +12,7 @@ using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.Core.Comunes;
 using VelvoRia.SQLOrathor;
+using Tablas = VelvoRia.SQLOrathor.Tablas;
 using Zalvovex.WinForms.Searchs.Generic;
 
 namespace ORATHOR.ModuloTerceros.Terceros 

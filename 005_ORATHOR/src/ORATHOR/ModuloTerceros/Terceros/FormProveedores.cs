@@ -91,10 +91,10 @@ namespace ORATHOR.ModuloTerceros.Terceros
         /// </summary>
         private ZalvovexGridSoloClass objZalvovexGridSoloClassSRI;
         /// <summary>
-        /// A new CoreFactoryOrathor is created for each form instance. objCore has no initializer,
+        /// A new core is created for each form instance. objCore has no initializer,
         /// so it stays null until something assigns it.
         /// </summary>
-        private ICore coreFactory = new CoreFactoryOrathor();
+        private ICore coreFactory = CoreFactory.createCore();
         private ZalvovexGridSoloClass objZalvovexGridSoloClassBancaria;
         private System.Windows.Forms.ErrorProvider objErrorProviderTipoIva;
         private System.Windows.Forms.ErrorProvider objErrorProviderDomiciliacion;

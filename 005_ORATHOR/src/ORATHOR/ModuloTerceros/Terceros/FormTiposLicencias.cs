@@ -404,7 +404,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
 
         private void FormTiposLicencias_Closed(object sender, System.EventArgs e)
         {
-            ModuloComunes.liberarReferencia(this.Name);
+            Comunicacion.ModuloComunes.liberarReferencia(this.Name);
         }
 
         private void objZalvovexWinGridTiposLicencias_AfterRowsDeleted(object sender, System.EventArgs e)

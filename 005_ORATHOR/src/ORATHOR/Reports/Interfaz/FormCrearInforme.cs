@@ -547,7 +547,7 @@ namespace Orathor.Reports.Interfaz
 					objZalvovexComboEditor.Items.Add(row["CodConexion"], Convert.ToString(row["Nombre"]));
                     GEnumerados.Booleano activa = GEnumerados.ToBooleano(Convert.ToString(row["UltimaActiva"]));
 
-                    if (activa == GEnumerados.Booleano.SI)
+                    if (activa == GEnumerados.Booleano.True)
                     {
                         // When several rows are marked, the last one in the table wins.
                         lastActiveIndex = objZalvovexComboEditor.Items.Count - 1;

@@ -861,7 +861,7 @@ namespace Orathor.Reports.Interfaz
                     //la posición 0 (primera de las conexiones)
                     Zalvovex.TiposDatos.GEnumerados.Booleano bUltimaActiva = Zalvovex.TiposDatos.GEnumerados.ToBooleano(System.Convert.ToString( drRow["UltimaActiva"] )); 
 
-                    if (bUltimaActiva == Zalvovex.TiposDatos.GEnumerados.Booleano.SI)
+                    if (bUltimaActiva == Zalvovex.TiposDatos.GEnumerados.Booleano.True)
                     {
                         //al hacer -1 estoy viendo si la ultima conexion de la lista es realmente la ultima activa
                         i = objZalvovexComboEditor.Items.Count - 1;
@@ -1048,7 +1048,7 @@ namespace Orathor.Reports.Interfaz
                     // still runs below; because bInformeConstruido is true, the Closed handler
                     // then disposes the form.
                     this.Hide();
-                    MenuPrincipal.getFormMenuPrincipal().addFormMDI(objUserReport);
+                    ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal().addFormMDI(objUserReport);
                 }
 
 
@@ -1206,6 +1206,14 @@ namespace Orathor.Reports.Interfaz
             }
             return null;
             
+        }
+
+        /// <summary>
+        /// Shows the diagram's menu (properties, remove, add tables) where the mouse is.
+        /// </summary>
+        private void showDiagramContextMenu()
+        {
+            this.contextMenuDiagramPane.Show(this.diagramPanel, this.diagramPanel.PointToClient(Control.MousePosition));
         }
 
         private void zalvovexButtonAgregar_Click(object sender, EventArgs e)

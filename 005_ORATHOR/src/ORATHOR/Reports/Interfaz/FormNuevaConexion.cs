@@ -946,10 +946,10 @@ namespace Orathor.Reports.Interfaz
 									LimpiarPestañaSQLServer();
 									ActivarPestañaSQLServer();
 									break;
-								case Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleADONET:
+								case Zalvovex.TiposDatos.GEnumerados.TipoBD.Oracle:
 								// All three Oracle provider types share the single Oracle tab.
-								case Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleOLEDB:
-								case Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleMSDAORA:
+								case Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleOleDB:
+								case Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleMS:
 									LimpiarPestañaOracle();
 									ActivarPestañaOracle();
 									break;
@@ -971,9 +971,9 @@ namespace Orathor.Reports.Interfaz
 							this.objUltraTabControlBBDD.SelectedTab = this.objUltraTabControlBBDD.Tabs["Access"];
 							CargarPestañaAccess(objBDExterna);
 						}
-						else if (objBDExterna.TipoBD == Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleADONET ||
-								objBDExterna.TipoBD == Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleOLEDB ||
-								objBDExterna.TipoBD == Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleMSDAORA)
+						else if (objBDExterna.TipoBD == Zalvovex.TiposDatos.GEnumerados.TipoBD.Oracle ||
+								objBDExterna.TipoBD == Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleOleDB ||
+								objBDExterna.TipoBD == Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleMS)
 						{
 							this.objUltraTabControlBBDD.SelectedTab = this.objUltraTabControlBBDD.Tabs["Oracle"];
 							CargarPestañaOracle(objBDExterna);
@@ -1095,9 +1095,9 @@ namespace Orathor.Reports.Interfaz
 		private void CargarComboProveedorOracle()
 		{
 			this.objZalvovexComboProveedorOracle.Items.Clear();
-			this.objZalvovexComboProveedorOracle.Items.Add(Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleMSDAORA, "Microsoft Managed Provider for ORACLE");
-			this.objZalvovexComboProveedorOracle.Items.Add(Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleADONET, "Oracle Data Provider for .NET");
-			this.objZalvovexComboProveedorOracle.Items.Add(Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleOLEDB, "OleDB Provider for Oracle");
+			this.objZalvovexComboProveedorOracle.Items.Add(Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleMS, "Microsoft Managed Provider for ORACLE");
+			this.objZalvovexComboProveedorOracle.Items.Add(Zalvovex.TiposDatos.GEnumerados.TipoBD.Oracle, "Oracle Data Provider for .NET");
+			this.objZalvovexComboProveedorOracle.Items.Add(Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleOleDB, "OleDB Provider for Oracle");
 			// The combo is rebuilt, so index 0 is always OracleMSDAORA. The provider shown after
 			// loading is that first entry, whatever the stored type is.
 			this.objZalvovexComboProveedorOracle.SelectedIndex = 0;

@@ -35,9 +35,9 @@ namespace Orathor.Reports.Interfaz
 			
 			// Each item's data value is the TipoBD itself, which getSeleccionTipoBD casts back, so
 			// any added option must carry a TipoBD value.
-			this.objZalvovexOptionSetTipo.Items.Add(GEnumerados.TipoBD.ACCESS, Zalvovex.WinForms.Util.Regionalizar.traducirTexto("Access"));
-			this.objZalvovexOptionSetTipo.Items.Add(GEnumerados.TipoBD.ORACLE, Zalvovex.WinForms.Util.Regionalizar.traducirTexto("Oracle"));
-			this.objZalvovexOptionSetTipo.Items.Add(GEnumerados.TipoBD.SQL_SERVER, Zalvovex.WinForms.Util.Regionalizar.traducirTexto("SQL Server"));
+			this.objZalvovexOptionSetTipo.Items.Add(GEnumerados.TipoBD.Access, Zalvovex.WinForms.Util.Regionalizar.traducirTexto("Access"));
+			this.objZalvovexOptionSetTipo.Items.Add(GEnumerados.TipoBD.Oracle, Zalvovex.WinForms.Util.Regionalizar.traducirTexto("Oracle"));
+			this.objZalvovexOptionSetTipo.Items.Add(GEnumerados.TipoBD.SQLServer, Zalvovex.WinForms.Util.Regionalizar.traducirTexto("SQL Server"));
 			// Must follow the Add calls. Preselecting index 0 (Access) gives CheckedItem a value
 			// even if the user never picks an option.
 			this.objZalvovexOptionSetTipo.CheckedIndex = 0;

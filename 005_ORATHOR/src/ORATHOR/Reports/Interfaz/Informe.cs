@@ -815,7 +815,7 @@ namespace Orathor.Reports.Interfaz
 
 				//Ajustamos el ancho del PrintWidth, el alto y el ancho del papel seleccionado por si el usuario
 				//ha cambiado la orientación del informe
-				if (objPropiedadesInforme.Orientacion == OrientacionInforme.Vertical)
+				if (objPropiedadesInforme.Orientacion == Enumerados.Orientacion.Vertical)
 				{
 					this.PageSettings.Duplex = System.Drawing.Printing.Duplex.Vertical;
 					this.PageSettings.Orientation = PageOrientation.Portrait;

@@ -4,6 +4,7 @@ using Zalvovex.WinForms.Util;
 
 namespace VelvoRia.WinForms.Terceros
 {
+	using Orathor = VelvoRia; // the same classes, named Orathor where this file was written
 	/// <summary>
 	/// Descripción breve de ClientesTercerosBoundForm.
 	/// </summary>

@@ -9,6 +9,7 @@ using Zalvovex.WinForms.Util;
 
 using VelvoRia.Core;
 using VelvoRia.WinForms.Util;
+using VelvoRia.WinForms.MenuPrincipal.Loaders;
 
 using VelvoRia.Core.Terceros;
 using VelvoRia.LogicaNegocio;

@@ -5,6 +5,7 @@ using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
 using Zalvovex.WinForms.Util;
 using IxraRex;
+using Imagenes = IxraRex;
 using VelvoRia.WinForms.Util;
 using Infragistics.Win.UltraWinEditors;
 using VelvoRia.LogicaNegocio;

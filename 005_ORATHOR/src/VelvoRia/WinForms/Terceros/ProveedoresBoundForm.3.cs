@@ -13,6 +13,7 @@ using VelvoRia.LogicaNegocio;
 using VelvoRia.WinForms.Comunes;
 using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;
+using Imagenes = IxraRex;
 
 using Zalvovex.Interfaces;
 using Infragistics.Win;

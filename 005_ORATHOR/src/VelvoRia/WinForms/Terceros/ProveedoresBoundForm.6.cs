@@ -11,6 +11,7 @@ using VelvoRia.Core.Terceros;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
 using VelvoRia.WinForms.Util;
+using Interfaces = Zalvovex.Interfaces;
 
 
 namespace VelvoRia.WinForms.Terceros

@@ -13,6 +13,7 @@ using VelvoRia.Core.Terceros;
 using VelvoRia.LogicaNegocio;
 using VelvoRia.Utils;
 using Zalvovex.WinForms.Util;
+using VelvoRia.WinForms.MenuPrincipal.Loaders;
 
 namespace VelvoRia.WinForms.Terceros
 {

@@ -17,6 +17,16 @@ namespace Zalvovex.WinForms.Util
             inicializarGrid();
         }
 
+        /// <summary>True lets several currencies be chosen (as EmpresasSearchBoundForm(bool)).</summary>
+        public MonedaSearchBoundForm(bool seleccionMultiple)
+            : this()
+        {
+            if (seleccionMultiple)
+            {
+                setSeleccionMultiple();
+            }
+        }
+
         protected override void inicializarGrid()
         {
             BusinessContainer<Moneda> data = core.readMoneda("", -1);

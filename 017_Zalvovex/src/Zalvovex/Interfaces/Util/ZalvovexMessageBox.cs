@@ -52,7 +52,7 @@ namespace Zalvovex.Interfaces.Util
             YesNoCancel,
             // Other names that callers give to these buttons.
             Ok = OK, Aceptar = OK, Accept = OK, OkCancel = OKCancel, SiNo = YesNo, Yes_No = YesNo, Yes_No_Cancel = YesNoCancel, VerificarAceptarCancelar = OKCancel,
-            btnOK = OK, btnOKCancelar = OKCancel, Close = OK, SaveNoCancel = YesNoCancel
+            btnOK = OK, btnOKCancelar = OKCancel, Close = OK, SaveNoCancel = YesNoCancel, SiNoCancelar = YesNoCancel, SaveCancel = YesNoCancel, Button1 = OK
         }
 
         /// <summary>
@@ -63,7 +63,9 @@ namespace Zalvovex.Interfaces.Util
             Defecto,
             Atencion,
             MuchaAtencion,
-            Informacion
+            Informacion,
+            // Other names that callers give to these styles.
+            Advertencia = Atencion
         }
 
         /// <summary>
@@ -92,6 +94,8 @@ namespace Zalvovex.Interfaces.Util
             ERROR = Error, errorGrave = Error, infomativo = Information, INFORMATION = Information, Mensaje = Information,
             Pregunta = Question, interrogante = Question, Aviso = Warning,
             iError = Error, iStop = Stop, iWarning = Warning, iQuestion = Question, Error_ = Error, error = Error,
+            ErrorIcon = Error, QuestionIcon = Question, WarningIcon = Warning,
+            Asterisco = Information, Waiting = Information, Warning2 = Warning, Grafico = Information,
             // The box always draws an icon: callers asking for none get the information one.
             None = Information
         }

@@ -134,7 +134,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
         private void FormCursosTrabajador_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Releases the reference registered under this form's Name once the window has closed.
-            ImputacionCostos.LiberarReferencia(this.Name);
+            ORATHOR.Comunicacion.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.LiberarReferencia(this.Name);
         }
         #endregion
 

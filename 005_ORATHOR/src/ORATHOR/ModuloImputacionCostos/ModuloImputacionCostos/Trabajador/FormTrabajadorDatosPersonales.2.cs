@@ -38,6 +38,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
 
         #endregion
         #region CONSTRUCTOR
+        // A second copy of the constructor: the one in FormTrabajadorDatosPersonales.cs builds (it also loads the header and tabs).
+#if REPETIDO
         /// <summary>
         /// bTrabajador marks that a new worker is being entered. It starts false before the
         /// controls are created.
@@ -48,9 +50,15 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
             Management.RegisterForm(FormManager.IndexOf(this.Text));
             InitializeComponent();
         }
+#endif
         #endregion
         #region EVENTOS DEL FORMULARIO
 
+        // Another version of the closing, confirm and revert handlers, for a header class with modes (ClassCabecera.EnumModo)
+        // and an ERP worker sync (SincroErp) no part holds; nothing wires them. The handlers that build are
+        // FormTrabajadorDatosPersonales_FormClosing (.4.cs), objZalvovexButtonConfirmarTrabajador_Click and
+        // objZalvovexButtonRefrescarTrabajador_Click (.3.cs).
+#if REPETIDO
         /// <summary>
         /// A Dirty or New record prompts to save. Only the header is confirmed here, and closing is
         /// never cancelled.
@@ -164,6 +172,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
             LimpiarCamposExternos();
             Refrescar();
         }
+#endif
         /// <summary>
         /// A form loaded with no data opens straight into a new worker.
         /// </summary>
@@ -217,6 +226,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
 
         #region "METODOS PRIVADOS"
 
+        // A second copy of InitializeTabsSecundarios: the one in FormTrabajadorDatosPersonales.cs builds.
+#if REPETIDO
         /// <summary>
         /// Inicializa todos los campos adjuntos del form
         /// </summary>
@@ -228,6 +239,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
             InicializeTabListados();
 
         }
+#endif
 
         /// <summary>
         /// An empty code or 0 is ignored. An existing code loads the worker. An unknown code offers

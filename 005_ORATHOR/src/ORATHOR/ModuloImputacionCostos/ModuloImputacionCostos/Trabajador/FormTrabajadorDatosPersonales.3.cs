@@ -460,7 +460,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
         {
             try
             {
-                System.Data.DataTable dtTrabajador = Zalvovex.OrathorBusqueda.Busquedas.Trabajadores();
+                System.Data.DataTable dtTrabajador = ORATHOR.Busquedas.Trabajadores();
                 if (dtTrabajador.Rows.Count > 0)
                 {
                     // Only the first returned row is used. Setting the code and then refreshing by
@@ -494,7 +494,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
         {
             try
             {
-                System.Data.DataTable dt = Zalvovex.OrathorBusqueda.Busquedas.Categorias();
+                System.Data.DataTable dt = ORATHOR.Busquedas.Categorias();
                 if (dt.Rows.Count > 0)
                 {
                     // Column 0 is the category code and column 1 is its description.
@@ -565,7 +565,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
                     //Comprobacion de que en el caso de que la provincia este duplicada salte la ventana de búsqueda
                     if (CPostale.VerificaRegistros(strCodigoPostal, BBDDOrathor.GetConexionPrincipal()) > 1)
                     {
-                        System.Data.DataTable dtBusqueda = Zalvovex.OrathorBusqueda.Busquedas.CodigosPostales(strCodigoPostal);
+                        System.Data.DataTable dtBusqueda = ORATHOR.Busquedas.CodigosPostales(strCodigoPostal);
 
                         if (dtBusqueda.Rows.Count > 0)
                         {
@@ -611,7 +611,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
         {
             try
             {
-                System.Data.DataTable dt = Zalvovex.OrathorBusqueda.Busquedas.CodigosPostales();
+                System.Data.DataTable dt = ORATHOR.Busquedas.CodigosPostales();
                 if (dt.Rows.Count > 0)
                 {
                     objZalvovexTextEditorPostal.Text = System.Convert.ToString(dt.Rows[0][0]).Trim();

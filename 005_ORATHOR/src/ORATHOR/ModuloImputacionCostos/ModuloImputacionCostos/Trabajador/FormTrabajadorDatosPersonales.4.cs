@@ -22,6 +22,7 @@ using VelvoRia.WinForms.Util;
 using Zalvovex.TiposDatos;
 using Zalvovex.WinForms.Util;
 using lEmpresa = VelvoRia.SQLOrathor.Tablas.Empresa;
+using SQLOrathor = VelvoRia.SQLOrathor;
 
 namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
 {
@@ -123,7 +124,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
                 // Files can only be attached to an employee already saved in the database. A new,
                 // unconfirmed employee only gets a notice.
                 if (SQLOrathor.Tablas.Trabajad.Existe(Convert.ToInt64(objZalvovexNumericEditorCodigo.Value), BBDDOrathor.GetConexionPrincipal()))
-                    FicherosAdjuntos.Trabajador(objZalvovexNumericEditorCodigo.Value.ToString(), VelvoRia.LogicaNegocio.Enumerados.TipoFichero.Documento);
+                    FicherosAdjuntos.Trabajador(objZalvovexNumericEditorCodigo.Value.ToString(), VelvoRia.LogicaNegocio.Enumerados.TipoFichero.Otros);
                 else
                     Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(Regionalizar.traducirTexto("Debe confirmar el nuevo trabajador"),
                     Regionalizar.traducirTexto("Información"), Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.VerificarAceptarCancelar,

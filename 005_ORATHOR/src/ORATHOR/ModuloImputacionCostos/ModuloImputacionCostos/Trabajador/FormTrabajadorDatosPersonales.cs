@@ -14,6 +14,7 @@ using VelvoRia;
 using VelvoRia.SQLOrathor.Tablas;
 using IxraRex;
 using ORATHOR.Comunicacion;
+using LogicaNegocio = VelvoRia.LogicaNegocio;
 
 namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
 {

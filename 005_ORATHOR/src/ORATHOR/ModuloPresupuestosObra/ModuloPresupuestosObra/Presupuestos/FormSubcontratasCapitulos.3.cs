@@ -96,7 +96,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
 
             // If a G12SubPr row exists for this type, the type counts as not cancellable and its
             // controls stay locked below.
-            if (VelvoRia.SQLOrathor.Tablas.G12SubPr.Existe(this.sCodigoObra, this.sCodigoCapitulo, TipoUnitario.ManoObra, BBDDConexion)) { bMONoAnulable = true; }
+            if (VelvoRia.SQLOrathor.Tablas.G12SubPr.Existe(this.sCodigoObra, this.sCodigoCapitulo, TipoUnitario.MAO, BBDDConexion)) { bMONoAnulable = true; }
             else { bMONoAnulable = false; }
 
             // The chapter mark is taken as set only when the stored value is exactly 1. Any other
@@ -108,7 +108,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
             if (Convert.ToDecimal(objZalvovexCurrencyEditorPrecioMedioMAT.Value) == 0) { bMATNoSubcontratable = true; }
             else { bMATNoSubcontratable = false; }
 
-            if (VelvoRia.SQLOrathor.Tablas.G12SubPr.Existe(this.sCodigoObra, this.sCodigoCapitulo, TipoUnitario.Material, BBDDConexion)) { bMATNoAnulable = true; }
+            if (VelvoRia.SQLOrathor.Tablas.G12SubPr.Existe(this.sCodigoObra, this.sCodigoCapitulo, TipoUnitario.MAT, BBDDConexion)) { bMATNoAnulable = true; }
             else { bMATNoAnulable = false; }
 
             Boolean bMaterialMarcado = (VelvoRia.SQLOrathor.Tablas.Capitulo.MarcadoMaterial(this.sCodigoObra, this.sCodigoCapitulo, BBDDConexion) == 1);
@@ -117,7 +117,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
             if (Convert.ToDecimal(objZalvovexCurrencyEditorPrecioMedioMAQ.Value) == 0) { bMAQNoSubcontratable = true; }
             else { bMAQNoSubcontratable = false; }
 
-            if (VelvoRia.SQLOrathor.Tablas.G12SubPr.Existe(this.sCodigoObra, this.sCodigoCapitulo, TipoUnitario.Maquinaria, BBDDConexion)) { bMAQNoAnulable = true; }
+            if (VelvoRia.SQLOrathor.Tablas.G12SubPr.Existe(this.sCodigoObra, this.sCodigoCapitulo, TipoUnitario.MAQ, BBDDConexion)) { bMAQNoAnulable = true; }
             else { bMAQNoAnulable = false; }
 
             Boolean bMaquinariaMarcada = (VelvoRia.SQLOrathor.Tablas.Capitulo.MarcadoMaquinaria(this.sCodigoObra, this.sCodigoCapitulo, BBDDConexion) == 1);
@@ -126,7 +126,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
             if (Convert.ToDecimal(objZalvovexCurrencyEditorPrecioMedioPAR.Value) == 0) { bPARNoSubcontratable = true; }
             else { bPARNoSubcontratable = false; }
 
-            if (VelvoRia.SQLOrathor.Tablas.G12SubPr.Existe(this.sCodigoObra, this.sCodigoCapitulo, TipoUnitario.Partida, BBDDConexion)) { bPARNoAnulable = true; }
+            if (VelvoRia.SQLOrathor.Tablas.G12SubPr.Existe(this.sCodigoObra, this.sCodigoCapitulo, TipoUnitario.PAR, BBDDConexion)) { bPARNoAnulable = true; }
             else { bPARNoAnulable = false; }
 
             Boolean bPartidaMarcada = (VelvoRia.SQLOrathor.Tablas.Capitulo.MarcadoPartida(this.sCodigoObra, this.sCodigoCapitulo, BBDDConexion) == 1);
@@ -135,7 +135,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
             if (Convert.ToDecimal(objZalvovexCurrencyEditorPrecioMedioTOT.Value) == 0) { bTOTNoSubcontratable = true; }
             else { bTOTNoSubcontratable = false; }
 
-            if (VelvoRia.SQLOrathor.Tablas.G12SubPr.Existe(this.sCodigoObra, this.sCodigoCapitulo, TipoUnitario.Total, BBDDConexion)) { bTOTNoAnulable = true; }
+            if (VelvoRia.SQLOrathor.Tablas.G12SubPr.Existe(this.sCodigoObra, this.sCodigoCapitulo, TipoUnitario.TOT, BBDDConexion)) { bTOTNoAnulable = true; }
             else { bTOTNoAnulable = false; }
 
             Boolean bTotalMarcado = (VelvoRia.SQLOrathor.Tablas.Capitulo.MarcadoTotal(this.sCodigoObra, this.sCodigoCapitulo, BBDDConexion) == 1);

@@ -434,23 +434,23 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
                                 // data.
                                 if (iAntiguoMarcadoMO == 1 && iMarcadoMO == 0)
                                 {
-                                    G12ProSu.Delete(sCodigoObra, sCodigoCapitulo, TipoUnitario.ManoObra, conn);
+                                    G12ProSu.Delete(sCodigoObra, sCodigoCapitulo, TipoUnitario.MAO, conn);
                                 }
                                 if (iAntiguoMarcadoMAT == 1 && iMarcadoMAT == 0)
                                 {
-                                    G12ProSu.Delete(sCodigoObra, sCodigoCapitulo, TipoUnitario.Material, conn);
+                                    G12ProSu.Delete(sCodigoObra, sCodigoCapitulo, TipoUnitario.MAT, conn);
                                 }
                                 if (iAntiguoMarcadoMAQ == 1 && iMarcadoMAQ == 0)
                                 {
-                                    G12ProSu.Delete(sCodigoObra, sCodigoCapitulo, TipoUnitario.Maquinaria, conn);
+                                    G12ProSu.Delete(sCodigoObra, sCodigoCapitulo, TipoUnitario.MAQ, conn);
                                 }
                                 if (iAntiguoMarcadoPAR == 1 && iMarcadoPAR == 0)
                                 {
-                                    G12ProSu.Delete(sCodigoObra, sCodigoCapitulo, TipoUnitario.Partida, conn);
+                                    G12ProSu.Delete(sCodigoObra, sCodigoCapitulo, TipoUnitario.PAR, conn);
                                 }
                                 if (iAntiguoMarcadoTOT == 1 && iMarcadoTOT == 0)
                                 {
-                                    G12ProSu.Delete(sCodigoObra, sCodigoCapitulo, TipoUnitario.Total, conn);
+                                    G12ProSu.Delete(sCodigoObra, sCodigoCapitulo, TipoUnitario.TOT, conn);
                                 }
                             }
 

@@ -96,7 +96,7 @@ public partial class FormSubcontratasDescompuestos : Form, IScreenId
 			bMONoSubcontratable = false;
 		}
 		
-		if (SQLOrathor.Tablas.G12SubPr.Existe(sCodigoObra, sCodigoCapitulo, sCodigoDescompuesto, LogicaNegocio.Enumerados.TipoUnitario.ManoObra, objConexion))
+		if (SQLOrathor.Tablas.G12SubPr.Existe(sCodigoObra, sCodigoCapitulo, sCodigoDescompuesto, LogicaNegocio.Enumerados.TipoUnitario.MAO, objConexion))
 		{
 			bMONoAnulable = true;
 		}
@@ -116,7 +116,7 @@ public partial class FormSubcontratasDescompuestos : Form, IScreenId
 			bMATNoSubcontratable = false;
 		}
 		
-		if (SQLOrathor.Tablas.G12SubPr.Existe(sCodigoObra, sCodigoCapitulo, sCodigoDescompuesto, LogicaNegocio.Enumerados.TipoUnitario.Material, objConexion))
+		if (SQLOrathor.Tablas.G12SubPr.Existe(sCodigoObra, sCodigoCapitulo, sCodigoDescompuesto, LogicaNegocio.Enumerados.TipoUnitario.MAT, objConexion))
 		{
 			bMATNoAnulable = true;
 		}
@@ -136,7 +136,7 @@ public partial class FormSubcontratasDescompuestos : Form, IScreenId
 			bMAQNoSubcontratable = false;
 		}
 		
-		if (SQLOrathor.Tablas.G12SubPr.Existe(sCodigoObra, sCodigoCapitulo, sCodigoDescompuesto, LogicaNegocio.Enumerados.TipoUnitario.Maquinaria, objConexion))
+		if (SQLOrathor.Tablas.G12SubPr.Existe(sCodigoObra, sCodigoCapitulo, sCodigoDescompuesto, LogicaNegocio.Enumerados.TipoUnitario.MAQ, objConexion))
 		{
 			bMAQNoAnulable = true;
 		}
@@ -156,7 +156,7 @@ public partial class FormSubcontratasDescompuestos : Form, IScreenId
 			bPARNoSubcontratable = false;
 		}
 		
-		if (SQLOrathor.Tablas.G12SubPr.Existe(sCodigoObra, sCodigoCapitulo, sCodigoDescompuesto, LogicaNegocio.Enumerados.TipoUnitario.Partidas, objConexion))
+		if (SQLOrathor.Tablas.G12SubPr.Existe(sCodigoObra, sCodigoCapitulo, sCodigoDescompuesto, LogicaNegocio.Enumerados.TipoUnitario.PAR, objConexion))
 		{
 			bPARNoAnulable = true;
 		}
@@ -176,7 +176,7 @@ public partial class FormSubcontratasDescompuestos : Form, IScreenId
 			bTOTNoSubcontratable = false;
 		}
 		
-		if (SQLOrathor.Tablas.G12SubPr.Existe(sCodigoObra, sCodigoCapitulo, sCodigoDescompuesto, LogicaNegocio.Enumerados.TipoUnitario.Total, objConexion))
+		if (SQLOrathor.Tablas.G12SubPr.Existe(sCodigoObra, sCodigoCapitulo, sCodigoDescompuesto, LogicaNegocio.Enumerados.TipoUnitario.TOT, objConexion))
 		{
 			bTOTNoAnulable = true;
 		}

@@ -523,7 +523,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
                                         sCodigoObra,
                                         sCodigoCapitulo,
                                         sCodigoDescompuesto,
-                                        TipoUnitario.ManoObra,
+                                        TipoUnitario.MAO,
                                         objConexion
                                     );
                                 }
@@ -535,7 +535,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
                                         sCodigoObra,
                                         sCodigoCapitulo,
                                         sCodigoDescompuesto,
-                                        TipoUnitario.Material,
+                                        TipoUnitario.MAT,
                                         objConexion
                                     );
                                 }
@@ -547,7 +547,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
                                         sCodigoObra,
                                         sCodigoCapitulo,
                                         sCodigoDescompuesto,
-                                        TipoUnitario.Maquinaria,
+                                        TipoUnitario.MAQ,
                                         objConexion
                                     );
                                 }
@@ -559,7 +559,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
                                         sCodigoObra,
                                         sCodigoCapitulo,
                                         sCodigoDescompuesto,
-                                        TipoUnitario.Partida,
+                                        TipoUnitario.PAR,
                                         objConexion
                                     );
                                 }
@@ -571,7 +571,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
                                         sCodigoObra,
                                         sCodigoCapitulo,
                                         sCodigoDescompuesto,
-                                        TipoUnitario.Total,
+                                        TipoUnitario.TOT,
                                         objConexion
                                     );
                                 }

@@ -656,10 +656,10 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedore
             objErrorProviderCodigoElemento.SetIconAlignment(this.objZalvovexComboEditorElementos, ErrorIconAlignment.MiddleRight);
             objErrorProviderCodigoElemento.SetIconPadding(this.objZalvovexComboEditorElementos, 2);
 
-            objZalvovexUltraPictureBoxRecibidoPrecio.Appearance = Apariencias.GetApariencia(Enumerados.EstadoArticulo.RECIBIDOPRECIO);
-            objZalvovexUltraPictureBoxPropuesto.Appearance = Apariencias.GetApariencia(Enumerados.EstadoArticulo.PROPUESTO);
-            objZalvovexUltraPictureBoxAutorizado.Appearance = Apariencias.GetApariencia(Enumerados.EstadoArticulo.AUTORIZADO);
-            objZalvovexUltraPictureBoxContratado.Appearance = Apariencias.GetApariencia(Enumerados.EstadoArticulo.CONTRATADO);
+            objZalvovexUltraPictureBoxRecibidoPrecio.Appearance = Apariencias.GetApariencia(Enumerados.EstadoArticulo.RecibidoPrecio);
+            objZalvovexUltraPictureBoxPropuesto.Appearance = Apariencias.GetApariencia(Enumerados.EstadoArticulo.Propuesto);
+            objZalvovexUltraPictureBoxAutorizado.Appearance = Apariencias.GetApariencia(Enumerados.EstadoArticulo.Autorizado);
+            objZalvovexUltraPictureBoxContratado.Appearance = Apariencias.GetApariencia(Enumerados.EstadoArticulo.Contratado);
 
             objZalvovexGridBaseClass = new ZalvovexGridBaseClass(ref this.objZalvovexWinGrid_AsignacionProveedores, ref objDataSet, false, Comunicacion.BBDDOrathor.GetConexionPrincipal(), new string[] { "" });
             objZalvovexGridBaseClass.setPermitirBorradoFilas(false);
@@ -945,9 +945,9 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedore
                         estado = VelvoRia.SQLOrathor.EstructuraLogica.Subcontratas.GetEstadoCapitulo(objZalvovexTextEditorCodigoObra.Text.Trim(), objZalvovexTextEditorCodigoCapitulo.Text.Trim(), tipoUnitario, conexionBBDD);
                         valoresApariencia = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(estado);
                         this.objZalvovexGridBaseClass.setAparienciaCeldasFila(row1, valoresApariencia);
-                        // In Asignación mode an EMIT_PEDI state locks the rows against edits. In
+                        // In Asignación mode a Subcontratado state (the order issued) locks the rows against edits. In
                         // Autorización mode they stay editable.
-                        if (estado.ToString() == Enumerados.EstadoDescompSubcontrata.EMIT_PEDI.ToString() && EstadoPantalla == "AsignacionProveedores")
+                        if (estado.ToString() == Enumerados.EstadoDescompSubcontrata.Subcontratado.ToString() && EstadoPantalla == "AsignacionProveedores")
                         {
                             row1.Activation = Activation.Disabled;
                         }
@@ -968,7 +968,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedore
                         estado = VelvoRia.SQLOrathor.EstructuraLogica.Subcontratas.GetEstadoDescompuesto(objZalvovexTextEditorCodigoObra.Text.Trim(), objZalvovexTextEditorCodigoCapitulo.Text.Trim(), Convert.ToString(row1.Cells["ParDesCod"].Value),tipoUnitario, conexionBBDD);
                         valoresApariencia = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(estado);
                         this.objZalvovexGridBaseClass.setAparienciaCeldasFila(row1, valoresApariencia);
-                        if (estado.ToString() == Enumerados.EstadoDescompSubcontrata.EMIT_PEDI.ToString() && EstadoPantalla == "AsignacionProveedores")
+                        if (estado.ToString() == Enumerados.EstadoDescompSubcontrata.Subcontratado.ToString() && EstadoPantalla == "AsignacionProveedores")
                         {
                             foreach (UltraGridRow row2 in row1.ChildBands[0].Rows)
                             {
@@ -1321,7 +1321,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedore
                 //tabla en la que vamos a almacenar el cuadro comparativo
                 DataSet dataCuadroComparativo = generarCuadro(hashReporteComparativo);
                 // The report form is disposed when its modal dialog closes.
-                using (ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedores.Reportes.FormCuadroComparativoProveedores formCuadroComparativo = new ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedores.Reportes.FormCuadroComparativoProveedores(dataCuadroComparativo, "Cuadro Comparativo"))
+                using (ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedores.Reportes.FormCuadroComparativoProveedores formCuadroComparativo = new ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedores.Reportes.FormCuadroComparativoProveedores(dataCuadroComparativo, "Cuadro Comparativo"))
                 {
                     formCuadroComparativo.ShowDialog(); 
                 } 

@@ -807,7 +807,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.GeneracionSubcontrat
 					objZalvovexNumericEditorCodigoPlantilla.Value=iCodigoPlantilla;
 				}
 				// This runs for every message, known or not, using the current iCodigoPlantilla.
-				objZalvovexTextEditorDescripcionPlantilla.Text=VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla,VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.SubcontratasPresupuestoObra,Comunicacion.BBDDOrathor.GetConexionPrincipal());
+				objZalvovexTextEditorDescripcionPlantilla.Text=VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla,VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.GeneracionSubcontratas,Comunicacion.BBDDOrathor.GetConexionPrincipal());
 			}
 			catch (GarlaVan.BrariTorException ex)
 			{
@@ -960,7 +960,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.GeneracionSubcontrat
                 objErrorProviderPlantilla.SetError(objZalvovexNumericEditorCodigoPlantilla,Regionalizar.traducirTexto("debe seleccionar una plantilla"));
                 bRetorno=false;
             }
-            else if (!VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Existe(iCodigoPlantilla,VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.SubcontratasPresupuestoObra,Comunicacion.BBDDOrathor.GetConexionPrincipal()))
+            else if (!VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Existe(iCodigoPlantilla,VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.GeneracionSubcontratas,Comunicacion.BBDDOrathor.GetConexionPrincipal()))
             {
                 objErrorProviderPlantilla.SetError(objZalvovexNumericEditorCodigoPlantilla,Regionalizar.traducirTexto("la plantilla no es correcta"));
                 bRetorno=false;
@@ -1323,18 +1323,18 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.GeneracionSubcontrat
 			objErrorProviderPlantilla.Clear();
 			if (VelvoRia.Config.Configuration.DevelopmentMode)
 			{
-				ORATHOR.ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm objSeleccionPlantillaForm= ORATHOR.Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.SubcontratasPresupuestoObra,this.Name);
+				ORATHOR.ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm objSeleccionPlantillaForm= ORATHOR.Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.GeneracionSubcontratas,this.Name);
 				objSeleccionPlantillaForm.ShowDialog(this);
 			}
 			else
 			{
-				ORATHOR.ModuloComunes.Configuraciones.FormSeleccionPlantilla objSeleccionPlantillaForm= ORATHOR.Comunicacion.ModuloComunes.getFormSeleccionPlantilla(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.SubcontratasPresupuestoObra,this.Name);
+				ORATHOR.ModuloComunes.Configuraciones.FormSeleccionPlantilla objSeleccionPlantillaForm= ORATHOR.Comunicacion.ModuloComunes.getFormSeleccionPlantilla(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.GeneracionSubcontratas,this.Name);
 				objSeleccionPlantillaForm.ShowDialog(this);
 			}
 			// After the modal dialog closes, iCodigoPlantilla holds whatever Mensaje last stored.
 			// If no selection came back it keeps its earlier value, which is 0 on a new form.
 			objZalvovexNumericEditorCodigoPlantilla.Value=iCodigoPlantilla;
-			objZalvovexTextEditorDescripcionPlantilla.Text=VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla,VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.SubcontratasPresupuestoObra,Comunicacion.BBDDOrathor.GetConexionPrincipal());
+			objZalvovexTextEditorDescripcionPlantilla.Text=VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla,VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.GeneracionSubcontratas,Comunicacion.BBDDOrathor.GetConexionPrincipal());
 		}
 		#endregion
 
@@ -1346,7 +1346,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.GeneracionSubcontrat
 			if (objZalvovexNumericEditorCodigoPlantilla.Value!=System.DBNull.Value)
 			{
 				iCodigoPlantilla=System.Convert.ToInt64(objZalvovexNumericEditorCodigoPlantilla.Value);
-				objZalvovexTextEditorDescripcionPlantilla.Text=VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla,VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.SubcontratasPresupuestoObra,Comunicacion.BBDDOrathor.GetConexionPrincipal());
+				objZalvovexTextEditorDescripcionPlantilla.Text=VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla,VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.GeneracionSubcontratas,Comunicacion.BBDDOrathor.GetConexionPrincipal());
 			}
 		}
 		#endregion

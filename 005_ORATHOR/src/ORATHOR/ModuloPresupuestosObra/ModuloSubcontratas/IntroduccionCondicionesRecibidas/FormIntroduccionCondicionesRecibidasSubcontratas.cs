@@ -22,6 +22,8 @@ using VelvoRia.WinForms.Util;
 using Zalvovex.WinForms.Util;
 using EstadoArticulo = VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo;
 using EstadoDescompSubcontrata = VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata;
+using Tablas = VelvoRia.SQLOrathor.Tablas;
+using EstructuraLogica = VelvoRia.SQLOrathor.EstructuraLogica;
 
 namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.IntroduccionCondicionesRecibidas
 {
@@ -123,11 +125,11 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.IntroduccionCondicio
 
 			// The legend swatches use the same appearances as the rows, so the colours match the
 			// row states.
-			this.objZalvovexUltraPictureBoxPedidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.VAL_PEDIDO_PRECIO);
-			this.objZalvovexUltraPictureBoxRecibidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.VAL_RECIBIDO_PRECIO);
-			this.objZalvovexUltraPictureBoxPropuesto.Appearance = Apariencias.GetApariencia(EstadoArticulo.VAL_PROPUESTO);
-			this.objZalvovexUltraPictureBoxAutorizado.Appearance = Apariencias.GetApariencia(EstadoArticulo.VAL_AUTORIZADO);
-			this.objZalvovexUltraPictureBoxContratado.Appearance = Apariencias.GetApariencia(EstadoArticulo.VAL_CONTRATADO);
+			this.objZalvovexUltraPictureBoxPedidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.PedidoPrecio);
+			this.objZalvovexUltraPictureBoxRecibidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.RecibidoPrecio);
+			this.objZalvovexUltraPictureBoxPropuesto.Appearance = Apariencias.GetApariencia(EstadoArticulo.Propuesto);
+			this.objZalvovexUltraPictureBoxAutorizado.Appearance = Apariencias.GetApariencia(EstadoArticulo.Autorizado);
+			this.objZalvovexUltraPictureBoxContratado.Appearance = Apariencias.GetApariencia(EstadoArticulo.Contratado);
 
 			#endregion
 
@@ -1267,11 +1269,11 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.IntroduccionCondicio
 					if(objBBDD.IsNulo(objROW.Cells["FeRecepc"].Value, System.Type.GetType("System.DateTime")))
 					{
 						objROW.Activation = Activation.AllowEdit;
-						objZalvovexGridSoloClass.setAparienciaCeldasFila(objROW, Apariencias.GetApariencia(EstadoArticulo.VAL_PEDIDO_PRECIO));
+						objZalvovexGridSoloClass.setAparienciaCeldasFila(objROW, Apariencias.GetApariencia(EstadoArticulo.PedidoPrecio));
 						// The state name stored here is what the copy rules and the lookup buttons
 						// test later. Rows only become eligible once this loop has run, from
 						// Refrescar or Confirmar.
-						objROW.Cells["EstadoDescompuesto"].Value = EstadoArticulo.VAL_PEDIDO_PRECIO.ToString();
+						objROW.Cells["EstadoDescompuesto"].Value = EstadoArticulo.PedidoPrecio.ToString();
 					}
 					else
 					{
@@ -1280,10 +1282,10 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.IntroduccionCondicio
 						
 						// estadoDescompuesto is an EstadoDescompSubcontrata but is compared with
 						// an EstadoArticulo. That is why both sides are compared as strings.
-						if(estadoDescompuesto.ToString()==EstadoArticulo.VAL_RECIBIDO_PRECIO.ToString())
+						if(estadoDescompuesto.ToString()==EstadoArticulo.RecibidoPrecio.ToString())
 						{
 							objROW.Activation = Activation.AllowEdit;
-							objZalvovexGridSoloClass.setAparienciaCeldasFila(objROW, Apariencias.GetApariencia(EstadoArticulo.VAL_RECIBIDO_PRECIO));
+							objZalvovexGridSoloClass.setAparienciaCeldasFila(objROW, Apariencias.GetApariencia(EstadoArticulo.RecibidoPrecio));
 							objROW.Cells["EstadoDescompuesto"].Value = estadoDescompuesto.ToString();
 						}
 						else

@@ -17,6 +17,7 @@ using GarlaVan;
 using VelvoRia.SQLOrathor;
 using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
+using Tablas = VelvoRia.SQLOrathor.Tablas;
 
 namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.MantenimientoSubcontratas
 {

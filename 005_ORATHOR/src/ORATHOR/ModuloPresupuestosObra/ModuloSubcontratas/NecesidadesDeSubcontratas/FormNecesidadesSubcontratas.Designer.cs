@@ -813,19 +813,19 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.NecesidadesDeSubcont
 				this.objZalvovexCheckEditorImprimir.Checked = true;
 				VelvoRia.LogicaNegocio.Combos.CargarComboEstadosDescompSubcontrata(this.objZalvovexComboEditorTipoNecesidades);
 				this.objZalvovexComboEditorTipoNecesidades.Items.Add("Todos", "Todos");
-				this.objZalvovexComboEditorTipoNecesidades.SelectedIndex = VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.NO_PEDIDO_PRECIO);
+				this.objZalvovexComboEditorTipoNecesidades.SelectedIndex = VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.NoPedidoPrecio);
 				this.objZalvovexTextEditorDescripcionObra.Enabled = false;
 				this.objZalvovexTextEditorDescripcionCapitulo.Enabled = false;
 
 				this.objZalvovexButtonGenerarPeticiones.Appearance.Image = IxraRex.Imagenes.GetImagenMailImprimir();
 				this.objZalvovexButtonRegenerarPeticiones.Appearance.Image = IxraRex.Imagenes.GetImagenMailImprimir();
 
-				this.objZalvovexUltraPictureBoxNoPedidoPrecio.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.NO_PEDIDO_PRECIO);
-				this.objZalvovexUltraPictureBoxPedidoPrecio.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.PEDIDO_PRECIO);
-				this.objZalvovexUltraPictureBoxRecibidoPrecio.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.RECIBIDO_PRECIO);
-				this.objZalvovexUltraPictureBoxPropuesto.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.PROPUESTO);
-				this.objZalvovexUltraPictureBoxAutorizado.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.AUTORIZADO);
-				this.objZalvovexUltraPictureBoxSubcontratado.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.SUBCONTRATADO);
+				this.objZalvovexUltraPictureBoxNoPedidoPrecio.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.NoPedidoPrecio);
+				this.objZalvovexUltraPictureBoxPedidoPrecio.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.PedidoPrecio);
+				this.objZalvovexUltraPictureBoxRecibidoPrecio.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.RecibidoPrecio);
+				this.objZalvovexUltraPictureBoxPropuesto.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.Propuesto);
+				this.objZalvovexUltraPictureBoxAutorizado.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.Autorizado);
+				this.objZalvovexUltraPictureBoxSubcontratado.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.Subcontratado);
 									
 					//
 					// refrescamos el grid del formulario
@@ -855,9 +855,9 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.NecesidadesDeSubcont
 				bComprobacion = false;
 
 			}
-			else if(!VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Existe(iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PetPreciosDescomp, objBBDD))
+			else if(!VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Existe(iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioDescompuestos, objBBDD))
 			{
-				objErrorProviderCodigoPlantilla.SetError(objZalvovexNumericEditorCodigoPlantilla, "No existe ese código de plantilla para el tipo de plantillas " + VelvoRia.LogicaNegocio.Enumerados.ToString(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PetPreciosDescomp));
+				objErrorProviderCodigoPlantilla.SetError(objZalvovexNumericEditorCodigoPlantilla, "No existe ese código de plantilla para el tipo de plantillas " + VelvoRia.LogicaNegocio.Enumerados.ToString(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioDescompuestos));
 				bComprobacion = false;
 			}
 			else
@@ -918,27 +918,27 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.NecesidadesDeSubcont
 				if(VelvoRia.SQLOrathor.Tablas.Capitulo.Marcado(sCodigoObra, sCodigoCapitulo, objBBDD))
 				{
 					bSubcontratadoCapituloEntero = true;
-					if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.NO_PEDIDO_PRECIO))
+					if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.NoPedidoPrecio))
 					{
 						objDataSet = VelvoRia.SQLOrathor.EstructuraLogica.Subcontratas.NecesidadesDeCapituloNoPedidoPrecio(sCodigoObra, sCodigoCapitulo, objBBDD);
 					}
-					else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.PEDIDO_PRECIO))
+					else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.PedidoPrecio))
 					{
 						objDataSet = VelvoRia.SQLOrathor.EstructuraLogica.Subcontratas.NecesidadesDeCapituloPedidoPrecio(sCodigoObra, sCodigoCapitulo, objBBDD);
 					}
-					else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.RECIBIDO_PRECIO))
+					else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.RecibidoPrecio))
 					{
 						objDataSet = VelvoRia.SQLOrathor.EstructuraLogica.Subcontratas.NecesidadesDeCapituloRecibidoPrecio(sCodigoObra, sCodigoCapitulo, objBBDD);
 					}
-					else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.PROPUESTO))
+					else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.Propuesto))
 					{
 						objDataSet = VelvoRia.SQLOrathor.EstructuraLogica.Subcontratas.NecesidadesDeCapituloPropuesto(sCodigoObra, sCodigoCapitulo, objBBDD);
 					}
-					else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.AUTORIZADO))
+					else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.Autorizado))
 					{
 						objDataSet = VelvoRia.SQLOrathor.EstructuraLogica.Subcontratas.NecesidadesDeCapituloAutorizado(sCodigoObra, sCodigoCapitulo, objBBDD);
 					}
-					else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.SUBCONTRATADO))
+					else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.Subcontratado))
 					{
 						objDataSet = VelvoRia.SQLOrathor.EstructuraLogica.Subcontratas.NecesidadesDeCapituloSubContratado(sCodigoObra, sCodigoCapitulo, objBBDD);
 					}
@@ -988,7 +988,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.NecesidadesDeSubcont
 							VelvoRia.LogicaNegocio.Enumerados.TipoUnitario objTipoUnitario = VelvoRia.LogicaNegocio.Enumerados.ToTipoUnitario(Convert.ToString(objWinGridRow.Cells["TipoSubcontrataC"].Value).Trim());
 											
 							VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata objEstadoDescompSubcontrata = VelvoRia.SQLOrathor.EstructuraLogica.Subcontratas.GetEstadoCapitulo(sCodigoObra, sCodigoCapitulo, objTipoUnitario, objBBDD);
-							if(sStringEstado.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.AUTORIZADO.ToString()) || sStringEstado.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.SUBCONTRATADO.ToString()))
+							if(sStringEstado.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.Autorizado.ToString()) || sStringEstado.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.Subcontratado.ToString()))
 							{
 								objWinGridRow.Cells["CheckGenerarPeticionC"].Value = 0;
 								objWinGridRow.Cells["CheckGenerarPeticionC"].Activation = Infragistics.Win.UltraWinGrid.Activation.Disabled;
@@ -1025,27 +1025,27 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.NecesidadesDeSubcont
 				{
 					bSubcontratadoCapituloEntero = false;
 					
-						if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.NO_PEDIDO_PRECIO))
+						if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.NoPedidoPrecio))
 						{
 							objDataSet.Tables.Add(VelvoRia.SQLOrathor.EstructuraLogica.Subcontratas.NecesidadesDeDescompuestosNoPedidoPrecio(sCodigoObra, sCodigoCapitulo, objBBDD));
 						}
-						else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.PEDIDO_PRECIO))
+						else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.PedidoPrecio))
 						{
 							objDataSet.Tables.Add(VelvoRia.SQLOrathor.EstructuraLogica.Subcontratas.NecesidadesDeDescompuestosPedidoPrecio(sCodigoObra, sCodigoCapitulo, objBBDD));
 						}
-						else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.RECIBIDO_PRECIO))
+						else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.RecibidoPrecio))
 						{
 							objDataSet.Tables.Add(VelvoRia.SQLOrathor.EstructuraLogica.Subcontratas.NecesidadesDeDescompuestosRecibidoPrecio(sCodigoObra, sCodigoCapitulo, objBBDD));
 						}
-						else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.PROPUESTO))
+						else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.Propuesto))
 						{
 							objDataSet.Tables.Add(VelvoRia.SQLOrathor.EstructuraLogica.Subcontratas.NecesidadesDeDescompuestosPropuestos(sCodigoObra, sCodigoCapitulo, objBBDD));
 						}
-						else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.AUTORIZADO))
+						else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.Autorizado))
 						{
 							objDataSet.Tables.Add(VelvoRia.SQLOrathor.EstructuraLogica.Subcontratas.NecesidadesDeDescompuestosAutorizados(sCodigoObra, sCodigoCapitulo, objBBDD));
 						}
-						else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.SUBCONTRATADO))
+						else if(objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.Subcontratado))
 						{
 							objDataSet.Tables.Add(VelvoRia.SQLOrathor.EstructuraLogica.Subcontratas.NecesidadesDeDescompuestosSubcontratados(sCodigoObra, sCodigoCapitulo, objBBDD));
 						}
@@ -1097,7 +1097,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.NecesidadesDeSubcont
 						string sStringEstado = Convert.ToString(objWinGridRow.Cells["EstadoDescompSubcontrata"].Value);
 						VelvoRia.LogicaNegocio.Enumerados.TipoUnitario objTipoUnitario = VelvoRia.LogicaNegocio.Enumerados.ToTipoUnitario(Convert.ToString(objWinGridRow.Cells["TipoSubcontrata"].Value).Trim());
 
-						if(sStringEstado.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.AUTORIZADO.ToString()) || sStringEstado.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.SUBCONTRATADO.ToString()))
+						if(sStringEstado.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.Autorizado.ToString()) || sStringEstado.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoDescompSubcontrata.Subcontratado.ToString()))
 						{
 							objWinGridRow.Cells["CheckGenerarPeticion"].Value = 0;
 							objWinGridRow.Cells["CheckGenerarPeticion"].Activation = Infragistics.Win.UltraWinGrid.Activation.Disabled;
@@ -1143,17 +1143,17 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.NecesidadesDeSubcont
 		{
 			if (VelvoRia.Config.Configuration.DevelopmentMode)
 			{
-				ORATHOR.ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm objFormSeleccionPlantilla = ORATHOR.Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PetPreciosDescomp, this.Name);
+				ORATHOR.ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm objFormSeleccionPlantilla = ORATHOR.Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioDescompuestos, this.Name);
 				objFormSeleccionPlantilla.ShowDialog(this);
 			}
 			else
 			{
-				ORATHOR.ModuloComunes.Configuraciones.FormSeleccionPlantilla objFormSeleccionPlantilla = ORATHOR.Comunicacion.ModuloComunes.getFormSeleccionPlantilla(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PetPreciosDescomp, this.Name);
+				ORATHOR.ModuloComunes.Configuraciones.FormSeleccionPlantilla objFormSeleccionPlantilla = ORATHOR.Comunicacion.ModuloComunes.getFormSeleccionPlantilla(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioDescompuestos, this.Name);
 				objFormSeleccionPlantilla.ShowDialog(this);
 			}
 			
 			this.objZalvovexNumericEditorCodigoPlantilla.Value = iCodigoPlantilla;
-			this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PetPreciosDescomp, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
+			this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioDescompuestos, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
 		}
 
 		private void objZalvovexNumericEditorCodigoPlantilla_Leave(object sender, System.EventArgs e)
@@ -1161,7 +1161,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.NecesidadesDeSubcont
 			if(objZalvovexNumericEditorCodigoPlantilla.Value != System.DBNull.Value)
 			{
 				iCodigoPlantilla = Convert.ToInt64(this.objZalvovexNumericEditorCodigoPlantilla.Value);
-				this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PetPreciosDescomp, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
+				this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioDescompuestos, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
 			}
 		}
 

@@ -445,7 +445,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.NecesidadesDeSubcont
             objZalvovexTextEditorDescripcionCapitulo.Text = VelvoRia.SQLOrathor.Tablas.Capitulo.Descripcion(sCodigoObra, sCodigoCapitulo, objBBDD);
 
             objZalvovexNumericEditorCodigoPlantilla.Value = iCodigoPlantilla;
-            objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.ModuloPreciosDescompuestos, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
+            objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioDescompuestos, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
 
             objZalvovexCheckEditorImprimir.Checked = bImprimir;
             objZalvovexCheckEditorEnviarEmail.Checked = bEnviarEmail;
@@ -532,9 +532,9 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.NecesidadesDeSubcont
                 objErrorProviderCodigoPlantilla.SetError(this.objZalvovexNumericEditorCodigoPlantilla, "Debe seleccionar un código de plantilla para poder generar peticiones");
                 lRetorno = false;
             }
-            else if (!VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Existe(iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.ModuloPreciosDescompuestos, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal()))
+            else if (!VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Existe(iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioDescompuestos, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal()))
             {
-                objErrorProviderCodigoPlantilla.SetError(this.objZalvovexNumericEditorCodigoPlantilla, "No existe ese código de plantilla para el tipo de plantillas " + VelvoRia.LogicaNegocio.Enumerados.ToString(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.ModuloPreciosDescompuestos));
+                objErrorProviderCodigoPlantilla.SetError(this.objZalvovexNumericEditorCodigoPlantilla, "No existe ese código de plantilla para el tipo de plantillas " + VelvoRia.LogicaNegocio.Enumerados.ToString(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioDescompuestos));
                 lRetorno = false;
             }
             else
@@ -553,12 +553,12 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.NecesidadesDeSubcont
         {
             if (VelvoRia.Config.Configuration.DevelopmentMode)
             {
-                ORATHOR.ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm objSeleccionPlantillaBoundForm = ORATHOR.Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.ModuloPreciosDescompuestos, this.Name);
+                ORATHOR.ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm objSeleccionPlantillaBoundForm = ORATHOR.Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioDescompuestos, this.Name);
                 objSeleccionPlantillaBoundForm.ShowDialog(this);
             }
             else
             {
-                ORATHOR.ModuloComunes.Configuraciones.FormSeleccionPlantilla FormSeleccionPlantilla = ORATHOR.Comunicacion.ModuloComunes.getFormSeleccionPlantilla(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.ModuloPreciosDescompuestos, this.Name);
+                ORATHOR.ModuloComunes.Configuraciones.FormSeleccionPlantilla FormSeleccionPlantilla = ORATHOR.Comunicacion.ModuloComunes.getFormSeleccionPlantilla(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioDescompuestos, this.Name);
                 FormSeleccionPlantilla.ShowDialog(this);
             }
 
@@ -566,7 +566,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.NecesidadesDeSubcont
             // iCodigoPlantilla. So this runs after ShowDialog returns to show that choice. If
             // nothing was chosen, the previous code is shown again.
             objZalvovexNumericEditorCodigoPlantilla.Value = iCodigoPlantilla;
-            objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.ModuloPreciosDescompuestos, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
+            objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioDescompuestos, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
         }
 
         private void objZalvovexNumericEditorCodigoPlantilla_Leave(object sender, EventArgs e)
@@ -576,7 +576,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.NecesidadesDeSubcont
             if (objZalvovexNumericEditorCodigoPlantilla.Value != System.DBNull.Value)
             {
                 iCodigoPlantilla = System.Convert.ToInt64(objZalvovexNumericEditorCodigoPlantilla.Value);
-                objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.ModuloPreciosDescompuestos, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
+                objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioDescompuestos, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
             }
         }
 

@@ -1011,7 +1011,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
                     stringCodElemento = Convert.ToString(e.Cell.Row.Cells["ProdCod"].Value);
                     // The card opens modeless, so several cards can stay open alongside this
                     // screen.
-                    Ficheros.getFormProductos(false, false, stringCodElemento, stringCodVendedor, stringGrupoActivo).Show();
+                    Comunicacion.ModuloPromotora.Ficheros.getFormProductos(false, false, stringCodElemento, stringCodVendedor, stringGrupoActivo).Show();
                 }
                 else 
                 {
@@ -1027,8 +1027,8 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
             String stringColumnaClave = e.Cell.Column.Key;
             if (stringColumnaClave.ToUpper().Equals("PRODIMAGENES"))
             {
-                // Only files of type Planos are listed, and the dialog is modal.
-                Ficheros.getFormProductosFicherosAdjuntos(Convert.ToString(e.Cell.Row.Cells["ProdCod"].Value), TipoFichero.Planos).ShowDialog();
+                // Only image files (the plans) are listed, and the dialog is modal.
+                Comunicacion.ModuloPromotora.Ficheros.getFormProductosFicherosAdjuntos(Convert.ToString(e.Cell.Row.Cells["ProdCod"].Value), TipoFichero.Imagen).ShowDialog();
             }
         }
 

@@ -33,7 +33,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
             // The controls must exist before the calls below touch them.
             InitializeComponent();
 
-            Zalvovex.WinForms.Util.Regionalizar.recorrerControles(this,BrariTor.Constantes.F_0800022,VelvoRia.LogicaNegocio.DatosUser.Idioma);
+            Zalvovex.WinForms.Util.Regionalizar.recorrerControles(this,VelvoRia.WinForms.Util.ScreenId.PROM_MODIFICACION_RESERVAS_FORM,VelvoRia.LogicaNegocio.DatosUser.Idioma);
 
             // Runs after Regionalizar has processed the controls, so the id is added to the title
             // as it stands at that point.
@@ -85,9 +85,9 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
            objZalvovexGridBaseClass.InsertarColumnaGrid("Vendedor", "Vendedor", 75, 50, 160, 15, false, true, false, "Izquierda", 0);
            objZalvovexGridBaseClass.InsertarColumnaGrid("Grupo", "Grupo", 75, 50, 160, 15, false, true, false, "Izquiereda", 0);
 
-           objZalvovexGridBaseClass.IdFormulario = BrariTor.Constantes.F_0800022;
+           objZalvovexGridBaseClass.IdFormulario = VelvoRia.WinForms.Util.ScreenId.PROM_MODIFICACION_RESERVAS_FORM;
            // IdGrid is derived from this Tag, which is the form id followed by "-1".
-           objZalvovexWinGridDisponibilidaddes.Tag = BrariTor.Constantes.F_0800022 + "-1";
+           objZalvovexWinGridDisponibilidaddes.Tag = VelvoRia.WinForms.Util.ScreenId.PROM_MODIFICACION_RESERVAS_FORM + "-1";
            objZalvovexGridBaseClass.IdGrid = objZalvovexWinGridDisponibilidaddes.Tag.ToString();
 
            /* Se obtiene que rol es el que tiene mas "amplitud" para asignarsela al Grid*/
@@ -99,7 +99,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
            for (int i = 0; i<roles.getSize() && !rolEncontrado; i++)
            {
                rolAux = roles.getAt(i);
-               rolEncontrado = rolAux.tienePermisos(BrariTor.Constantes.F_0800022);
+               rolEncontrado = rolAux.tienePermisos(VelvoRia.WinForms.Util.ScreenId.PROM_MODIFICACION_RESERVAS_FORM);
            }
            // rolAux keeps the last role examined even when none matched, so only the flag decides.
            // With no roles or no matching role, IdRol is left unassigned.
@@ -368,7 +368,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
                 parEmpresa,
                 parVendedorActual,
                 parGrupo,
-                VelvoRia.LogicaNegocio.Enumerados.TipoAccion.Modificacion
+                VelvoRia.LogicaNegocio.Enumerados.TipoAccion.M
                 );
 
             // ShowDialog blocks until the reservation form closes. The refresh then runs with
@@ -398,7 +398,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
 
         public void setScreenId()
         {
-            VelvoRia.WinForms.Util.ScreenId screenId = new VelvoRia.WinForms.Util.ScreenId("08", BrariTor.Constantes.F_0800022);
+            VelvoRia.WinForms.Util.ScreenId screenId = new VelvoRia.WinForms.Util.ScreenId("08", VelvoRia.WinForms.Util.ScreenId.PROM_MODIFICACION_RESERVAS_FORM);
             // Appends rather than replaces, so each call adds the id to the title again.
             this.Text = this.Text + screenId.ToString();
         }

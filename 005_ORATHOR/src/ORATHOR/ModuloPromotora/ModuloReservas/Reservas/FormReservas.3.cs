@@ -379,7 +379,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
                 {
                     svalida = svalida + "Fila " + Convert.ToString(f) + "  Columna \"Titular\": Debe introducir un Titular" + "\n";
                 }
-                else if (Clientes.Existe(fila.Cells["RETCOD"].Text.Trim(), ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal()) == false)
+                else if (VelvoRia.SQLOrathor.Tablas.Clientes.Existe(fila.Cells["RETCOD"].Text.Trim(), ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal()) == false)
                 {
                     svalida = svalida + "Fila " + Convert.ToString(f) + "  Columna \"Titular\": " + fila.Cells["RETCOD"].Text + " Código Inválido" + "\n";
                 }

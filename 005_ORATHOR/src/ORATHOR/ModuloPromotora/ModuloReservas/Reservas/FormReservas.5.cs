@@ -8,6 +8,8 @@ using Zalvovex.Interfaces;
 using Zalvovex.Interfaces.Util;
 using VelvoRia.SQLOrathor;
 using VelvoRia.SQLOrathor.Tablas;
+using SQLOrathor = VelvoRia.SQLOrathor;
+using Tablas = VelvoRia.SQLOrathor.Tablas;
 using Zalvovex.WinForms.Util;
 using Infragistics.Win.UltraWinGrid;
 using System;

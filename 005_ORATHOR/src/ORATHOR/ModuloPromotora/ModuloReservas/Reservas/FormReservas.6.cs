@@ -420,7 +420,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
                 iNumExpe = System.Convert.ToInt64(rowCambExpe.Cells["RESNRO"].Value);
             }
            
-            FormSeleccionPlantillaWord pepito = Comunicacion.ModuloPromotora.Reservas.getFormSeleccionPlantillaWord(sCodigoEmpresa, iCodigoReserva, iRenovacion, sCodigoPromocion, iNumExpe, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.FacturaEva);
+            FormSeleccionPlantillaWord pepito = Comunicacion.ModuloPromotora.Reservas.getFormSeleccionPlantillaWord(sCodigoEmpresa, iCodigoReserva, iRenovacion, sCodigoPromocion, iNumExpe, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.FacturasDeVentaFacturas);
             pepito.ShowDialog();
 
 

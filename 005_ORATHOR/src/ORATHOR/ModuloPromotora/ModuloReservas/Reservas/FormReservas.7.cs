@@ -26,13 +26,13 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
             if (GetCore().readPlantillaPromocion(sCodigoPromocion, sCodigoGrupo).Count > 0)
             {
                 FormSeleccionPlantillaWord objFormSeleccionPlantillaWord;
-                objFormSeleccionPlantillaWord = ORATHOR.Comunicacion.ModuloPromotora.Reservas.getFormSeleccionPlantillaWord(sCodigoEmpresa, iCodigoReserva, sCodigoPromocion, sCodigoGrupo, TipoPlantilla.Reservas, true);
+                objFormSeleccionPlantillaWord = ORATHOR.Comunicacion.ModuloPromotora.Reservas.getFormSeleccionPlantillaWord(sCodigoEmpresa, iCodigoReserva, sCodigoPromocion, sCodigoGrupo, TipoPlantilla.DocumentoDeReserva, true);
                 objFormSeleccionPlantillaWord.ShowDialog();
             }
             else
             {
                 FormSeleccionPlantillaWord objFormSeleccionPlantillaWord;
-                objFormSeleccionPlantillaWord = ORATHOR.Comunicacion.ModuloPromotora.Reservas.getFormSeleccionPlantillaWord(sCodigoEmpresa, iCodigoReserva,sCodigoPromocion,sCodigoGrupo,TipoPlantilla.Reservas,false);
+                objFormSeleccionPlantillaWord = ORATHOR.Comunicacion.ModuloPromotora.Reservas.getFormSeleccionPlantillaWord(sCodigoEmpresa, iCodigoReserva,sCodigoPromocion,sCodigoGrupo,TipoPlantilla.DocumentoDeReserva,false);
                 objFormSeleccionPlantillaWord.ShowDialog();
             }
         }

@@ -245,9 +245,9 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas {
         private void InitializeForm() {
             // StartPosition is Manual, so this fixed position is where the form appears.
             this.Location = new Point(400, 250);
-            if (eTipoPlantillaWord == TipoPlantilla.WORD_CONTRATO_SEÑALRESERVA || eTipoPlantillaWord == TipoPlantilla.WORD_NEW_COTIZACION) {
+            if (eTipoPlantillaWord == Enumerados.TipoPlantilla.DocumentoDeReserva || eTipoPlantillaWord == Enumerados.TipoPlantilla.CotizacionProducto) {
                 this.Text = "Selección de Plantilla Word";
-            } else if (eTipoPlantillaWord == TipoPlantilla.WORD_FACTURA) {
+            } else if (eTipoPlantillaWord == Enumerados.TipoPlantilla.FacturasDeVentaFacturas) {
                 this.Text = "Impresión de Factura de Señal";
             }
             CargarImagenes();
@@ -273,7 +273,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas {
                 if (objPlantilla != null)
                 {
                     // Tipo is compared against the enum member's name as text.
-                    if (objPlantilla.Tipo.Equals(TipoPlantilla.WORD_CONTRATO_SEÑALRESERVA.ToString())) {
+                    if (objPlantilla.Tipo.Equals(Enumerados.TipoPlantilla.DocumentoDeReserva.ToString())) {
                         // A promotion and group with no template list of their own accept any
                         // contract template. Once a list exists, the chosen code must be in it.
                         if (GetCore().readPlantillaPromocion(sPromocion, sGrupo).Count > 0) {
@@ -283,7 +283,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas {
                                 bOK = false;
                             }
                         }
-                    } else if (objPlantilla.Tipo.Equals(TipoPlantilla.WORD_NEW_COTIZACION.ToString())) {
+                    } else if (objPlantilla.Tipo.Equals(Enumerados.TipoPlantilla.CotizacionProducto.ToString())) {
                         bOK = true;
                     } else {
                         objErrorProviderPlantilla.SetError(objZalvovexNumericEditorCodigoPlantilla, "No tiene acceso a la plantilla seleccionada");
@@ -386,7 +386,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas {
                 objForm.ShowDialog(this);
             } else {
                 FormSeleccionPlantilla objForm;
-                if (eTipoPlantillaWord == TipoPlantilla.WORD_CONTRATO_SEÑALRESERVA) {
+                if (eTipoPlantillaWord == Enumerados.TipoPlantilla.DocumentoDeReserva) {
                     // For contracts, the list is restricted to the templates of this promotion and
                     // seller group.
                     objForm = Comunicacion.ModuloComunes.getFormSeleccionPlantilla(eTipoPlantillaWord, this.Name, sPromocion, sGrupo, true);
@@ -411,7 +411,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas {
                 iCodigoPlantilla = Convert.ToInt64(objZalvovexNumericEditorCodigoPlantilla.Value);
                 VelvoRia.Core.Comunes.PlantillaWord objPlantilla = GetCore().readPlantillaWord(System.Convert.ToInt32(iCodigoPlantilla));
                 if (objPlantilla != null) {
-                    if (objPlantilla.Tipo.Equals(TipoPlantilla.WORD_CONTRATO_SEÑALRESERVA.ToString())) {
+                    if (objPlantilla.Tipo.Equals(Enumerados.TipoPlantilla.DocumentoDeReserva.ToString())) {
                         if (GetCore().readPlantillaPromocion(sPromocion, sGrupo).Count > 0) {
                             VelvoRia.Core.Promotora.PlantillaPromocion objPlantilla2 = GetCore().readPlantillaPromocion(sPromocion, sGrupo, System.Convert.ToInt32(iCodigoPlantilla));                            
                             if (objPlantilla2 != null) {
@@ -425,7 +425,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas {
                             objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodigoPlantilla, eTipoPlantillaWord, BBDDOrathor.GetConexionPrincipal());
                             return;
                         }
-                    } else if (objPlantilla.Tipo.Equals(TipoPlantilla.WORD_NEW_COTIZACION.ToString())) {
+                    } else if (objPlantilla.Tipo.Equals(Enumerados.TipoPlantilla.CotizacionProducto.ToString())) {
                         // Quotation templates show the description read with the template.
                         // Contract templates look theirs up by code and type.
                         objZalvovexTextEditorDescripcionPlantilla.Text = objPlantilla.Descripcion;
@@ -458,7 +458,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas {
                 BBDD objCommand = BBDDOrathor.GetConexionPrincipal();
                 try {
                     objCommand.beginTransaction();
-                    if (eTipoPlantillaWord == TipoPlantilla.WORD_FACTURA) {
+                    if (eTipoPlantillaWord == Enumerados.TipoPlantilla.FacturasDeVentaFacturas) {
                         // ExisteFactura decides between a first insert and a regeneration. Either
                         // way the invoice work runs inside the transaction begun above.
                         if (!Sennales.ExisteFactura(sCodEmpresa, iNumReserva, iNumSenal, objCommand)) {
@@ -471,14 +471,14 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas {
                     // regenerated above is already stored when the invoice number and series are
                     // read back on the main connection.
                     objCommand.commitTransaction();
-                    if (eTipoPlantillaWord == TipoPlantilla.WORD_CONTRATO_SEÑALRESERVA) {
+                    if (eTipoPlantillaWord == Enumerados.TipoPlantilla.DocumentoDeReserva) {
                         GenerarDocumento(sCodEmpresa, iNumReserva, sPromocion);
-                    } else if (eTipoPlantillaWord == TipoPlantilla.WORD_FACTURA) {
+                    } else if (eTipoPlantillaWord == Enumerados.TipoPlantilla.FacturasDeVentaFacturas) {
                         long iNumFac = Sennales.NumeroFactura(sCodEmpresa, iNumReserva, BBDDOrathor.GetConexionPrincipal());
                         string sSerieFac = Sennales.SerieFactura(sCodEmpresa, iNumReserva, BBDDOrathor.GetConexionPrincipal());
                         GenerarDocumento(sCodEmpresa, sSerieFac, iNumFac);
                     }
-                    if (eTipoPlantillaWord == TipoPlantilla.WORD_NEW_COTIZACION) {
+                    if (eTipoPlantillaWord == Enumerados.TipoPlantilla.CotizacionProducto) {
                         string ruta = GenerarDocumento(iClientePotencial, dtCotizacion);
                         if (File.Exists(ruta)) {                            
                             FileInfo fileinfo = new FileInfo(ruta);                            

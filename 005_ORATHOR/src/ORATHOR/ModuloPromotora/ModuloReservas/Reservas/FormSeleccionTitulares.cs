@@ -747,13 +747,13 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
 							// The trimmed cédula decides whether the client is inserted or
 							// updated. The check runs on the same connection that holds the open
 							// transaction.
-							if (!Clientes.Existe(objFilas.Cells["Cedula"].Text.Trim(), objBaseBBDD))
+							if (!VelvoRia.SQLOrathor.Tablas.Clientes.Existe(objFilas.Cells["Cedula"].Text.Trim(), objBaseBBDD))
 							{
-                                Clientes.InserCliExternos(sCedula, sApellidos, sNombres, sEmpresa, lCodPosParaJob, lCodPostaICPalLAfechaExpediciondoc, sDireccion, sEstadoCivil, dtFechaexpedicion, sTipoDocumento, sLibreta, objBaseBBDD); 
+                                VelvoRia.SQLOrathor.Tablas.Clientes.InserCliExternos(sCedula, sApellidos, sNombres, sEmpresa, lCodPosParaJob, lCodPostaICPalLAfechaExpediciondoc, sDireccion, sEstadoCivil, dtFechaexpedicion, sTipoDocumento, sLibreta, objBaseBBDD); 
 							}
 							else
 							{
-                                Clientes.UpdateCliExternos(sCedula, sApellidos, sNombres, sEmpresa, lCodPosParaJob, lCodPostaICPalLAfechaExpediciondoc, sDireccion, sEstadoCivil, dtFechaexpedicion, sTipoDocumento, sLibreta, objBaseBBDD);
+                                VelvoRia.SQLOrathor.Tablas.Clientes.UpdateCliExternos(sCedula, sApellidos, sNombres, sEmpresa, lCodPosParaJob, lCodPostaICPalLAfechaExpediciondoc, sDireccion, sEstadoCivil, dtFechaexpedicion, sTipoDocumento, sLibreta, objBaseBBDD);
 							}
 								//Se guarda en el datatable
 							DataRow objFila = dtClientes.NewRow();

@@ -405,7 +405,7 @@ namespace Orathor.Reports.Interfaz.Cartera
 				m_DtsDocsEmitidos = new DataSet("Emitidos");
 				// Tables[0] must be the documents table and Tables[1] the due dates, because the
 				// relation below finds them by position.
-				m_DtsDocsEmitidos.Tables.Add(Tablas.DocCp.Documentos(CodigoEmp, Domicilia, CodigoProv, 
+				m_DtsDocsEmitidos.Tables.Add(VelvoRia.SQLOrathor.Tablas.DocCp.Documentos(CodigoEmp, Domicilia, CodigoProv, 
 					this.objZalvovexDateTimeEditorFechaDesde.DateTime, this.objZalvovexDateTimeEditorFechaHasta.DateTime, tipo, estado,connection.GetConexion()));
 				m_DtsDocsEmitidos.Tables.Add(VelvoRia.SQLOrathor.Tablas.CarPago.Vencimientos(CodigoEmp,connection.GetConexion()));
 				// Parent rows are linked by document columns 0 and 2, and child rows by due-date

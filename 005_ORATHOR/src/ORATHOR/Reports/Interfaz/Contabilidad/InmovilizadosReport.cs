@@ -65,7 +65,7 @@ namespace Orathor.Reports.Interfaz.Contabilidad
             if (this.objZalvovexDateTimeEditorFechaHasta.Value != null)
                 fechaHasta = this.objZalvovexDateTimeEditorFechaHasta.DateTime;
 
-            return Comunes.GenerarListado(this.GetCore().getDataNodoInformeInmovilizados(empresa, retroactivo, fechaHasta), connection.GetConexion());
+            return VelvoRia.SQLOrathor.ServiciosDeConsulta.Comunes.Comunes.GenerarListado(this.GetCore().getDataNodoInformeInmovilizados(empresa, retroactivo, fechaHasta), connection.GetConexion());
 
         }
 

@@ -60,7 +60,7 @@ namespace Orathor.Reports.Interfaz.Contabilidad
             if (this.objZalvovexTextEditorEjercicio.Text != string.Empty)
                 ejercicio = this.objZalvovexTextEditorEjercicio.Text.Trim();
 
-                return Comunes.GenerarListado(this.GetCore().getDataPlanCuentas(empresa,ejercicio), connection.GetConexion());
+                return VelvoRia.SQLOrathor.ServiciosDeConsulta.Comunes.Comunes.GenerarListado(this.GetCore().getDataPlanCuentas(empresa,ejercicio), connection.GetConexion());
 
         }
 

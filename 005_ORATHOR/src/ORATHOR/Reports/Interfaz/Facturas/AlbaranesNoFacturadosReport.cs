@@ -45,7 +45,7 @@ namespace Orathor.Reports.Interfaz.Facturas
         protected override DataSet getDataSet(string query, ArrayList parameters, BDExterna connection)
         {
             // Obtener los datos:
-            return Albaranes.DsAlbaranesNoFacturadosCompra(Convert.ToString(parameters[1]), connection.GetConexion());
+            return VelvoRia.SQLOrathor.Listados.Albaranes.Albaranes.DsAlbaranesNoFacturadosCompra(Convert.ToString(parameters[1]), connection.GetConexion());
         }
         #endregion Métodos Protegidos
 

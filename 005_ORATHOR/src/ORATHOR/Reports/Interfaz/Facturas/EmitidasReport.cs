@@ -48,7 +48,7 @@ namespace Orathor.Reports.Interfaz.Facturas
             string codEmp = objZalvovexTextEditorCodEmp.Text;
             System.DateTime fechaDesde = objZalvovexDateTimeEditorFechaDesde.DateTime;
             System.DateTime fechaHasta = objZalvovexDateTimeEditorFechaHasta.DateTime;
-            return Contabilidad.dsListadoFacturasEmitidas(connection.GetConexion(), codEmp, fechaDesde, fechaHasta);
+            return VelvoRia.SQLOrathor.Listados.Contabilidad.Contabilidad.dsListadoFacturasEmitidas(connection.GetConexion(), codEmp, fechaDesde, fechaHasta);
         }
 
         public void setScreenId()

@@ -57,7 +57,7 @@ namespace Orathor.Reports.Interfaz.Facturas
             DateTime fechaDesde = objZalvovexDateTimeEditorFechaDesde.DateTime;
             DateTime fechaHasta = objZalvovexDateTimeEditorFechaHasta.DateTime;
 
-            return Contabilidad.dsListadoFacturasRecibidas(connection.GetConexion(), codEmpresa, fechaDesde, fechaHasta);
+            return VelvoRia.SQLOrathor.Listados.Contabilidad.Contabilidad.dsListadoFacturasRecibidas(connection.GetConexion(), codEmpresa, fechaDesde, fechaHasta);
         }
 
         /// <summary>

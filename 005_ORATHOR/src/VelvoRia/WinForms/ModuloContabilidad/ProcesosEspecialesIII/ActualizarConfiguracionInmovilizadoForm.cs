@@ -13,6 +13,7 @@ using GarlaVan;
 
 namespace VelvoRia.WinForms.ModuloContabilidad.ProcesosEspecialesIII
 {
+    using Orathor = VelvoRia; // the same classes, named Orathor where this file was written
     public class ActualizarConfiguracionInmovilizadoForm : FormKey, NormalWindow
     {
         private System.ComponentModel.IContainer components;

@@ -11,6 +11,7 @@ using VelvoRia.Core;
 using Zalvovex.WinForms.Util;
 using VelvoRia.SQLOrathor.Tablas;
 using ORATHOR;
+using BasesDatos = Zalvovex.BasesDatos;
 
 
 namespace VelvoRia.WinForms.ModuloContabilidad.ProcesosEspecialesIII

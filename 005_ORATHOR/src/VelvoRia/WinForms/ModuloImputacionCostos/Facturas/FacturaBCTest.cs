@@ -12,6 +12,7 @@ using Zalvovex.WinForms.Util;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.Facturacion;
 using VelvoRia.Core.Terceros;
+using General = BrariTor;
 
 
 namespace VelvoRia.WinForms.ModuloImputacionCostos.Facturas

@@ -579,7 +579,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
         {
             // The animation runs on the main menu form while F5 loads both grids synchronously on
             // the UI thread.
-            Interfaces.Animacion objAnimacion = new Interfaces.Animacion(MenuPrincipal.getFormMenuPrincipal().GetObjetoAnimacionActivo()); 
+            Zalvovex.Interfaces.Animacion objAnimacion = new Zalvovex.Interfaces.Animacion(ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal().GetObjetoAnimacionActivo()); 
             objAnimacion.IniciarAnimacion();  
             this.F5();
             this.Cursor = Cursors.Default;

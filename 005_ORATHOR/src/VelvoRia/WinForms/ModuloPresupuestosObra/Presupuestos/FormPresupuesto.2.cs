@@ -10,6 +10,8 @@ using Infragistics.Win;
 using VelvoRia.Core;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.PresupuestosObra.Precios;
+using Imagenes = IxraRex;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 {
@@ -161,7 +163,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
             }
 
             objAreaPane = new Layout.ResizeablePane(FormPresupuesto_Fill_Panel,
-                FormPresupuesto_Fill_Panel.ClientRectangle, new Layout.BorderLayout());
+                FormPresupuesto_Fill_Panel.ClientRectangle, new global::Layout.BorderLayout());
             objContainerBox = new Layout.ContainerBox(objPanel);
 
             // Layout for each panel count: 1 gives one cell, 2 gives two rows, 4 gives a 2x2 grid.
@@ -201,7 +203,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
                         }
                         else
                         {
-                            objAreaPane.Add(objSubPantalla, Layout.BorderLayout.Direction.Right);
+                            objAreaPane.Add(objSubPantalla, global::Layout.BorderLayout.Direction.Right);
                         }
                     }
                     else
@@ -214,7 +216,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
             }
             // The container box is added last with Fill, so it takes whatever space the
             // right-docked pane leaves.
-            objAreaPane.Add(objContainerBox, Layout.BorderLayout.Direction.Fill);
+            objAreaPane.Add(objContainerBox, global::Layout.BorderLayout.Direction.Fill);
             objAreaPane.Layout();
         }
 

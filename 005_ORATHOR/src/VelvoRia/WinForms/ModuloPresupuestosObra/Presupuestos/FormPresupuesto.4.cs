@@ -154,7 +154,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
         private void gridManager_ObjectAlreadyBlocked(ObjectAlreadyBlockedEventArgs e)
         {
             NodoPresupuesto nodo = (NodoPresupuesto)e.AlreadyBlockedObject;
-            this.mensajeObjetoBloqueado(nodo);
+            mensajeObjetoBloqueado(nodo);
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
                     // Menu entries are addressed by position, so the order of MenuContextual.Items
                     // must match these indexes. Price mode uses entries 0–4 and 6. Measurement
                     // mode also uses 7–9 and renames entry 2.
-                    if (getSubpantalla().ModoPantalla != ModoPresPres.Mediciones)
+                    if (getSubpantalla().ModoPantalla != ModoPantalla.Mediciones)
                     {
                         getSubpantalla().MenuContextual.Items[0].Enabled = this.puedoQuitarPartida(santoCaliz);
                         getSubpantalla().MenuContextual.Items[1].Enabled = puedoAgregarNivelPrecios();
@@ -352,7 +352,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
                                  // price base, and the two are different types, so the cast must
                                  // follow isSearchParticular. Price mode searches only the price
                                  // master and always yields DescompuestoPrecios.
-                                 if (getSubpantalla().ModoPantalla == ModoPresPres.Mediciones)
+                                 if (getSubpantalla().ModoPantalla == ModoPantalla.Mediciones)
                                  {
                                      using (FormSearchDescompuesto seardesco = new FormSearchDescompuesto(getSubpantalla().Obra, getSubpantalla().Presupuesto))
                                      {
@@ -431,7 +431,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
                                  // Same split as for line items. Measurement mode may return a
                                  // particular Unitario or a price-base UnitarioPrecios; price mode
                                  // returns only UnitarioPrecios.
-                                 if (getSubpantalla().ModoPantalla == ModoPresPres.Mediciones)
+                                 if (getSubpantalla().ModoPantalla == ModoPantalla.Mediciones)
                                  {
                                      using (FormSearchUnitario seardesco = new FormSearchUnitario(getSubpantalla().Obra, getSubpantalla().Presupuesto))
                                      {

@@ -18,6 +18,7 @@ using BrariTor;
 using GarlaVan;
 
 using Controles = WelriTor;
+using Zalvovex.BusinessUtils;
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 {
     public partial class FormPresupuesto : FormKey, IScreenId
@@ -547,7 +548,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
                             case COL_DESCRIPCION:
                                 {
                                     // The dialog edits the formatted text. On OK it is stored in
-                                    // the element, and in Edicion mode the plain text is also
+                                    // the element, and in budget mode the plain text is also
                                     // written at once.
                                     Controles.TextObject co = new Controles.TextObject();
                                     co.FormattedText = descompuesto.DescripcionLarga;
@@ -558,7 +559,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
                                         {
                                             TextObject to = richTextDialog.getTexto();
                                             descompuesto.DescripcionLarga = to.FormattedText;
-                                            if (this.getSubpantalla().ModoPantalla == FormKey.EstadoChildren.Edicion)
+                                            if (this.getSubpantalla().ModoPantalla == ModoPantalla.Presupuestos)
                                             {
                                                 getCore().actualizarDescripcionGxDescompuesto(descompuesto.Obra, descompuesto.Presupuesto,
                                                     descompuesto.Codigo, to.PlainText);
@@ -590,7 +591,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
                                         {
                                             TextObject to = richTextDialog.getTexto();
                                             unitario.DescripcionLarga = to.FormattedText;
-                                            if (this.getSubpantalla().ModoPantalla == FormKey.EstadoChildren.Edicion)
+                                            if (this.getSubpantalla().ModoPantalla == ModoPantalla.Presupuestos)
                                             {
                                                 getCore().actualizarDescripcionGxUnitario(unitario.Obra, unitario.Presupuesto,
                                                     unitario.Codigo, to.PlainText);

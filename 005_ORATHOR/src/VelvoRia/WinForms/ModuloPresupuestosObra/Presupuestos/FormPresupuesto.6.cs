@@ -427,8 +427,8 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos {
                         // Actual passes false and ActualInferiores passes true to the core call,
                         // so only the second one includes the lower levels under NodoPadre.
                         tipoAjuste = (sTipoAjuste == TOOL_AJUSTAR_PVENTA_ACTUAL)
-                            ? FormAjustePorcentajePresupuesto.TipoAjuste.Actual
-                            : FormAjustePorcentajePresupuesto.TipoAjuste.ActualInferiores;
+                            ? FormAjustePorcentajePresupuesto.TipoAjuste.NivelActual
+                            : FormAjustePorcentajePresupuesto.TipoAjuste.NivelActual_Inferiores;
                         using (FormAjustePorcentajePresupuesto ajuste = new FormAjustePorcentajePresupuesto(tipoAjuste))
                         {
                             if (ajuste.ShowDialog() == DialogResult.OK)

@@ -22,6 +22,8 @@ using VelvoRia.LogicaNegocio;
 using Zalvovex.WinForms.Util;
 
 using Zalvovex.Interfaces;
+using Imagenes = IxraRex;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos

@@ -60,7 +60,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
             this.setScreenId();
 
             //Obtener las descripciones de los controles
-            Regionalizar.recorrerControles(this, this.getScreenId(), Orathor.LogicaNegocio.DatosUser.Idioma);
+            Regionalizar.recorrerControles(this, this.getScreenId(), VelvoRia.LogicaNegocio.DatosUser.Idioma);
         }
 
         /// <summary>

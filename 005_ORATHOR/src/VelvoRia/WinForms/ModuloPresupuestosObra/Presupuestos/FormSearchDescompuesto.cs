@@ -14,6 +14,7 @@ using Zalvovex.WinForms.Util;
 using IxraRex;
 
 using Imagenes = IxraRex;
+using Zalvovex.BusinessUtils;
 namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 {
    public class FormSearchDescompuesto : FormKey

@@ -458,7 +458,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
         /// </summary>
         protected override bool F2()
         {
-            objSelected = objZalvovexUltraGridManager.GetSelectedObject();
+            objSelected = (VelvoRia.Core.BusinessObject)objZalvovexUltraGridManager.GetSelectedObject();
 
             this.DialogResult = objSelected != null ? DialogResult.OK : DialogResult.Cancel;
 
@@ -489,7 +489,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
         /// </summary>
         private void objZalvovexWinGrid_DoubleClickRow(object sender, DoubleClickRowEventArgs e)
         {
-            objSelected = objZalvovexUltraGridManager.GetSelectedObject();
+            objSelected = (VelvoRia.Core.BusinessObject)objZalvovexUltraGridManager.GetSelectedObject();
             this.DialogResult = objSelected != null ? DialogResult.OK : DialogResult.Cancel;
         }
 

@@ -10,6 +10,9 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 		/// </summary>
 		Presupuestos = 0, 
 
-		MaestroPrecios = 1
+		MaestroPrecios = 1,
+
+		// The measurements mode the budget screen's context menu checks (FormPresupuesto.4).
+		Mediciones = 2
 	}
 }

@@ -5,7 +5,7 @@ using VelvoRia;
 using VelvoRia.SQLRenrerix;
 using Zalvovex.BasesDatos;
 
-namespace VelvoRia.SQLRenrerix.ServiciosDeConsulta.Facturacion {
+namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.Facturacion {
 	/// <history>
 	/// Revisión           SIS0020199        12/03/2007
 	/// </history>

@@ -689,9 +689,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 				objErrorProviderPlantilla.SetError(objZalvovexNumericEditorCodigoPlantilla, "Debe seleccionar un código de plantilla");
 				bCreados = false;
 			}
-			else if (!NetPlantillasWord.Existe(iCodPlantilla,TipoPlantilla.ComprobantesRetencionIva, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal()))
+			else if (!NetPlantillasWord.Existe(iCodPlantilla,TipoPlantilla.RetencionDeIVA, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal()))
 			{
-				objErrorProviderPlantilla.SetError(objZalvovexNumericEditorCodigoPlantilla, "No existe ese código de plantilla para el tipo de plantillas " + Enumerados.ToString(TipoPlantilla.ComprobantesRetencionIva));
+				objErrorProviderPlantilla.SetError(objZalvovexNumericEditorCodigoPlantilla, "No existe ese código de plantilla para el tipo de plantillas " + Enumerados.ToString(TipoPlantilla.RetencionDeIVA));
 				bCreados = false;
 			}
 			else
@@ -928,7 +928,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 }
 
                 //El resto de las veces
-                objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodPlantilla, TipoPlantilla.ComprobantesRetencionIva, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
+                objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodPlantilla, TipoPlantilla.RetencionDeIVA, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
             }
             catch (BrariTorException sgeE)
             {
@@ -980,14 +980,14 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			if (VelvoRia.Config.Configuration.DevelopmentMode)
 			{
 				ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm
-					frmSeleccionPlantillaBind = Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(TipoPlantilla.ComprobantesRetencionIva, this.Name);
+					frmSeleccionPlantillaBind = Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(TipoPlantilla.RetencionDeIVA, this.Name);
 
 				frmSeleccionPlantillaBind.ShowDialog(this);
 			}
 			else
 			{
 				ModuloComunes.Configuraciones.FormSeleccionPlantilla
-					frmSeleccionPlantilla = Comunicacion.ModuloComunes.getFormSeleccionPlantilla(TipoPlantilla.ComprobantesRetencionIva, this.Name);
+					frmSeleccionPlantilla = Comunicacion.ModuloComunes.getFormSeleccionPlantilla(TipoPlantilla.RetencionDeIVA, this.Name);
 
 				frmSeleccionPlantilla.ShowDialog(this);
 			}
@@ -996,7 +996,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			objZalvovexNumericEditorCodigoPlantilla.Value = Convert.ToInt64(iCodPlantilla);
 
 			//leer la descripcion
-			objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodPlantilla, TipoPlantilla.ComprobantesRetencionIva, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
+			objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodPlantilla, TipoPlantilla.RetencionDeIVA, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
 		}
 
         /// <summary>
@@ -1073,7 +1073,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 
                 iCodPlantilla = Convert.ToInt64(objZalvovexNumericEditorCodigoPlantilla.Value);
 
-                objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodPlantilla, TipoPlantilla.ComprobantesRetencionIva, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
+                objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodPlantilla, TipoPlantilla.RetencionDeIVA, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
             }
         }
 

@@ -77,7 +77,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 				DateTime fechaDocMod = new DateTime(1, 1, 1);
 				DateTime fechaEmisionComp = Convert.ToDateTime(this.objZalvovexDateTimeEditorFechaEmisionComp.Value);
 				string informarSri = ((UltraOptionSet)this.objZalvovexOptionSet_informarSri).Value.ToString();
-				DateTime fechaReferencia = DateUtil.parseDate("01/01/0001", DateTypeFormat.DateOnly);
+				DateTime fechaReferencia = DateUtil.parseDate("01/01/0001", DateUtil.DDMMYYYY);
 				if (this.bModoEdicion)
 				{
 					RetSop.Update(codEmpresa, numFactura, fecha, codProveedor, numComprobante, suSTributario, parteRelacionada, tipoId, numIdentificacion, tipoDoc, fechaReg, serie_Doc1, serie_Doc2, serie_Doc3, fechaEmision, nroAutorizaSri, fechaCadu, baseImpo0, baseImpoGrab, porcentIVA, montoIVA, baseImpoRepoIvaBie, porcRetencionIvaBien, valorRetIvaBi, baseImpoServ, PorcRetIvaServ, valoRetIvaServ, baseImpoRetIRPF, codRetIRPF, porcRetIRPF, valorRetIRPF, serie_Ret1, serie_Ret2, serie_Ret3, nroAutorizaSRIReti, fechaEmiRet, tipoComp, numSerieComp1, numSerieComp2, numSerieComp3, numAutorizacionComp, fechaDocMod, fechaEmisionComp, informarSri, fechaReferencia, objBBDD);

@@ -385,7 +385,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			objZalvovexTextEditorNombre.Text = RePro.NombreCompleto(long.Parse(sCodProveedor), objBBDDPrincipal);
 			objZalvovexTextEditorNumeroIdentificacion.Text = RePro.DNI(long.Parse(sCodProveedor), objBBDDPrincipal);
 
-			objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iPlantilla, TipoPlantilla.ComprobanteRetencionCuentasPagar, objBBDDPrincipal);
+			objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iPlantilla, TipoPlantilla.RetencionDeIVA, objBBDDPrincipal);
 
 			// All three IVA figures are looked up by company, order number and invoice date. This
 			// is the same key that the constructor uses to decide edit mode.

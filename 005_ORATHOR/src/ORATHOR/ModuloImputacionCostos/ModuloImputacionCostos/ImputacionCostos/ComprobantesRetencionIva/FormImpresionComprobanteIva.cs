@@ -636,7 +636,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 		private void ActualizarCamposExternos()
 		{
 			objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodigoPlantilla,
-				VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.ComprobanteRetencionIva, BBDDOrathor.GetConexionPrincipal());
+				VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.RetencionDeIVA, BBDDOrathor.GetConexionPrincipal());
 		}
 		private void InicializarErrorProvider()
 		{
@@ -666,10 +666,10 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			}
 			else
 				if(!NetPlantillasWord.Existe(iCodigoPlantilla,
-					VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.ComprobanteRetencionIva, BBDDOrathor.GetConexionPrincipal()))
+					VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.RetencionDeIVA, BBDDOrathor.GetConexionPrincipal()))
 				{
 					objErrorProviderPlantilla.SetError(objZalvovexNumericEditorCodigoPlantilla, "No existe ese código de plantilla para el tipo de plantillas " +
-						VelvoRia.LogicaNegocio.Enumerados.ToString(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.ComprobanteRetencionIva));
+						VelvoRia.LogicaNegocio.Enumerados.ToString(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.RetencionDeIVA));
 					bResultado = false;
 				}
 				else
@@ -792,7 +792,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 				// Runs for any message name, so an unrecognised sender just refreshes the
 				// description of the current code.
 				objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodigoPlantilla,
-					VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.ComprobanteRetencionIva, BBDDOrathor.GetConexionPrincipal());
+					VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.RetencionDeIVA, BBDDOrathor.GetConexionPrincipal());
 			}
 			catch(BrariTorException ex)
 			{
@@ -811,14 +811,14 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			if (VelvoRia.Config.Configuration.DevelopmentMode == true) //El origen es para poder detectar bien un error en la ejecución
 			{
 				SeleccionPlantillaBoundForm objSeleccionPlantillaBoundForm = ORATHOR.Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(
-					VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.ComprobanteRetencionIva, this.Name);
+					VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.RetencionDeIVA, this.Name);
 
 				objSeleccionPlantillaBoundForm.ShowDialog(this);
 			}
 			else
 			{
 				FormSeleccionPlantilla objSeleccionPlantillaBoundForm = ORATHOR.Comunicacion.ModuloComunes.getFormSeleccionPlantilla(
-					VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.ComprobanteRetencionIva, this.Name);
+					VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.RetencionDeIVA, this.Name);
 				objSeleccionPlantillaBoundForm.ShowDialog(this);
 			}
 
@@ -826,7 +826,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			// during the dialog is shown. Otherwise the previous code is shown again.
 			objZalvovexNumericEditorCodigoPlantilla.Value = Convert.ToInt64(iCodigoPlantilla);
 			objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodigoPlantilla,
-				VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.ComprobanteRetencionIva, BBDDOrathor.GetConexionPrincipal());
+				VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.RetencionDeIVA, BBDDOrathor.GetConexionPrincipal());
 		}
 		private void objZalvovexNumericEditorCodigoPlantilla_Leave(object sender, System.EventArgs e)
 		{
@@ -835,7 +835,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			{
 				iCodigoPlantilla = Convert.ToInt64(objZalvovexNumericEditorCodigoPlantilla.Value);
 				objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodigoPlantilla,
-					VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.ComprobanteRetencionIva, BBDDOrathor.GetConexionPrincipal());
+					VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.RetencionDeIVA, BBDDOrathor.GetConexionPrincipal());
 			}
 		}
 		/// <summary>

@@ -19,6 +19,7 @@ using VelvoRia.Core.Seguridad;
 using VelvoRia.Core;
 using VelvoRia.WinForms.Util;
 using Zalvovex;
+using SQLOrathor = VelvoRia.SQLOrathor;
 
 namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.Ficheros
 {

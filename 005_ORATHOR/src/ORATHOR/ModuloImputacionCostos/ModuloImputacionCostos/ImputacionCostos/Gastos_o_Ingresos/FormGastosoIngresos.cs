@@ -851,7 +851,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 
 		private void FormGastosoIngresos_Closed(object sender, System.EventArgs e)
 		{
-			ModuloComunes.liberarReferencia(this.Name);
+			Comunicacion.ModuloComunes.liberarReferencia(this.Name);
 		}
 
 		private void objZalvovexWinGrid_FormaPagos_BeforeRowUpdate(object sender, Infragistics.Win.UltraWinGrid.CancelableRowEventArgs e)

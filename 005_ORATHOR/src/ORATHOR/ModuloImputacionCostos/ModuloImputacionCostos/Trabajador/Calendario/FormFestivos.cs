@@ -15,6 +15,7 @@ using ORATHOR.LogicaDeNegocio;
 using GarlaVan;
 using BrariTor;
 using VelvoRia.LogicaNegocio;
+using Tablas = VelvoRia.SQLOrathor.Tablas;
 
 namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calendario
 {

@@ -679,12 +679,12 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Costo
 		
 		private void FormIngresoCostosNomina_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			ImputacionCostos.LiberarReferencia(Name);
+			ORATHOR.Comunicacion.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.LiberarReferencia(Name);
 		}
 
 		private void FormIngresoCostosNomina_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			ImputacionCostos.LiberarReferencia(Name);
+			ORATHOR.Comunicacion.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.LiberarReferencia(Name);
 		}
 
 		private BusinessContainer<GastoIngreso> getGastoIngresoNomina(GastoIngreso gastoIngreso)

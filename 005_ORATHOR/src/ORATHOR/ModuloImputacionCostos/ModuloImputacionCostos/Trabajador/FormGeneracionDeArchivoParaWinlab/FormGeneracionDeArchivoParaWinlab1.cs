@@ -18,6 +18,7 @@ using Zalvovex.Interfaces.Util;
 using ORATHOR.Comunicacion;
 
 using System.IO;//Manejo de archivos
+using Tablas = VelvoRia.SQLOrathor.Tablas;
 #endregion
 
 

@@ -549,7 +549,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Medic
                 case VelvoRia.Core.PresupuestosObra.Presupuestos.TipoNodoPres.Descompuesto:
                     objRow.Cells[VelvoRia.Core.PresupuestosObra.Mediciones.NodoMedicionCertificacion.COL_DESCRIPCION].Style = ColumnStyle.EditButton;
                     objRow.Cells[VelvoRia.Core.PresupuestosObra.Mediciones.NodoMedicionCertificacion.COL_DESCRIPCION].Column.CellButtonAppearance.Image = IxraRex.Imagenes.GetComentario();
-                    objRow.Cells[VelvoRia.Core.PresupuestosObra.Mediciones.NodoMedicionCertificacion.COL_DESCRIPCION].Column.ButtonDisplayStyle = ButtonDisplayStyle.OnCellActivation;
+                    objRow.Cells[VelvoRia.Core.PresupuestosObra.Mediciones.NodoMedicionCertificacion.COL_DESCRIPCION].Column.ButtonDisplayStyle = ButtonDisplayStyle.OnCellActivate;
                     break;
             }
         }

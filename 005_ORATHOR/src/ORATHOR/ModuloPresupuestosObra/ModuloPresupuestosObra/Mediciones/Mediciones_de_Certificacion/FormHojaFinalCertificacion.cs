@@ -11,6 +11,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using System.Windows.Forms;
 using Zalvovex.Interfaces.Util;
+using Zalvovex.BusinessUtils;
 
 namespace Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion
 {

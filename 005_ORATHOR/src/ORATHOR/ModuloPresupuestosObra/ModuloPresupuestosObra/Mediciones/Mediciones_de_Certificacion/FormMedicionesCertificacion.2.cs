@@ -19,6 +19,7 @@ using Zalvovex.WinForms.Util;
 
 
 using ORATHOR.MenuPrincipal;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion
 {
@@ -261,7 +262,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Medic
                     // These two settings belong to the column, so they affect every row in it. The
                     // edit-button style itself is set per cell.
                     objRow.Cells["Descripcion"].Column.CellButtonAppearance.Image = Imagenes.GetComentario();
-                    objRow.Cells["Descripcion"].Column.ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.OnCellActivate;
+                    objRow.Cells["Descripcion"].Column.ButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.OnCellActivate;
                     break;
             }
         }

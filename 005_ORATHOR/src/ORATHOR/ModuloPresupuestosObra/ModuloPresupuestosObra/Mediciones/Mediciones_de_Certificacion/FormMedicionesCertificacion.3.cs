@@ -29,6 +29,7 @@ using Zalvovex.Interfaces.Util;
 using VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos;
 using WelriTor;
 using Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion;
+using Zalvovex.BusinessUtils;
 
 #endregion // USING
 

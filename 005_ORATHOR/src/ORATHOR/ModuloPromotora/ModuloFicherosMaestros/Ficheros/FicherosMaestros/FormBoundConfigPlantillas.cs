@@ -356,8 +356,8 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
                     {
                         if (busqueda.ShowDialog() == DialogResult.OK)
                         {
-                            e.BaseEvent.Cell.Row.Cells["CodPlantilla"].Value = busqueda.getSelectedRow()[0];
-                            e.BaseEvent.Cell.Row.Cells["DescripcionPlantilla"].Value = busqueda.getSelectedRow()[1];
+                            e.BaseEvent.Cell.Row.Cells["CodPlantilla"].Value = busqueda.getCodigo();
+                            e.BaseEvent.Cell.Row.Cells["DescripcionPlantilla"].Value = busqueda.getDescripcion();
                         }
                     }
                 }

@@ -26,7 +26,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
     {
         private void ActualizarCamposExternosGeneral()
         {
-            this.objZalvovexTextEditorDescripcionEmpresa.Text = Empresa.Descripcion(this.objZalvovexTextEditorEmpresa.Text.Trim(), BBDDOrathor.GetConexionPrincipal());
+            this.objZalvovexTextEditorDescripcionEmpresa.Text = VelvoRia.SQLOrathor.Tablas.Empresa.Descripcion(this.objZalvovexTextEditorEmpresa.Text.Trim(), BBDDOrathor.GetConexionPrincipal());
             this.objZalvovexTextEditorDescripcionZona.Text = Zonas.Denominacion(this.objZalvovexTextEditorZona.Text.Trim(), BBDDOrathor.GetConexionPrincipal());
             this.objZalvovexTextEditorDescripcionFase.Text = Fases.Denominacion(this.objZalvovexTextEditorFase.Text.Trim(), BBDDOrathor.GetConexionPrincipal());
             this.objZalvovexNumericEditorPostal.Text = Convert.ToString(CPostale.CodigoPostal(this.objZalvovexTextEditorPostal.Text.Trim(), BBDDOrathor.GetConexionPrincipal()));

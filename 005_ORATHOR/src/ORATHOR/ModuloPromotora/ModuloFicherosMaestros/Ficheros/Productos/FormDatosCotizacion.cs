@@ -401,7 +401,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos
 
                 // The template dialog receives the product, the buyer code set when a buyer was
                 // loaded, the print row and the deposit template type.
-                FormSeleccionPlantillaWord formulario = Comunicacion.ModuloPromotora.Reservas.getFormSeleccionPlantillaWord(CodProducto, CodClientePotencial, dataTable, TipoPlantilla.SENAL);
+                FormSeleccionPlantillaWord formulario = Comunicacion.ModuloPromotora.Reservas.getFormSeleccionPlantillaWord(CodProducto, CodClientePotencial, dataTable, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.CotizacionProducto);
                 formulario.ShowDialog();
             }
 

@@ -7,6 +7,7 @@ using BrariTor;
 using IxraRex;
 using Zalvovex.Interfaces;
 using VelvoRia;
+using SQLOrathor = VelvoRia.SQLOrathor;
 using Zalvovex.WinForms.Util;
 using ORATHOR.Comunicacion;
 

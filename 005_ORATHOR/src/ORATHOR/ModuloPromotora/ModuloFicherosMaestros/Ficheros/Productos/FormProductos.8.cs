@@ -504,7 +504,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos
                                                                                         CodigoEmpresa,
                                                                                         sCodigoVendedor,
                                                                                         sCodigoGrupo,
-                                                                                        TipoAccion.Insert);
+                                                                                        TipoAccion.A);
                     Reservas.ShowDialog();
                 }
                 else if (VentaAlquiler == "Alquiler")

@@ -560,7 +560,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos
 				// far.
 				if(VelvoRia.SQLOrathor.Tablas.Producto.isCodigoProductoEnBBDD(objZalvovexTextEditorCodigoProducto.Text,BBDDOrathor.GetConexionPrincipal())||bNuevoRegistro==true)
 				{
-					FicherosAdjuntos.Productos(objZalvovexTextEditorCodigoProducto.Text.Trim(),VelvoRia.LogicaNegocio.Enumerados.TipoFichero.Ficheros);
+					FicherosAdjuntos.Productos(objZalvovexTextEditorCodigoProducto.Text.Trim(),VelvoRia.LogicaNegocio.Enumerados.TipoFichero.Otros);
 				}
 				else
 				{
@@ -585,7 +585,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos
 			{
 				if(VelvoRia.SQLOrathor.Tablas.Producto.isCodigoProductoEnBBDD(objZalvovexTextEditorCodigoProducto.Text,BBDDOrathor.GetConexionPrincipal())||bNuevoRegistro==true)
 				{
-					FicherosAdjuntos.Productos(objZalvovexTextEditorCodigoProducto.Text.Trim(),VelvoRia.LogicaNegocio.Enumerados.TipoFichero.Imagenes);
+					FicherosAdjuntos.Productos(objZalvovexTextEditorCodigoProducto.Text.Trim(),VelvoRia.LogicaNegocio.Enumerados.TipoFichero.Imagen);
 				}
 				else
 				{

@@ -13,6 +13,7 @@ using Zalvovex.WinForms.Searchs.Implementations.Contabilidad;
 using Zalvovex.WinForms.Util;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinTree;
+using VelvoRia.WinForms.MenuPrincipal.Loaders;
 
 namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales
 {

@@ -7,8 +7,6 @@ using Zalvovex.WinForms.Util;
 using Infragistics.Win.UltraWinTree;
 using System.Drawing.Drawing2D;
 using TreeNode=Infragistics.Win.UltraWinTree.UltraTreeNode;
-using GridFormater = VelvoRia.WinForms.Util.GridFormaterInformesContables;
-using TreeFormater = VelvoRia.WinForms.Util.TreeFormaterInformesContables;
 
 using DatoGrid = System.Int32;
 

@@ -1,5 +1,6 @@
 namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales
 {
+    using Orathor = VelvoRia; // the same classes, named Orathor where this file was written
     using System;
     using System.Windows.Forms;
     using System.ComponentModel;
@@ -20,6 +21,7 @@ namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales
     using System.Collections.Generic;
     using System.Text;
     using WelriTor;
+    using VelvoRia.WinForms.MenuPrincipal.Loaders;
 
     /// <summary>
     /// Grid screen for the special accounts of one report. Each row pairs an account with a debtor

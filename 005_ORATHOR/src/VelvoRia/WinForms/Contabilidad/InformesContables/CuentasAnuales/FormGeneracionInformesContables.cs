@@ -21,6 +21,7 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 using ORATHOR;
 using Zalvovex.Interfaces.Util;
 using ComMenuPrincipal = ORATHOR.Comunicacion.MenuPrincipal;
+using VelvoRia.WinForms.MenuPrincipal.Loaders;
 
 namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales
 {

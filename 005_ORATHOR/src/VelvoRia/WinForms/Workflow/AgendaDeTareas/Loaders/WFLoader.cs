@@ -62,7 +62,7 @@ namespace VelvoRia.WinForms.Workflow.AgendaDeTareas.Loaders
                     break;
                 /* Validación de Contratos.*/
                 case "0700144":
-                    frmRetorno = new ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.GestionDeCompras.ValidacionContratos.FormValidacionContratos();
+                    frmRetorno = new RENRERIX.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.GestionDeCompras.ValidacionContratos.FormValidacionContratos();
                     break;
                 /* Mantenimiento de Contratos.*/
                 case "0700138":

@@ -383,7 +383,7 @@ namespace VelvoRia.WinForms.Workflow.AgendaDeTareas.Tareas
                                 return true;
                             }
                             else
-                                Interfaces.Util.ZalvovexMessageBox.Show ("El rol ya está asignado a la actividad!", "Información", Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.Ok, Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Question);
+                                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show ("El rol ya está asignado a la actividad!", "Información", Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.Ok, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Question);
                         }
                     }
                 }

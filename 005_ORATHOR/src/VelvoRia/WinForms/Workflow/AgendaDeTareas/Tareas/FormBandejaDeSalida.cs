@@ -76,8 +76,8 @@ namespace VelvoRia.WinForms.Workflow.AgendaDeTareas.Tareas
         #region Ayudas
         private void iniciarApariencia()
         {
-             buscarButton.Appearance.Image = Imagenes.Imagenes.GetBotonBuscarGenerico();
-             zalvovexButtonSalir.Appearance.Image = Imagenes.Imagenes.GetBotonSalir(); 
+             buscarButton.Appearance.Image = IxraRex.Imagenes.GetBotonBuscarGenerico();
+             zalvovexButtonSalir.Appearance.Image = IxraRex.Imagenes.GetBotonSalir(); 
         }
         /// <summary>
         /// initTareasWinGrid configura las columnas de la grilla de búsqueda de tareas.

@@ -53,7 +53,7 @@ namespace VelvoRia.WinForms.Workflow.AgendaDeTareas.Tareas
         {
             // The screen id is appended to the title set by the designer, so setScreenId must run
             // after InitializeComponent.
-            Orathor.WinForms.Util.ScreenId screenId = new Orathor.WinForms.Util.ScreenId("15", "1500018");
+            VelvoRia.WinForms.Util.ScreenId screenId = new VelvoRia.WinForms.Util.ScreenId("15", "1500018");
             this.Text = this.Text + screenId;
         }
 

@@ -499,7 +499,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 
             // The legend boxes use the same appearances that FormateoDatosGrilla applies to
             // article rows, so each legend colour matches a row status.
-            this.objZalvovexUltraPictureBoxRecibidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.Seleccionado);
+            this.objZalvovexUltraPictureBoxRecibidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.RecibidoPrecio);
             this.objZalvovexUltraPictureBoxPropuesto.Appearance = Apariencias.GetApariencia(EstadoArticulo.Propuesto);
             this.objZalvovexUltraPictureBoxAutorizado.Appearance = Apariencias.GetApariencia(EstadoArticulo.Autorizado);
             this.objZalvovexUltraPictureBoxContratado.Appearance = Apariencias.GetApariencia(EstadoArticulo.Contratado);
@@ -591,7 +591,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
         {
 			BBDD objConexionPrincipal = BBDDOrathor.GetConexionPrincipal ();
             // The articulo field passed here is never assigned on this form, so it stays empty.
-            objDataSet = VelvoRia.SQLOrathor.ServiciosDeConsulta.ImputacionCostos.GestionDeCompras.AsignacionProveedores.dsAsignacionProveedores(objZalvovexTextEditorCodigoObra.Text , this.articulo, objConexionPrincipal);            
+            objDataSet = VelvoRia.SQLRenrerix.ServiciosDeConsulta.ImputacionCostos.GestionDeCompras.AsignacionProveedores.dsAsignacionProveedores(objZalvovexTextEditorCodigoObra.Text , this.articulo, objConexionPrincipal);            
         }
         private void objZalvovexButtonRefrescar_Click(object sender, EventArgs e)
         {

@@ -13,6 +13,8 @@ using Zalvovex.WinForms.Util;
 using Orathor.Workflow.AgendaDeTareas;
 using ORATHOR.Comunicacion;
 using VelvoRia.LogicaNegocio;
+using Tablas = VelvoRia.SQLOrathor.Tablas;
+using EstructuraLogica = VelvoRia.SQLOrathor.EstructuraLogica;
 
 namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.GestionDeCompras.AsignacionProveedores
 {
@@ -161,10 +163,10 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 
             // The legend uses the same GetApariencia call as the row colouring in
             // FormateoDatosGrilla, so each legend colour matches its rows.
-            this.objZalvovexUltraPictureBoxRecibidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.S);
-            this.objZalvovexUltraPictureBoxPropuesto.Appearance = Apariencias.GetApariencia(EstadoArticulo.P);
-            this.objZalvovexUltraPictureBoxAutorizado.Appearance = Apariencias.GetApariencia(EstadoArticulo.A);
-            this.objZalvovexUltraPictureBoxContratado.Appearance = Apariencias.GetApariencia(EstadoArticulo.C);
+            this.objZalvovexUltraPictureBoxRecibidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.RecibidoPrecio);
+            this.objZalvovexUltraPictureBoxPropuesto.Appearance = Apariencias.GetApariencia(EstadoArticulo.Propuesto);
+            this.objZalvovexUltraPictureBoxAutorizado.Appearance = Apariencias.GetApariencia(EstadoArticulo.Autorizado);
+            this.objZalvovexUltraPictureBoxContratado.Appearance = Apariencias.GetApariencia(EstadoArticulo.Contratado);
 
             // The data set must exist before ZalvovexGridBaseClass binds it. Its rows are filtered by
             // the current obra code and the artículo field.
@@ -257,7 +259,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
         private void CrearDataSet()
         {
             BBDD objBBDD = BBDDOrathor.GetConexionPrincipal();
-            objDataSet = ServiciosDeConsulta.ImputacionCostos.GestionDeCompras.AsignacionProveedores.dsAsignacionProveedores(objZalvovexTextEditorCodigoObra.Text, articulo, objBBDD);
+            objDataSet = VelvoRia.SQLRenrerix.ServiciosDeConsulta.ImputacionCostos.GestionDeCompras.AsignacionProveedores.dsAsignacionProveedores(objZalvovexTextEditorCodigoObra.Text, articulo, objBBDD);
         }
 
 		private void objZalvovexButtonRefrescar_Click(object sender, EventArgs e)
@@ -330,7 +332,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 						// locked, and children of an A article are locked only in the
 						// AsignacionProveedores mode.
 						objRow.Activation=Activation.Disabled;
-						if (estadoArticulo.ToString() == EstadoArticulo.C.ToString())
+						if (estadoArticulo.ToString() == EstadoArticulo.Contratado.ToString())
 						{
 							foreach (UltraGridRow objRowChild in objRow.ChildBands[0].Rows)
 							{
@@ -338,7 +340,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 							}
 						}
 
-						if (estadoArticulo.ToString() == EstadoArticulo.A.ToString() && this.EstadoPantalla == "AsignacionProveedores")
+						if (estadoArticulo.ToString() == EstadoArticulo.Autorizado.ToString() && this.EstadoPantalla == "AsignacionProveedores")
 						{
 							foreach (UltraGridRow objRowChild in objRow.ChildBands[0].Rows)
 							{
@@ -490,9 +492,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			// Index 3 gives the state this screen moves the article to: P after asignación and A
 			// after autorización. Indices 0 to 2 repeat the input parameters.
 			if (this.EstadoPantalla.Equals("AsignacionProveedores"))
-				parametrosSalida.Add(EstadoArticulo.P);//3
+				parametrosSalida.Add(EstadoArticulo.Propuesto);//3
 			else
-				parametrosSalida.Add(EstadoArticulo.A);//3
+				parametrosSalida.Add(EstadoArticulo.Autorizado);//3
 
 			return this.parametrosSalida;
 		}

@@ -537,9 +537,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 				this.objErrorProviderCodigoPlantilla.SetError(this.objZalvovexNumericEditorCodigoPlantilla, "Debe seleccionar un código de plantilla para poder generar o regenerar pedidos");
 				boCorrecto = false;
 			}
-			else if(!NetPlantillasWord.Existe(this.iCodigoPlantilla, TipoPlantilla.Pedidos, objTransaccion))
+			else if(!NetPlantillasWord.Existe(this.iCodigoPlantilla, TipoPlantilla.PedidoArticulos, objTransaccion))
 			{
-				this.objErrorProviderCodigoPlantilla.SetError(this.objZalvovexNumericEditorCodigoPlantilla, "No existe ese código de plantilla para el tipo de plantillas " + VelvoRia.LogicaNegocio.Enumerados.ToString(TipoPlantilla.Pedidos));
+				this.objErrorProviderCodigoPlantilla.SetError(this.objZalvovexNumericEditorCodigoPlantilla, "No existe ese código de plantilla para el tipo de plantillas " + VelvoRia.LogicaNegocio.Enumerados.ToString(TipoPlantilla.PedidoArticulos));
 				boCorrecto = false;
 			}
 			else
@@ -665,19 +665,19 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			// Development mode uses the bound selection form. Mensaje handles both sender names.
 			if (Configuration.DevelopmentMode)
 			{
-				SeleccionPlantillaBoundForm objform = ORATHOR.Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(TipoPlantilla.Pedidos, this.Name);
+				SeleccionPlantillaBoundForm objform = ORATHOR.Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(TipoPlantilla.PedidoArticulos, this.Name);
 				objform.ShowDialog(this);
 			}
 			else
 			{
-				FormSeleccionPlantilla objform = ORATHOR.Comunicacion.ModuloComunes.getFormSeleccionPlantilla(TipoPlantilla.Pedidos, this.Name);
+				FormSeleccionPlantilla objform = ORATHOR.Comunicacion.ModuloComunes.getFormSeleccionPlantilla(TipoPlantilla.PedidoArticulos, this.Name);
 				objform.ShowDialog(this);
 			}
 			// Each selection form reports its choice through Mensaje while it is open modally.
 			// After it closes, the editor and description show iCodigoPlantilla, which is
 			// unchanged if nothing was picked.
 			this.objZalvovexNumericEditorCodigoPlantilla.Value = this.iCodigoPlantilla;
-			this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, TipoPlantilla.Pedidos, BBDDOrathor.GetConexionPrincipal());
+			this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, TipoPlantilla.PedidoArticulos, BBDDOrathor.GetConexionPrincipal());
 		}
 
 		/// <summary>
@@ -692,7 +692,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			if (this.objZalvovexNumericEditorCodigoPlantilla.Value != System.DBNull.Value)
 			{
 				this.iCodigoPlantilla = System.Convert.ToInt64(this.objZalvovexNumericEditorCodigoPlantilla.Value);
-                this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, TipoPlantilla.Pedidos, BBDDOrathor.GetConexionPrincipal());
+                this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, TipoPlantilla.PedidoArticulos, BBDDOrathor.GetConexionPrincipal());
 			}
 		}
 
@@ -885,7 +885,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 								//Guardamos la cabecera del pedido
 								VelvoRia.SQLOrathor.Tablas.PediCab.Insert(sCodigoEmpresa, iNumeroPedidoCabecera, sCodigoFp, sCifProveedor, sNombreProveedor, sDireccionProveedor, iCodigoPostalProveedor, sTelefonoProveedor, objFechaEntrega, 0, 0, iCodigoProveedor, objFechaCreacionPedido, 0, objTransaccion);
 								//Guardamos las lineas del pedido
-								VelvoRia.SQLOrathor.Tablas.PediLin.Insert(sCodigoEmpresa, iNumeroPedidoCabecera, (iUltimaLineaGeneradaPedido += 1), iCodigoProveedor, sCodigoFp, objFechaEntrega, sCodigoArticulo, VelvoRia.LogicaNegocio.Enumerados.CentroDeNegocio.CentroDeCoste.ToString(), sCodigoObra + " " + VelvoRia.SQLOrathor.Tablas.ObraPres.PresuProduccion(sCodigoObra, objTransaccion), sCodigoObra, null, null, sIdMunitari, sUnitari, 0, decPrecioBase, decDescuento, sPorcentajeIva, decPrecio, decUnidadesaPedir, 0, 0, null, null, null, null, null, null, null, null, null, objFechaCreacionPedido, System.Convert.ToInt64(objFila["CodigoContrato"]), objTransaccion);
+								VelvoRia.SQLOrathor.Tablas.PediLin.Insert(sCodigoEmpresa, iNumeroPedidoCabecera, (iUltimaLineaGeneradaPedido += 1), iCodigoProveedor, sCodigoFp, objFechaEntrega, sCodigoArticulo, VelvoRia.LogicaNegocio.Enumerados.CentroDeNegocio.CC.ToString(), sCodigoObra + " " + VelvoRia.SQLOrathor.Tablas.ObraPres.PresuProduccion(sCodigoObra, objTransaccion), sCodigoObra, null, null, sIdMunitari, sUnitari, 0, decPrecioBase, decDescuento, sPorcentajeIva, decPrecio, decUnidadesaPedir, 0, 0, null, null, null, null, null, null, null, null, null, objFechaCreacionPedido, System.Convert.ToInt64(objFila["CodigoContrato"]), objTransaccion);
 								iNumeroPedidoAnterior = iNumeroPedidoActual;
 							}
 							else
@@ -900,7 +900,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 								//El importe siempre será precio por menos el descuento
 								objRow["Importe"] = decPrecio;
 								objDataTableArticulos.Rows.Add(objRow);
-								VelvoRia.SQLOrathor.Tablas.PediLin.Insert(sCodigoEmpresa, iNumeroPedidoCabecera, (iUltimaLineaGeneradaPedido += 1), iCodigoProveedor, sCodigoFp, objFechaEntrega, sCodigoArticulo, VelvoRia.LogicaNegocio.Enumerados.CentroDeNegocio.CentroDeCoste.ToString(), sCodigoObra + " " + VelvoRia.SQLOrathor.Tablas.ObraPres.PresuProduccion(sCodigoObra, objTransaccion), sCodigoObra, null, null, sIdMunitari, sUnitari, 0, decPrecioBase, decDescuento, sPorcentajeIva, decPrecio, decUnidadesaPedir, 0, 0, null, null, null, null, null, null, null, null, null, objFechaCreacionPedido, System.Convert.ToInt64(objFila["CodigoContrato"]), objTransaccion);
+								VelvoRia.SQLOrathor.Tablas.PediLin.Insert(sCodigoEmpresa, iNumeroPedidoCabecera, (iUltimaLineaGeneradaPedido += 1), iCodigoProveedor, sCodigoFp, objFechaEntrega, sCodigoArticulo, VelvoRia.LogicaNegocio.Enumerados.CentroDeNegocio.CC.ToString(), sCodigoObra + " " + VelvoRia.SQLOrathor.Tablas.ObraPres.PresuProduccion(sCodigoObra, objTransaccion), sCodigoObra, null, null, sIdMunitari, sUnitari, 0, decPrecioBase, decDescuento, sPorcentajeIva, decPrecio, decUnidadesaPedir, 0, 0, null, null, null, null, null, null, null, null, null, objFechaCreacionPedido, System.Convert.ToInt64(objFila["CodigoContrato"]), objTransaccion);
 							}
 							//Controlar si el siguiente pedido es de distinto número o si es el último registro de la tabla
 							if (iNumeroPedidoActual != iNumeroPedidoSiguiente)
@@ -1063,7 +1063,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 				}
 				// This runs for every sender, including the date dialog, so the template
 				// description is always refreshed from iCodigoPlantilla.
-				this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, TipoPlantilla.Pedidos, BBDDOrathor.GetConexionPrincipal());
+				this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, TipoPlantilla.PedidoArticulos, BBDDOrathor.GetConexionPrincipal());
 			}
 			catch(BrariTorException ex)
 			{

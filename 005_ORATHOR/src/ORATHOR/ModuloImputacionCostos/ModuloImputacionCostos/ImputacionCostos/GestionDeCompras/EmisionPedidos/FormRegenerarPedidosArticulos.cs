@@ -403,7 +403,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
             this.objZalvovexTextEditorCodigoObra.Text = this.sCodigoObra;
             this.objZalvovexTextEditorDescripcionObra.Text = Obra.Descripcion(this.sCodigoObra, objBBDD);
             this.objZalvovexNumericEditorCodigoPlantilla.Value = this.iCodigoPlantilla;
-            this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, Enumerados.TipoPlantilla.PlantillasDePedidoDeMateriales, objBBDD);
+            this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, Enumerados.TipoPlantilla.PedidoArticulos, objBBDD);
             this.objZalvovexCheckEditorImprimir.Checked = this.bImprimir;
             this.objZalvovexCheckEditorEnviarEmail.Checked = this.bEnviarEmail;
 
@@ -499,9 +499,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 this.objErrorProviderCodigoPlantilla.SetError(this.objZalvovexNumericEditorCodigoPlantilla, "Debe seleccionar un código de plantilla para poder generar peticiones");
                 bCodigoPlantillaCorrecto = false;
             }
-            else if (!NetPlantillasWord.Existe(this.iCodigoPlantilla, Enumerados.TipoPlantilla.PlantillasDePedidoDeMateriales, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal()))
+            else if (!NetPlantillasWord.Existe(this.iCodigoPlantilla, Enumerados.TipoPlantilla.PedidoArticulos, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal()))
             {
-                this.objErrorProviderCodigoPlantilla.SetError(this.objZalvovexNumericEditorCodigoPlantilla, "No existe ese código de plantilla para el tipo de plantillas " + Enumerados.ToString(Enumerados.TipoPlantilla.PlantillasDePedidoDeMateriales));
+                this.objErrorProviderCodigoPlantilla.SetError(this.objZalvovexNumericEditorCodigoPlantilla, "No existe ese código de plantilla para el tipo de plantillas " + Enumerados.ToString(Enumerados.TipoPlantilla.PedidoArticulos));
                 bCodigoPlantillaCorrecto = false;
             }
             else
@@ -521,17 +521,17 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
         {
             if (Configuration.DevelopmentMode)
             {
-                global::ORATHOR.ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm objSeleccionPlantilla = Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(Enumerados.TipoPlantilla.PlantillasDePedidoDeMateriales, this.Name);
+                global::ORATHOR.ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm objSeleccionPlantilla = Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(Enumerados.TipoPlantilla.PedidoArticulos, this.Name);
                 objSeleccionPlantilla.ShowDialog(this);
             }
             else
             {
-                global::ORATHOR.ModuloComunes.Configuraciones.FormSeleccionPlantilla objSeleccionPlantilla = Comunicacion.ModuloComunes.getFormSeleccionPlantilla(Enumerados.TipoPlantilla.PlantillasDePedidoDeMateriales, this.Name);
+                global::ORATHOR.ModuloComunes.Configuraciones.FormSeleccionPlantilla objSeleccionPlantilla = Comunicacion.ModuloComunes.getFormSeleccionPlantilla(Enumerados.TipoPlantilla.PedidoArticulos, this.Name);
                 objSeleccionPlantilla.ShowDialog(this);
             }
             
             this.objZalvovexNumericEditorCodigoPlantilla.Value = this.iCodigoPlantilla;
-            this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, Enumerados.TipoPlantilla.PlantillasDePedidoDeMateriales, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
+            this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, Enumerados.TipoPlantilla.PedidoArticulos, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
         }
 
         /// <summary>
@@ -543,7 +543,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
             if (this.objZalvovexNumericEditorCodigoPlantilla.Value != System.DBNull.Value)
             {
                 this.iCodigoPlantilla = Convert.ToInt64(this.objZalvovexNumericEditorCodigoPlantilla.Value);
-                this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, Enumerados.TipoPlantilla.PlantillasDePedidoDeMateriales, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
+                this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, Enumerados.TipoPlantilla.PedidoArticulos, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
             }
          }
 
@@ -653,7 +653,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 
 				// Sends the mail from the user's configured address through the user's SMTP server
 				// and login, to the supplier's address.
-				Email.EnviarCorreo(UserSG.MailDireccion(objBBDD),RePro.Email(iCodigoProveedor, objBBDD),
+				BrariTor.Email.EnviarCorreo(UserSG.MailDireccion(objBBDD),RePro.Email(iCodigoProveedor, objBBDD),
 					"Pedido de precios", sCuerpo, UserSG.MailServidorSMTP(objBBDD),
 					UserSG.MailLogin(objBBDD), UserSG.MailPassword(objBBDD), objArrayListAdjunto);
 			}
@@ -690,7 +690,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                     this.iCodigoPlantilla = (int)objArrayList[1];
                     this.objZalvovexNumericEditorCodigoPlantilla.Value = this.iCodigoPlantilla;
                 }
-                this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, Enumerados.TipoPlantilla.PlantillasDePedidoDeMateriales, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());  
+                this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, Enumerados.TipoPlantilla.PedidoArticulos, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());  
             }
             catch (BrariTorException objZALVOVEXException)
             {

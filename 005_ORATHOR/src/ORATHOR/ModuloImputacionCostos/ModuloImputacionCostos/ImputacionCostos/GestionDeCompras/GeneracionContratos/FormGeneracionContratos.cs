@@ -841,7 +841,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                     ArrayList arrayList = new ArrayList();
                     arrayList.Add((object)sPathFicheroAdjunto);
                     string mensaje = "Apreciados Srs.:\n\nRogamos revisen y firmen, en caso de conformidad, el contrato que se adjunta.\n\nReciban un afectuoso saludo.\n\n" + Empresa.Descripcion(objTransaccion);
-                    Email.EnviarCorreo(UserSG.MailDireccion(objTransaccion), RePro.Email(iCodigoProveedor, objTransaccion), "Firma de contrato", mensaje, UserSG.MailServidorSMTP(objTransaccion), UserSG.MailLogin(objTransaccion), UserSG.MailPassword(objTransaccion), arrayList);
+                    BrariTor.Email.EnviarCorreo(UserSG.MailDireccion(objTransaccion), RePro.Email(iCodigoProveedor, objTransaccion), "Firma de contrato", mensaje, UserSG.MailServidorSMTP(objTransaccion), UserSG.MailLogin(objTransaccion), UserSG.MailPassword(objTransaccion), arrayList);
                 }
                 catch (GarlaVan.BrariTorException e)
                 {
@@ -968,16 +968,16 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 // used.
                 if (VelvoRia.Config.Configuration.DevelopmentMode)
                 {
-                    ORATHOR.ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm form = Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(TipoPlantilla.Documentos, this.Name);
+                    ORATHOR.ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm form = Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(TipoPlantilla.SuministroArticulos, this.Name);
                     form.ShowDialog(this);
                 }
                 else
                 {
-                    ORATHOR.ModuloComunes.Configuraciones.FormSeleccionPlantilla form = Comunicacion.ModuloComunes.getFormSeleccionPlantilla(TipoPlantilla.Documentos, this.Name);
+                    ORATHOR.ModuloComunes.Configuraciones.FormSeleccionPlantilla form = Comunicacion.ModuloComunes.getFormSeleccionPlantilla(TipoPlantilla.SuministroArticulos, this.Name);
                     form.ShowDialog(this);
                 }
                 this.objZalvovexNumericEditorCodigoPlantilla.Value = this.iCodigoPlantilla;
-                this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, TipoPlantilla.Documentos, Comunicacion.BBDDOrathor.GetConexionPrincipal());
+                this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, TipoPlantilla.SuministroArticulos, Comunicacion.BBDDOrathor.GetConexionPrincipal());
             }
 
             /// <summary>
@@ -988,7 +988,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 if (this.objZalvovexNumericEditorCodigoPlantilla.Value != System.DBNull.Value)
                 {
                     this.iCodigoPlantilla = Convert.ToInt64(this.objZalvovexNumericEditorCodigoPlantilla.Value);
-                    this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, TipoPlantilla.Documentos, Comunicacion.BBDDOrathor.GetConexionPrincipal());
+                    this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(this.iCodigoPlantilla, TipoPlantilla.SuministroArticulos, Comunicacion.BBDDOrathor.GetConexionPrincipal());
                 }
             }
 

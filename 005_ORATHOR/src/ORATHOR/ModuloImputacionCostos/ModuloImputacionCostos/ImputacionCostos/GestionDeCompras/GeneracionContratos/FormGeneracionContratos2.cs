@@ -22,6 +22,7 @@ using WelriTor;
 using GarlaVan;
 
 using ORATHOR.Comunicacion;
+using EstructuraLogica = VelvoRia.SQLOrathor.EstructuraLogica;
 
 namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.GestionDeCompras.GeneracionContratos
 {
@@ -908,7 +909,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 
                 // The sender address, SMTP server and login come from the user configuration. The
                 // recipient is the supplier's stored address.
-                Email.EnviarCorreo(UserSG.MailDireccion(objTransaccion), RePro.Email(iCodigoProveedor, objTransaccion), "Firma de contrato", sMensajeCorreo, UserSG.MailServidorSMTP(objTransaccion), UserSG.MailLogin(objTransaccion), UserSG.MailPassword(objTransaccion), alFicherosAdjuntos);
+                BrariTor.Email.EnviarCorreo(UserSG.MailDireccion(objTransaccion), RePro.Email(iCodigoProveedor, objTransaccion), "Firma de contrato", sMensajeCorreo, UserSG.MailServidorSMTP(objTransaccion), UserSG.MailLogin(objTransaccion), UserSG.MailPassword(objTransaccion), alFicherosAdjuntos);
             }
             catch (BrariTorException oException)
             {
@@ -1039,12 +1040,12 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
         {
             if (VelvoRia.Config.Configuration.DevelopmentMode)
             {
-                ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm frmSeleccionPlantilla = ORATHOR.Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(TipoPlantilla.RTF_WORD, this.Name);
+                ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm frmSeleccionPlantilla = ORATHOR.Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(TipoPlantilla.SuministroArticulos, this.Name);
                 frmSeleccionPlantilla.ShowDialog(this);
             }
             else
             {
-                ModuloComunes.Configuraciones.FormSeleccionPlantilla oCualParametrizacionPlantilla = ORATHOR.Comunicacion.ModuloComunes.getFormSeleccionPlantilla(TipoPlantilla.RTF_WORD, this.Name);
+                ModuloComunes.Configuraciones.FormSeleccionPlantilla oCualParametrizacionPlantilla = ORATHOR.Comunicacion.ModuloComunes.getFormSeleccionPlantilla(TipoPlantilla.SuministroArticulos, this.Name);
                 oCualParametrizacionPlantilla.ShowDialog(this);
             }
 
@@ -1052,7 +1053,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
             // form. Without a reply, the editor is set back to the previous code.
             objZalvovexNumericEditorCodigoPlantilla.Value = this.iCodigoPlantilla;
 
-            objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodigoPlantilla, TipoPlantilla.RTF_WORD, BBDDOrathor.GetConexionPrincipal());
+            objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodigoPlantilla, TipoPlantilla.SuministroArticulos, BBDDOrathor.GetConexionPrincipal());
         }
 
         // cuando se modifica el valor del editor numérico de la plantilla, se actualiza la descripción de esta
@@ -1062,7 +1063,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
             if (objZalvovexNumericEditorCodigoPlantilla.Value != DBNull.Value)
             {
                 iCodigoPlantilla = Convert.ToInt64(objZalvovexNumericEditorCodigoPlantilla.Value);
-                objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodigoPlantilla, TipoPlantilla.RTF_WORD, BBDDOrathor.GetConexionPrincipal());
+                objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodigoPlantilla, TipoPlantilla.SuministroArticulos, BBDDOrathor.GetConexionPrincipal());
             }
         }
 

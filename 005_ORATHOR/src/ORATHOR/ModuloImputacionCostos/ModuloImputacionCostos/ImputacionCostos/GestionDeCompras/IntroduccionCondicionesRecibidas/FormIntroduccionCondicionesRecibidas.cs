@@ -704,8 +704,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 					{
 						// Compares against the value FormateoDatosGrilla writes into
 						// EstadoArticulo, so both sides must produce the same text.
-						if (rowGrid.Cells["EstadoArticulo"].Value.ToString() == VelvoRia.LogicaNegocio.Enumerados.ToEstadoArticulo(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.RecibidoPrecio).ToString()
-							|| rowGrid.Cells["EstadoArticulo"].Value.ToString() == VelvoRia.LogicaNegocio.Enumerados.ToEstadoArticulo(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.PedidoPrecio).ToString())
+						if (rowGrid.Cells["EstadoArticulo"].Value.ToString() == VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.RecibidoPrecio.ToString()
+							|| rowGrid.Cells["EstadoArticulo"].Value.ToString() == VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.PedidoPrecio.ToString())
 						{
 							rowGrid.Cells["Iva"].Value = strIva;
 						}
@@ -1037,8 +1037,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 		/// </summary>
 		private void objZalvovexWinGrid_CondicionesRecibidas_ClickCellButton(object sender, Infragistics.Win.UltraWinGrid.CellEventArgs e)
 		{
-			if (e.Cell.Row.Cells["EstadoArticulo"].Value.ToString() == VelvoRia.LogicaNegocio.Enumerados.ToEstadoArticulo(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.RecibidoPrecio).ToString()
-				|| e.Cell.Row.Cells["EstadoArticulo"].Value.ToString() == VelvoRia.LogicaNegocio.Enumerados.ToEstadoArticulo(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.PedidoPrecio).ToString())
+			if (e.Cell.Row.Cells["EstadoArticulo"].Value.ToString() == VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.RecibidoPrecio.ToString()
+				|| e.Cell.Row.Cells["EstadoArticulo"].Value.ToString() == VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.PedidoPrecio.ToString())
 			{
 				if (e.Cell.Column.Key.ToUpper().Equals("FPCOD"))
 				{
@@ -1095,8 +1095,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 					foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in this.objZalvovexWinGrid_CondicionesRecibidas.Rows)
 					{
 						this.BloquearAfterCellUpdate();
-						if (row.Cells["EstadoArticulo"].Value.ToString() == VelvoRia.LogicaNegocio.Enumerados.ToEstadoArticulo(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.RecibidoPrecio).ToString()
-							|| row.Cells["EstadoArticulo"].Value.ToString() == VelvoRia.LogicaNegocio.Enumerados.ToEstadoArticulo(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.PedidoPrecio).ToString())
+						if (row.Cells["EstadoArticulo"].Value.ToString() == VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.RecibidoPrecio.ToString()
+							|| row.Cells["EstadoArticulo"].Value.ToString() == VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.PedidoPrecio.ToString())
 						{
 							row.Cells["FPCOD"].Value = strFPCod;
 						}

@@ -652,11 +652,11 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			objErrorProviderCodigoProveedor.SetIconAlignment(objZalvovexNumericEditorCodigoProveedor,ErrorIconAlignment.MiddleLeft);
 			objErrorProviderCodigoProveedor.SetIconPadding(objZalvovexNumericEditorCodigoProveedor,2);
 
-			this.objZalvovexUltraPictureBoxPedidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.COND_RECIBIDAS_PEDIDO_PRECIO);
-			this.objZalvovexUltraPictureBoxRecibidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.COND_RECIBIDAS_RECIBIDO_PRECIO);
-			this.objZalvovexUltraPictureBoxPropuesto.Appearance = Apariencias.GetApariencia(EstadoArticulo.PROPUESTO);
-			this.objZalvovexUltraPictureBoxAutorizado.Appearance = Apariencias.GetApariencia(EstadoArticulo.AUTORIZADO);
-			this.objZalvovexUltraPictureBoxContratado.Appearance = Apariencias.GetApariencia(EstadoArticulo.CONTRATADO);
+			this.objZalvovexUltraPictureBoxPedidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.PedidoPrecio);
+			this.objZalvovexUltraPictureBoxRecibidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.RecibidoPrecio);
+			this.objZalvovexUltraPictureBoxPropuesto.Appearance = Apariencias.GetApariencia(EstadoArticulo.Propuesto);
+			this.objZalvovexUltraPictureBoxAutorizado.Appearance = Apariencias.GetApariencia(EstadoArticulo.Autorizado);
+			this.objZalvovexUltraPictureBoxContratado.Appearance = Apariencias.GetApariencia(EstadoArticulo.Contratado);
 			
 		
 			DataSet dataSet = new DataSet();
@@ -866,7 +866,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                     EstadoArticulo estado = GestionCompras.GetEstadoAticulo(this.objZalvovexTextEditorCodigoObra.Text.Trim(), this.empresa, Convert.ToString(objRow.Cells["ArtCod"].Value), bbdd);
 
                     // solo si tiene el precio recibido lanzamos el workflow
-                    if (estado.ToString() == EstadoArticulo.COND_RECIBIDAS_RECIBIDO_PRECIO.ToString())
+                    if (estado.ToString() == EstadoArticulo.RecibidoPrecio.ToString())
                     {
                         this.crearSalidaCondRecibidas(this.empresa, objZalvovexTextEditorCodigoObra.Text,
                             Convert.ToString(this.codArticulo));
@@ -952,8 +952,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                     if (bbdd.IsNulo(unaFila.Cells["FeRecepc"].Value, typeof(DateTime)))
                     {
                         unaFila.Activation = Activation.AllowEdit;
-                        objZalvovexGridSoloClass.setAparienciaCeldasFila(unaFila, Apariencias.GetApariencia(EstadoArticulo.COND_RECIBIDAS_PEDIDO_PRECIO));
-                        unaFila.Cells["EstadoArticulo"].Value = EstadoArticulo.COND_RECIBIDAS_PEDIDO_PRECIO.ToString();
+                        objZalvovexGridSoloClass.setAparienciaCeldasFila(unaFila, Apariencias.GetApariencia(EstadoArticulo.PedidoPrecio));
+                        unaFila.Cells["EstadoArticulo"].Value = EstadoArticulo.PedidoPrecio.ToString();
                     }
                     else
                     {
@@ -961,11 +961,11 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                         // the number of items on the site.
                         estado = GestionCompras.GetEstadoAticulo(this.objZalvovexTextEditorCodigoObra.Text.Trim(), this.empresa, Convert.ToString(unaFila.Cells["ArtCod"].Value), bbdd);
 
-                        if (estado.ToString() == EstadoArticulo.COND_RECIBIDAS_RECIBIDO_PRECIO.ToString())
+                        if (estado.ToString() == EstadoArticulo.RecibidoPrecio.ToString())
                         {
                             //Activa la fila
                             unaFila.Activation = Activation.AllowEdit;
-                            objZalvovexGridSoloClass.setAparienciaCeldasFila(unaFila, Apariencias.GetApariencia(EstadoArticulo.COND_RECIBIDAS_RECIBIDO_PRECIO));
+                            objZalvovexGridSoloClass.setAparienciaCeldasFila(unaFila, Apariencias.GetApariencia(EstadoArticulo.RecibidoPrecio));
                             unaFila.Cells["EstadoArticulo"].Value = estado.ToString();
                         }
                         else
@@ -1132,7 +1132,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                         this.parametrosSalida.Add(this.empresa);
                         this.parametrosSalida.Add(this.objZalvovexTextEditorCodigoObra.Text);
                         this.parametrosSalida.Add(this.codArticulo);
-                        this.parametrosSalida.Add(EstadoArticulo.COND_RECIBIDAS_RECIBIDO_PRECIO);
+                        this.parametrosSalida.Add(EstadoArticulo.RecibidoPrecio);
                     }
     
             }catch(Exception ex){
@@ -1154,7 +1154,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
             this.parametrosSalida.Add(empresa);
             this.parametrosSalida.Add(obra);
             this.parametrosSalida.Add(articulo);
-            this.parametrosSalida.Add(EstadoArticulo.COND_RECIBIDAS_RECIBIDO_PRECIO);
+            this.parametrosSalida.Add(EstadoArticulo.RecibidoPrecio);
 
         }
 

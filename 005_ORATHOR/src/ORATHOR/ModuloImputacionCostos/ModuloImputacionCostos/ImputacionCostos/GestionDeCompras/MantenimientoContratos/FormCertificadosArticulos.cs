@@ -19,6 +19,7 @@ using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
 using VelvoRia.WinForms.Util;
 using VelvoRia.LogicaNegocio;
+using General = BrariTor;
 #endregion
 
 namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.GestionDeCompras.MantenimientoContratos

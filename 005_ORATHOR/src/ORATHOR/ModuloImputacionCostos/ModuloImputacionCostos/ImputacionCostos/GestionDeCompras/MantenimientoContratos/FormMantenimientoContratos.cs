@@ -920,19 +920,19 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
         {
             if (VelvoRia.Config.Configuration.DevelopmentMode)
             {
-                ORATHOR.ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm boundForm = ORATHOR.Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(Enumerados.TipoPlantilla.Word, this.Name);
+                ORATHOR.ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm boundForm = ORATHOR.Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(Enumerados.TipoPlantilla.SuministroArticulos, this.Name);
                 boundForm.ShowDialog(this);
             }
             else
             {
-                ORATHOR.ModuloComunes.Configuraciones.FormSeleccionPlantilla form = ORATHOR.Comunicacion.ModuloComunes.getFormSeleccionPlantilla(Enumerados.TipoPlantilla.Word, this.Name);
+                ORATHOR.ModuloComunes.Configuraciones.FormSeleccionPlantilla form = ORATHOR.Comunicacion.ModuloComunes.getFormSeleccionPlantilla(Enumerados.TipoPlantilla.SuministroArticulos, this.Name);
                 form.ShowDialog(this);
             }
             // iCodPlantilla is expected to be set by Mensaje while the selection dialog is open,
             // because this.Name is passed to the dialog. If nothing is chosen, the previous
             // template code is shown again.
             this.objZalvovexNumericEditorCodigoPlantilla.Value = iCodPlantilla;
-            this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodPlantilla, Enumerados.TipoPlantilla.Word, Comunicacion.BBDDOrathor.GetConexionPrincipal());
+            this.objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodPlantilla, Enumerados.TipoPlantilla.SuministroArticulos, Comunicacion.BBDDOrathor.GetConexionPrincipal());
         }
 		
 

@@ -780,13 +780,13 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 this.objZalvovexButtonGenerarPeticiones.Appearance.Image = IxraRex.Imagenes.GetImagenMailImprimir();
                 this.objZalvovexButtonRegenerarPeticiones.Appearance.Image = IxraRex.Imagenes.GetImagenMailImprimir();
 
-                this.objZalvovexUltraPictureBoxPendienteAsignar.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.PendienteAsignarUnitario);
-                this.objZalvovexUltraPictureBoxNoPedidoPrecio.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.ArticuloAsignado);
+                this.objZalvovexUltraPictureBoxPendienteAsignar.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.PendienteAsignar);
+                this.objZalvovexUltraPictureBoxNoPedidoPrecio.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.NoPedidoPrecio);
                 this.objZalvovexUltraPictureBoxPedidoPrecio.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.PedidoPrecio);
                 this.objZalvovexUltraPictureBoxRecibidoPrecio.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.RecibidoPrecio);
                 this.objZalvovexUltraPictureBoxPropuesto.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.Propuesto);
                 this.objZalvovexUltraPictureBoxAutorizado.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.Autorizado);
-                this.objZalvovexUltraPictureBoxContratado.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.PedidoDefinitivo);
+                this.objZalvovexUltraPictureBoxContratado.Appearance = VelvoRia.LogicaNegocio.Apariencias.GetApariencia(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.Contratado);
 
                 this.objDataSetNecesidades = new System.Data.DataSet();
                 this.objDataSetNecesidades.Tables.Add(VelvoRia.SQLOrathor.EstructuraLogica.GestionCompras.NecesidadesDeUnitariosPendientesAsignar(null, conexion));
@@ -869,9 +869,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 this.objErrorProviderCodigoPlantilla.SetError(this.objZalvovexNumericEditorCodigoPlantilla, "Debe seleccionar un código de plantilla para poder generar o regenerar peticiones");
                 bComprobacion = false;
             }
-            else if (!VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Existe(this.iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.Documento, conexion))
+            else if (!VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Existe(this.iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioArticulos, conexion))
             {
-                this.objErrorProviderCodigoPlantilla.SetError(this.objZalvovexNumericEditorCodigoPlantilla, "No existe ese código de plantilla para el tipo de plantillas " + VelvoRia.LogicaNegocio.Enumerados.ToString(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.Documento));
+                this.objErrorProviderCodigoPlantilla.SetError(this.objZalvovexNumericEditorCodigoPlantilla, "No existe ese código de plantilla para el tipo de plantillas " + VelvoRia.LogicaNegocio.Enumerados.ToString(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioArticulos));
                 bComprobacion = false;
             }
             else
@@ -917,11 +917,11 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 Zalvovex.BasesDatos.BBDD conexion = ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal();
                 System.Data.DataTable dtResultado = new System.Data.DataTable();
 
-                if (this.objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.PendienteAsignarUnitario))
+                if (this.objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.PendienteAsignar))
                 {
                     dtResultado = VelvoRia.SQLOrathor.EstructuraLogica.GestionCompras.NecesidadesDeUnitariosPendientesAsignar(this.objZalvovexTextEditorCodigoObra.Text.Trim(), conexion);
                 }
-                else if (this.objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.ArticuloAsignado))
+                else if (this.objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.NoPedidoPrecio))
                 {
                     dtResultado = VelvoRia.SQLOrathor.EstructuraLogica.GestionCompras.NecesidadesDeUnitariosNoPedidoPrecio(this.objZalvovexTextEditorCodigoObra.Text.Trim(), string.Empty, conexion);
                 }
@@ -941,7 +941,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 {
                     dtResultado = VelvoRia.SQLOrathor.EstructuraLogica.GestionCompras.NecesidadesDeUnitariosAutorizados(this.objZalvovexTextEditorCodigoObra.Text.Trim(), string.Empty, conexion);
                 }
-                else if (this.objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.PedidoDefinitivo))
+                else if (this.objZalvovexComboEditorTipoNecesidades.SelectedIndex == VelvoRia.LogicaNegocio.Enumerados.ToInt(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.Contratado))
                 {
                     dtResultado = VelvoRia.SQLOrathor.EstructuraLogica.GestionCompras.NecesidadesDeUnitariosContratados(this.objZalvovexTextEditorCodigoObra.Text.Trim(), conexion);
                 }
@@ -958,14 +958,14 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 {
                     sEstadoArticulo = System.Convert.ToString(fila.Cells["EstadoArticulo"].Value);
 
-                    if (sEstadoArticulo.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.PendienteAsignarUnitario.ToString()))
+                    if (sEstadoArticulo.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.PendienteAsignar.ToString()))
                     {
                         fila.Cells["ANArtCod"].Activation = Infragistics.Win.UltraWinGrid.Activation.AllowEdit;
                         fila.Cells["CheckGenerarPeticion"].Value = 0;
                         fila.Cells["CheckGenerarPeticion"].Activation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
                     }
                     else if (sEstadoArticulo.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.Autorizado.ToString()) ||
-                        sEstadoArticulo.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.PedidoDefinitivo.ToString()))
+                        sEstadoArticulo.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.Contratado.ToString()))
                     {
                         fila.Cells["ANArtCod"].Activation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
                         fila.Cells["CheckGenerarPeticion"].Value = 0;
@@ -975,7 +975,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                     {
                         if (VelvoRia.SQLOrathor.Tablas.G7ProCon.ExisteProveedorSinPedirPrecio(this.objZalvovexTextEditorCodigoObra.Text.Trim(), empresa, System.Convert.ToString(fila.Cells["ANArtCod"].Value), conexion))
                         {
-                            if (sEstadoArticulo.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.ArticuloAsignado.ToString()))
+                            if (sEstadoArticulo.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.NoPedidoPrecio.ToString()))
                             {
                                 fila.Cells["ANArtCod"].Activation = Infragistics.Win.UltraWinGrid.Activation.AllowEdit;
                             }
@@ -988,7 +988,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                         }
                         else
                         {
-                            if (sEstadoArticulo.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.ArticuloAsignado.ToString()))
+                            if (sEstadoArticulo.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.NoPedidoPrecio.ToString()))
                             {
                                 fila.Cells["ANArtCod"].Activation = Infragistics.Win.UltraWinGrid.Activation.AllowEdit;
                             }
@@ -1237,17 +1237,17 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
             if(VelvoRia.Config.Configuration.DevelopmentMode)
             {
                 ORATHOR.ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm objSeleccionPlantillaBoundForm = 
-                    ORATHOR.Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.Documento, this.Name);
+                    ORATHOR.Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioArticulos, this.Name);
                 objSeleccionPlantillaBoundForm.ShowDialog(this);
             }
             else
             {
                 ORATHOR.ModuloComunes.Configuraciones.FormSeleccionPlantilla objFormSeleccionPlantilla = 
-                    ORATHOR.Comunicacion.ModuloComunes.getFormSeleccionPlantilla(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.Documento, this.Name);
+                    ORATHOR.Comunicacion.ModuloComunes.getFormSeleccionPlantilla(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioArticulos, this.Name);
                 objFormSeleccionPlantilla.ShowDialog(this);
             }
                 this.objZalvovexNumericEditorCodigoPlantilla.Value = this.iCodigoPlantilla;
-                this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(this.iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.Documento, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
+                this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(this.iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioArticulos, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
         }
 
         /// <summary>
@@ -1258,7 +1258,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
             if (this.objZalvovexNumericEditorCodigoPlantilla.Value != System.DBNull.Value)
             {
                 this.iCodigoPlantilla = Convert.ToInt64(this.objZalvovexNumericEditorCodigoPlantilla.Value);
-                this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(this.iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.Documento, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
+                this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(this.iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioArticulos, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
             }
         }
 
@@ -1448,7 +1448,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                     {
                         this.objErrorProviderGridNecesidades.SetError(this.objZalvovexWinGridNecesidades, "No puede asociar un nuevo artículo al unitario una vez que ya se ha autorizado para su contratación");
                     }
-                    else if (this.objZalvovexWinGridNecesidades.Rows[e.Cell.Row.Index].Cells["EstadoArticulo"].Value.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.PedidoDefinitivo.ToString()))
+                    else if (this.objZalvovexWinGridNecesidades.Rows[e.Cell.Row.Index].Cells["EstadoArticulo"].Value.Equals(VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo.Contratado.ToString()))
                     {
                         this.objErrorProviderGridNecesidades.SetError(this.objZalvovexWinGridNecesidades, "No puede asociar un nuevo artículo al unitario una vez que ya se ha hecho un contrato con algún proveedor");
                     }
@@ -1581,7 +1581,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 {
                     this.iCodigoPlantilla = (int)objArrayList[1];
                     this.objZalvovexNumericEditorCodigoPlantilla.Value = this.iCodigoPlantilla;
-                    this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(this.iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.Documento, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
+                    this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(this.iCodigoPlantilla, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PeticionPrecioArticulos, ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
                 }
                 //Recepcion de mensaje de la pantalla FormSeleccionPlantilla
                 else if (sVentana == "FormSeleccionPlantilla")

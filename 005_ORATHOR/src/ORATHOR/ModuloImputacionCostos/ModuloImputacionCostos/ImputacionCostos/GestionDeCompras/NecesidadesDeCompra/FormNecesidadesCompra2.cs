@@ -31,6 +31,7 @@ using VelvoRia.Core;
 
 using EstadoArticulo = VelvoRia.LogicaNegocio.Enumerados.EstadoArticulo;
 using TipoPlantilla = VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla;
+using EstructuraLogica = VelvoRia.SQLOrathor.EstructuraLogica;
 
 namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.GestionDeCompras.NecesidadesDeCompra
 {
@@ -133,7 +134,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 if (parametros == null || parametros.Count == 0)
                 {
                     empresa = DatosUserGeneral.Empresa;
-                    objZalvovexComboEditorTipoNecesidades.SelectedIndex = Enumerados.ToInt(EstadoArticulo.Normal);
+                    objZalvovexComboEditorTipoNecesidades.SelectedIndex = Enumerados.ToInt(EstadoArticulo.PendienteAsignar);
                     objZalvovexComboEditorTipoNecesidades.Enabled = false;
                 }
                 // Positional parameters are [0] company, [1] obra code, [2] article, [3]
@@ -177,7 +178,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 					
 					
                 // Price requests are never sent from the Normal view, so their buttons are hidden.
-                if (objZalvovexComboEditorTipoNecesidades.SelectedIndex == Enumerados.ToInt(EstadoArticulo.Normal))
+                if (objZalvovexComboEditorTipoNecesidades.SelectedIndex == Enumerados.ToInt(EstadoArticulo.PendienteAsignar))
                 {
                     objZalvovexButtonGenerarPeticiones.Visible = false;
                     objZalvovexButtonRegenerarPeticiones.Visible = false;
@@ -887,13 +888,13 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 				objZalvovexButtonGenerarPeticiones.Appearance.Image = Imagenes.GetImagenMailImprimir();
 				objZalvovexButtonRegenerarPeticiones.Appearance.Image = Imagenes.GetImagenMailImprimir();
 				
-				objZalvovexUltraPictureBoxPendienteAsignar.Appearance = Apariencias.GetApariencia(EstadoArticulo.Normal);
+				objZalvovexUltraPictureBoxPendienteAsignar.Appearance = Apariencias.GetApariencia(EstadoArticulo.PendienteAsignar);
 				objZalvovexUltraPictureBoxNoPedidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.NoPedidoPrecio);
 				objZalvovexUltraPictureBoxPedidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.PedidoPrecio);
 				objZalvovexUltraPictureBoxRecibidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.RecibidoPrecio);
 				objZalvovexUltraPictureBoxPropuesto.Appearance = Apariencias.GetApariencia(EstadoArticulo.Propuesto);
 				objZalvovexUltraPictureBoxAutorizado.Appearance = Apariencias.GetApariencia(EstadoArticulo.Autorizado);
-				objZalvovexUltraPictureBoxContratado.Appearance = Apariencias.GetApariencia(EstadoArticulo.Contrato);
+				objZalvovexUltraPictureBoxContratado.Appearance = Apariencias.GetApariencia(EstadoArticulo.Contratado);
 
                 objDataSetNecesidades = new DataSet();
 				// With a null obra this query only gives the grid its table and columns.
@@ -999,9 +1000,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			else
 			{
 			    // The template must exist and be a GestionCompras one.
-			    if (!NetPlantillasWord.Existe(iCodigoPlantilla,TipoPlantilla.GestionCompras,objBBDD))
+			    if (!NetPlantillasWord.Existe(iCodigoPlantilla,TipoPlantilla.PeticionPrecioArticulos,objBBDD))
 				{
-					objErrorProviderCodigoPlantilla.SetError(objZalvovexNumericEditorCodigoPlantilla, "No existe ese código de plantilla para el tipo de plantillas " + Enumerados.ToString(TipoPlantilla.GestionCompras));
+					objErrorProviderCodigoPlantilla.SetError(objZalvovexNumericEditorCodigoPlantilla, "No existe ese código de plantilla para el tipo de plantillas " + Enumerados.ToString(TipoPlantilla.PeticionPrecioArticulos));
 					retorno = false;
 				}
 				else
@@ -1052,7 +1053,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 // The combo indexes must match the order in which CargarComboEstadosArticulo loads
                 // the states. An index that matches no branch leaves tablaAux as a new empty
                 // table, so the grid shows nothing.
-                if (objZalvovexComboEditorTipoNecesidades.SelectedIndex == Enumerados.ToInt(EstadoArticulo.Normal))
+                if (objZalvovexComboEditorTipoNecesidades.SelectedIndex == Enumerados.ToInt(EstadoArticulo.PendienteAsignar))
                 {
                     tablaAux = EstructuraLogica.GestionCompras.NecesidadesDeUnitariosPendientesAsignar(objZalvovexTextEditorCodigoObra.Text.Trim(), objBBDD);
 
@@ -1085,7 +1086,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 {
                     tablaAux = EstructuraLogica.GestionCompras.NecesidadesDeUnitariosAutorizados(objZalvovexTextEditorCodigoObra.Text.Trim(), articulo, objBBDD);
                 }
-                else if (objZalvovexComboEditorTipoNecesidades.SelectedIndex == Enumerados.ToInt(EstadoArticulo.Contrato))
+                else if (objZalvovexComboEditorTipoNecesidades.SelectedIndex == Enumerados.ToInt(EstadoArticulo.Contratado))
                 {
                     tablaAux = EstructuraLogica.GestionCompras.NecesidadesDeUnitariosContratados(objZalvovexTextEditorCodigoObra.Text.Trim(), objBBDD);
                 }
@@ -1103,14 +1104,14 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                     string sEstado = Convert.ToString(objUltraGridRow.Cells["EstadoArticulo"].Value);
                     // EstadoArticulo holds the enum member name, so states are compared through
                     // ToString.
-                    if (sEstado.Equals(EstadoArticulo.Normal.ToString()))
+                    if (sEstado.Equals(EstadoArticulo.PendienteAsignar.ToString()))
                     {
                         objUltraGridRow.Cells["ANArtCod"].Activation = Activation.AllowEdit;
                         objUltraGridRow.Cells["CheckGenerarPeticion"].Value = 0;
                         objUltraGridRow.Cells["CheckGenerarPeticion"].Activation = Activation.Disabled;
                     }
                     else if (sEstado.Equals(EstadoArticulo.Autorizado.ToString()) ||
-                             sEstado.Equals(EstadoArticulo.Contrato.ToString()))
+                             sEstado.Equals(EstadoArticulo.Contratado.ToString()))
                     {
                         objUltraGridRow.Cells["ANArtCod"].Activation = Activation.Disabled;
                         objUltraGridRow.Cells["CheckGenerarPeticion"].Value = 0;
@@ -1324,7 +1325,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 				"Reciban un afectuoso saludo.\n\n" + Empresa.Descripcion(objTransaccion);
 			try
 			{
-				Email.EnviarCorreo(UserSG.MailDireccion(objTransaccion), RePro.Email(iCodigoProveedor,objTransaccion), "Petición de precios", texto, UserSG.MailServidorSMTP(objTransaccion), UserSG.MailLogin(objTransaccion), UserSG.MailPassword(objTransaccion),lPathFicherosAdjuntos);
+				BrariTor.Email.EnviarCorreo(UserSG.MailDireccion(objTransaccion), RePro.Email(iCodigoProveedor,objTransaccion), "Petición de precios", texto, UserSG.MailServidorSMTP(objTransaccion), UserSG.MailLogin(objTransaccion), UserSG.MailPassword(objTransaccion),lPathFicherosAdjuntos);
 			}
 			catch (BrariTorException e)
 			{
@@ -1371,14 +1372,14 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 		
 		private void objZalvovexButtonBusquedaPlantilla_Click(object sender,System.EventArgs e)
 		{
-            using (FormSeleccionPlantilla objFormSeleccionPlantilla = new FormSeleccionPlantilla(TipoPlantilla.GestionCompras, this.Name))
+            using (FormSeleccionPlantilla objFormSeleccionPlantilla = new FormSeleccionPlantilla(TipoPlantilla.PeticionPrecioArticulos, this.Name))
             {
                 if (objFormSeleccionPlantilla.ShowDialog() == DialogResult.OK)
                 {
                     objZalvovexNumericEditorCodigoPlantilla.Value = objFormSeleccionPlantilla.CodigoTipoPlantilla;
                     // The description is read with iCodigoPlantilla, which this handler does not
                     // set. It comes from Mensaje or from the editor's Leave.
-                    objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodigoPlantilla, TipoPlantilla.GestionCompras, BBDDOrathor.GetConexionPrincipal());
+                    objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodigoPlantilla, TipoPlantilla.PeticionPrecioArticulos, BBDDOrathor.GetConexionPrincipal());
                 }
             }
 		}
@@ -1388,7 +1389,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			if (objZalvovexNumericEditorCodigoPlantilla.Value != DBNull.Value)
 			{
 				iCodigoPlantilla = Convert.ToInt64(objZalvovexNumericEditorCodigoPlantilla.Value);
-				objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodigoPlantilla,TipoPlantilla.GestionCompras,BBDDOrathor.GetConexionPrincipal());
+				objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodigoPlantilla,TipoPlantilla.PeticionPrecioArticulos,BBDDOrathor.GetConexionPrincipal());
 			}
 		}
 		private void objZalvovexButtonBusquedaObras_Click(object sender,System.EventArgs e)
@@ -1541,7 +1542,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 					{
 						objErrorProviderGridNecesidades.SetError(objZalvovexWinGridNecesidades,"No puede asociar un nuevo artículo al unitario una vez que ya se ha autorizado para su contratación");
 					}
-					else if (Convert.ToString(objZalvovexWinGridNecesidades.Rows[e.Cell.Row.Index].Cells["EstadoArticulo"].Value).Equals(EstadoArticulo.Contrato.ToString()))
+					else if (Convert.ToString(objZalvovexWinGridNecesidades.Rows[e.Cell.Row.Index].Cells["EstadoArticulo"].Value).Equals(EstadoArticulo.Contratado.ToString()))
 					{
 						objErrorProviderGridNecesidades.SetError(objZalvovexWinGridNecesidades,"No puede asociar un nuevo artículo al unitario una vez que ya se ha hecho un contrato con algún proveedor");
 					}
@@ -1758,7 +1759,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 
             switch (actual)
             {
-                case EstadoArticulo.Normal:
+                case EstadoArticulo.PendienteAsignar:
                     // For Normal, success means the article has at least one supplier linked,
                     // which replaces any earlier value of ejecExitosa.
                     ejecExitosa = G7ProCon.ExisteProveedorAsociado(objZalvovexTextEditorCodigoObra.Text, empresa, articulo,
@@ -1778,7 +1779,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                     siguiente = EstadoArticulo.Autorizado;
                     break;
                 default:
-                    siguiente = EstadoArticulo.Normal;
+                    siguiente = EstadoArticulo.PendienteAsignar;
                     break;
             }
 

@@ -23,6 +23,7 @@ using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
 
 using ORATHOR.Comunicacion;
+using EstructuraLogica = VelvoRia.SQLOrathor.EstructuraLogica;
 
 
 namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.GestionDeCompras.NecesidadesDeCompra {
@@ -661,12 +662,12 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 
         // Apariencia de los estados
         objZalvovexUltraPictureBoxColorCosfaol.Appearance = GetAparienciaCosfaol();
-        objZalvovexUltraPictureBoxNoPedidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.NO_PEDIDO_PRECIO);
-        objZalvovexUltraPictureBoxPedidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.PEDIDO_PRECIO);
-        objZalvovexUltraPictureBoxRecibidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.RECIBIDO_PRECIO);
-        objZalvovexUltraPictureBoxPropuesto.Appearance = Apariencias.GetApariencia(EstadoArticulo.PROPUESTO);
-        objZalvovexUltraPictureBoxAutorizado.Appearance = Apariencias.GetApariencia(EstadoArticulo.AUTORIZADO);
-        objZalvovexUltraPictureBoxContratado.Appearance = Apariencias.GetApariencia(EstadoArticulo.CONTRATADO);
+        objZalvovexUltraPictureBoxNoPedidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.NoPedidoPrecio);
+        objZalvovexUltraPictureBoxPedidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.PedidoPrecio);
+        objZalvovexUltraPictureBoxRecibidoPrecio.Appearance = Apariencias.GetApariencia(EstadoArticulo.RecibidoPrecio);
+        objZalvovexUltraPictureBoxPropuesto.Appearance = Apariencias.GetApariencia(EstadoArticulo.Propuesto);
+        objZalvovexUltraPictureBoxAutorizado.Appearance = Apariencias.GetApariencia(EstadoArticulo.Autorizado);
+        objZalvovexUltraPictureBoxContratado.Appearance = Apariencias.GetApariencia(EstadoArticulo.Contratado);
 
         // errores
         this.objErrorProviderGridG7ProCon.SetIconAlignment(this.objZalvovexWinGridG7ProCon, ErrorIconAlignment.TopRight);

@@ -29,6 +29,7 @@ using VelvoRia.Core;
 using VelvoRia.Core.Seguridad;
 using ORATHOR.Comunicacion;
 using ORATHOR.Comunicacion.ModuloImputacionCostos;
+using EstructuraLogica = VelvoRia.SQLOrathor.EstructuraLogica;
 
 namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.GestionDeCompras.NecesidadesDeCompra {
 	//=======================================================================
@@ -413,7 +414,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			this.objZalvovexTextEditorCodigoObra.Text = sCodigoObra;
 			this.objZalvovexTextEditorDescripcionObra.Text = VelvoRia.SQLOrathor.Tablas.Obra.Descripcion(sCodigoObra, objConexionBBDDOrathor);
 			this.objZalvovexNumericEditorCodigoPlantilla.Value = iCodigoPlantilla;
-			this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, Enumerados.TipoPlantilla.GESTORDOCUMENTAL, objConexionBBDDOrathor);
+			this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, Enumerados.TipoPlantilla.PeticionPrecioArticulos, objConexionBBDDOrathor);
 			this.objZalvovexCheckEditorImprimir.Checked = bImprimir;
 			this.objZalvovexCheckEditorEnviarEmail.Checked = bEnviarEmail;
 			
@@ -492,8 +493,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			if (iCodigoPlantilla == 0) {
 				objErrorProviderCodigoPlantilla.SetError(objZalvovexNumericEditorCodigoPlantilla, "Debe seleccionar un código de plantilla para poder generar peticiones");
 				bCorrecto = false;
-			} else if (!VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Existe(iCodigoPlantilla, Enumerados.TipoPlantilla.GESTORDOCUMENTAL, Comunicacion.BBDDOrathor.GetConexionPrincipal())) {
-				objErrorProviderCodigoPlantilla.SetError(objZalvovexNumericEditorCodigoPlantilla, "No existe ese código de plantilla para el tipo de plantillas " + Enumerados.ToString(Enumerados.TipoPlantilla.GESTORDOCUMENTAL));
+			} else if (!VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Existe(iCodigoPlantilla, Enumerados.TipoPlantilla.PeticionPrecioArticulos, Comunicacion.BBDDOrathor.GetConexionPrincipal())) {
+				objErrorProviderCodigoPlantilla.SetError(objZalvovexNumericEditorCodigoPlantilla, "No existe ese código de plantilla para el tipo de plantillas " + Enumerados.ToString(Enumerados.TipoPlantilla.PeticionPrecioArticulos));
 				bCorrecto = false;
 			} else {
 				// Clears any earlier error so the icon disappears once the code is valid.
@@ -537,7 +538,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 				               "Reciban un afectuoso saludo." + "\n\n" +
 				               VelvoRia.SQLOrathor.Tablas.Empresa.Descripcion(objConexionBBDDOrathor);
 				
-				Email.EnviarCorreo(VelvoRia.SQLOrathor.Tablas.UserSG.MailDireccion(objConexionBBDDOrathor),
+				BrariTor.Email.EnviarCorreo(VelvoRia.SQLOrathor.Tablas.UserSG.MailDireccion(objConexionBBDDOrathor),
 								   VelvoRia.SQLOrathor.Tablas.RePro.Email(iCodigoProveedor, objConexionBBDDOrathor), 
 								   "Petición de precios", 
 								   sBody, 
@@ -565,15 +566,15 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 		/// </summary>
 		private void objZalvovexButtonBusquedaPlantilla_Click(System.Object sender, System.EventArgs e) {
             if (Configuration.DevelopmentMode) {           
-                ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm objSeleccionPlantillaBoundForm = Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(Enumerados.TipoPlantilla.GESTORDOCUMENTAL, this.Name);
+                ModuloComunes.Configuraciones.SeleccionPlantillaBoundForm objSeleccionPlantillaBoundForm = Comunicacion.ModuloComunes.getSeleccionPlantillaBoundForm(Enumerados.TipoPlantilla.PeticionPrecioArticulos, this.Name);
                 objSeleccionPlantillaBoundForm.ShowDialog(this);
            } else { 
-				ModuloComunes.Configuraciones.FormSeleccionPlantilla objFormSeleccionPlantilla = Comunicacion.ModuloComunes.getFormSeleccionPlantilla(Enumerados.TipoPlantilla.GESTORDOCUMENTAL, this.Name);
+				ModuloComunes.Configuraciones.FormSeleccionPlantilla objFormSeleccionPlantilla = Comunicacion.ModuloComunes.getFormSeleccionPlantilla(Enumerados.TipoPlantilla.PeticionPrecioArticulos, this.Name);
 				objFormSeleccionPlantilla.ShowDialog(this);
            }
 			
 			this.objZalvovexNumericEditorCodigoPlantilla.Value = iCodigoPlantilla;
-			this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, Enumerados.TipoPlantilla.GESTORDOCUMENTAL, Comunicacion.BBDDOrathor.GetConexionPrincipal());
+			this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, Enumerados.TipoPlantilla.PeticionPrecioArticulos, Comunicacion.BBDDOrathor.GetConexionPrincipal());
 		}
 		#endregion
 		
@@ -585,7 +586,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 		private void objZalvovexNumericEditorCodigoPlantilla_Leave(object sender, System.EventArgs e) {
 			if (this.objZalvovexNumericEditorCodigoPlantilla.Value != System.DBNull.Value) {
 				iCodigoPlantilla = Convert.ToInt64(this.objZalvovexNumericEditorCodigoPlantilla.Value);
-				this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, Enumerados.TipoPlantilla.GESTORDOCUMENTAL, Comunicacion.BBDDOrathor.GetConexionPrincipal());
+				this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, Enumerados.TipoPlantilla.PeticionPrecioArticulos, Comunicacion.BBDDOrathor.GetConexionPrincipal());
 			}
 		}
 		#endregion
@@ -684,7 +685,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 
 				// Runs for any sender name, so an unknown sender only refreshes the description of
 				// the current code.
-				this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, Enumerados.TipoPlantilla.GESTORDOCUMENTAL, Comunicacion.BBDDOrathor.GetConexionPrincipal());
+				this.objZalvovexTextEditorDescripcionPlantilla.Text = VelvoRia.SQLOrathor.Tablas.NetPlantillasWord.Descripcion(iCodigoPlantilla, Enumerados.TipoPlantilla.PeticionPrecioArticulos, Comunicacion.BBDDOrathor.GetConexionPrincipal());
 			} catch (BrariTorException e) {
 				var fe = new FormException(e);
 				fe.ShowDialog();

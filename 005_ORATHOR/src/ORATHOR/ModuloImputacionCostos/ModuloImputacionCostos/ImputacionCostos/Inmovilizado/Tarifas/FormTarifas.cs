@@ -701,8 +701,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                           ref objZalvovexButtonConfirmar);
             // TariCod is the key bound to the code editor, and TariDes is bound to the description
             // editor.
-            objClassCabecera.InsertarClaveEditor(ref objZalvovexTextEditorTarifa, "TariCod", new string[] { "System.String" });
-            objClassCabecera.InsertarTextEditor(ref objZalvovexTextEditorDescripcionTarifa, "TariDes", new string[] { "System.String" });
+            objClassCabecera.InsertarClaveEditor(ref objZalvovexTextEditorTarifa, "TariCod", "System.String");
+            objClassCabecera.InsertarTextEditor(ref objZalvovexTextEditorDescripcionTarifa, "TariDes", "System.String");
             objClassCabecera.Inicializar();
         }
 

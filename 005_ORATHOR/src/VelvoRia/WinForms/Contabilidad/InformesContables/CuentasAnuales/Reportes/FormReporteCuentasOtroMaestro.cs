@@ -1,3 +1,4 @@
+using Orathor.Reports.Generico;
 
 namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales.Reportes
 {
@@ -40,9 +41,8 @@ namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales.Report
 
         protected override DataDynamics.ActiveReports.ActiveReport3 getActiveReport()
         {
-            // Binds to the "CuentasSinConfiguracion" table, so the data set passed in must contain
-            // a table with that name.
-            rpt.DataMember = "CuentasSinConfiguracion";
+            // Binds to the "CuentasOtroMaestro" table that generarDataSetCtasOtroMaestro builds.
+            rpt.DataMember = "CuentasOtroMaestro";
             return rpt;
         }
 

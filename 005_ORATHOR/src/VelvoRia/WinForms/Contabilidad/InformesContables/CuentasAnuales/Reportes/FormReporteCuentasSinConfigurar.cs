@@ -1,3 +1,4 @@
+using Orathor.Reports.Generico;
 
 namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales.Reportes
 {

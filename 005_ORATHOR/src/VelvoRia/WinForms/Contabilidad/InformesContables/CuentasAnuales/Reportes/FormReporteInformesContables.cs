@@ -5,6 +5,7 @@ using VelvoRia.Core.Contabilidad.InformesContables.CuentasAnuales;
 using System.Data;
 using System.Windows.Forms;
 using System;
+using Orathor.Reports.Generico;
 
 namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales.Reportes
 {

@@ -1,0 +1,145 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using BrariTor;
+using VelvoRia.Config;
+using VelvoRia.Core;
+using VelvoRia.Core.Contabilidad.InformesContables.CuentasAnuales;
+using VelvoRia.SQLOrathor.Tablas;
+using VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales.Reportes;
+using VelvoRia.WinForms.ModuloContabilidad.ConfiguracionContable.Ficheros;
+using Zalvovex.BasesDatos;
+
+namespace ORATHOR.Tests
+{
+    /// <summary>
+    /// Contabilidad's jobs on MariaDB after a login (as PantallasTests): the chart of accounts and the annual accounts.
+    /// The tests keep to their own companies (B2T, B2O, B2D) and to report 3, the abbreviated profit and loss account
+    /// CREACIONBBDD ships.
+    /// </summary>
+    public class ContabilidadTests
+    {
+        private static readonly object objCandado = new object();
+        private static BBDD objSesion;
+
+        // The connection a login registers, the tables CREACIONBBDD builds that the screens read (when the base lacks them), the
+        // sectoral chart holding report 3's accounts, and company B2T's entries of 2099: sales 1000, purchases 400.
+        internal static BBDD Sesion()
+        {
+            lock (objCandado)
+            {
+                if (objSesion != null) return objSesion;
+                string sBase = AppDomain.CurrentDomain.BaseDirectory;
+                Configuration.CopyDirectory(new DirectoryInfo(Path.Combine(sBase, "Config")), new DirectoryInfo(Path.Combine(sBase, "ConfiguracionesZALVOVEX")));
+                Conexion.OnExternalApplicationStart(Path.Combine(sBase, "Conexiones", "ORATHOR"));
+                Configuration.OnExternalApplicationStart(Path.Combine(sBase, "ConfiguracionesZALVOVEX"));
+                BBDD objBBDD = new BBDD(Conexion.CadenaConexion, Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleMS);
+                objBBDD.AbrirConexion();
+                ORATHOR.Comunicacion.BBDDOrathor.SetConexionPrincipal(objBBDD);
+                DatosUserGeneral.Nombre = "PRUEBAS";
+                Func<string, bool> fnExiste = sTabla => Convert.ToInt32(objBBDD.ExecuteScalar("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = '" + sTabla + "'")) > 0;
+                if (!fnExiste("sisregionalizacion")) SisRegionalizacion.Construir(objBBDD);
+                if (!fnExiste("maecusec")) MaeCuSeC.Construir(objBBDD);
+                if (!fnExiste("maecusel")) { MaeCuSeL.Construir(objBBDD); MaeCuSeL.Construir1(objBBDD); MaeCuSeL.Construir2(objBBDD); }
+                if (!fnExiste("net04informes")) { Net04Informes.Construir(objBBDD); Net04InformesEstructura.Construir(objBBDD); Net04InformesCuentas.Construir(objBBDD); Net04InformesTotales.Construir(objBBDD); Net04InformesCuentasEspeciales.Construir(objBBDD); }
+                objBBDD.ExecuteNonQuery("INSERT INTO MAECUSEL (MACUCOD, MACUCTA, MACUCDS, MACUBOR, MACUTIP) SELECT DISTINCT '01', CUENTACONTABLE, 'Cuenta', 'N', CASE WHEN CUENTACONTABLE LIKE '6%' THEN 'G' ELSE 'I' END " +
+                    "FROM NET04INFORMESCUENTAS C WHERE IDINFORME = 3 AND CUENTACONTABLE <> '79999' AND NOT EXISTS (SELECT 1 FROM MAECUSEL M WHERE M.MACUCOD = '01' AND M.MACUCTA = C.CUENTACONTABLE)");
+                objBBDD.ExecuteNonQuery("DELETE FROM MOVIMIEN WHERE ASIEMP = 'B2T'");
+                objBBDD.ExecuteNonQuery("INSERT INTO MOVIMIEN (ASIEJE, ASIEMP, ASINRO, MOVNRO, MOVCTAC, MOVDEB, MOVHAB, MOVFASI) VALUES ('2099', 'B2T', 1, 1, '7000001', 0, 1000, TO_DATE('15/03/2099', 'DD/MM/YYYY'))");
+                objBBDD.ExecuteNonQuery("INSERT INTO MOVIMIEN (ASIEJE, ASIEMP, ASINRO, MOVNRO, MOVCTAC, MOVDEB, MOVHAB, MOVFASI) VALUES ('2099', 'B2T', 1, 2, '6000001', 400, 0, TO_DATE('15/03/2099', 'DD/MM/YYYY'))");
+                objSesion = objBBDD;
+                return objSesion;
+            }
+        }
+
+        // Closes the dialogs a screen opens (the runner has no one to answer them) and gives their text.
+        internal static Timer Contestador(Action<Form> fnVista)
+        {
+            Timer objTimer = new Timer { Interval = 100 };
+            objTimer.Tick += delegate
+            {
+                foreach (Form objAbierta in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    fnVista(objAbierta);
+                    objAbierta.Close();
+                }
+            };
+            objTimer.Start();
+            return objTimer;
+        }
+
+        // The pages of a report preview's report (-1 for another window).
+        internal static int Paginas(Form objVista) =>
+            (objVista.GetType().GetField("rpt", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(objVista) as DataDynamics.ActiveReports.ActiveReport3)?.Document.Pages.Count ?? -1;
+
+        // The chart of accounts copy adds to the destination company and year the accounts it lacks, and keeps its own.
+        [Fact]
+        public void ElPlanDeCuentasSeCopiaSinPisarLasCuentasDelDestino()
+        {
+            BBDD objBBDD = Sesion();
+            objBBDD.ExecuteNonQuery("DELETE FROM PLANCTAS WHERE EMIBCOD IN ('B2O', 'B2D')");
+            objBBDD.ExecuteNonQuery("INSERT INTO PLANCTAS (EMIBCOD, EJCOD, CTACOD, CTADES) VALUES ('B2O', '2099', '5720001', 'Banco')");
+            objBBDD.ExecuteNonQuery("INSERT INTO PLANCTAS (EMIBCOD, EJCOD, CTACOD, CTADES) VALUES ('B2O', '2099', '4000001', 'Proveedor')");
+            objBBDD.ExecuteNonQuery("INSERT INTO PLANCTAS (EMIBCOD, EJCOD, CTACOD, CTADES) VALUES ('B2D', '2100', '5720001', 'Banco propio')");
+            using (Contestador(f => { }))
+            using (CopiarPlanCuentasForm objCopia = new CopiarPlanCuentasForm())
+            {
+                objCopia.Show();
+                string[] asValores = { "B2O", "2099", "B2D", "2100" };
+                foreach (var objCaja in objCopia.Controls.OfType<TextBox>().Select((c, i) => new { c, i })) objCaja.c.Text = asValores[objCaja.i];
+                objCopia.Controls.OfType<Button>().Single().PerformClick();
+                Assert.Equal(1, objCopia.CuentasCopiadas);
+            }
+            Assert.Equal("Banco propio", objBBDD.ExecuteString("SELECT CTADES FROM PLANCTAS WHERE EMIBCOD = 'B2D' AND EJCOD = '2100' AND CTACOD = '5720001'").Trim());
+            Assert.Equal("Proveedor", objBBDD.ExecuteString("SELECT CTADES FROM PLANCTAS WHERE EMIBCOD = 'B2D' AND EJCOD = '2100' AND CTACOD = '4000001'").Trim());
+        }
+
+        // The annual accounts add each account's entries of the year into its lines and up to the result, and print.
+        [Fact]
+        public void LasCuentasAnualesSumanLosApuntesDelEjercicioYSeImprimen()
+        {
+            Sesion();
+            using (ICore core = CoreFactory.createCore())
+            {
+                ConfigInforme objInforme = core.readConfigInforme(3);
+                core.generarTotalesConfigInforme(objInforme, "B2T", "2099", new DateTime(2099, 1, 1), new DateTime(2099, 12, 31));
+                Assert.Equal(1000m, objInforme.Nodos.Values.Single(n => n.IdNodo == 9).SubTotales[0]);
+                Assert.Equal(-400m, objInforme.Nodos.Values.Single(n => n.IdNodo == 12).SubTotales[0]);
+                Assert.Equal(600m, objInforme.RaizArbol.SubTotales[0]);
+                DataSet dsInforme = core.generarDataSetReportConfigInforme(objInforme);
+                using (FormReporteInformesContables objVista = new FormReporteInformesContables(new VelvoRia.Core.Comunes.EmpresaOrathor(), objInforme, dsInforme, "PERDIDAS Y GANANCIAS", new DateTime(2099, 1, 1), new DateTime(2099, 12, 31), false))
+                    Assert.True(Paginas(objVista) > 0);
+            }
+        }
+
+        // An account of the report missing from the sectoral chart is listed as such, and stops the totals.
+        [Fact]
+        public void UnaCuentaQueNoEstaEnElMaestroSeListaYNoDejaCalcular()
+        {
+            BBDD objBBDD = Sesion();
+            objBBDD.ExecuteNonQuery("DELETE FROM NET04INFORMESCUENTAS WHERE IDINFORME = 3 AND CUENTACONTABLE = '79999'");
+            objBBDD.ExecuteNonQuery("INSERT INTO NET04INFORMESCUENTAS (IDINFORME, IDNODO, CUENTACONTABLE, CTARESULTADO) VALUES (3, 9, '79999', 'N')");
+            try
+            {
+                using (ICore core = CoreFactory.createCore())
+                {
+                    ConfigInforme objInforme = core.readConfigInforme(3);
+                    DataSet dsOtroMaestro = core.generarDataSetCtasOtroMaestro(objInforme);
+                    Assert.Contains(dsOtroMaestro.Tables["CuentasOtroMaestro"].Rows.Cast<DataRow>(), r => Convert.ToString(r["Cuenta"]).Trim() == "79999");
+                    using (FormReporteCuentasOtroMaestro objVista = new FormReporteCuentasOtroMaestro("Cuentas inexistentes en el Maestro", dsOtroMaestro))
+                        Assert.True(Paginas(objVista) > 0);
+                    Exception objError = Assert.ThrowsAny<Exception>(() => core.generarTotalesConfigInforme(objInforme, "B2T", "2099", new DateTime(2099, 1, 1), new DateTime(2099, 12, 31)));
+                    Assert.Contains("NO_CUENTA", objError.Message);
+                }
+            }
+            finally
+            {
+                objBBDD.ExecuteNonQuery("DELETE FROM NET04INFORMESCUENTAS WHERE IDINFORME = 3 AND CUENTACONTABLE = '79999'");
+            }
+        }
+    }
+}

@@ -1,0 +1,176 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using BrariTor;
+using VelvoRia.Config;
+using VelvoRia.SQLOrathor.Tablas;
+using VelvoRia.WinForms.Workflow.AgendaDeTareas.Tareas;
+using Zalvovex.BasesDatos;
+using Infragistics.Win.UltraWinGrid;
+
+namespace ORATHOR.Tests
+{
+    /// <summary>
+    /// The program as after a login (its settings, the main connection, DatosUser) with the tables the screens under
+    /// test use, created by 021's own table classes when the base schema lacks them; the dialogs they open are answered.
+    /// </summary>
+    internal static class Sesion
+    {
+        private static readonly object objCandado = new object();
+        private static BBDD objBBDD;
+
+        internal static BBDD Abrir()
+        {
+            lock (objCandado)
+            {
+                if (objBBDD != null) return objBBDD;
+                string sBase = AppDomain.CurrentDomain.BaseDirectory;
+                Configuration.CopyDirectory(new DirectoryInfo(Path.Combine(sBase, "Config")), new DirectoryInfo(Path.Combine(sBase, "ConfiguracionesZALVOVEX")));
+                Conexion.OnExternalApplicationStart(Path.Combine(sBase, "Conexiones", "ORATHOR"));
+                Configuration.OnExternalApplicationStart(Path.Combine(sBase, "ConfiguracionesZALVOVEX"));
+                objBBDD = new BBDD(Conexion.CadenaConexion, Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleMS);
+                objBBDD.AbrirConexion();
+                ORATHOR.Comunicacion.BBDDOrathor.SetConexionPrincipal(objBBDD);
+                DatosUserGeneral.Nombre = "PRUEBAS";
+                return objBBDD;
+            }
+        }
+
+        internal static bool Existe(string sTabla) =>
+            Convert.ToInt32(Valor("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = '" + sTabla.ToLower() + "'")) > 0;
+
+        internal static object Valor(string sConsulta)
+        {
+            DataTable dt = new DataTable();
+            objBBDD.CargarDataTable(dt, sConsulta);
+            return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
+        }
+
+        internal static void Ejecutar(params string[] asSentencias)
+        {
+            foreach (string s in asSentencias) objBBDD.ExecuteNonQuery(s);
+        }
+
+        internal static T Control<T>(Form form, string sNombre) where T : Control => (T)form.Controls.Find(sNombre, true).Single();
+
+        internal static object Llamar(object objeto, string sMetodo) =>
+            objeto.GetType().GetMethod(sMetodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objeto, null);
+
+        /// <summary>Runs accion while a timer hands every dialog that opens to responder (which closes it); returns their texts.</summary>
+        internal static string Respondiendo(Action accion, Action<Form> responder)
+        {
+            string sTextos = "";
+            using (Timer objTimer = new Timer { Interval = 100 })
+            {
+                objTimer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        sTextos += string.Join(" ", Todos(f).Select(c => c.Text)) + "\n";
+                        responder(f);
+                    }
+                };
+                objTimer.Start();
+                accion();
+            }
+            return sTextos;
+        }
+
+        internal static System.Collections.Generic.IEnumerable<Control> Todos(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(h => new[] { h }.Concat(Todos(h)));
+    }
+
+    /// <summary>
+    /// Workflow: the roles of a designed workflow's activities (Asignar tareas) and starting it (Workflows disponibles),
+    /// which writes one assigned task per activity.
+    /// </summary>
+    public class WorkflowTests
+    {
+        // A workflow of two activities (levels 0 and 1), both for the role the test user holds.
+        private static void WorkflowDePruebas()
+        {
+            BBDD objBBDD = Sesion.Abrir();
+            if (!Sesion.Existe("SEGROLES")) SegRoles.Construir(objBBDD);
+            if (!Sesion.Existe("SEGROLESPERMISOS")) SegRolesPermisos.Construir(objBBDD);
+            if (!Sesion.Existe("USERSGROL")) UserSgRol.Construir(objBBDD);
+            if (!Sesion.Existe("NUMERADOR")) Numerador.Construir(objBBDD);
+            if (!Sesion.Existe("WFDESIGNER")) WFDesigner.Construir(objBBDD);
+            if (!Sesion.Existe("WORKFLOWCUSTOMACT")) WorkFlowCustomAct.Construir(objBBDD);
+            if (!Sesion.Existe("WORKFLOWCUSTOMACTROL")) WorkFlowCustomActRol.Construir(objBBDD);
+            if (!Sesion.Existe("WFTAREASASIGNADAS")) WFTareasAsignadas.Construir(objBBDD);
+            Sesion.Ejecutar(
+                "DELETE FROM WFTAREASASIGNADAS WHERE WFT_WCODE = 'WFPRU'",
+                "DELETE FROM WORKFLOWCUSTOMACTROL WHERE WCR_CODIGOWF = 'WFPRU'",
+                "DELETE FROM WORKFLOWCUSTOMACT WHERE WCA_CODIGOWF = 'WFPRU'",
+                "DELETE FROM WFDESIGNER WHERE WFD_CODE = 'WFPRU'",
+                "DELETE FROM USERSGROL WHERE SG_USERCOD = 'PRUEBAS'",
+                "DELETE FROM SEGROLES WHERE SG_CODIGO = 'RPRU'",
+                "INSERT INTO SEGROLES (SG_CODIGO, SG_DENOMINACION) VALUES ('RPRU', 'Rol de pruebas')",
+                "INSERT INTO USERSGROL (SG_USERCOD, SG_ROLCOD, SG_PREDETERMINADO) VALUES ('PRUEBAS', 'RPRU', 'S')",
+                "INSERT INTO WFDESIGNER (WFD_CODE, WFD_DESCRIPTION, WFD_REVERSIBLE) VALUES ('WFPRU', 'Workflow de pruebas', 'S')",
+                "INSERT INTO WORKFLOWCUSTOMACT (WCA_CODIGOWF, WCA_CUSTOMACTNOM, WCA_CUSTOMACTTIPO, WCA_ORDENEJECUCION, WCA_DESCRIPCION, WCA_NIVELEJECUCION) VALUES ('WFPRU', 'Alta', 'BusinessActivity', 1, 'Alta del pedido', 0)",
+                "INSERT INTO WORKFLOWCUSTOMACT (WCA_CODIGOWF, WCA_CUSTOMACTNOM, WCA_CUSTOMACTTIPO, WCA_ORDENEJECUCION, WCA_DESCRIPCION, WCA_NIVELEJECUCION) VALUES ('WFPRU', 'Revision', 'BusinessActivity', 2, 'Revision del pedido', 1)",
+                "INSERT INTO WORKFLOWCUSTOMACTROL (WCR_CODIGOWF, WCR_CUSTOMACTNOM, WCR_IDROL) VALUES ('WFPRU', 'Alta', 'RPRU')",
+                "INSERT INTO WORKFLOWCUSTOMACTROL (WCR_CODIGOWF, WCR_CUSTOMACTNOM, WCR_IDROL) VALUES ('WFPRU', 'Revision', 'RPRU')");
+        }
+
+        // Starts WFPRU from Workflows disponibles; gives F3's result and the dialogs' texts.
+        private static bool Iniciar(out string sMensajes)
+        {
+            bool bIniciado = false;
+            sMensajes = Sesion.Respondiendo(() =>
+            {
+                using (FormWorkflowsDisponibles disponibles = new FormWorkflowsDisponibles())
+                {
+                    disponibles.Show();
+                    Application.DoEvents();
+                    UltraGrid grid = Sesion.Control<UltraGrid>(disponibles, "workflowsWinGrid");
+                    grid.ActiveRow = grid.Rows.Single(fila => Convert.ToString(fila.Cells[0].Value) == "WFPRU");
+                    bIniciado = (bool)Sesion.Llamar(disponibles, "F3");
+                }
+            }, f => f.Close());
+            return bIniciado;
+        }
+
+        // Starting the workflow writes one task per activity: level 0 ready to run, level 1 pending, one process number.
+        [Fact]
+        public void IniciarUnWorkflowAsignaSusTareas()
+        {
+            WorkflowDePruebas();
+            Assert.True(Iniciar(out string sMensajes), sMensajes);
+            DataTable dt = new DataTable();
+            Sesion.Abrir().CargarDataTable(dt, "SELECT WFT_NUMEROTAREA, WFT_ESTADO, WFT_NROPROCESO FROM WFTAREASASIGNADAS WHERE WFT_WCODE = 'WFPRU' ORDER BY WFT_NUMEROTAREA");
+            Assert.Equal(new[] { "1 Ejecutar", "2 Pendiente" }, dt.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).ToArray());
+            Assert.Equal(dt.Rows[0][2], dt.Rows[1][2]);
+        }
+
+        // Asignar tareas lists the activities by order and removes a role; once saved, a workflow with an activity
+        // without roles is refused at the start and writes no task.
+        [Fact]
+        public void QuitarElRolDeUnaActividadImpideIniciarElWorkflow()
+        {
+            WorkflowDePruebas();
+            using (FormAsignarTareas asignar = new FormAsignarTareas("WFPRU"))
+            {
+                asignar.Show();
+                Application.DoEvents();
+                UltraGrid actividades = Sesion.Control<UltraGrid>(asignar, "activitiesWinGrid");
+                UltraGrid roles = Sesion.Control<UltraGrid>(asignar, "rolesWinGrid");
+                Assert.Equal(new[] { "Alta", "Revision" }, actividades.Rows.Select(fila => Convert.ToString(fila.Cells[1].Value)).ToArray());
+                actividades.ActiveRow = actividades.Rows[1];
+                roles.ActiveRow = roles.Rows.Single();
+                Sesion.Llamar(asignar, "F4");
+                Sesion.Llamar(asignar, "F2");
+            }
+            Assert.Null(Sesion.Valor("SELECT WCR_IDROL FROM WORKFLOWCUSTOMACTROL WHERE WCR_CODIGOWF = 'WFPRU' AND WCR_CUSTOMACTNOM = 'Revision'"));
+
+            Assert.False(Iniciar(out string sMensajes));
+            Assert.Contains("actividades sin roles", sMensajes);
+            Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM WFTAREASASIGNADAS WHERE WFT_WCODE = 'WFPRU'")));
+        }
+    }
+}
