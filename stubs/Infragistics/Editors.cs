@@ -118,7 +118,7 @@ namespace Infragistics.Win.UltraWinEditors
         {
             if (!string.IsNullOrEmpty(FormatString)) return ((IFormattable)value).ToString(FormatString, CultureInfo.CurrentCulture);
             string mask = MaskInput ?? string.Empty; int point = mask.IndexOf('.');
-            int decimals = point < 0 ? (ValueType == typeof(int) ? 0 : 2) : mask.Length - point - 1 - mask.Substring(point + 1).Replace("n", "").Length;
+            int decimals = point < 0 ? (ValueType == typeof(int) || mask.Length > 0 ? 0 : 2) : mask.Length - point - 1 - mask.Substring(point + 1).Replace("n", "").Length;
             return ((IFormattable)value).ToString((mask.Contains(",") ? "N" : "F") + decimals, CultureInfo.CurrentCulture);
         }
     }

@@ -183,6 +183,7 @@ namespace Infragistics.Win.UltraWinGrid
             bool template = Grid.AllowUserToAddRows; Grid.AllowUserToAddRows = false;
             object item;
             try { item = ((IBindingList)Grid.List).AddNew(); } finally { Grid.AllowUserToAddRows = template; }
+            Grid.AddedRow = (item as DataRowView)?.Row;
             UltraGridRow row = Grid.RowFor(this, item, null);
             Grid.RaiseAfterRowInsert(row);
             row.Activate();
@@ -294,7 +295,17 @@ namespace Infragistics.Win.UltraWinGrid
         readonly Func<IList> source; readonly UltraGridRow parent;
         internal RowsCollection(UltraGridBand band, Func<IList> source, UltraGridRow parent) { Band = band; this.source = source; this.parent = parent; }
         public UltraGridBand Band { get; }
-        internal IList List => Band == null ? null : source();
+        /// <summary>The data rows only: Mono's DataGridView adds a pending item to a DataView when its new-row template
+        /// is entered; the real grid's template row is not among the rows (a row from Band.AddNew is).</summary>
+        internal IList List
+        {
+            get
+            {
+                IList list = Band == null ? null : source();
+                if (!(list is DataView view) || view.Count == 0 || !view[view.Count - 1].IsNew || view[view.Count - 1].Row == Band.Grid.AddedRow) return list;
+                var rows = new ArrayList(view); rows.RemoveAt(rows.Count - 1); return rows;
+            }
+        }
         public int Count => List?.Count ?? 0;
         public UltraGridRow this[int index] => Band.Grid.RowFor(Band, List[index], parent);
         public void Refresh(RefreshRow action) { if (action == RefreshRow.FireInitializeRow) foreach (var row in this) Band.Grid.RaiseInitializeRow(row, true); else Band?.Grid.Invalidate(); }
@@ -561,6 +572,7 @@ namespace Infragistics.Win.UltraWinGrid
         public Selected Selected { get; }
         public RowsCollection Rows => new RowsCollection(DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null, () => List, null);
         internal DataGridViewRowCollection GridRows => base.Rows;
+        internal DataRow AddedRow { get; set; }
         public UpdateMode UpdateMode { get; set; }
         public RowUpdateCancelAction RowUpdateCancelAction { get; set; }
         public bool ExitEditModeOnLeave { get; set; } = true;

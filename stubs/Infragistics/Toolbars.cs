@@ -298,7 +298,7 @@ namespace Infragistics.Win.UltraWinToolbars
     /// <summary>Tools of the manager, a toolbar, a menu or a ribbon group, looked up by index or Key.</summary>
     public class ToolsCollection : Collection<ToolBase>
     {
-        readonly UltraToolbarsManager manager;
+        internal UltraToolbarsManager manager; // a toolbar's tools get it when the toolbar joins a manager
         internal ToolsCollection(UltraToolbarsManager manager) { this.manager = manager; }
         public ToolBase this[string key] { get { foreach (var tool in this) if (tool.Key == key) return tool; throw new KeyNotFoundException(key); } }
         public bool Exists(string key) { foreach (var tool in this) if (tool.Key == key) return true; return false; }
@@ -336,8 +336,10 @@ namespace Infragistics.Win.UltraWinToolbars
 
     public class UltraToolbarsCollection : Collection<UltraToolbar>
     {
-        public UltraToolbar this[string key] { get { foreach (var toolbar in this) if (toolbar.Key == key) return toolbar; return null; } }
+        public UltraToolbar this[string key] { get { foreach (var toolbar in this) if (string.Equals(toolbar.Key, key, StringComparison.OrdinalIgnoreCase)) return toolbar; return null; } } // keys match in any case, as the library's
         public void AddRange(UltraToolbar[] toolbars) { foreach (var toolbar in toolbars) Add(toolbar); }
+        internal UltraToolbarsManager Manager;
+        protected override void InsertItem(int index, UltraToolbar item) { item.Tools.manager = Manager; base.InsertItem(index, item); }
     }
 
     public class OptionSet
@@ -449,7 +451,7 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         bool initializing, visible = true; readonly List<ToolStrip> strips = new List<ToolStrip>();
         internal readonly List<UltraToolbarsDockArea> DockAreas = new List<UltraToolbarsDockArea>();
-        public UltraToolbarsManager() { Tools = new ToolsCollection(this); }
+        public UltraToolbarsManager() { Tools = new ToolsCollection(this); Toolbars.Manager = this; }
         public UltraToolbarsManager(IContainer container) : this() { container?.Add(this); }
         public ToolsCollection Tools { get; }
         public UltraToolbarsCollection Toolbars { get; } = new UltraToolbarsCollection();

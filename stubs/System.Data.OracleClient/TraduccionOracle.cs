@@ -20,6 +20,8 @@ namespace System.Data.OracleClient
 		private static readonly Regex objLiterales = new Regex(@"'(?:[^']|'')*'|""[^""]*""|--[^\n]*|/\*.*?\*/", RegexOptions.Singleline);
 		// What ends a GROUP BY list besides the ')' around it.
 		private static readonly Regex objFinAgrupacion = new Regex(@"\G\b(HAVING|ORDER|UNION|MINUS|INTERSECT)\b", I);
+		// What may not follow a FULL JOIN rewritten as a UNION of two joins.
+		private static readonly Regex objFinCompleta = new Regex(@"\G\b(GROUP|HAVING|ORDER|UNION|MINUS|INTERSECT|FULL)\b", I);
 		// Table-level elements of a CREATE TABLE / ALTER TABLE ADD (the rest are columns).
 		private static readonly Regex objRestriccion = new Regex(@"^\s*(CONSTRAINT|PRIMARY|FOREIGN|UNIQUE|CHECK)\b", I);
 		// A table-level foreign key: its columns, the table and the columns it references.
@@ -41,6 +43,14 @@ namespace System.Data.OracleClient
 			if (sUsuario != "")
 				s = Regex.Replace(s, @"(?<![\w$#.])" + Regex.Escape(sUsuario) + @"\.(?=[A-Za-z_])", "", RegexOptions.IgnoreCase);
 
+			// ORDER BY rowid: MariaDB has no ROWID; in Oracle it promises no order either, so the rows come as stored.
+			s = Regex.Replace(s, @"\s+ORDER\s+BY\s+ROWID\s*$", "", I);
+			// SELECT ... FROM a FULL OUTER JOIN b ON c (the last clause): MariaDB has no FULL JOIN; the LEFT JOIN's
+			// rows and the RIGHT JOIN's, the matched ones once (UNION).
+			Match objCompleta = Regex.Match(s, @"\bFULL\s+(?:OUTER\s+)?JOIN\b", I);
+			if (objCompleta.Success && Regex.IsMatch(s, @"^\s*SELECT\b", I) && Cierre(s, objCompleta.Index + objCompleta.Length, objFinCompleta) == s.Length)
+				s = s.Substring(0, objCompleta.Index) + "LEFT JOIN" + s.Substring(objCompleta.Index + objCompleta.Length) + " UNION " +
+					s.Substring(0, objCompleta.Index) + "RIGHT JOIN" + s.Substring(objCompleta.Index + objCompleta.Length);
 			// TO_CHAR(x) of one argument: MariaDB's takes no number; CONCAT(x) gives the same text
 			// of a date or string, and of a number too.
 			s = Llamadas(s, "TO_CHAR", (sFuncion, lstArgumentos) => lstArgumentos.Count == 1 ? "CONCAT(" + lstArgumentos[0] + ")" : null);

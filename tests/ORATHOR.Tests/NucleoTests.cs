@@ -33,6 +33,8 @@ namespace ORATHOR.Tests
                 objBBDD.AbrirConexion();
                 ORATHOR.Comunicacion.BBDDOrathor.SetConexionPrincipal(objBBDD);
                 DatosUserGeneral.Nombre = "PRUEBAS";
+                // The translation table the screens read, which a later schema step creates.
+                try { VelvoRia.SQLOrathor.Tablas.SisRegionalizacion.Construir(objBBDD); } catch (Exception) { } // already there
                 return objConexion = objBBDD;
             }
         }

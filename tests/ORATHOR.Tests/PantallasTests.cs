@@ -37,6 +37,9 @@ namespace ORATHOR.Tests
                 // The province table as the province screens read and write it (an older base schema's PROVINCI has only
                 // REGICOD, REGIDEN and ZTCOD), the country and tax zone a province needs, and this test's own rows only.
                 objBBDD.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS PROVINCI (REGICOD NUMBER(10) PRIMARY KEY, REGIDEN VARCHAR2(100), ZTCOD VARCHAR2(100))");
+                // PAIS as schema step 50390 creates it.
+                objBBDD.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS PAIS (PaisCod CHAR(10) NOT NULL, PaisNom CHAR(30), PaisConNeg CHAR(1), AUTOMATICO CHAR(1), PRIMARY KEY (PaisCod))");
+                try { VelvoRia.SQLOrathor.Tablas.SisRegionalizacion.Construir(objBBDD); } catch (Exception) { } // already there
                 foreach (string sColumna in new[] { "ZTCOD VARCHAR2(100)", "REGIACOD VARCHAR2(10)", "PAISCOD VARCHAR2(10)", "AUTOMATICO CHAR(1)" })
                     objBBDD.ExecuteNonQuery("ALTER TABLE PROVINCI ADD COLUMN IF NOT EXISTS " + sColumna);
                 objBBDD.ExecuteNonQuery("DELETE FROM PROVINCI WHERE PAISCOD = 'ORTPRU'");

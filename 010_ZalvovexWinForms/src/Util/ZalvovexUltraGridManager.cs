@@ -1265,7 +1265,7 @@ namespace Zalvovex.WinForms.Util
 
                 foreach (BusinessObject bo in objBindingSource)
                 {
-                    if (bo.PersistenceState == PersistenceStateEnum.Deleted)
+                    if (bo.PersistenceState == PersistenceStateEnum.MarkedForDeletion)
                     {
                         sMethodName = "delete" + bo.GetType().Name + "()";
 

@@ -212,10 +212,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
                         "Información:", ZalvovexMessageBox.ZalvovexButtons.OkCancel,
                         ZalvovexMessageBox.ZalvovexIcon.Exclamation);
 
-                    // The dialog is opened with OkCancel but the result is compared with Yes. If
-                    // the answer does not match, nothing is deleted and the transaction begun
+                    // If the answer is not OK, nothing is deleted and the transaction begun
                     // above is neither committed nor rolled back.
-                    if (objDialogResult.Equals(DialogResult.Yes))
+                    if (objDialogResult.Equals(DialogResult.OK))
                     {
                         Tablas.CalEmpFestivos.Delete(objZalvovexTextEditorEmpresa.Text, iDia, iMes, objDbConection);
                         objDbConection.commitTransaction();
