@@ -1,11 +1,13 @@
 #!/usr/bin/env bash
-# Builds every part (ORATHOR.sln), starts the local database when the build has one, and runs
+# Builds every part (ORATHOR.sln), starts the local database, brings it to the program's schema, and runs
 # all the tests under Mono and Xvfb. Closes with the plain line "N passed, N failed".
 set -uo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build ORATHOR.sln -nologo -v q -clp:ErrorsOnly || exit 1
 if [ -x .ci/start-db ]; then .ci/start-db || exit 1; fi
+# The program's own schema upgrade, as the README starts it (its first run stops at version 63).
+(cd 005_ORATHOR/bin/Debug && for _ in 1 2; do xvfb-run -a mono ORATHOR.exe CREACIONBBDD || exit 1; done) || exit 1
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
 log=$(mktemp)
 xvfb-run -a mono "$runner" tests/*/bin/Debug/*.Tests.dll -parallel none -noshadow 2>&1 | tee "$log"

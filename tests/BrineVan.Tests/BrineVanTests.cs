@@ -28,6 +28,7 @@ namespace BrineVan.Tests
 				+ Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Conexiones", "ORATHOR").TrimStart('/'));
 			BBDD.SetConexionManual(objBBDD.GetCadenaConexion(), TipoBD.OracleMS);
 			BrariTor.DatosUserGeneral.Empresa = "E1";
+			// The program's tables when CREACIONBBDD has built them (only the fixture's rows are replaced), else plain ones.
 			foreach (string sTabla in new[] {
 				"IntArt1 (IntCod NUMBER(10), LIArtCod VARCHAR2(20), LIArtUni NUMBER(13,3), LIIntFec DATE, LIIOCost VARCHAR2(2), LIIODCod VARCHAR2(10), LIIOInmo VARCHAR2(10), LIIDInmo VARCHAR2(10))",
 				"IntArt (IntCod NUMBER(10), IntEmp VARCHAR2(5))",
@@ -36,29 +37,31 @@ namespace BrineVan.Tests
 				"Provinci (RegiCod NUMBER(3), RegiDen VARCHAR2(40))",
 				"Inmovili (InmCod VARCHAR2(10), InmDes VARCHAR2(40), InmEmpCod VARCHAR2(5))",
 				"GArticul (EmIBCod VARCHAR2(5), ArtCod VARCHAR2(20), ArtDes VARCHAR2(40))" })
+				BBDD.ExecuteNonQuery("CREATE TABLE IF NOT EXISTS " + sTabla);
+			foreach (string sBorrar in new[] { "IntArt1 WHERE IntCod IN (101, 102, 103)", "IntArt WHERE IntCod IN (101, 102, 103)", "RePro WHERE PrRCod = 7",
+				"CPostale WHERE CPosCod = 33001", "Provinci WHERE RegiCod = 33", "Inmovili WHERE InmCod = 'INM01'", "GArticul WHERE EmIBCod = 'E1' AND ArtCod LIKE 'A__'" })
+				BBDD.ExecuteNonQuery("DELETE FROM " + sBorrar);
+			BBDD.ExecuteNonQuery("INSERT INTO RePro (PrRCod, PrREmpr, PrRApe1, PrRApe2, PrRNom, PrRCP, PrRDir, PrRDNI) VALUES (7, 'Suministros Norte', NULL, NULL, NULL, 33001, 'Calle Mayor 1', 'B12345678')");
+			BBDD.ExecuteNonQuery("INSERT INTO CPostale (CPosCod, CPosPob, RegiCod) VALUES (33001, 'Oviedo', 33)");
+			BBDD.ExecuteNonQuery("INSERT INTO Provinci (RegiCod, RegiDen) VALUES (33, 'Asturias')");
+			BBDD.ExecuteNonQuery("INSERT INTO Inmovili (InmCod, InmDes, InmEmpCod) VALUES ('INM01', 'Grua torre', 'E1')");
+			// Note 101: 30 lines (articles A01 to A30) of 2.5 units; note 102 comes from a fixed-asset purchase (CI).
+			for (int i = 1; i <= 30; i++)
 			{
-				BBDD.ExecuteNonQuery("DROP TABLE IF EXISTS " + sTabla.Substring(0, sTabla.IndexOf(' ')));
-				BBDD.ExecuteNonQuery("CREATE TABLE " + sTabla);
+				BBDD.ExecuteNonQuery("INSERT INTO GArticul (EmIBCod, ArtCod, ArtDes) VALUES ('E1', 'A" + i.ToString("00") + "', 'Cemento')");
+				Linea(101, "A" + i.ToString("00"), "GI", "00007", 2.5m);
 			}
-			BBDD.ExecuteNonQuery("INSERT INTO RePro VALUES (7, 'Suministros Norte', NULL, NULL, NULL, 33001, 'Calle Mayor 1', 'B12345678')");
-			BBDD.ExecuteNonQuery("INSERT INTO CPostale VALUES (33001, 'Oviedo', 33)");
-			BBDD.ExecuteNonQuery("INSERT INTO Provinci VALUES (33, 'Asturias')");
-			BBDD.ExecuteNonQuery("INSERT INTO Inmovili VALUES ('INM01', 'Grua torre', 'E1')");
-			BBDD.ExecuteNonQuery("INSERT INTO GArticul VALUES ('E1', 'A1', 'Cemento')");
-			// Note 101: 30 lines of 2.5 units; note 102 comes from a fixed-asset purchase (CI).
-			for (int i = 0; i < 30; i++)
-				Linea(101, "GI", "00007", 2.5m);
-			BBDD.ExecuteNonQuery("INSERT INTO IntArt VALUES (101, 'E1')");
-			Linea(102, "CI", "00007", 1m);
-			Linea(103, "GI", "ABC", 1m);
+			BBDD.ExecuteNonQuery("INSERT INTO IntArt (IntCod, IntEmp) VALUES (101, 'E1')");
+			Linea(102, "A01", "CI", "00007", 1m);
+			Linea(103, "A01", "GI", "ABC", 1m);
 			new Bitmap(4, 4).Save(sLogo);
 		}
 
 		public void Dispose() { File.Delete(sLogo); }
 
-		static void Linea(long iNumero, string sTipo, string sProveedor, decimal decUnidades)
+		static void Linea(long iNumero, string sArticulo, string sTipo, string sProveedor, decimal decUnidades)
 		{
-			BBDD.ExecuteNonQuery("INSERT INTO IntArt1 VALUES (" + iNumero + ", 'A1', " + decUnidades.ToString(System.Globalization.CultureInfo.InvariantCulture)
+			BBDD.ExecuteNonQuery("INSERT INTO IntArt1 (IntCod, LIArtCod, LIArtUni, LIIntFec, LIIOCost, LIIODCod, LIIOInmo, LIIDInmo) VALUES (" + iNumero + ", '" + sArticulo + "', " + decUnidades.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ ", " + Zalvovex.BaseDatos.SQL.TratarFecha(new DateTime(2024, 5, 6)) + ", '" + sTipo + "', '" + sProveedor + "', 'INM01', 'INM02')");
 		}
 
@@ -127,7 +130,7 @@ namespace BrineVan.Tests
 			Assert.Contains("Oviedo(Asturias)", asPaginas[1]);
 			Assert.Contains("Inmovilizado", asPaginas[0]);
 			Assert.Contains("Grua torre", asPaginas[0]);
-			Assert.Equal(30, asPaginas.Sum(sPagina => sPagina.Split('\n').Count(sLinea => sLinea.StartsWith("A1\tCemento\t2,500"))));
+			Assert.Equal(30, asPaginas.Sum(sPagina => sPagina.Split('\n').Count(sLinea => System.Text.RegularExpressions.Regex.IsMatch(sLinea, "^A[0-3][0-9]\tCemento\t2,5\t"))));
 		}
 
 		[Fact]
