@@ -41,7 +41,7 @@ namespace VelvoRia.Core
         Dummy,
 
         // Other names the callers give the same states.
-        Add = New, Added = New, added = New, Adding = New, Created = New, Inserted = New,
+        Add = New, Added = New, added = New, Adding = New, Created = New,
         neverSaved = New, NEW = New, NEW_CLEAN = New, New_Unchanged = New, NewLocaly = New,
         NOT_PERSISTENT = New, NotPersistentObject = New, PendingWrite = New, PersistableNew = New,
         PERSISTENT_NEW = New,
@@ -59,7 +59,7 @@ namespace VelvoRia.Core
         Standby = Unchanged, Stored = Unchanged, STORED = Unchanged, Synchronized = Unchanged,
         SYNCHRONIZED = Unchanged, UNALTERED = Unchanged, unchanged = Unchanged, UnChanged = Unchanged,
         Unmodifed = Unchanged, Unmodified = Unchanged, UNMODIFIED = Unchanged, UnModified = Unchanged,
-        UPDATED = Unchanged, UpToDate = Unchanged, Written = Unchanged,
+        UPDATED = Unchanged, UpToDate = Unchanged, Written = Unchanged, Inserted = Unchanged,
         Changed = Modified, changed = Modified, EDITED = Modified, MODIFIED = Modified, Modify = Modified,
         NEW_DIRTY = Modified, NotPersistentUpdateObject = Modified, oldModified = Modified,
         PendingUpdate = Modified, PersistableModified = Modified, PERSISTENT_CHANGED = Modified,

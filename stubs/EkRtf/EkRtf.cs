@@ -82,7 +82,8 @@ namespace EkRtfReport
         public void ExecuteOpen()
         {
             Execute();
-            System.Diagnostics.Process.Start(OutFile);
+            try { System.Diagnostics.Process.Start(OutFile); }
+            catch (System.ComponentModel.Win32Exception) { } // no program here opens the type: the document stays written, unopened
         }
 
         public void FreeTemplate()

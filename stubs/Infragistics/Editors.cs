@@ -143,7 +143,8 @@ namespace Infragistics.Win.UltraWinEditors
         public DateTime MinDate { get; set; } = DateTime.MinValue;
         public DateTime MaxDate { get; set; } = DateTime.MaxValue;
         public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
-        public DateTime DateTime { get => Value is DateTime date ? date : DateTime.Today; set => Value = value; }
+        /// <summary>The date held; MinDate when empty (the callers take MinDate, 1753-01-01 or year 1 as "no date").</summary>
+        public DateTime DateTime { get => Value is DateTime date ? date : MinDate; set => Value = value; }
         protected override object EmptyValue() => Nullable ? null : (object)DateTime.Today;
         protected override object Convert(object value) => System.Convert.ToDateTime(value, CultureInfo.CurrentCulture);
         protected override object Parse(string text)
@@ -186,6 +187,8 @@ namespace Infragistics.Win.UltraWinEditors
         public new string DisplayMember { get => displayMember; set { displayMember = value; Bind(); } }
         public new string ValueMember { get => valueMember; set { valueMember = value; Bind(); } }
         public new ValueListItem SelectedItem { get => base.SelectedItem as ValueListItem; set => base.SelectedItem = value; }
+        /// <summary>An index beyond the items selects none (the code sets 0 on a combo it has just emptied, then fills it).</summary>
+        public new int SelectedIndex { get => base.SelectedIndex; set => base.SelectedIndex = value < base.Items.Count ? value : -1; }
         public ValueListSortStyle SortStyle { get; set; }
         /// <summary>DataValue of the chosen item; in DropDown style typed text that matches no item is the value.</summary>
         public object Value
@@ -323,15 +326,22 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         /// <summary>The entered text, with or without the mask's literals as DataMode says.</summary>
         public object Value
         {
-            get { var kept = TextMaskFormat; TextMaskFormat = Format(DataMode); string text = Text; TextMaskFormat = kept; return text; }
+            get
+            {
+                // A numeric mask's decimal point belongs to the number, not to the literals: raw data keeps it (and drops the group separators).
+                bool numeric = DataMode == MaskMode.Raw && inputMask != null && inputMask.Contains(".") && inputMask.Trim('n', ',', '.', '-') == "";
+                var kept = TextMaskFormat; TextMaskFormat = numeric ? MaskFormat.IncludeLiterals : Format(DataMode); string text = Text; TextMaskFormat = kept;
+                return numeric ? text.Replace(",", "").Replace(" ", "") : text;
+            }
             set => Text = Convert.ToString(value);
         }
         static MaskFormat Format(MaskMode mode) =>
             mode == MaskMode.Raw ? MaskFormat.ExcludePromptAndLiterals : mode == MaskMode.IncludePromptChars ? MaskFormat.IncludePrompt :
             mode == MaskMode.IncludeBoth ? MaskFormat.IncludePromptAndLiterals : MaskFormat.IncludeLiterals;
-        /// <summary>Infragistics mask to WinForms mask: {date}/{time} become digit slots, n and 9 optional digits, {LOC} goes.</summary>
+        /// <summary>Infragistics mask to WinForms mask: {date}/{time} become digit slots, {double:-i.f} a sign and i.f optional digits, n and 9 optional digits, {LOC} goes.</summary>
         internal static string Translate(string mask) =>
-            (mask ?? string.Empty).Replace("{LOC}", "").Replace("{date}", "00/00/0000").Replace("{time}", "00:00").Replace("{longtime}", "00:00:00").Replace('n', '9');
+            System.Text.RegularExpressions.Regex.Replace((mask ?? string.Empty).Replace("{LOC}", "").Replace("{date}", "00/00/0000").Replace("{time}", "00:00").Replace("{longtime}", "00:00:00").Replace('n', '9'),
+                @"\{double:(-?)(\d+)\.(\d+)[^}]*\}", m => (m.Groups[1].Length > 0 ? "#" : "") + new string('9', int.Parse(m.Groups[2].Value)) + "." + new string('9', int.Parse(m.Groups[3].Value)));
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -393,7 +403,8 @@ namespace Infragistics.Win.Misc.CommonControls
         public bool IsPlaying { get; private set; }
         public void Open()
         {
-            if (!System.IO.File.Exists(FileName)) throw new System.IO.FileNotFoundException(FileName);
+            // The program's clips (Animaciones\Cargando.avi beside the executable) did not come with it: a missing clip shows nothing.
+            if (!System.IO.File.Exists(FileName)) { Image = null; return; }
             try { Image = Image.FromFile(FileName); } catch (OutOfMemoryException) { Image = null; }
         }
         public void Play(int repeatCount) => IsPlaying = true;

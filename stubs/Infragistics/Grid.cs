@@ -11,6 +11,7 @@ using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win;
 
@@ -185,8 +186,9 @@ namespace Infragistics.Win.UltraWinGrid
             try { item = ((IBindingList)Grid.List).AddNew(); } finally { Grid.AllowUserToAddRows = template; }
             Grid.AddedRow = (item as DataRowView)?.Row;
             UltraGridRow row = Grid.RowFor(this, item, null);
-            Grid.RaiseAfterRowInsert(row);
+            // The new row is already the active one when AfterRowInsert comes (handlers fill ActiveRow's cells).
             row.Activate();
+            Grid.RaiseAfterRowInsert(row);
             return row;
         }
     }
@@ -375,7 +377,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int VisibleIndex => Index;
         internal DataGridViewRow View { get { int index = Band.Index == 0 ? Index : -1; return index >= 0 && index < Band.Grid.RowCount ? Band.Grid.GridRows[index] : null; } }
         public bool Selected { get => View?.Selected ?? false; set { if (View != null) View.Selected = value; } }
-        public bool Hidden { get => View != null && !View.Visible; set { if (View != null) View.Visible = !value; } }
+        public bool Hidden { get => View != null && !View.Visible; set { if (View != null) { if (value) Band.Grid.LeaveRow(View); View.Visible = !value; } } }
         public bool Expanded { get; set; }
         public bool IsFilteredOut => false;
         public int Height { get => View?.Height ?? 0; set { if (View != null) View.Height = value; } }
@@ -450,6 +452,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (!Column.IsBound) Row.Unbound[Column.Key] = converted;
                 else if (Row.ListObject is DataRowView view) view.Row[Column.Key] = converted;
                 else Column.Property.SetValue(Row.ListObject, converted);
+                if (IsInEditMode) Row.Band.Grid.RefreshEdit(); // the open editor shows the new value (ending the edit keeps it)
                 Row.Band.Grid.Invalidate();
                 Row.Band.Grid.RaiseAfterCellUpdate(this);
             }
@@ -572,6 +575,12 @@ namespace Infragistics.Win.UltraWinGrid
         public Selected Selected { get; }
         public RowsCollection Rows => new RowsCollection(DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null, () => List, null);
         internal DataGridViewRowCollection GridRows => base.Rows;
+        /// <summary>The active row may be hidden: the current cell moves to another visible row first (a DataGridView refuses to hide its current row).</summary>
+        internal void LeaveRow(DataGridViewRow view)
+        {
+            if (CurrentCell == null || CurrentCell.RowIndex != view.Index) return;
+            foreach (DataGridViewRow other in base.Rows) if (other != view && other.Visible) foreach (DataGridViewCell cell in other.Cells) if (cell.Visible) { CurrentCell = cell; return; }
+        }
         internal DataRow AddedRow { get; set; }
         public UpdateMode UpdateMode { get; set; }
         public RowUpdateCancelAction RowUpdateCancelAction { get; set; }
@@ -644,14 +653,18 @@ namespace Infragistics.Win.UltraWinGrid
             DataTable table = dataSource is DataSet set ? set.Tables[Member] : dataSource as DataTable;
             // A list's band is named as Infragistics names it: the list's own name (ITypedList), else its item type's
             // (a BindingSource's by its inner list: Mono's BindingSource names an empty list "Object").
-            if (list != null) AddBand(null, table?.TableName ?? (Member.Length == 0 ? ListBindingHelper.GetListName(dataSource is BindingSource bindingSource ? bindingSource.List : dataSource, null) : Member), table, list, old);
+            if (list != null) AddBand(null, table?.TableName ?? (Member.Length == 0 ? ListName(dataSource is BindingSource bindingSource ? bindingSource.List : dataSource) : Member), table, list, old);
             else DisplayLayout.Bands.List.Add(old.Find(b => b.ParentBand == null) ?? new UltraGridBand(this, null, Member));
             base.DataMember = string.Empty; base.DataSource = list;
             watched = List as IBindingList; if (watched != null) watched.ListChanged += OnListChanged;
             SyncColumns(); ApplyBehaviour();
             if (list != null) InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
             if (InitializeRow != null) foreach (var row in Rows) RaiseInitializeRow(row, false);
+            lastActive = null; // as in Infragistics, no row of a freshly bound list is active yet: the first activation is reported
         }
+        // As .NET names a typed list by its indexer's type (Mono's ListBindingHelper takes its first item's type).
+        static string ListName(object list) =>
+            !(list is ITypedList) && list?.GetType().GetProperty("Item", new[] { typeof(int) })?.PropertyType is Type type && type != typeof(object) ? type.Name : ListBindingHelper.GetListName(list, null);
         void AddBand(UltraGridBand parent, string key, DataTable table, IList list, List<UltraGridBand> old)
         {
             UltraGridBand previous = old.Find(b => b.Key == key && (b.ParentBand?.Key) == (parent?.Key));
@@ -665,6 +678,12 @@ namespace Infragistics.Win.UltraWinGrid
             }
             if (previous != null) foreach (var column in previous.Columns) if (!column.IsBound) { column.Band = band; band.Columns.Add(column); if (band.Index == 0 && !Columns.Contains(column.Key)) Columns.Add(new DataGridViewTextBoxColumn { Name = column.Key, HeaderText = column.Header.Caption }); }
             if (table != null) foreach (DataRelation relation in table.ChildRelations) AddBand(band, relation.RelationName, relation.ChildTable, relation.ChildTable.DefaultView, old);
+        }
+        // Mono leaves a current cell whose row a list reset has already removed or rebuilt without its cells: there is no
+        // cell left to leave.
+        protected override void OnCellLeave(DataGridViewCellEventArgs e)
+        {
+            try { base.OnCellLeave(e); } catch (ArgumentOutOfRangeException) { }
         }
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
@@ -707,7 +726,8 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow ActiveRow
         {
             get => CurrentCell == null ? null : RowAt(CurrentCell.RowIndex);
-            set { var view = value?.View; if (view == null) return; foreach (DataGridViewCell cell in view.Cells) if (cell.Visible) { CurrentCell = cell; return; } }
+            // A row of a rebound list may stand where the current cell already is: it is activated all the same.
+            set { var view = value?.View; if (view == null) return; foreach (DataGridViewCell cell in view.Cells) if (cell.Visible) { if (CurrentCell == cell) RowActivated(EventArgs.Empty); else CurrentCell = cell; return; } }
         }
         public UltraGridCell ActiveCell { get => CurrentCell == null ? null : CellAt(CurrentCell.ColumnIndex, CurrentCell.RowIndex); set { var view = value?.View; if (view != null) CurrentCell = view; } }
         public UltraGridRow GetRow(ChildRow which) => Rows.Count == 0 ? null : Rows[which == ChildRow.First ? 0 : Rows.Count - 1];
@@ -807,8 +827,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             base.OnCurrentCellChanged(e);
             AfterCellActivate?.Invoke(this, e);
-            var row = ActiveRow; if (row != lastActive) { lastActive = row; if (row != null) AfterRowActivate?.Invoke(this, e); }
+            RowActivated(e);
         }
+        void RowActivated(EventArgs e) { var row = ActiveRow; if (row != lastActive) { lastActive = row; if (row != null) AfterRowActivate?.Invoke(this, e); } }
         protected override void OnSelectionChanged(EventArgs e) { base.OnSelectionChanged(e); AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow))); }
         protected override void OnCellClick(DataGridViewCellEventArgs e) { base.OnCellClick(e); var cell = CellAt(e.ColumnIndex, e.RowIndex); if (cell != null) ClickCell?.Invoke(this, new CellEventArgs(cell)); }
         protected override void OnCellContentClick(DataGridViewCellEventArgs e) { base.OnCellContentClick(e); var cell = CellAt(e.ColumnIndex, e.RowIndex); if (cell != null && (cell.Column.Style == ColumnStyle.Button || cell.Column.Style == ColumnStyle.EditButton)) ClickCellButton?.Invoke(this, new CellEventArgs(cell)); }
@@ -835,7 +856,12 @@ namespace Infragistics.Win.UltraWinGrid
             BeforeRowsDeleted?.Invoke(this, before); e.Cancel = before.Cancel;
         }
         protected override void OnUserDeletedRow(DataGridViewRowEventArgs e) { base.OnUserDeletedRow(e); AfterRowsDeleted?.Invoke(this, e); }
-        protected override void OnUserAddedRow(DataGridViewRowEventArgs e) { base.OnUserAddedRow(e); var row = RowAt(e.Row.Index - 1); if (row != null) AfterRowInsert?.Invoke(this, new RowEventArgs(row)); }
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            // Mono moves onto the template row while a list it shows is refilled (its position follows the added item
+            // before the row for it exists): that is no user adding a row, and no item is added for it.
+            if (List != null && List.Count > RowCount - 1) return;
+            base.OnUserAddedRow(e); var row = RowAt(e.Row.Index - 1); if (row != null) AfterRowInsert?.Invoke(this, new RowEventArgs(row)); }
         protected override void OnRowValidating(DataGridViewCellCancelEventArgs e)
         {
             base.OnRowValidating(e);

@@ -99,7 +99,8 @@ namespace System.Data.OracleClient
 			// format, Spain's DD/MM/YYYY; MariaDB would read no date in it.
 			s = Regex.Replace(s, "(=|<>|<|>)\\s*\u0001(\\d+)\u0002", m => Regex.IsMatch(lstLiterales[int.Parse(m.Groups[2].Value)], @"^'\d{1,2}/\d{1,2}/\d{1,4}'$") ?
 				m.Groups[1].Value + " TO_DATE(" + m.Value.Substring(m.Groups[2].Index - m.Index - 1) + ", 'DD/MM/YYYY')" : m.Value);
-			return Regex.Replace(s, "\u0001(\\d+)\u0002", m => lstLiterales[int.Parse(m.Groups[1].Value)]);
+			// Oracle reads a backslash in a literal as itself, MariaDB as an escape: it goes doubled.
+			return Regex.Replace(s, "\u0001(\\d+)\u0002", m => { string sLiteral = lstLiterales[int.Parse(m.Groups[1].Value)]; return sLiteral.StartsWith("'") ? sLiteral.Replace("\\", "\\\\") : sLiteral; });
 		}
 
 		/// <summary>

@@ -9,7 +9,6 @@ using BrariTor;
 using VelvoRia.Config;
 using VelvoRia.Core;
 using VelvoRia.Core.Contabilidad.InformesContables.CuentasAnuales;
-using VelvoRia.SQLOrathor.Tablas;
 using VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales.Reportes;
 using VelvoRia.WinForms.ModuloContabilidad.ConfiguracionContable.Ficheros;
 using Zalvovex.BasesDatos;
@@ -26,8 +25,7 @@ namespace ORATHOR.Tests
         private static readonly object objCandado = new object();
         private static BBDD objSesion;
 
-        // The connection a login registers, the tables CREACIONBBDD builds that the screens read (when the base lacks them), the
-        // sectoral chart holding report 3's accounts, and company B2T's entries of 2099: sales 1000, purchases 400.
+        // The connection a login registers, the sectoral chart holding report 3's accounts, and company B2T's entries of 2099: sales 1000, purchases 400.
         internal static BBDD Sesion()
         {
             lock (objCandado)
@@ -41,11 +39,6 @@ namespace ORATHOR.Tests
                 objBBDD.AbrirConexion();
                 ORATHOR.Comunicacion.BBDDOrathor.SetConexionPrincipal(objBBDD);
                 DatosUserGeneral.Nombre = "PRUEBAS";
-                Func<string, bool> fnExiste = sTabla => Convert.ToInt32(objBBDD.ExecuteScalar("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = '" + sTabla + "'")) > 0;
-                if (!fnExiste("sisregionalizacion")) SisRegionalizacion.Construir(objBBDD);
-                if (!fnExiste("maecusec")) MaeCuSeC.Construir(objBBDD);
-                if (!fnExiste("maecusel")) { MaeCuSeL.Construir(objBBDD); MaeCuSeL.Construir1(objBBDD); MaeCuSeL.Construir2(objBBDD); }
-                if (!fnExiste("net04informes")) { Net04Informes.Construir(objBBDD); Net04InformesEstructura.Construir(objBBDD); Net04InformesCuentas.Construir(objBBDD); Net04InformesTotales.Construir(objBBDD); Net04InformesCuentasEspeciales.Construir(objBBDD); }
                 objBBDD.ExecuteNonQuery("INSERT INTO MAECUSEL (MACUCOD, MACUCTA, MACUCDS, MACUBOR, MACUTIP) SELECT DISTINCT '01', CUENTACONTABLE, 'Cuenta', 'N', CASE WHEN CUENTACONTABLE LIKE '6%' THEN 'G' ELSE 'I' END " +
                     "FROM NET04INFORMESCUENTAS C WHERE IDINFORME = 3 AND CUENTACONTABLE <> '79999' AND NOT EXISTS (SELECT 1 FROM MAECUSEL M WHERE M.MACUCOD = '01' AND M.MACUCTA = C.CUENTACONTABLE)");
                 objBBDD.ExecuteNonQuery("DELETE FROM MOVIMIEN WHERE ASIEMP = 'B2T'");
@@ -139,6 +132,38 @@ namespace ORATHOR.Tests
             finally
             {
                 objBBDD.ExecuteNonQuery("DELETE FROM NET04INFORMESCUENTAS WHERE IDINFORME = 3 AND CUENTACONTABLE = '79999'");
+            }
+        }
+
+        // The accounting configuration's SRI VAT types (menu 0400245): a new type with a percentage over 100 is refused, and
+        // saved once it is between 0 and 100.
+        [Fact]
+        public void LosTiposDeIvaSriSeDanDeAltaConPorcentajeEntre0Y100()
+        {
+            global::ORATHOR.Tests.Sesion.Abrir();
+            global::ORATHOR.Tests.Sesion.Ejecutar("DELETE FROM RETIVASRI WHERE CODIVASRI = 99");
+            Form tipos = TercerosTests.Abrir("0400245", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_CONTABILIDAD);
+            try
+            {
+                string sDialogos = global::ORATHOR.Tests.Sesion.Respondiendo(() =>
+                {
+                    global::ORATHOR.Tests.Sesion.Llamar(tipos, "F3");
+                    var objGrid = global::ORATHOR.Tests.Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(tipos, "objZalvovexWinGridTipoIva");
+                    var objTipo = objGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Last();
+                    objTipo.Cells["CODIVASRI"].Value = 99;
+                    objTipo.Cells["INIIVASRI"].Value = new DateTime(2099, 1, 1);
+                    objTipo.Cells["DESIVASRI"].Value = "ORTPRU iva";
+                    objTipo.Cells["PORIVASRI"].Value = 150m;
+                    global::ORATHOR.Tests.Sesion.Llamar(tipos, "F2");
+                    Assert.Null(global::ORATHOR.Tests.Sesion.Valor("SELECT PORIVASRI FROM RETIVASRI WHERE CODIVASRI = 99"));
+                    objTipo.Cells["PORIVASRI"].Value = 12m;
+                    global::ORATHOR.Tests.Sesion.Llamar(tipos, "F2");
+                }, f => f.Close());
+                Assert.True(12m == Convert.ToDecimal(global::ORATHOR.Tests.Sesion.Valor("SELECT PORIVASRI FROM RETIVASRI WHERE CODIVASRI = 99")), sDialogos);
+            }
+            finally
+            {
+                TercerosTests.Cerrar(tipos);
             }
         }
     }

@@ -153,6 +153,7 @@ namespace ORATHOR.Tests
                     var objListado = (Infragistics.Win.UltraWinGrid.UltraGrid)typeof(Zalvovex.WinForms.Util.InitialForm).GetField("searchListView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lista);
                     var objFila = objListado.Rows.FirstOrDefault(fila => Convert.ToString(fila.Cells[0].Value).Trim() == lCodigo.ToString());
                     Assert.True(objFila != null, "the list does not show the province");
+                    objListado.ClearSelection(); // a click selects only the row clicked (the list selects its first row itself)
                     objFila.Selected = true;
                     Llamar(lista, "F11");
                     EsperarBusqueda(lista);

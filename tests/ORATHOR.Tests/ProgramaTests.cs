@@ -54,13 +54,6 @@ namespace ORATHOR.Tests
 
         private static IEnumerable<Control> Descendientes(Control control) => control.Controls.Cast<Control>().SelectMany(objHijo => new[] { objHijo }.Concat(Descendientes(objHijo)));
 
-        // A table a later CREACIONBBDD step adds to the base schema, built by its own class when the database lacks it.
-        private static void Construida(BBDD objBBDD, string sTabla, Action<BBDD> construir)
-        {
-            if (objBBDD.ExecuteString("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = '" + sTabla + "'") == "0")
-                construir(objBBDD);
-        }
-
         // Answers Yes to every dialog the action opens (message boxes, error forms), and gives their texts.
         private static string Respondiendo(Action accion)
         {
@@ -85,10 +78,7 @@ namespace ORATHOR.Tests
         [Fact]
         public void SinLicenciaElLoginSeRechaza()
         {
-            BBDD objBBDD = ComoAlArrancar();
-            Construida(objBBDD, "netconfiguraciones", VelvoRia.SQLOrathor.Tablas.NetConfiguraciones.Construir);
-            objBBDD.ExecuteNonQuery("ALTER TABLE NetConfiguraciones ADD COLUMN IF NOT EXISTS CIF VARCHAR2(100)");
-            Construida(objBBDD, "net01usuariosactivos", VelvoRia.SQLOrathor.Tablas.Net01UsuariosActivos.Construir);
+            ComoAlArrancar();
 
             FormIntroducirUsuario login = ORATHOR.Comunicacion.MenuPrincipal.getFormIntroducirUsuario();
             login.Controls.Find("objshmTextEditor_Usuario", true).Single().Text = "PRUEBAS";
@@ -108,7 +98,7 @@ namespace ORATHOR.Tests
         [Fact]
         public void ElMenuPrincipalConstruyeSusModulosDesdeLeftMenu()
         {
-            Construida(ComoAlArrancar(), "sismenuconf", VelvoRia.SQLOrathor.Tablas.SisMenuConf.Construir);
+            ComoAlArrancar();
             FormMenuPrincipal menu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
             // The trees come first; the report tree after them needs rows the later CREACIONBBDD steps add (its error is closed).
             Respondiendo(() => menu.InicializarEstructuras());
@@ -129,26 +119,31 @@ namespace ORATHOR.Tests
             pantalla.GetType().GetMethod(sBoton, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pantalla, new object[] { null, EventArgs.Empty }));
 
 
-        // A copy of the program folder (the tests' bin holds ORATHOR.exe and its settings) whose connection names the
-        // database the 021 tests empty, so CREACIONBBDD may rebuild it.
-        private static string Programa()
+        // A copy of the program folder (the tests' bin holds ORATHOR.exe and its settings) whose connection names
+        // sBaseDatos: by default the database the 021 tests empty, so CREACIONBBDD may rebuild it; the shared ORATHOR
+        // (full schema) for the modes that read or change rows, which touch their own rows only.
+        private static readonly Dictionary<string, string> dicProgramas = new Dictionary<string, string>();
+        private static string Programa(string sBaseDatos = "orathor_sqlorathor")
         {
             lock (objCandado)
             {
-                if (sPrograma != null) return sPrograma;
-                string sCopia = Path.Combine(Path.GetTempPath(), "ORATHOR.Tests-Programa"), sConexion = Path.Combine(sCopia, "Conexiones", "ORATHOR", "Conexion.xml");
+                if (dicProgramas.TryGetValue(sBaseDatos, out string sCopia)) return sCopia;
+                sCopia = Path.Combine(Path.GetTempPath(), sBaseDatos == "ORATHOR" ? "ORATHOR.Tests-ProgramaORATHOR" : "ORATHOR.Tests-Programa");
+                string sConexion = Path.Combine(sCopia, "Conexiones", "ORATHOR", "Conexion.xml");
                 if (Directory.Exists(sCopia)) Directory.Delete(sCopia, true);
                 Process.Start("cp", "-r \"" + AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "\" \"" + sCopia + "\"").WaitForExit();
-                File.WriteAllText(sConexion, File.ReadAllText(sConexion).Replace("<OracleInstancia>ORATHOR<", "<OracleInstancia>orathor_sqlorathor<"));
-                return sPrograma = sCopia;
+                File.WriteAllText(sConexion, File.ReadAllText(sConexion).Replace("<OracleInstancia>ORATHOR<", "<OracleInstancia>" + sBaseDatos + "<"));
+                return dicProgramas[sBaseDatos] = sCopia;
             }
         }
 
         // Starts ORATHOR.exe from its folder as a user would; the output carries the program's own exceptions as Mono traces them.
-        private static Process Arrancar(StringBuilder objSalida, params string[] asArgumentos)
+        private static Process Arrancar(StringBuilder objSalida, params string[] asArgumentos) => Arrancar("orathor_sqlorathor", objSalida, asArgumentos);
+
+        private static Process Arrancar(string sBaseDatos, StringBuilder objSalida, params string[] asArgumentos)
         {
             ProcessStartInfo objInicio = new ProcessStartInfo("mono", "--trace=E:GarlaVan.ZalvovexExceptionOld ORATHOR.exe " + string.Join(" ", asArgumentos))
-            { WorkingDirectory = Programa(), UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            { WorkingDirectory = Programa(sBaseDatos), UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             objInicio.EnvironmentVariables["MONO_IOMAP"] = "all";
             Process objProceso = Process.Start(objInicio);
             objProceso.OutputDataReceived += (o, e) => { lock (objSalida) objSalida.AppendLine(e.Data); };
@@ -230,6 +225,107 @@ namespace ORATHOR.Tests
                     objProceso.WaitForExit();
                 }
                 lock (objSalida) Assert.Contains("ZalvovexExceptionOld: " + objCaso.sMensaje, objSalida.ToString());
+            }
+        }
+
+        // With no argument the program connects and waits at the login.
+        [Fact]
+        public void SinArgumentosConectaYMuestraElLogin()
+        {
+            using (Process objProceso = Arrancar("ORATHOR", new StringBuilder()))
+            {
+                Assert.True(Esperar(() => Ventanas().Contains("\"Validar Usuario\"")) && !objProceso.HasExited, "the login did not show");
+                objProceso.Kill();
+            }
+        }
+
+        // Runs a mode on the shared database to its end.
+        private static void Ejecutar(params string[] asArgumentos)
+        {
+            using (Process objProceso = Arrancar("ORATHOR", new StringBuilder(), asArgumentos))
+                Assert.True(objProceso.WaitForExit(60000), asArgumentos[0] + " did not end");
+        }
+
+        // CHECKGROUP gives the group (its code upper-cased) every option of ProgSg, none allowed.
+        [Fact]
+        public void CheckGroupDaAlGrupoTodasLasOpcionesSinPermiso()
+        {
+            BBDD objBBDD = ComoAlArrancar();
+            objBBDD.ExecuteNonQuery("DELETE FROM GrupSg1 WHERE GrupCod = 'ZPRUG'");
+            objBBDD.ExecuteNonQuery("DELETE FROM ProgSg WHERE ProgCod = 'ZPRUPROG'");
+            objBBDD.ExecuteNonQuery("INSERT INTO ProgSg (ProgCod, ProgDen) VALUES ('ZPRUPROG', 'Opcion de pruebas')");
+            Ejecutar("CHECKGROUP", "zprug");
+            Assert.Equal("1", objBBDD.ExecuteString("SELECT COUNT(*) FROM GrupSg1 WHERE GrupCod = 'ZPRUG' AND ProgCod = 'ZPRUPROG' AND ExSN = 0"));
+            objBBDD.ExecuteNonQuery("DELETE FROM GrupSg1 WHERE GrupCod = 'ZPRUG'");
+            objBBDD.ExecuteNonQuery("DELETE FROM ProgSg WHERE ProgCod = 'ZPRUPROG'");
+        }
+
+        // RESOLVERINCONSISTENCIAS removes an invoice header without lines and the options of a group that does not exist.
+        [Fact]
+        public void ResolverInconsistenciasEliminaLoHuerfano()
+        {
+            BBDD objBBDD = ComoAlArrancar();
+            objBBDD.ExecuteNonQuery("DELETE FROM CosFaoc WHERE EmIBCod = 'ZPRUR'");
+            objBBDD.ExecuteNonQuery("DELETE FROM GrupSg1 WHERE GrupCod = 'ZPRUR'");
+            objBBDD.ExecuteNonQuery("INSERT INTO CosFaoc (EmIBCod, FCGAlbFac, PrRCod, FCGNro, FCGFec) VALUES ('ZPRUR', 'F', 9901, 'ZPRU-1', DATE '2026-01-15')");
+            objBBDD.ExecuteNonQuery("INSERT INTO GrupSg1 (GrupCod, ProgCod, ExSN) VALUES ('ZPRUR', 'ZPRUPROG', 0)");
+            Ejecutar("RESOLVERINCONSISTENCIAS");
+            Assert.Equal("0", objBBDD.ExecuteString("SELECT COUNT(*) FROM CosFaoc WHERE EmIBCod = 'ZPRUR'"));
+            Assert.Equal("0", objBBDD.ExecuteString("SELECT COUNT(*) FROM GrupSg1 WHERE GrupCod = 'ZPRUR'"));
+        }
+
+        // ACTUALIZARCONEXIONINFORMEAMULTIPUESTO points the report connection at GX_DATA.mdb in the program's folder
+        // shared on this machine's IP; ACTUALIZARCONEXIONINFORMEAMONOPUESTO at GX_DATA.mdb beside the program.
+        [Fact]
+        public void ActualizarConexionInformeApuntaAlFicheroDelPuesto()
+        {
+            BBDD objBBDD = ComoAlArrancar();
+            try
+            {
+                foreach (var objCaso in new[] { new { sModo = "ACTUALIZARCONEXIONINFORMEAMULTIPUESTO", sRuta = @"\\" + IP.GetIPLocal() + @"\" + new DirectoryInfo(Programa("ORATHOR")).Name + @"\GX_DATA.mdb" },
+                                               new { sModo = "ACTUALIZARCONEXIONINFORMEAMONOPUESTO", sRuta = "GX_DATA.mdb" } })
+                {
+                    Ejecutar(objCaso.sModo);
+                    Assert.Equal(objCaso.sRuta, objBBDD.ExecuteString("SELECT RutaFicheroBDD FROM Net13Conexiones WHERE CodConexion = 1"));
+                    Assert.EndsWith("Data Source=" + objCaso.sRuta, objBBDD.ExecuteString("SELECT CadenaConexion FROM Net13Conexiones WHERE CodConexion = 1"));
+                }
+            }
+            finally { VelvoRia.SQLOrathor.Tablas.Net13Conexiones.CorregirConexionOraclePorDefecto(objBBDD); }
+        }
+
+        // Each mode that opens a screen shows its window (rows of its own for the screens that look their keys up).
+        [Theory]
+        [InlineData("INFORMEUNITARIOSNECESARIOS", "[12-1200165]")]
+        [InlineData("FORMALBARANDEINTERCAMBIOS 1", "Datos necesarios para generar el albaran de intercambios")]
+        [InlineData("FORMARTICULOSDELEGACION 9901 ZPRUD", "[03-0300003]")]
+        [InlineData("FORMSUBCONTRATASCAPITULOS ZPRU9 ZPRUP ZPRUC", "[12-1200170]")]
+        [InlineData("FORMSUBCONTRATASDESCOMPUESTOS ZPRU9 ZPRUP ZPRUC 1 ZPRUD", "[12-1200171]")]
+        [InlineData("FORMMANTENIMIENTOCERTIFICADOSDESCOMPUESTOS ZPRUB ZPRUD", "[12-1200168]")]
+        [InlineData("FORMMANTENIMIENTOCERTIFICADOSUNITARIOS ZPRUB ZPRUU", "[12-1200169]")]
+        [InlineData("FORMFICHEROSADJUNTOSFACTURAS Imagen ZPRUE F 9901 ZPRU-1 2026-01-15", "[03-0300005]")]
+        [InlineData("FORMFICHEROSADJUNTOSFACTURASALBARANES Otros ZPRUE A 9901 ZPRU-1 2026-01-15", "Documentos [03-0300005]")]
+        [InlineData("FORMFICHEROSADJUNTOSOBRAS Imagen ZPRU9", "[12-1200180]")]
+        [InlineData("FORMFICHEROSADJUNTOSPEDIDOS Imagen ZPRUE 9901", "Ficheros adjuntos (Imagen)")]
+        public void CadaModoDePantallaMuestraSuVentana(string sArgumentos, string sVentana)
+        {
+            BBDD objBBDD = ComoAlArrancar();
+            foreach (string sTabla in new[] { "Descomp", "Capitulo", "ObraPres", "Obras" }) objBBDD.ExecuteNonQuery("DELETE FROM " + sTabla + " WHERE ObrCod = 'ZPRU9'");
+            foreach (string sTabla in new[] { "MDesCom", "Munitari" }) objBBDD.ExecuteNonQuery("DELETE FROM " + sTabla + " WHERE MaeUniBDat = 'ZPRUB'");
+            objBBDD.ExecuteNonQuery("DELETE FROM CosFaoc WHERE EmIBCod = 'ZPRUE'");
+            objBBDD.ExecuteNonQuery("DELETE FROM FacAlb WHERE EmIBCod = 'ZPRUE'");
+            foreach (string sFila in new[] { "Obras (ObrCod, ObrDes) VALUES ('ZPRU9', 'Obra de pruebas')", "ObraPres (ObrCod, TPreCod, ObrTPreCos) VALUES ('ZPRU9', 'ZPRUP', 'S')",
+                                             "Capitulo (ObrCod, TPreCod, CapCod, CapDes) VALUES ('ZPRU9', 'ZPRUP', 'ZPRUC', 'Capitulo de pruebas')",
+                                             "Descomp (ObrCod, TPreCod, CapCod, ParDesCon, ParDesCod) VALUES ('ZPRU9', 'ZPRUP', 'ZPRUC', 1, 'ZPRUD')",
+                                             "MDesCom (MaeUniBDat, MaeDesCod, MaeDesDes) VALUES ('ZPRUB', 'ZPRUD', 'Descompuesto de pruebas')",
+                                             "Munitari (MaeUniBDat, MaeUniCod, MaeUniDes) VALUES ('ZPRUB', 'ZPRUU', 'Unitario de pruebas')",
+                                             "CosFaoc (EmIBCod, FCGAlbFac, PrRCod, FCGNro, FCGFec) VALUES ('ZPRUE', 'F', 9901, 'ZPRU-1', DATE '2026-01-15')",
+                                             "FacAlb (EmIBCod, FCAlbFac, PrRCod, FNro, FFec) VALUES ('ZPRUE', 'A', 9901, 'ZPRU-1', DATE '2026-01-15')" })
+                objBBDD.ExecuteNonQuery("INSERT INTO " + sFila);
+            using (Process objProceso = Arrancar("ORATHOR", new StringBuilder(), sArgumentos.Split(' ')))
+            {
+                Assert.True(Esperar(() => Ventanas().Contains(sVentana + "\"")) && !objProceso.HasExited, sVentana + " did not show");
+                objProceso.Kill();
+                objProceso.WaitForExit();
             }
         }
     }

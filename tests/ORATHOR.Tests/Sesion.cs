@@ -31,6 +31,15 @@ namespace ORATHOR.Tests
                 objBBDD.AbrirConexion();
                 ORATHOR.Comunicacion.BBDDOrathor.SetConexionPrincipal(objBBDD);
                 DatosUserGeneral.Nombre = "PRUEBAS";
+                DatosUserGeneral.PermisoBorrado = DatosUserGeneral.PermisoInsercion = DatosUserGeneral.PermisoModificacion = true; // as ElMain after the login
+                // The windows still open are disposed and finalized while the display is there: Mono's X11 driver
+                // fails finalizing their buffers when the runner unloads the domain.
+                AppDomain.CurrentDomain.DomainUnload += delegate
+                {
+                    try { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose(); } catch (Exception) { }
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                };
                 return objBBDD;
             }
         }

@@ -29,7 +29,10 @@ namespace ZalvovexWinForms.Tests
 			objBBDD.AbrirConexion();
 			objBBDD.ExecuteNonQuery("DROP TABLE IF EXISTS SISREGIONALIZACION");
 			VelvoRia.SQLOrathor.Tablas.SisRegionalizacion.Construir(objBBDD);
+			// Only these two companies are listed; the rows other tests hang on theirs are left as they are.
+			objBBDD.ExecuteNonQuery("SET FOREIGN_KEY_CHECKS = 0");
 			objBBDD.ExecuteNonQuery("DELETE FROM EMPRESAS");
+			objBBDD.ExecuteNonQuery("SET FOREIGN_KEY_CHECKS = 1");
 			objBBDD.ExecuteNonQuery("INSERT INTO EMPRESAS (EMIBCOD, EMIBCIF, EMIBDEN) VALUES ('2', 'B22222222', 'Obras del Sur')");
 			objBBDD.ExecuteNonQuery("INSERT INTO EMPRESAS (EMIBCOD, EMIBCIF, EMIBDEN) VALUES ('1', 'B11111111', 'Construcciones Norte')");
 			objBBDD.ExecuteNonQuery("DROP TABLE IF EXISTS PAIS");

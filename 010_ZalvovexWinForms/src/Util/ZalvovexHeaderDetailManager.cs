@@ -317,9 +317,8 @@ namespace Zalvovex.WinForms.Util
                 listaKeys.Add(objHeaderParam);
             }
 
-            // With a null argument nothing is read, even in list mode, so the key list built above
-            // is then unused.
-            if (objHeaderParam != null)
+            // In single-object mode a null argument reads nothing.
+            if (objHeaderParam != null || !SingleObject)
             {
                 string sMetodo = "read" + tipoHeader.Name + "()";
                 DynamicMethodInvoker invoker = new DynamicMethodInvoker(this.CoreAccess, sMetodo, listaKeys.ToArray());

@@ -46,7 +46,7 @@ namespace ORATHOR.ModuloCRM.CRM
             this.iCodCliente = iCodCliente;
             this.iCodCampanya = iCodCampanya;
             InitializeComponent();
-            Regionalizar.recorrerControles(this, "140008", DatosUser.Idioma);
+            Regionalizar.recorrerControles(this, "140011", DatosUser.Idioma);
             setScreenId();
 
             foreach (Enumerados.ResultadoAccion eResultado in Enumerados.ObtenerArrayListResultadoAccion())
@@ -155,7 +155,7 @@ namespace ORATHOR.ModuloCRM.CRM
 
         public void setScreenId()
         {
-            VelvoRia.WinForms.Util.ScreenId screenId = new VelvoRia.WinForms.Util.ScreenId("14", "140008");
+            VelvoRia.WinForms.Util.ScreenId screenId = new VelvoRia.WinForms.Util.ScreenId("14", "140011");
             this.Text = this.Text + screenId;
         }
 

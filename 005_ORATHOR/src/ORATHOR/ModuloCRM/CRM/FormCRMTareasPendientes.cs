@@ -57,7 +57,10 @@ namespace ORATHOR.ModuloCRM.CRM
         /// </summary>
         private void Atender(long iCodAccion, long iCodCliente)
         {
-            ORATHOR.Comunicacion.ModuloCRM.CRM.GetFormCRMAcciones(iCodAccion, iCodCliente, CodigoCampanya).ShowDialog(this);
+            using (FormCRMAcciones objFormCRMAcciones = ORATHOR.Comunicacion.ModuloCRM.CRM.GetFormCRMAcciones(iCodAccion, iCodCliente, CodigoCampanya))
+            {
+                objFormCRMAcciones.ShowDialog(this); // a dialog is not disposed by its closing
+            }
             Refrescar();
         }
 

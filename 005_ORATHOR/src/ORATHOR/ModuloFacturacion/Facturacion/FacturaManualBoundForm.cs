@@ -575,7 +575,7 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
 
             foreach (FacturaDeVentaLinea facturaVline in facturaV.Lineas)
             {
-                if (facturaVline.PersistenceState != PersistenceStateEnum.New && facturaVline.PersistenceState != PersistenceStateEnum.Modified)
+                if (facturaVline.PersistenceState != PersistenceStateEnum.Deleted && facturaVline.PersistenceState != PersistenceStateEnum.MarkedForDeletion)
                 {
                     if (facturaVline.ImpBIMOrigen == 0)
                     {
@@ -645,7 +645,7 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
             //Calcular el total de la base imponible
             foreach (FacturaDeVentaLinea facturaLin in facturaV.Lineas)
             {
-                if (facturaLin.PersistenceState != PersistenceStateEnum.New && facturaLin.PersistenceState != PersistenceStateEnum.Modified)
+                if (facturaLin.PersistenceState != PersistenceStateEnum.Deleted && facturaLin.PersistenceState != PersistenceStateEnum.MarkedForDeletion)
                 {
 
                     // This assumes the VAT code read for the line exists. The validation run

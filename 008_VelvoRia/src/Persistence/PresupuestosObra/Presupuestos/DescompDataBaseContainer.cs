@@ -249,6 +249,10 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
             {
                 throw new PersistenceException("Error en clase" + GetType().Name + "<getUnidadesCostoDesc> : " + ex.Message, ex);
             }
+            finally
+            {
+                if (oReader != null) oReader.Close();
+            }
 
 
 

@@ -945,7 +945,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Retenciones
                 {
                     Mensaje = Mensaje + "Fila " + Convert.ToString(Iterador) + "  Columna \\Provincia\\: Debe introducir una provincia" + "\n";
                 }
-                else if (!Provinci.ExisteProvincia(uRow.Cells["RETEPROV"].Text.Trim(), ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal()))
+                else if (!Provinci.ExisteProvincia(Convert.ToInt64(uRow.Cells["RETEPROV"].Value), ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal()))
                 {
                     Mensaje = Mensaje + "Fila " + Convert.ToString(Iterador) + "  Columna \\Provincia\\: " + uRow.Cells["RETEPROV"].Text + " Código Inválido" + "\n";
                 }

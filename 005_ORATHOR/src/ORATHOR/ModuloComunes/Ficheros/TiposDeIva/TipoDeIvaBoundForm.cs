@@ -284,8 +284,8 @@ namespace ORATHOR.ModuloComunes.Ficheros.TiposDeIva
 			private void objZalvovexButton_insertar_Click(object sender, System.EventArgs e)
 			{
 				TipoIva objTipoIva = GetCore().createTipoIva();
-				// "No" is a value from the Si/No list bound to this column.
-				objTipoIva.IvaNoDeduc = "No";
+				// " " is the "No" of the Si/No list bound to this column (CargarComboSiNoGenexus).
+				objTipoIva.IvaNoDeduc = " ";
 				objTipoIvaContainer.Add(objTipoIva);
 				objZalvovexWinGrid_ivas.Refresh();
 			}

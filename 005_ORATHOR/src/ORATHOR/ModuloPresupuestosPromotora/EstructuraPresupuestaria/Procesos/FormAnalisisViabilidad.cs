@@ -693,6 +693,8 @@ namespace ORATHOR.ModuloPresupuestosPromotora.EstructuraPresupuestaria.Procesos
                 ref this.objZalvovexLabelNumeroRegistro, ref objZalvovexGridClass, objBBDD);
 
             //Pasamos los handlers de los botones
+            // Confirm runs only this form's handler, which checks the items before the header saves them.
+            this.objClassCabecera.anularBotonConfirmar_Click();
             this.objClassCabecera.SetBotones(
                 ref this.objZalvovexButtonEliminar,
                 ref this.objZalvovexButtonAtras,

@@ -1,0 +1,96 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using VelvoRia.WinForms.MenuPrincipal.Loaders;
+
+namespace ORATHOR.Tests
+{
+    /// <summary>
+    /// Facturación's screens as the main menu opens them, after a login's setup; the tests keep to company B2F.
+    /// </summary>
+    public class FacturacionTests
+    {
+        // The issued invoices listing (menu 0600112) shows, for the company and dates asked, each manual invoice with its base,
+        // VAT, withholding (a 'B' withholding takes its percentage of the base) and total.
+        [Fact]
+        public void ElListadoDeFacturasEmitidasDaLosTotalesEImpuestos()
+        {
+            Sesion.Abrir();
+            Sesion.Ejecutar("DELETE FROM IMFRA11 WHERE EMIBCOD = 'B2F'", "DELETE FROM IMFRA1 WHERE EMIBCOD = 'B2F'", "DELETE FROM IMFRA WHERE EMIBCOD = 'B2F'",
+                "INSERT INTO IMFRA (EMIBCOD, SERFIM, NROFIM, FECFIM, TIPFIM, PRETFIM, RETSFIM, ESTFIM) VALUES ('B2F', 'ZP', 1, TO_DATE('15/03/2099', 'DD/MM/YYYY'), 'M', 15, 'B', 'N')",
+                "INSERT INTO IMFRA (EMIBCOD, SERFIM, NROFIM, FECFIM, TIPFIM, PRETFIM, RETSFIM, ESTFIM) VALUES ('B2F', 'ZP', 2, TO_DATE('15/03/2098', 'DD/MM/YYYY'), 'M', 0, ' ', 'N')",
+                "INSERT INTO IMFRA11 (EMIBCOD, SERFIM, NROFIM, BASIIM, PORIIM, IMPIIM) VALUES ('B2F', 'ZP', 1, 100, 21, 21)",
+                "INSERT INTO IMFRA11 (EMIBCOD, SERFIM, NROFIM, BASIIM, PORIIM, IMPIIM) VALUES ('B2F', 'ZP', 1, 50, 10, 5)",
+                "INSERT INTO IMFRA11 (EMIBCOD, SERFIM, NROFIM, BASIIM, PORIIM, IMPIIM) VALUES ('B2F', 'ZP', 2, 10, 21, 2.1)");
+            Form listado = TercerosTests.Abrir("0600112", Loader.MODULO_FACTURACION);
+            try
+            {
+                Sesion.Control<Control>(listado, "objZalvovexTextEditorCodigo").Text = "B2F";
+                Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(listado, "objZalvovexDateTimeEditorFDesde").Value = new DateTime(2099, 1, 1);
+                Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(listado, "objZalvovexDateTimeEditorFHasta").Value = new DateTime(2099, 12, 31);
+                string sDialogos = Sesion.Respondiendo(() => Sesion.Llamar(listado, "F5"), f => f.Close());
+                var objFactura = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(listado, "objZalvovexWinGridFacturasEmitidas").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single();
+                Assert.True(sDialogos == "", sDialogos);
+                Assert.Equal(new[] { "1", "150", "26", "-22.5", "153.5" }, new[] { "NUMERO", "BASE", "IVA", "RETENCION", "TOTAL" }.Select(c => Convert.ToDecimal(objFactura.Cells[c].Value).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)));
+            }
+            finally
+            {
+                TercerosTests.Cerrar(listado);
+            }
+        }
+
+        // A manual sales invoice (menu 0600107, new with F2) is refused while its total is not its lines' bases plus their VAT,
+        // and saved with its total and lines once it is.
+        [Fact]
+        public void LaFacturaManualCuadraSuTotalConLasBasesYElIva()
+        {
+            Sesion.Abrir();
+            Sesion.Ejecutar("DELETE FROM IMFRA11 WHERE EMIBCOD = 'B2F'", "DELETE FROM IMFRA1 WHERE EMIBCOD = 'B2F'", "DELETE FROM IMFRA WHERE EMIBCOD = 'B2F'",
+                "DELETE FROM EMPRESAS WHERE EMIBCOD = 'B2F'", "DELETE FROM GMONEDAS WHERE MONCOD = 'ZFE'", "DELETE FROM FPAGO WHERE FPCOD = 'ZF'", "DELETE FROM IVAS WHERE IVASCOD = 'Z1'",
+                "INSERT INTO GMONEDAS (MONCOD, MONDES, MONNRODEC, MONCAM) VALUES ('ZFE', 'Euro de pruebas', 2, 1)",
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN, EMMONCOD) VALUES ('B2F', 'Empresa de facturas', 'ZFE')",
+                "INSERT INTO FPAGO (FPCOD, FPDES, FPNVTOS, FPDPVTO, FPDEVTO) VALUES ('ZF', 'Contado facturas', 1, 0, 0)",
+                "INSERT INTO IVAS (IVASCOD, IVASDES, IVASPOR, IVASREC) VALUES ('Z1', 'Iva de facturas', 21, 0)");
+            Form facturas = TercerosTests.Abrir("0600107", Loader.MODULO_FACTURACION);
+            string sDialogos;
+            System.Collections.Generic.List<long> lstGuardadas = new System.Collections.Generic.List<long>();
+            try
+            {
+                bool bRellenada = false;
+                sDialogos = Sesion.Respondiendo(() => Sesion.Llamar(facturas, "F2"), f =>
+                {
+                    if (!(f is ORATHOR.ModuloFacturacion.Facturacion.FacturaManualBoundForm)) { f.Close(); return; }
+                    if (bRellenada) return;
+                    bRellenada = true;
+                    f.BeginInvoke(new Action(() => // out of the timer's tick, which the invoice's dialogs need
+                    {
+                        foreach (var objCampo in new[] { new[] { "objZalvovexTextEditorCodigoEmpresa", "B2F" }, new[] { "objZalvovexTextEditorCodigoSerie", "ZP" },
+                            new[] { "objZalvovexTextEditorNumeroFactura", "7" }, new[] { "objZalvovexTextEditorFPago", "ZF" }, new[] { "objZalvovexTextEditorMoneda", "ZFE" } })
+                            Sesion.Control<Control>(f, objCampo[0]).Text = objCampo[1];
+                        Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(f, "objZalvovexDateTimeEditorFecha").Value = new DateTime(2099, 3, 15);
+                        var objLinea = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "objZalvovexWinGridDetalle").Rows[0];
+                        objLinea.Cells["ImpBIMOrigen"].Value = 100m;
+                        objLinea.Cells["Concepto"].Value = "ORTPRU linea";
+                        objLinea.Cells["TipoIva"].Value = "Z1";
+                        foreach (string sTotal in new[] { "00,000,120.00", "00,000,121.00" })
+                        {
+                            Sesion.Control<WelriTor.ZalvovexMaskedEdit>(f, "objZalvovexMaskedEditTotal").Text = sTotal;
+                            Sesion.Llamar(f, "F2");
+                            lstGuardadas.Add(Convert.ToInt64(Sesion.Valor("SELECT COUNT(*) FROM IMFRA WHERE EMIBCOD = 'B2F'")));
+                        }
+                        f.Close();
+                    }));
+                });
+            }
+            finally
+            {
+                TercerosTests.Cerrar(facturas);
+            }
+            Assert.True(new[] { 0L, 1L }.SequenceEqual(lstGuardadas), sDialogos); // refused with a total 1 short, saved with 121
+            Assert.Equal(121m, Convert.ToDecimal(Sesion.Valor("SELECT IMPMORIGEN FROM IMFRA WHERE EMIBCOD = 'B2F' AND SERFIM = 'ZP' AND NROFIM = 7")));
+            Assert.Equal("100.00 Z1", Convert.ToString(Sesion.Valor("SELECT IMPBIMORIGEN || ' ' || IVCFIM FROM IMFRA1 WHERE EMIBCOD = 'B2F' AND SERFIM = 'ZP' AND NROFIM = 7")));
+        }
+    }
+}

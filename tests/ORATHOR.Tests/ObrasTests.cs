@@ -1,0 +1,226 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ORATHOR.Tests
+{
+    /// <summary>
+    /// The works, budgets and measurement screens (Presupuestos de obra) as the main menu opens them after a login;
+    /// their rows are those of works ZPO1/ZPO2, company ZPO, customer 99501, budget type ZP, price database ZPB.
+    /// </summary>
+    public class ObrasTests
+    {
+        // The text of a dialog: Mono's MessageBox draws it itself (field msgbox_text), the program's in its controls.
+        private static string Aviso(Form f) =>
+            Convert.ToString(f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f)
+                ?? string.Join(" ", Sesion.Todos(f).Select(c => c.Text).Where(t => t.Length > 0)));
+
+        // The works screen (menu 1200241) refuses a work missing what it checks, each missing field named, and saves nothing.
+        [Fact]
+        public void LaObraSinDatosSeRechaza()
+        {
+            Sesion.Abrir();
+            Sesion.Ejecutar("DELETE FROM OBRAS WHERE OBRCOD = 'ZPO2'");
+            string sAvisos = "";
+            Sesion.Respondiendo(() =>
+            {
+                using (Form obra = new VelvoRia.WinForms.ModuloPresupuestosObra.ObraBoundFormTest())
+                {
+                    obra.Show();
+                    Application.DoEvents();
+                    Sesion.Control<WelriTor.ZalvovexTextEditor>(obra, "objZalvovexTextEditorCodObra").Text = "ZPO2";
+                    Sesion.Control<WelriTor.ZalvovexTextEditor>(obra, "objZalvovexTextEditorDirec").Text = "Calle de pruebas";
+                    Sesion.Control<WelriTor.ZalvovexButton>(obra, "objZalvovexButtonConfirmarObra").PerformClick();
+                }
+            }, f => { sAvisos += Aviso(f) + "\n"; f.Close(); });
+            Assert.Equal(0L, Convert.ToInt64(Sesion.Valor("SELECT COUNT(*) FROM OBRAS WHERE OBRCOD = 'ZPO2'")));
+            foreach (string sFalta in new[] { "código de empresa", "descripción de la obra", "maestro de precios", "código postal", "código de cliente" })
+                Assert.Contains(sFalta, sAvisos);
+            Assert.DoesNotContain("código de obra", sAvisos);
+        }
+
+        // Work ZPO1 of company ZPO for customer 99501, postal code 99501 and payment method ZPO, with no budget or certification yet.
+        private static void ObraDePruebas()
+        {
+            Sesion.Ejecutar("DELETE FROM UNIMEDCE WHERE OBRCOD = 'ZPO1'", "DELETE FROM MEDCERTI WHERE OBRCOD = 'ZPO1'", "DELETE FROM FINALCER WHERE OBRCOD = 'ZPO1'",
+                "DELETE FROM CABCERTI WHERE OBRCOD = 'ZPO1'", "DELETE FROM PARDESC3 WHERE OBRCOD = 'ZPO1'", "DELETE FROM DESCOMP WHERE OBRCOD = 'ZPO1'",
+                "DELETE FROM PARDESCO WHERE OBRCOD = 'ZPO1'", "DELETE FROM PARUNIT WHERE OBRCOD = 'ZPO1'", "DELETE FROM CAPITULO WHERE OBRCOD = 'ZPO1'",
+                "DELETE FROM OBRAPRES WHERE OBRCOD = 'ZPO1'", "DELETE FROM OBRAS2 WHERE OBRCOD = 'ZPO1'",
+                "DELETE FROM OBRAS WHERE OBRCOD = 'ZPO1'", "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZPO'", "DELETE FROM TECLI WHERE CLTCOD = 99501",
+                "DELETE FROM FPAGO WHERE FPCOD = 'ZPO'", "DELETE FROM CPOSTALE WHERE CPOSCOD = 99501", "DELETE FROM PROVINCI WHERE REGICOD = 99501", "DELETE FROM PAIS WHERE PAISCOD = 'ZPO'",
+                "INSERT INTO PAIS (PAISCOD, PAISNOM, PAISCONNEG, AUTOMATICO) VALUES ('ZPO', 'Pais de obras', 'N', 'N')",
+                "INSERT INTO PROVINCI (REGICOD, REGIACOD, REGIDEN, PAISCOD) VALUES (99501, '99501', 'Provincia de obras', 'ZPO')",
+                "INSERT INTO CPOSTALE (CPOSCOD, CPOSACOD, CPOSPOB, REGICOD) VALUES (99501, '99501', 'Poblacion de obras', 99501)",
+                "INSERT INTO FPAGO (FPCOD, FPDES) VALUES ('ZPO', 'Contado')",
+                "INSERT INTO TECLI (CLTCOD, CLTNOM) VALUES (99501, 'Cliente de obras')",
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZPO', 'Empresa de obras')",
+                "INSERT INTO OBRAS (OBRCOD, MAEUNIBDAT, OBREMP, OBRDES, OBRDIR, OBRCP, OBRCLICOD, OBRFPCOD, OBRFPRET, OBRENT, OBRTIPPART, OBRTIPIVA) " +
+                "VALUES ('ZPO1', 'ZPO', 'ZPO', 'Obra de pruebas', 'Calle vieja', 99501, 99501, 'ZPO', 'ZPO', 'O', ' ', 'R')");
+        }
+
+        // Answers the work search with work sCodigo and closes every other dialog, adding its text to the list.
+        private static Action<Form> EligiendoObra(string sCodigo, System.Collections.Generic.List<string> lstAvisos) => f =>
+        {
+            if (f is Zalvovex.WinForms.Util.ObraSearchBoundForm)
+            {
+                var objGrid = Sesion.Control<WelriTor.ZalvovexWinGrid>(f, "objZalvovexWinGrid");
+                objGrid.ActiveRow = objGrid.Rows.Single(r => Convert.ToString(r.Cells["Codigo"].Value).Trim() == sCodigo);
+                Sesion.Control<WelriTor.ZalvovexButton>(f, "objZalvovexButtonAceptar").PerformClick();
+            }
+            else { lstAvisos.Add(Aviso(f)); f.Close(); }
+        };
+
+        // The works screen loads a work found by its search, saves the address changed and deletes the work.
+        [Fact]
+        public void LaObraSeModificaYSeElimina()
+        {
+            Sesion.Abrir();
+            ObraDePruebas();
+            var lstAvisos = new System.Collections.Generic.List<string>();
+            Sesion.Respondiendo(() =>
+            {
+                using (Form obra = new VelvoRia.WinForms.ModuloPresupuestosObra.ObraBoundFormTest())
+                {
+                    obra.Show();
+                    Application.DoEvents();
+                    Sesion.Control<WelriTor.ZalvovexButton>(obra, "objZalvovexButtonBuscarObra").PerformClick();
+                    Assert.Equal("Empresa de obras", Sesion.Control<WelriTor.ZalvovexTextEditor>(obra, "objZalvovexTextEditorDesEmp").Text);
+                    Assert.Equal("Cliente de obras", Sesion.Control<WelriTor.ZalvovexTextEditor>(obra, "objZalvovexTextEditorNomCli").Text.Trim());
+                    Sesion.Control<WelriTor.ZalvovexTextEditor>(obra, "objZalvovexTextEditorDirec").Text = "Calle nueva";
+                    Sesion.Control<WelriTor.ZalvovexButton>(obra, "objZalvovexButtonConfirmarObra").PerformClick();
+                    Assert.Equal(new[] { "La obra se guardó correctamente" }, lstAvisos);
+                    Assert.Equal("Calle nueva", Convert.ToString(Sesion.Valor("SELECT OBRDIR FROM OBRAS WHERE OBRCOD = 'ZPO1'")).Trim());
+                    Sesion.Control<WelriTor.ZalvovexButton>(obra, "objZalvovexButtonEliminar").PerformClick();
+                    Assert.Equal(0L, Convert.ToInt64(Sesion.Valor("SELECT COUNT(*) FROM OBRAS WHERE OBRCOD = 'ZPO1'")));
+                }
+            }, EligiendoObra("ZPO1", lstAvisos));
+        }
+
+        private static void Evento(object objeto, string sMetodo) =>
+            objeto.GetType().GetMethod(sMetodo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(objeto, new object[] { objeto, EventArgs.Empty });
+
+        // Budget ZP of work ZPO1: chapter 001 holds 4 of breakdown D1, made of 2 units U1 (labour at 10) and 3 units U2
+        // (material at 5); its sale price is 50.
+        private static void PresupuestoDePruebas()
+        {
+            ObraDePruebas();
+            Sesion.Ejecutar("DELETE FROM TIPOPRES WHERE TPRECOD = 'ZP'",
+                "INSERT INTO TIPOPRES (TPRECOD, TPREDES, PORDEFECTO, TPRECOS, TPRECER) VALUES ('ZP', 'Presupuesto de pruebas', 'N', 'S', 'S')",
+                "INSERT INTO OBRAPRES (OBRCOD, TPRECOD, OBRTPRECER, OBRTPRECOS, OBRCERDEC, OBRCOSDEC, OBRCANDEC, OBRPCOSDE, OBRPVENDE) VALUES ('ZPO1', 'ZP', 'S', 'S', 2, 2, 3, 2, 2)",
+                "INSERT INTO OBRAS2 (OBRCOD, OBR2NUM, OBRNUMDIG, OBRDESCAP) VALUES ('ZPO1', 1, 3, 'Capitulo')",
+                "INSERT INTO CAPITULO (OBRCOD, TPRECOD, CAPCOD, CAPDES) VALUES ('ZPO1', 'ZP', '001', 'Movimiento de tierras')",
+                "INSERT INTO PARUNIT (OBRCOD, TPRECOD, PARUNICOD, PARUNIDES, PARUNITIP, PARUNIPC, PARUNIPV) VALUES ('ZPO1', 'ZP', 'U1', 'Peon', 'MAO', 10, 12), ('ZPO1', 'ZP', 'U2', 'Arena', 'MAT', 5, 6)",
+                "INSERT INTO PARDESCO (OBRCOD, TPRECOD, PARDESCOD, PARDESDES, PARDESOPAR, PARDESPV2) VALUES ('ZPO1', 'ZP', 'D1', 'Excavacion', 0, 50)",
+                "INSERT INTO PARDESC3 (OBRCOD, TPRECOD, PARDESCOD, PARUNICOD, PARDUNIUNI) VALUES ('ZPO1', 'ZP', 'D1', 'U1', 2), ('ZPO1', 'ZP', 'D1', 'U2', 3)",
+                "INSERT INTO DESCOMP (OBRCOD, TPRECOD, CAPCOD, PARDESCOD, PARDESCON, PDLNUM, PARDESUNI, PARDESVENT) VALUES ('ZPO1', 'ZP', '001', 'D1', 1, 1, 4, 50)");
+        }
+
+        // The budgets screen (menu 1200240) opens budget ZP of work ZPO1 through its search and lists its chapter; the
+        // recalculation prices the breakdown from its unit prices (2 x 10 + 3 x 5) and totals the chapter (4 of it).
+        [Fact]
+        public void ElPresupuestoSeTotalizaDesdeSusPreciosUnitarios()
+        {
+            Sesion.Abrir();
+            PresupuestoDePruebas();
+            var lstAvisos = new System.Collections.Generic.List<string>();
+            Sesion.Respondiendo(() =>
+            {
+                using (Form presupuesto = new VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos.FormPresupuesto())
+                {
+                    presupuesto.Show();
+                    Application.DoEvents();
+                    Sesion.Llamar(presupuesto, "abrirPresupuesto");
+                    var objGrid = Sesion.Control<WelriTor.ZalvovexWinGrid>(presupuesto, "objZalvovexWinGrid");
+                    Assert.Equal("Movimiento de tierras", Convert.ToString(objGrid.Rows.Single().Cells["Descripcion"].Value).Trim());
+                    Assert.Equal(0m, objGrid.Rows.Single().Cells["TotalCosto"].Value);
+                    Sesion.Llamar(presupuesto, "recalcularTotales");
+                    Assert.Contains("Recalculo completado.", lstAvisos.Single());
+                    Assert.Equal(35m, Convert.ToDecimal(Sesion.Valor("SELECT PARDESCOST FROM DESCOMP WHERE OBRCOD = 'ZPO1'")));
+                    Assert.Equal(140m, objGrid.Rows.Single().Cells["TotalCosto"].Value);
+                    Assert.Equal(200m, objGrid.Rows.Single().Cells["TotalVenta"].Value);
+                }
+            }, f =>
+            {
+                if (f is VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos.FormSearchPresupuesto)
+                {
+                    Sesion.Control<WelriTor.ZalvovexTextEditor>(f, "objZalvovexTextEditor_codigoObra").Text = "ZPO1";
+                    Evento(f, "objZalvovexTextEditor_codigoObra_AfterExitEditMode");
+                    Sesion.Control<WelriTor.ZalvovexTextEditor>(f, "objZalvovexTextEditor_codigoPres").Text = "ZP";
+                    Evento(f, "objZalvovexTextEditor_codigoPres_AfterExitEditMode");
+                    Sesion.Control<WelriTor.ZalvovexButton>(f, "objZalvovexButton_Aceptar").PerformClick();
+                }
+                else { lstAvisos.Add(Aviso(f)); f.Close(); }
+            });
+        }
+
+        // The same screen opens price database ZPB (its search's second tab) at its top levels.
+        [Fact]
+        public void LaBaseDePreciosSeAbrePorSusNiveles()
+        {
+            Sesion.Abrir();
+            Sesion.Ejecutar("DELETE FROM BDNIVELES WHERE IDBASEDATOS = 'ZPB'", "DELETE FROM BDMAESTRO WHERE IDBASEDATOS = 'ZPB'",
+                "INSERT INTO BDMAESTRO (IDBASEDATOS, DESCRIPCION) VALUES ('ZPB', 'Precios de pruebas')",
+                "INSERT INTO BDNIVELES (IDBASEDATOS, IDNIVEL, IDNIVELPADRE, CODIGO, DESCRIPCION) VALUES ('ZPB', 1, 0, '01', 'Cimentaciones'), ('ZPB', 2, 1, '0101', 'Zapatas')");
+            Sesion.Respondiendo(() =>
+            {
+                using (Form presupuesto = new VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos.FormPresupuesto())
+                {
+                    presupuesto.Show();
+                    Application.DoEvents();
+                    Sesion.Llamar(presupuesto, "abrirPresupuesto");
+                    var objGrid = Sesion.Control<WelriTor.ZalvovexWinGrid>(presupuesto, "objZalvovexWinGrid");
+                    Assert.Equal("Cimentaciones", Convert.ToString(objGrid.Rows.Single().Cells["Descripcion"].Value).Trim());
+                }
+            }, f =>
+            {
+                if (f is VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos.FormSearchPresupuesto)
+                {
+                    var objPestañas = Sesion.Control<WelriTor.ZalvovexTabControl>(f, "objZalvovexTabControl");
+                    objPestañas.ActiveTab = objPestañas.Tabs[1];
+                    Sesion.Control<WelriTor.ZalvovexTextEditor>(f, "objZalvovexTextEditor_codigoBDPrecios").Text = "ZPB";
+                    Evento(f, "objZalvovexTextEditor_codigoBDPrecios_AfterExitEditMode");
+                    Sesion.Control<WelriTor.ZalvovexButton>(f, "objZalvovexButton_Aceptar").PerformClick();
+                }
+                else f.Close();
+            });
+        }
+
+        // The certification measurements screen (menu 1200263) starts certification 1 of work ZPO1's budget through its
+        // search; certifying half of the whole measurement values the chapter at origin (50 % of 4, at the sale price of 50).
+        [Fact]
+        public void LaCertificacionValoraLoMedido()
+        {
+            Sesion.Abrir();
+            PresupuestoDePruebas();
+            Sesion.Respondiendo(() =>
+            {
+                using (Form certificacion = new ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormMedicionesCertificacion())
+                {
+                    certificacion.Show();
+                    Application.DoEvents();
+                    Sesion.Llamar(certificacion, "AbrirPresupuesto");
+                    var objCapitulo = Sesion.Control<WelriTor.ZalvovexWinGrid>(certificacion, "objZalvovexWinGrid").Rows.Single();
+                    Assert.Equal(1, objCapitulo.Cells["CodigoCertificacion"].Value);
+                    Assert.Equal(0m, objCapitulo.Cells["TotalAOrigen"].Value);
+                    Sesion.Llamar(certificacion, "AjustarMedicionPorPorcentaje");
+                    objCapitulo = Sesion.Control<WelriTor.ZalvovexWinGrid>(certificacion, "objZalvovexWinGrid").Rows.Single();
+                    Assert.Equal(100m, objCapitulo.Cells["TotalAOrigen"].Value);
+                }
+            }, f =>
+            {
+                if (f is Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormSearchMedicionesCertificacion)
+                {
+                    Sesion.Todos(f).OfType<TextBox>().First().Text = "ZPO1";
+                    Sesion.Todos(f).OfType<Button>().Single(b => b.Text == "Aceptar").PerformClick();
+                }
+                else if (f is Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Produccion.FormAjustePorcentaje)
+                {
+                    Sesion.Control<WelriTor.ZalvovexMaskedEdit>(f, "objshmTextEditorPorcentaje").Text = "  50.00";
+                    Sesion.Control<WelriTor.ZalvovexButton>(f, "objshmButtonAceptar").PerformClick();
+                }
+                else f.Close();
+            });
+        }
+    }
+}

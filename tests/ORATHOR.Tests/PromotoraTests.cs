@@ -1,0 +1,329 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using VelvoRia.WinForms.MenuPrincipal.Loaders;
+using Ficheros = ORATHOR.Comunicacion.ModuloPromotora.Ficheros;
+
+namespace ORATHOR.Tests
+{
+    /// <summary>
+    /// Promotora (issue 13): developments, products, their files and rental price, availability, clients, and the master
+    /// budget with its viability analysis, opened as the main menu opens them after the setup a login does; their rows
+    /// are codes Z... and ##ZP, replaced at the start of each test.
+    /// </summary>
+    public class PromotoraTests
+    {
+        // The session after a login, with the rights ElMain gives the user.
+        private static void Abrir()
+        {
+            Sesion.Abrir();
+            BrariTor.DatosUserGeneral.PermisoBorrado = BrariTor.DatosUserGeneral.PermisoInsercion = BrariTor.DatosUserGeneral.PermisoModificacion = true;
+        }
+
+        // Opens the menu option as the main menu's click does and gives the screen it opened, the menu shown (the
+        // screens' buttons answer only on a shown window).
+        private static Form Menu(string sOpcion, string sModulo)
+        {
+            Loader.execute(sOpcion, sModulo);
+            return Mostrar(ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal().MdiChildren.Last());
+        }
+
+        // Shows a screen of the main menu, the menu shown.
+        private static Form Mostrar(Form objPantalla)
+        {
+            Form objMenu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
+            objMenu.Enabled = true;
+            objMenu.Show();
+            objPantalla.Show();
+            return objPantalla;
+        }
+
+        // A screen's private field.
+        private static T Campo<T>(Form objPantalla, string sNombre) =>
+            (T)objPantalla.GetType().GetField(sNombre, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(objPantalla);
+
+        // Runs a screen's event handler as the event would.
+        private static void Evento(Form objPantalla, string sManejador) =>
+            objPantalla.GetType().GetMethod(sManejador, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(objPantalla, new object[] { null, EventArgs.Empty });
+
+        // Runs the action answering its dialogs with the button of that text (Yes/No on a plain message box); Mono
+        // leaves the main window and its screens disabled after a dialog that disposes itself, so they are enabled again.
+        private static void Responder(Action objAccion, string sBoton)
+        {
+            Sesion.Respondiendo(objAccion, f =>
+            {
+                Button objBoton = Sesion.Todos(f).OfType<Button>().FirstOrDefault(b => b.Text == sBoton);
+                if (objBoton != null) objBoton.PerformClick(); else f.DialogResult = sBoton == "Si" ? DialogResult.Yes : DialogResult.No;
+            });
+            Form objMenu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
+            foreach (Form objPantalla in objMenu.MdiChildren.Append(objMenu)) objPantalla.Enabled = true;
+        }
+
+        // Closes the screen answering No to its save prompt (FormPromocionesM asks it once its combos took their
+        // defaults on a record without them), and hides the menu again as the other tests expect it.
+        private static void Cerrar(Form objPantalla)
+        {
+            Responder(objPantalla.Close, "No");
+            ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal().Hide();
+        }
+
+        // The development ZPRU and its product ZPRU01 (its sales group and files removed).
+        private static void Preparar()
+        {
+            Abrir();
+            Sesion.Ejecutar(
+                "DELETE FROM PROMGRUV WHERE PROMCOD = 'ZPRU'",
+                "DELETE FROM GRUPV_L WHERE COGRUCOD = 'ZPRG'",
+                "DELETE FROM GRUPOSV_ WHERE COGRUCOD = 'ZPRG'",
+                "DELETE FROM NET08PRODUCTOSARCHIVOS WHERE PRODCOD = 'ZPRU01'",
+                "DELETE FROM PRODUCTO WHERE PRODPMC = 'ZPRU'",
+                "DELETE FROM PROMOCIO WHERE PROMCOD = 'ZPRU'",
+                "INSERT INTO PROMOCIO (PROMCOD, PROMDEN) VALUES ('ZPRU', 'Promocion de pruebas')",
+                "INSERT INTO PRODUCTO (PRODCOD, PRODTIP, PRODPMC, PRODPLANTA, PRODPISO) VALUES ('ZPRU01', 'V', 'ZPRU', '2', 'B')");
+        }
+
+        private static T Control<T>(Form form, string sNombre) where T : Control => Sesion.Control<T>(form, sNombre);
+
+        // Developments (menu "Promociones modo administrador"): a code not yet there is offered for creation; it is
+        // refused without its required data, created with them, renamed, and deleted (its confirmation answered Yes).
+        [Fact]
+        public void PromocionesSeDanDeAltaModificanYEliminan()
+        {
+            Abrir();
+            Sesion.Ejecutar(
+                "DELETE FROM FECENTRP WHERE PROMCOD = 'ZPRN'",
+                "DELETE FROM PROMOCIO WHERE PROMCOD = 'ZPRN'",
+                "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZPR'",
+                "DELETE FROM CPOSTALE WHERE CPOSCOD = 99001",
+                "DELETE FROM ZONAS WHERE ZONCOD = 'ZPRZ'",
+                "DELETE FROM FASES WHERE FASCOD = 'ZPRF'",
+                "DELETE FROM AGENCIAS WHERE BANCOD = 'ZPRB'",
+                "DELETE FROM BANCOS WHERE BANCOD = 'ZPRB'",
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZPR', 'Empresa de pruebas')",
+                "INSERT INTO CPOSTALE (CPOSCOD, CPOSPOB, CPOSACOD) VALUES (99001, 'Pruebas', 'Z9901')",
+                "INSERT INTO ZONAS (ZONCOD, ZONDEN) VALUES ('ZPRZ', 'Zona de pruebas')",
+                "INSERT INTO FASES (FASCOD, FASDEN) VALUES ('ZPRF', 'Fase de pruebas')",
+                "INSERT INTO BANCOS (BANCOD, BANDEN) VALUES ('ZPRB', 'Banco de pruebas')",
+                "INSERT INTO AGENCIAS (BANCOD, AGECOD) VALUES ('ZPRB', 'ZPRA')");
+            Form objPromociones = Menu("0800108", Loader.MODULO_PROMOTORA);
+            Control<WelriTor.ZalvovexTextEditor>(objPromociones, "objZalvovexTextEditorCodigoPromocion").Text = "ZPRN";
+            Responder(() => Sesion.Llamar(objPromociones, "CodigoPromocionSeleccionado"), "Si");
+            Button objConfirmar = Control<Button>(objPromociones, "objZalvovexButtonConfirmarPromocion");
+            objConfirmar.PerformClick();
+            Assert.Null(Sesion.Valor("SELECT PROMDEN FROM PROMOCIO WHERE PROMCOD = 'ZPRN'"));
+
+            foreach (var (sEditor, sValor) in new[] { ("LecturaPromocion", "Nueva"), ("Empresa", "ZPR"), ("Postal", "Z9901"), ("Zona", "ZPRZ"), ("Fase", "ZPRF"), ("Banco", "ZPRB"), ("Agencia", "ZPRA") })
+                Control<WelriTor.ZalvovexTextEditor>(objPromociones, "objZalvovexTextEditor" + sEditor).Text = sValor;
+            Sesion.Llamar(objPromociones, "ActualizarCamposExternosGeneral"); // as leaving the postal code does
+            objConfirmar.PerformClick();
+            Assert.Equal("Nueva", Convert.ToString(Sesion.Valor("SELECT PROMDEN FROM PROMOCIO WHERE PROMCOD = 'ZPRN'")));
+
+            Control<WelriTor.ZalvovexTextEditor>(objPromociones, "objZalvovexTextEditorLecturaPromocion").Text = "Renombrada";
+            objConfirmar.PerformClick();
+            Assert.Equal("Renombrada", Convert.ToString(Sesion.Valor("SELECT PROMDEN FROM PROMOCIO WHERE PROMCOD = 'ZPRN'")));
+
+            Responder(() => Control<Button>(objPromociones, "objZalvovexButtonEliminarPromocion").PerformClick(), "Si");
+            Assert.Null(Sesion.Valor("SELECT PROMDEN FROM PROMOCIO WHERE PROMCOD = 'ZPRN'"));
+            Cerrar(objPromociones);
+        }
+
+        // Reservations (menu "Disponibilidades"): the free products of a development the user's sales group sells are
+        // listed with their price.
+        [Fact]
+        public void DisponibilidadesListanLosProductosDeLaPromocion()
+        {
+            Preparar();
+            Sesion.Ejecutar(
+                "DELETE FROM VENDEDOR WHERE COAGECOD = 'Z99'",
+                "INSERT INTO VENDEDOR (COAGECOD, USERCOD) VALUES ('Z99', 'PRUEBAS')",
+                "INSERT INTO GRUPOSV_ (COGRUCOD, COGRUEST, COGRUPMC) VALUES ('ZPRG', 'A', 'ZPRU')",
+                "INSERT INTO GRUPV_L (COGRUCOD, COGRUAGC) VALUES ('ZPRG', 'Z99')",
+                "INSERT INTO PROMGRUV (PROMCOD, PROMGRUVEN) VALUES ('ZPRU', 'ZPRG')",
+                "DELETE FROM CPOSTALE WHERE CPOSCOD = 99002",
+                "INSERT INTO CPOSTALE (CPOSCOD, CPOSPOB, CPOSACOD) VALUES (99002, 'Pruebas', 'Z9902')",
+                "UPDATE PROMOCIO SET PROMCPCOD = 99002 WHERE PROMCOD = 'ZPRU'",
+                "UPDATE PRODUCTO SET PRODPVP = 150000, PRODRES = 0 WHERE PRODCOD = 'ZPRU01'");
+            Form objDisponibilidades = Menu("0800020", Loader.MODULO_PROMOTORA);
+            Control<WelriTor.ZalvovexTextEditor>(objDisponibilidades, "objZalvovexTextEditorCodigoPromocion").Text = "ZPRU";
+            Evento(objDisponibilidades, "objZalvovexTextEditorPostal_Leave"); // the empty town left: no postal filter
+            Control<Button>(objDisponibilidades, "objZalvovexButtonRefrescar").PerformClick();
+            var objFila = Control<WelriTor.ZalvovexWinGrid>(objDisponibilidades, "objZalvovexWinGridDisponibilidaddes").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single();
+            Assert.Equal("ZPRU01", Convert.ToString(objFila.Cells["ProdCod"].Value).Trim());
+            Assert.Equal(150000m, Convert.ToDecimal(objFila.Cells["ProdPvp"].Value));
+            Cerrar(objDisponibilidades);
+        }
+
+        // Clients (menu "Reservas > Clientes > Altas/Modificación"): a new client is refused with a postal code that does
+        // not exist, saved without it (and copied to the third parties), and deleted (its confirmation answered Yes).
+        [Fact]
+        public void ClientesSeDanDeAltaYSeEliminan()
+        {
+            Abrir();
+            Sesion.Ejecutar(
+                "DELETE FROM TECLI WHERE CLTCOD = 90001 OR CLTDNI IN ('ZPRC1', 'ZPRC2')",
+                "DELETE FROM CLIENTES WHERE CLRDNI IN ('ZPRC1', 'ZPRC2')",
+                "INSERT INTO CLIENTES (CLRDNI, CLRNOM) VALUES ('ZPRC1', 'Primero')",
+                "INSERT INTO TECLI (CLTCOD, CLTDNI, CLTNOM) VALUES (90001, 'ZPRC1', 'Primero')");
+            Form objClientes = Menu("0800112", Loader.MODULO_PROMOTORA);
+            Control<WelriTor.ZalvovexTextEditor>(objClientes, "objZalvovexTextEditorCodigoCliente").Text = "ZPRC2";
+            Responder(() => Sesion.Llamar(objClientes, "CodigoClienteSeleccionado"), "Si");
+            Control<WelriTor.ZalvovexTextEditor>(objClientes, "objZalvovexTextEditorNombre").Text = "Ana";
+            Control<WelriTor.ZalvovexTextEditor>(objClientes, "objZalvovexTextEditorCodigoPostal").Text = "Z0000";
+            Button objConfirmar = Control<Button>(objClientes, "objZalvovexButtonConfirmarCliente");
+            objConfirmar.PerformClick();
+            Assert.Null(Sesion.Valor("SELECT CLRNOM FROM CLIENTES WHERE CLRDNI = 'ZPRC2'"));
+
+            Control<WelriTor.ZalvovexTextEditor>(objClientes, "objZalvovexTextEditorCodigoPostal").Text = "";
+            objConfirmar.PerformClick();
+            Assert.Equal("Ana", Convert.ToString(Sesion.Valor("SELECT CLRNOM FROM CLIENTES WHERE CLRDNI = 'ZPRC2'")).Trim());
+            Assert.Equal("Ana", Convert.ToString(Sesion.Valor("SELECT CLTNOM FROM TECLI WHERE CLTDNI = 'ZPRC2'")).Trim());
+
+            Responder(() => Control<Button>(objClientes, "objZalvovexButtonEliminarCliente").PerformClick(), "Si");
+            Assert.Null(Sesion.Valor("SELECT CLRNOM FROM CLIENTES WHERE CLRDNI = 'ZPRC2'"));
+            Cerrar(objClientes);
+        }
+
+        // Reservations (the product's "Reservar", as a double click on the availability list opens the product): a free
+        // product takes the company's next reservation number and opens the reservation on it; reserving it again is refused.
+        [Fact]
+        public void UnProductoLibreSeReservaYNoSeReservaDosVeces()
+        {
+            Abrir();
+            Sesion.Ejecutar(
+                "DELETE FROM TITULARE WHERE EMIBCOD = 'ZPV'",
+                "DELETE FROM RES_CABE WHERE EMIBCOD = 'ZPV'",
+                "DELETE FROM RESERVAS WHERE EMIBCOD = 'ZPV' OR REPRCOD = 'ZPRV01'",
+                "DELETE FROM PRODUCTO WHERE PRODCOD = 'ZPRV01'",
+                "DELETE FROM PROMOCIO WHERE PROMCOD = 'ZPRV'",
+                "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZPV'",
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN, EMCONTR) VALUES ('ZPV', 'Empresa de reservas', 99000)",
+                "INSERT INTO PROMOCIO (PROMCOD, PROMDEN, PROMEMIBC) VALUES ('ZPRV', 'Promocion de reservas', 'ZPV')",
+                "INSERT INTO PRODUCTO (PRODCOD, PRODTIP, PRODPMC, VENTAALQUILER, PRODRES) VALUES ('ZPRV01', 'V', 'ZPRV', 'Venta', 0)");
+            Form objProductos = Mostrar(Ficheros.getFormProductos(false, false, "ZPRV01", "", ""));
+            Button objReservar = Control<Button>(objProductos, "objshmButtonReservar");
+            string sReserva = null;
+            Sesion.Respondiendo(objReservar.PerformClick, f => { sReserva = Control<WelriTor.ZalvovexTextEditor>(f, "objZalvovexTextEditorNumeroReserva").Text; f.Close(); });
+            Assert.Equal("99001", sReserva);
+            Assert.Equal(99001, Convert.ToInt32(Sesion.Valor("SELECT PRODRES FROM PRODUCTO WHERE PRODCOD = 'ZPRV01'")));
+            Assert.Contains("El producto ya esta reservado", Sesion.Respondiendo(objReservar.PerformClick, f => f.Close()));
+            Assert.Equal(99001, Convert.ToInt32(Sesion.Valor("SELECT EMCONTR FROM EMPRESAS WHERE EMIBCOD = 'ZPV'")));
+            Cerrar(objProductos);
+        }
+
+        // The master budget ##ZP: a commission of 5 % of the sale and a fixed licence of 1000, and the viability
+        // analysis 99001 of 1000 m2 of land at 100, 1.5 m2 built per m2, built at 200 and sold at 400 per m2.
+        private static void PresupuestoMaestro()
+        {
+            Abrir();
+            Sesion.Ejecutar(
+                "DELETE FROM NET09ANALISISVIABILIDAD WHERE CODIGO = 99001",
+                "DELETE FROM PRESU1 WHERE PROMCOD = '##ZP'",
+                "DELETE FROM PROMOCIO WHERE PROMCOD = '##ZP'",
+                "INSERT INTO PROMOCIO (PROMCOD, PROMDEN) VALUES ('##ZP', 'Presupuesto maestro de pruebas')",
+                "INSERT INTO PRESU1 (PROMCOD, PRECOD, PARCOD, PARDES, PARCALTIP, PARCALVAL) VALUES ('##ZP', '1', '01', 'Comercial', 'sVenta', 5)",
+                "INSERT INTO PRESU1 (PROMCOD, PRECOD, PARCOD, PARDES, PARCALTIP, PARCALVAL) VALUES ('##ZP', '1', '02', 'Licencia', 'ImporteFijo', 1000)",
+                "INSERT INTO NET09ANALISISVIABILIDAD (CODIGO, DESCRIPCION, M2TERRENO, INDICEEDIFICABILIDAD, PRECIOM2TERRENO, PRECIOM2VENTA, PRECIOM2CONSTRUCCION, PRESUPUESTOMAESTRO, M2ACONSTRUIR) " +
+                    "VALUES (99001, 'Viabilidad de pruebas', 1000, 1.5, 100, 400, 200, '##ZP', 0)");
+        }
+
+        // Budget structure (menu "Configuración de análisis de viabilidad"): the master budget's items are listed with
+        // how each is worked out; a percentage of 0 is refused (not saved, the row marked), a valid one is saved and read
+        // back when the budget is read again.
+        [Fact]
+        public void EstructuraDelPresupuestoMaestroRechazaUnPorcentajeNulo()
+        {
+            PresupuestoMaestro();
+            Form objEstructura = Menu("0900002", Loader.MODULO_PRESUPUESTOSPROMOTORA);
+            Control<WelriTor.ZalvovexTextEditor>(objEstructura, "objZalvovexTextEditorCodigoPresupuesto").Text = "##ZP";
+            Evento(objEstructura, "objZalvovexTextEditorCodigoPresupuesto_Leave");
+            var aoPartidas = Control<WelriTor.ZalvovexWinGrid>(objEstructura, "objZalvovexWinGridPartidas").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().ToList();
+            Assert.Equal(new[] { "Comercial", "Licencia" }, aoPartidas.Select(f => Convert.ToString(f.Cells["PARDES"].Value).Trim()).ToArray());
+            Button objConfirmar = Control<Button>(objEstructura, "objZalvovexButtonConfirmar");
+            aoPartidas[0].Cells["PARCALVAL"].Value = 0m;
+            objConfirmar.PerformClick();
+            Assert.Equal(5m, Convert.ToDecimal(Sesion.Valor("SELECT PARCALVAL FROM PRESU1 WHERE PROMCOD = '##ZP' AND PARCOD = '01'")));
+            Assert.StartsWith("Fila 1  Columna \"Valor\"", Campo<ErrorProvider>(objEstructura, "objErrorProviderGrid").GetError(Control<Control>(objEstructura, "objZalvovexWinGridPartidas")));
+            aoPartidas[0].Cells["PARCALVAL"].Value = 7m;
+            objConfirmar.PerformClick();
+            Assert.Equal(7m, Convert.ToDecimal(Sesion.Valor("SELECT PARCALVAL FROM PRESU1 WHERE PROMCOD = '##ZP' AND PARCOD = '01'")));
+            Evento(objEstructura, "objZalvovexTextEditorCodigoPresupuesto_Leave");
+            Assert.Equal(7m, Convert.ToDecimal(Control<WelriTor.ZalvovexWinGrid>(objEstructura, "objZalvovexWinGridPartidas").Rows[0].Cells["PARCALVAL"].Value));
+            Cerrar(objEstructura);
+        }
+
+        // Viability analysis (menu "Análisis de viabilidad"): land 100000, construction 1500 m2 x 200 = 300000, sale
+        // 1500 m2 x 400 = 600000; the other expenses of the master budget 5 % of 600000 + 1000 = 31000, so costs 431000
+        // and a profit of 169000. Its detail (FormAnalisisViabilidad) totals the same expenses line by line.
+        [Fact]
+        public void AnalisisDeViabilidadTotalizaCostesYBeneficio()
+        {
+            PresupuestoMaestro();
+            Form objAnalisis = Menu("0900001", Loader.MODULO_PRESUPUESTOSPROMOTORA);
+            Control<WelriTor.ZalvovexTextEditor>(objAnalisis, "objZalvovexTextEditorCodigo").Text = "99001";
+            Evento(objAnalisis, "objZalvovexTextEditorCodigo_Leave");
+            Assert.Equal(600000m, Control<WelriTor.ZalvovexCurrencyEditor>(objAnalisis, "objZalvovexCurrencyEditorValorVenta").Value);
+            Assert.Equal(31000m, Control<WelriTor.ZalvovexCurrencyEditor>(objAnalisis, "objZalvovexCurrencyEditorValorRestoGastos").Value);
+            Assert.Equal(431000m, Control<WelriTor.ZalvovexCurrencyEditor>(objAnalisis, "objZalvovexCurrencyEditorTotalCostos").Value);
+            Assert.Equal(169000m, Control<WelriTor.ZalvovexCurrencyEditor>(objAnalisis, "objZalvovexCurrencyEditorBeneficioPerdida").Value);
+            Assert.Equal("Beneficio", Control<Control>(objAnalisis, "objZalvovexLabelBeneficioPerdida").Text);
+
+            Control<Button>(objAnalisis, "objZalvovexButtonVerDetalle").PerformClick();
+            Form objDetalle = Application.OpenForms.OfType<ORATHOR.ModuloPresupuestosPromotora.EstructuraPresupuestaria.Procesos.FormAnalisisViabilidad>().Single();
+            Assert.Equal(31000m, Control<WelriTor.ZalvovexCurrencyEditor>(objDetalle, "objZalvovexCurrencyEditorTotalGastos").Value);
+            objDetalle.Close();
+            Cerrar(objAnalisis);
+        }
+
+        // Products: the screen opens on the product given (as a double click on the availability list opens it) and shows
+        // its development and place.
+        [Fact]
+        public void ProductosSeAbrenEnElProductoDado()
+        {
+            Preparar();
+            Form objProductos = Mostrar(Ficheros.getFormProductos(true, true, "ZPRU01", null, null));
+            Assert.Equal("ZPRU", Control<WelriTor.ZalvovexTextEditor>(objProductos, "objZalvovexTextEditorCodigoPromocion").Text.Trim());
+            Assert.Equal("2", Control<WelriTor.ZalvovexTextEditor>(objProductos, "objZalvovexTextEditorPlanta").Text.Trim());
+            Cerrar(objProductos);
+        }
+
+        // Rentals: the product's rental price is worked out in its own dialog as base price plus furniture plus purchases,
+        // and the product screen takes it once the dialog is confirmed and left.
+        [Fact]
+        public void ElPrecioDeAlquilerSumaBaseMueblesYCompras()
+        {
+            Preparar();
+            Form objProductos = Mostrar(Ficheros.getFormProductos(true, true, "ZPRU01", null, null));
+            Sesion.Respondiendo(() => Control<Button>(objProductos, "objZalvovexButtonPrecioAlquiler").PerformClick(), objDialogo =>
+            {
+                Control<WelriTor.ZalvovexCurrencyEditor>(objDialogo, "objZalvovexCurrencyEditorPrecioBase").Value = 500m;
+                Control<WelriTor.ZalvovexCurrencyEditor>(objDialogo, "objZalvovexCurrencyEditorImporteMuebles").Value = 50m;
+                Control<WelriTor.ZalvovexCurrencyEditor>(objDialogo, "objZalvovexCurrencyEditorImporteCompras").Value = 100m;
+                Control<Button>(objDialogo, "objZalvovexButtonConfirmarProveedor").PerformClick();
+                Control<Button>(objDialogo, "objZalvovexButtonSalir").PerformClick();
+            });
+            Assert.Equal(650m, Control<WelriTor.ZalvovexCurrencyEditor>(objProductos, "objZalvovexCurrencyEditorPrecioAlquiler").Value);
+            Cerrar(objProductos);
+        }
+
+        // A product's files of one type are listed apart from its others, and the one chosen is deleted (its
+        // confirmation answered Yes).
+        [Fact]
+        public void FicherosDelProductoSeListanPorTipoYSeEliminan()
+        {
+            Preparar();
+            Sesion.Ejecutar(
+                "INSERT INTO NET08PRODUCTOSARCHIVOS (PRODUCTOARCHIVOCODIGO, PRODCOD, TIPOFICHERO, NOMBREFICHERO) SELECT COALESCE(MAX(PRODUCTOARCHIVOCODIGO), 0) + 1, 'ZPRU01', 'Imagen', 'plano.png' FROM NET08PRODUCTOSARCHIVOS",
+                "INSERT INTO NET08PRODUCTOSARCHIVOS (PRODUCTOARCHIVOCODIGO, PRODCOD, TIPOFICHERO, NOMBREFICHERO) SELECT MAX(PRODUCTOARCHIVOCODIGO) + 1, 'ZPRU01', 'Otros', 'contrato.pdf' FROM NET08PRODUCTOSARCHIVOS");
+            using (Form objFicheros = Ficheros.getFormProductosFicherosAdjuntos("ZPRU01", VelvoRia.LogicaNegocio.Enumerados.TipoFichero.Imagen))
+            {
+                objFicheros.Show();
+                DataGridView objGrid = Sesion.Todos(objFicheros).OfType<DataGridView>().Single();
+                Assert.Equal(new[] { "plano.png" }, objGrid.Rows.Cast<DataGridViewRow>().Select(f => Convert.ToString(f.Cells["NombreFichero"].Value).Trim()).ToArray());
+                Responder(Sesion.Todos(objFicheros).OfType<Button>().Single(b => b.Text == "Eliminar").PerformClick, "Si");
+                Assert.Equal(0, objGrid.Rows.Count);
+            }
+            Assert.Equal("contrato.pdf", Convert.ToString(Sesion.Valor("SELECT NOMBREFICHERO FROM NET08PRODUCTOSARCHIVOS WHERE PRODCOD = 'ZPRU01'")).Trim());
+        }
+    }
+}

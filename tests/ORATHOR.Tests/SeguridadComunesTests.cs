@@ -1,0 +1,456 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+using VelvoRia.Config;
+using VelvoRia.WinForms.MenuPrincipal.Loaders;
+using VelvoRia.Core;
+using ORATHOR.MenuPrincipal;
+
+namespace ORATHOR.Tests
+{
+    /// <summary>
+    /// The main menu's Seguridad and Comunes options: each opens its screen as the menu opens it, and the screens of
+    /// countries, users/groups/roles and a few Comunes tables list, add, modify, delete and refuse what their code refuses.
+    /// </summary>
+    public class SeguridadComunesTests
+    {
+        // The setup a start does (Sesion), with the base folder ending in a separator as a started program's does
+        // (the settings paths rely on it; under the xunit runner on Mono it does not), the application in use and the
+        // session's rights.
+        private static void ComoAlArrancar()
+        {
+            string sBase = AppDomain.CurrentDomain.BaseDirectory;
+            ((AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain)).ApplicationBase = sBase.TrimEnd('/') + "/";
+            VelvoRia.LogicaNegocio.DatosUser.AplicacionEnUso = "Orathor";
+            // The rights ElMain gives the session after a login.
+            BrariTor.DatosUserGeneral.PermisoBorrado = BrariTor.DatosUserGeneral.PermisoInsercion = BrariTor.DatosUserGeneral.PermisoModificacion = true;
+            Sesion.Abrir();
+        }
+
+        // Every Seguridad and Comunes option opens its screen inside the main menu as the menu's click does, or names
+        // the external program of the suite that runs it.
+        [Fact]
+        public void CadaOpcionDeSeguridadYComunesAbreSuPantalla()
+        {
+            ComoAlArrancar();
+            FormMenuPrincipal menu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
+            XmlDocument objMenu = new XmlDocument();
+            objMenu.Load(Configuration.getLeftMenuPath());
+            List<string> asFallos = new List<string>();
+            foreach (XmlElement objOpcion in objMenu.SelectNodes("//Opcion[starts-with(@level, 'Seguridad.') or starts-with(@level, 'Comunes.')]"))
+            {
+                string sOpcion = objOpcion.GetAttribute("tag"), sMensajes;
+                int iAbiertas = menu.MdiChildren.Length;
+                try { sMensajes = Sesion.Respondiendo(() => Loader.execute(sOpcion, objOpcion.GetAttribute("level").Split('.')[0]), f => f.Close()); }
+                catch (FileNotFoundException objError) when (objError.Message.Contains(".exe>")) { continue; }
+                catch (Exception objError) { sMensajes = objError.ToString(); }
+                if (sMensajes != "" || menu.MdiChildren.Length == iAbiertas) asFallos.Add(sOpcion + ": " + sMensajes);
+            }
+            foreach (Form objPantalla in menu.MdiChildren) objPantalla.Close();
+            Assert.True(asFallos.Count == 0, string.Join("\n", asFallos));
+        }
+
+        // Answers Yes to a confirmation (the program's own boxes or Windows Forms' MessageBox) and closes any other dialog.
+        private static void Si(Form dialogo)
+        {
+            Button objSi = Sesion.Todos(dialogo).OfType<Button>().FirstOrDefault(objBoton => objBoton.Text == "Si" || objBoton.Text.Replace("&", "") == "Yes");
+            if (objSi != null) objSi.PerformClick(); else dialogo.Close();
+        }
+
+        private static object Campo(object objeto, string sCampo) => objeto.GetType().GetField(sCampo, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objeto);
+
+        private static string Pulsar(Form pantalla, string sBoton) => Sesion.Respondiendo(() =>
+            pantalla.GetType().GetMethod(sBoton, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pantalla, new object[] { null, EventArgs.Empty }), Si);
+
+        // Deletes the grid's row of the object as the user does (selected, Delete, confirmation answered Yes).
+        private static string Borrar(UltraGrid objGrid, UltraGridRow objFila)
+        {
+            objGrid.Selected.Rows.Clear();
+            objFila.Selected = true;
+            return Sesion.Respondiendo(() => objGrid.DeleteSelectedRows(false), Si);
+        }
+
+        // Fills a row of a screen's grid as the user does (a new one from the insert button when objFila is null), makes
+        // it the active row and confirms (or closes the screen); gives the dialogs' texts.
+        private static string Guardar<T>(Form pantalla, UltraGrid objGrid, string sInsertar, string sConfirmar, UltraGridRow objFila, Action<T> rellenar)
+        {
+            if (objFila == null)
+            {
+                Pulsar(pantalla, sInsertar);
+                objFila = objGrid.Rows.Cast<UltraGridRow>().Last(objNueva => ((BusinessObject)objNueva.ListObject).PersistenceState == PersistenceStateEnum.New);
+            }
+            rellenar((T)objFila.ListObject);
+            objFila.Activate();
+            // A screen with no confirm button saves the active row when it closes.
+            return sConfirmar != null ? Pulsar(pantalla, sConfirmar) : Sesion.Respondiendo(pantalla.Close, Si);
+        }
+
+        private static UltraGridRow Fila<T>(UltraGrid objGrid, Func<T, bool> condicion) =>
+            objGrid.Rows.Cast<UltraGridRow>().SingleOrDefault(objFila => objFila.ListObject is T && condicion((T)objFila.ListObject));
+
+        // The countries screen lists the countries, adds one (listed again after a refresh), modifies and deletes it,
+        // and saves none without a name.
+        [Fact]
+        public void PaisesSeListanAnadenModificanBorranYSinNombreNoSeGuardan()
+        {
+            ComoAlArrancar();
+            Sesion.Ejecutar("DELETE FROM PAIS WHERE PAISCOD IN ('ZPRUA', 'ZPRUB')");
+            using (var pantalla = new ORATHOR.ModuloComunes.Ficheros.Paises.PaisesBoundForm())
+            {
+                pantalla.Show();
+                var objGrid = (UltraGrid)Campo(pantalla, "objZalvovexWinGridPais");
+                Assert.Equal(Sesion.Valor("SELECT COUNT(*) FROM PAIS").ToString(), objGrid.Rows.Count.ToString());
+                Func<UltraGridRow, Action<VelvoRia.Core.Comunes.Pais>, string> guardar = (objFila, rellenar) =>
+                    Guardar(pantalla, objGrid, "objZalvovexButtonInsertar_Click", "zalvovexButtonConfirmar_Click", objFila, rellenar);
+                guardar(null, objPais => { objPais.Codigo = "ZPRUA"; objPais.Nombre = "Pais de pruebas"; });
+                Assert.Equal("Pais de pruebas", Sesion.Valor("SELECT PAISNOM FROM PAIS WHERE PAISCOD = 'ZPRUA'").ToString().Trim());
+                Pulsar(pantalla, "objZalvovexButtonRefrescar_Click");
+                guardar(Fila<VelvoRia.Core.Comunes.Pais>(objGrid, objPais => objPais.Codigo.Trim() == "ZPRUA"), objPais => objPais.Nombre = "Pais modificado");
+                Assert.Equal("Pais modificado", Sesion.Valor("SELECT PAISNOM FROM PAIS WHERE PAISCOD = 'ZPRUA'").ToString().Trim());
+                Borrar(objGrid, Fila<VelvoRia.Core.Comunes.Pais>(objGrid, objPais => objPais.Codigo.Trim() == "ZPRUA"));
+                Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM PAIS WHERE PAISCOD = 'ZPRUA'").ToString());
+                guardar(null, objPais => { objPais.Codigo = "ZPRUB"; objPais.Nombre = ""; });
+                Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM PAIS WHERE PAISCOD = 'ZPRUB'").ToString());
+            }
+        }
+
+        // The VAT types screen adds a type, modifies and deletes it; it refuses a code already listed and a percentage over 100.
+        [Fact]
+        public void TiposDeIvaSeAnadenModificanBorranYRechazanRepetidosYPorcentajesAltos()
+        {
+            ComoAlArrancar();
+            Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD IN ('Z9', 'Z8')");
+            using (var pantalla = new ORATHOR.ModuloComunes.Ficheros.TiposDeIva.TipoDeIvaBoundForm())
+            {
+                pantalla.Show();
+                var objGrid = (UltraGrid)Campo(pantalla, "objZalvovexWinGrid_ivas");
+                Func<UltraGridRow, Action<VelvoRia.Core.Comunes.TipoIva>, string> guardar = (objFila, rellenar) =>
+                    Guardar(pantalla, objGrid, "objZalvovexButton_insertar_Click", "objZalvovexButton_confirmar_Click", objFila, rellenar);
+                Func<string, UltraGridRow> fila = sCodigo => Fila<VelvoRia.Core.Comunes.TipoIva>(objGrid, objTipo => objTipo.Codigo == sCodigo);
+                guardar(null, objTipo => { objTipo.Codigo = "Z9"; objTipo.Descripcion = "Iva de pruebas"; objTipo.Porcentaje = 21; });
+                Assert.Equal(21m, Convert.ToDecimal(Sesion.Valor("SELECT IVASPOR FROM IVAS WHERE IVASCOD = 'Z9'")));
+                guardar(fila("Z9"), objTipo => objTipo.Porcentaje = 10);
+                Assert.Equal(10m, Convert.ToDecimal(Sesion.Valor("SELECT IVASPOR FROM IVAS WHERE IVASCOD = 'Z9'")));
+
+                guardar(null, objTipo => { objTipo.Codigo = "Z9"; objTipo.Descripcion = "Repetido"; });
+                Assert.Contains("Registro Duplicado", ((ErrorProvider)Campo(pantalla, "errorProviderIvas")).GetError(objGrid));
+                Assert.Equal("Iva de pruebas", Sesion.Valor("SELECT IVASDES FROM IVAS WHERE IVASCOD = 'Z9'"));
+                guardar(objGrid.Rows[objGrid.Rows.Count - 1], objTipo => { objTipo.Codigo = "Z8"; objTipo.Porcentaje = 150; });
+                Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM IVAS WHERE IVASCOD = 'Z8'").ToString());
+
+                Borrar(objGrid, fila("Z9"));
+                Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM IVAS WHERE IVASCOD = 'Z9'").ToString());
+            }
+        }
+
+        // Opens a screen over a grid, fills a row of it (a new one when elegir gives null), and closes it, which saves the row.
+        private static string GuardarAlCerrar<T>(Func<Form> abrir, string sRejilla, string sInsertar, Func<UltraGrid, UltraGridRow> elegir, Action<T> rellenar)
+        {
+            Form pantalla = abrir();
+            pantalla.Show();
+            var objGrid = (UltraGrid)Campo(pantalla, sRejilla);
+            using (pantalla) return Guardar(pantalla, objGrid, sInsertar, null, elegir(objGrid), rellenar);
+        }
+
+        // The IPC table screen adds a month's rate, modifies it, refuses a month over 12, and deletes the rate.
+        [Fact]
+        public void TablaIpcSeAnadeModificaBorraYRechazaMesesMayoresQueDoce()
+        {
+            ComoAlArrancar();
+            // A new rate starts as year 0, month 1: one left saved would make the screen refuse every new row as repeated.
+            // A month of its own keeps the list from being empty (the grid stand-in would stand on its add-new row).
+            Sesion.Ejecutar("DELETE FROM IPC1 WHERE IPCAN IN (0, 2099)", "INSERT INTO IPC1 (IPCAN, IPCMES, IPCPOR) VALUES (2099, 12, 1)");
+            Func<Action<VelvoRia.Core.Comunes.TablaIPC>, Func<UltraGrid, UltraGridRow>, string> guardar = (rellenar, elegir) => GuardarAlCerrar(
+                () => new ORATHOR.ModuloComunes.Ficheros.TablaIPC.TablaIPCBoundForm(), "objZalvovexWinGridTablaIPC", "objZalvovexButtonInsertar_Click", elegir, rellenar);
+            Func<UltraGrid, UltraGridRow> marzo = objGrid => Fila<VelvoRia.Core.Comunes.TablaIPC>(objGrid, objIpc => objIpc.Anio == 2099 && objIpc.Mes == 3);
+            guardar(objIpc => { objIpc.Anio = 2099; objIpc.Mes = 3; objIpc.Porcentaje = 2.5m; }, objGrid => null);
+            Assert.Equal(2.5, Convert.ToDouble(Sesion.Valor("SELECT IPCPOR FROM IPC1 WHERE IPCAN = 2099 AND IPCMES = 3")));
+            guardar(objIpc => objIpc.Porcentaje = 3.1m, marzo);
+            Assert.Equal(3.1, Convert.ToDouble(Sesion.Valor("SELECT IPCPOR FROM IPC1 WHERE IPCAN = 2099 AND IPCMES = 3")));
+            guardar(objIpc => { objIpc.Anio = 2099; objIpc.Mes = 13; objIpc.Porcentaje = 1; }, objGrid => null);
+            Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM IPC1 WHERE IPCAN = 2099 AND IPCMES = 13").ToString());
+            using (var pantalla = new ORATHOR.ModuloComunes.Ficheros.TablaIPC.TablaIPCBoundForm())
+            {
+                pantalla.Show();
+                var objGrid = (UltraGrid)Campo(pantalla, "objZalvovexWinGridTablaIPC");
+                Borrar(objGrid, marzo(objGrid));
+            }
+            Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM IPC1 WHERE IPCAN = 2099 AND IPCMES = 3").ToString());
+        }
+
+        // The postcodes screen adds a postcode (its key from the sequence), modifies and deletes it, and refuses one
+        // without a town.
+        [Fact]
+        public void CodigosPostalesSeAnadenModificanBorranYSinPoblacionNoSeGuardan()
+        {
+            ComoAlArrancar();
+            // A postcode of its own keeps the list from being empty (the grid stand-in would stand on its add-new row).
+            Sesion.Ejecutar("DELETE FROM CPOSTALE WHERE CPOSACOD LIKE 'ZPRU%'",
+                "INSERT INTO CPOSTALE (CPOSCOD, CPOSACOD, CPOSPOB, RegiCod) VALUES (99999999, 'ZPRU99', 'Existente', 1)");
+            Func<Action<VelvoRia.Core.Comunes.CodigoPostal>, Func<UltraGrid, UltraGridRow>, string> guardar = (rellenar, elegir) => GuardarAlCerrar(
+                () => new ORATHOR.ModuloComunes.Ficheros.CodigoPostales.CodigoPostalBoundForm(), "objZalvovexWinGrid_postales", "objZalvovexButton_insertar_Click", elegir, rellenar);
+            Func<UltraGrid, UltraGridRow> nuevo = objGrid => Fila<VelvoRia.Core.Comunes.CodigoPostal>(objGrid, objCodigo => objCodigo.CodPos.Trim() == "ZPRU01");
+            guardar(objCodigo => { objCodigo.CodPos = "ZPRU01"; objCodigo.Poblacion = "Poblacion de pruebas"; objCodigo.Provincia = 1; }, objGrid => null);
+            Assert.Equal("Poblacion de pruebas", Sesion.Valor("SELECT CPOSPOB FROM CPOSTALE WHERE CPOSACOD = 'ZPRU01'"));
+            guardar(objCodigo => objCodigo.Poblacion = "Poblacion modificada", nuevo);
+            Assert.Equal("Poblacion modificada", Sesion.Valor("SELECT CPOSPOB FROM CPOSTALE WHERE CPOSACOD = 'ZPRU01'"));
+            guardar(objCodigo => { objCodigo.CodPos = "ZPRU02"; objCodigo.Poblacion = ""; objCodigo.Provincia = 1; }, objGrid => null);
+            Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM CPOSTALE WHERE CPOSACOD = 'ZPRU02'").ToString());
+            using (var pantalla = new ORATHOR.ModuloComunes.Ficheros.CodigoPostales.CodigoPostalBoundForm())
+            {
+                pantalla.Show();
+                var objGrid = (UltraGrid)Campo(pantalla, "objZalvovexWinGrid_postales");
+                Borrar(objGrid, nuevo(objGrid));
+            }
+            Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM CPOSTALE WHERE CPOSACOD = 'ZPRU01'").ToString());
+        }
+
+        // The payment terms editor adds a term with its due dates (number, days to the first, days between) and
+        // modifies it, and saves none without a code. (The terms list has no search of its own: it lists nothing, so
+        // its edit and delete cannot be reached.)
+        [Fact]
+        public void FormasDePagoSeAnadenYModificanYSinCodigoNoSeGuardan()
+        {
+            ComoAlArrancar();
+            Sesion.Ejecutar("DELETE FROM FPAGOVTO WHERE FPCOD = 'ZPR1'", "DELETE FROM FPAGO WHERE FPCOD = 'ZPR1'");
+            int iFormas = Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM FPAGO"));
+            Action<VelvoRia.WinForms.Comunes.Ficheros.FormaDePago.FormaDePagoEditForm, Action<VelvoRia.WinForms.Comunes.Ficheros.FormaDePago.FormaDePagoEditForm>> editar = (edicion, rellenar) =>
+            {
+                using (edicion)
+                {
+                    rellenar(edicion);
+                    Sesion.Respondiendo(() => Sesion.Llamar(edicion, "F2"), Si);
+                }
+            };
+            foreach (string sCodigo in new[] { "", "ZPR1" })
+                editar(new VelvoRia.WinForms.Comunes.Ficheros.FormaDePago.FormaDePagoEditForm(), edicion =>
+                {
+                    ((Control)Campo(edicion, "objZalvovexTextEditorCodigo")).Text = sCodigo;
+                    ((Control)Campo(edicion, "objZalvovexTextEditorDescripcionFPago")).Text = "A 30, 60 y 90 dias";
+                    ((WelriTor.ZalvovexNumericEditor)Campo(edicion, "zalvovexNumericEditorNumVenc")).Value = 3;
+                    ((WelriTor.ZalvovexNumericEditor)Campo(edicion, "ZalvovexNumericPrimerVto")).Value = 30;
+                    ((WelriTor.ZalvovexNumericEditor)Campo(edicion, "zalvovexNumericEntreVto")).Value = 30;
+                    ((Control)Campo(edicion, "comboBoxTipo")).Text = "Transferencia";
+                });
+            Assert.Equal(iFormas + 1, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM FPAGO")));
+            Assert.Equal("3 30 30 T", Sesion.Valor("SELECT FPNVTOS || ' ' || FPDPVTO || ' ' || FPDEVTO || ' ' || FPTIP FROM FPAGO WHERE FPCOD = 'ZPR1'"));
+
+            using (ICore core = CoreFactory.createCore())
+                editar(new VelvoRia.WinForms.Comunes.Ficheros.FormaDePago.FormaDePagoEditForm(core.readFormaDePago("ZPR1")),
+                    edicion => ((Control)Campo(edicion, "objZalvovexTextEditorDescripcionFPago")).Text = "Modificada");
+            Assert.Equal("Modificada", Sesion.Valor("SELECT FPDES FROM FPAGO WHERE FPCOD = 'ZPR1'"));
+
+        }
+
+        // The delegations screen shows a company's delegations (its code typed and left), adds one, modifies and
+        // deletes it, and refuses one without a description.
+        [Fact]
+        public void DelegacionesSeAnadenModificanBorranYSinDescripcionNoSeGuardan()
+        {
+            ComoAlArrancar();
+            // Also the blank delegation a save writes from the grid stand-in's add-new row, where the current cell stands
+            // after a save (Mono's DataGridView adds the row; left for the lead).
+            string sEnBlanco = "DELETE FROM GDELEGAC WHERE DELCOD = 0 AND EMIBCOD NOT IN (SELECT EMIBCOD FROM EMPRESAS)";
+            Sesion.Ejecutar(sEnBlanco, "DELETE FROM GDELEGAC WHERE EMIBCOD = 'ZPRD'", "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZPRD'",
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZPRD', 'Empresa de delegaciones')",
+                "DELETE FROM CPOSTALE WHERE CPOSCOD = 99999998", "INSERT INTO CPOSTALE (CPOSCOD, CPOSACOD, CPOSPOB) VALUES (99999998, 'ZPRU98', 'Poblacion de delegaciones')");
+            using (var pantalla = new ORATHOR.ModuloComunes.Ficheros.Delegaciones.FormDelegaciones())
+            {
+                pantalla.Show();
+                var objGrid = Sesion.Control<UltraGrid>(pantalla, "objZalvovexWinGrid_Delegaciones");
+                var objRejilla = (Zalvovex.Interfaces.ZalvovexGridClass)Campo(pantalla, "objZalvovexGridClass");
+                // The company code typed and left, as the user does.
+                Control objEmpresa = Sesion.Control<Control>(pantalla, "objZalvovexTextEditorCodigoEmpresa");
+                objEmpresa.Focus();
+                objEmpresa.Text = "ZPRD";
+                Sesion.Respondiendo(() => objGrid.Focus(), Si);
+                Assert.Equal("Empresa de delegaciones", Sesion.Control<Control>(pantalla, "objZalvovexTextEditorEmpresa").Text);
+                Pulsar(pantalla, "objZalvovexButton_InsertarLinea_Click");
+                UltraGridRow objFila = objGrid.Rows[objGrid.Rows.Count - 1];
+                objGrid.CancelEdit(); // the new row's editor left with Esc; its cells are filled as the searches fill them
+                objFila.Cells["DELCPC"].Value = 99999998;
+                objRejilla.RefrescarColumnasExternas();
+                Pulsar(pantalla, "objZalvovexButton_Confirmar_Click");
+                Assert.Contains("Debe introducir una descripción", ((ErrorProvider)Campo(pantalla, "objErrorProviderGrid")).GetError(objGrid));
+                Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM GDELEGAC WHERE EMIBCOD = 'ZPRD'").ToString());
+                objFila.Cells["DELDES"].Value = "Delegacion de pruebas";
+                Pulsar(pantalla, "objZalvovexButton_Confirmar_Click");
+                Assert.Equal("Delegacion de pruebas", Sesion.Valor("SELECT DELDES FROM GDELEGAC WHERE EMIBCOD = 'ZPRD'"));
+                Fila(objGrid, "DELDES", "Delegacion de pruebas").Cells["DELDES"].Value = "Delegacion modificada";
+                Pulsar(pantalla, "objZalvovexButton_Confirmar_Click");
+                Assert.Equal("Delegacion modificada", Sesion.Valor("SELECT DELDES FROM GDELEGAC WHERE EMIBCOD = 'ZPRD'"));
+                Borrar(objGrid, Fila(objGrid, "DELDES", "Delegacion modificada"));
+                Pulsar(pantalla, "objZalvovexButton_Confirmar_Click");
+                Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM GDELEGAC WHERE EMIBCOD = 'ZPRD'").ToString());
+            }
+            Sesion.Ejecutar(sEnBlanco);
+        }
+
+        // The withholdings screen adds a withholding (none without a description), modifies it, adds a province's rate
+        // to it (none for a province that does not exist), and deletes it.
+        [Fact]
+        public void RetencionesSeAnadenModificanBorranYSinDescripcionNoSeGuardan()
+        {
+            ComoAlArrancar();
+            Sesion.Ejecutar("DELETE FROM RETENCI2 WHERE RETECOD = 'Z9'", "DELETE FROM RETENCIO WHERE RETECOD = 'Z9'",
+                "DELETE FROM PROVINCI WHERE REGICOD = 9909", "INSERT INTO PROVINCI (REGICOD, REGIDEN) VALUES (9909, 'Provincia de retenciones')");
+            using (var pantalla = new ORATHOR.ModuloComunes.Ficheros.Retenciones.FormRetenciones())
+            {
+                pantalla.Show();
+                var objGrid = Sesion.Control<UltraGrid>(pantalla, "objZalvovexWinGrid_Retenciones");
+                Control objCodigo = (Control)Campo(pantalla, "objZalvovexTextEditorCodigoRetencion"), objDescripcion = (Control)Campo(pantalla, "objZalvovexTextEditorDescripcionRetencion");
+                Pulsar(pantalla, "objZalvovexButtonNuevoRegistro_Click");
+                // The code typed and left, as the user does.
+                objCodigo.Focus();
+                objCodigo.Text = "Z9";
+                Sesion.Respondiendo(() => objDescripcion.Focus(), Si);
+                Pulsar(pantalla, "objZalvovexButtonConfirmar_Click");
+                Assert.Equal("Introduzca una descripción", ((ErrorProvider)Campo(pantalla, "objErrorProviderDescripcion")).GetError(objDescripcion));
+                Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM RETENCIO WHERE RETECOD = 'Z9'").ToString());
+                objDescripcion.Text = "Retencion de pruebas";
+                Pulsar(pantalla, "objZalvovexButtonConfirmar_Click");
+                Assert.Equal("Retencion de pruebas", Sesion.Valor("SELECT RETEDES FROM RETENCIO WHERE RETECOD = 'Z9'"));
+                objDescripcion.Text = "Retencion modificada";
+                Pulsar(pantalla, "objZalvovexButtonConfirmar_Click");
+                Assert.Equal("Retencion modificada", Sesion.Valor("SELECT RETEDES FROM RETENCIO WHERE RETECOD = 'Z9'"));
+
+                Pulsar(pantalla, "objZalvovexButtonNuevaLinea_Click");
+                objGrid.CancelEdit(); // the new row's editor left with Esc
+                UltraGridRow objFila = objGrid.Rows[objGrid.Rows.Count - 1];
+                objFila.Cells["RETEPROV"].Value = 99;  // no such province
+                objFila.Cells["RETEPOR"].Value = 15;
+                Pulsar(pantalla, "objZalvovexButtonConfirmar_Click");
+                Assert.Contains("99 Código Inválido", ((ErrorProvider)Campo(pantalla, "objErrorProviderGridRetenciones")).GetError(objGrid));
+                objFila.Cells["RETEPROV"].Value = 9909;
+                Pulsar(pantalla, "objZalvovexButtonConfirmar_Click");
+                Assert.Equal(15.0, Convert.ToDouble(Sesion.Valor("SELECT RETEPOR FROM RETENCI2 WHERE RETECOD = 'Z9' AND RETEPROV = 9909")));
+
+                Pulsar(pantalla, "objZalvovexButtonEliminar_Click");
+            }
+            Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM RETENCIO WHERE RETECOD = 'Z9'").ToString());
+        }
+
+        // The bank agencies screen (the menu's 0200137) loads the bank whose code is typed, adds an agency to it, modifies
+        // and deletes it, and saves none without an agency code.
+        [Fact]
+        public void AgenciasBancariasSeAnadenModificanBorranYSinCodigoNoSeGuardan()
+        {
+            ComoAlArrancar();
+            Sesion.Ejecutar("DELETE FROM AGENCIAS WHERE BANCOD = 'ZPRA'", "DELETE FROM BANCOS WHERE BANCOD = 'ZPRA'",
+                "INSERT INTO BANCOS (BANCOD, BANDEN) VALUES ('ZPRA', 'Banco de agencias')",
+                // An agency of its own keeps the list from being empty (Mono's grid under the stand-in throws on an empty list).
+                "INSERT INTO AGENCIAS (BANCOD, AGECOD, AGEDEN, AGEPOSTALC) VALUES ('ZPRA', 'ZPR0', 'Existente', 1)");
+            // The menu shown, as the screen's controls answer only on a shown window.
+            FormMenuPrincipal menu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
+            menu.Show();
+            // The Loader keeps the screen the options test closed unshown (no FormClosing there); freed as its closing does.
+            Loader.liberarForm(new Form { Name = "AgenciasBancariasBoundForm" });
+            Loader.execute("0200137", "Comunes");
+            try
+            {
+                using (Form pantalla = menu.MdiChildren.Last())
+                {
+                    var objGrid = Sesion.Control<UltraGrid>(pantalla, "objZalvovexWinGrid_agencias");
+                    // The bank code typed and left, as the user does.
+                    Control objBanco = Sesion.Control<Control>(pantalla, "objZalvovexTextEditor_codEntidad");
+                    objBanco.Text = "ZPRA";
+                    Sesion.Respondiendo(() => typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objBanco, new object[] { EventArgs.Empty }), Si);
+                    Assert.Equal("Banco de agencias", Sesion.Control<Control>(pantalla, "objZalvovexTextEditor_descEntidad").Text);
+                    // Fills a row, makes it the active row and confirms (the header manager's button saves the bank and that row).
+                    Action<UltraGridRow, Action<VelvoRia.Core.Comunes.Agencia>> guardar = (objFila, rellenar) =>
+                    {
+                        rellenar((VelvoRia.Core.Comunes.Agencia)objFila.ListObject);
+                        menu.Enabled = pantalla.Enabled = true; // Mono can leave them disabled after a dialog closes
+                        objFila.Activate();
+                        Sesion.Respondiendo(Sesion.Control<Button>(pantalla, "objZalvovexButton_confirmar").PerformClick, Si);
+                    };
+                    Pulsar(pantalla, "objZalvovexButton_nuevoDetalle_Click");
+                    UltraGridRow objNueva = objGrid.Rows[objGrid.Rows.Count - 1];
+                    guardar(objNueva, objAgencia => { objAgencia.Denominacion = "Agencia de pruebas"; objAgencia.CodPostal = 1; });
+                    Assert.Contains("El Código de agencia no puede ser vacio.", ((VelvoRia.Core.Comunes.Agencia)objNueva.ListObject)["Agecod"]);
+                    Assert.Equal("1", Sesion.Valor("SELECT COUNT(*) FROM AGENCIAS WHERE BANCOD = 'ZPRA'").ToString());
+                    guardar(objNueva, objAgencia => objAgencia.Agecod = "0001");
+                    Assert.Equal("Agencia de pruebas", Sesion.Valor("SELECT AGEDEN FROM AGENCIAS WHERE BANCOD = 'ZPRA' AND AGECOD = '0001'"));
+                    guardar(Fila(objGrid, "Agecod", "0001"), objAgencia => objAgencia.Denominacion = "Agencia modificada");
+                    Assert.Equal("Agencia modificada", Sesion.Valor("SELECT AGEDEN FROM AGENCIAS WHERE BANCOD = 'ZPRA' AND AGECOD = '0001'"));
+                    Borrar(objGrid, Fila(objGrid, "Agecod", "0001"));
+                    Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM AGENCIAS WHERE BANCOD = 'ZPRA' AND AGECOD = '0001'").ToString());
+                }
+            }
+            finally { menu.Hide(); }
+        }
+
+        // A grid row of the screen whose cell holds the value.
+        private static UltraGridRow Fila(UltraGrid objGrid, string sColumna, string sValor) =>
+            objGrid.Rows.Cast<UltraGridRow>().SingleOrDefault(objFila => Convert.ToString(objFila.Cells[sColumna].Value).Trim() == sValor);
+
+        // A user is added through the users screen (none without a name) and given two of the group screen's roles through
+        // its Roles screen; one is taken away again. The group screen deletes a role no user has and refuses one a user
+        // has, and the users screen refuses to delete a user who has roles.
+        // (The role editor, the group screen's add, reads the root levels of leftMenu.xml as numbers; the shipped file
+        // names them by module, so the roles are this test's rows.)
+        [Fact]
+        public void UsuariosGruposYRolesSeAnadenAsignanYBorran()
+        {
+            ComoAlArrancar();
+            Sesion.Ejecutar("DELETE FROM USERSGROL WHERE SG_USERCOD = 'ZPRUUSU'", "DELETE FROM USERSG WHERE USERCOD = 'ZPRUUSU'",
+                "DELETE FROM SEGROLES WHERE SG_CODIGO IN ('ZPRUROL', 'ZPRUROM')",
+                "INSERT INTO SEGROLES (SG_CODIGO, SG_DENOMINACION) VALUES ('ZPRUROL', 'Rol de pruebas')",
+                "INSERT INTO SEGROLES (SG_CODIGO, SG_DENOMINACION) VALUES ('ZPRUROM', 'Otro rol de pruebas')",
+                // The screen saves every listed user: the login user other tests add needs the password, state and language a user has.
+                "UPDATE USERSG SET USERPWD = NVL(USERPWD, 'PRUEBAS'), USERESTADO = NVL(USERESTADO, 'A'), USERIDIOMA = NVL(USERIDIOMA, 'ESP') WHERE USERCOD = 'PRUEBAS'");
+            using (var usuarios = new ORATHOR.ModuloSeguridad.Ficheros.Usuarios.FormUsuarios_Nuevo())
+            {
+                usuarios.Show();
+                var objGrid = Sesion.Control<UltraGrid>(usuarios, "objZalvovexWinGrid_Usuarios");
+                Pulsar(usuarios, "objZalvovexButton_InsertarLinea_Click");
+                UltraGridRow objFila = objGrid.Rows[objGrid.Rows.Count - 1];
+                objFila.Cells["USERCOD"].Value = "ZPRUUSU";
+                objFila.Cells["USERPWD"].Value = "clave";
+                Pulsar(usuarios, "objZalvovexButton_Confirmar_Click");
+                Assert.Contains("Debe introducir nombre de usuario", ((ErrorProvider)Campo(usuarios, "objErrorProviderGrid")).GetError(objGrid));
+                Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM USERSG WHERE USERCOD = 'ZPRUUSU'").ToString());
+                objFila.Cells["USERNOM"].Value = "Usuario de pruebas";
+                Pulsar(usuarios, "objZalvovexButton_Confirmar_Click");
+                Assert.Equal("Usuario de pruebas", Sesion.Valor("SELECT USERNOM FROM USERSG WHERE USERCOD = 'ZPRUUSU'"));
+
+                using (var roles = new ORATHOR.ModuloSeguridad.Ficheros.Usuarios.FormSegRoles("ZPRUUSU"))
+                {
+                    roles.Show();
+                    var objRoles = Sesion.Control<UltraGrid>(roles, "objZalvovexWinGridSegRoles");
+                    foreach (string sRol in new[] { "ZPRUROL", "ZPRUROM" })
+                    {
+                        Pulsar(roles, "objZalvovexButtonInsertar_Click");
+                        objRoles.Rows[objRoles.Rows.Count - 1].Cells["SG_RolCod"].Value = sRol;
+                    }
+                    Pulsar(roles, "objZalvovexButtonConfirmar_Click");
+                    Assert.Equal("ZPRUROL", Sesion.Valor("SELECT SG_ROLCOD FROM USERSGROL WHERE SG_USERCOD = 'ZPRUUSU' AND SG_PREDETERMINADO = 'S'"));
+                    Borrar(objRoles, Fila(objRoles, "SG_RolCod", "ZPRUROM"));
+                    Pulsar(roles, "objZalvovexButtonConfirmar_Click");
+                    Assert.Equal("1", Sesion.Valor("SELECT COUNT(*) FROM USERSGROL WHERE SG_USERCOD = 'ZPRUUSU'").ToString());
+                }
+
+                using (var grupos = new VelvoRia.WinForms.Seguridad.Ficheros.Grupos.RolesBoundInitialForm())
+                {
+                    grupos.Show();
+                    var objGrupos = Sesion.Control<UltraGrid>(grupos, "objZalvovexWinGrid");
+                    Fila(objGrupos, "Codigo", "ZPRUROL").Activate();
+                    Assert.Contains("no se puede borrar", Pulsar(grupos, "objZalvovexButtonEliminar_Click"));
+                    Fila(objGrupos, "Codigo", "ZPRUROM").Activate();
+                    Pulsar(grupos, "objZalvovexButtonEliminar_Click");
+                    Assert.Equal("ZPRUROL", Sesion.Valor("SELECT MAX(SG_CODIGO) FROM SEGROLES WHERE SG_CODIGO IN ('ZPRUROL', 'ZPRUROM')"));
+                }
+
+                Borrar(objGrid, Fila(objGrid, "USERCOD", "ZPRUUSU"));
+                Assert.Contains("FK_USERSGROL_USERSG", Pulsar(usuarios, "objZalvovexButton_Confirmar_Click"));
+                Assert.Equal("1", Sesion.Valor("SELECT COUNT(*) FROM USERSG WHERE USERCOD = 'ZPRUUSU'").ToString());
+            }
+        }
+    }
+}

@@ -1,0 +1,150 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using VelvoRia.WinForms.MenuPrincipal.Loaders;
+
+namespace ORATHOR.Tests
+{
+    /// <summary>
+    /// Terceros' screens as the main menu opens them (Loader.execute with leftMenu.xml's tags), after a login's setup.
+    /// The tests keep to their own rows (codes 99001.., names starting ORTPRU).
+    /// </summary>
+    public class TercerosTests
+    {
+        // Opens a menu option as the main menu does and gives the window it opened, the menu shown.
+        internal static Form Abrir(string sEtiqueta, string sModulo)
+        {
+            Form menu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
+            menu.Enabled = true; // Mono can leave the main window disabled after a dialog closes
+            menu.Show();
+            Loader.execute(sEtiqueta, sModulo);
+            Application.DoEvents();
+            return menu.MdiChildren.Last();
+        }
+
+        internal static void Cerrar(Form pantalla)
+        {
+            Form menu = pantalla.MdiParent;
+            menu.Enabled = true;
+            Sesion.Respondiendo(pantalla.Close, f => // a save prompt is answered No
+            {
+                Button no = Sesion.Todos(f).OfType<Button>().FirstOrDefault(b => b.Text == "No");
+                if (no != null) no.PerformClick(); else f.Close();
+            });
+            menu.Hide(); // back as the other tests expect it
+        }
+
+        // The third parties' banks screen lists on opening, and its filter keeps the banks whose name, bank or branch
+        // holds the text typed (a number also finds the bank of that code).
+        [Fact]
+        public void LosBancosDeTercerosSeListanYFiltran()
+        {
+            Sesion.Abrir();
+            Sesion.Ejecutar("DELETE FROM TEBAN WHERE BARCOD IN (99001, 99002)",
+                "INSERT INTO TEBAN (BARCOD, BARDEN, BARBANC, BARAGEC) VALUES (99001, 'ORTPRUBAN cuenta uno', '0049', '0001')",
+                "INSERT INTO TEBAN (BARCOD, BARDEN, BARBANC, BARAGEC) VALUES (99002, 'Otra cuenta', 'ORTPRUBAN banco', '0002')");
+            Form bancos = Abrir("0300004", Loader.MODULO_TERCEROS);
+            try
+            {
+                DataGridView lista = bancos.Controls.OfType<DataGridView>().Single();
+                Assert.Contains(lista.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[0].Value) == "99001");
+                Func<string, string[]> fnBuscar = sFiltro =>
+                {
+                    bancos.Controls.OfType<TextBox>().Single().Text = sFiltro;
+                    bancos.Controls.OfType<Button>().Single().PerformClick();
+                    return lista.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).OrderBy(s => s).ToArray();
+                };
+                Assert.Equal(new[] { "99001", "99002" }, fnBuscar("ortpruban"));
+                Assert.Equal(new[] { "99002" }, fnBuscar("99002"));
+            }
+            finally
+            {
+                Cerrar(bancos);
+            }
+        }
+
+        private static readonly Action<Form> Si = f =>
+        {
+            Button si = Sesion.Todos(f).OfType<Button>().FirstOrDefault(b => b.Text == "Si");
+            if (si != null) si.PerformClick(); else f.Close();
+        };
+
+        private static string Error(Form pantalla, string sProveedor, string sControl) =>
+            ((ErrorProvider)pantalla.GetType().GetField(sProveedor, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pantalla)).GetError(Sesion.Control<Control>(pantalla, sControl));
+
+        private static string Errores(Form f) => string.Join("|", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(c => c.FieldType == typeof(ErrorProvider))
+            .SelectMany(c => new[] { Sesion.Control<Control>(f, "objLabel_Posicion") }.Select(x => ((ErrorProvider)c.GetValue(f)).GetError(x))).Where(x => x != ""));
+
+        // The supplier screen (as the menu's launcher opens it) refuses a new supplier without DNI/CIF, adds one with it
+        // (F3, F2) and deletes it (F11, Yes).
+        [Fact]
+        public void LosProveedoresSeDanDeAltaYBorranYSinDniNoSeCrean()
+        {
+            Sesion.Abrir();
+            BrariTor.DatosUserGeneral.PermisoBorrado = BrariTor.DatosUserGeneral.PermisoInsercion = BrariTor.DatosUserGeneral.PermisoModificacion = true; // as ElMain after the login
+            Sesion.Ejecutar("DELETE FROM REPRO WHERE PRRDNI = '12345678Z'");
+            Func<long> fnProveedores = () => Convert.ToInt64(Sesion.Valor("SELECT COUNT(*) FROM REPRO WHERE PRRDNI = '12345678Z'"));
+            ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal().Show();
+            Sesion.Respondiendo(() => ORATHOR.MenuPrincipal.LanzadorEjecutables.EjecutarModTerTerceros(OpcionesDelMenu.ModuloTerceros.Terceros.Proveedores), f => f.Close());
+            Form proveedores = ORATHOR.Comunicacion.ModuloTerceros.Terceros.GetFormProveedores();
+            try
+            {
+                Sesion.Respondiendo(() =>
+                {
+                    Sesion.Llamar(proveedores, "F3");
+                    Sesion.Control<Control>(proveedores, "objZalvovexTextEditor_Nombre").Text = "ORTPRU proveedor";
+                    Sesion.Llamar(proveedores, "F2");
+                    Assert.Equal("No puede crear un proveedor sin DNI/CIF", Error(proveedores, "objErrorProviderDni", "objZalvovexTextEditorDni"));
+
+                    Sesion.Control<Control>(proveedores, "objZalvovexTextEditorDni").Text = "12345678Z";
+                    Sesion.Llamar(proveedores, "F2");
+                    Assert.Equal(1, fnProveedores());
+
+                    Sesion.Llamar(proveedores, "F11");
+                }, Si);
+                Assert.Equal(0, fnProveedores());
+            }
+            finally
+            {
+                Cerrar(proveedores);
+            }
+        }
+
+        // Fills a new third party on a customers/suppliers screen opened from the menu and confirms it (F2); gives the dialogs' texts.
+        private static string Alta(string sEtiqueta, params string[] asCampos)
+        {
+            Form pantalla = Abrir(sEtiqueta, Loader.MODULO_TERCEROS);
+            try
+            {
+                return Sesion.Respondiendo(() =>
+                {
+                    for (int i = 0; i < asCampos.Length; i += 2) Sesion.Control<Control>(pantalla, asCampos[i]).Text = asCampos[i + 1];
+                    Sesion.Control<WelriTor.ZalvovexComboEditor>(pantalla, "objZalvovexComboEditor_TipoIvaAplicar").SelectedIndex = 1;
+                    Sesion.Llamar(pantalla, "F2");
+                }, Si) + Errores(pantalla);
+            }
+            finally
+            {
+                Cerrar(pantalla);
+            }
+        }
+
+        // A customer (0300005) and a creditor, kept as a supplier (0300006), are added once their DNI, name, postal code and VAT are given.
+        [Fact]
+        public void LosClientesYAcreedoresSeDanDeAlta()
+        {
+            Sesion.Abrir();
+            Sesion.Ejecutar("DELETE FROM TECLI WHERE CLTDNI = '87654321X'", "DELETE FROM REPRO WHERE PRRDNI = 'B99000001'", "DELETE FROM CPOSTALE WHERE CPOSCOD = 9900101",
+                "DELETE FROM IVAS WHERE IVASCOD = 'Z2'", "INSERT INTO IVAS (IVASCOD, IVASDES, IVASPOR, IVASREC) VALUES ('Z2', 'Iva de terceros', 21, 0)",
+                "INSERT INTO CPOSTALE (CPOSCOD, CPOSPOB, CPOSACOD) VALUES (9900101, 'ORTPRU poblacion', 'ZPRU1')");
+            string sDialogos = Alta("0300005", "objZalvovexTextEditor_Dni", "87654321X", "objZalvovexTextEditor_Nombre", "ORTPRU cliente",
+                "objZalvovexTextEditor_CodigoPostal", "ZPRU1", "objZalvovexTextEditor_TipoIva", "Z2");
+            Assert.True("ORTPRU cliente" == Convert.ToString(Sesion.Valor("SELECT CLTNOM FROM TECLI WHERE CLTDNI = '87654321X'")), sDialogos);
+            sDialogos = Alta("0300006", "objZalvovexTextEditorDni", "B99000001", "objZalvovexTextEditor_Empresa", "ORTPRU acreedor",
+                "objZalvovexTextEditorCodigoPostal", "ZPRU1", "objZalvovexTextEditor_TipoIva", "Z2");
+            Assert.True("ORTPRU acreedor" == Convert.ToString(Sesion.Valor("SELECT PRREMPR FROM REPRO WHERE PRRDNI = 'B99000001'")), sDialogos);
+        }
+    }
+}

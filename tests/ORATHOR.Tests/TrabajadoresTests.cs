@@ -1,0 +1,163 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ImputacionCostos = ORATHOR.Comunicacion.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos;
+
+namespace ORATHOR.Tests
+{
+    /// <summary>
+    /// Workers (issue 13): the workers, their categories and the holiday calendar, opened through the getters the main
+    /// menu uses (Imputación de costos), after the setup a login does; their rows are those of codes ZTRA, ZTRW and 99130.
+    /// </summary>
+    public class TrabajadoresTests
+    {
+        private static void Evento(Form form, string sManejador) =>
+            form.GetType().GetMethod(sManejador, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+
+        private static void Abrir()
+        {
+            Sesion.Abrir();
+            BrariTor.DatosUserGeneral.PermisoBorrado = BrariTor.DatosUserGeneral.PermisoInsercion = BrariTor.DatosUserGeneral.PermisoModificacion = true; // as ElMain after the login
+        }
+
+        // A ZalvovexMessageBox is answered with its accepting button.
+        private static void Aceptar(Form f) =>
+            Sesion.Todos(f).OfType<Button>().First(b => b.Text == "Aceptar" || b.Text == "Si" || b.Text == "Sí").PerformClick();
+
+        // Worker categories (menu 0700156): a category is saved only with a price database and unit that exist,
+        // and its hour costs are read back into the slots they were written from.
+        [Fact]
+        public void CategoriasSeGuardanConSusCostesYSinUnitarioExistenteNo()
+        {
+            Abrir();
+            Sesion.Ejecutar(
+                "DELETE FROM PUETRA WHERE PUETRACOD = 'ZTRA'",
+                "DELETE FROM BDUNITARIOS WHERE IDBASEDATOS = 'ZTRA'",
+                "DELETE FROM BDMAESTRO WHERE IDBASEDATOS = 'ZTRA'",
+                "INSERT INTO BDMAESTRO (IDBASEDATOS, DESCRIPCION) VALUES ('ZTRA', 'Precios de pruebas')",
+                "INSERT INTO BDUNITARIOS (IDBASEDATOS, IDUNITARIO, CODIGO, DESCRIPCION) VALUES ('ZTRA', 1, 'ZTRA01', 'Hora de oficial')");
+            Form objCategorias = ImputacionCostos.GetFormPuestoTrabajador();
+            Sesion.Respondiendo(() =>
+            {
+                objCategorias.Show();
+                Sesion.Control<WelriTor.ZalvovexTextEditor>(objCategorias, "objZalvovexTextEditorCodigo").Text = "ZTRA";
+                Evento(objCategorias, "objZalvovexTextEditorCodigo_Leave");
+                Sesion.Control<WelriTor.ZalvovexTextEditor>(objCategorias, "objZalvovexTextEditorCategoria").Text = "Oficial de pruebas";
+                Sesion.Control<WelriTor.ZalvovexTextEditor>(objCategorias, "objZalvovexTextEditorBDatos").Text = "ZTRA";
+                Sesion.Control<WelriTor.ZalvovexCurrencyEditor>(objCategorias, "objZalvovexCurrencyEditorTHorasNormales").Value = 12.5m;
+                Sesion.Control<WelriTor.ZalvovexCurrencyEditor>(objCategorias, "objZalvovexCurrencyEditorTCostoKm").Value = 0.25m;
+                foreach (string sUnitario in new[] { "NOEXISTE", "ZTRA01" })
+                {
+                    Sesion.Control<WelriTor.ZalvovexTextEditor>(objCategorias, "objZalvovexTextEditorUnitario").Text = sUnitario;
+                    Evento(objCategorias, "objZalvovexButtonAceptar_Click");
+                    Assert.Equal(sUnitario == "ZTRA01" ? 1 : 0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM PUETRA WHERE PUETRACOD = 'ZTRA'")));
+                }
+                // Another code clears the screen; the category's own code reads it back.
+                Sesion.Control<WelriTor.ZalvovexTextEditor>(objCategorias, "objZalvovexTextEditorCodigo").Text = "ZTRANUEVA";
+                Evento(objCategorias, "objZalvovexTextEditorCodigo_Leave");
+                Sesion.Control<WelriTor.ZalvovexTextEditor>(objCategorias, "objZalvovexTextEditorCodigo").Text = "ZTRA";
+                Evento(objCategorias, "objZalvovexTextEditorCodigo_Leave");
+                Assert.Equal("Oficial de pruebas", Sesion.Control<WelriTor.ZalvovexTextEditor>(objCategorias, "objZalvovexTextEditorCategoria").Text.Trim());
+                Assert.Equal("Hora de oficial", Sesion.Control<WelriTor.ZalvovexTextEditor>(objCategorias, "objZalvovexTextEditorDescripcionUnitario").Text.Trim());
+                Assert.Equal(12.5m, Convert.ToDecimal(Sesion.Control<WelriTor.ZalvovexCurrencyEditor>(objCategorias, "objZalvovexCurrencyEditorTHorasNormales").Value));
+                Assert.Equal(0.25m, Convert.ToDecimal(Sesion.Control<WelriTor.ZalvovexCurrencyEditor>(objCategorias, "objZalvovexCurrencyEditorTCostoKm").Value));
+                objCategorias.Close();
+            }, Aceptar);
+        }
+
+        // Holiday calendar (menu 0700149 goes on to it for a company): a day marked as a holiday is saved with its
+        // reason, and deleted again when the confirmation is accepted.
+        [Fact]
+        public void FestivosDeLaEmpresaSeMarcanYBorran()
+        {
+            Abrir();
+            Sesion.Ejecutar(
+                "DELETE FROM CALEMPFESTIVOS WHERE CALEFESEMP = 'ZTRA'",
+                "DELETE FROM CALEMPPARAM WHERE CALEPAREMP = 'ZTRA'",
+                "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZTRA'",
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZTRA', 'Empresa de pruebas')",
+                "INSERT INTO CALEMPPARAM (CALEPAREMP) VALUES ('ZTRA')",
+                "DELETE FROM CALCONCFEST WHERE CALEDCONCOD = 991",
+                "INSERT INTO CALCONCFEST (CALEDCONCOD, CALEDCONDESCR) VALUES (991, 'Fiesta de pruebas')");
+            Form objFestivos = ImputacionCostos.GetFormFestivos("ZTRA");
+            Sesion.Respondiendo(() =>
+            {
+                objFestivos.Show();
+                Sesion.Control<WelriTor.Calendar>(objFestivos, "objCalendar").Redibujar(DateTime.Today.Year, 12, 8);
+                Sesion.Control<WelriTor.ZalvovexComboEditor>(objFestivos, "objZalvovexComboEditorFestivo").Value = 991;
+                Evento(objFestivos, "objZalvovexButtonAceptar_Click");
+                Assert.Equal(991, Convert.ToInt32(Sesion.Valor("SELECT CALEFESCONCOD FROM CALEMPFESTIVOS WHERE CALEFESEMP = 'ZTRA' AND CALEFESDIA = 8 AND CALEFESMES = 12")));
+                Sesion.Control<WelriTor.Calendar>(objFestivos, "objCalendar").Redibujar(DateTime.Today.Year, 12, 8);
+                Evento(objFestivos, "objZalvovexButtonBorrar_Click");
+                objFestivos.Close();
+            }, Aceptar);
+            Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM CALEMPFESTIVOS WHERE CALEFESEMP = 'ZTRA'")));
+        }
+        // Workers (menu 0700159): a new worker is refused without its second surname, then saved with a phone and a note;
+        // it takes a training course and another name, is not deleted while it has work reports, and goes without them.
+        [Fact]
+        public void TrabajadorSeDaDeAltaModificaYBorra()
+        {
+            Abrir();
+            Sesion.Ejecutar(
+                "DELETE FROM PARTRA WHERE TRAORDEN = 99130",
+                "DELETE FROM TRABAJA4 WHERE TRAORDEN = 99130",
+                "DELETE FROM NET07TRABAJADORTELEFONOS WHERE TRAORDEN = 99130",
+                "DELETE FROM NET07TRABAJADOROBSERVACIONES WHERE TRAORDEN = 99130",
+                "DELETE FROM TRABAJAD WHERE TRAORDEN IN (99130, 99131)",
+                "INSERT INTO TRABAJAD (TRAORDEN, TRANOM) VALUES (99131, 'Otro')", // the record the screen moves to after the delete
+                "DELETE FROM CPOSTALE WHERE CPOSCOD = 99130",
+                "DELETE FROM PUETRA WHERE PUETRACOD = 'ZTRW'",
+                "INSERT INTO PUETRA (PUETRACOD, PUETRACAT) VALUES ('ZTRW', 'Peón de pruebas')",
+                "INSERT INTO CPOSTALE (CPOSCOD, CPOSACOD, CPOSPOB, CPOSREG) VALUES (99130, '99130', 'Villa de pruebas', 'Provincia de pruebas')",
+                "DELETE FROM CURSOS WHERE CURCOD = 99130",
+                "INSERT INTO CURSOS (CURCOD, CURDES) VALUES (99130, 'Prevención de pruebas')");
+            Form objTrabajador = ImputacionCostos.GetFormTrabajadorDatosPersonales();
+            Sesion.Respondiendo(() =>
+            {
+                objTrabajador.Show();
+                Evento(objTrabajador, "objZalvovexButtonNuevoTrabajador_Click");
+                Sesion.Control<WelriTor.ZalvovexNumericEditor>(objTrabajador, "objZalvovexNumericEditorCodigo").Value = 99130;
+                Sesion.Control<WelriTor.ZalvovexTextEditor>(objTrabajador, "objZalvovexTextEditorCategoria").Text = "ZTRW";
+                Sesion.Control<WelriTor.ZalvovexTextEditor>(objTrabajador, "objZalvovexTextEditorNombre").Text = "Juan";
+                Sesion.Control<WelriTor.ZalvovexTextEditor>(objTrabajador, "objZalvovexTextEditorApellido1").Text = "Pruebas";
+                Sesion.Control<WelriTor.ZalvovexTextEditor>(objTrabajador, "objZalvovexTextEditorPostal").Text = "99130";
+                Evento(objTrabajador, "objZalvovexTextEditorPostal_Leave");
+                Evento(objTrabajador, "objZalvovexButtonConfirmarTrabajador_Click");
+                Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM TRABAJAD WHERE TRAORDEN = 99130")));
+
+                Sesion.Control<WelriTor.ZalvovexTextEditor>(objTrabajador, "objZalvovexTextEditorApellido2").Text = "Segundo";
+                Evento(objTrabajador, "objZalvovexButtonLineaTel_Click");
+                Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(objTrabajador, "objZalvovexWinGridTelefonos").ActiveRow.Cells["TraTelNro"].Value = "600000000";
+                Evento(objTrabajador, "objZalvovexButtonLineaObs_Click");
+                Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(objTrabajador, "objZalvovexWinGridObservaciones").ActiveRow.Cells["TraObsTex"].Value = "Nota de pruebas";
+                Evento(objTrabajador, "objZalvovexButtonConfirmarTrabajador_Click");
+                Assert.Equal("Juan", Convert.ToString(Sesion.Valor("SELECT TRANOM FROM TRABAJAD WHERE TRAORDEN = 99130")).Trim());
+                Assert.Equal("600000000", Convert.ToString(Sesion.Valor("SELECT TRATELNRO FROM NET07TRABAJADORTELEFONOS WHERE TRAORDEN = 99130")).Trim());
+                Assert.Equal("Nota de pruebas", Convert.ToString(Sesion.Valor("SELECT TRAOBSTEX FROM NET07TRABAJADOROBSERVACIONES WHERE TRAORDEN = 99130")).Trim());
+
+                Sesion.Control<WelriTor.ZalvovexTextEditor>(objTrabajador, "objZalvovexTextEditorNombre").Text = "Pedro";
+                Evento(objTrabajador, "objZalvovexButtonNuevaLineaCursos_Click");
+                var objCurso = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(objTrabajador, "objZalvovexWinGridCursos").ActiveRow;
+                objCurso.Cells["TraFecEn"].Value = DateTime.Today;
+                objCurso.Cells["TraCurCod"].Value = 99130;
+                Evento(objTrabajador, "objZalvovexButtonConfirmarTrabajador_Click");
+                Assert.Equal("Pedro", Convert.ToString(Sesion.Valor("SELECT TRANOM FROM TRABAJAD WHERE TRAORDEN = 99130")).Trim());
+                Assert.Equal(99130, Convert.ToInt32(Sesion.Valor("SELECT TRACURCOD FROM TRABAJA4 WHERE TRAORDEN = 99130")));
+
+                Sesion.Ejecutar("INSERT INTO PARTRA (TRAORDEN, PFECH) VALUES (99130, CURRENT_DATE)");
+                Evento(objTrabajador, "objZalvovexButtonEliminarTrabajador_Click");
+                Assert.Equal(1, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM TRABAJAD WHERE TRAORDEN = 99130")));
+                Sesion.Ejecutar("DELETE FROM PARTRA WHERE TRAORDEN = 99130");
+                Sesion.Control<WelriTor.ZalvovexNumericEditor>(objTrabajador, "objZalvovexNumericEditorCodigo").Value = 99130;
+                Evento(objTrabajador, "objZalvovexNumericEditorCodigo_Leave_1");
+                Evento(objTrabajador, "objZalvovexButtonEliminarTrabajador_Click");
+                objTrabajador.Close();
+            }, Aceptar);
+            Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM TRABAJAD WHERE TRAORDEN = 99130")));
+            Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM TRABAJA4 WHERE TRAORDEN = 99130")));
+        }
+    }
+}
