@@ -11,7 +11,6 @@ using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win;
 
@@ -861,7 +860,9 @@ namespace Infragistics.Win.UltraWinGrid
             // Mono moves onto the template row while a list it shows is refilled (its position follows the added item
             // before the row for it exists): that is no user adding a row, and no item is added for it.
             if (List != null && List.Count > RowCount - 1) return;
-            base.OnUserAddedRow(e); var row = RowAt(e.Row.Index - 1); if (row != null) AfterRowInsert?.Invoke(this, new RowEventArgs(row)); }
+            base.OnUserAddedRow(e);
+            var row = RowAt(e.Row.Index - 1); if (row != null) AfterRowInsert?.Invoke(this, new RowEventArgs(row));
+        }
         protected override void OnRowValidating(DataGridViewCellCancelEventArgs e)
         {
             base.OnRowValidating(e);
