@@ -3,13 +3,17 @@
 # all the tests under Mono and Xvfb. Closes with the plain line "N passed, N failed".
 set -uo pipefail
 cd "$(dirname "$0")"
-export MONO_IOMAP=all
+export MONO_IOMAP=all LANG=C.UTF-8
 dotnet build ORATHOR.sln -nologo -v q -clp:ErrorsOnly || exit 1
 if [ -x .ci/start-db ]; then .ci/start-db || exit 1; fi
 # The program's own schema upgrade, as the README starts it (its first run stops at version 63).
 (cd 005_ORATHOR/bin/Debug && for _ in 1 2; do xvfb-run -a mono ORATHOR.exe CREACIONBBDD || exit 1; done) || exit 1
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
 log=$(mktemp)
-xvfb-run -a mono "$runner" tests/*/bin/Debug/*.Tests.dll -parallel none -noshadow 2>&1 | tee "$log"
+for dll in tests/*/bin/Debug/*.Tests.dll; do
+  # A test left waiting (a dialog nobody answers) ends its assembly's run, counted as one failure.
+  timeout -k 30 1200 xvfb-run -a mono "$runner" "$dll" -parallel none -noshadow 2>&1 | tee -a "$log"
+  [ "${PIPESTATUS[0]}" != 124 ] || echo "$dll timed out  Total: 1, Errors: 1, Failed: 0, Skipped: 0" | tee -a "$log"
+done
 awk -F'[:,]' '/Total: *[0-9]+, Errors/ { t+=$2; e+=$4; f+=$6; s+=$8 }
   END { printf "%d passed, %d failed, %d skipped\n", t-e-f-s, e+f, s; exit (e+f > 0 || t == 0) }' "$log"

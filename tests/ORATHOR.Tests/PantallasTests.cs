@@ -104,18 +104,20 @@ namespace ORATHOR.Tests
             }
         }
 
-        // Waits while the list's own search runs on its worker thread (the list refuses to close until it ends).
+        // Waits while the list's own search runs on its worker thread (the list refuses to close until it ends) and
+        // until the grid is filled through BeginInvoke (its caption then gives the count).
         private static void EsperarBusqueda(Form lista)
         {
             FieldInfo objBloqueada = typeof(Zalvovex.WinForms.Util.InitialForm).GetField("dontClose", BindingFlags.NonPublic | BindingFlags.Instance);
+            Label objTitulo = (Label)typeof(Zalvovex.WinForms.Util.InitialForm).GetField("captionLabel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lista);
+            Func<bool> buscando = () => (bool)objBloqueada.GetValue(lista) || objTitulo.Text.StartsWith("Realizando");
             DateTime dtLimite = DateTime.Now.AddSeconds(20);
             do
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
-            } while ((bool)objBloqueada.GetValue(lista) && DateTime.Now < dtLimite);
-            Application.DoEvents(); // the list fills its grid through BeginInvoke
-            Assert.False((bool)objBloqueada.GetValue(lista), "the list's search did not end");
+            } while (buscando() && DateTime.Now < dtLimite);
+            Assert.False(buscando(), "the list's search did not end");
         }
 
         // The province list finds a province by its name and deletes it (its confirmation answered Yes).
@@ -134,7 +136,8 @@ namespace ORATHOR.Tests
                 {
                     foreach (Form objAbierta in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (objAbierta is Zalvovex.Interfaces.Util.ZalvovexMessageBox) objAbierta.DialogResult = DialogResult.Yes;
+                        // The box returns the button clicked, not the form's DialogResult.
+                        if (objAbierta is Zalvovex.Interfaces.Util.ZalvovexMessageBox) Sesion.Todos(objAbierta).OfType<Button>().First(b => b.Text == "Si" || b.Text == "Aceptar").PerformClick();
                         if (objAbierta is Zalvovex.WinForms.Util.FormException)
                         {
                             sError = string.Join(" ", objAbierta.Controls.Cast<Control>().Select(c => c.Text));

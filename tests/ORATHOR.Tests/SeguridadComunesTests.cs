@@ -43,6 +43,7 @@ namespace ORATHOR.Tests
             XmlDocument objMenu = new XmlDocument();
             objMenu.Load(Configuration.getLeftMenuPath());
             List<string> asFallos = new List<string>();
+            List<Form> objAbiertas = menu.MdiChildren.ToList(); // left open by other tests
             foreach (XmlElement objOpcion in objMenu.SelectNodes("//Opcion[starts-with(@level, 'Seguridad.') or starts-with(@level, 'Comunes.')]"))
             {
                 string sOpcion = objOpcion.GetAttribute("tag"), sMensajes;
@@ -52,7 +53,7 @@ namespace ORATHOR.Tests
                 catch (Exception objError) { sMensajes = objError.ToString(); }
                 if (sMensajes != "" || menu.MdiChildren.Length == iAbiertas) asFallos.Add(sOpcion + ": " + sMensajes);
             }
-            foreach (Form objPantalla in menu.MdiChildren) objPantalla.Close();
+            Sesion.Respondiendo(() => { foreach (Form objPantalla in menu.MdiChildren.Except(objAbiertas)) objPantalla.Close(); }, f => f.Close());
             Assert.True(asFallos.Count == 0, string.Join("\n", asFallos));
         }
 

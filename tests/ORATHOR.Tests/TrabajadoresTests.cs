@@ -156,6 +156,7 @@ namespace ORATHOR.Tests
                 Evento(objTrabajador, "objZalvovexButtonEliminarTrabajador_Click");
                 objTrabajador.Close();
             }, Aceptar);
+            objTrabajador.Dispose(); // still open when the close's question was answered with saving
             Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM TRABAJAD WHERE TRAORDEN = 99130")));
             Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM TRABAJA4 WHERE TRAORDEN = 99130")));
         }
