@@ -22,7 +22,19 @@ namespace VelvoRia.Core.Instances
         /// </summary>
         private Hashtable controllersInstances = new Hashtable();
 
+        /// <summary>
+        /// The facade's number, its hash code and so its key in the registry. Mono gives an object the hash of its
+        /// address, which a new facade can share with one still registered; numbered, no two share a key.
+        /// </summary>
+        private readonly int facadeNumber = System.Threading.Interlocked.Increment(ref lastFacadeNumber);
+        private static int lastFacadeNumber;
+
         #endregion
+
+        public override int GetHashCode()
+        {
+            return facadeNumber;
+        }
 
         /// <summary>
         /// Each constructor registers the facade in _controllersFullInstances under GetHashCode();
