@@ -11,9 +11,11 @@ if [ -x .ci/start-db ]; then .ci/start-db || exit 1; fi
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
 log=$(mktemp)
 for dll in tests/*/bin/Debug/*.Tests.dll; do
-  # A test left waiting (a dialog nobody answers) ends its assembly's run, counted as one failure.
+  # A run that ends without its summary (a test left waiting past the limit, or the runtime aborting) counts as one
+  # failure; the runner itself gives 1 when tests failed.
   timeout -k 30 1200 xvfb-run -a mono "$runner" "$dll" -parallel none -noshadow 2>&1 | tee -a "$log"
-  [ "${PIPESTATUS[0]}" != 124 ] || echo "$dll timed out  Total: 1, Errors: 1, Failed: 0, Skipped: 0" | tee -a "$log"
+  rc=${PIPESTATUS[0]}
+  [ "$rc" -le 1 ] || echo "$dll ended with code $rc  Total: 1, Errors: 1, Failed: 0, Skipped: 0" | tee -a "$log"
 done
 awk -F'[:,]' '/Total: *[0-9]+, Errors/ { t+=$2; e+=$4; f+=$6; s+=$8 }
   END { printf "%d passed, %d failed, %d skipped\n", t-e-f-s, e+f, s; exit (e+f > 0 || t == 0) }' "$log"
