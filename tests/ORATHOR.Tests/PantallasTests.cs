@@ -166,5 +166,72 @@ namespace ORATHOR.Tests
                 Assert.False(core.existsProvincia(lCodigo));
             }
         }
+
+        private static void Pulsar(Form pantalla, string sBoton)
+        {
+            pantalla.MdiParent.Enabled = pantalla.Enabled = true; // Mono can leave them disabled after a dialog closes
+            Sesion.Control<WelriTor.ZalvovexButton>(pantalla, sBoton).PerformClick();
+        }
+
+        private static void Escribir(Form pantalla, string sEditor, string sTexto) => Sesion.Control<WelriTor.ZalvovexTextEditor>(pantalla, sEditor).Text = sTexto;
+
+        // A message box is answered with its accepting button, a question with Si.
+        private static void Aceptar(Form f) =>
+            Sesion.Todos(f).OfType<Button>().First(b => b.Text == "Aceptar" || b.Text == "OK" || b.Text == "Si").PerformClick();
+
+        // Scale configuration (menu 1000011): a scale of a company that does not exist is refused, one of company ZBAS is
+        // stored, listed and modified; its subdirectory of mixes without an origin scale is refused, one of aggregates
+        // is stored; both are deleted.
+        [Fact]
+        public void BasculasYSubdirectoriosSeConfiguran()
+        {
+            Sesion.Abrir();
+            Sesion.Ejecutar(
+                "DELETE FROM NET10BASCULASSD WHERE BASCODIGO = 'ZBAS'",
+                "DELETE FROM NET10BASCULAS WHERE BASCODIGO = 'ZBAS'",
+                "DELETE FROM ADMON1 WHERE ADCOD1 = 'ZBAS'",
+                "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZBAS'",
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZBAS', 'Empresa de basculas')",
+                "INSERT INTO ADMON1 (ADCOD1) VALUES ('ZBAS')");
+            Form pantalla = TercerosTests.Abrir("1000011", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_GESTION);
+            string sMensajes = Sesion.Respondiendo(() =>
+            {
+                Escribir(pantalla, "objZalvovexTextEditorCodigo", "ZBAS");
+                Escribir(pantalla, "objZalvovexTextEditorNombre", "Bascula de pruebas");
+                Escribir(pantalla, "objZalvovexTextEditorTipo", "E");
+                Escribir(pantalla, "objZalvovexTextEditorEmpresa", "ZNOEXISTE");
+                Pulsar(pantalla, "objZalvovexButtonGuardarBascula");
+                Assert.Null(Sesion.Valor("SELECT BASCODIGO FROM NET10BASCULAS WHERE BASCODIGO = 'ZBAS'"));
+                Escribir(pantalla, "objZalvovexTextEditorEmpresa", "ZBAS");
+                Pulsar(pantalla, "objZalvovexButtonGuardarBascula");
+                var objBasculas = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(pantalla, "objZalvovexWinGridBasculas");
+                Assert.Contains(objBasculas.Rows, r => Convert.ToString(r.Cells["Nombre"].Value).Trim() == "Bascula de pruebas");
+                Escribir(pantalla, "objZalvovexTextEditorNombre", "Bascula modificada");
+                Pulsar(pantalla, "objZalvovexButtonGuardarBascula");
+                Assert.Equal("Bascula modificada", Convert.ToString(Sesion.Valor("SELECT BASNOMBRE FROM NET10BASCULAS WHERE BASCODIGO = 'ZBAS'")).Trim());
+
+                Escribir(pantalla, "objZalvovexTextEditorSubdirectorio", "SDPRU");
+                Escribir(pantalla, "objZalvovexTextEditorTipoArchivo", "AGL");
+                Escribir(pantalla, "objZalvovexTextEditorCentroCostos", "ZBAS");
+                Escribir(pantalla, "objZalvovexTextEditorClientes", "101,102");
+                Pulsar(pantalla, "objZalvovexButtonGuardarSubdirectorio");
+                Assert.Null(Sesion.Valor("SELECT BASSDCOD FROM NET10BASCULASSD WHERE BASCODIGO = 'ZBAS'"));
+                Escribir(pantalla, "objZalvovexTextEditorTipoArchivo", "ARI");
+                Pulsar(pantalla, "objZalvovexButtonGuardarSubdirectorio");
+                Assert.Equal("ARI 101,102", Convert.ToString(Sesion.Valor("SELECT TRIM(BASSDTIPO) || ' ' || TRIM(BASSDCLIENTE) FROM NET10BASCULASSD WHERE BASCODIGO = 'ZBAS' AND BASSDCOD = 'SDPRU'")));
+                // Chosen again from the lists, as a click does, the scale and its subdirectory come back into the editors.
+                objBasculas.Rows.First(r => Convert.ToString(r.Cells["Codigo"].Value).Trim() == "ZBAS").Activate();
+                Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(pantalla, "objZalvovexWinGridSubdirectorios").Rows.Single().Activate();
+                Assert.Equal(new[] { "Bascula modificada", "ARI" }, new[] { Sesion.Control<WelriTor.ZalvovexTextEditor>(pantalla, "objZalvovexTextEditorNombre").Text, Sesion.Control<WelriTor.ZalvovexTextEditor>(pantalla, "objZalvovexTextEditorTipoArchivo").Text });
+                Pulsar(pantalla, "objZalvovexButtonBorrarSubdirectorio");
+                Assert.Null(Sesion.Valor("SELECT BASSDCOD FROM NET10BASCULASSD WHERE BASCODIGO = 'ZBAS'"));
+                Pulsar(pantalla, "objZalvovexButtonBorrarBascula");
+                Assert.Null(Sesion.Valor("SELECT BASCODIGO FROM NET10BASCULAS WHERE BASCODIGO = 'ZBAS'"));
+            }, Aceptar);
+            TercerosTests.Cerrar(pantalla);
+            Assert.Contains("El código de empresa no existe", sMensajes);
+            Assert.Contains("Debe ingresar el código de báscula origen", sMensajes);
+            Sesion.Ejecutar("DELETE FROM ADMON1 WHERE ADCOD1 = 'ZBAS'", "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZBAS'");
+        }
     }
 }
