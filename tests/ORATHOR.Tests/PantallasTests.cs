@@ -196,6 +196,7 @@ namespace ORATHOR.Tests
             Form pantalla = TercerosTests.Abrir("1000011", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_GESTION);
             string sMensajes = Sesion.Respondiendo(() =>
             {
+                Pulsar(pantalla, "objZalvovexButtonNuevaBascula"); // the list shows the first scale stored, if any
                 Escribir(pantalla, "objZalvovexTextEditorCodigo", "ZBAS");
                 Escribir(pantalla, "objZalvovexTextEditorNombre", "Bascula de pruebas");
                 Escribir(pantalla, "objZalvovexTextEditorTipo", "E");
@@ -232,6 +233,60 @@ namespace ORATHOR.Tests
             Assert.Contains("El código de empresa no existe", sMensajes);
             Assert.Contains("Debe ingresar el código de báscula origen", sMensajes);
             Sesion.Ejecutar("DELETE FROM ADMON1 WHERE ADCOD1 = 'ZBAS'", "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZBAS'");
+        }
+    
+        // Aggregates and mixes (menu 1000012): a delivery note of scale ZARI's aggregates subdirectory for a customer neither in
+        // the subdirectory's list nor related to an ORATHOR customer is refused; one for a listed customer, sent to cost centre
+        // 99021 (the works field), is stored with its net weight, written as a transfer of the article to that cost centre, and listed.
+        [Fact]
+        public void AlbaranesDeBasculaDeAridosSeRegistran()
+        {
+            Sesion.Abrir();
+            string[] asLimpiar = {
+                "DELETE FROM INTART1 WHERE LIARTCOD = 'ZARIGRAVA'",
+                "DELETE FROM NET10BASCULAALBARANES WHERE BASCODIGO = 'ZARI'",
+                "DELETE FROM NET10BASCULASSD WHERE BASCODIGO = 'ZARI'",
+                "DELETE FROM NET10BASCULAS WHERE BASCODIGO = 'ZARI'",
+                "DELETE FROM ADMON2 WHERE ADCOD1 = 'ZARI'",
+                "DELETE FROM ADMON1 WHERE ADCOD1 IN ('ZARI', '99021')",
+                "DELETE FROM GARTICUL WHERE EMIBCOD = 'ZARI'",
+                "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZARI'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar(
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZARI', 'Empresa de aridos')",
+                "INSERT INTO ADMON1 (ADCOD1) VALUES ('ZARI')",
+                "INSERT INTO ADMON1 (ADCOD1) VALUES ('99021')",
+                "INSERT INTO ADMON2 (ADCOD1, ADCOD2) VALUES ('ZARI', 'ZARIGRAVA')",
+                "INSERT INTO GARTICUL (EMIBCOD, ARTCOD, ARTDES, ARTEST) VALUES ('ZARI', 'ZARIGRAVA', 'Grava', 'Activo')",
+                "INSERT INTO NET10BASCULAS (BASCODIGO, BASNOMBRE, BASEMPRESA, BASTIPO) VALUES ('ZARI', 'Bascula de aridos', 'ZARI', 'E')",
+                "INSERT INTO NET10BASCULASSD (BASCODIGO, BASSDCOD, BASSDTIPO, BASSDCC, BASSDCLIENTE, BASSDFACB) VALUES ('ZARI', 'SDA', 'ARI', 'ZARI', '4401', 'N')");
+            Form pantalla = TercerosTests.Abrir("1000012", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_GESTION);
+            string sMensajes = Sesion.Respondiendo(() =>
+            {
+                Escribir(pantalla, "objZalvovexTextEditorBascula", "ZARI");
+                Escribir(pantalla, "objZalvovexTextEditorSubdirectorio", "SDA");
+                Escribir(pantalla, "objZalvovexTextEditorTipo", "S");
+                Escribir(pantalla, "objZalvovexTextEditorArticulo", "ZARIGRAVA");
+                Escribir(pantalla, "objZalvovexTextEditorDesArticulo", "Grava");
+                Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(pantalla, "objZalvovexDateTimeEditorFecha").Value = new DateTime(2099, 4, 2);
+                Sesion.Control<WelriTor.ZalvovexNumericEditor>(pantalla, "objZalvovexNumericEditorNumero").Value = 7;
+                Sesion.Control<WelriTor.ZalvovexNumericEditor>(pantalla, "objZalvovexNumericEditorObra").Value = 99021;
+                Sesion.Control<WelriTor.ZalvovexNumericEditor>(pantalla, "objZalvovexNumericEditorPesoBruto").Value = 30.5m;
+                Sesion.Control<WelriTor.ZalvovexNumericEditor>(pantalla, "objZalvovexNumericEditorPesoTara").Value = 10m;
+                foreach (int iCliente in new[] { 4402, 4401 })
+                {
+                    Sesion.Control<WelriTor.ZalvovexNumericEditor>(pantalla, "objZalvovexNumericEditorCliente").Value = iCliente;
+                    Pulsar(pantalla, "objZalvovexButtonGuardar");
+                    Assert.Equal(iCliente == 4401 ? 1 : 0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM NET10BASCULAALBARANES WHERE BASCODIGO = 'ZARI'")));
+                }
+                var objAlbaranes = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(pantalla, "objZalvovexWinGridAlbaranes");
+                Assert.Contains(objAlbaranes.Rows, r => Convert.ToString(r.Cells["Bascula"].Value) == "ZARI" && Convert.ToString(r.Cells["Numero"].Value) == "7");
+            }, Aceptar);
+            TercerosTests.Cerrar(pantalla);
+            Assert.Contains("No existe el código de cliente Orathor para el cliente externo 4402", sMensajes);
+            Assert.Equal(20.5m, Convert.ToDecimal(Sesion.Valor("SELECT BASPESONETO FROM NET10BASCULAALBARANES WHERE BASCODIGO = 'ZARI' AND BASALBNUM = 7")));
+            Assert.Equal("99021 20.5", Convert.ToString(Sesion.Valor("SELECT TRIM(LIIDAD1) || ' ' || LIARTUNI FROM INTART1 WHERE LIARTCOD = 'ZARIGRAVA'")));
+            Sesion.Ejecutar(asLimpiar);
         }
     }
 }
