@@ -189,6 +189,8 @@ namespace VelvoRia.WinForms.ModuloGestion.Plantas
             this.objZalvovexWinGridAlbaranes.Location = new System.Drawing.Point(12, 42);
             this.objZalvovexWinGridAlbaranes.Size = new System.Drawing.Size(900, 200);
             this.objZalvovexWinGridAlbaranes.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
+            this.objZalvovexWinGridAlbaranes.DisplayLayout.Override.AllowAddNew = Infragistics.Win.UltraWinGrid.AllowAddNew.No;
+            this.objZalvovexWinGridAlbaranes.DisplayLayout.Override.AllowDelete = Infragistics.Win.DefaultableBoolean.False;
             this.objZalvovexWinGridAlbaranes.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
             this.Controls.Add(this.objZalvovexWinGridAlbaranes);
             // 

@@ -406,6 +406,8 @@ namespace VelvoRia.WinForms.ModuloGestion.Plantas
             grid.Location = new System.Drawing.Point(x, y);
             grid.Size = new System.Drawing.Size(ancho, alto);
             grid.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
+            grid.DisplayLayout.Override.AllowAddNew = Infragistics.Win.UltraWinGrid.AllowAddNew.No;
+            grid.DisplayLayout.Override.AllowDelete = Infragistics.Win.DefaultableBoolean.False;
             grid.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
             this.Controls.Add(grid);
             return grid;

@@ -243,6 +243,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Costo
             this.objZalvovexWinGridNovedades.Name = "objZalvovexWinGridNovedades";
             this.objZalvovexWinGridNovedades.Location = new System.Drawing.Point(12, 72);
             this.objZalvovexWinGridNovedades.Size = new System.Drawing.Size(836, 380);
+            this.objZalvovexWinGridNovedades.DisplayLayout.Override.AllowAddNew = Infragistics.Win.UltraWinGrid.AllowAddNew.No;
+            this.objZalvovexWinGridNovedades.DisplayLayout.Override.AllowDelete = Infragistics.Win.DefaultableBoolean.False;
             this.objZalvovexWinGridNovedades.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             // 
             // FormCostosDelPersonal
