@@ -90,7 +90,6 @@ namespace VelvoRia.WinForms.ModuloGestion.Plantas
                 objAlbaran.EmpresaBascula = objBascula.Empresa.Trim();
                 objAlbaran.TipoArchivo = objSub.TipoArchivo.Trim();
                 objAlbaran.CCSubD = objSub.CodCentroCostos.Trim();
-                objAlbaran.CodArticuloORA = objAlbaran.CodArticulo;
                 objAlbaran.EsAglomerado = !objAlbaran.TipoArchivo.Equals("ARI");
                 // Mixes are written as the components of their formula.
                 objAlbaran.FueDescompuesto = objAlbaran.EsAglomerado ? "S" : "N";
