@@ -43,6 +43,8 @@ namespace VelvoRia.WinForms.ModuloContabilidad.ConfiguracionContable.Ficheros
 
         private void Copiar()
         {
+            foreach (TextBox caja in new[] { textBoxEmpresaOrigen, textBoxEjercicioOrigen, textBoxEmpresaDestino, textBoxEjercicioDestino })
+                if (caja.Text.Trim().Length == 0) { Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(this, "Debe introducir la empresa y el ejercicio de origen y de destino.", Text); return; }
             BBDD objBBDD = BBDDOrathor.GetConexionPrincipal();
             try
             {
