@@ -873,6 +873,14 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos
             this.objZalvovexButtonEliminar.Name = "objZalvovexButtonEliminar";
             this.objZalvovexButtonEliminar.Size = new System.Drawing.Size(84, 23);
             this.objZalvovexButtonEliminar.Text = "Eliminar";
+            this.objZalvovexButtonConfirmar.Location = new System.Drawing.Point(288, 6);
+            this.objZalvovexButtonConfirmar.Name = "objZalvovexButtonConfirmar";
+            this.objZalvovexButtonConfirmar.Size = new System.Drawing.Size(90, 23);
+            this.objZalvovexButtonConfirmar.Text = "Confirmar";
+            this.objZalvovexButtonRefrescar.Location = new System.Drawing.Point(378, 6);
+            this.objZalvovexButtonRefrescar.Name = "objZalvovexButtonRefrescar";
+            this.objZalvovexButtonRefrescar.Size = new System.Drawing.Size(85, 23);
+            this.objZalvovexButtonRefrescar.Text = "Refrescar";
             this.objZalvovexButtonFicherosAdjuntos.Location = new System.Drawing.Point(8, 29);
             this.objZalvovexButtonFicherosAdjuntos.Name = "objZalvovexButtonFicherosAdjuntos";
             this.objZalvovexButtonFicherosAdjuntos.Size = new System.Drawing.Size(114, 23);
@@ -981,6 +989,8 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos
             this.objZalvovexButtonBusquedaCodigoProducto.Click += new System.EventHandler(this.objZalvovexButtonBusquedaCodigoProducto_Click);
             this.objZalvovexButtonBusquedaCodigoPromocion.Click += new System.EventHandler(this.objZalvovexButtonBusquedaCodigoPromocion_Click);
             this.objZalvovexButtonEliminar.Click += new System.EventHandler(this.objZalvovexButtonEliminar_Click);
+            this.objZalvovexButtonConfirmar.Click += new System.EventHandler(this.objZalvovexButtonConfirmar_Click);
+            this.objZalvovexButtonRefrescar.Click += new System.EventHandler(this.objZalvovexButtonRefrescar_Click);
             this.objZalvovexButtonFicherosAdjuntos.Click += new System.EventHandler(this.objZalvovexButtonFicherosAdjuntos_Click);
             this.objZalvovexButtonImagenesAdjuntas.Click += new System.EventHandler(this.objZalvovexButtonImagenesAdjuntas_Click);
             this.objZalvovexButtonNuevaLinea.Click += new System.EventHandler(this.objZalvovexButtonNuevaLinea_Click);
@@ -1008,6 +1018,8 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos
             this.Controls.Add(this.objZalvovexPanelProductos);
             this.Controls.Add(this.objZalvovexUltraPictureBoxImagenPreliminar);
             this.Controls.Add(this.objZalvovexButtonNuevoRegistro);
+            this.Controls.Add(this.objZalvovexButtonRefrescar);
+            this.Controls.Add(this.objZalvovexButtonConfirmar);
             this.Controls.Add(this.objZalvovexButtonEliminar);
             this.Controls.Add(this.objZalvovexButtonUltimo);
             this.Controls.Add(this.objZalvovexButtonAdelante);
