@@ -69,9 +69,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
             objZalvovexTextEditorPostal.Text = string.Empty;
             objZalvovexTextEditorPoblacion.Text = string.Empty;
             objZalvovexTextEditorProvincia.Text = string.Empty;
-            // Both combos go back to value 0. The validation treats index 0 as no choice made.
-            objZalvovexComboEditorFormacion.Value = 0;
-            objZalvovexComboEditorSituacionFam.Value = 0;
+            // Both combos go back to index 0, their empty entry (as NuevoRegistro leaves them).
+            objZalvovexComboEditorFormacion.SelectedIndex = 0;
+            objZalvovexComboEditorSituacionFam.SelectedIndex = 0;
             objZalvovexUltraPictureBoxImagenPreliminar.Image = null;
         }
         /// <summary>
