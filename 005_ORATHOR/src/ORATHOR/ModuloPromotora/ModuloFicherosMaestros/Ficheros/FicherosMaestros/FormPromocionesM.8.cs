@@ -269,6 +269,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 			objZalvovexTextEditorDescripcionFase.Text = string.Empty;
 			objZalvovexTextEditorDescripcionPostal.Text = string.Empty;
 			objZalvovexTextEditorPostal.Text = string.Empty;
+			sCodPost = string.Empty;
 			objZalvovexTextEditorProvincia.Text = string.Empty;
 			objshmTextEditorPais.Text = string.Empty;
 			objZalvovexTextEditorDescripcionBanco.Text = string.Empty;
