@@ -91,6 +91,33 @@ namespace ORATHOR.Tests
             Assert.Equal("Proveedor", objBBDD.ExecuteString("SELECT CTADES FROM PLANCTAS WHERE EMIBCOD = 'B2D' AND EJCOD = '2100' AND CTACOD = '4000001'").Trim());
         }
 
+        // The copy opened from the menu (0400121) refuses an empty destination, as the other screens refuse empty fields:
+        // nothing is copied into company '' and year ''.
+        [Fact]
+        public void ElPlanDeCuentasNoSeCopiaSinDestino()
+        {
+            BBDD objBBDD = Sesion();
+            objBBDD.ExecuteNonQuery("DELETE FROM PLANCTAS WHERE EMIBCOD = 'B2V' OR (CTACOD = '5720099' AND COALESCE(TRIM(EMIBCOD), '') = '')");
+            objBBDD.ExecuteNonQuery("INSERT INTO PLANCTAS (EMIBCOD, EJCOD, CTACOD, CTADES) VALUES ('B2V', '2099', '5720099', 'Banco')");
+            Form objCopia = TercerosTests.Abrir("0400121", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_CONTABILIDAD);
+            try
+            {
+                TextBox[] aoCajas = objCopia.Controls.OfType<TextBox>().ToArray();
+                aoCajas[0].Focus();
+                aoCajas[0].Text = "B2V"; // typed in the source boxes, the destination left empty
+                aoCajas[1].Focus();
+                aoCajas[1].Text = "2099";
+                string sDialogos = global::ORATHOR.Tests.Sesion.Respondiendo(objCopia.Controls.OfType<Button>().Single().PerformClick, f => f.Close());
+                Assert.Contains("Debe introducir", sDialogos);
+                Assert.Equal(0L, objBBDD.ExecuteInt64("SELECT COUNT(*) FROM PLANCTAS WHERE CTACOD = '5720099' AND COALESCE(TRIM(EMIBCOD), '') = ''"));
+            }
+            finally
+            {
+                objBBDD.ExecuteNonQuery("DELETE FROM PLANCTAS WHERE EMIBCOD = 'B2V' OR (CTACOD = '5720099' AND COALESCE(TRIM(EMIBCOD), '') = '')");
+                TercerosTests.Cerrar(objCopia);
+            }
+        }
+
         // The annual accounts add each account's entries of the year into its lines and up to the result, and print.
         [Fact]
         public void LasCuentasAnualesSumanLosApuntesDelEjercicioYSeImprimen()

@@ -128,6 +128,48 @@ namespace ORATHOR.Tests
             Cerrar(objPromociones);
         }
 
+        // Developments (menu "Promociones modo administrador"): two new developments typed one after the other, the second
+        // in the postal code the first was given, are saved each with that postal code (the second's was not looked up).
+        [Fact]
+        public void DosPromocionesSeguidasGuardanCadaUnaSuCodigoPostal()
+        {
+            string[] asLimpiar = {
+                "DELETE FROM FECENTRP WHERE PROMCOD IN ('ZPS1', 'ZPS2')",
+                "DELETE FROM PROMOCIO WHERE PROMCOD IN ('ZPS1', 'ZPS2')",
+                "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZPS'",
+                "DELETE FROM CPOSTALE WHERE CPOSCOD = 99003",
+                "DELETE FROM ZONAS WHERE ZONCOD = 'ZPSZ'",
+                "DELETE FROM FASES WHERE FASCOD = 'ZPSF'",
+                "DELETE FROM AGENCIAS WHERE BANCOD = 'ZPSB'",
+                "DELETE FROM BANCOS WHERE BANCOD = 'ZPSB'" };
+            Abrir();
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar(
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZPS', 'Empresa de pruebas')",
+                "INSERT INTO CPOSTALE (CPOSCOD, CPOSPOB, CPOSACOD) VALUES (99003, 'Pruebas', 'Z9903')",
+                "INSERT INTO ZONAS (ZONCOD, ZONDEN) VALUES ('ZPSZ', 'Zona de pruebas')",
+                "INSERT INTO FASES (FASCOD, FASDEN) VALUES ('ZPSF', 'Fase de pruebas')",
+                "INSERT INTO BANCOS (BANCOD, BANDEN) VALUES ('ZPSB', 'Banco de pruebas')",
+                "INSERT INTO AGENCIAS (BANCOD, AGECOD) VALUES ('ZPSB', 'ZPSA')");
+            Form objPromociones = Menu("0800108", Loader.MODULO_PROMOTORA);
+            try
+            {
+                foreach (string sPromocion in new[] { "ZPS1", "ZPS2" })
+                {
+                    Responder(() => Teclear(objPromociones, "objZalvovexTextEditorCodigoPromocion", sPromocion, "objZalvovexTextEditorLecturaPromocion"), "Si");
+                    foreach (var (sEditor, sValor, sSiguiente) in new[] { ("LecturaPromocion", "Nueva", "Empresa"), ("Empresa", "ZPS", "Postal"), ("Postal", "Z9903", "Zona"), ("Zona", "ZPSZ", "Fase"), ("Fase", "ZPSF", "Banco"), ("Banco", "ZPSB", "Agencia"), ("Agencia", "ZPSA", "LecturaPromocion") })
+                        Responder(() => Teclear(objPromociones, "objZalvovexTextEditor" + sEditor, sValor, "objZalvovexTextEditor" + sSiguiente), "Si");
+                    Responder(Control<Button>(objPromociones, "objZalvovexButtonConfirmarPromocion").PerformClick, "Si");
+                }
+                Assert.Equal(new[] { 99003, 99003 }, new[] { "ZPS1", "ZPS2" }.Select(s => Convert.ToInt32(Sesion.Valor("SELECT PROMCPCOD FROM PROMOCIO WHERE PROMCOD = '" + s + "'"))).ToArray());
+            }
+            finally
+            {
+                Cerrar(objPromociones);
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
         // Reservations (menu "Disponibilidades"): the free products of a development the user's sales group sells are
         // listed with their price.
         [Fact]
@@ -287,23 +329,51 @@ namespace ORATHOR.Tests
             Cerrar(objProductos);
         }
 
-        // Rentals: the product's rental price is worked out in its own dialog as base price plus furniture plus purchases,
-        // and the product screen takes it once the dialog is confirmed and left.
+        // Types the text into the editor as the user does: enters it, types, and tabs on to the next control.
+        private static void Teclear(Form objPantalla, string sEditor, string sTexto, string sSiguiente)
+        {
+            Control objEditor = Control<Control>(objPantalla, sEditor);
+            objEditor.Focus();
+            objEditor.Text = sTexto;
+            Control<Control>(objPantalla, sSiguiente).Focus();
+        }
+
+        // Products (menu "Productos modo administrador"): the product's rental price is worked out in its own dialog as base
+        // price plus furniture plus purchases, the product screen takes it once the dialog is confirmed and left, and its
+        // Confirm saves it with the product (650, then 725).
         [Fact]
-        public void ElPrecioDeAlquilerSumaBaseMueblesYCompras()
+        public void ElPrecioDeAlquilerSumaBaseMueblesYComprasYSeGuardaConElProducto()
         {
             Preparar();
-            Form objProductos = Mostrar(Ficheros.getFormProductos(true, true, "ZPRU01", null, null));
-            Sesion.Respondiendo(() => Control<Button>(objProductos, "objZalvovexButtonPrecioAlquiler").PerformClick(), objDialogo =>
+            Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'ZP'", "INSERT INTO IVAS (IVASCOD, IVASDES, IVASPOR) VALUES ('ZP', 'General', 21)",
+                "UPDATE PRODUCTO SET PRODT = 'LIB', VENTAALQUILER = 'Alquiler', PRODPORTAL = '1', PRODBLOQUE = 1, PRODIVA = 'ZP' WHERE PRODCOD = 'ZPRU01'");
+            Form objProductos = Menu("0800110", Loader.MODULO_PROMOTORA);
+            try
             {
-                Control<WelriTor.ZalvovexCurrencyEditor>(objDialogo, "objZalvovexCurrencyEditorPrecioBase").Value = 500m;
-                Control<WelriTor.ZalvovexCurrencyEditor>(objDialogo, "objZalvovexCurrencyEditorImporteMuebles").Value = 50m;
-                Control<WelriTor.ZalvovexCurrencyEditor>(objDialogo, "objZalvovexCurrencyEditorImporteCompras").Value = 100m;
-                Control<Button>(objDialogo, "objZalvovexButtonConfirmarProveedor").PerformClick();
-                Control<Button>(objDialogo, "objZalvovexButtonSalir").PerformClick();
-            });
-            Assert.Equal(650m, Control<WelriTor.ZalvovexCurrencyEditor>(objProductos, "objZalvovexCurrencyEditorPrecioAlquiler").Value);
-            Cerrar(objProductos);
+                Responder(() => Teclear(objProductos, "objZalvovexTextEditorCodigoProducto", "ZPRU01", "objZalvovexTextEditorCodigoPromocion"), "Si");
+                foreach (decimal decBase in new[] { 500m, 575m })
+                {
+                    Sesion.Respondiendo(() => Control<Button>(objProductos, "objZalvovexButtonPrecioAlquiler").PerformClick(), objDialogo =>
+                    {
+                        foreach (var (sEditor, decImporte) in new[] { ("PrecioBase", decBase), ("ImporteMuebles", 50m), ("ImporteCompras", 100m) })
+                        {
+                            Control objEditor = Control<Control>(objDialogo, "objZalvovexCurrencyEditor" + sEditor);
+                            objEditor.Focus();
+                            objEditor.Text = decImporte.ToString();
+                        }
+                        Control<Button>(objDialogo, "objZalvovexButtonConfirmarProveedor").PerformClick();
+                        Control<Button>(objDialogo, "objZalvovexButtonSalir").PerformClick();
+                    });
+                    Assert.Equal(decBase + 150m, Control<WelriTor.ZalvovexCurrencyEditor>(objProductos, "objZalvovexCurrencyEditorPrecioAlquiler").Value);
+                    Responder(Control<Button>(objProductos, "objZalvovexButtonConfirmar").PerformClick, "Si");
+                    Assert.Equal(decBase + 150m, Convert.ToDecimal(Sesion.Valor("SELECT PRODPVALQ FROM PRODUCTO WHERE PRODCOD = 'ZPRU01'")));
+                }
+            }
+            finally
+            {
+                Cerrar(objProductos);
+                Sesion.Ejecutar("UPDATE PRODUCTO SET PRODIVA = NULL WHERE PRODCOD = 'ZPRU01'", "DELETE FROM IVAS WHERE IVASCOD = 'ZP'");
+            }
         }
 
         // A product's files of one type are listed apart from its others, and the one chosen is deleted (its

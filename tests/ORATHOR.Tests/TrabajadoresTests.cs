@@ -160,5 +160,42 @@ namespace ORATHOR.Tests
             Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM TRABAJAD WHERE TRAORDEN = 99130")));
             Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM TRABAJA4 WHERE TRAORDEN = 99130")));
         }
+
+        // Workers (menu 0700159): a new worker whose code is typed and left, saved without touching its family situation
+        // and schooling, is saved with neither.
+        [Fact]
+        public void TrabajadorNuevoSeGuardaSinSituacionFamiliarNiFormacion()
+        {
+            Abrir();
+            string[] asLimpiar = { "DELETE FROM TRABAJAD WHERE TRAORDEN = 99133", "DELETE FROM PUETRA WHERE PUETRACOD = 'ZTRF'", "DELETE FROM CPOSTALE WHERE CPOSCOD = 99133" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO PUETRA (PUETRACOD, PUETRACAT) VALUES ('ZTRF', 'Peon de pruebas')",
+                "INSERT INTO CPOSTALE (CPOSCOD, CPOSACOD, CPOSPOB, CPOSREG) VALUES (99133, '99133', 'Villa de pruebas', 'Provincia de pruebas')");
+            Form objTrabajador = TercerosTests.Abrir("0700159", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_IMPUTACIONCOSTOS);
+            try
+            {
+                Sesion.Respondiendo(() =>
+                {
+                    Sesion.Control<Button>(objTrabajador, "objZalvovexButtonNuevoTrabajador").PerformClick();
+                    foreach (var (sEditor, sTexto, sSiguiente) in new[] { ("objZalvovexNumericEditorCodigo", "99133", "objZalvovexTextEditorCategoria"), ("objZalvovexTextEditorCategoria", "ZTRF", "objZalvovexTextEditorNombre"),
+                        ("objZalvovexTextEditorNombre", "Luis", "objZalvovexTextEditorApellido1"), ("objZalvovexTextEditorApellido1", "Pruebas", "objZalvovexTextEditorApellido2"), ("objZalvovexTextEditorApellido2", "Segundo", "objZalvovexTextEditorPostal"),
+                        ("objZalvovexTextEditorPostal", "99133", "objZalvovexTextEditorNombre") })
+                    {
+                        Control objEditor = Sesion.Control<Control>(objTrabajador, sEditor);
+                        objEditor.Focus();
+                        objEditor.Text = sTexto;
+                        Sesion.Control<Control>(objTrabajador, sSiguiente).Focus();
+                    }
+                    Sesion.Control<Button>(objTrabajador, "objZalvovexButtonConfirmarTrabajador").PerformClick();
+                }, Aceptar);
+                Assert.Equal("Luis", Convert.ToString(Sesion.Valor("SELECT TRANOM FROM TRABAJAD WHERE TRAORDEN = 99133")).Trim());
+                Assert.Equal(new object[] { DBNull.Value, DBNull.Value }, new[] { Sesion.Valor("SELECT TRASITFA FROM TRABAJAD WHERE TRAORDEN = 99133"), Sesion.Valor("SELECT TRAFOR FROM TRABAJAD WHERE TRAORDEN = 99133") });
+            }
+            finally
+            {
+                TercerosTests.Cerrar(objTrabajador);
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
     }
 }
