@@ -453,5 +453,55 @@ namespace ORATHOR.Tests
                 Assert.Equal("1", Sesion.Valor("SELECT COUNT(*) FROM USERSG WHERE USERCOD = 'ZPRUUSU'").ToString());
             }
         }
+
+        // Template printing (menu 0200144), purchase orders: an order printed with the shipped template "Pedidos de Compra
+        // con Precios (estilo 01)" (as CREACIONBBDD stored it) writes the order's lines, not only its header and total.
+        [Fact]
+        public void UnPedidoSeImprimeConSusLineasEnLaPlantilla()
+        {
+            ComoAlArrancar();
+            string[] asLimpiar = { "DELETE FROM PEDILIN WHERE PEEMP = 'ZPCO'", "DELETE FROM PEDICAB WHERE PEEMP = 'ZPCO'", "DELETE FROM GARTICUL WHERE EMIBCOD = 'ZPCO'", "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZPCO'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZPCO', 'Empresa de pedidos')",
+                "INSERT INTO GARTICUL (ARTCOD, EMIBCOD, ARTDES) VALUES ('ZPCO01', 'ZPCO', 'Ladrillo macizo')",
+                "INSERT INTO PEDICAB (PEEMP, PECONT, PEFEC, PEFECENT, PENOM) VALUES ('ZPCO', 1, CURRENT_DATE, CURRENT_DATE, 'Proveedor de pedidos')",
+                "INSERT INTO PEDILIN (PEEMP, PECONT, PELCONT, PELCODART, PELUNI, PELPRECIO, PELDTO, PELIMPORTE, PELDL) VALUES ('ZPCO', 1, 1, 'ZPCO01', 40, 2.5, 10, 90, 0)");
+            string sPlantilla = Convert.ToString(Sesion.Valor("SELECT CODIGO FROM NETPLANTILLASWORD WHERE NOMBREDOCUMENTO = 'PedCompraConPrecios_01.rtf'"));
+            // Where the screen writes the document (the program's temporary folder beside the user's application data).
+            string sDocumento = Path.Combine(Directory.GetParent(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)).FullName, "ZALVOVEX", "Temp", "PedidoDeCompra_1.HTML");
+            Directory.CreateDirectory(Path.GetDirectoryName(sDocumento));
+            File.Delete(sDocumento);
+            FormMenuPrincipal menu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
+            menu.Enabled = true;
+            menu.Show();
+            Loader.execute("0200144", Loader.MODULO_COMUNES);
+            Form pantalla = menu.MdiChildren.Last();
+            try
+            {
+                Sesion.Control<Infragistics.Win.UltraWinTabControl.UltraTabControl>(pantalla, "objZalvovexTabControl").Tabs[2].Selected = true;
+                Sesion.Control<WelriTor.ZalvovexComboEditor>(pantalla, "objZalvovexComboEditorArchivoP").SelectedIndex = 4; // HTML
+                foreach (var (sEditor, sValor) in new[] { ("EmpresaPed", "ZPCO"), ("CodPlantillaPed", sPlantilla), ("NumDesdePed", "1"), ("NumHastaPed", "1") })
+                {
+                    Control objEditor = Sesion.Control<Control>(pantalla, "objZalvovexTextEditor" + sEditor);
+                    objEditor.Focus();
+                    objEditor.Text = sValor;
+                    Sesion.Control<Control>(pantalla, "objZalvovexButtonImprimir3").Focus();
+                }
+                string sDialogos = "";
+                // The screen opens the written document with the program the system gives its type; none does here.
+                try { sDialogos = Sesion.Respondiendo(Sesion.Control<Button>(pantalla, "objZalvovexButtonImprimir3").PerformClick, f => f.Close()); }
+                catch (System.ComponentModel.Win32Exception) { }
+                Assert.True(File.Exists(sDocumento), sDialogos);
+                // The line: concept, discount, units, price and amount.
+                Assert.Contains(string.Join("\t", "ZPCO01 Ladrillo macizo", 10m.ToString("N"), 40m.ToString("N"), 2.5m.ToString("N"), 90m.ToString("N")), File.ReadAllText(sDocumento));
+            }
+            finally
+            {
+                Sesion.Respondiendo(pantalla.Close, f => f.Close());
+                menu.Hide();
+                Sesion.Ejecutar(asLimpiar);
+                File.Delete(sDocumento);
+            }
+        }
     }
 }
