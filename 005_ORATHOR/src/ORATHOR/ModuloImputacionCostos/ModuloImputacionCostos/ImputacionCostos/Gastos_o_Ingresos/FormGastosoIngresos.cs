@@ -63,6 +63,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 		public FormGastosoIngresos()
 		{
 			InitializeComponent();
+			InitializeForm();
 			Zalvovex.WinForms.Util.Regionalizar.recorrerControles(this, "0700131", DatosUser.Idioma);
             
 			setScreenId();
@@ -146,6 +147,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			objClassCabecera.anularBotonUltimo_Click();
 
 			objClassCabecera.SetBotones(ref this.objZalvovexButtonEliminar, ref this.objZalvovexButtonAtras, ref this.objZalvovexButtonAdelante, ref this.objZalvovexButtonPrimero, ref this.objZalvovexButtonUltimo, ref this.objZalvovexButtonRefrescar, ref this.objZalvovexButtonConfirmar);
+			// The record's key is the code the counter editor holds, as NuevaLinea reads it.
+			objClassCabecera.InsertarClaveEditor(ref this.objZalvovexTextEditorContador, "FPCOD", "System.String");
 			objClassCabecera.Inicializar();
 		}
 
@@ -851,7 +854,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 
 		private void FormGastosoIngresos_Closed(object sender, System.EventArgs e)
 		{
-			Comunicacion.ModuloComunes.liberarReferencia(this.Name);
+			Comunicacion.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.LiberarReferencia(this.Name);
 		}
 
 		private void objZalvovexWinGrid_FormaPagos_BeforeRowUpdate(object sender, Infragistics.Win.UltraWinGrid.CancelableRowEventArgs e)
