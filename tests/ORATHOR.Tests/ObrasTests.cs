@@ -43,7 +43,8 @@ namespace ORATHOR.Tests
         // Work ZPO1 of company ZPO for customer 99501, postal code 99501 and payment method ZPO, with no budget or certification yet.
         private static void ObraDePruebas()
         {
-            Sesion.Ejecutar("DELETE FROM UNIMEDCE WHERE OBRCOD = 'ZPO1'", "DELETE FROM MEDCERTI WHERE OBRCOD = 'ZPO1'", "DELETE FROM FINALCER WHERE OBRCOD = 'ZPO1'",
+            Sesion.Ejecutar("DELETE FROM UNIMEDPR WHERE OBRCOD = 'ZPO1'", "DELETE FROM MEDPRODU WHERE OBRCOD = 'ZPO1'", "DELETE FROM CABMEDPR WHERE OBRCOD = 'ZPO1'",
+                "DELETE FROM UNIMEDCE WHERE OBRCOD = 'ZPO1'", "DELETE FROM MEDCERTI WHERE OBRCOD = 'ZPO1'", "DELETE FROM FINALCER WHERE OBRCOD = 'ZPO1'",
                 "DELETE FROM CABCERTI WHERE OBRCOD = 'ZPO1'", "DELETE FROM PARDESC3 WHERE OBRCOD = 'ZPO1'", "DELETE FROM DESCOMP WHERE OBRCOD = 'ZPO1'",
                 "DELETE FROM PARDESCO WHERE OBRCOD = 'ZPO1'", "DELETE FROM PARUNIT WHERE OBRCOD = 'ZPO1'", "DELETE FROM CAPITULO WHERE OBRCOD = 'ZPO1'",
                 "DELETE FROM OBRAPRES WHERE OBRCOD = 'ZPO1'", "DELETE FROM OBRAS2 WHERE OBRCOD = 'ZPO1'",
@@ -221,6 +222,68 @@ namespace ORATHOR.Tests
                 }
                 else f.Close();
             });
+        }
+
+        // Production measurements (menu 1200262): work ZPO1's budget ZP at a date starts a measurement of its breakdown (4
+        // projected); the quantity entered is stored, adjusting the whole measurement to 50 % measures 2, an earlier date
+        // is refused, and the measurement, the last one, is deleted.
+        [Fact]
+        public void LaMedicionDeProduccionGuardaLoProducido()
+        {
+            Sesion.Abrir();
+            PresupuestoDePruebas();
+            var lstAvisos = new System.Collections.Generic.List<string>();
+            Func<object> producido = () => Sesion.Valor("SELECT MEDMETER FROM MEDPRODU WHERE OBRCOD = 'ZPO1' AND TPRECOD = 'ZP'");
+            Form objPantalla = null;
+            // A button pressed as a user does; Mono can leave the windows disabled after a dialog closes.
+            Action<string> pulsar = sBoton =>
+            {
+                objPantalla.MdiParent.Enabled = objPantalla.Enabled = true;
+                Sesion.Control<WelriTor.ZalvovexButton>(objPantalla, sBoton).PerformClick();
+            };
+            Sesion.Respondiendo(() =>
+            {
+                objPantalla = TercerosTests.Abrir("1200262", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_PRESUPUESTOSOBRA);
+                var objFecha = Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(objPantalla, "objZalvovexDateTimeEditorFecha");
+                var objGrid = Sesion.Control<WelriTor.ZalvovexWinGrid>(objPantalla, "objZalvovexWinGrid");
+                Sesion.Control<WelriTor.ZalvovexTextEditor>(objPantalla, "objZalvovexTextEditorObra").Text = "ZPO1";
+                Sesion.Control<WelriTor.ZalvovexTextEditor>(objPantalla, "objZalvovexTextEditorPresupuesto").Text = "ZP";
+                objFecha.Value = new DateTime(2099, 6, 30);
+                pulsar("objZalvovexButtonAbrir");
+                var objLinea = objGrid.Rows.Single();
+                Assert.Equal("Excavacion", Convert.ToString(objLinea.Cells["Descripcion"].Value).Trim());
+                Assert.Equal(4m, Convert.ToDecimal(objLinea.Cells["MedidasProyectadas"].Value));
+                objLinea.Cells["MedidasProducidas"].Value = 3m;
+                pulsar("objZalvovexButtonConfirmar");
+                Assert.Equal(3m, Convert.ToDecimal(producido()));
+                Assert.Equal(75m, Convert.ToDecimal(objGrid.Rows.Single().Cells["MedidasPorcentaje"].Value));
+                pulsar("objZalvovexButtonAjustar");
+                Assert.Equal(2m, Convert.ToDecimal(producido()));
+                Assert.Equal(2m, Convert.ToDecimal(objGrid.Rows.Single().Cells["MedidasProducidas"].Value));
+                lstAvisos.Clear();
+                objFecha.Value = new DateTime(2099, 6, 1);
+                pulsar("objZalvovexButtonAbrir");
+                Assert.Contains("posterior a la de la última", lstAvisos.Single());
+                Assert.Equal(1L, Convert.ToInt64(Sesion.Valor("SELECT COUNT(*) FROM CABMEDPR WHERE OBRCOD = 'ZPO1'")));
+                objFecha.Value = new DateTime(2099, 6, 30);
+                pulsar("objZalvovexButtonAbrir");
+                pulsar("objZalvovexButtonEliminar");
+                Assert.Equal(0L, Convert.ToInt64(Sesion.Valor("SELECT COUNT(*) FROM CABMEDPR WHERE OBRCOD = 'ZPO1'")));
+                Assert.Null(producido());
+            }, f =>
+            {
+                if (f is Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Produccion.FormAjustePorcentaje)
+                {
+                    // typed as the user's locale writes it
+                    Sesion.Control<WelriTor.ZalvovexMaskedEdit>(f, "objshmTextEditorPorcentaje").Text = "  50" + System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + "00";
+                    Sesion.Control<WelriTor.ZalvovexButton>(f, "objshmButtonAceptar").PerformClick();
+                    return;
+                }
+                Button si = Sesion.Todos(f).OfType<Button>().FirstOrDefault(b => b.Text == "Si");
+                if (si != null) si.PerformClick();
+                else { lstAvisos.Add(Aviso(f)); f.Close(); }
+            });
+            TercerosTests.Cerrar(objPantalla);
         }
     }
 }

@@ -675,6 +675,12 @@ namespace VelvoRia.Core
         void deleteMedicionProduccionCab(VelvoRia.Core.PresupuestosObra.Mediciones.MedicionProduccion medicionProduccion);
         void deleteMedicionProduccion(string sObra, string sPresupuesto, DateTime fecha);
         LockingResult lockMedicionProduccion(VelvoRia.Core.PresupuestosObra.Mediciones.MedicionProduccion medicionProduccion, bool bUpdate);
+        void writeNewMedicionesProduccion(string sObra, string sPresupuesto, DateTime fecha);
+        void writeMedicionesProduccion(string sObra, string sPresupuesto, DateTime fecha, DateTime fechaAnterior);
+        bool esValidaMedicionProduccion(string sObra, string sPresupuesto, DateTime fechaActual);
+        void actualizarMedicionesProduccion(VelvoRia.Core.PresupuestosObra.Mediciones.MedicionProduccion objMedProdu, decimal dValorIntroducido);
+        void ajusteMedicionesProduccionByPorcentaje(string sObra, string sPresupuesto, DateTime dtfecha, decimal porcentaje);
+        void eliminarMedicionesProduccion(string sObra, string sPresupuesto, DateTime dFecha);
         BusinessContainer<VelvoRia.Core.PresupuestosObra.Mediciones.MedicionProduccion> readMedicionProduccionCab(string searchText, int rows);
         BusinessContainer<VelvoRia.Core.PresupuestosObra.Mediciones.MedicionProduccion> readMedicionesProduccion(string sObra, string sPresupuesto, DateTime dtfecha);
         VelvoRia.Core.PresupuestosObra.Mediciones.MedicionProduccion readMedicionProduccion(string sObra, string sPresupuesto, string sCapitulo, string sDescomp, int iContrato, DateTime dtfecha);
