@@ -103,5 +103,51 @@ namespace ORATHOR.Tests
             Assert.Contains("actividades sin roles", sMensajes);
             Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM WFTAREASASIGNADAS WHERE WFT_WCODE = 'WFPRU'")));
         }
+
+        // Tareas administrativas (menu 1500019): a task without code is refused and stores nothing; with its code it is
+        // stored and listed, its text is modified, and it is deleted (its question answered Yes).
+        [Fact]
+        public void LasTareasAdministrativasSeAñadenModificanYEliminan()
+        {
+            Sesion.Abrir();
+            Sesion.Ejecutar("DELETE FROM WFTAREASADMINCAB WHERE WFA_CODIGO = 'ZTA1' OR WFA_TEXTOCORTO LIKE 'ZTA %'");
+            Func<object> texto = () => Sesion.Valor("SELECT WFA_TEXTOCORTO FROM WFTAREASADMINCAB WHERE WFA_CODIGO = 'ZTA1'");
+            Form pantalla = null;
+            // A button pressed as a user does; Mono can leave the windows disabled after a dialog closes.
+            Action<string> pulsar = sBoton =>
+            {
+                pantalla.MdiParent.Enabled = pantalla.Enabled = true;
+                Sesion.Control<WelriTor.ZalvovexButton>(pantalla, sBoton).PerformClick();
+            };
+            string sAvisos = Sesion.Respondiendo(() =>
+            {
+                pantalla = TercerosTests.Abrir("1500019", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_WORKFLOW);
+                UltraGrid grid = Sesion.Control<UltraGrid>(pantalla, "objZalvovexWinGridTareas");
+                pulsar("objZalvovexButtonInsertar");
+                UltraGridRow nueva = grid.Rows.Last();
+                nueva.Cells["TextoCorto"].Value = "ZTA revisar el contrato";
+                pulsar("objZalvovexButtonConfirmar");
+                Assert.Equal(0L, Convert.ToInt64(Sesion.Valor("SELECT COUNT(*) FROM WFTAREASADMINCAB WHERE WFA_TEXTOCORTO LIKE 'ZTA %'")));
+                ErrorProvider errores = (ErrorProvider)pantalla.GetType().GetField("errorProviderTareas", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pantalla);
+                Assert.Contains("Código no puede quedar en blanco", errores.GetError(grid));
+                nueva.Cells["Codigo"].Value = "ZTA1";
+                pulsar("objZalvovexButtonConfirmar");
+                Assert.Equal("ZTA revisar el contrato", Convert.ToString(texto()));
+                UltraGridRow fila = grid.Rows.Single(r => Convert.ToString(r.Cells["Codigo"].Value) == "ZTA1");
+                fila.Cells["TextoCorto"].Value = "ZTA revisar el contrato firmado";
+                pulsar("objZalvovexButtonConfirmar");
+                Assert.Equal("ZTA revisar el contrato firmado", Convert.ToString(texto()));
+                grid.ActiveRow = grid.Rows.Single(r => Convert.ToString(r.Cells["Codigo"].Value) == "ZTA1");
+                pulsar("objZalvovexButtonEliminar");
+                Assert.Null(texto());
+                Assert.DoesNotContain(grid.Rows, r => Convert.ToString(r.Cells["Codigo"].Value) == "ZTA1");
+            }, f =>
+            {
+                Button si = Sesion.Todos(f).OfType<Button>().FirstOrDefault(b => b.Text == "Si");
+                if (si != null) si.PerformClick(); else f.Close();
+            });
+            TercerosTests.Cerrar(pantalla);
+            Assert.DoesNotContain("Exception", sAvisos);
+        }
     }
 }

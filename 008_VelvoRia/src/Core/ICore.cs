@@ -1084,6 +1084,10 @@ namespace VelvoRia.Core
         BusinessContainer<WebSuscripciones> readWebSuscripciones(string searchText, int rows);
         VelvoRia.Core.Workflow.Tareas.TareasAdministrativas readTareaAdministrativaByActivity(string workflow, int nroTarea);
         string[][] getTareasAdministrativasByDesc(string searchText, int rows);
+        BusinessContainer<VelvoRia.Core.Workflow.Tareas.TareasAdministrativas> readTareasAdministrativas(string searchText, int rows);
+        void writeTareasAdministrativas(VelvoRia.Core.Workflow.Tareas.TareasAdministrativas tareasAdministrativas);
+        void updateTareasAdministrativas(VelvoRia.Core.Workflow.Tareas.TareasAdministrativas tareasAdministrativas);
+        void deleteTareasAdministrativas(VelvoRia.Core.Workflow.Tareas.TareasAdministrativas tareasAdministrativas);
         BusinessContainer<VelvoRia.Core.Workflow.Tareas.FicheroTareasAdmin> readFicheroTareasAdminInstance(string sInstance);
         VelvoRia.Core.Workflow.Tareas.FicheroTareasAdmin createFicheroTareasAdmin();
         void writeFicheroTareasAdmin(VelvoRia.Core.Workflow.Tareas.FicheroTareasAdmin ficheroTareasAdmin);
