@@ -1,13 +1,16 @@
 // Stand-in for the EkRtf report engine (a renderer; the real library is not served anywhere).
 // It keeps the members BrariTor.GeneracionDeDocumentos.GeneradorDeDocumentos calls: the template
 // (InFile) is written to OutFile with each variable's value put where the template names it as
-// ##Name##, the marker the program's own Word templates use. Tables are kept but not laid out.
+// ##Name##, the marker the program's own Word templates use. A table's fields are named as
+// ##Alias.Column## (the alias ReportData.Add gives it, as the program's field lists \A.Codigo\ show):
+// the template line holding them (a paragraph or a table row) is written once per data row.
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace EkRtfReport
 {
@@ -24,6 +27,11 @@ namespace EkRtfReport
         public int Count
         {
             get { return tablas.Count; }
+        }
+
+        internal bool TryGetValue(string sNombre, out DataTable objDataTable)
+        {
+            return tablas.TryGetValue(sNombre, out objDataTable);
         }
 
         internal void Clear()
@@ -65,7 +73,7 @@ namespace EkRtfReport
             variables[sNombre] = sValor ?? string.Empty;
         }
 
-        /// <summary>Writes OutFile from InFile with the variables in place.</summary>
+        /// <summary>Writes OutFile from InFile with the variables in place and each table's line repeated per row.</summary>
         public void Execute()
         {
             if (string.IsNullOrEmpty(InFile) || string.IsNullOrEmpty(OutFile))
@@ -75,7 +83,19 @@ namespace EkRtfReport
             StringBuilder sb = new StringBuilder(File.ReadAllText(InFile, latin1));
             foreach (KeyValuePair<string, string> variable in variables)
                 sb.Replace("##" + variable.Key + "##", EscaparRtf(variable.Value));
-            File.WriteAllText(OutFile, sb.ToString(), latin1);
+            StringBuilder sbSalida = new StringBuilder();
+            foreach (string sLinea in Regex.Split(sb.ToString(), "(?<=\n)"))
+            {
+                string sAlias = null;
+                DataTable objTabla = null;
+                foreach (Match m in CampoDeTabla.Matches(sLinea))
+                    if (reportData.TryGetValue(m.Groups[1].Value, out objTabla)) { sAlias = m.Groups[1].Value; break; }
+                if (objTabla == null) { sbSalida.Append(sLinea); continue; }
+                foreach (DataRow objFila in objTabla.Rows)
+                    sbSalida.Append(CampoDeTabla.Replace(sLinea, m => m.Groups[1].Value != sAlias ? m.Value
+                        : objTabla.Columns.Contains(m.Groups[2].Value) ? EscaparRtf(Convert.ToString(objFila[m.Groups[2].Value], CultureInfo.CurrentCulture)) : string.Empty));
+            }
+            File.WriteAllText(OutFile, sbSalida.ToString(), latin1);
         }
 
         /// <summary>Writes OutFile and opens it with the program the system gives to its type.</summary>
@@ -96,6 +116,8 @@ namespace EkRtfReport
         {
             FreeTemplate();
         }
+
+        private static readonly Regex CampoDeTabla = new Regex("##(\\w+)\\.([^#]+)##");
 
         private static string EscaparRtf(string sTexto)
         {
