@@ -107,7 +107,7 @@ namespace ORATHOR.Tests
             {
                 var objArbol = (UltraTree)typeof(FormMenuPrincipal).GetMethod("getUltraTree", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { objModulo.Name });
                 List<string> asEtiquetas = Nodos(objArbol.Nodes).Select(objNodo => Convert.ToString(objNodo.Tag)).ToList();
-                foreach (XmlElement objOpcion in objMenu.SelectNodes("//Opcion[starts-with(@level, '" + objModulo.Name + ".')]"))
+                foreach (XmlElement objOpcion in objMenu.SelectNodes("//Opcion[starts-with(@level, '" + objModulo.GetAttribute("level") + ".')]"))
                     Assert.Contains(objOpcion.GetAttribute("tag"), asEtiquetas);
             }
         }
