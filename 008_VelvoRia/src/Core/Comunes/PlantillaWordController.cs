@@ -491,7 +491,7 @@ namespace VelvoRia.Core.Comunes
                         answer = LockingResult.LOCKED_BY_OTHER_USER;
                 }
                 else
-                    answer = LockingResult.LOCKED;
+                    answer = LockingResult.Success;
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {

@@ -527,9 +527,9 @@ namespace VelvoRia.Core.Comunes
         /// <returns>LockingResult</returns>
         public LockingResult lockTipoIva(TipoIva ivas, bool bUpdate)
         {
-            // Starts as Locked and changes only when Lock() reports false or when the ORA-00054
+            // Starts as Success and changes only when Lock() reports false or when the ORA-00054
             // message is caught.
-            LockingResult result = LockingResult.Locked;
+            LockingResult result = LockingResult.Success;
             try
             {
                 // When Lock() succeeds, this transaction is neither committed nor rolled back

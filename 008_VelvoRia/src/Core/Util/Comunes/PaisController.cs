@@ -278,7 +278,7 @@ namespace VelvoRia.Core.Util.Comunes
 
 
         /// <summary>
-        /// On Locked the transaction is left open so the row lock stays held; the caller must
+        /// On Success the transaction is left open so the row lock stays held; the caller must
         /// commit or roll it back. Every other outcome rolls back before returning or throwing.
         /// </summary>
         public LockingResult lockPais(Core.Pais objPaisParam, Boolean bUpdate)
@@ -310,7 +310,7 @@ namespace VelvoRia.Core.Util.Comunes
                 }
                 else
                 {
-                    objLockResult = LockingResult.Locked;
+                    objLockResult = LockingResult.Success;
                 }
             }
             catch (PersistenceException dataBaseExc)
