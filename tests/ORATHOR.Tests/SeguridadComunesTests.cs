@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTree;
 using Xunit;
 using VelvoRia.Config;
 using VelvoRia.WinForms.MenuPrincipal.Loaders;
@@ -44,11 +45,13 @@ namespace ORATHOR.Tests
             objMenu.Load(Configuration.getLeftMenuPath());
             List<string> asFallos = new List<string>();
             List<Form> objAbiertas = menu.MdiChildren.ToList(); // left open by other tests
-            foreach (XmlElement objOpcion in objMenu.SelectNodes("//Opcion[starts-with(@level, 'Seguridad.') or starts-with(@level, 'Comunes.')]"))
+            // The modules are numbered levels; an option's module is the element of its first number.
+            foreach (XmlElement objOpcion in objMenu.SelectNodes("//Opcion[starts-with(@level, concat(/menu/Seguridad/@level, '.')) or starts-with(@level, concat(/menu/Comunes/@level, '.'))]"))
             {
                 string sOpcion = objOpcion.GetAttribute("tag"), sMensajes;
+                string sModulo = objMenu.SelectSingleNode("/menu/*[@level = '" + objOpcion.GetAttribute("level").Split('.')[0] + "']").Name;
                 int iAbiertas = menu.MdiChildren.Length;
-                try { sMensajes = Sesion.Respondiendo(() => Loader.execute(sOpcion, objOpcion.GetAttribute("level").Split('.')[0]), f => f.Close()); }
+                try { sMensajes = Sesion.Respondiendo(() => Loader.execute(sOpcion, sModulo), f => f.Close()); }
                 catch (FileNotFoundException objError) when (objError.Message.Contains(".exe>")) { continue; }
                 catch (Exception objError) { sMensajes = objError.ToString(); }
                 if (sMensajes != "" || menu.MdiChildren.Length == iAbiertas) asFallos.Add(sOpcion + ": " + sMensajes);
@@ -387,6 +390,91 @@ namespace ORATHOR.Tests
             finally { menu.Hide(); }
         }
 
+        // Types into a grid cell as the user does: the cell made current and given the typed text (the grid stand-in raises
+        // the grid's update events for it; a property of the row's object set directly raises none).
+        private static void Teclear(UltraGridCell objCelda, string sTexto)
+        {
+            objCelda.Activate();
+            objCelda.Value = sTexto;
+        }
+
+        // Typing into a saved row of the VAT types (0200125) and countries (0200095) screens locks the row; the confirm
+        // button saves what was typed and lets the row go (another session locks it at once).
+        [Fact]
+        public void TiposDeIvaYPaisesGuardanLoTecleadoEnUnaFilaGuardada()
+        {
+            ComoAlArrancar();
+            Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z7'", "INSERT INTO IVAS (IVASCOD, IVASDES, IVASPOR) VALUES ('Z7', 'Iva tecleado', 21)",
+                "DELETE FROM PAIS WHERE PAISCOD = 'ZPRUT'", "INSERT INTO PAIS (PAISCOD, PAISNOM) VALUES ('ZPRUT', 'Pais tecleado')");
+            Form ivas = ComercialTests.Abrir("0200125", "Comunes");
+            try
+            {
+                var objGrid = (UltraGrid)Campo(ivas, "objZalvovexWinGrid_ivas");
+                Teclear(Fila(objGrid, "Codigo", "Z7").Cells["Porcentaje"], "10");
+                Pulsar(ivas, "objZalvovexButton_confirmar_Click");
+                Assert.Equal(10m, Convert.ToDecimal(Sesion.Valor("SELECT IVASPOR FROM IVAS WHERE IVASCOD = 'Z7' FOR UPDATE NOWAIT")));
+            }
+            finally { Sesion.Respondiendo(() => ComercialTests.Cerrar(ivas), Si); }
+            Form paises = ComercialTests.Abrir("0200095", "Comunes");
+            try
+            {
+                var objGrid = (UltraGrid)Campo(paises, "objZalvovexWinGridPais");
+                Teclear(Fila(objGrid, "Codigo", "ZPRUT").Cells["Nombre"], "Pais retecleado");
+                Pulsar(paises, "zalvovexButtonConfirmar_Click");
+                Assert.Equal("Pais retecleado", Convert.ToString(Sesion.Valor("SELECT PAISNOM FROM PAIS WHERE PAISCOD = 'ZPRUT' FOR UPDATE NOWAIT")).Trim());
+            }
+            finally { Sesion.Respondiendo(() => ComercialTests.Cerrar(paises), Si); }
+            Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z7'", "DELETE FROM PAIS WHERE PAISCOD = 'ZPRUT'");
+        }
+
+        // The role editor opens from the groups screen (0100013) over the menu's options: Nuevo saves a role with the
+        // windows ticked in it, Editar shows them ticked and saves another one added.
+        [Fact]
+        public void ElEditorDeRolesGuardaUnRolConSusPermisos()
+        {
+            ComoAlArrancar();
+            Sesion.Ejecutar("DELETE FROM SEGROLESPERMISOS WHERE SGP_ROL = 'ZPRUROE'", "DELETE FROM SEGROLES WHERE SG_CODIGO = 'ZPRUROE'");
+            Func<UltraTreeNode, IEnumerable<UltraTreeNode>> nodos = null;
+            nodos = objNodo => objNodo.Nodes.Cast<UltraTreeNode>().SelectMany(objHijo => new[] { objHijo }.Concat(nodos(objHijo)));
+            Func<Form, string, UltraTreeNode> opcion = (editor, sTag) => ((UltraTree)Campo(editor, "screensTreeView")).Nodes.Cast<UltraTreeNode>()
+                .SelectMany(nodos).First(objNodo => Convert.ToString(objNodo.Tag) == sTag);
+            List<string> asMarcadas = new List<string>();
+            Loader.liberarForm(new Form { Name = "RolesBoundInitialForm" }); // a closed one the Loader may still hold
+            Form grupos = ComercialTests.Abrir("0100013", "Seguridad");
+            try
+            {
+                Sesion.Respondiendo(Sesion.Control<Button>(grupos, "objZalvovexButtonNuevo").PerformClick, editor =>
+                {
+                    if (!(editor is VelvoRia.WinForms.Seguridad.Ficheros.Grupos.RolesEditForm)) { editor.Close(); return; }
+                    Sesion.Control<TextBox>(editor, "codeTextBox").Text = "ZPRUROE";
+                    Sesion.Control<TextBox>(editor, "descTextBox").Text = "Rol del editor";
+                    opcion(editor, "0200125").CheckedState = CheckState.Checked;
+                    Sesion.Control<Button>(editor, "okButton").PerformClick();
+                });
+                Assert.Equal("Rol del editor", Sesion.Valor("SELECT SG_DENOMINACION FROM SEGROLES WHERE SG_CODIGO = 'ZPRUROE'"));
+                Assert.Equal("0200125", Sesion.Valor("SELECT MAX(SGP_CODVENTANA) FROM SEGROLESPERMISOS WHERE SGP_ROL = 'ZPRUROE'"));
+
+                var objGrid = Sesion.Control<UltraGrid>(grupos, "objZalvovexWinGrid");
+                Fila(objGrid, "Codigo", "ZPRUROE").Activate();
+                Sesion.Respondiendo(Sesion.Control<Button>(grupos, "objZalvovexButtonEditar").PerformClick, editor =>
+                {
+                    if (!(editor is VelvoRia.WinForms.Seguridad.Ficheros.Grupos.RolesEditForm)) { editor.Close(); return; }
+                    if (opcion(editor, "0200125").CheckedState == CheckState.Checked) asMarcadas.Add("0200125");
+                    opcion(editor, "0200095").CheckedState = CheckState.Checked;
+                    Sesion.Control<Button>(editor, "okButton").PerformClick();
+                });
+                Assert.Equal(new[] { "0200125" }, asMarcadas);
+                Assert.Equal("0200095 0200125", string.Join(" ", new[] { "MIN", "MAX" }.Select(sFuncion =>
+                    Sesion.Valor("SELECT " + sFuncion + "(SGP_CODVENTANA) FROM SEGROLESPERMISOS WHERE SGP_ROL = 'ZPRUROE'"))));
+                Assert.Equal("2", Sesion.Valor("SELECT COUNT(*) FROM SEGROLESPERMISOS WHERE SGP_ROL = 'ZPRUROE'").ToString());
+            }
+            finally
+            {
+                Sesion.Respondiendo(() => ComercialTests.Cerrar(grupos), Si);
+                Sesion.Ejecutar("DELETE FROM SEGROLESPERMISOS WHERE SGP_ROL = 'ZPRUROE'", "DELETE FROM SEGROLES WHERE SG_CODIGO = 'ZPRUROE'");
+            }
+        }
+
         // A grid row of the screen whose cell holds the value.
         private static UltraGridRow Fila(UltraGrid objGrid, string sColumna, string sValor) =>
             objGrid.Rows.Cast<UltraGridRow>().SingleOrDefault(objFila => Convert.ToString(objFila.Cells[sColumna].Value).Trim() == sValor);
@@ -394,8 +482,7 @@ namespace ORATHOR.Tests
         // A user is added through the users screen (none without a name) and given two of the group screen's roles through
         // its Roles screen; one is taken away again. The group screen deletes a role no user has and refuses one a user
         // has, and the users screen refuses to delete a user who has roles.
-        // (The role editor, the group screen's add, reads the root levels of leftMenu.xml as numbers; the shipped file
-        // names them by module, so the roles are this test's rows.)
+        // (The roles are this test's rows; the role editor has its own test.)
         [Fact]
         public void UsuariosGruposYRolesSeAnadenAsignanYBorran()
         {
