@@ -106,7 +106,7 @@ namespace ORATHOR.Tests
 
         // Waits while the list's own search runs on its worker thread (the list refuses to close until it ends) and
         // until the grid is filled through BeginInvoke (its caption then gives the count).
-        private static void EsperarBusqueda(Form lista)
+        internal static void EsperarBusqueda(Form lista)
         {
             FieldInfo objBloqueada = typeof(Zalvovex.WinForms.Util.InitialForm).GetField("dontClose", BindingFlags.NonPublic | BindingFlags.Instance);
             Label objTitulo = (Label)typeof(Zalvovex.WinForms.Util.InitialForm).GetField("captionLabel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lista);

@@ -475,6 +475,60 @@ namespace ORATHOR.Tests
             }
         }
 
+        // The payment terms screen (0200131) lists the terms: Nuevo saves a term with its three due dates, Editar opens the
+        // listed term and saves a change to it, Eliminar deletes it.
+        [Fact]
+        public void FormasDePagoSeListanAnadenConSusVencimientosModificanYBorran()
+        {
+            ComoAlArrancar();
+            Sesion.Ejecutar("DELETE FROM FPAGOVTO WHERE FPCOD = 'ZPF'", "DELETE FROM FPAGO WHERE FPCOD = 'ZPF'");
+            Form lista = ComercialTests.Abrir("0200131", "Comunes");
+            Func<string, object> campo = sCampo => typeof(Zalvovex.WinForms.Util.InitialForm).GetField(sCampo, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lista);
+            var objListado = (UltraGrid)campo("searchListView");
+            // Presses a button of the list and fills the term's editor as the user does when it opens; gives the dialogs' texts.
+            Func<string, Action<Form>, string> pulsar = (sBoton, rellenar) => Sesion.Respondiendo(((Button)campo(sBoton)).PerformClick, f =>
+            {
+                if (!(f is VelvoRia.WinForms.Comunes.Ficheros.FormaDePago.FormaDePagoEditForm)) { Si(f); return; }
+                rellenar(f);
+                Sesion.Control<Button>(f, "okButton").PerformClick();
+            });
+            // Selects the term's row, as a click does, once the list's search has ended.
+            Func<UltraGridRow> elegir = () =>
+            {
+                PantallasTests.EsperarBusqueda(lista);
+                UltraGridRow objFila = objListado.Rows.Cast<UltraGridRow>().Single(f => Convert.ToString(f.Cells[0].Value) == "ZPF");
+                objListado.ClearSelection();
+                objFila.Selected = true;
+                return objFila;
+            };
+            try
+            {
+                pulsar("newButton", editor =>
+                {
+                    Sesion.Control<Control>(editor, "objZalvovexTextEditorCodigo").Text = "ZPF";
+                    Sesion.Control<Control>(editor, "objZalvovexTextEditorDescripcionFPago").Text = "Tres vencimientos";
+                    Sesion.Control<Control>(editor, "zalvovexNumericEditorNumVenc").Text = "3";
+                });
+                Assert.Equal("Tres vencimientos", Sesion.Valor("SELECT FPDES FROM FPAGO WHERE FPCOD = 'ZPF'"));
+                Assert.Equal("1 2 3: 100", Sesion.Valor("SELECT MIN(FPNLIN) || ' ' || (MIN(FPNLIN) + 1) || ' ' || MAX(FPNLIN) || ': ' || SUM(FPPOR) FROM FPAGOVTO WHERE FPCOD = 'ZPF'"));
+                Assert.Equal("Tres vencimientos", elegir().Cells[1].Value);
+                pulsar("updateButton", editor =>
+                {
+                    Assert.Equal("3", Sesion.Control<Control>(editor, "zalvovexNumericEditorNumVenc").Text.Trim());
+                    Sesion.Control<Control>(editor, "objZalvovexTextEditorDescripcionFPago").Text = "Tres plazos";
+                });
+                Assert.Equal("Tres plazos", Sesion.Valor("SELECT FPDES FROM FPAGO WHERE FPCOD = 'ZPF'"));
+                Assert.Equal("Tres plazos", elegir().Cells[1].Value);
+                Assert.Contains("borrado", pulsar("deleteButton", null));
+                Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM FPAGO WHERE FPCOD = 'ZPF'").ToString());
+            }
+            finally
+            {
+                Sesion.Respondiendo(() => ComercialTests.Cerrar(lista), Si);
+                Sesion.Ejecutar("DELETE FROM FPAGOVTO WHERE FPCOD = 'ZPF'", "DELETE FROM FPAGO WHERE FPCOD = 'ZPF'");
+            }
+        }
+
         // A grid row of the screen whose cell holds the value.
         private static UltraGridRow Fila(UltraGrid objGrid, string sColumna, string sValor) =>
             objGrid.Rows.Cast<UltraGridRow>().SingleOrDefault(objFila => Convert.ToString(objFila.Cells[sColumna].Value).Trim() == sValor);

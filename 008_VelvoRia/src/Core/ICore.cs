@@ -271,6 +271,7 @@ namespace VelvoRia.Core
         string[][] getFormaDePagoByDesc(string searchText, int rows);
         void updateFormaDePago(FormaDePago formaDePago);
         void writeFormaDePago(FormaDePago formaDePago);
+        void updateVencimientosDeFormaDePago(FormaDePago formaDePago);
         void deleteFormaDePago(string codigo);
         void deleteFormaDePago(FormaDePago formaDePago);
         BusinessContainer<FormaDePago> readFormaDePago(string searchText, int rows);

@@ -211,6 +211,8 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.FormaDePago
 					{
 						coreFactory.writeFormaDePago(FomPago);
 					}
+					// The due dates (FPAGOVTO) follow the number of due dates saved.
+					coreFactory.updateVencimientosDeFormaDePago(FomPago);
 
 				}
 				this.DialogResult = DialogResult.OK;

@@ -102,6 +102,15 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.FormaDePago
 		}
 		
 		/// <summary>
+		/// Busca las formas de pago cuyo código, descripción o tipo contienen el texto buscado, con los valores en el
+		/// orden de getColumns.
+		/// </summary>
+		protected override string[][] search(int rows)
+		{
+			return coreFactory.getFormaDePagoByDesc(searchTextBox.Text, rows);
+		}
+
+		/// <summary>
 		/// Obtiene las columnas que se mostraran en la lista de busqueda. 
 		/// </summary>
 		/// <returns>Columnas, En las filas las columnas a mostrar [nombre,ancho].</returns>
@@ -109,19 +118,18 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.FormaDePago
 		{
 			// One row per column as [name, width]; the width is kept as a string, so each second
 			// value must stay numeric text.
-			string[][] columns = new string[11][];
+			string[][] columns = new string[10][];
 			
 			columns[0] = new string[2]{ "Codigo" , "100" };
 			columns[1] = new string[2]{ "Descripción" , "100" };
             columns[2] = new string[2] { "Numero de vencimientos", "150"};
-            columns[3] = new string[2] { "% Recargo", "100"};
-            columns[4] = new string[2] { "Dias Primer Vto", "130"};
-            columns[5] = new string[2] { "Dias Entre Vtos", "130"};
-            columns[6] = new string[2] { "% Rec.Apla", "100"};
-            columns[7] = new string[2] { "% Dto. P.P.", "100"};
-            columns[8] = new string[2] { "% Gtos. Financieros", "100"};
-            columns[9] = new string[2] { "Tipo", "100"};
-            columns[10] = new string[2] { "Recibos Iguales", "120" };
+            columns[3] = new string[2] { "Dias Primer Vto", "130"};
+            columns[4] = new string[2] { "Dias Entre Vtos", "130"};
+            columns[5] = new string[2] { "% Rec.Apla", "100"};
+            columns[6] = new string[2] { "% Dto. P.P.", "100"};
+            columns[7] = new string[2] { "% Gtos. Financieros", "100"};
+            columns[8] = new string[2] { "Tipo", "100"};
+            columns[9] = new string[2] { "Recibos Iguales", "120" };
 			
 			return columns;
 		}
@@ -134,7 +142,7 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.FormaDePago
 		/// </returns>
 		protected override DialogResult deleteRecord()
 		{
-			VelvoRia.Core.Comunes.FormaDePago forma_pago = (VelvoRia.Core.Comunes.FormaDePago) getSelectedObject();
+			VelvoRia.Core.Comunes.FormaDePago forma_pago = coreFactory.readFormaDePago(getSelected()[0]);
 
             DialogResult dialogResult = ZalvovexMessageBox.Show("¿Desea eliminar el item seleccionado?", "Confirmación", ZalvovexMessageBox.ZalvovexButtons.YesNo, ZalvovexMessageBox.ZalvovexIcon.Question);
 
@@ -177,7 +185,7 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.FormaDePago
 		{
 			try
 			{
-				VelvoRia.Core.Comunes.FormaDePago forma_pago = (VelvoRia.Core.Comunes.FormaDePago) getSelectedObject();
+				VelvoRia.Core.Comunes.FormaDePago forma_pago = coreFactory.readFormaDePago(getSelected()[0]);
 
 				// The edit form gets the selected object, so it opens in edit mode; newRecord uses
 				// the parameterless constructor for creation.
@@ -190,7 +198,7 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.FormaDePago
 			}
 			catch (Exception exc)
 			{
-				// Errors from the cast or from the edit form are shown and end in Cancel, so
+				// Errors from reading the term or from the edit form are shown and end in Cancel, so
 				// nothing is treated as updated.
 				using (FormException formExcepcion = new FormException(exc))
 				{
