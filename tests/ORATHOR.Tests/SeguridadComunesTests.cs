@@ -529,6 +529,44 @@ namespace ORATHOR.Tests
             }
         }
 
+        // The rental subsidies screen (0200088): for the development and product type chosen, Generar Líneas lists a line per
+        // product of them; Confirmar saves the subsidy with its lines, and again a rate typed into a line.
+        [Fact]
+        public void SubvencionesDeAlquilerGeneranSusLineasYSeGuardan()
+        {
+            ComoAlArrancar();
+            string[] asLimpiar = { "DELETE FROM ALQSUBV1 WHERE SALPROM = 'ZPRS'", "DELETE FROM ALQSUBV WHERE SALPROM = 'ZPRS'", "DELETE FROM PRODUCTO WHERE PRODPMC = 'ZPRS'", "DELETE FROM PROMOCIO WHERE PROMCOD = 'ZPRS'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO PROMOCIO (PROMCOD, PROMDEN) VALUES ('ZPRS', 'Promocion subvencionada')",
+                "INSERT INTO PRODUCTO (PRODCOD, PRODTIP, PRODPMC, PRODRES) VALUES ('ZPRS01', 'V', 'ZPRS', 0)",
+                "INSERT INTO PRODUCTO (PRODCOD, PRODTIP, PRODPMC, PRODRES) VALUES ('ZPRS02', 'V', 'ZPRS', 0)",
+                "INSERT INTO PRODUCTO (PRODCOD, PRODTIP, PRODPMC, PRODRES) VALUES ('ZPRS03', 'L', 'ZPRS', 0)");
+            Form pantalla = ComercialTests.Abrir("0200088", "Comunes");
+            try
+            {
+                Control objPromocion = Sesion.Control<Control>(pantalla, "objZalvovexTextEditorCodigoPromocion");
+                objPromocion.Focus();
+                objPromocion.Text = "ZPRS";
+                Sesion.Respondiendo(() => Sesion.Control<WelriTor.ZalvovexComboEditor>(pantalla, "objZalvovexComboEditorTipoProducto").Focus(), Si);
+                Sesion.Control<WelriTor.ZalvovexComboEditor>(pantalla, "objZalvovexComboEditorTipoProducto").Value = "V";
+                string sTextos = Pulsar(pantalla, "objZalvovexButton_GenerarLineas_Click");
+                sTextos += Pulsar(pantalla, "objZalvovexButton_Confirmar_Click");
+                Assert.Equal("1", Sesion.Valor("SELECT COUNT(*) FROM ALQSUBV WHERE SALPROM = 'ZPRS' AND SALTIPPRO = 'V'").ToString());
+                var objGrid = Sesion.Control<UltraGrid>(pantalla, "objZalvovexWinGrid_SubvencionesAlquileres");
+                Assert.Equal("ZPRS01 ZPRS02", string.Join(" ", objGrid.Rows.Cast<UltraGridRow>().Select(f => Convert.ToString(f.Cells["SALPROD"].Value).Trim()).OrderBy(c => c)));
+                Teclear(Fila(objGrid, "SALPROD", "ZPRS02").Cells["SALTRACT"], "350");
+                sTextos += Pulsar(pantalla, "objZalvovexButton_Confirmar_Click");
+                Assert.True(sTextos == "", sTextos);
+                // The generated lines have no client and no amounts yet; the typed rate is on its line.
+                Assert.Equal("ZPRS01: 0, ZPRS02: 350", Sesion.Valor("SELECT MIN(SALPROD) || ': ' || MIN(SALTRACT) || ', ' || MAX(SALPROD) || ': ' || MAX(SALTRACT) FROM ALQSUBV1 WHERE SALPROM = 'ZPRS' AND SALCLI = ' '"));
+            }
+            finally
+            {
+                Sesion.Respondiendo(() => ComercialTests.Cerrar(pantalla), Si);
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
         // A grid row of the screen whose cell holds the value.
         private static UltraGridRow Fila(UltraGrid objGrid, string sColumna, string sValor) =>
             objGrid.Rows.Cast<UltraGridRow>().SingleOrDefault(objFila => Convert.ToString(objFila.Cells[sColumna].Value).Trim() == sValor);

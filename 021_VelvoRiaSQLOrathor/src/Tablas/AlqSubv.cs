@@ -96,12 +96,12 @@ namespace VelvoRia.SQLOrathor.Tablas
                                     cSql = cSql + sql.TratarCadena(sProdCod) + ", ";
                                     // The remaining columns start empty: no renewal date and no
                                     // previous or current amounts.
-                                    cSql = cSql + sql.NuloCaracter("SalCli") + ", ";
-                                    cSql = cSql + sql.NuloFecha("SalFReno") + ", ";
-                                    cSql = cSql + sql.NuloNumerico("SalTrAnt") + ", ";
-                                    cSql = cSql + sql.NuloNumerico("SalPAnt") + ", ";
-                                    cSql = cSql + sql.NuloNumerico("SalTrAct") + ", ";
-                                    cSql = cSql + sql.NuloNumerico("SalPAct") + " )";
+                                    cSql = cSql + sql.TratarCadena("") + ", ";
+                                    cSql = cSql + sql.TratarFecha(null) + ", ";
+                                    cSql = cSql + sql.TratarNumeroNonQuery(null) + ", ";
+                                    cSql = cSql + sql.TratarNumeroNonQuery(null) + ", ";
+                                    cSql = cSql + sql.TratarNumeroNonQuery(null) + ", ";
+                                    cSql = cSql + sql.TratarNumeroNonQuery(null) + " )";
                                     objTransaccion.ExecuteNonQuery(cSql);
                                 }
                             }
@@ -116,12 +116,12 @@ namespace VelvoRia.SQLOrathor.Tablas
                             cSql = cSql + sql.TratarCadena(sPromocion) + ", ";
                             cSql = cSql + sql.TratarCadena(sTipoProducto) + ", ";
                             cSql = cSql + sql.TratarCadena(sProdCod) + ", ";
-                            cSql = cSql + sql.NuloCaracter("SalCli") + ", ";
-                            cSql = cSql + sql.NuloFecha("SalFReno") + ", ";
-                            cSql = cSql + sql.NuloNumerico("SalTrAnt") + ", ";
-                            cSql = cSql + sql.NuloNumerico("SalPAnt") + ", ";
-                            cSql = cSql + sql.NuloNumerico("SalTrAct") + ", ";
-                            cSql = cSql + sql.NuloNumerico("SalPAct") + " )";
+                            cSql = cSql + sql.TratarCadena("") + ", ";
+                            cSql = cSql + sql.TratarFecha(null) + ", ";
+                            cSql = cSql + sql.TratarNumeroNonQuery(null) + ", ";
+                            cSql = cSql + sql.TratarNumeroNonQuery(null) + ", ";
+                            cSql = cSql + sql.TratarNumeroNonQuery(null) + ", ";
+                            cSql = cSql + sql.TratarNumeroNonQuery(null) + " )";
                             objTransaccion.ExecuteNonQuery(cSql);
                         }
                     }
@@ -145,11 +145,11 @@ namespace VelvoRia.SQLOrathor.Tablas
                                     // The holder code comes from the RetCod column of the second
                                     // half of the UNION.
                                     cSql = cSql + sql.TratarCadena(sProdTCod) + ", ";
-                                    cSql = cSql + sql.NuloFecha("SalFReno") + ", ";
-                                    cSql = cSql + sql.NuloNumerico("SalTrAnt") + ", ";
-                                    cSql = cSql + sql.NuloNumerico("SalPAnt") + ", ";
-                                    cSql = cSql + sql.NuloNumerico("SalTrAct") + ", ";
-                                    cSql = cSql + sql.NuloNumerico("SalPAct") + " )";
+                                    cSql = cSql + sql.TratarFecha(null) + ", ";
+                                    cSql = cSql + sql.TratarNumeroNonQuery(null) + ", ";
+                                    cSql = cSql + sql.TratarNumeroNonQuery(null) + ", ";
+                                    cSql = cSql + sql.TratarNumeroNonQuery(null) + ", ";
+                                    cSql = cSql + sql.TratarNumeroNonQuery(null) + " )";
                                     objTransaccion.ExecuteNonQuery(cSql);
                                 }
                             }
@@ -164,11 +164,11 @@ namespace VelvoRia.SQLOrathor.Tablas
                             cSql = cSql + sql.TratarCadena(sTipoProducto) + ", ";
                             cSql = cSql + sql.TratarCadena(sProdCod) + ", ";
                             cSql = cSql + sql.TratarCadena(sProdTCod) + ", ";
-                            cSql = cSql + sql.NuloFecha("SalFReno") + ", ";
-                            cSql = cSql + sql.NuloNumerico("SalTrAnt") + ", ";
-                            cSql = cSql + sql.NuloNumerico("SalPAnt") + ", ";
-                            cSql = cSql + sql.NuloNumerico("SalTrAct") + ", ";
-                            cSql = cSql + sql.NuloNumerico("SalPAct") + " )";
+                            cSql = cSql + sql.TratarFecha(null) + ", ";
+                            cSql = cSql + sql.TratarNumeroNonQuery(null) + ", ";
+                            cSql = cSql + sql.TratarNumeroNonQuery(null) + ", ";
+                            cSql = cSql + sql.TratarNumeroNonQuery(null) + ", ";
+                            cSql = cSql + sql.TratarNumeroNonQuery(null) + " )";
                             objTransaccion.ExecuteNonQuery(cSql);
                         }
                     }

@@ -683,7 +683,13 @@ namespace ORATHOR.ModuloComunes.Ficheros.ACM_Subvenciones_Alquileres
         #region objZalvovexButton_GenerarLineas_Click
         private void objZalvovexButton_GenerarLineas_Click(object sender, EventArgs e)
         {
-            
+            // As the IBI screen (0200099) generates its lines: one per product of the development and type.
+            if (ComprobacionesErrorProvider() && AlqSubv.GenerarRegistrosAlqSubv1(objZalvovexTextEditorCodigoPromocion.Text.TrimEnd(),
+                objZalvovexComboEditorTipoProducto.Value.ToString(), ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal()))
+            {
+                objClassCabecera.RefrescarPorClave();
+                ActualizarCamposExternos();
+            }
         }
         #endregion
         #endregion
