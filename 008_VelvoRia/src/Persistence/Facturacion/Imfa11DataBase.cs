@@ -27,13 +27,13 @@ namespace VelvoRia.Persistence.Facturacion
 
 		public bool read()
 		{
-			string SQL = "select * from imfa11 where " + getWhereCondition();
+			string SQL = "select * from imfra11 where " + getWhereCondition();
 			return read(SQL);
 		}
 
 		public bool exists()
 		{
-			string SQL = "select * from imfa11 where " + getWhereCondition();
+			string SQL = "select * from imfra11 where " + getWhereCondition();
 			return exists(SQL);
 		}
 
@@ -54,13 +54,13 @@ namespace VelvoRia.Persistence.Facturacion
 
 		public override void write()
 		{
-			string SQL = "insert into imfa11(EMIBCOD,SERFIM,NROFIM,IVAIIM,BASIIM,PORIIM,IMPIIM,RECIIM,IMRIIM,IGIIIM,IMIIIM) values ('" + Converter.fixString(EMIBCOD) + "','" + Converter.fixString(SERFIM) + "'," + NumberUtil.toString(NROFIM) + ",'" + Converter.fixString(IVAIIM) + "'," + NumberUtil.toString(BASIIM) + "," + NumberUtil.toString(PORIIM) + "," + NumberUtil.toString(IMPIIM) + "," + NumberUtil.toString(RECIIM) + "," + NumberUtil.toString(IMRIIM) + "," + NumberUtil.toString(IGIIIM) + "," + NumberUtil.toString(IMIIIM) + ")";
+			string SQL = "insert into imfra11(EMIBCOD,SERFIM,NROFIM,IVAIIM,BASIIM,PORIIM,IMPIIM,RECIIM,IMRIIM,IGIIIM,IMIIIM) values ('" + Converter.fixString(EMIBCOD) + "','" + Converter.fixString(SERFIM) + "'," + NumberUtil.toString(NROFIM) + ",'" + Converter.fixString(IVAIIM) + "'," + NumberUtil.toString(BASIIM) + "," + NumberUtil.toString(PORIIM) + "," + NumberUtil.toString(IMPIIM) + "," + NumberUtil.toString(RECIIM) + "," + NumberUtil.toString(IMRIIM) + "," + NumberUtil.toString(IGIIIM) + "," + NumberUtil.toString(IMIIIM) + ")";
 			write(SQL);
 		}
 
 		public override void update()
 		{
-			string SQL = "update imfa11 set " +
+			string SQL = "update imfra11 set " +
 			"EMIBCOD = '" + Converter.fixString(EMIBCOD) + "', " +
 			"SERFIM = '" + Converter.fixString(SERFIM) + "', " +
 			"NROFIM = " + NumberUtil.toString(NROFIM) + ", " +
@@ -78,13 +78,13 @@ namespace VelvoRia.Persistence.Facturacion
 
 		public override void delete()
 		{
-			string SQL = "delete from imfa11 where " + getWhereCondition();
+			string SQL = "delete from imfra11 where " + getWhereCondition();
 			delete(SQL);
 		}
 
 		public bool Lock()
 		{
-			string SQL = "select * from imfa11 where " + getWhereCondition() + " for update nowait";
+			string SQL = "select * from imfra11 where " + getWhereCondition() + " for update nowait";
 			return read(SQL);
 		}
 

@@ -15,13 +15,13 @@ namespace VelvoRia.Persistence.Facturacion
 
 		public override void read()
 		{
-			string SQL = "select * from imfa11";
+			string SQL = "select * from imfra11";
 			read(SQL);
 		}
 
 		public void readByDesc(string searchText, int rows)
 		{
-			string SQL = "select * from imfa11";
+			string SQL = "select * from imfra11";
 			if ( searchText.Length > 0 )
 			{
 			    SQL = SQL + " where translate(upper(EMIBCOD),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
@@ -61,7 +61,7 @@ namespace VelvoRia.Persistence.Facturacion
 
 		public override void truncate()
 		{
-			string SQL = "truncate table imfa11";
+			string SQL = "truncate table imfra11";
 			truncate(SQL);
 		}
 	}
