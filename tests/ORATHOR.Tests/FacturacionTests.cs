@@ -21,9 +21,9 @@ namespace ORATHOR.Tests
             Sesion.Ejecutar("DELETE FROM IMFRA11 WHERE EMIBCOD = 'B2F'", "DELETE FROM IMFRA1 WHERE EMIBCOD = 'B2F'", "DELETE FROM IMFRA WHERE EMIBCOD = 'B2F'",
                 "INSERT INTO IMFRA (EMIBCOD, SERFIM, NROFIM, FECFIM, TIPFIM, PRETFIM, RETSFIM, ESTFIM) VALUES ('B2F', 'ZP', 1, TO_DATE('15/03/2099', 'DD/MM/YYYY'), 'M', 15, 'B', 'N')",
                 "INSERT INTO IMFRA (EMIBCOD, SERFIM, NROFIM, FECFIM, TIPFIM, PRETFIM, RETSFIM, ESTFIM) VALUES ('B2F', 'ZP', 2, TO_DATE('15/03/2098', 'DD/MM/YYYY'), 'M', 0, ' ', 'N')",
-                "INSERT INTO IMFRA11 (EMIBCOD, SERFIM, NROFIM, BASIIM, PORIIM, IMPIIM) VALUES ('B2F', 'ZP', 1, 100, 21, 21)",
-                "INSERT INTO IMFRA11 (EMIBCOD, SERFIM, NROFIM, BASIIM, PORIIM, IMPIIM) VALUES ('B2F', 'ZP', 1, 50, 10, 5)",
-                "INSERT INTO IMFRA11 (EMIBCOD, SERFIM, NROFIM, BASIIM, PORIIM, IMPIIM) VALUES ('B2F', 'ZP', 2, 10, 21, 2.1)");
+                "INSERT INTO IMFRA11 (EMIBCOD, SERFIM, NROFIM, IVAIIM, BASIIM, PORIIM, IMPIIM) VALUES ('B2F', 'ZP', 1, 'Z1', 100, 21, 21)",
+                "INSERT INTO IMFRA11 (EMIBCOD, SERFIM, NROFIM, IVAIIM, BASIIM, PORIIM, IMPIIM) VALUES ('B2F', 'ZP', 1, 'Z2', 50, 10, 5)",
+                "INSERT INTO IMFRA11 (EMIBCOD, SERFIM, NROFIM, IVAIIM, BASIIM, PORIIM, IMPIIM) VALUES ('B2F', 'ZP', 2, 'Z1', 10, 21, 2.1)");
             Form listado = TercerosTests.Abrir("0600112", Loader.MODULO_FACTURACION);
             try
             {
@@ -42,7 +42,7 @@ namespace ORATHOR.Tests
         }
 
         // A manual sales invoice (menu 0600107, new with F2) is refused while its total is not its lines' bases plus their VAT,
-        // and saved with its total and lines once it is.
+        // and saved with its total, lines and VAT bases once it is; the issued invoices listing (0600112) then shows it.
         [Fact]
         public void LaFacturaManualCuadraSuTotalConLasBasesYElIva()
         {
@@ -74,7 +74,7 @@ namespace ORATHOR.Tests
                         objLinea.Cells["ImpBIMOrigen"].Value = 100m;
                         objLinea.Cells["Concepto"].Value = "ORTPRU linea";
                         objLinea.Cells["TipoIva"].Value = "Z1";
-                        foreach (string sTotal in new[] { "00,000,120.00", "00,000,121.00" })
+                        foreach (string sTotal in new[] { 120m, 121m }.Select(d => d.ToString("00,000,000.00"))) // as the mask shows it in the culture
                         {
                             Sesion.Control<WelriTor.ZalvovexMaskedEdit>(f, "objZalvovexMaskedEditTotal").Text = sTotal;
                             Sesion.Llamar(f, "F2");
@@ -91,6 +91,23 @@ namespace ORATHOR.Tests
             Assert.True(new[] { 0L, 1L }.SequenceEqual(lstGuardadas), sDialogos); // refused with a total 1 short, saved with 121
             Assert.Equal(121m, Convert.ToDecimal(Sesion.Valor("SELECT IMPMORIGEN FROM IMFRA WHERE EMIBCOD = 'B2F' AND SERFIM = 'ZP' AND NROFIM = 7")));
             Assert.Equal("100.00 Z1", Convert.ToString(Sesion.Valor("SELECT IMPBIMORIGEN || ' ' || IVCFIM FROM IMFRA1 WHERE EMIBCOD = 'B2F' AND SERFIM = 'ZP' AND NROFIM = 7")));
+            Assert.Equal(new[] { 100m, 21m, 21m }, new[] { "BASIIM", "PORIIM", "IMPIIM" }.Select(c =>
+                Convert.ToDecimal(Sesion.Valor("SELECT " + c + " FROM IMFRA11 WHERE EMIBCOD = 'B2F' AND SERFIM = 'ZP' AND NROFIM = 7 AND IVAIIM = 'Z1'"))));
+            Form listado = TercerosTests.Abrir("0600112", Loader.MODULO_FACTURACION);
+            try
+            {
+                Sesion.Control<Control>(listado, "objZalvovexTextEditorCodigo").Text = "B2F";
+                Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(listado, "objZalvovexDateTimeEditorFDesde").Value = new DateTime(2099, 1, 1);
+                Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(listado, "objZalvovexDateTimeEditorFHasta").Value = new DateTime(2099, 12, 31);
+                sDialogos = Sesion.Respondiendo(() => Sesion.Llamar(listado, "F5"), f => f.Close());
+                Assert.True(sDialogos == "", sDialogos);
+                var objFactura = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(listado, "objZalvovexWinGridFacturasEmitidas").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single();
+                Assert.Equal(new[] { "7", "100", "21", "121" }, new[] { "NUMERO", "BASE", "IVA", "TOTAL" }.Select(c => Convert.ToDecimal(objFactura.Cells[c].Value).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)));
+            }
+            finally
+            {
+                TercerosTests.Cerrar(listado);
+            }
         }
     }
 }

@@ -249,6 +249,7 @@ namespace VelvoRia.Core.Facturacion
                             imfra2DataBase.write();
                         }
                     }
+                    writeBasesImponibles(facturaDeVenta);
 
                     // States change to SAVED only after the commit succeeds, so a failure and
                     // rollback leave the in-memory states as they were and the same object can be
@@ -376,7 +377,31 @@ namespace VelvoRia.Core.Facturacion
                     imfra2DataBase.write();
                 }
             }
+            writeBasesImponibles(facturaDeVenta);
 	    }
+
+        /// <summary>
+        /// The invoice's VAT bases (IMFRA11, which the issued-invoice listing reads), written again on each save: one per VAT
+        /// type of its lines, with their bases and the VAT at the type's percentage.
+        /// </summary>
+        private void writeBasesImponibles(FacturaDeVenta facturaDeVenta)
+        {
+            new Imfa11DataBaseContainer(dataBaseAccess).deleteBasesImponiblesByFactura(facturaDeVenta.Empresa, facturaDeVenta.Serie, facturaDeVenta.NroFactura);
+            Dictionary<string, BaseImponible> bases = new Dictionary<string, BaseImponible>();
+            foreach (FacturaDeVentaLinea linea in facturaDeVenta.Lineas)
+            {
+                if (linea.PersistenceState == PersistenceStateEnum.DELETED || linea.PersistenceState == PersistenceStateEnum.TO_DELETE)
+                    continue;
+                if (!bases.ContainsKey(linea.TipoIva))
+                    bases.Add(linea.TipoIva, new BaseImponible { Empresa = facturaDeVenta.Empresa, Serie = facturaDeVenta.Serie, NroFactura = facturaDeVenta.NroFactura,
+                        TipoIva = linea.TipoIva, PorcIva = getInstance().readTipoIva(linea.TipoIva).Porcentaje });
+                BaseImponible baseImponible = bases[linea.TipoIva];
+                baseImponible.ImpBaseImponible += linea.ImpBIMOrigen;
+                baseImponible.ImporteIva += linea.ImpBIMOrigen * baseImponible.PorcIva / 100;
+            }
+            foreach (BaseImponible baseImponible in bases.Values)
+                objectToObjectDataBase(baseImponible).write();
+        }
 
         /// <summary>
         /// Elimina la Factura de Venta, sus Lìneas y Vencimientos referentes

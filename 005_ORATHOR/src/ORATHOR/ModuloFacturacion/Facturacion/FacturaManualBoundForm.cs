@@ -476,6 +476,8 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
                 // The masked total editor's value is converted to decimal. A blank editor is
                 // handled by Convert and does not fall into the FormatException path.
                 facturaV.ImpTotalMOrigen = Convert.ToDecimal(objZalvovexMaskedEditTotal.Value);
+                // A manual invoice (TIPFIM 'M', as the issued-invoice listing and the templates read it).
+                facturaV.TipoFactura = "M";
 
                 // Every line must carry the header key, or it would be saved under a different
                 // invoice. This copy repeats on each save, so a change to the header number
