@@ -541,6 +541,8 @@ namespace ORATHOR.Tests
                 "INSERT INTO PRODUCTO (PRODCOD, PRODTIP, PRODPMC, PRODRES) VALUES ('ZPRS01', 'V', 'ZPRS', 0)",
                 "INSERT INTO PRODUCTO (PRODCOD, PRODTIP, PRODPMC, PRODRES) VALUES ('ZPRS02', 'V', 'ZPRS', 0)",
                 "INSERT INTO PRODUCTO (PRODCOD, PRODTIP, PRODPMC, PRODRES) VALUES ('ZPRS03', 'L', 'ZPRS', 0)");
+            // The program keeps one instance of the screen; the one the options test closed is let go as its closing does.
+            ORATHOR.Comunicacion.ModuloComunes.liberarReferencia("FormACMSubvencionesAlquileres");
             Form pantalla = ComercialTests.Abrir("0200088", "Comunes");
             try
             {
