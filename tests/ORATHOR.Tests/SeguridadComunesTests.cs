@@ -398,14 +398,15 @@ namespace ORATHOR.Tests
             objCelda.Value = sTexto;
         }
 
-        // Typing into a saved row of the VAT types (0200125) and countries (0200095) screens locks the row; the confirm
-        // button saves what was typed and lets the row go (another session locks it at once).
+        // Typing into a saved row of the VAT types (0200125), countries (0200095) and Word templates (0200084) screens locks
+        // the row; the confirm button saves what was typed and lets the row go (another session locks it at once).
         [Fact]
-        public void TiposDeIvaYPaisesGuardanLoTecleadoEnUnaFilaGuardada()
+        public void TiposDeIvaPaisesYPlantillasGuardanLoTecleadoEnUnaFilaGuardada()
         {
             ComoAlArrancar();
             Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z7'", "INSERT INTO IVAS (IVASCOD, IVASDES, IVASPOR) VALUES ('Z7', 'Iva tecleado', 21)",
-                "DELETE FROM PAIS WHERE PAISCOD = 'ZPRUT'", "INSERT INTO PAIS (PAISCOD, PAISNOM) VALUES ('ZPRUT', 'Pais tecleado')");
+                "DELETE FROM PAIS WHERE PAISCOD = 'ZPRUT'", "INSERT INTO PAIS (PAISCOD, PAISNOM) VALUES ('ZPRUT', 'Pais tecleado')",
+                "DELETE FROM NETPLANTILLASWORD WHERE CODIGO = 999", "INSERT INTO NETPLANTILLASWORD (CODIGO, TIPO, DESCRIPCION) VALUES (999, 'Pagares', 'Plantilla tecleada')");
             Form ivas = ComercialTests.Abrir("0200125", "Comunes");
             try
             {
@@ -424,7 +425,21 @@ namespace ORATHOR.Tests
                 Assert.Equal("Pais retecleado", Convert.ToString(Sesion.Valor("SELECT PAISNOM FROM PAIS WHERE PAISCOD = 'ZPRUT' FOR UPDATE NOWAIT")).Trim());
             }
             finally { Sesion.Respondiendo(() => ComercialTests.Cerrar(paises), Si); }
-            Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z7'", "DELETE FROM PAIS WHERE PAISCOD = 'ZPRUT'");
+            Form plantillas = ComercialTests.Abrir("0200084", "Comunes");
+            try
+            {
+                // The Cartera group opened with a double click, as the user opens it.
+                var objGrupos = (UltraGrid)Campo(plantillas, "objUserControl").GetType().GetProperty("Grid").GetValue(Campo(plantillas, "objUserControl"));
+                UltraGridRow objCartera = Fila(objGrupos, "Codigo", "CT");
+                objCartera.Activate();
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objGrupos, new object[] { new DataGridViewCellEventArgs(0, objCartera.Index) });
+                var objGrid = (UltraGrid)Campo(plantillas, "objZalvovexWinGridPlantillas");
+                Teclear(Fila(objGrid, "Codigo", "999").Cells["Descripcion"], "Plantilla retecleada");
+                Sesion.Respondiendo(() => Sesion.Llamar(plantillas, "Confirmar"), Si);
+                Assert.Equal("Plantilla retecleada", Sesion.Valor("SELECT DESCRIPCION FROM NETPLANTILLASWORD WHERE CODIGO = 999 FOR UPDATE NOWAIT"));
+            }
+            finally { Sesion.Respondiendo(() => ComercialTests.Cerrar(plantillas), Si); }
+            Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z7'", "DELETE FROM PAIS WHERE PAISCOD = 'ZPRUT'", "DELETE FROM NETPLANTILLASWORD WHERE CODIGO = 999");
         }
 
         // The role editor opens from the groups screen (0100013) over the menu's options: Nuevo saves a role with the
