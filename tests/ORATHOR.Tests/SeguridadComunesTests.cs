@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTree;
 using Xunit;
 using VelvoRia.Config;
 using VelvoRia.WinForms.MenuPrincipal.Loaders;
@@ -44,11 +45,13 @@ namespace ORATHOR.Tests
             objMenu.Load(Configuration.getLeftMenuPath());
             List<string> asFallos = new List<string>();
             List<Form> objAbiertas = menu.MdiChildren.ToList(); // left open by other tests
-            foreach (XmlElement objOpcion in objMenu.SelectNodes("//Opcion[starts-with(@level, 'Seguridad.') or starts-with(@level, 'Comunes.')]"))
+            // The modules are numbered levels; an option's module is the element of its first number.
+            foreach (XmlElement objOpcion in objMenu.SelectNodes("//Opcion[starts-with(@level, concat(/menu/Seguridad/@level, '.')) or starts-with(@level, concat(/menu/Comunes/@level, '.'))]"))
             {
                 string sOpcion = objOpcion.GetAttribute("tag"), sMensajes;
+                string sModulo = objMenu.SelectSingleNode("/menu/*[@level = '" + objOpcion.GetAttribute("level").Split('.')[0] + "']").Name;
                 int iAbiertas = menu.MdiChildren.Length;
-                try { sMensajes = Sesion.Respondiendo(() => Loader.execute(sOpcion, objOpcion.GetAttribute("level").Split('.')[0]), f => f.Close()); }
+                try { sMensajes = Sesion.Respondiendo(() => Loader.execute(sOpcion, sModulo), f => f.Close()); }
                 catch (FileNotFoundException objError) when (objError.Message.Contains(".exe>")) { continue; }
                 catch (Exception objError) { sMensajes = objError.ToString(); }
                 if (sMensajes != "" || menu.MdiChildren.Length == iAbiertas) asFallos.Add(sOpcion + ": " + sMensajes);
@@ -387,6 +390,200 @@ namespace ORATHOR.Tests
             finally { menu.Hide(); }
         }
 
+        // Types into a grid cell as the user does: the cell made current and given the typed text (the grid stand-in raises
+        // the grid's update events for it; a property of the row's object set directly raises none).
+        private static void Teclear(UltraGridCell objCelda, string sTexto)
+        {
+            objCelda.Activate();
+            objCelda.Value = sTexto;
+        }
+
+        // Typing into a saved row of the VAT types (0200125), countries (0200095) and Word templates (0200084) screens locks
+        // the row; the confirm button saves what was typed and lets the row go (another session locks it at once).
+        [Fact]
+        public void TiposDeIvaPaisesYPlantillasGuardanLoTecleadoEnUnaFilaGuardada()
+        {
+            ComoAlArrancar();
+            Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z7'", "INSERT INTO IVAS (IVASCOD, IVASDES, IVASPOR) VALUES ('Z7', 'Iva tecleado', 21)",
+                "DELETE FROM PAIS WHERE PAISCOD = 'ZPRUT'", "INSERT INTO PAIS (PAISCOD, PAISNOM) VALUES ('ZPRUT', 'Pais tecleado')",
+                "DELETE FROM NETPLANTILLASWORD WHERE CODIGO = 999", "INSERT INTO NETPLANTILLASWORD (CODIGO, TIPO, DESCRIPCION) VALUES (999, 'Pagares', 'Plantilla tecleada')");
+            Form ivas = ComercialTests.Abrir("0200125", "Comunes");
+            try
+            {
+                var objGrid = (UltraGrid)Campo(ivas, "objZalvovexWinGrid_ivas");
+                Teclear(Fila(objGrid, "Codigo", "Z7").Cells["Porcentaje"], "10");
+                Pulsar(ivas, "objZalvovexButton_confirmar_Click");
+                Assert.Equal(10m, Convert.ToDecimal(Sesion.Valor("SELECT IVASPOR FROM IVAS WHERE IVASCOD = 'Z7' FOR UPDATE NOWAIT")));
+            }
+            finally { Sesion.Respondiendo(() => ComercialTests.Cerrar(ivas), Si); }
+            Form paises = ComercialTests.Abrir("0200095", "Comunes");
+            try
+            {
+                var objGrid = (UltraGrid)Campo(paises, "objZalvovexWinGridPais");
+                Teclear(Fila(objGrid, "Codigo", "ZPRUT").Cells["Nombre"], "Pais retecleado");
+                Pulsar(paises, "zalvovexButtonConfirmar_Click");
+                Assert.Equal("Pais retecleado", Convert.ToString(Sesion.Valor("SELECT PAISNOM FROM PAIS WHERE PAISCOD = 'ZPRUT' FOR UPDATE NOWAIT")).Trim());
+            }
+            finally { Sesion.Respondiendo(() => ComercialTests.Cerrar(paises), Si); }
+            Form plantillas = ComercialTests.Abrir("0200084", "Comunes");
+            try
+            {
+                // The Cartera group opened with a double click, as the user opens it.
+                var objGrupos = (UltraGrid)Campo(plantillas, "objUserControl").GetType().GetProperty("Grid").GetValue(Campo(plantillas, "objUserControl"));
+                UltraGridRow objCartera = Fila(objGrupos, "Codigo", "CT");
+                objCartera.Activate();
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objGrupos, new object[] { new DataGridViewCellEventArgs(0, objCartera.Index) });
+                var objGrid = (UltraGrid)Campo(plantillas, "objZalvovexWinGridPlantillas");
+                Teclear(Fila(objGrid, "Codigo", "999").Cells["Descripcion"], "Plantilla retecleada");
+                Sesion.Respondiendo(() => Sesion.Llamar(plantillas, "Confirmar"), Si);
+                Assert.Equal("Plantilla retecleada", Sesion.Valor("SELECT DESCRIPCION FROM NETPLANTILLASWORD WHERE CODIGO = 999 FOR UPDATE NOWAIT"));
+            }
+            finally { Sesion.Respondiendo(() => ComercialTests.Cerrar(plantillas), Si); }
+            Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z7'", "DELETE FROM PAIS WHERE PAISCOD = 'ZPRUT'", "DELETE FROM NETPLANTILLASWORD WHERE CODIGO = 999");
+        }
+
+        // The role editor opens from the groups screen (0100013) over the menu's options: Nuevo saves a role with the
+        // windows ticked in it, Editar shows them ticked and saves another one added.
+        [Fact]
+        public void ElEditorDeRolesGuardaUnRolConSusPermisos()
+        {
+            ComoAlArrancar();
+            Sesion.Ejecutar("DELETE FROM SEGROLESPERMISOS WHERE SGP_ROL = 'ZPRUROE'", "DELETE FROM SEGROLES WHERE SG_CODIGO = 'ZPRUROE'");
+            Func<UltraTreeNode, IEnumerable<UltraTreeNode>> nodos = null;
+            nodos = objNodo => objNodo.Nodes.Cast<UltraTreeNode>().SelectMany(objHijo => new[] { objHijo }.Concat(nodos(objHijo)));
+            Func<Form, string, UltraTreeNode> opcion = (editor, sTag) => ((UltraTree)Campo(editor, "screensTreeView")).Nodes.Cast<UltraTreeNode>()
+                .SelectMany(nodos).First(objNodo => Convert.ToString(objNodo.Tag) == sTag);
+            List<string> asMarcadas = new List<string>();
+            Loader.liberarForm(new Form { Name = "RolesBoundInitialForm" }); // a closed one the Loader may still hold
+            Form grupos = ComercialTests.Abrir("0100013", "Seguridad");
+            try
+            {
+                Sesion.Respondiendo(Sesion.Control<Button>(grupos, "objZalvovexButtonNuevo").PerformClick, editor =>
+                {
+                    if (!(editor is VelvoRia.WinForms.Seguridad.Ficheros.Grupos.RolesEditForm)) { editor.Close(); return; }
+                    Sesion.Control<TextBox>(editor, "codeTextBox").Text = "ZPRUROE";
+                    Sesion.Control<TextBox>(editor, "descTextBox").Text = "Rol del editor";
+                    opcion(editor, "0200125").CheckedState = CheckState.Checked;
+                    Sesion.Control<Button>(editor, "okButton").PerformClick();
+                });
+                Assert.Equal("Rol del editor", Sesion.Valor("SELECT SG_DENOMINACION FROM SEGROLES WHERE SG_CODIGO = 'ZPRUROE'"));
+                Assert.Equal("0200125", Sesion.Valor("SELECT MAX(SGP_CODVENTANA) FROM SEGROLESPERMISOS WHERE SGP_ROL = 'ZPRUROE'"));
+
+                var objGrid = Sesion.Control<UltraGrid>(grupos, "objZalvovexWinGrid");
+                Fila(objGrid, "Codigo", "ZPRUROE").Activate();
+                Sesion.Respondiendo(Sesion.Control<Button>(grupos, "objZalvovexButtonEditar").PerformClick, editor =>
+                {
+                    if (!(editor is VelvoRia.WinForms.Seguridad.Ficheros.Grupos.RolesEditForm)) { editor.Close(); return; }
+                    if (opcion(editor, "0200125").CheckedState == CheckState.Checked) asMarcadas.Add("0200125");
+                    opcion(editor, "0200095").CheckedState = CheckState.Checked;
+                    Sesion.Control<Button>(editor, "okButton").PerformClick();
+                });
+                Assert.Equal(new[] { "0200125" }, asMarcadas);
+                Assert.Equal("0200095 0200125", string.Join(" ", new[] { "MIN", "MAX" }.Select(sFuncion =>
+                    Sesion.Valor("SELECT " + sFuncion + "(SGP_CODVENTANA) FROM SEGROLESPERMISOS WHERE SGP_ROL = 'ZPRUROE'"))));
+                Assert.Equal("2", Sesion.Valor("SELECT COUNT(*) FROM SEGROLESPERMISOS WHERE SGP_ROL = 'ZPRUROE'").ToString());
+            }
+            finally
+            {
+                Sesion.Respondiendo(() => ComercialTests.Cerrar(grupos), Si);
+                Sesion.Ejecutar("DELETE FROM SEGROLESPERMISOS WHERE SGP_ROL = 'ZPRUROE'", "DELETE FROM SEGROLES WHERE SG_CODIGO = 'ZPRUROE'");
+            }
+        }
+
+        // The payment terms screen (0200131) lists the terms: Nuevo saves a term with its three due dates, Editar opens the
+        // listed term and saves a change to it, Eliminar deletes it.
+        [Fact]
+        public void FormasDePagoSeListanAnadenConSusVencimientosModificanYBorran()
+        {
+            ComoAlArrancar();
+            Sesion.Ejecutar("DELETE FROM FPAGOVTO WHERE FPCOD = 'ZPF'", "DELETE FROM FPAGO WHERE FPCOD = 'ZPF'");
+            Form lista = ComercialTests.Abrir("0200131", "Comunes");
+            Func<string, object> campo = sCampo => typeof(Zalvovex.WinForms.Util.InitialForm).GetField(sCampo, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lista);
+            var objListado = (UltraGrid)campo("searchListView");
+            // Presses a button of the list and fills the term's editor as the user does when it opens; gives the dialogs' texts.
+            Func<string, Action<Form>, string> pulsar = (sBoton, rellenar) => Sesion.Respondiendo(((Button)campo(sBoton)).PerformClick, f =>
+            {
+                if (!(f is VelvoRia.WinForms.Comunes.Ficheros.FormaDePago.FormaDePagoEditForm)) { Si(f); return; }
+                rellenar(f);
+                Sesion.Control<Button>(f, "okButton").PerformClick();
+            });
+            // Selects the term's row, as a click does, once the list's search has ended.
+            Func<UltraGridRow> elegir = () =>
+            {
+                PantallasTests.EsperarBusqueda(lista);
+                UltraGridRow objFila = objListado.Rows.Cast<UltraGridRow>().Single(f => Convert.ToString(f.Cells[0].Value) == "ZPF");
+                objListado.ClearSelection();
+                objFila.Selected = true;
+                return objFila;
+            };
+            try
+            {
+                pulsar("newButton", editor =>
+                {
+                    Sesion.Control<Control>(editor, "objZalvovexTextEditorCodigo").Text = "ZPF";
+                    Sesion.Control<Control>(editor, "objZalvovexTextEditorDescripcionFPago").Text = "Tres vencimientos";
+                    Sesion.Control<Control>(editor, "zalvovexNumericEditorNumVenc").Text = "3";
+                });
+                Assert.Equal("Tres vencimientos", Sesion.Valor("SELECT FPDES FROM FPAGO WHERE FPCOD = 'ZPF'"));
+                Assert.Equal("1 2 3: 100", Sesion.Valor("SELECT MIN(FPNLIN) || ' ' || (MIN(FPNLIN) + 1) || ' ' || MAX(FPNLIN) || ': ' || SUM(FPPOR) FROM FPAGOVTO WHERE FPCOD = 'ZPF'"));
+                Assert.Equal("Tres vencimientos", elegir().Cells[1].Value);
+                pulsar("updateButton", editor =>
+                {
+                    Assert.Equal("3", Sesion.Control<Control>(editor, "zalvovexNumericEditorNumVenc").Text.Trim());
+                    Sesion.Control<Control>(editor, "objZalvovexTextEditorDescripcionFPago").Text = "Tres plazos";
+                });
+                Assert.Equal("Tres plazos", Sesion.Valor("SELECT FPDES FROM FPAGO WHERE FPCOD = 'ZPF'"));
+                Assert.Equal("Tres plazos", elegir().Cells[1].Value);
+                Assert.Contains("borrado", pulsar("deleteButton", null));
+                Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM FPAGO WHERE FPCOD = 'ZPF'").ToString());
+            }
+            finally
+            {
+                Sesion.Respondiendo(() => ComercialTests.Cerrar(lista), Si);
+                Sesion.Ejecutar("DELETE FROM FPAGOVTO WHERE FPCOD = 'ZPF'", "DELETE FROM FPAGO WHERE FPCOD = 'ZPF'");
+            }
+        }
+
+        // The rental subsidies screen (0200088): for the development and product type chosen, Generar Líneas lists a line per
+        // product of them; Confirmar saves the subsidy with its lines, and again a rate typed into a line.
+        [Fact]
+        public void SubvencionesDeAlquilerGeneranSusLineasYSeGuardan()
+        {
+            ComoAlArrancar();
+            string[] asLimpiar = { "DELETE FROM ALQSUBV1 WHERE SALPROM = 'ZPRS'", "DELETE FROM ALQSUBV WHERE SALPROM = 'ZPRS'", "DELETE FROM PRODUCTO WHERE PRODPMC = 'ZPRS'", "DELETE FROM PROMOCIO WHERE PROMCOD = 'ZPRS'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO PROMOCIO (PROMCOD, PROMDEN) VALUES ('ZPRS', 'Promocion subvencionada')",
+                "INSERT INTO PRODUCTO (PRODCOD, PRODTIP, PRODPMC, PRODRES) VALUES ('ZPRS01', 'V', 'ZPRS', 0)",
+                "INSERT INTO PRODUCTO (PRODCOD, PRODTIP, PRODPMC, PRODRES) VALUES ('ZPRS02', 'V', 'ZPRS', 0)",
+                "INSERT INTO PRODUCTO (PRODCOD, PRODTIP, PRODPMC, PRODRES) VALUES ('ZPRS03', 'L', 'ZPRS', 0)");
+            // The program keeps one instance of the screen; the one the options test closed is let go as its closing does.
+            ORATHOR.Comunicacion.ModuloComunes.liberarReferencia("FormACMSubvencionesAlquileres");
+            Form pantalla = ComercialTests.Abrir("0200088", "Comunes");
+            try
+            {
+                Control objPromocion = Sesion.Control<Control>(pantalla, "objZalvovexTextEditorCodigoPromocion");
+                objPromocion.Focus();
+                objPromocion.Text = "ZPRS";
+                Sesion.Respondiendo(() => Sesion.Control<WelriTor.ZalvovexComboEditor>(pantalla, "objZalvovexComboEditorTipoProducto").Focus(), Si);
+                Sesion.Control<WelriTor.ZalvovexComboEditor>(pantalla, "objZalvovexComboEditorTipoProducto").Value = "V";
+                string sTextos = Pulsar(pantalla, "objZalvovexButton_GenerarLineas_Click");
+                sTextos += Pulsar(pantalla, "objZalvovexButton_Confirmar_Click");
+                Assert.Equal("1", Sesion.Valor("SELECT COUNT(*) FROM ALQSUBV WHERE SALPROM = 'ZPRS' AND SALTIPPRO = 'V'").ToString());
+                var objGrid = Sesion.Control<UltraGrid>(pantalla, "objZalvovexWinGrid_SubvencionesAlquileres");
+                Assert.Equal("ZPRS01 ZPRS02", string.Join(" ", objGrid.Rows.Cast<UltraGridRow>().Select(f => Convert.ToString(f.Cells["SALPROD"].Value).Trim()).OrderBy(c => c)));
+                Teclear(Fila(objGrid, "SALPROD", "ZPRS02").Cells["SALTRACT"], "350");
+                sTextos += Pulsar(pantalla, "objZalvovexButton_Confirmar_Click");
+                Assert.True(sTextos == "", sTextos);
+                // The generated lines have no client and no amounts yet; the typed rate is on its line.
+                Assert.Equal("ZPRS01: 0, ZPRS02: 350", Sesion.Valor("SELECT MIN(SALPROD) || ': ' || MIN(SALTRACT) || ', ' || MAX(SALPROD) || ': ' || MAX(SALTRACT) FROM ALQSUBV1 WHERE SALPROM = 'ZPRS' AND SALCLI = ' '"));
+            }
+            finally
+            {
+                Sesion.Respondiendo(() => ComercialTests.Cerrar(pantalla), Si);
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
         // A grid row of the screen whose cell holds the value.
         private static UltraGridRow Fila(UltraGrid objGrid, string sColumna, string sValor) =>
             objGrid.Rows.Cast<UltraGridRow>().SingleOrDefault(objFila => Convert.ToString(objFila.Cells[sColumna].Value).Trim() == sValor);
@@ -394,8 +591,7 @@ namespace ORATHOR.Tests
         // A user is added through the users screen (none without a name) and given two of the group screen's roles through
         // its Roles screen; one is taken away again. The group screen deletes a role no user has and refuses one a user
         // has, and the users screen refuses to delete a user who has roles.
-        // (The role editor, the group screen's add, reads the root levels of leftMenu.xml as numbers; the shipped file
-        // names them by module, so the roles are this test's rows.)
+        // (The roles are this test's rows; the role editor has its own test.)
         [Fact]
         public void UsuariosGruposYRolesSeAnadenAsignanYBorran()
         {
