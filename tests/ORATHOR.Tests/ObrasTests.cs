@@ -97,6 +97,46 @@ namespace ORATHOR.Tests
             }, EligiendoObra("ZPO1", lstAvisos));
         }
 
+        // The works screen (menu 1200241) stores a new work with every field filled under the next work code, which it shows.
+        [Fact]
+        public void LaObraNuevaSeGuarda()
+        {
+            Sesion.Abrir();
+            ObraDePruebas();
+            const string sBorrar = "DELETE FROM OBRAS WHERE OBRDES = 'Obra nueva de pruebas'";
+            Sesion.Ejecutar(sBorrar);
+            var lstAvisos = new System.Collections.Generic.List<string>();
+            Form obra = TercerosTests.Abrir("1200241", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_PRESUPUESTOSOBRA);
+            try
+            {
+                Action<string, string> fnEscribir = (sEditor, sTexto) => Sesion.Control<WelriTor.ZalvovexTextEditor>(obra, sEditor).Text = sTexto;
+                fnEscribir("objZalvovexTextEditorCodObra", "ZPO3");
+                fnEscribir("objZalvovexTextEditorDesObra", "Obra nueva de pruebas");
+                fnEscribir("objZalvovexTextEditorDescDB", "ZPB");
+                fnEscribir("objZalvovexTextEditorCodEmp", "ZPO");
+                fnEscribir("objZalvovexTextEditorDirec", "Calle de la obra nueva");
+                Sesion.Control<WelriTor.ZalvovexNumericEditor>(obra, "objZalvovexNumericEditorCodPos").Value = 99501;
+                fnEscribir("objZalvovexTextEditorTel", "910000000");
+                fnEscribir("objZalvovexTextEditorFax", "910000001");
+                fnEscribir("objZalvovexTextEditorMail", "obra@pruebas.es");
+                fnEscribir("objZalvovexTextEditorNroContrato", "C-1");
+                fnEscribir("objZalvovexTextEditorJefe", "Jefe");
+                fnEscribir("objZalvovexTextEditorAyud", "Ayudante");
+                fnEscribir("objZalvovexTextEditorAdmi", "Administrativo");
+                fnEscribir("objZalvovexTextEditorTecnico", "Tecnico");
+                Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(obra, "objZalvovexDateTimeEditorAlta").DateTime = new DateTime(2026, 3, 2);
+                Sesion.Control<WelriTor.ZalvovexNumericEditor>(obra, "objZalvovexNumericEditorCodCli").Value = 99501;
+                fnEscribir("objZalvovexTextEditorFPago", "ZPO");
+                fnEscribir("objZalvovexTextEditorFPagoRet", "ZPO");
+                Sesion.Respondiendo(Sesion.Control<WelriTor.ZalvovexButton>(obra, "objZalvovexButtonConfirmarObra").PerformClick, f => { lstAvisos.Add(Aviso(f)); f.Close(); });
+                Assert.Equal(new[] { "La obra se guardó correctamente" }, lstAvisos);
+                string sCodigo = Sesion.Control<WelriTor.ZalvovexTextEditor>(obra, "objZalvovexTextEditorCodObra").Text;
+                Assert.Equal("ZPO|Calle de la obra nueva|99501|99501|Jefe|2026-03-02", Convert.ToString(Sesion.Valor("SELECT OBREMP || '|' || TRIM(OBRDIR) || '|' || OBRCP || '|' || OBRCLICOD || '|' || TRIM(OBRJOBR) || '|' || " +
+                    "TO_CHAR(OBRFECALT, 'YYYY-MM-DD') FROM OBRAS WHERE OBRCOD = '" + sCodigo + "' AND OBRDES = 'Obra nueva de pruebas'")));
+            }
+            finally { TercerosTests.Cerrar(obra); Sesion.Ejecutar(sBorrar); }
+        }
+
         private static void Evento(object objeto, string sMetodo) =>
             objeto.GetType().GetMethod(sMetodo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(objeto, new object[] { objeto, EventArgs.Empty });
 

@@ -735,6 +735,7 @@ namespace VelvoRia.Core
         void verificarObraOrathor2Inicializada(string sCodObra);
         ObraOrathor readObraOrathor(string sObra, string sUsuario, out bool bAccesoValido);
         string[][] getObrasByDesc(string searchText, int rows);
+        BusinessResult processSaveObraBCtl(ObraBCtl obraBCtl);
         ObraBCtl updateObraBCtl(ObraBCtl obraBCtl);
         ObraBCtl readObraBCtl(string codigo);
         ObraBCtl readObraBCtlConPresupuestos(string codigo);

@@ -85,16 +85,19 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra
 
                 if (ValidarDatos())
                 {
-                    this.getCore().updateObraBCtl(this.obra);
+                    // The controller writes a work not stored yet under the next work code and
+                    // updates one that is.
+                    VelvoRia.Utils.BusinessResult resultado = this.getCore().processSaveObraBCtl(this.obra);
 
-                    // An empty Error string after the update means success. Any other text is
-                    // shown to the user as the reason the save failed.
-                    if (!this.obra.Error.Equals(""))
+                    // A failed save or any Error text is shown to the user as the reason the save
+                    // failed.
+                    if (!resultado.IsSuccess || !this.obra.Error.Equals(""))
                     {
-                        MessageBox.Show("No se pudo guardar la obra. Errores: " + this.obra.Error);
+                        MessageBox.Show("No se pudo guardar la obra. Errores: " + this.obra.Error + resultado.getMessageErrors());
                     }
                     else
                     {
+                        this.objZalvovexTextEditorCodObra.Text = this.obra.Codigo;
                         MessageBox.Show("La obra se guardó correctamente");
                     }
                 }
