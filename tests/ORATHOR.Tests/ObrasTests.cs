@@ -262,5 +262,55 @@ namespace ORATHOR.Tests
                 else f.Close();
             });
         }
+
+        // The final sheet (Hoja Final of menu 1200263) opens for a new certification with no VAT type yet, without an
+        // error; the VAT type typed and the base line are stored in the certification's header on Aceptar.
+        [Fact]
+        public void LaHojaFinalSinIvaSeAbreYGuardaElIva()
+        {
+            Sesion.Abrir();
+            PresupuestoDePruebas();
+            Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z6'", "INSERT INTO IVAS (IVASCOD, IVASDES, IVASPOR, IVASREC) VALUES ('Z6', 'Iva de obras', 21, 0)");
+            bool bHojaAbierta = false;
+            try
+            {
+                Sesion.Respondiendo(() =>
+                {
+                    using (Form certificacion = new ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormMedicionesCertificacion())
+                    {
+                        certificacion.Show();
+                        Application.DoEvents();
+                        Sesion.Llamar(certificacion, "AbrirPresupuesto");
+                        var objUserControl = (VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos.UserControlPresupuesto)certificacion.GetType()
+                            .GetField("objUserControl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(certificacion);
+                        objUserControl.ToolBarComandos.PerformClick("HojaFinal");
+                    }
+                }, f =>
+                {
+                    if (f is Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormSearchMedicionesCertificacion)
+                    {
+                        Sesion.Todos(f).OfType<TextBox>().First().Text = "ZPO1";
+                        Sesion.Todos(f).OfType<Button>().Single(b => b.Text == "Aceptar").PerformClick();
+                    }
+                    else if (f is Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormHojaFinalCertificacion)
+                    {
+                        bHojaAbierta = !Application.OpenForms.Cast<Form>().Any(o => o is Zalvovex.WinForms.Util.FormException);
+                        Sesion.Control<WelriTor.ZalvovexTextEditor>(f, "objZalvovexNumericEditor_codIVA").Text = "Z6";
+                        Sesion.Control<WelriTor.ZalvovexNumericEditor>(f, "objZalvovexNumericEditor_linea").Value = 1;
+                        Sesion.Control<WelriTor.ZalvovexButton>(f, "objZalvovexButton_Aceptar").PerformClick();
+                        f.Close();
+                    }
+                    else f.Close();
+                });
+                Assert.True(bHojaAbierta); // and without an error shown
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), o => o is Zalvovex.WinForms.Util.FormException);
+                Assert.Equal("Z6", Convert.ToString(Sesion.Valor("SELECT FINCEIVACO FROM CABCERTI WHERE OBRCOD = 'ZPO1'")).Trim());
+            }
+            finally
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(o => o is Zalvovex.WinForms.Util.FormException).ToList()) f.Dispose();
+                Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z6'");
+            }
+        }
     }
 }

@@ -241,9 +241,10 @@ namespace Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Medic
 
                     tipIva = getCore().createTipoIva();
                     // The object from createTipoIva is replaced at once by the read; the
-                    // description comes from the IVA type stored in the header.
+                    // description comes from the IVA type stored in the header, if it has one.
                     tipIva = getCore().readTipoIva(objMedCerti.IvaCodigo);
-                    this.objZalvovexTextEditor_descPorcentaje.Text = tipIva.Descripcion;
+                    if (tipIva != null)
+                        this.objZalvovexTextEditor_descPorcentaje.Text = tipIva.Descripcion;
                 }
             }
             catch (System.Exception ex)
