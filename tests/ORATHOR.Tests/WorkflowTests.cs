@@ -79,6 +79,35 @@ namespace ORATHOR.Tests
             Assert.Equal(dt.Rows[0][2], dt.Rows[1][2]);
         }
 
+        // The inbox (menu 1500016) lists the task the started workflow gave the user to run, not the pending one; Ejecutar
+        // carries it on: its activity's menu option opens (the banks screen) and the task is stored as run once, successfully.
+        [Fact]
+        public void LaBandejaDeEntradaEjecutaLaTareaAsignada()
+        {
+            WorkflowDePruebas();
+            Sesion.Ejecutar("UPDATE WORKFLOWCUSTOMACT SET WCA_FORMSCREENID = '0300004', WCA_FORMMODULO = 'Terceros' WHERE WCA_CODIGOWF = 'WFPRU' AND WCA_CUSTOMACTNOM = 'Alta'");
+            Assert.True(Iniciar(out string sMensajes), sMensajes);
+            Form bandeja = TercerosTests.Abrir("1500016", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_WORKFLOW);
+            Form bancos = null;
+            try
+            {
+                DataGridView tareas = Sesion.Todos(bandeja).OfType<DataGridView>().Single();
+                DataGridViewRow fila = tareas.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Workflow"].Value) == "WFPRU");
+                Assert.Equal(1, fila.Cells["Tarea"].Value);
+                tareas.CurrentCell = fila.Cells[0];
+                int iAbiertas = bandeja.MdiParent.MdiChildren.Length;
+                Assert.Equal("", Sesion.Respondiendo(Sesion.Todos(bandeja).OfType<Button>().Single(b => b.Text == "Ejecutar").PerformClick, f => f.Close()));
+                bancos = bandeja.MdiParent.MdiChildren.Last();
+                Assert.Equal(iAbiertas + 1, bandeja.MdiParent.MdiChildren.Length);
+                Assert.Equal("1 S", Convert.ToString(Sesion.Valor("SELECT WFT_NROEJECUCIONES || ' ' || WFT_EJECEXITOSA FROM WFTAREASASIGNADAS WHERE WFT_WCODE = 'WFPRU' AND WFT_NUMEROTAREA = 1")));
+            }
+            finally
+            {
+                if (bancos != null) TercerosTests.Cerrar(bancos);
+                TercerosTests.Cerrar(bandeja);
+            }
+        }
+
         // Asignar tareas lists the activities by order and removes a role; once saved, a workflow with an activity
         // without roles is refused at the start and writes no task.
         [Fact]
