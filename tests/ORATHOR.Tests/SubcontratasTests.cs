@@ -112,6 +112,51 @@ namespace ORATHOR.Tests
             finally { Cerrando(factura.Close); }
         }
 
+        // Confirmar [F2] of a subcontract invoice (menu 1200176) stores its header and lines; confirming the stored
+        // invoice changed updates them.
+        [Fact]
+        public void LaFacturaDeSubcontrataSeGrabaYSeModifica()
+        {
+            SubcontrataDePruebas();
+            FormIntroduccionFacturasSubcontratas factura = Abrir("1200176", ORATHOR.Comunicacion.ModuloPresupuestosObra.ModuloSubcontratas.getFormIntroduccionFacturasSubcontratas);
+            try
+            {
+                Sesion.Control<WelriTor.ZalvovexTextEditor>(factura, "objZalvovexTextEditorNumeroFactura").Text = "ZPRS-1";
+                Sesion.Control<WelriTor.ZalvovexNumericEditor>(factura, "objZalvovexNumericEditorCodigoProveedor").Value = 99402;
+                Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(factura, "objZalvovexDateTimeEditorFecha").Value = DateTime.Today;
+                Llamar(factura, "objZalvovexNumericEditorCodigoProveedor_Leave", factura, EventArgs.Empty);
+                Sesion.Control<WelriTor.ZalvovexNumericEditor>(factura, "objZalvovexNumericEditorContrato").Value = 99402;
+                Llamar(factura, "objZalvovexNumericEditorContrato_Leave", factura, EventArgs.Empty);
+                Sesion.Llamar(factura, "F5");
+                var objGrid = Sesion.Control<WelriTor.ZalvovexWinGrid>(factura, "objZalvovexWinGridFacturasSubcontratas");
+                const string sCabecera = "SELECT OBRCOD || '|' || SUBCOCOD || '|' || FSGIMPI || '|' || FSGTOTIVA || '|' || FSGDESCUA || '|' || FSGPORR FROM SUBCOFAC WHERE PRRCOD = 99402 AND FSGNRO = 'ZPRS-1'";
+                const string sLinea = "SELECT FSCAPCOD || '|' || FSPARDESCOD || '|' || FSGLUNI || '|' || FSGLBASI || '|' || FSGLIVA || '|' || FSGLIVAC FROM SUBCOFAL WHERE PRRCOD = 99402 AND FSGNRO = 'ZPRS-1'";
+
+                // 111 units of 100 contracted with a 10 % margin: nothing is stored.
+                objGrid.Rows.Single().Cells["UNIACTUAL"].Value = 111m;
+                Cerrando(() => Sesion.Llamar(factura, "F2"));
+                Assert.Null(Sesion.Valor(sCabecera));
+
+                // 40 units at 12.50: a base of 500, 50 of VAT and 25 retained; the 525 typed squares.
+                objGrid.Rows.Single().Cells["UNIACTUAL"].Value = 40m;
+                Sesion.Control<WelriTor.ZalvovexCurrencyEditor>(factura, "objZalvovexCurrencyEditorTotal").Value = 525m;
+                Assert.Equal("", Cerrando(() => Sesion.Llamar(factura, "F2")));
+                Assert.Equal("ZPRS|99402|525.00|50.00|0.00|5.00", Convert.ToString(Sesion.Valor(sCabecera)));
+                Assert.Equal("C1|D1|40.000|500.00|50.00|Z5", Convert.ToString(Sesion.Valor(sLinea)));
+
+                // 60 units, with the 525 typed left: the mismatch (525 - 787.50) is warned of and stored.
+                objGrid.Rows.Single().Cells["UNIACTUAL"].Value = 60m;
+                Assert.Contains("descuadre", Cerrando(() => Sesion.Llamar(factura, "F2")));
+                Assert.Equal("ZPRS|99402|525.00|75.00|-262.50|5.00", Convert.ToString(Sesion.Valor(sCabecera)));
+                Assert.Equal("C1|D1|60.000|750.00|75.00|Z5", Convert.ToString(Sesion.Valor(sLinea)));
+            }
+            finally
+            {
+                Cerrando(factura.Close);
+                Sesion.Ejecutar("DELETE FROM SUBCOFAL WHERE PRRCOD = 99402", "DELETE FROM SUBCOFAC WHERE PRRCOD = 99402");
+            }
+        }
+
         // The needed-units report (menu 1200165) opens on the server's date; for a company with no planned works it lists
         // nothing, and for a planned work it lists each unit of its planned breakdowns by the share of the range planned.
         [Fact]

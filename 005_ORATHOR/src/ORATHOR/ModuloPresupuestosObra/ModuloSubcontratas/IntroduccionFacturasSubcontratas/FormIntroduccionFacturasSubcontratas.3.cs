@@ -19,7 +19,8 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.IntroduccionFacturas
 {
 	/// <summary>
 	/// Constructor, teclas y métodos de apoyo de la pantalla de facturas de subcontratas: carga de
-	/// los datos del proveedor y del contrato, carga de las líneas, totales y margen de tolerancia.
+	/// los datos del proveedor y del contrato, carga de las líneas, totales, margen de tolerancia y
+	/// grabación de la factura.
 	/// </summary>
 	public partial class FormIntroduccionFacturasSubcontratas : FormKey, IScreenId
 	{
@@ -36,6 +37,12 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.IntroduccionFacturas
 		}
 
 		#region Teclas
+
+		protected override bool F2()
+		{
+			GrabarRegistro();
+			return true;
+		}
 
 		protected override bool F3()
 		{
@@ -62,6 +69,88 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.IntroduccionFacturas
 		}
 
 		#endregion
+
+		/// <summary>
+		/// Graba la factura, cabecera y líneas, en una transacción: las inserta si la factura es
+		/// nueva y las actualiza si ya estaba grabada. Antes recalcula el margen de tolerancia y los
+		/// totales (avisando del descuadre, que se graba con la factura); con líneas fuera de margen
+		/// no graba.
+		/// </summary>
+		private void GrabarRegistro()
+		{
+			BBDD conEmp = BBDDOrathor.GetConexionPrincipal();
+			Recalcular();
+			if (!objErrorProviderGridFacturasSubcontratas.GetError(objZalvovexWinGridFacturasSubcontratas).Equals(string.Empty))
+			{
+				return;
+			}
+
+			long lProveedor = Convert.ToInt64(objZalvovexNumericEditorCodigoProveedor.Value);
+			string sFactura = objZalvovexTextEditorNumeroFactura.Text;
+			DateTime dtFecha = objZalvovexDateTimeEditorFecha.DateTime;
+			string sObra = objZalvovexTextEditorCodigoObra.Text;
+			long lContrato = Convert.ToInt64(objZalvovexNumericEditorContrato.Value);
+			long lPostal = Convert.ToInt64(objZalvovexTextEditorPostal.Text);
+			string sTipoIva = Convert.ToString(objZalvovexComboEditorTipoIva.Value);
+			string sSobre = Convert.ToString(objZalvovexComboEditorSobre.Value);
+			decimal dAnticipo = Convert.ToDecimal(objZalvovexNumericEditorAnticipo.Value);
+			decimal dRetencion = Convert.ToDecimal(objZalvovexNumericEditorRetencion.Value);
+			DateTime dtMedicion = objZalvovexDateTimeEditorFechaAnterior.Value != null && objZalvovexDateTimeEditorFechaAnterior.Value != DBNull.Value ? objZalvovexDateTimeEditorFechaAnterior.DateTime : conEmp.SQL.NuloFecha();
+			// Every line carries its invoice's advance VAT (0 on a new invoice). The screen holds no
+			// IRPF data, so the IRPF code, province and percentage are stored empty.
+			decimal dAnticipoIva = objZalvovexWinGridFacturasSubcontratas.Rows.Count > 0 ? Convert.ToDecimal(objZalvovexWinGridFacturasSubcontratas.Rows[0].Cells["ANTICIPOIVA"].Value) : 0;
+			bool bNueva = SubCoFac.ExisteFactura(sFactura, lProveedor, dtFecha, conEmp) == 0;
+
+			try
+			{
+				conEmp.beginTransaction();
+				if (bNueva)
+				{
+					SubCoFac.InsertCabecera(lProveedor, sFactura, dtFecha, sObra, lContrato, objZalvovexTextEditorNif.Text, objZalvovexTextEditorNombreProveedor.Text, objZalvovexTextEditorDireccion.Text,
+						lPostal, sTipoIva, objZalvovexCurrencyEditorTotal.Value, objZalvovexTextEditorFPago.Text, dAnticipo,
+						G12Subco.FechaInicio(lContrato, conEmp), dRetencion, sSobre, objZalvovexTextEditorCodigoFPago.Text, objZalvovexCurrencyEditorDiferencia.Value, objZalvovexCurrencyEditorTotIva.Value,
+						objZalvovexTextEditorPresupuesto.Text, dtMedicion, dAnticipoIva, string.Empty, 0, 0, conEmp);
+				}
+				else
+				{
+					SubCoFac.UpdateCabecera(lProveedor, sFactura, dtFecha, sObra, lContrato, objZalvovexTextEditorNif.Text, objZalvovexTextEditorNombreProveedor.Text, objZalvovexTextEditorDireccion.Text,
+						lPostal, sTipoIva, objZalvovexCurrencyEditorTotal.Value, objZalvovexTextEditorFPago.Text, dAnticipo,
+						G12Subco.FechaInicio(lContrato, conEmp), dRetencion, sSobre, objZalvovexTextEditorCodigoFPago.Text, objZalvovexCurrencyEditorDiferencia.Value, objZalvovexCurrencyEditorTotIva.Value,
+						objZalvovexTextEditorPresupuesto.Text, dtMedicion, dAnticipoIva, string.Empty, 0, 0, conEmp);
+				}
+
+				foreach (UltraGridRow objFila in objZalvovexWinGridFacturasSubcontratas.Rows)
+				{
+					if (objFila.Cells["UNIACTUAL"].Value == DBNull.Value || objFila.Cells["PRECIO"].Value == DBNull.Value)
+					{
+						continue;
+					}
+
+					// The same line amounts as CalcularTotales: units to invoice by price less discount.
+					decimal dPrecio = Convert.ToDecimal(objFila.Cells["PRECIO"].Value);
+					decimal dDescuento = objFila.Cells["DESCUENTO"].Value == DBNull.Value ? 0 : Convert.ToDecimal(objFila.Cells["DESCUENTO"].Value);
+					decimal dBase = Math.Round(Convert.ToDecimal(objFila.Cells["UNIAFACTURAR"].Value) * dPrecio * (1 - dDescuento / 100), 2);
+					decimal dIva = objFila.Cells["MONTOIVA"].Value == DBNull.Value ? 0 : Convert.ToDecimal(objFila.Cells["MONTOIVA"].Value);
+					if (bNueva)
+					{
+						SubCoFal.InsertLineas(lProveedor, sFactura, dtFecha, objFila.Cells["CAPCOD"].Value.ToString(), objFila.Cells["PARDESCOD"].Value.ToString(), objFila.Cells["TIPOSUBC"].Value.ToString(),
+							sObra, lContrato, Convert.ToDecimal(objFila.Cells["UNIACTUAL"].Value), dDescuento, Convert.ToString(objFila.Cells["IVA"].Value), dBase, dPrecio, dIva, conEmp);
+					}
+					else
+					{
+						SubCoFal.UpdateLineas(lProveedor, sFactura, dtFecha, objFila.Cells["CAPCOD"].Value.ToString(), objFila.Cells["PARDESCOD"].Value.ToString(), objFila.Cells["TIPOSUBC"].Value.ToString(),
+							sObra, lContrato, Convert.ToDecimal(objFila.Cells["UNIACTUAL"].Value), dDescuento, Convert.ToString(objFila.Cells["IVA"].Value), dBase, dPrecio, dIva, conEmp);
+					}
+				}
+				conEmp.commitTransaction();
+			}
+			catch (Exception ex)
+			{
+				conEmp.rollbackTransaction();
+				Log.LogException(ex);
+				throw ex;
+			}
+		}
 
 		/// <summary>
 		/// Deja el formulario en el estado de factura nueva: combos, grid de líneas, clave de la
