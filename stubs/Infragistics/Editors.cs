@@ -102,7 +102,8 @@ namespace Infragistics.Win.UltraWinEditors
         public string FormatString { get; set; }
         public ButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
         protected virtual Type ValueType => NumericType == NumericType.Integer ? typeof(int) : NumericType == NumericType.Double ? typeof(double) : typeof(decimal);
-        protected override object EmptyValue() => Nullable ? (object)DBNull.Value : System.Convert.ChangeType(0, ValueType);
+        /// <summary>Empty and Nullable gives null: the callers convert it unguarded (Convert.ToInt64(null) is 0, "not entered") or test it against null.</summary>
+        protected override object EmptyValue() => Nullable ? null : System.Convert.ChangeType(0, ValueType);
         protected override object Convert(object value) => System.Convert.ChangeType(value, ValueType, CultureInfo.CurrentCulture);
         protected virtual NumberStyles Styles => NumberStyles.Number;
         protected override object Parse(string text)

@@ -129,7 +129,7 @@ namespace ORATHOR.Tests
         }
 
         // Reservations (menu "Disponibilidades"): the free products of a development the user's sales group sells are
-        // listed with their price.
+        // listed with their price (no town typed: no postal filter).
         [Fact]
         public void DisponibilidadesListanLosProductosDeLaPromocion()
         {
@@ -146,7 +146,6 @@ namespace ORATHOR.Tests
                 "UPDATE PRODUCTO SET PRODPVP = 150000, PRODRES = 0 WHERE PRODCOD = 'ZPRU01'");
             Form objDisponibilidades = Menu("0800020", Loader.MODULO_PROMOTORA);
             Control<WelriTor.ZalvovexTextEditor>(objDisponibilidades, "objZalvovexTextEditorCodigoPromocion").Text = "ZPRU";
-            Evento(objDisponibilidades, "objZalvovexTextEditorPostal_Leave"); // the empty town left: no postal filter
             Control<Button>(objDisponibilidades, "objZalvovexButtonRefrescar").PerformClick();
             var objFila = Control<WelriTor.ZalvovexWinGrid>(objDisponibilidades, "objZalvovexWinGridDisponibilidaddes").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single();
             Assert.Equal("ZPRU01", Convert.ToString(objFila.Cells["ProdCod"].Value).Trim());
