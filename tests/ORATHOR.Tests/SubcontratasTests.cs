@@ -123,7 +123,9 @@ namespace ORATHOR.Tests
             FormIntroduccionFacturasSubcontratas factura = Abrir("1200176", ORATHOR.Comunicacion.ModuloPresupuestosObra.ModuloSubcontratas.getFormIntroduccionFacturasSubcontratas);
             try
             {
-                Sesion.Control<WelriTor.ZalvovexTextEditor>(factura, "objZalvovexTextEditorNumeroFactura").Text = "ZPRS-1";
+                WelriTor.ZalvovexTextEditor objNumero = Sesion.Control<WelriTor.ZalvovexTextEditor>(factura, "objZalvovexTextEditorNumeroFactura");
+                objNumero.Text = "ZPRS-1";
+                Llamar(objNumero, "OnLeave", EventArgs.Empty);
                 Sesion.Control<WelriTor.ZalvovexNumericEditor>(factura, "objZalvovexNumericEditorCodigoProveedor").Value = 99402;
                 Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(factura, "objZalvovexDateTimeEditorFecha").Value = DateTime.Today;
                 Llamar(factura, "objZalvovexNumericEditorCodigoProveedor_Leave", factura, EventArgs.Empty);
