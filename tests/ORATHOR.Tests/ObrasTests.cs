@@ -98,6 +98,46 @@ namespace ORATHOR.Tests
             }, EligiendoObra("ZPO1", lstAvisos));
         }
 
+        // The works screen (menu 1200241) stores a new work with every field filled under the next work code, which it shows.
+        [Fact]
+        public void LaObraNuevaSeGuarda()
+        {
+            Sesion.Abrir();
+            ObraDePruebas();
+            const string sBorrar = "DELETE FROM OBRAS WHERE OBRDES = 'Obra nueva de pruebas'";
+            Sesion.Ejecutar(sBorrar);
+            var lstAvisos = new System.Collections.Generic.List<string>();
+            Form obra = TercerosTests.Abrir("1200241", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_PRESUPUESTOSOBRA);
+            try
+            {
+                Action<string, string> fnEscribir = (sEditor, sTexto) => Sesion.Control<WelriTor.ZalvovexTextEditor>(obra, sEditor).Text = sTexto;
+                fnEscribir("objZalvovexTextEditorCodObra", "ZPO3");
+                fnEscribir("objZalvovexTextEditorDesObra", "Obra nueva de pruebas");
+                fnEscribir("objZalvovexTextEditorDescDB", "ZPB");
+                fnEscribir("objZalvovexTextEditorCodEmp", "ZPO");
+                fnEscribir("objZalvovexTextEditorDirec", "Calle de la obra nueva");
+                Sesion.Control<WelriTor.ZalvovexNumericEditor>(obra, "objZalvovexNumericEditorCodPos").Value = 99501;
+                fnEscribir("objZalvovexTextEditorTel", "910000000");
+                fnEscribir("objZalvovexTextEditorFax", "910000001");
+                fnEscribir("objZalvovexTextEditorMail", "obra@pruebas.es");
+                fnEscribir("objZalvovexTextEditorNroContrato", "C-1");
+                fnEscribir("objZalvovexTextEditorJefe", "Jefe");
+                fnEscribir("objZalvovexTextEditorAyud", "Ayudante");
+                fnEscribir("objZalvovexTextEditorAdmi", "Administrativo");
+                fnEscribir("objZalvovexTextEditorTecnico", "Tecnico");
+                Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(obra, "objZalvovexDateTimeEditorAlta").DateTime = new DateTime(2026, 3, 2);
+                Sesion.Control<WelriTor.ZalvovexNumericEditor>(obra, "objZalvovexNumericEditorCodCli").Value = 99501;
+                fnEscribir("objZalvovexTextEditorFPago", "ZPO");
+                fnEscribir("objZalvovexTextEditorFPagoRet", "ZPO");
+                Sesion.Respondiendo(Sesion.Control<WelriTor.ZalvovexButton>(obra, "objZalvovexButtonConfirmarObra").PerformClick, f => { lstAvisos.Add(Aviso(f)); f.Close(); });
+                Assert.Equal(new[] { "La obra se guardó correctamente" }, lstAvisos);
+                string sCodigo = Sesion.Control<WelriTor.ZalvovexTextEditor>(obra, "objZalvovexTextEditorCodObra").Text;
+                Assert.Equal("ZPO|Calle de la obra nueva|99501|99501|Jefe|2026-03-02", Convert.ToString(Sesion.Valor("SELECT OBREMP || '|' || TRIM(OBRDIR) || '|' || OBRCP || '|' || OBRCLICOD || '|' || TRIM(OBRJOBR) || '|' || " +
+                    "TO_CHAR(OBRFECALT, 'YYYY-MM-DD') FROM OBRAS WHERE OBRCOD = '" + sCodigo + "' AND OBRDES = 'Obra nueva de pruebas'")));
+            }
+            finally { TercerosTests.Cerrar(obra); Sesion.Ejecutar(sBorrar); }
+        }
+
         private static void Evento(object objeto, string sMetodo) =>
             objeto.GetType().GetMethod(sMetodo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(objeto, new object[] { objeto, EventArgs.Empty });
 
@@ -284,6 +324,56 @@ namespace ORATHOR.Tests
                 else { lstAvisos.Add(Aviso(f)); f.Close(); }
             });
             TercerosTests.Cerrar(objPantalla);
+        }
+
+        // The final sheet (Hoja Final of menu 1200263) opens for a new certification with no VAT type yet, without an
+        // error; the VAT type typed and the base line are stored in the certification's header on Aceptar.
+        [Fact]
+        public void LaHojaFinalSinIvaSeAbreYGuardaElIva()
+        {
+            Sesion.Abrir();
+            PresupuestoDePruebas();
+            Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z6'", "INSERT INTO IVAS (IVASCOD, IVASDES, IVASPOR, IVASREC) VALUES ('Z6', 'Iva de obras', 21, 0)");
+            bool bHojaAbierta = false;
+            try
+            {
+                Sesion.Respondiendo(() =>
+                {
+                    using (Form certificacion = new ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormMedicionesCertificacion())
+                    {
+                        certificacion.Show();
+                        Application.DoEvents();
+                        Sesion.Llamar(certificacion, "AbrirPresupuesto");
+                        var objUserControl = (VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos.UserControlPresupuesto)certificacion.GetType()
+                            .GetField("objUserControl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(certificacion);
+                        objUserControl.ToolBarComandos.PerformClick("HojaFinal");
+                    }
+                }, f =>
+                {
+                    if (f is Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormSearchMedicionesCertificacion)
+                    {
+                        Sesion.Todos(f).OfType<TextBox>().First().Text = "ZPO1";
+                        Sesion.Todos(f).OfType<Button>().Single(b => b.Text == "Aceptar").PerformClick();
+                    }
+                    else if (f is Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormHojaFinalCertificacion)
+                    {
+                        bHojaAbierta = !Application.OpenForms.Cast<Form>().Any(o => o is Zalvovex.WinForms.Util.FormException);
+                        Sesion.Control<WelriTor.ZalvovexTextEditor>(f, "objZalvovexNumericEditor_codIVA").Text = "Z6";
+                        Sesion.Control<WelriTor.ZalvovexNumericEditor>(f, "objZalvovexNumericEditor_linea").Value = 1;
+                        Sesion.Control<WelriTor.ZalvovexButton>(f, "objZalvovexButton_Aceptar").PerformClick();
+                        f.Close();
+                    }
+                    else f.Close();
+                });
+                Assert.True(bHojaAbierta); // and without an error shown
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), o => o is Zalvovex.WinForms.Util.FormException);
+                Assert.Equal("Z6", Convert.ToString(Sesion.Valor("SELECT FINCEIVACO FROM CABCERTI WHERE OBRCOD = 'ZPO1'")).Trim());
+            }
+            finally
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(o => o is Zalvovex.WinForms.Util.FormException).ToList()) f.Dispose();
+                Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z6'");
+            }
         }
     }
 }
