@@ -303,8 +303,8 @@ namespace Infragistics.Win.UltraWinGrid
             get
             {
                 IList list = Band == null ? null : source();
-                if (!(list is DataView view) || view.Count == 0 || !view[view.Count - 1].IsNew || view[view.Count - 1].Row == Band.Grid.AddedRow) return list;
-                var rows = new ArrayList(view); rows.RemoveAt(rows.Count - 1); return rows;
+                if (list == null || !Band.Grid.Pending(list)) return list;
+                var rows = new ArrayList(list); rows.RemoveAt(rows.Count - 1); return rows;
             }
         }
         public int Count => List?.Count ?? 0;
@@ -581,6 +581,8 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (DataGridViewRow other in base.Rows) if (other != view && other.Visible) foreach (DataGridViewCell cell in other.Cells) if (cell.Visible) { CurrentCell = cell; return; }
         }
         internal DataRow AddedRow { get; set; }
+        /// <summary>Whether the list ends with the item Mono's DataGridView adds when its new-row template is entered (not one from Band.AddNew).</summary>
+        internal bool Pending(IList list) => list is DataView view && view.Count > 0 && view[view.Count - 1].IsNew && view[view.Count - 1].Row != AddedRow;
         public UpdateMode UpdateMode { get; set; }
         public RowUpdateCancelAction RowUpdateCancelAction { get; set; }
         public bool ExitEditModeOnLeave { get; set; } = true;
@@ -730,7 +732,8 @@ namespace Infragistics.Win.UltraWinGrid
         }
         public UltraGridCell ActiveCell { get => CurrentCell == null ? null : CellAt(CurrentCell.ColumnIndex, CurrentCell.RowIndex); set { var view = value?.View; if (view != null) CurrentCell = view; } }
         public UltraGridRow GetRow(ChildRow which) => Rows.Count == 0 ? null : Rows[which == ChildRow.First ? 0 : Rows.Count - 1];
-        public void UpdateData() { EndEdit(); if (BindingContext != null && List != null) BindingContext[List].EndCurrentEdit(); }
+        /// <summary>Commits the edits to the list; the new-row template's item, entered and left untouched, is no row to save and stays uncommitted.</summary>
+        public void UpdateData() { bool template = Pending(List) && CurrentCell?.RowIndex == NewRowIndex && !IsCurrentCellDirty; EndEdit(); if (BindingContext != null && List != null && !template) BindingContext[List].EndCurrentEdit(); }
 
         /// <summary>Does what the action names: add, edit, commit, undo, delete or move the active cell.</summary>
         public bool PerformAction(UltraGridAction action) => PerformAction(action, false, false);

@@ -217,7 +217,7 @@ namespace ORATHOR.Tests
             Abrir();
             Sesion.Ejecutar(
                 "DELETE FROM NET09ANALISISVIABILIDAD WHERE CODIGO = 99001",
-                "DELETE FROM PRESU1 WHERE PROMCOD = '##ZP'",
+                "DELETE FROM PRESU1 WHERE PROMCOD = '##ZP' OR NVL(TRIM(PROMCOD), ' ') = ' '",
                 "DELETE FROM PROMOCIO WHERE PROMCOD = '##ZP'",
                 "INSERT INTO PROMOCIO (PROMCOD, PROMDEN) VALUES ('##ZP', 'Presupuesto maestro de pruebas')",
                 "INSERT INTO PRESU1 (PROMCOD, PRECOD, PARCOD, PARDES, PARCALTIP, PARCALVAL) VALUES ('##ZP', '1', '01', 'Comercial', 'sVenta', 5)",
@@ -247,7 +247,13 @@ namespace ORATHOR.Tests
             objConfirmar.PerformClick();
             Assert.Equal(7m, Convert.ToDecimal(Sesion.Valor("SELECT PARCALVAL FROM PRESU1 WHERE PROMCOD = '##ZP' AND PARCOD = '01'")));
             Evento(objEstructura, "objZalvovexTextEditorCodigoPresupuesto_Leave");
-            Assert.Equal(7m, Convert.ToDecimal(Control<WelriTor.ZalvovexWinGrid>(objEstructura, "objZalvovexWinGridPartidas").Rows[0].Cells["PARCALVAL"].Value));
+            var objPartidas = Control<WelriTor.ZalvovexWinGrid>(objEstructura, "objZalvovexWinGridPartidas");
+            Assert.Equal(7m, Convert.ToDecimal(objPartidas.Rows[0].Cells["PARCALVAL"].Value));
+            // The new-row line entered and left empty: confirming (twice) saves no item with empty keys.
+            objPartidas.CurrentCell = objPartidas[objPartidas.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, objPartidas.NewRowIndex];
+            objConfirmar.PerformClick();
+            objConfirmar.PerformClick();
+            Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM PRESU1 WHERE NVL(TRIM(PARCOD), ' ') = ' ' OR NVL(TRIM(PROMCOD), ' ') = ' '")));
             Cerrar(objEstructura);
         }
 

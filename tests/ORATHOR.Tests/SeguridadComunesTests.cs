@@ -391,6 +391,42 @@ namespace ORATHOR.Tests
         private static UltraGridRow Fila(UltraGrid objGrid, string sColumna, string sValor) =>
             objGrid.Rows.Cast<UltraGridRow>().SingleOrDefault(objFila => Convert.ToString(objFila.Cells[sColumna].Value).Trim() == sValor);
 
+        // A user with no roles is deleted through the users screen (selected, Delete, confirmed) and nothing else is
+        // saved with it: no blank user, so the next save goes through.
+        [Fact]
+        public void UsuariosSeBorranSinGuardarUnaFilaEnBlanco()
+        {
+            ComoAlArrancar();
+            string sEnBlanco = "SELECT COUNT(*) FROM USERSG WHERE NVL(TRIM(USERCOD), ' ') = ' '";
+            Sesion.Ejecutar("DELETE FROM USERSG WHERE USERCOD = 'ZZZPRUSB' OR NVL(TRIM(USERCOD), ' ') = ' '",
+                "INSERT INTO USERSG (USERCOD, USERNOM, USERPWD, USERESTADO, USERIDIOMA) VALUES ('ZZZPRUSB', 'Usuario a borrar', 'clave', 'A', 'ESP')",
+                // The screen saves every listed user: the login user other tests add needs the password, state and language a user has.
+                "UPDATE USERSG SET USERPWD = NVL(USERPWD, 'PRUEBAS'), USERESTADO = NVL(USERESTADO, 'A'), USERIDIOMA = NVL(USERIDIOMA, 'ESP') WHERE USERCOD = 'PRUEBAS'");
+            FormMenuPrincipal menu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
+            menu.Show();
+            // The screen the options test closed unshown (no Closed there) is freed as its closing does.
+            ORATHOR.Comunicacion.ModuloSeguridad.LiberarReferencias("FormUsuarios_Nuevo");
+            Loader.execute("0100009", "Seguridad");
+            Form usuarios = menu.MdiChildren.Last();
+            try
+            {
+                var objGrid = Sesion.Control<UltraGrid>(usuarios, "objZalvovexWinGrid_Usuarios");
+                UltraGridRow objFila = Fila(objGrid, "USERCOD", "ZZZPRUSB");
+                objFila.Activate(); // the row clicked: the last one, so the current cell goes to the new-row line
+                Borrar(objGrid, objFila);
+                Assert.Equal("", Pulsar(usuarios, "objZalvovexButton_Confirmar_Click"));
+                Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM USERSG WHERE USERCOD = 'ZZZPRUSB'").ToString());
+                Assert.Equal("0", Sesion.Valor(sEnBlanco).ToString());
+                Assert.Equal("", Pulsar(usuarios, "objZalvovexButton_Confirmar_Click"));
+                Assert.Equal("0", Sesion.Valor(sEnBlanco).ToString());
+            }
+            finally
+            {
+                Sesion.Respondiendo(usuarios.Close, Si);
+                menu.Hide();
+            }
+        }
+
         // A user is added through the users screen (none without a name) and given two of the group screen's roles through
         // its Roles screen; one is taken away again. The group screen deletes a role no user has and refuses one a user
         // has, and the users screen refuses to delete a user who has roles.
