@@ -17,6 +17,8 @@ namespace Infragistics.Win.UltraWinEditors
     public class TextEditorControlBase : TextBox, ISupportInitialize
     {
         Appearance appearance; object value; bool showing;
+        /// <summary>Takes a transparent back colour, as the Infragistics editors do.</summary>
+        public TextEditorControlBase() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
         public Appearance Appearance { get { if (appearance == null) Appearance = null; return appearance; } set => Appearance.Swap(ref appearance, value, OnAppearanceChanged); }
         void OnAppearanceChanged(object sender, EventArgs e) => appearance.ApplyTo(this);
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }

@@ -69,6 +69,29 @@ namespace ORATHOR.Tests
         internal static int Paginas(Form objVista) =>
             (objVista.GetType().GetField("rpt", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(objVista) as DataDynamics.ActiveReports.ActiveReport3)?.Document.Pages.Count ?? -1;
 
+        // The ContaPlus export (menu 0400252, its description box on a transparent background) opens inside the main menu,
+        // and without a company chosen generates nothing and says why.
+        [Fact]
+        public void LaExportacionAContaPlusAbreYSinEmpresaNoGenera()
+        {
+            ORATHOR.Tests.Sesion.Abrir();
+            Form objMenu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
+            int iAbiertas = objMenu.MdiChildren.Length;
+            objMenu.Show(); // the screen's buttons answer only on a shown window
+            try
+            {
+                VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.execute("0400252", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_CONTABILIDAD);
+                Assert.Equal(iAbiertas + 1, objMenu.MdiChildren.Length);
+                using (Form objExportacion = objMenu.MdiChildren.Last())
+                {
+                    ORATHOR.Tests.Sesion.Control<Button>(objExportacion, "objZalvovexButtonGenerar").PerformClick();
+                    ErrorProvider objErrores = (ErrorProvider)objExportacion.GetType().GetField("objErrorProviderEmp", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objExportacion);
+                    Assert.Equal("Debe seleccionar una empresa", objErrores.GetError(ORATHOR.Tests.Sesion.Control<Control>(objExportacion, "objZalvovexDomainComboBoxEmpresa")));
+                }
+            }
+            finally { objMenu.Hide(); }
+        }
+
         // The chart of accounts copy adds to the destination company and year the accounts it lacks, and keeps its own.
         [Fact]
         public void ElPlanDeCuentasSeCopiaSinPisarLasCuentasDelDestino()
