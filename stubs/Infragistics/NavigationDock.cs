@@ -218,8 +218,8 @@ namespace Infragistics.Win.UltraWinDock
     public class DockableWindow : Panel { public UltraDockManager Owner { get; set; } }
     /// <summary>The strip that holds the tabs of unpinned panes.</summary>
     public class UnpinnedTabArea : Panel { public UltraDockManager Owner { get; set; } }
-    /// <summary>The flyout that shows an unpinned pane.</summary>
-    public class AutoHideControl : Panel { public UltraDockManager Owner { get; set; } }
+    /// <summary>The flyout that shows an unpinned pane: hidden until a pane is opened in it.</summary>
+    public class AutoHideControl : Panel { public AutoHideControl() { Visible = false; } public UltraDockManager Owner { get; set; } }
 }
 
 namespace Infragistics.Win.UltraWinTabbedMdi

@@ -57,6 +57,23 @@ namespace ORATHOR.Tests
             Assert.True(asFallos.Count == 0, string.Join("\n", asFallos));
         }
 
+        // The main menu shows its module bar whole (the modules' names read in full): nothing of the menu lies over it.
+        [Fact]
+        public void ElMenuPrincipalMuestraLaBarraDeModulosSinTaparla()
+        {
+            ComoAlArrancar();
+            FormMenuPrincipal menu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
+            menu.Show();
+            try
+            {
+                Control objBarra = (Control)Campo(menu, "objUltraExplorerBar");
+                System.Drawing.Rectangle rBarra = menu.RectangleToClient(objBarra.RectangleToScreen(objBarra.ClientRectangle));
+                // The menu's own controls in front of the one holding the bar (the first in z-order is the frontmost).
+                Assert.Empty(menu.Controls.Cast<Control>().TakeWhile(c => !c.Contains(objBarra)).Where(c => c.Visible && c.Bounds.IntersectsWith(rBarra)).Select(c => c.Name));
+            }
+            finally { menu.Hide(); }
+        }
+
         // Answers Yes to a confirmation (the program's own boxes or Windows Forms' MessageBox) and closes any other dialog.
         private static void Si(Form dialogo)
         {
