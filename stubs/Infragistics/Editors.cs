@@ -121,7 +121,8 @@ namespace Infragistics.Win.UltraWinEditors
         {
             if (!string.IsNullOrEmpty(FormatString)) return ((IFormattable)value).ToString(FormatString, CultureInfo.CurrentCulture);
             string mask = MaskInput ?? string.Empty; int point = mask.IndexOf('.');
-            int decimals = point < 0 ? (ValueType == typeof(int) || mask.Length > 0 ? 0 : 2) : mask.Length - point - 1 - mask.Substring(point + 1).Replace("n", "").Length;
+            var number = System.Text.RegularExpressions.Regex.Match(mask, @"\{double:-?\d+\.(\d+)"); // {double:i.f} shows f decimals
+            int decimals = number.Success ? int.Parse(number.Groups[1].Value) : point < 0 ? (ValueType == typeof(int) || mask.Length > 0 ? 0 : 2) : mask.Length - point - 1 - mask.Substring(point + 1).Replace("n", "").Length;
             return ((IFormattable)value).ToString((mask.Contains(",") ? "N" : "F") + decimals, CultureInfo.CurrentCulture);
         }
     }
@@ -326,15 +327,19 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         public event EventHandler ValueChanged;
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); ValueChanged?.Invoke(this, e); }
         public string InputMask { get => inputMask; set { inputMask = value; Mask = Translate(value); } }
-        /// <summary>The entered text, with or without the mask's literals as DataMode says.</summary>
+        /// <summary>The entered text, with or without the mask's literals as DataMode says; a numeric mask ({double:i.f}, or
+        /// n digits with a decimal point) gives the number (a double for {double}), DBNull when empty.</summary>
         public object Value
         {
             get
             {
-                // A numeric mask's decimal point belongs to the number, not to the literals: raw data keeps it (and drops the group separators).
-                bool numeric = DataMode == MaskMode.Raw && inputMask != null && inputMask.Contains(".") && inputMask.Trim('n', ',', '.', '-') == "";
+                // The number's decimal point and group separators are the culture's literals of the mask.
+                bool number = inputMask != null && inputMask.StartsWith("{double"), numeric = number || (inputMask != null && inputMask.Contains(".") && inputMask.Trim('n', ',', '.', '-') == "");
                 var kept = TextMaskFormat; TextMaskFormat = numeric ? MaskFormat.IncludeLiterals : Format(DataMode); string text = Text; TextMaskFormat = kept;
-                return numeric ? text.Replace(",", "").Replace(" ", "") : text;
+                if (!numeric) return text;
+                text = text.Replace(" ", "");
+                if (text.Trim(Culture.NumberFormat.NumberDecimalSeparator[0], Culture.NumberFormat.NumberGroupSeparator[0], '-').Length == 0) return DBNull.Value;
+                return number ? (object)double.Parse(text, NumberStyles.Number, Culture) : decimal.Parse(text, NumberStyles.Number, Culture);
             }
             set => Text = Convert.ToString(value);
         }

@@ -267,6 +267,7 @@ namespace ORATHOR.Tests
             Form objAnalisis = Menu("0900001", Loader.MODULO_PRESUPUESTOSPROMOTORA);
             Control<WelriTor.ZalvovexTextEditor>(objAnalisis, "objZalvovexTextEditorCodigo").Text = "99001";
             Evento(objAnalisis, "objZalvovexTextEditorCodigo_Leave");
+            Assert.Equal(1.5.ToString("F6"), Control<WelriTor.ZalvovexNumericEditor>(objAnalisis, "objZalvovexNumericEditorIndiceDeEdificabilidad").Text); // its mask's 6 decimals
             Assert.Equal(600000m, Control<WelriTor.ZalvovexCurrencyEditor>(objAnalisis, "objZalvovexCurrencyEditorValorVenta").Value);
             Assert.Equal(31000m, Control<WelriTor.ZalvovexCurrencyEditor>(objAnalisis, "objZalvovexCurrencyEditorValorRestoGastos").Value);
             Assert.Equal(431000m, Control<WelriTor.ZalvovexCurrencyEditor>(objAnalisis, "objZalvovexCurrencyEditorTotalCostos").Value);
