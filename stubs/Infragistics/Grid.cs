@@ -642,7 +642,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (!rows.TryGetValue(key, out var row) || row.Band != band) rows[key] = row = new UltraGridRow(band, item, parent);
             return row;
         }
-        internal IList ChildList(UltraGridRow row, UltraGridBand band) => row.ListObject is DataRowView view ? view.CreateChildView(band.Key) : null;
+        internal IList ChildList(UltraGridRow row, UltraGridBand band) => row.ListObject is DataRowView view ? view.CreateChildView(band.Key) : TypeDescriptor.GetProperties(row.ListObject)[band.Key]?.GetValue(row.ListObject) as IList;
 
         /// <summary>Reads the bands and columns of the data source (keeping the settings of columns already known) and raises InitializeLayout and InitializeRow.</summary>
         void Bind()
@@ -666,20 +666,26 @@ namespace Infragistics.Win.UltraWinGrid
         // As .NET names a typed list by its indexer's type (Mono's ListBindingHelper takes its first item's type).
         static string ListName(object list) =>
             !(list is ITypedList) && list?.GetType().GetProperty("Item", new[] { typeof(int) })?.PropertyType is Type type && type != typeof(object) ? type.Name : ListBindingHelper.GetListName(list, null);
-        void AddBand(UltraGridBand parent, string key, DataTable table, IList list, List<UltraGridBand> old)
+        // list: the bound list, or the item type of a child band's lists.
+        void AddBand(UltraGridBand parent, string key, DataTable table, object list, List<UltraGridBand> old)
         {
             UltraGridBand previous = old.Find(b => b.Key == key && (b.ParentBand?.Key) == (parent?.Key));
             var band = new UltraGridBand(this, parent, key);
             DisplayLayout.Bands.List.Add(band);
-            foreach (PropertyDescriptor property in table != null ? ((ITypedList)table.DefaultView).GetItemProperties(null) : ListBindingHelper.GetListItemProperties(list))
+            var children = new List<PropertyDescriptor>();
+            foreach (PropertyDescriptor property in table != null ? ((ITypedList)table.DefaultView).GetItemProperties(null) : list is Type type ? TypeDescriptor.GetProperties(type) : ListBindingHelper.GetListItemProperties(list))
             {
-                if (typeof(IList).IsAssignableFrom(property.PropertyType) && property.PropertyType != typeof(byte[])) continue;
+                // A list-typed property of the objects gives a child band named as the property (not again under a band of that name).
+                if (typeof(IList).IsAssignableFrom(property.PropertyType) && property.PropertyType != typeof(byte[])) { if (table == null && ItemType(property.PropertyType) != null && !Ancestor(band, property.Name)) children.Add(property); continue; }
                 UltraGridColumn kept = previous != null && previous.Columns.Exists(property.Name) ? previous.Columns[property.Name] : null;
                 if (kept != null) { kept.Property = property; kept.Band = band; band.Columns.Add(kept); } else band.Columns.Add(new UltraGridColumn(band, property.Name, property));
             }
             if (previous != null) foreach (var column in previous.Columns) if (!column.IsBound) { column.Band = band; band.Columns.Add(column); if (band.Index == 0 && !Columns.Contains(column.Key)) Columns.Add(new DataGridViewTextBoxColumn { Name = column.Key, HeaderText = column.Header.Caption }); }
             if (table != null) foreach (DataRelation relation in table.ChildRelations) AddBand(band, relation.RelationName, relation.ChildTable, relation.ChildTable.DefaultView, old);
+            foreach (var child in children) AddBand(band, child.Name, null, ItemType(child.PropertyType), old);
         }
+        static Type ItemType(Type list) => list.GetProperty("Item", new[] { typeof(int) })?.PropertyType is Type item && item != typeof(object) ? item : null;
+        static bool Ancestor(UltraGridBand band, string key) { for (; band != null; band = band.ParentBand) if (band.Key == key) return true; return false; }
         // Mono leaves a current cell whose row a list reset has already removed or rebuilt without its cells: there is no
         // cell left to leave.
         protected override void OnCellLeave(DataGridViewCellEventArgs e)

@@ -78,12 +78,14 @@ namespace ORATHOR.Tests
             Form objMenu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
             int iAbiertas = objMenu.MdiChildren.Length;
             objMenu.Show(); // the screen's buttons answer only on a shown window
+            objMenu.Enabled = true; // Mono can leave it disabled after another test's dialog
             try
             {
                 VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.execute("0400252", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_CONTABILIDAD);
                 Assert.Equal(iAbiertas + 1, objMenu.MdiChildren.Length);
                 using (Form objExportacion = objMenu.MdiChildren.Last())
                 {
+                    objExportacion.Enabled = true;
                     ORATHOR.Tests.Sesion.Control<Button>(objExportacion, "objZalvovexButtonGenerar").PerformClick();
                     ErrorProvider objErrores = (ErrorProvider)objExportacion.GetType().GetField("objErrorProviderEmp", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objExportacion);
                     Assert.Equal("Debe seleccionar una empresa", objErrores.GetError(ORATHOR.Tests.Sesion.Control<Control>(objExportacion, "objZalvovexDomainComboBoxEmpresa")));

@@ -40,6 +40,27 @@ namespace ORATHOR.Tests
             Assert.DoesNotContain("código de obra", sAvisos);
         }
 
+        // The cost estimate screens (menu 1200254, 1200264) open inside the main menu with their grid's child bands (the
+        // bound objects' lists), so no band is missing and no dialog opens.
+        [Theory]
+        [InlineData("1200254")]
+        [InlineData("1200264")]
+        public void LosInformesDeCostoEstimadoAbrenConSusBandas(string sOpcion)
+        {
+            Sesion.Abrir();
+            Form objMenu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
+            int iAbiertas = objMenu.MdiChildren.Length;
+            objMenu.Show();
+            try
+            {
+                string sAvisos = Sesion.Respondiendo(() => VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.execute(sOpcion, VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_PRESUPUESTOSOBRA), f => f.Close());
+                Assert.Equal("", sAvisos);
+                Assert.Equal(iAbiertas + 1, objMenu.MdiChildren.Length);
+                Sesion.Respondiendo(objMenu.MdiChildren.Last().Close, f => f.Close());
+            }
+            finally { objMenu.Hide(); }
+        }
+
         // Work ZPO1 of company ZPO for customer 99501, postal code 99501 and payment method ZPO, with no budget or certification yet.
         private static void ObraDePruebas()
         {
