@@ -797,6 +797,16 @@ namespace Infragistics.Win.UltraWinGrid
             if (cell.Hidden || !column.IsBound || column.ValueList != null || column.Format != null) { e.Value = cell.Hidden ? string.Empty : cell.Text; e.FormattingApplied = true; }
             Paint(e.CellStyle, DisplayLayout.Override.CellAppearance, column.Band.Override.CellAppearance, column.CellAppearance, DisplayLayout.Override.RowAppearance, cell.Row.Appearance, cell.HasAppearance ? cell.Appearance : null);
         }
+        /// <summary>A cell holding an image (Mono shows an Image property in a text column) draws the image, fitted to the cell.</summary>
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            if (e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || !(e.Value is Image image)) return;
+            e.PaintBackground(e.ClipBounds, false);
+            float scale = Math.Min((float)e.CellBounds.Width / image.Width, (float)e.CellBounds.Height / image.Height);
+            e.Graphics.DrawImage(image, e.CellBounds.X, e.CellBounds.Y, image.Width * scale, image.Height * scale);
+            e.Handled = true;
+        }
         static void Paint(DataGridViewCellStyle style, params Appearance[] appearances)
         {
             foreach (var appearance in appearances)

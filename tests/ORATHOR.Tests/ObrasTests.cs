@@ -61,6 +61,36 @@ namespace ORATHOR.Tests
             finally { objMenu.Hide(); }
         }
 
+        // The works' attached images (FORMFICHEROSADJUNTOSOBRAS Imagen, CargarDocumentoBoundForm): the grid's preview column
+        // draws the stored image (a red square here), not the name of its type.
+        [Fact]
+        public void LasImagenesDeLaObraSeVenEnLaRejilla()
+        {
+            Sesion.Abrir();
+            Sesion.Ejecutar("DELETE FROM NET12OBRASARCHIVOS WHERE OBRCOD = 'ZPOI'", "DELETE FROM OBRAS WHERE OBRCOD = 'ZPOI'",
+                "INSERT INTO OBRAS (OBRCOD, OBRDES) VALUES ('ZPOI', 'Obra con imagenes')",
+                "INSERT INTO NET12OBRASARCHIVOS (OBRCOD, IDARCHIVO, TIPO, NOMBRE, DESCRIPCION, ARCHIVO, PORDEFECTO) VALUES ('ZPOI', 1, 'Imagen', 'rojo.bmp', 'Cuadro rojo', " +
+                    "X'424D660000000000000036000000280000000400000004000000010018000000000030000000130B0000130B000000000000000000000000FF0000FF0000FF0000FF0000FF0000FF0000FF0000FF0000FF0000FF0000FF0000FF0000FF0000FF0000FF0000FF', 'S')");
+            try
+            {
+                using (VelvoRia.Core.ICore core = VelvoRia.Core.CoreFactory.createCore())
+                using (Form ficheros = new VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos.CargarDocumentoBoundForm(core.readObraOrathor("ZPOI"), "Imagen"))
+                {
+                    Sesion.Respondiendo(() => { ficheros.Show(); Application.DoEvents(); }, f => f.Close());
+                    var objGrid = Sesion.Control<WelriTor.ZalvovexWinGrid>(ficheros, "objZalvovexWinGridDocumentos");
+                    System.Drawing.Rectangle rCelda = objGrid.GetCellDisplayRectangle(objGrid.Columns["Imagen"].Index, 0, false);
+                    using (var objDibujo = new System.Drawing.Bitmap(objGrid.Width, objGrid.Height))
+                    {
+                        objGrid.DrawToBitmap(objDibujo, new System.Drawing.Rectangle(0, 0, objGrid.Width, objGrid.Height));
+                        int iLado = Math.Min(rCelda.Width, rCelda.Height); // the square image fitted to the cell from its corner
+                        System.Drawing.Color objCentro = objDibujo.GetPixel(rCelda.X + iLado / 2, rCelda.Y + iLado / 2);
+                        Assert.True(objCentro.R > 200 && objCentro.G < 50 && objCentro.B < 50, "the preview cell shows " + objCentro);
+                    }
+                }
+            }
+            finally { Sesion.Ejecutar("DELETE FROM NET12OBRASARCHIVOS WHERE OBRCOD = 'ZPOI'", "DELETE FROM OBRAS WHERE OBRCOD = 'ZPOI'"); }
+        }
+
         // Work ZPO1 of company ZPO for customer 99501, postal code 99501 and payment method ZPO, with no budget or certification yet.
         private static void ObraDePruebas()
         {
