@@ -303,8 +303,8 @@ namespace Infragistics.Win.UltraWinGrid
             get
             {
                 IList list = Band == null ? null : source();
-                if (!(list is DataView view) || view.Count == 0 || !view[view.Count - 1].IsNew || view[view.Count - 1].Row == Band.Grid.AddedRow) return list;
-                var rows = new ArrayList(view); rows.RemoveAt(rows.Count - 1); return rows;
+                if (list == null || !Band.Grid.Pending(list)) return list;
+                var rows = new ArrayList(list); rows.RemoveAt(rows.Count - 1); return rows;
             }
         }
         public int Count => List?.Count ?? 0;
@@ -581,6 +581,8 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (DataGridViewRow other in base.Rows) if (other != view && other.Visible) foreach (DataGridViewCell cell in other.Cells) if (cell.Visible) { CurrentCell = cell; return; }
         }
         internal DataRow AddedRow { get; set; }
+        /// <summary>Whether the list ends with the item Mono's DataGridView adds when its new-row template is entered (not one from Band.AddNew).</summary>
+        internal bool Pending(IList list) => list is DataView view && view.Count > 0 && view[view.Count - 1].IsNew && view[view.Count - 1].Row != AddedRow;
         public UpdateMode UpdateMode { get; set; }
         public RowUpdateCancelAction RowUpdateCancelAction { get; set; }
         public bool ExitEditModeOnLeave { get; set; } = true;
@@ -640,7 +642,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (!rows.TryGetValue(key, out var row) || row.Band != band) rows[key] = row = new UltraGridRow(band, item, parent);
             return row;
         }
-        internal IList ChildList(UltraGridRow row, UltraGridBand band) => row.ListObject is DataRowView view ? view.CreateChildView(band.Key) : null;
+        internal IList ChildList(UltraGridRow row, UltraGridBand band) => row.ListObject is DataRowView view ? view.CreateChildView(band.Key) : TypeDescriptor.GetProperties(row.ListObject)[band.Key]?.GetValue(row.ListObject) as IList;
 
         /// <summary>Reads the bands and columns of the data source (keeping the settings of columns already known) and raises InitializeLayout and InitializeRow.</summary>
         void Bind()
@@ -664,20 +666,26 @@ namespace Infragistics.Win.UltraWinGrid
         // As .NET names a typed list by its indexer's type (Mono's ListBindingHelper takes its first item's type).
         static string ListName(object list) =>
             !(list is ITypedList) && list?.GetType().GetProperty("Item", new[] { typeof(int) })?.PropertyType is Type type && type != typeof(object) ? type.Name : ListBindingHelper.GetListName(list, null);
-        void AddBand(UltraGridBand parent, string key, DataTable table, IList list, List<UltraGridBand> old)
+        // list: the bound list, or the item type of a child band's lists.
+        void AddBand(UltraGridBand parent, string key, DataTable table, object list, List<UltraGridBand> old)
         {
             UltraGridBand previous = old.Find(b => b.Key == key && (b.ParentBand?.Key) == (parent?.Key));
             var band = new UltraGridBand(this, parent, key);
             DisplayLayout.Bands.List.Add(band);
-            foreach (PropertyDescriptor property in table != null ? ((ITypedList)table.DefaultView).GetItemProperties(null) : ListBindingHelper.GetListItemProperties(list))
+            var children = new List<PropertyDescriptor>();
+            foreach (PropertyDescriptor property in table != null ? ((ITypedList)table.DefaultView).GetItemProperties(null) : list is Type type ? TypeDescriptor.GetProperties(type) : ListBindingHelper.GetListItemProperties(list))
             {
-                if (typeof(IList).IsAssignableFrom(property.PropertyType) && property.PropertyType != typeof(byte[])) continue;
+                // A list-typed property of the objects gives a child band named as the property (not again under a band of that name).
+                if (typeof(IList).IsAssignableFrom(property.PropertyType) && property.PropertyType != typeof(byte[])) { if (table == null && ItemType(property.PropertyType) != null && !Ancestor(band, property.Name)) children.Add(property); continue; }
                 UltraGridColumn kept = previous != null && previous.Columns.Exists(property.Name) ? previous.Columns[property.Name] : null;
                 if (kept != null) { kept.Property = property; kept.Band = band; band.Columns.Add(kept); } else band.Columns.Add(new UltraGridColumn(band, property.Name, property));
             }
             if (previous != null) foreach (var column in previous.Columns) if (!column.IsBound) { column.Band = band; band.Columns.Add(column); if (band.Index == 0 && !Columns.Contains(column.Key)) Columns.Add(new DataGridViewTextBoxColumn { Name = column.Key, HeaderText = column.Header.Caption }); }
             if (table != null) foreach (DataRelation relation in table.ChildRelations) AddBand(band, relation.RelationName, relation.ChildTable, relation.ChildTable.DefaultView, old);
+            foreach (var child in children) AddBand(band, child.Name, null, ItemType(child.PropertyType), old);
         }
+        static Type ItemType(Type list) => list.GetProperty("Item", new[] { typeof(int) })?.PropertyType is Type item && item != typeof(object) ? item : null;
+        static bool Ancestor(UltraGridBand band, string key) { for (; band != null; band = band.ParentBand) if (band.Key == key) return true; return false; }
         // Mono leaves a current cell whose row a list reset has already removed or rebuilt without its cells: there is no
         // cell left to leave.
         protected override void OnCellLeave(DataGridViewCellEventArgs e)
@@ -730,7 +738,8 @@ namespace Infragistics.Win.UltraWinGrid
         }
         public UltraGridCell ActiveCell { get => CurrentCell == null ? null : CellAt(CurrentCell.ColumnIndex, CurrentCell.RowIndex); set { var view = value?.View; if (view != null) CurrentCell = view; } }
         public UltraGridRow GetRow(ChildRow which) => Rows.Count == 0 ? null : Rows[which == ChildRow.First ? 0 : Rows.Count - 1];
-        public void UpdateData() { EndEdit(); if (BindingContext != null && List != null) BindingContext[List].EndCurrentEdit(); }
+        /// <summary>Commits the edits to the list; the new-row template's item, entered and left untouched, is no row to save and stays uncommitted.</summary>
+        public void UpdateData() { bool template = Pending(List) && CurrentCell?.RowIndex == NewRowIndex && !IsCurrentCellDirty; EndEdit(); if (BindingContext != null && List != null && !template) BindingContext[List].EndCurrentEdit(); }
 
         /// <summary>Does what the action names: add, edit, commit, undo, delete or move the active cell.</summary>
         public bool PerformAction(UltraGridAction action) => PerformAction(action, false, false);
@@ -787,6 +796,16 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridColumn column = cell.Column;
             if (cell.Hidden || !column.IsBound || column.ValueList != null || column.Format != null) { e.Value = cell.Hidden ? string.Empty : cell.Text; e.FormattingApplied = true; }
             Paint(e.CellStyle, DisplayLayout.Override.CellAppearance, column.Band.Override.CellAppearance, column.CellAppearance, DisplayLayout.Override.RowAppearance, cell.Row.Appearance, cell.HasAppearance ? cell.Appearance : null);
+        }
+        /// <summary>A cell holding an image (Mono shows an Image property in a text column) draws the image, fitted to the cell.</summary>
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            if (e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || !(e.Value is Image image)) return;
+            e.PaintBackground(e.ClipBounds, false);
+            float scale = Math.Min((float)e.CellBounds.Width / image.Width, (float)e.CellBounds.Height / image.Height);
+            e.Graphics.DrawImage(image, e.CellBounds.X, e.CellBounds.Y, image.Width * scale, image.Height * scale);
+            e.Handled = true;
         }
         static void Paint(DataGridViewCellStyle style, params Appearance[] appearances)
         {

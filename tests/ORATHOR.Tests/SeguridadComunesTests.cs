@@ -60,6 +60,23 @@ namespace ORATHOR.Tests
             Assert.True(asFallos.Count == 0, string.Join("\n", asFallos));
         }
 
+        // The main menu shows its module bar whole (the modules' names read in full): nothing of the menu lies over it.
+        [Fact]
+        public void ElMenuPrincipalMuestraLaBarraDeModulosSinTaparla()
+        {
+            ComoAlArrancar();
+            FormMenuPrincipal menu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
+            menu.Show();
+            try
+            {
+                Control objBarra = (Control)Campo(menu, "objUltraExplorerBar");
+                System.Drawing.Rectangle rBarra = menu.RectangleToClient(objBarra.RectangleToScreen(objBarra.ClientRectangle));
+                // The menu's own controls in front of the one holding the bar (the first in z-order is the frontmost).
+                Assert.Empty(menu.Controls.Cast<Control>().TakeWhile(c => !c.Contains(objBarra)).Where(c => c.Visible && c.Bounds.IntersectsWith(rBarra)).Select(c => c.Name));
+            }
+            finally { menu.Hide(); }
+        }
+
         // Answers Yes to a confirmation (the program's own boxes or Windows Forms' MessageBox) and closes any other dialog.
         private static void Si(Form dialogo)
         {
@@ -587,6 +604,42 @@ namespace ORATHOR.Tests
         // A grid row of the screen whose cell holds the value.
         private static UltraGridRow Fila(UltraGrid objGrid, string sColumna, string sValor) =>
             objGrid.Rows.Cast<UltraGridRow>().SingleOrDefault(objFila => Convert.ToString(objFila.Cells[sColumna].Value).Trim() == sValor);
+
+        // A user with no roles is deleted through the users screen (selected, Delete, confirmed) and nothing else is
+        // saved with it: no blank user, so the next save goes through.
+        [Fact]
+        public void UsuariosSeBorranSinGuardarUnaFilaEnBlanco()
+        {
+            ComoAlArrancar();
+            string sEnBlanco = "SELECT COUNT(*) FROM USERSG WHERE NVL(TRIM(USERCOD), ' ') = ' '";
+            Sesion.Ejecutar("DELETE FROM USERSG WHERE USERCOD = 'ZZZPRUSB' OR NVL(TRIM(USERCOD), ' ') = ' '",
+                "INSERT INTO USERSG (USERCOD, USERNOM, USERPWD, USERESTADO, USERIDIOMA) VALUES ('ZZZPRUSB', 'Usuario a borrar', 'clave', 'A', 'ESP')",
+                // The screen saves every listed user: the login user other tests add needs the password, state and language a user has.
+                "UPDATE USERSG SET USERPWD = NVL(USERPWD, 'PRUEBAS'), USERESTADO = NVL(USERESTADO, 'A'), USERIDIOMA = NVL(USERIDIOMA, 'ESP') WHERE USERCOD = 'PRUEBAS'");
+            FormMenuPrincipal menu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
+            menu.Show();
+            // The screen the options test closed unshown (no Closed there) is freed as its closing does.
+            ORATHOR.Comunicacion.ModuloSeguridad.LiberarReferencias("FormUsuarios_Nuevo");
+            Loader.execute("0100009", "Seguridad");
+            Form usuarios = menu.MdiChildren.Last();
+            try
+            {
+                var objGrid = Sesion.Control<UltraGrid>(usuarios, "objZalvovexWinGrid_Usuarios");
+                UltraGridRow objFila = Fila(objGrid, "USERCOD", "ZZZPRUSB");
+                objFila.Activate(); // the row clicked: the last one, so the current cell goes to the new-row line
+                Borrar(objGrid, objFila);
+                Assert.Equal("", Pulsar(usuarios, "objZalvovexButton_Confirmar_Click"));
+                Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM USERSG WHERE USERCOD = 'ZZZPRUSB'").ToString());
+                Assert.Equal("0", Sesion.Valor(sEnBlanco).ToString());
+                Assert.Equal("", Pulsar(usuarios, "objZalvovexButton_Confirmar_Click"));
+                Assert.Equal("0", Sesion.Valor(sEnBlanco).ToString());
+            }
+            finally
+            {
+                Sesion.Respondiendo(usuarios.Close, Si);
+                menu.Hide();
+            }
+        }
 
         // A user is added through the users screen (none without a name) and given two of the group screen's roles through
         // its Roles screen; one is taken away again. The group screen deletes a role no user has and refuses one a user
