@@ -3,7 +3,10 @@
 # all the tests under Mono and Xvfb. Closes with the plain line "N passed, N failed".
 set -uo pipefail
 cd "$(dirname "$0")"
-export MONO_IOMAP=all LANG=C.UTF-8
+# Spanish regional settings, as the program's users run it. Made when the system lacks the locale: without it Mono,
+# xwininfo and the MariaDB client fall back to ASCII.
+export MONO_IOMAP=all LANG=es_ES.UTF-8
+locale -a | grep -qix 'es_ES\.utf-\?8' || localedef -i es_ES -f UTF-8 es_ES.UTF-8 || exit 1
 dotnet build ORATHOR.sln -nologo -v q -clp:ErrorsOnly || exit 1
 if [ -x .ci/start-db ]; then .ci/start-db || exit 1; fi
 # The program's own schema upgrade, as the README starts it (its first run stops at version 63).

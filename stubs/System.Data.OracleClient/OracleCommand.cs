@@ -1,7 +1,8 @@
 // Stand-in for OracleCommand and OracleTransaction (System.Data.OracleClient, or
 // Oracle.DataAccess.Client when built with ODP): they run on the MySqlCommand and MySqlTransaction
 // of the OracleConnection stand-in. The SQL goes through TraduccionOracle, Oracle bind names (:name)
-// become MySQL ones (@name), and MySQL errors come out as OracleException.
+// become MySQL ones (@name), values come back through OracleDataReader as Oracle types them, and MySQL
+// errors come out as OracleException.
 using System;
 using System.Data;
 using System.Data.Common;
@@ -65,13 +66,13 @@ namespace System.Data.OracleClient
 
 		public override object ExecuteScalar()
 		{
-			try { return Preparado().ExecuteScalar(); }
+			try { return OracleDataReader.ComoOracle(Preparado().ExecuteScalar()); }
 			catch (MySqlException e) { throw new OracleException(e); }
 		}
 
 		protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
 		{
-			try { return Preparado().ExecuteReader(behavior); }
+			try { return new OracleDataReader(Preparado().ExecuteReader(behavior)); }
 			catch (MySqlException e) { throw new OracleException(e); }
 		}
 

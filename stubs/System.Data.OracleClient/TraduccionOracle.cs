@@ -1,6 +1,9 @@
 // Part of the System.Data.OracleClient stand-in (also built as Oracle.DataAccess.Client): the Oracle
 // SQL the program sends that MariaDB's sql_mode=ORACLE rejects or runs otherwise, put in MariaDB's
 // form just before a command runs, so it does what Oracle does. The program's SQL stays as written.
+// As an Oracle session in Spanish settings, it reads a quoted number in Spain's form ('7,5', '1.210,50')
+// as that number where the statement puts it into a numeric column (INSERT ... (c) VALUES, UPDATE ...
+// SET c =) or compares a numeric column with it (c = '7,5'); text columns keep such text as given.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,8 +21,10 @@ namespace System.Data.OracleClient
 		private const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.Singleline;
 		// Literals, quoted names and comments: set aside while the rules run, so none is read as SQL.
 		private static readonly Regex objLiterales = new Regex(@"'(?:[^']|'')*'|""[^""]*""|--[^\n]*|/\*.*?\*/", RegexOptions.Singleline);
+		// A number as Spain writes it, quoted: decimal comma, optional group dots ('7,5', '1.210,50').
+		private static readonly Regex objNumeroEspanol = new Regex(@"^'\s*[+-]?(\d+|\d{1,3}(\.\d{3})+),\d*\s*'$");
 		// What ends a GROUP BY list besides the ')' around it.
-		private static readonly Regex objFinAgrupacion = new Regex(@"\G\b(HAVING|ORDER|UNION|MINUS|INTERSECT)\b", I);
+		private static readonly Regex objFinAgrupacion = new Regex(@"\G\b(HAVING|ORDER|UNION|MINUS|INTERSECT|LIMIT)\b", I);
 		// What may not follow a FULL JOIN rewritten as a UNION of two joins.
 		private static readonly Regex objFinCompleta = new Regex(@"\G\b(GROUP|HAVING|ORDER|UNION|MINUS|INTERSECT|FULL)\b", I);
 		// Table-level elements of a CREATE TABLE / ALTER TABLE ADD (the rest are columns).
@@ -70,6 +75,9 @@ namespace System.Data.OracleClient
 					s = s.Substring(0, iInicio) + " " + string.Join(", ", lstElementos.Select(e => Regex.IsMatch(e, @"^\d+$") ? e + "+0" : e)) + " " + s.Substring(iFin);
 			}
 
+			// COLLATE utf8_...: the program's utf8 is MariaDB's utf8mb4, the character set of its tables and connection.
+			s = Regex.Replace(s, @"\bCOLLATE\s+utf8_", "COLLATE utf8mb4_", I);
+
 			// CREATE OR REPLACE FORCE VIEW: MariaDB has no FORCE (Ejecutar keeps a view that has
 			// not all its tables yet).
 			s = Regex.Replace(s, @"^(\s*CREATE\s+(?:OR\s+REPLACE\s+)?)(?:NO)?FORCE\s+(?=VIEW\b)", "$1", I);
@@ -95,12 +103,48 @@ namespace System.Data.OracleClient
 				if (objTabla.Success)
 					s = objTabla.Groups[1].Value + string.Join(", ", Clausulas(objTabla.Groups[3].Value).SelectMany(c => Clausula(c, objTabla.Groups[2].Value, objComando)));
 			}
+			s = NumerosEspanoles(s, lstLiterales, objComando);
 			// A date written as text ('dd/mm/yyyy') compared with a value: Oracle reads it in the session's date
 			// format, Spain's DD/MM/YYYY; MariaDB would read no date in it.
 			s = Regex.Replace(s, "(=|<>|<|>)\\s*\u0001(\\d+)\u0002", m => Regex.IsMatch(lstLiterales[int.Parse(m.Groups[2].Value)], @"^'\d{1,2}/\d{1,2}/\d{1,4}'$") ?
 				m.Groups[1].Value + " TO_DATE(" + m.Value.Substring(m.Groups[2].Index - m.Index - 1) + ", 'DD/MM/YYYY')" : m.Value);
 			// Oracle reads a backslash in a literal as itself, MariaDB as an escape: it goes doubled.
 			return Regex.Replace(s, "\u0001(\\d+)\u0002", m => { string sLiteral = lstLiterales[int.Parse(m.Groups[1].Value)]; return sLiteral.StartsWith("'") ? sLiteral.Replace("\\", "\\\\") : sLiteral; });
+		}
+
+		/// <summary>
+		/// A number written as quoted text in Spain's form ('7,5', '1.210,50') and put into a numeric column
+		/// (INSERT INTO t (c, ...) VALUES ('7,5', ...)) or compared with one (c = '7,5', also in UPDATE's SET):
+		/// Oracle reads it with the session's Spanish number characters (',' decimal, '.' group), MariaDB would
+		/// stop at the ','. It goes in as the number. A column is numeric when it is so in a table the statement
+		/// names (after FROM, JOIN, UPDATE or INTO); a text column keeps the text as given.
+		/// </summary>
+		private static string NumerosEspanoles(string s, List<string> lstLiterales, MySqlCommand objComando)
+		{
+			if (objComando.Connection == null || !lstLiterales.Any(l => objNumeroEspanol.IsMatch(l))) return s;
+			List<KeyValuePair<string, int>> lstPares = Regex.Matches(s, "([\\w$#]+)\\s*(?:=|<>|!=|<=|>=|<|>)\\s*\u0001(\\d+)\u0002").Cast<Match>()
+				.Select(m => new KeyValuePair<string, int>(m.Groups[1].Value, int.Parse(m.Groups[2].Value))).ToList();
+			Match objInsercion = Regex.Match(s, @"^\s*INSERT\s+INTO\s+[\w$#]+\s*\(([^)]*)\)\s*VALUES\s*\((.*)\)\s*$", I);
+			List<string> lstColumnas = objInsercion.Success ? Elementos(objInsercion.Groups[1].Value) : new List<string>();
+			List<string> lstValores = objInsercion.Success ? Elementos(objInsercion.Groups[2].Value) : new List<string>();
+			for (int i = 0; i < lstColumnas.Count && lstColumnas.Count == lstValores.Count; i++)
+				if (Regex.IsMatch(lstValores[i], "^\u0001\\d+\u0002$"))
+					lstPares.Add(new KeyValuePair<string, int>(lstColumnas[i], int.Parse(lstValores[i].Trim('\u0001', '\u0002'))));
+			lstPares = lstPares.Where(p => objNumeroEspanol.IsMatch(lstLiterales[p.Value])).ToList();
+			if (lstPares.Count == 0) return s;
+
+			List<string> lstTablas = Regex.Matches(s, @"\b(?:FROM|JOIN|UPDATE|INTO)\s+([\w$#]+)(?:\s+[\w$#]+)?(?:\s*,\s*([\w$#]+)(?:\s+[\w$#]+)?)*", I).Cast<Match>()
+				.SelectMany(m => m.Groups[1].Captures.Cast<Capture>().Concat(m.Groups[2].Captures.Cast<Capture>())).Select(c => c.Value.ToLower()).Distinct().ToList();
+			if (lstTablas.Count == 0) return s;
+			MySqlCommand objNumericas = new MySqlCommand("SELECT DISTINCT COLUMN_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE()" +
+				" AND NUMERIC_PRECISION IS NOT NULL AND TABLE_NAME IN (" + string.Join(", ", lstTablas.Select((t, i) => "@t" + i)) + ")", objComando.Connection, objComando.Transaction);
+			for (int i = 0; i < lstTablas.Count; i++) objNumericas.Parameters.AddWithValue("@t" + i, lstTablas[i]);
+			HashSet<string> objColumnas = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+			using (MySqlDataReader objLector = objNumericas.ExecuteReader())
+				while (objLector.Read()) objColumnas.Add(objLector.GetString(0));
+			foreach (KeyValuePair<string, int> objPar in lstPares.Where(p => objColumnas.Contains(p.Key)))
+				lstLiterales[objPar.Value] = lstLiterales[objPar.Value].Trim('\'', ' ').Replace(".", "").Replace(',', '.');
+			return s;
 		}
 
 		/// <summary>

@@ -98,9 +98,7 @@ namespace VelvoRia.Core.Cartera.Pagos.ArchivoCuaderno68
             {
                 String strImporte1, strImporte2;
                 strImporte1 = NumberUtil.toString(carPago.getImporte()).Split('.')[0];
-                // Unlike CabeceraPago, there is no PadRight here. A single decimal digit such as
-                // "12.5" makes Substring(0, 2) throw.
-                strImporte2 = NumberUtil.toString(carPago.getImporte()).Split('.')[1].Substring(0, 2);
+                strImporte2 = NumberUtil.toString(carPago.getImporte()).Split('.')[1].PadRight(2, '0').Substring(0, 2);
                 strImporte = strImporte1 + strImporte2;
                 if (NumberUtil.toString(carPago.getImporte()).Contains("-"))
                 {
