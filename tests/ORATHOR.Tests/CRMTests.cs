@@ -118,7 +118,32 @@ namespace ORATHOR.Tests
                 Func<int, int, int> fnCuantas = (iDesde, iHasta) => core.CountCrmOportunidadesByFiltroActivoClasificacionEstado("", true, "ZPRU", "", iDesde, iHasta, DateTime.MinValue, DateTime.MinValue);
                 Assert.Equal(new[] { 1, 0 }, new[] { fnCuantas(50, 100), fnCuantas(0, 40) });
                 Assert.Equal("ORTPRU oportunidad [990001]", core.ReadCrmOportunidadesByFiltroActivoClasificacionEstadoPagination("", true, "ZPRU", "", 50, 100, DateTime.MinValue, DateTime.MinValue, 1, 10).Single().Nombre_CodigoNombre);
+                // Searched by text, case and accents aside (the search adds collate utf8_unicode_ci).
+                Sesion.Ejecutar("UPDATE CRMOPORTUNIDADES SET DESCRIPCION = 'Reforma del salón' WHERE IDOPORTUNIDAD = '990001'");
+                Assert.Equal(new[] { 1, 1, 0 }, new[] { "REFORMA DEL SALON", "salón", "ORTPRU ninguna" }.Select(sTexto =>
+                    core.CountCrmOportunidadesByFiltroActivoClasificacionEstado(sTexto, true, "ZPRU", "", 50, 100, DateTime.MinValue, DateTime.MinValue)));
+                Assert.Equal("ORTPRU oportunidad [990001]", core.ReadCrmOportunidadesByFiltroActivoClasificacionEstadoPagination("Salon", true, "ZPRU", "", 50, 100, DateTime.MinValue, DateTime.MinValue, 1, 10).Single().Nombre_CodigoNombre);
             }
+        }
+
+        // The activities are searched by text, case and accents aside (the search adds collate utf8_unicode_ci).
+        [Fact]
+        public void LasActividadesSeBuscanPorTextoSinAcentos()
+        {
+            Sesion.Abrir();
+            Sesion.Ejecutar("DELETE FROM CRMACTIVIDADES WHERE IDACTIVIDAD = '990001'",
+                "INSERT INTO CRMACTIVIDADES (IDACTIVIDAD, TIPOACTIVIDAD, DESCRIPCION, TIPORELACION, ESTADO) VALUES ('990001', 'Llamada', 'ORTPRU revisión de cocina', 'CUE', 'Abierta')");
+            try
+            {
+                using (ICore core = CoreFactory.createCore()) // the facade's own members (ICore does not name them)
+                {
+                    Func<string, object[], object> fnLlamar = (sMetodo, aoArgumentos) => core.GetType().GetMethod(sMetodo).Invoke(core, aoArgumentos);
+                    Assert.Equal(new[] { 1, 1, 0 }, new[] { "ORTPRU REVISION", "ortpru revisión", "ORTPRU ninguna" }.Select(sTexto => (int)fnLlamar("countCRMActividadByFilter", new object[] { sTexto })));
+                    var objEncontradas = (System.Collections.Generic.IEnumerable<VelvoRia.Core.CRM.CRMActividad>)fnLlamar("readCRMActividadByFilterPagination", new object[] { "ortpru revision", 1, 10 });
+                    Assert.Equal("ORTPRU revisión de cocina", objEncontradas.Single().Descripcion);
+                }
+            }
+            finally { Sesion.Ejecutar("DELETE FROM CRMACTIVIDADES WHERE IDACTIVIDAD = '990001'"); }
         }
     }
 }

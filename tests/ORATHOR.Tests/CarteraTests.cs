@@ -66,6 +66,77 @@ namespace ORATHOR.Tests
             Assert.Equal(new[] { "Doc. Pendientes De Domiciliar - Cuaderno 68 1", "aviso", "Doc. Domiciliados Sin Generar - Cuaderno 68 1" }, lstVistas);
         }
 
+        // Cuaderno 68 from the menu (0500080): company B2C's two payments (one decimal, two decimals) domiciled in its bank
+        // account, the file is written (named in the save dialog) with the payer's CIF, each supplier, each amount and the
+        // total in cents.
+        [Fact]
+        public void Cuaderno68EscribeElFicheroDeLosPagos()
+        {
+            Sesion.Abrir();
+            DatosUserGeneral.Empresa = "B2C";
+            string sFichero = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ORTPRU-cuaderno68.txt");
+            System.IO.File.Delete(sFichero);
+            Sesion.Ejecutar("DELETE FROM DOCCP WHERE DCPEMP = 'B2C'", "DELETE FROM CARPAGO WHERE EMIBCOD = 'B2C'", "DELETE FROM EMPRESAS WHERE EMIBCOD = 'B2C'",
+                "DELETE FROM REPRO WHERE PRRCOD IN (99681, 99682)", "DELETE FROM DOMICILI WHERE DOMCOD = 'Z6'", "DELETE FROM TEBDOM WHERE BARCOD = 99068",
+                "DELETE FROM TEBAN WHERE BARCOD = 99068", "DELETE FROM CPOSTALE WHERE CPOSCOD = 99068", "DELETE FROM PROVINCI WHERE REGICOD = 99068", "DELETE FROM PAIS WHERE PAISCOD = 'ZC68'",
+                "INSERT INTO PAIS (PAISCOD, PAISNOM) VALUES ('ZC68', 'España de pruebas')",
+                "INSERT INTO PROVINCI (REGICOD, REGIDEN, PAISCOD) VALUES (99068, 'Provincia de pruebas', 'ZC68')",
+                "INSERT INTO CPOSTALE (CPOSCOD, CPOSPOB, CPOSACOD, REGICOD) VALUES (99068, 'Villa de pruebas', '28068', 99068)",
+                "DELETE FROM EMPCART1 WHERE EMIBCOD = 'B2C'", "DELETE FROM PLANCTAS WHERE EMIBCOD = 'B2C'",
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN, EMIBCIF, EMCLIEXT, EMFACFINAL, EMPREFACT, MACUCOD) VALUES ('B2C', 'Pagadora de pruebas', 'B12345678', 'N', 'N', 'N', (SELECT MIN(MACUCOD) FROM MAECUSEC))",
+                // The suppliers' account 4000... is paid from 4010... (the portfolio's accounts), in this year's chart.
+                "INSERT INTO EMPCART1 (EMIBCOD, EMCPNRO, EMCPORI, EMCPACE) VALUES ('B2C', 1, '4000', '4010')",
+                "INSERT INTO PLANCTAS (EMIBCOD, EJCOD, CTACOD) VALUES ('B2C', '" + DateTime.Now.ToString("yy") + "', '40000068')",
+                "INSERT INTO TEBAN (BARCOD, BARDEN, BARBANC, BARAGEC) VALUES (99068, 'Cuenta de pagos', '2100', '1001')",
+                "INSERT INTO TEBDOM (BARCOD, BARDNRO, BARDEMC, BARDDC, BARDCTB) VALUES (99068, '1', 'B2C', '12', '1234567890')",
+                "INSERT INTO DOMICILI (DOMCOD, DOMDEN, DOMBTERC, DOMBTERDOC) VALUES ('Z6', 'ORTPRU cuaderno 68', 99068, 1)",
+                "INSERT INTO REPRO (PRRCOD, PRRNOM, PRREMPR, PRRAPE1, PRRAPE2, PRRDNI, PRRDIR, PRRCP) VALUES (99681, 'Ana', ' ', 'Primera', 'Proveedora', 'A11111111', 'Calle Uno 1', 99068)",
+                "INSERT INTO REPRO (PRRCOD, PRRNOM, PRREMPR, PRRAPE1, PRRAPE2, PRRDNI, PRRDIR, PRRCP) VALUES (99682, 'Luis', ' ', 'Segundo', 'Proveedor', 'A22222222', 'Calle Dos 2', 99068)");
+            foreach (string sPago in new[] { "99681, 'F-681', 1210.5", "99682, 'F-682', 85.25" })
+                Sesion.Ejecutar("INSERT INTO CARPAGO (EMIBCOD, CPPRO, CPFACNRO, CPIMP, CPFACFEC, CPREC, CPFVTO, CPTIP, CPBLOQUEO, CPEMPDCP, CPNRODCP, CPRECAGRU, CPDOM, CPFECPAG, CPCTAORI) " +
+                    "VALUES ('B2C', " + sPago + ", TO_DATE('01/05/2099', 'DD/MM/YYYY'), 1, TO_DATE('30/06/2099', 'DD/MM/YYYY'), 'D', ' ', ' ', 0, 0, ' ', TO_DATE('01/01/0001', 'DD/MM/YYYY'), '40000068')");
+            Form objPantalla = TercerosTests.Abrir("0500080", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_CARTERA);
+            string sDialogos;
+            try
+            {
+                var objPestanas = Control<Infragistics.Win.UltraWinTabControl.UltraTabControl>(objPantalla, "objZalvovexTabControl");
+                Control<RadioButton>(objPantalla, "objRadioButtonCuaderno68").Checked = true;
+                Fechas(objPantalla, new DateTime(2099, 1, 1), new DateTime(2099, 12, 31));
+                Llamar(objPantalla, "F5");
+                Assert.Equal(2, Control<ListView>(objPantalla, "objLlistViewPagos").Items.Count);
+                Control<WelriTor.ZalvovexTextEditor>(objPantalla, "objZalvovexTextEditorDomiciliCodigo").Text = "Z6";
+                sDialogos = Sesion.Respondiendo(() =>
+                {
+                    for (ListView objPagos = Control<ListView>(objPantalla, "objLlistViewPagos"); objPagos.Items.Count > 0; )
+                    {
+                        objPagos.Items[0].Selected = true; // each payment domiciled in turn
+                        Llamar(objPantalla, "F2");
+                    }
+                    objPestanas.SelectedTab = objPestanas.Tabs[1];
+                    Llamar(objPantalla, "F3"); // writes the file
+                }, f =>
+                {
+                    ComboBox objNombre = f is Zalvovex.Interfaces.Util.ZalvovexMessageBox ? null : Sesion.Todos(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (objNombre != null) // the save dialog: the file's name typed and saved
+                    {
+                        objNombre.Text = sFichero;
+                        Sesion.Todos(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Guardar").PerformClick();
+                    }
+                    else
+                    {
+                        Button objAceptar = Sesion.Todos(f).OfType<Button>().FirstOrDefault(b => new[] { "Aceptar", "Si" }.Contains(b.Text));
+                        if (objAceptar != null) objAceptar.PerformClick(); else f.Close();
+                    }
+                });
+            }
+            finally { TercerosTests.Cerrar(objPantalla); }
+            Assert.True(System.IO.File.Exists(sFichero), sDialogos);
+            string sContenido = System.IO.File.ReadAllText(sFichero);
+            System.IO.File.Delete(sFichero);
+            foreach (string sDato in new[] { "B12345678", "PRIMERA PROVEEDORA", "SEGUNDO PROVEEDOR", "000000121050", "000000008525", "000000129575" })
+                Assert.True(sContenido.ToUpper().Contains(sDato), sDato + " not in\n" + sContenido);
+        }
+
         private static void Fechas(Form objPantalla, DateTime dtDesde, DateTime dtHasta)
         {
             Control<WelriTor.ZalvovexDateTimeEditor>(objPantalla, "objZalvovexDateTimeDesde").Value = dtDesde;
@@ -92,8 +163,9 @@ namespace ORATHOR.Tests
             }
         }
 
-        // The promissory notes screen (menu 0500081) lists company B2P's open payments by domiciliation; generating gives the
-        // first free number of the domiciliation's range to a new note, marks the payment with it and sends the note's report to print.
+        // The promissory notes screen (menu 0500081) lists company B2P's open payments by domiciliation; generating gives each
+        // payment a new note numbered from the first free number of the domiciliation's range, with the payment's amount and
+        // due date, marks the payment with it and sends the note's report to print.
         [Fact]
         public void LosPagaresSeGeneranEImprimen()
         {
@@ -110,16 +182,16 @@ namespace ORATHOR.Tests
                 "INSERT INTO DOMICILI (DOMCOD, DOMDEN, DOMBTERC, DOMBTERDOC) VALUES ('Z8', 'ORTPRU domiciliacion', 99003, 1)",
                 "INSERT INTO NETRANGOSDOCUMENTOS (CODIGO, CODIGODOMICILIACION, TIPODOCUMENTO, SERIE, NUMERODESDE, NUMEROHASTA, CODIGOIDENTIFICACION) VALUES (9900101, 'Z8', 'P', 'S', 500, 510, 1234)",
                 "INSERT INTO CARPAGO (EMIBCOD, CPPRO, CPFACNRO, CPFACFEC, CPREC, CPFVTO, CPIMP, CPTIP, CPBLOQUEO, CPEMPDCP, CPNRODCP, CPRECAGRU, CPDOM, CPFECPAG) " +
-                "VALUES ('B2P', 990001, 'F-1', TO_DATE('01/05/2099', 'DD/MM/YYYY'), 1, TO_DATE('30/06/2099', 'DD/MM/YYYY'), 1210.5, 'P', ' ', ' ', 0, 0, 'Z8', TO_DATE('01/01/0001', 'DD/MM/YYYY'))");
+                "VALUES ('B2P', 990001, 'F-1', TO_DATE('01/05/2099', 'DD/MM/YYYY'), 1, TO_DATE('30/06/2099', 'DD/MM/YYYY'), 1210.5, 'P', ' ', ' ', 0, 0, 'Z8', TO_DATE('01/01/0001', 'DD/MM/YYYY'))",
+                "INSERT INTO CARPAGO (EMIBCOD, CPPRO, CPFACNRO, CPFACFEC, CPREC, CPFVTO, CPIMP, CPTIP, CPBLOQUEO, CPEMPDCP, CPNRODCP, CPRECAGRU, CPDOM, CPFECPAG) " +
+                "VALUES ('B2P', 990002, 'F-2', TO_DATE('02/05/2099', 'DD/MM/YYYY'), 1, TO_DATE('31/07/2099', 'DD/MM/YYYY'), 85.25, 'P', ' ', ' ', 0, 0, 'Z8', TO_DATE('01/01/0001', 'DD/MM/YYYY'))");
             Form pantalla = TercerosTests.Abrir("0500081", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_CARTERA);
             string sDialogos;
-            System.Globalization.CultureInfo objCultura = System.Threading.Thread.CurrentThread.CurrentCulture;
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-ES"); // the note reads back its dd/MM/yy dates as a Spanish Windows does
             try
             {
                 var objDomiciliacion = Control<Infragistics.Win.UltraWinGrid.UltraGrid>(pantalla, "objZalvovexWinGrid_Pagares").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
                     .Single(r => Convert.ToString(r.Cells["CodigoDomiciliacion"].Value) == "Z8");
-                Assert.Equal(1L, Convert.ToInt64(objDomiciliacion.Cells["NumeroPagares"].Value));
+                Assert.Equal(2L, Convert.ToInt64(objDomiciliacion.Cells["NumeroPagares"].Value));
                 objDomiciliacion.Activate();
                 objDomiciliacion.Selected = true;
                 bool bPedida = false;
@@ -138,18 +210,22 @@ namespace ORATHOR.Tests
                     Button objSi = Sesion.Todos(f).OfType<Button>().FirstOrDefault(b => new[] { "Aceptar", "Si" }.Contains(b.Text)); // the printer dialog is cancelled: this machine has no printer
                     if (objSi != null) objSi.PerformClick(); else f.Close();
                 });
-                // Asked; the note's report built and the printer asked for (cancelled: no printer here); then told how many were made and how many numbers are left.
-                Assert.Equal(new[] { "aviso", "impresora", "aviso", "aviso" }, lstVentanas);
-                Assert.Contains("Se han generado 1 pagares", sDialogos);
-                Assert.Contains("Restan 10 pagarés libres para la domiciliación Z8.", sDialogos);
+                // Asked; the first note's report built and the printer asked for (cancelled: this machine has no printer), the
+                // second note's print then refused for the same reason, after both notes are made.
+                Assert.True(new[] { "aviso", "impresora", "aviso" }.SequenceEqual(lstVentanas), string.Join(",", lstVentanas) + "\n" + sDialogos);
+                Assert.Contains("No printers are installed", sDialogos);
             }
             finally
             {
-                System.Threading.Thread.CurrentThread.CurrentCulture = objCultura;
                 TercerosTests.Cerrar(pantalla);
             }
-            Assert.Equal("S*500", Convert.ToString(Sesion.Valor("SELECT DCPNRO FROM DOCCP D JOIN CARPAGO C ON C.CPEMPDCP = D.DCPEMP AND C.CPNRODCP = D.DCPCONT WHERE D.DCPEMP = 'B2P' AND D.DCPPRO = 990001")));
-            Assert.Equal(500L, Convert.ToInt64(Sesion.Valor("SELECT ULTIMONUMERO FROM NETRANGOSDOCUMENTOS WHERE CODIGO = 9900101")));
+            // Each payment its note, with its amount (decimals kept) and due date.
+            System.Data.DataTable dtPagares = new System.Data.DataTable();
+            Sesion.Abrir().CargarDataTable(dtPagares, "SELECT D.DCPNRO, D.DCPIMP, D.DCPFECVTO FROM DOCCP D JOIN CARPAGO C ON C.CPEMPDCP = D.DCPEMP AND C.CPNRODCP = D.DCPCONT " +
+                "WHERE D.DCPEMP = 'B2P' ORDER BY D.DCPPRO");
+            Assert.Equal(new[] { "S*500 1210.50 30/06/2099", "S*501 85.25 31/07/2099" }, dtPagares.Rows.Cast<System.Data.DataRow>().Select(r =>
+                Convert.ToString(r[0]).Trim() + " " + Convert.ToDecimal(r[1]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " + Convert.ToDateTime(r[2]).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)));
+            Assert.Equal(501L, Convert.ToInt64(Sesion.Valor("SELECT ULTIMONUMERO FROM NETRANGOSDOCUMENTOS WHERE CODIGO = 9900101")));
         }
     }
 }

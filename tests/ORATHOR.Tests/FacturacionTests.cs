@@ -42,7 +42,7 @@ namespace ORATHOR.Tests
         }
 
         // A manual sales invoice (menu 0600107, new with F2) is refused while its total is not its lines' bases plus their VAT,
-        // and saved with its total and lines once it is.
+        // and saved with its total, lines and VAT (21 % of 120: 25.20) once it is.
         [Fact]
         public void LaFacturaManualCuadraSuTotalConLasBasesYElIva()
         {
@@ -71,12 +71,12 @@ namespace ORATHOR.Tests
                             Sesion.Control<Control>(f, objCampo[0]).Text = objCampo[1];
                         Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(f, "objZalvovexDateTimeEditorFecha").Value = new DateTime(2099, 3, 15);
                         var objLinea = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "objZalvovexWinGridDetalle").Rows[0];
-                        objLinea.Cells["ImpBIMOrigen"].Value = 100m;
+                        objLinea.Cells["ImpBIMOrigen"].Value = 120m;
                         objLinea.Cells["Concepto"].Value = "ORTPRU linea";
                         objLinea.Cells["TipoIva"].Value = "Z1";
-                        foreach (string sTotal in new[] { "00,000,120.00", "00,000,121.00" })
+                        foreach (decimal decTotal in new[] { 144.2m, 145.2m })
                         {
-                            Sesion.Control<WelriTor.ZalvovexMaskedEdit>(f, "objZalvovexMaskedEditTotal").Text = sTotal;
+                            Sesion.Control<WelriTor.ZalvovexMaskedEdit>(f, "objZalvovexMaskedEditTotal").Text = decTotal.ToString("00,000,000.00"); // as typed in the current culture
                             Sesion.Llamar(f, "F2");
                             lstGuardadas.Add(Convert.ToInt64(Sesion.Valor("SELECT COUNT(*) FROM IMFRA WHERE EMIBCOD = 'B2F'")));
                         }
@@ -88,9 +88,10 @@ namespace ORATHOR.Tests
             {
                 TercerosTests.Cerrar(facturas);
             }
-            Assert.True(new[] { 0L, 1L }.SequenceEqual(lstGuardadas), sDialogos); // refused with a total 1 short, saved with 121
-            Assert.Equal(121m, Convert.ToDecimal(Sesion.Valor("SELECT IMPMORIGEN FROM IMFRA WHERE EMIBCOD = 'B2F' AND SERFIM = 'ZP' AND NROFIM = 7")));
-            Assert.Equal("100.00 Z1", Convert.ToString(Sesion.Valor("SELECT IMPBIMORIGEN || ' ' || IVCFIM FROM IMFRA1 WHERE EMIBCOD = 'B2F' AND SERFIM = 'ZP' AND NROFIM = 7")));
+            Assert.True(new[] { 0L, 1L }.SequenceEqual(lstGuardadas), sDialogos); // refused with a total 1 short, saved with 145.20
+            Assert.Equal(145.2m, Convert.ToDecimal(Sesion.Valor("SELECT IMPMORIGEN FROM IMFRA WHERE EMIBCOD = 'B2F' AND SERFIM = 'ZP' AND NROFIM = 7")));
+            Assert.Equal("120.00 Z1", Convert.ToString(Sesion.Valor("SELECT IMPBIMORIGEN || ' ' || IVCFIM FROM IMFRA1 WHERE EMIBCOD = 'B2F' AND SERFIM = 'ZP' AND NROFIM = 7")));
+            Assert.Equal(25.2m, Convert.ToDecimal(Sesion.Valor("SELECT SUM(IMPIIM) FROM IMFRA11 WHERE EMIBCOD = 'B2F' AND SERFIM = 'ZP' AND NROFIM = 7")));
         }
     }
 }

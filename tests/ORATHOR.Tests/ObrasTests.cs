@@ -154,6 +154,24 @@ namespace ORATHOR.Tests
             });
         }
 
+        // The budget explorer (menu 1200187) opens on its first level: the price databases, the master one first, and the
+        // budgets, the open ones.
+        [Fact]
+        public void ElExploradorDePresupuestosAbreEnSuPrimerNivel()
+        {
+            Sesion.Abrir();
+            Form explorador = null;
+            string sDialogos = Sesion.Respondiendo(() => explorador = TercerosTests.Abrir("1200187", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_PRESUPUESTOSOBRA), f => f.Close());
+            try
+            {
+                Assert.True(sDialogos == "", sDialogos);
+                var objGrid = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(explorador, "objZalvovexWinGrid_1");
+                Assert.Equal(new[] { "MAESTRA", "" }, objGrid.Rows.Select(r => Convert.ToString(r.Cells["TIPO_BD_PRECIOS"].Value)));
+                Assert.Equal(new[] { "", "ABIERTAS" }, objGrid.Rows.Select(r => Convert.ToString(r.Cells["ESTADO"].Value)));
+            }
+            finally { TercerosTests.Cerrar(explorador); }
+        }
+
         // The same screen opens price database ZPB (its search's second tab) at its top levels.
         [Fact]
         public void LaBaseDePreciosSeAbrePorSusNiveles()

@@ -142,6 +142,13 @@ namespace ORATHOR.Tests
                 Assert.Equal("U1", Convert.ToString(objFila.Cells["CodUnitario"].Value).Trim());
                 Assert.Equal(60m, Convert.ToDecimal(objFila.Cells["NumUnitario"].Value));
                 Assert.Equal(900m, Convert.ToDecimal(objFila.Cells["Importe"].Value));
+
+                // Planned on 3 of those 10 days: 3/10 of them.
+                Sesion.Ejecutar("UPDATE MOBRPLA1 SET PFINI = TO_DATE('08/03/2026', 'DD/MM/YYYY') WHERE POCOD = 'ZPRS'");
+                Cerrando(() => Llamar(informe, "objZalvovexButtonRefrescar_Click", informe, EventArgs.Empty));
+                objFila = objGrid.Rows.Single();
+                Assert.Equal(18m, Convert.ToDecimal(objFila.Cells["NumUnitario"].Value));
+                Assert.Equal(270m, Convert.ToDecimal(objFila.Cells["Importe"].Value));
             }
             finally { Cerrando(informe.Close); }
         }
@@ -270,8 +277,10 @@ namespace ORATHOR.Tests
                 Assert.Equal(8m, Convert.ToDecimal(objEquipo.Cells["TotalHoras"].Value));
                 var objDocumento = ((DataDynamics.ActiveReports.Viewer.Viewer)Campo(informe, "objViewer")).Document;
                 var asLineas = objDocumento.Pages.Cast<DataDynamics.ActiveReports.Document.Page>().SelectMany(pagina => pagina.TextLines()).ToList();
-                Assert.Contains(asLineas, sLinea => sLinea.StartsWith("ZPRI1\tZPF\t") && sLinea.Contains("\t8.00\t"));
-                Assert.Contains("ZPRS\tObra de pruebas\t8.00\t0.00\t0.00", asLineas);
+                // The hours as the report shows them, in the current culture (8,00 in Spain).
+                Func<decimal, string> fnHoras = decHoras => decHoras.ToString("0.00");
+                Assert.Contains(asLineas, sLinea => sLinea.StartsWith("ZPRI1\tZPF\t") && sLinea.Contains("\t" + fnHoras(8) + "\t"));
+                Assert.Contains("ZPRS\tObra de pruebas\t" + fnHoras(8) + "\t" + fnHoras(0) + "\t" + fnHoras(0), asLineas);
             }
             finally { Cerrando(() => { informe?.Close(); filtro.Close(); }); }
         }

@@ -160,5 +160,34 @@ namespace ORATHOR.Tests
             Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM TRABAJAD WHERE TRAORDEN = 99130")));
             Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM TRABAJA4 WHERE TRAORDEN = 99130")));
         }
+
+        // Work reports (menu 0700180): "Cargar" lists the worker's reports of the dates asked, a page of them (the listing's
+        // SQL groups them and takes LIMIT 0,2).
+        [Fact]
+        public void LosPartesDelTrabajadorSeCarganPorFechas()
+        {
+            Abrir();
+            Sesion.Ejecutar(
+                "DELETE FROM PARTRA WHERE TRAORDEN = 99180",
+                "DELETE FROM TRABAJAD WHERE TRAORDEN = 99180",
+                "INSERT INTO TRABAJAD (TRAORDEN, TRANOM) VALUES (99180, 'Partes')",
+                "INSERT INTO PARTRA (TRAORDEN, PFECH, PCENCOS, PHORAS, PTIPHOR, PTIPUNI) VALUES (99180, TO_DATE('02/03/2099', 'DD/MM/YYYY'), 'OB', 8, 'N', 'H')");
+            Form objPartes = TercerosTests.Abrir("0700180", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_IMPUTACIONCOSTOS);
+            try
+            {
+                Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(objPartes, "objZalvovexDateTimeFechaDesde").Value = new DateTime(2099, 3, 1);
+                Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(objPartes, "objZalvovexDateTimeFechaHasta").Value = new DateTime(2099, 3, 31);
+                Sesion.Control<WelriTor.ZalvovexNumericEditor>(objPartes, "objZalvovexNumericCodTrabajador").Value = 99180;
+                string sDialogos = Sesion.Respondiendo(() => Evento(objPartes, "objZalvovexButtonCargar_Click"), f => f.Close());
+                Assert.True(sDialogos == "", sDialogos);
+                var objFila = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(objPartes, "objZalvovexWinGridDatos").Rows.Single();
+                Assert.Equal(new DateTime(2099, 3, 2), Convert.ToDateTime(objFila.Cells["Fecha"].Value));
+            }
+            finally
+            {
+                TercerosTests.Cerrar(objPartes);
+                Sesion.Ejecutar("DELETE FROM PARTRA WHERE TRAORDEN = 99180", "DELETE FROM TRABAJAD WHERE TRAORDEN = 99180");
+            }
+        }
     }
 }
