@@ -300,7 +300,7 @@ namespace WelriTor.Tests
                 Assert.Equal(1234.5m, numero.Value);
                 numero.Focus(); numero.Text = "2000"; otro.Focus(); Application.DoEvents();
                 Assert.Equal(1234.5m, numero.Value);
-                numero.Focus(); numero.Text = "12.5"; otro.Focus(); Application.DoEvents();
+                numero.Focus(); numero.Text = 12.5m.ToString(CultureInfo.CurrentCulture); otro.Focus(); Application.DoEvents(); // as typed in the current culture
                 Assert.Equal(12.5m, numero.Value);
                 Assert.Equal(12.5m.ToString("N2", CultureInfo.CurrentCulture), numero.Text);
 
