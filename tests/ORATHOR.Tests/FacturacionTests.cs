@@ -42,7 +42,7 @@ namespace ORATHOR.Tests
         }
 
         // A manual sales invoice (menu 0600107, new with F2) is refused while its total is not its lines' bases plus their VAT,
-        // and saved with its total, lines and VAT bases once it is; the issued invoices listing (0600112) then shows it.
+        // and saved with its total, lines and VAT bases (21 % of 120: 25.20) once it is; the issued invoices listing (0600112) then shows it.
         [Fact]
         public void LaFacturaManualCuadraSuTotalConLasBasesYElIva()
         {
@@ -71,12 +71,12 @@ namespace ORATHOR.Tests
                             Sesion.Control<Control>(f, objCampo[0]).Text = objCampo[1];
                         Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(f, "objZalvovexDateTimeEditorFecha").Value = new DateTime(2099, 3, 15);
                         var objLinea = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "objZalvovexWinGridDetalle").Rows[0];
-                        objLinea.Cells["ImpBIMOrigen"].Value = 100m;
+                        objLinea.Cells["ImpBIMOrigen"].Value = 120m;
                         objLinea.Cells["Concepto"].Value = "ORTPRU linea";
                         objLinea.Cells["TipoIva"].Value = "Z1";
-                        foreach (string sTotal in new[] { 120m, 121m }.Select(d => d.ToString("00,000,000.00"))) // as the mask shows it in the culture
+                        foreach (decimal decTotal in new[] { 144.2m, 145.2m })
                         {
-                            Sesion.Control<WelriTor.ZalvovexMaskedEdit>(f, "objZalvovexMaskedEditTotal").Text = sTotal;
+                            Sesion.Control<WelriTor.ZalvovexMaskedEdit>(f, "objZalvovexMaskedEditTotal").Text = decTotal.ToString("00,000,000.00"); // as typed in the current culture
                             Sesion.Llamar(f, "F2");
                             lstGuardadas.Add(Convert.ToInt64(Sesion.Valor("SELECT COUNT(*) FROM IMFRA WHERE EMIBCOD = 'B2F'")));
                         }
@@ -88,10 +88,10 @@ namespace ORATHOR.Tests
             {
                 TercerosTests.Cerrar(facturas);
             }
-            Assert.True(new[] { 0L, 1L }.SequenceEqual(lstGuardadas), sDialogos); // refused with a total 1 short, saved with 121
-            Assert.Equal(121m, Convert.ToDecimal(Sesion.Valor("SELECT IMPMORIGEN FROM IMFRA WHERE EMIBCOD = 'B2F' AND SERFIM = 'ZP' AND NROFIM = 7")));
-            Assert.Equal("100.00 Z1", Convert.ToString(Sesion.Valor("SELECT IMPBIMORIGEN || ' ' || IVCFIM FROM IMFRA1 WHERE EMIBCOD = 'B2F' AND SERFIM = 'ZP' AND NROFIM = 7")));
-            Assert.Equal(new[] { 100m, 21m, 21m }, new[] { "BASIIM", "PORIIM", "IMPIIM" }.Select(c =>
+            Assert.True(new[] { 0L, 1L }.SequenceEqual(lstGuardadas), sDialogos); // refused with a total 1 short, saved with 145.20
+            Assert.Equal(145.2m, Convert.ToDecimal(Sesion.Valor("SELECT IMPMORIGEN FROM IMFRA WHERE EMIBCOD = 'B2F' AND SERFIM = 'ZP' AND NROFIM = 7")));
+            Assert.Equal("120.00 Z1", Convert.ToString(Sesion.Valor("SELECT IMPBIMORIGEN || ' ' || IVCFIM FROM IMFRA1 WHERE EMIBCOD = 'B2F' AND SERFIM = 'ZP' AND NROFIM = 7")));
+            Assert.Equal(new[] { 120m, 21m, 25.2m }, new[] { "BASIIM", "PORIIM", "IMPIIM" }.Select(c =>
                 Convert.ToDecimal(Sesion.Valor("SELECT " + c + " FROM IMFRA11 WHERE EMIBCOD = 'B2F' AND SERFIM = 'ZP' AND NROFIM = 7 AND IVAIIM = 'Z1'"))));
             Form listado = TercerosTests.Abrir("0600112", Loader.MODULO_FACTURACION);
             try
@@ -102,7 +102,7 @@ namespace ORATHOR.Tests
                 sDialogos = Sesion.Respondiendo(() => Sesion.Llamar(listado, "F5"), f => f.Close());
                 Assert.True(sDialogos == "", sDialogos);
                 var objFactura = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(listado, "objZalvovexWinGridFacturasEmitidas").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single();
-                Assert.Equal(new[] { "7", "100", "21", "121" }, new[] { "NUMERO", "BASE", "IVA", "TOTAL" }.Select(c => Convert.ToDecimal(objFactura.Cells[c].Value).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)));
+                Assert.Equal(new[] { "7", "120", "25.2", "145.2" }, new[] { "NUMERO", "BASE", "IVA", "TOTAL" }.Select(c => Convert.ToDecimal(objFactura.Cells[c].Value).ToString("0.##", System.Globalization.CultureInfo.InvariantCulture)));
             }
             finally
             {
