@@ -383,6 +383,7 @@ namespace ORATHOR.MenuPrincipal
                     Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("No se han encontrado las licencias disponibles. Ejecute en el servidor el LanzadorUpdateServidor.exe", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Warning);
                     bAccesoPermitido = false;
                     Application.Exit();
+                    return;
                 }
 
                 

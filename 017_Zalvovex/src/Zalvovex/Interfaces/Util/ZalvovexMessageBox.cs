@@ -613,51 +613,51 @@ namespace Zalvovex.Interfaces.Util
         /// </summary>
         private static void btnOK_Click(object sender, EventArgs e)
         {
-            // Todos comparten la misma estructura, el Dispose del objeto
+            // Todos comparten la misma estructura, el Close del objeto
             // ZalvovexMessageBox y la asignacion del resultado de cada uno
             // de ellos a la variable ZalvovexReturnButton
 
             // OK
             ZalvovexReturnButton = DialogResult.OK;
-            // The result is stored before Dispose, which closes the window and lets ShowDialog
-            // return. The Show method reads the field straight after.
-            newMessageBox.Dispose();
+            // The result is stored before Close, which ends ShowDialog (and enables the windows under
+            // the box again). The Show method reads the field straight after.
+            newMessageBox.Close();
         }
         private static void btnAbort_Click(object sender, EventArgs e)
         {
             // Abort - Anular
             ZalvovexReturnButton = DialogResult.Abort;
-            newMessageBox.Dispose();
+            newMessageBox.Close();
         }
         private static void btnRetry_Click(object sender, EventArgs e)
         {
             // Retry - Reintentar
             ZalvovexReturnButton = DialogResult.Retry;
-            newMessageBox.Dispose();
+            newMessageBox.Close();
         }
         private static void btnIgnore_Click(object sender, EventArgs e)
         {
             // Ignore - Ignorar
             ZalvovexReturnButton = DialogResult.Ignore;
-            newMessageBox.Dispose();
+            newMessageBox.Close();
         }
         private static void btnCancel_Click(object sender, EventArgs e)
         {
             // Cancel - Cancelar
             ZalvovexReturnButton = DialogResult.Cancel;
-            newMessageBox.Dispose();
+            newMessageBox.Close();
         }
         private static void btnYes_Click(object sender, EventArgs e)
         {
             // Yes - Si
             ZalvovexReturnButton = DialogResult.Yes;
-            newMessageBox.Dispose();
+            newMessageBox.Close();
         }
         private static void btnNo_Click(object sender, EventArgs e)
         {
             // No - No
             ZalvovexReturnButton = DialogResult.No;
-            newMessageBox.Dispose();
+            newMessageBox.Close();
         }
 
         /// <summary>
