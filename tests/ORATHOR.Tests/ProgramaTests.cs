@@ -228,15 +228,32 @@ namespace ORATHOR.Tests
             }
         }
 
-        // With no argument the program connects and waits at the login.
+        // Types and presses keys on the display as a user does (xdotool).
+        private static string Teclear(string sArgumentos)
+        {
+            using (Process objXdotool = Process.Start(new ProcessStartInfo("xdotool", sArgumentos) { UseShellExecute = false, RedirectStandardOutput = true }))
+                return objXdotool.StandardOutput.ReadToEnd().Trim();
+        }
+
+        // With no argument the program connects and waits at the login; a user and password typed there are refused
+        // for want of a licence, and once its message is accepted the program ends.
         [Fact]
         public void SinArgumentosConectaYMuestraElLogin()
         {
             using (Process objProceso = Arrancar("ORATHOR", new StringBuilder()))
-            {
-                Assert.True(Esperar(() => Ventanas().Contains("\"Validar Usuario\"")) && !objProceso.HasExited, "the login did not show");
-                objProceso.Kill();
-            }
+                try
+                {
+                    Assert.True(Esperar(() => Ventanas().Contains("\"Validar Usuario\"")) && !objProceso.HasExited, "the login did not show");
+                    Teclear("windowfocus --sync " + Teclear("search --name \"^Validar Usuario$\"").Split('\n')[0]);
+                    Teclear("type --delay 50 PRUEBAS");
+                    Teclear("key Tab");
+                    Teclear("type --delay 50 PRUEBAS");
+                    Teclear("key Return");
+                    Assert.True(Esperar(() => Ventanas().Contains("No se han encontrado las licencias disponibles")), "no licence message");
+                    Teclear("key Return");
+                    Assert.True(objProceso.WaitForExit(60000), "the program did not end after the licence message");
+                }
+                finally { if (!objProceso.HasExited) objProceso.Kill(); }
         }
 
         // Runs a mode on the shared database to its end.

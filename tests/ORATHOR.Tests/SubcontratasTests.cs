@@ -130,8 +130,11 @@ namespace ORATHOR.Tests
                 Assert.Equal(DateTime.Today, objInicio.DateTime.Date);
                 Sesion.Control<WelriTor.ZalvovexTextEditor>(informe, "objZalvovexTextEditorEmpresa").Text = "ZS";
                 var objGrid = Sesion.Control<WelriTor.ZalvovexWinGrid>(informe, "objZalvovexWinGrid");
-                Assert.Contains("No exiten registros", Cerrando(() => Llamar(informe, "objZalvovexButtonRefrescar_Click", informe, EventArgs.Empty)));
+                // Its message accepted, the screen works on.
+                Assert.Contains("No exiten registros", Sesion.Respondiendo(() => Llamar(informe, "objZalvovexButtonRefrescar_Click", informe, EventArgs.Empty),
+                    f => Sesion.Todos(f).OfType<Button>().Single(b => b.Text == "Aceptar").PerformClick()));
                 Assert.Empty(objGrid.Rows);
+                Assert.True(informe.Enabled, "the screen stays disabled after its message");
 
                 // Planned over all the 10 days asked for: the 20 units measured, 3 labourers each.
                 Sesion.Ejecutar("INSERT INTO MOBRPLA1 (POCOD, PCCPLA, PFINI, PFFIN) VALUES ('ZPRS', '7', '2026-02-20', '2026-03-20')");

@@ -613,51 +613,52 @@ namespace Zalvovex.Interfaces.Util
         /// </summary>
         private static void btnOK_Click(object sender, EventArgs e)
         {
-            // Todos comparten la misma estructura, el Close del objeto
+            // Todos comparten la misma estructura, el cierre del objeto
             // ZalvovexMessageBox y la asignacion del resultado de cada uno
             // de ellos a la variable ZalvovexReturnButton
 
             // OK
             ZalvovexReturnButton = DialogResult.OK;
-            // The result is stored before Close, which ends ShowDialog (and enables the windows under
-            // the box again). The Show method reads the field straight after.
-            newMessageBox.Close();
+            // The result is stored, then given as the box's DialogResult, which ends ShowDialog and
+            // enables the windows under the box again (also under another modal window, where Mono
+            // refuses a Close). The Show method reads the field straight after.
+            newMessageBox.DialogResult = ZalvovexReturnButton;
         }
         private static void btnAbort_Click(object sender, EventArgs e)
         {
             // Abort - Anular
             ZalvovexReturnButton = DialogResult.Abort;
-            newMessageBox.Close();
+            newMessageBox.DialogResult = ZalvovexReturnButton;
         }
         private static void btnRetry_Click(object sender, EventArgs e)
         {
             // Retry - Reintentar
             ZalvovexReturnButton = DialogResult.Retry;
-            newMessageBox.Close();
+            newMessageBox.DialogResult = ZalvovexReturnButton;
         }
         private static void btnIgnore_Click(object sender, EventArgs e)
         {
             // Ignore - Ignorar
             ZalvovexReturnButton = DialogResult.Ignore;
-            newMessageBox.Close();
+            newMessageBox.DialogResult = ZalvovexReturnButton;
         }
         private static void btnCancel_Click(object sender, EventArgs e)
         {
             // Cancel - Cancelar
             ZalvovexReturnButton = DialogResult.Cancel;
-            newMessageBox.Close();
+            newMessageBox.DialogResult = ZalvovexReturnButton;
         }
         private static void btnYes_Click(object sender, EventArgs e)
         {
             // Yes - Si
             ZalvovexReturnButton = DialogResult.Yes;
-            newMessageBox.Close();
+            newMessageBox.DialogResult = ZalvovexReturnButton;
         }
         private static void btnNo_Click(object sender, EventArgs e)
         {
             // No - No
             ZalvovexReturnButton = DialogResult.No;
-            newMessageBox.Close();
+            newMessageBox.DialogResult = ZalvovexReturnButton;
         }
 
         /// <summary>
