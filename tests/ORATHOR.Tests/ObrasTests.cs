@@ -16,6 +16,27 @@ namespace ORATHOR.Tests
             Convert.ToString(f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f)
                 ?? string.Join(" ", Sesion.Todos(f).Select(c => c.Text).Where(t => t.Length > 0)));
 
+        // Generated certificates (menu 1200267): cancelling its search closes the screen as the menu shows it, and the menu
+        // is left as it was.
+        [Fact]
+        public void CancelarLaBusquedaDeCertificacionesGeneradasDejaElMenu()
+        {
+            Sesion.Abrir();
+            Form menu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
+            int iHijas = menu.MdiChildren.Length;
+            menu.Show(); // as after the login: the screen opens in the menu's MDI area
+            string sAvisos;
+            try
+            {
+                sAvisos = Sesion.Respondiendo(() => VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.execute("1200267", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_PRESUPUESTOSOBRA), f => f.Close());
+                Application.DoEvents();
+            }
+            finally { menu.Hide(); }
+            Assert.Contains("Abrir la certificación", sAvisos);
+            Assert.Equal(iHijas, menu.MdiChildren.Length);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormCertificacionGenerada);
+        }
+
         // The works screen (menu 1200241) refuses a work missing what it checks, each missing field named, and saves nothing.
         [Fact]
         public void LaObraSinDatosSeRechaza()

@@ -112,7 +112,9 @@ namespace Orathor.Reports.Generico
         {
             //directorio donde va a guardar los exportados
             String file = String.Empty; //nombre del archivo de exportacion
-            String TempPath = @"C:\temp";
+            // Written with a forward slash, which Windows takes too: Mono creates the backslash form as one folder named
+            // "C:\temp", while it opens the files below it (MONO_IOMAP) as C:/temp/...
+            String TempPath = @"C:/temp";
             if (!System.IO.Directory.Exists(TempPath))
                 System.IO.Directory.CreateDirectory(TempPath);
             // The file name comes from the report's DataMember, so exporting the same report and

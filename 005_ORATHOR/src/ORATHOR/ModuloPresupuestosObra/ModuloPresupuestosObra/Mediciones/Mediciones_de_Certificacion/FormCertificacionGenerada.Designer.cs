@@ -1149,7 +1149,8 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Medic
 
         private void FormCertificacionGenerada_VisibleChanged(object sender, EventArgs e) {
 
-            if (this.abrir == false) this.Close();
+            // Closed once the menu has finished showing it: Mono's MDI manager fails on a child closed inside its Show.
+            if (this.abrir == false && this.Visible) this.BeginInvoke(new System.Windows.Forms.MethodInvoker(this.Close));
         }
 
         private void InitializeGridMedCertificadas() {
