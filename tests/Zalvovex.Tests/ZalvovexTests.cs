@@ -164,6 +164,32 @@ namespace Zalvovex.Tests
 			objAsistente.Close();
 		}
 
+		// The step of the columns shown refuses to go on with none chosen, with its message; once the message is
+		// accepted the wizard works on, on that step.
+		[Fact]
+		public void AsistenteSigueActivoTrasElAvisoDeUnPaso()
+		{
+			ZalvovexWinGrid objGrid;
+			DataSet objDataSet = Consulta(out objGrid);
+			frmAsistente objAsistente = new frmAsistente(objGrid);
+			objAsistente.pDataSet = objDataSet;
+			objAsistente.Show();
+			Application.DoEvents();
+			objAsistente.Next();
+			objAsistente.Next();
+			Application.DoEvents();
+			string sAviso = null;
+			AlAbrir<ZalvovexMessageBox, bool>(() => { objAsistente.Next(); return true; }, objCaja =>
+			{
+				sAviso = string.Join(" ", Todos(objCaja).Select(c => c.Text));
+				Todos(objCaja).OfType<Button>().Single(b => b.Text == "Aceptar").PerformClick();
+			});
+			Assert.Contains("Debe seleccionar alguna fila", sAviso);
+			Assert.Same(objAsistente.GetStep("frmPaso6"), objAsistente.CurrentStep);
+			Assert.True(objAsistente.Enabled, "the wizard stays disabled after the message");
+			objAsistente.Close();
+		}
+
 		/// <summary>A report layout as the report designer stores it: every option, by type.</summary>
 		static DataTable Propiedades()
 		{
