@@ -37,6 +37,30 @@ namespace ORATHOR.Tests
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormCertificacionGenerada);
         }
 
+        // A works report (the cost deviations' preview) exported as text writes its file under the folder the screen
+        // creates for its exports (C:\temp, its table's name), holding the report's rows.
+        [Fact]
+        public void ElInformeDeObraSeExportaATexto()
+        {
+            Sesion.Abrir();
+            var dt = new System.Data.DataTable("ZPODesviaciones");
+            dt.Columns.Add("Obra", typeof(string));
+            dt.Columns.Add("Desviacion", typeof(decimal));
+            dt.Rows.Add("ZPO1", 1250.5m);
+            var ds = new System.Data.DataSet();
+            ds.Tables.Add(dt);
+            string sFichero = "C:/temp/ZPODesviaciones.txt"; // where Mono opens C:\temp\ZPODesviaciones.txt (MONO_IOMAP)
+            if (System.IO.File.Exists(sFichero)) System.IO.File.Delete(sFichero);
+            using (Form informe = new ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.Costos.DesviacionCostosObra.FormReporteDesviacionesCostoObra(ds, "Desviaciones de costos"))
+            {
+                informe.Show();
+                Sesion.Control<RadioButton>(informe, "radioButtonExportText").Checked = true;
+                Sesion.Respondiendo(Sesion.Control<Button>(informe, "buttonExportar").PerformClick, f => f.Close());
+            }
+            try { Assert.Contains("ZPO1", System.IO.File.ReadAllText(sFichero)); }
+            finally { System.IO.File.Delete(sFichero); }
+        }
+
         // The works screen (menu 1200241) refuses a work missing what it checks, each missing field named, and saves nothing.
         [Fact]
         public void LaObraSinDatosSeRechaza()
