@@ -25,16 +25,20 @@ namespace ORATHOR.Tests
             Form menu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
             int iHijas = menu.MdiChildren.Length;
             menu.Show(); // as after the login: the screen opens in the menu's MDI area
-            string sAvisos;
             try
             {
-                sAvisos = Sesion.Respondiendo(() => VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.execute("1200267", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_PRESUPUESTOSOBRA), f => f.Close());
+                string sAvisos = Sesion.Respondiendo(() => VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.execute("1200267", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_PRESUPUESTOSOBRA), f => f.Close());
                 Application.DoEvents();
+                Assert.Contains("Abrir la certificación", sAvisos);
+                Assert.Equal(iHijas, menu.MdiChildren.Length);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormCertificacionGenerada);
             }
-            finally { menu.Hide(); }
-            Assert.Contains("Abrir la certificación", sAvisos);
-            Assert.Equal(iHijas, menu.MdiChildren.Length);
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormCertificacionGenerada);
+            finally
+            {
+                // The other tests open their screens in a menu never shown: the next one is built afresh.
+                ORATHOR.Comunicacion.MenuPrincipal.liberarReferencia("FormMenuPrincipal");
+                menu.Dispose();
+            }
         }
 
         // A works report (the cost deviations' preview) exported as text writes its file under the folder the screen
