@@ -118,6 +118,8 @@ namespace Zalvovex.Interfaces.Util
             newMessageBox.FormBorderStyle = FormBorderStyle.None;
             newMessageBox.Paint += new PaintEventHandler(newMessageBox_Paint);
             newMessageBox.Load += new EventHandler(newMessageBox_Load);
+            // Disposed once its ShowDialog has returned (see the buttons' handlers).
+            newMessageBox.Closed += delegate(object sender, EventArgs e) { ((Form)sender).BeginInvoke(new MethodInvoker(((Form)sender).Dispose)); };
             newMessageBox.BackColor = Color.White;
             newMessageBox.Icon = IxraRex.Imagenes.GetIconoEjecutable();
 
