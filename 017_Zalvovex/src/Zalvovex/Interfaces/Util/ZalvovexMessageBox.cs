@@ -118,6 +118,8 @@ namespace Zalvovex.Interfaces.Util
             newMessageBox.FormBorderStyle = FormBorderStyle.None;
             newMessageBox.Paint += new PaintEventHandler(newMessageBox_Paint);
             newMessageBox.Load += new EventHandler(newMessageBox_Load);
+            // Disposed once its ShowDialog has returned (see the buttons' handlers).
+            newMessageBox.Closed += delegate(object sender, EventArgs e) { ((Form)sender).BeginInvoke(new MethodInvoker(((Form)sender).Dispose)); };
             newMessageBox.BackColor = Color.White;
             newMessageBox.Icon = IxraRex.Imagenes.GetIconoEjecutable();
 
@@ -613,51 +615,52 @@ namespace Zalvovex.Interfaces.Util
         /// </summary>
         private static void btnOK_Click(object sender, EventArgs e)
         {
-            // Todos comparten la misma estructura, el Dispose del objeto
+            // Todos comparten la misma estructura, el cierre del objeto
             // ZalvovexMessageBox y la asignacion del resultado de cada uno
             // de ellos a la variable ZalvovexReturnButton
 
             // OK
             ZalvovexReturnButton = DialogResult.OK;
-            // The result is stored before Dispose, which closes the window and lets ShowDialog
-            // return. The Show method reads the field straight after.
-            newMessageBox.Dispose();
+            // The result is stored, then given as the box's DialogResult, which ends ShowDialog and
+            // enables the windows under the box again (also under another modal window, where Mono
+            // refuses a Close). The Show method reads the field straight after.
+            newMessageBox.DialogResult = ZalvovexReturnButton;
         }
         private static void btnAbort_Click(object sender, EventArgs e)
         {
             // Abort - Anular
             ZalvovexReturnButton = DialogResult.Abort;
-            newMessageBox.Dispose();
+            newMessageBox.DialogResult = ZalvovexReturnButton;
         }
         private static void btnRetry_Click(object sender, EventArgs e)
         {
             // Retry - Reintentar
             ZalvovexReturnButton = DialogResult.Retry;
-            newMessageBox.Dispose();
+            newMessageBox.DialogResult = ZalvovexReturnButton;
         }
         private static void btnIgnore_Click(object sender, EventArgs e)
         {
             // Ignore - Ignorar
             ZalvovexReturnButton = DialogResult.Ignore;
-            newMessageBox.Dispose();
+            newMessageBox.DialogResult = ZalvovexReturnButton;
         }
         private static void btnCancel_Click(object sender, EventArgs e)
         {
             // Cancel - Cancelar
             ZalvovexReturnButton = DialogResult.Cancel;
-            newMessageBox.Dispose();
+            newMessageBox.DialogResult = ZalvovexReturnButton;
         }
         private static void btnYes_Click(object sender, EventArgs e)
         {
             // Yes - Si
             ZalvovexReturnButton = DialogResult.Yes;
-            newMessageBox.Dispose();
+            newMessageBox.DialogResult = ZalvovexReturnButton;
         }
         private static void btnNo_Click(object sender, EventArgs e)
         {
             // No - No
             ZalvovexReturnButton = DialogResult.No;
-            newMessageBox.Dispose();
+            newMessageBox.DialogResult = ZalvovexReturnButton;
         }
 
         /// <summary>
