@@ -182,6 +182,7 @@ namespace System.Data.OracleClient
 			objMySql.Password = sClave ?? "";
 			objMySql.CharacterSet = "utf8mb4";
 			objMySql.ConvertZeroDateTime = true;
+			objMySql.MaximumPoolSize = 1000; // the program keeps a connection open per screen's facade: a long session (the tests) passes Oracle's default of 100
 			return objMySql.ConnectionString;
 		}
 
