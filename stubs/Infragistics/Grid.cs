@@ -841,6 +841,12 @@ namespace Infragistics.Win.UltraWinGrid
             e.Cancel = before.Cancel;
         }
         protected override void OnCurrentCellDirtyStateChanged(EventArgs e) { base.OnCurrentCellDirtyStateChanged(e); var cell = ActiveCell; if (cell != null && IsCurrentCellDirty) CellChange?.Invoke(this, new CellEventArgs(cell)); }
+        /// <summary>The grid takes the focus from its editor before the current cell moves, as a DataGridView does: Mono removes the focused editor first, and the form then hands the focus to its first control and back (that control is entered and left).</summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (EditingControl != null && EditingControl.ContainsFocus) Focus();
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
         protected override void OnCurrentCellChanged(EventArgs e)
         {
             base.OnCurrentCellChanged(e);

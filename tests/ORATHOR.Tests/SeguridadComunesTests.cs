@@ -313,6 +313,49 @@ namespace ORATHOR.Tests
             Sesion.Ejecutar(sEnBlanco);
         }
 
+        // Comunes > Delegaciones (0200127): Insertar adds a line after a company's listed delegation, saved when filled and
+        // confirmed, the listed one kept; on a company with none listed it adds one too.
+        [Fact]
+        public void DelegacionesInsertarAnadeUnaLineaTrasLasListadas()
+        {
+            ComoAlArrancar();
+            string[] asLimpiar = { "DELETE FROM GDELEGAC WHERE EMIBCOD IN ('ZPRI', 'ZPRV')", "DELETE FROM EMPRESAS WHERE EMIBCOD IN ('ZPRI', 'ZPRV')", "DELETE FROM CPOSTALE WHERE CPOSCOD = 99999997" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZPRI', 'Empresa con delegacion')", "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZPRV', 'Empresa sin delegaciones')",
+                "INSERT INTO GDELEGAC (EMIBCOD, DELCOD, DELDES, DELTIP, DELCPC) VALUES ('ZPRI', 1, 'Delegacion listada', 'D', 99999997)",
+                "INSERT INTO CPOSTALE (CPOSCOD, CPOSACOD, CPOSPOB) VALUES (99999997, 'ZPRU97', 'Poblacion de delegaciones')");
+            Form pantalla = ComercialTests.Abrir("0200127", "Comunes");
+            try
+            {
+                var objGrid = Sesion.Control<UltraGrid>(pantalla, "objZalvovexWinGrid_Delegaciones");
+                Control objEmpresa = Sesion.Control<Control>(pantalla, "objZalvovexTextEditorCodigoEmpresa");
+                Button objInsertar = Sesion.Control<Button>(pantalla, "objZalvovexButton_InsertarLinea");
+                // The company code typed and left for the grid, then Insertar pressed.
+                Func<string, string> insertar = sEmpresa =>
+                {
+                    objEmpresa.Focus();
+                    objEmpresa.Text = sEmpresa;
+                    return Sesion.Respondiendo(() => { objGrid.Focus(); objInsertar.Focus(); objInsertar.PerformClick(); }, Si);
+                };
+                insertar("ZPRV");
+                Assert.Equal(1, objGrid.Rows.Count);
+                insertar("ZPRI");
+                Assert.Equal(2, objGrid.Rows.Count);
+                UltraGridRow objFila = objGrid.Rows[1];
+                Teclear(objFila.Cells["CODIGOPOSTAL"], "ZPRU97");
+                Teclear(objFila.Cells["DELDES"], "Delegacion insertada");
+                Assert.Equal("", Sesion.Respondiendo(Sesion.Control<Button>(pantalla, "objZalvovexButton_Confirmar").PerformClick, Si));
+                Assert.Equal("", ((ErrorProvider)Campo(pantalla, "objErrorProviderGrid")).GetError(objGrid));
+                Assert.Equal("Delegacion insertada", Sesion.Valor("SELECT DELDES FROM GDELEGAC WHERE EMIBCOD = 'ZPRI' AND DELCOD <> 1"));
+                Assert.Equal("Delegacion listada", Sesion.Valor("SELECT DELDES FROM GDELEGAC WHERE EMIBCOD = 'ZPRI' AND DELCOD = 1"));
+            }
+            finally
+            {
+                Sesion.Respondiendo(() => ComercialTests.Cerrar(pantalla), f => f.Close());
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
         // The withholdings screen adds a withholding (none without a description), modifies it, adds a province's rate
         // to it (none for a province that does not exist), and deletes it.
         [Fact]
