@@ -749,7 +749,8 @@ namespace Infragistics.Win.UltraWinGrid
             switch (action)
             {
                 case UltraGridAction.AddNewRow: return DisplayLayout.Bands.Count > 0 && DisplayLayout.Bands[0].AddNew() != null;
-                case UltraGridAction.EnterEditMode: case UltraGridAction.EnterEditModeAndDropdown: return CurrentCell != null && BeginEdit(true);
+                // The grid takes the focus before editing (Mono's BeginEdit focuses its new editor midway, and the Leave of the control losing it may reload the list).
+                case UltraGridAction.EnterEditMode: case UltraGridAction.EnterEditModeAndDropdown: if (CurrentCell != null) Focus(); return CurrentCell != null && BeginEdit(true);
                 case UltraGridAction.ExitEditMode: case UltraGridAction.CloseCellEmbeddableElement: return EndEdit();
                 case UltraGridAction.CommitRow: UpdateData(); return true;
                 case UltraGridAction.UndoCell: case UltraGridAction.UndoRow: return CancelEdit();

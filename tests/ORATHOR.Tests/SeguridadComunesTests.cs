@@ -314,7 +314,7 @@ namespace ORATHOR.Tests
         }
 
         // Comunes > Delegaciones (0200127): Insertar adds a line after a company's listed delegation, saved when filled and
-        // confirmed, the listed one kept; on a company with none listed it adds one too.
+        // confirmed, the listed one kept; on a company with none listed it raises nothing.
         [Fact]
         public void DelegacionesInsertarAnadeUnaLineaTrasLasListadas()
         {
@@ -337,8 +337,10 @@ namespace ORATHOR.Tests
                     objEmpresa.Text = sEmpresa;
                     return Sesion.Respondiendo(() => { objGrid.Focus(); objInsertar.Focus(); objInsertar.PerformClick(); }, Si);
                 };
-                insertar("ZPRV");
-                Assert.Equal(1, objGrid.Rows.Count);
+                // On a company with no delegations, Insertar pressed with its code still in the editor (left as the grid takes the focus) raises nothing.
+                objEmpresa.Focus();
+                objEmpresa.Text = "ZPRV";
+                Assert.Equal("", Sesion.Respondiendo(objInsertar.PerformClick, Si));
                 insertar("ZPRI");
                 Assert.Equal(2, objGrid.Rows.Count);
                 UltraGridRow objFila = objGrid.Rows[1];
