@@ -749,7 +749,8 @@ namespace Infragistics.Win.UltraWinGrid
             switch (action)
             {
                 case UltraGridAction.AddNewRow: return DisplayLayout.Bands.Count > 0 && DisplayLayout.Bands[0].AddNew() != null;
-                case UltraGridAction.EnterEditMode: case UltraGridAction.EnterEditModeAndDropdown: return CurrentCell != null && BeginEdit(true);
+                // The grid takes the focus before editing (Mono's BeginEdit focuses its new editor midway, and the Leave of the control losing it may reload the list).
+                case UltraGridAction.EnterEditMode: case UltraGridAction.EnterEditModeAndDropdown: if (CurrentCell != null) Focus(); return CurrentCell != null && BeginEdit(true);
                 case UltraGridAction.ExitEditMode: case UltraGridAction.CloseCellEmbeddableElement: return EndEdit();
                 case UltraGridAction.CommitRow: UpdateData(); return true;
                 case UltraGridAction.UndoCell: case UltraGridAction.UndoRow: return CancelEdit();
@@ -841,6 +842,12 @@ namespace Infragistics.Win.UltraWinGrid
             e.Cancel = before.Cancel;
         }
         protected override void OnCurrentCellDirtyStateChanged(EventArgs e) { base.OnCurrentCellDirtyStateChanged(e); var cell = ActiveCell; if (cell != null && IsCurrentCellDirty) CellChange?.Invoke(this, new CellEventArgs(cell)); }
+        /// <summary>The grid takes the focus from its editor before the current cell moves, as a DataGridView does: Mono removes the focused editor first, and the form then hands the focus to its first control and back (that control is entered and left).</summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (EditingControl != null && EditingControl.ContainsFocus) Focus();
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
         protected override void OnCurrentCellChanged(EventArgs e)
         {
             base.OnCurrentCellChanged(e);
