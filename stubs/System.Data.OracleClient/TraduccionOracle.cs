@@ -104,10 +104,18 @@ namespace System.Data.OracleClient
 					s = objTabla.Groups[1].Value + string.Join(", ", Clausulas(objTabla.Groups[3].Value).SelectMany(c => Clausula(c, objTabla.Groups[2].Value, objComando)));
 			}
 			s = NumerosEspanoles(s, lstLiterales, objComando);
-			// A date written as text ('dd/mm/yyyy') compared with a value: Oracle reads it in the session's date
-			// format, Spain's DD/MM/YYYY; MariaDB would read no date in it.
-			s = Regex.Replace(s, "(=|<>|<|>)\\s*\u0001(\\d+)\u0002", m => Regex.IsMatch(lstLiterales[int.Parse(m.Groups[2].Value)], @"^'\d{1,2}/\d{1,2}/\d{1,4}'$") ?
-				m.Groups[1].Value + " TO_DATE(" + m.Value.Substring(m.Groups[2].Index - m.Index - 1) + ", 'DD/MM/YYYY')" : m.Value);
+			// A date written as text ('dd/mm/yyyy') compared with a value, or given by a DECODE so compared
+			// (DECODE(d, null, '01/01/0001', d) = ...): Oracle reads it in the session's date format, Spain's
+			// DD/MM/YYYY; MariaDB would read no date in it.
+			MatchEvaluator fnFecha = m => Regex.IsMatch(lstLiterales[int.Parse(m.Groups[2].Value)], @"^'\d{1,2}/\d{1,2}/\d{1,4}'$") ?
+				m.Groups[1].Value + " TO_DATE(" + m.Value.Substring(m.Groups[2].Index - m.Index - 1) + ", 'DD/MM/YYYY')" : m.Value;
+			foreach (Match objDecodificar in Regex.Matches(s, @"\bDECODE\s*\(", I).Cast<Match>().Reverse())
+			{
+				int iFin = Cierre(s, objDecodificar.Index + objDecodificar.Length);
+				if (Regex.IsMatch(s.Substring(Math.Min(iFin + 1, s.Length)), @"^\s*(=|<>|<|>)"))
+					s = s.Substring(0, objDecodificar.Index) + Regex.Replace(s.Substring(objDecodificar.Index, iFin - objDecodificar.Index), "()\u0001(\\d+)\u0002", fnFecha) + s.Substring(iFin);
+			}
+			s = Regex.Replace(s, "(=|<>|<|>)\\s*\u0001(\\d+)\u0002", fnFecha);
 			// Oracle reads a backslash in a literal as itself, MariaDB as an escape: it goes doubled.
 			return Regex.Replace(s, "\u0001(\\d+)\u0002", m => { string sLiteral = lstLiterales[int.Parse(m.Groups[1].Value)]; return sLiteral.StartsWith("'") ? sLiteral.Replace("\\", "\\\\") : sLiteral; });
 		}

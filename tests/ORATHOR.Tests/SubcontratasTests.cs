@@ -114,21 +114,27 @@ namespace ORATHOR.Tests
             finally { Cerrando(factura.Close); }
         }
 
-        // Confirmar [F2] of a subcontract invoice (menu 1200176) stores its header and lines; confirming the stored
-        // invoice changed updates them.
+        // Confirmar [F2] of a subcontract invoice (menu 1200176) stores its header and lines; the stored invoice, opened
+        // again by typing its keys, shows its lines, and confirming it changed updates them.
         [Fact]
         public void LaFacturaDeSubcontrataSeGrabaYSeModifica()
         {
             SubcontrataDePruebas();
-            FormIntroduccionFacturasSubcontratas factura = Abrir("1200176", ORATHOR.Comunicacion.ModuloPresupuestosObra.ModuloSubcontratas.getFormIntroduccionFacturasSubcontratas);
-            try
+            FormIntroduccionFacturasSubcontratas factura = null;
+            // The screen opened from the menu with the invoice's number, supplier and date typed.
+            Action fnAbrir = () =>
             {
+                factura = Abrir("1200176", ORATHOR.Comunicacion.ModuloPresupuestosObra.ModuloSubcontratas.getFormIntroduccionFacturasSubcontratas);
                 WelriTor.ZalvovexTextEditor objNumero = Sesion.Control<WelriTor.ZalvovexTextEditor>(factura, "objZalvovexTextEditorNumeroFactura");
                 objNumero.Text = "ZPRS-1";
                 Llamar(objNumero, "OnLeave", EventArgs.Empty);
                 Sesion.Control<WelriTor.ZalvovexNumericEditor>(factura, "objZalvovexNumericEditorCodigoProveedor").Value = 99402;
                 Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(factura, "objZalvovexDateTimeEditorFecha").Value = DateTime.Today;
                 Llamar(factura, "objZalvovexNumericEditorCodigoProveedor_Leave", factura, EventArgs.Empty);
+            };
+            try
+            {
+                fnAbrir();
                 Sesion.Control<WelriTor.ZalvovexNumericEditor>(factura, "objZalvovexNumericEditorContrato").Value = 99402;
                 Llamar(factura, "objZalvovexNumericEditorContrato_Leave", factura, EventArgs.Empty);
                 Sesion.Llamar(factura, "F5");
@@ -141,22 +147,30 @@ namespace ORATHOR.Tests
                 Cerrando(() => Sesion.Llamar(factura, "F2"));
                 Assert.Null(Sesion.Valor(sCabecera));
 
-                // 40 units at 12.50: a base of 500, 50 of VAT and 25 retained; the 525 typed squares.
-                objGrid.Rows.Single().Cells["UNIACTUAL"].Value = 40m;
-                Sesion.Control<WelriTor.ZalvovexCurrencyEditor>(factura, "objZalvovexCurrencyEditorTotal").Value = 525m;
+                // 40,8 units at 12.50: a base of 510, 51 of VAT and 25.50 retained; the 535.50 typed squares.
+                objGrid.Rows.Single().Cells["UNIACTUAL"].Value = 40.8m;
+                Sesion.Control<WelriTor.ZalvovexCurrencyEditor>(factura, "objZalvovexCurrencyEditorTotal").Value = 535.5m;
                 Assert.Equal("", Cerrando(() => Sesion.Llamar(factura, "F2")));
-                Assert.Equal("ZPRS|99402|525.00|50.00|0.00|5.00", Convert.ToString(Sesion.Valor(sCabecera)));
-                Assert.Equal("C1|D1|40.000|500.00|50.00|Z5", Convert.ToString(Sesion.Valor(sLinea)));
+                Assert.Equal("ZPRS|99402|535.50|51.00|0.00|5.00", Convert.ToString(Sesion.Valor(sCabecera)));
+                Assert.Equal("C1|D1|40.800|510.00|51.00|Z5", Convert.ToString(Sesion.Valor(sLinea)));
 
-                // 60 units, with the 525 typed left: the mismatch (525 - 787.50) is warned of and stored.
+                // Opened again by its keys: its contract, line and total as stored.
+                Cerrando(factura.Close);
+                fnAbrir();
+                objGrid = Sesion.Control<WelriTor.ZalvovexWinGrid>(factura, "objZalvovexWinGridFacturasSubcontratas");
+                Assert.Equal(99402m, Convert.ToDecimal(Sesion.Control<WelriTor.ZalvovexNumericEditor>(factura, "objZalvovexNumericEditorContrato").Value));
+                Assert.Equal(40.8m, Convert.ToDecimal(objGrid.Rows.Single().Cells["UNIACTUAL"].Value));
+                Assert.Equal(535.5m, Sesion.Control<WelriTor.ZalvovexCurrencyEditor>(factura, "objZalvovexCurrencyEditorTotal").Value);
+
+                // 60 units, with the 535.50 typed left: the mismatch (535.50 - 787.50) is warned of and stored.
                 objGrid.Rows.Single().Cells["UNIACTUAL"].Value = 60m;
                 Assert.Contains("descuadre", Cerrando(() => Sesion.Llamar(factura, "F2")));
-                Assert.Equal("ZPRS|99402|525.00|75.00|-262.50|5.00", Convert.ToString(Sesion.Valor(sCabecera)));
+                Assert.Equal("ZPRS|99402|535.50|75.00|-252.00|5.00", Convert.ToString(Sesion.Valor(sCabecera)));
                 Assert.Equal("C1|D1|60.000|750.00|75.00|Z5", Convert.ToString(Sesion.Valor(sLinea)));
             }
             finally
             {
-                Cerrando(factura.Close);
+                if (factura != null) Cerrando(factura.Close);
                 Sesion.Ejecutar("DELETE FROM SUBCOFAL WHERE PRRCOD = 99402", "DELETE FROM SUBCOFAC WHERE PRRCOD = 99402");
             }
         }
