@@ -252,6 +252,72 @@ namespace ORATHOR.Tests
             Cerrar(objProductos);
         }
 
+        // Types the text into the cell of the grid's active row as a user does, the cell then left.
+        private static void Teclear(DataGridView objGrid, string sColumna, string sTexto)
+        {
+            objGrid.CurrentCell = objGrid[sColumna, objGrid.CurrentCell?.RowIndex ?? 0];
+            objGrid.BeginEdit(true);
+            if (objGrid.EditingControl is ComboBox objLista) objLista.SelectedIndex = objLista.FindStringExact(sTexto); else objGrid.EditingControl.Text = sTexto;
+            objGrid.NotifyCurrentCellDirty(true); // as .NET's editing controls do on a change; Mono's do not
+            objGrid.EndEdit();
+        }
+
+        // Reservation (issue 19 item 6): the free product reserved, with its dates, a finish, a principal holder and the
+        // deposit typed with a decimal comma (1500,50) into the deposits grid, and confirmed: the deposit is stored with
+        // its decimals (the form casts RESIMP to decimal as it saves).
+        [Fact]
+        public void UnaReservaGuardaSuSenalConDecimales()
+        {
+            Abrir();
+            Sesion.Ejecutar(
+                "DELETE FROM SENNALES WHERE EMIBCOD = 'ZPW'",
+                "DELETE FROM TITULARE WHERE EMIBCOD = 'ZPW'",
+                "DELETE FROM RES_CABE WHERE EMIBCOD = 'ZPW'",
+                "DELETE FROM RESERVAS WHERE EMIBCOD = 'ZPW' OR REPRCOD = 'ZPRW01'",
+                "DELETE FROM PRODUCTO WHERE PRODCOD = 'ZPRW01'",
+                "DELETE FROM NET08TERMINACIONES WHERE PROMCOD = 'ZPRW'",
+                "DELETE FROM PROMOCIO WHERE PROMCOD = 'ZPRW'",
+                "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZPW'",
+                "DELETE FROM CLIENTES WHERE CLRDNI = 'ZPW00001'",
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN, EMCONTR) VALUES ('ZPW', 'Empresa de reservas', 99000)",
+                "INSERT INTO PROMOCIO (PROMCOD, PROMDEN, PROMEMIBC) VALUES ('ZPRW', 'Promocion de reservas', 'ZPW')",
+                "INSERT INTO NET08TERMINACIONES (PROMCOD, CODIGOTERMINACION, DESCRIPCION) VALUES ('ZPRW', 1, 'Terminacion de pruebas')",
+                "INSERT INTO PRODUCTO (PRODCOD, PRODTIP, PRODPMC, VENTAALQUILER, PRODRES) VALUES ('ZPRW01', 'V', 'ZPRW', 'Venta', 0)",
+                "INSERT INTO CLIENTES (CLRDNI, CLRNOM) VALUES ('ZPW00001', 'Titular de pruebas')");
+            Form objProductos = Mostrar(Ficheros.getFormProductos(false, false, "ZPRW01", "", ""));
+            bool bAbierta = false;
+            string sAvisos = null;
+            Sesion.Respondiendo(Control<Button>(objProductos, "objshmButtonReservar").PerformClick, f =>
+            {
+                if (bAbierta) return;
+                bAbierta = true;
+                Control<WelriTor.ZalvovexDateTimeEditor>(f, "objZalvovexDateTimeEditorFechaEntrega").Text = DateTime.Today.AddDays(30).ToString("dd/MM/yyyy");
+                Control<WelriTor.ZalvovexDateTimeEditor>(f, "objZalvovexDateTimeEditorFechaFin").Text = DateTime.Today.AddDays(10).ToString("dd/MM/yyyy");
+                Control<WelriTor.ZalvovexNumericEditor>(f, "objZalvovexNumericEditorCodigoTerminacion").Text = "1";
+                Evento(f, "objZalvovexNumericEditorCodigoTerminacion_Leave");
+                Control<Button>(f, "objZalvovexButtonNuevaLineaTitulares").PerformClick();
+                var objTitulares = Control<WelriTor.ZalvovexWinGrid>(f, "objZalvovexWinGridTitulares");
+                Teclear(objTitulares, "RETCOD", "ZPW00001");
+                Teclear(objTitulares, "RETTIP", "Principal");
+                Teclear(Control<WelriTor.ZalvovexWinGrid>(f, "objZalvovexWinGridSeñales"), "RESIMP", "1500,50");
+                sAvisos = Sesion.Respondiendo(Control<Button>(f, "objZalvovexButtonConfirmar").PerformClick, d => { if (d != f) d.Close(); });
+                f.Close();
+            });
+            Assert.Equal("", sAvisos);
+            Assert.Equal(1500.50m, Convert.ToDecimal(Sesion.Valor("SELECT RESIMP FROM SENNALES WHERE EMIBCOD = 'ZPW' AND RENRO = 99001")));
+            Cerrar(objProductos);
+            Sesion.Ejecutar(
+                "DELETE FROM SENNALES WHERE EMIBCOD = 'ZPW'",
+                "DELETE FROM TITULARE WHERE EMIBCOD = 'ZPW'",
+                "DELETE FROM RES_CABE WHERE EMIBCOD = 'ZPW'",
+                "DELETE FROM RESERVAS WHERE EMIBCOD = 'ZPW' OR REPRCOD = 'ZPRW01'",
+                "DELETE FROM PRODUCTO WHERE PRODCOD = 'ZPRW01'",
+                "DELETE FROM NET08TERMINACIONES WHERE PROMCOD = 'ZPRW'",
+                "DELETE FROM PROMOCIO WHERE PROMCOD = 'ZPRW'",
+                "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZPW'",
+                "DELETE FROM CLIENTES WHERE CLRDNI = 'ZPW00001'");
+        }
+
         // The master budget ##ZP: a commission of 5 % of the sale and a fixed licence of 1000, and the viability
         // analysis 99001 of 1000 m2 of land at 100, 1.5 m2 built per m2, built at 200 and sold at 400 per m2.
         private static void PresupuestoMaestro()
