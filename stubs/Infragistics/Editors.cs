@@ -341,7 +341,14 @@ namespace Infragistics.Win.UltraWinMaskedEdit
                 if (text.Trim(Culture.NumberFormat.NumberDecimalSeparator[0], Culture.NumberFormat.NumberGroupSeparator[0], '-').Length == 0) return DBNull.Value;
                 return number ? (object)double.Parse(text, NumberStyles.Number, Culture) : decimal.Parse(text, NumberStyles.Number, Culture);
             }
-            set => Text = Convert.ToString(value);
+            set
+            {
+                // A number fills a {double:i.f} mask's slots: its integer part right-aligned before the decimal point, f decimals after.
+                var number = System.Text.RegularExpressions.Regex.Match(inputMask ?? string.Empty, @"^\{double:(-?)\d+\.(\d+)");
+                if (!number.Success || value == null || value is string || value is DBNull) { Text = Convert.ToString(value); return; }
+                decimal amount = Convert.ToDecimal(value); string digits = Math.Abs(amount).ToString("F" + number.Groups[2].Value, Culture);
+                Text = number.Groups[1].Length > 0 ? (amount < 0 ? "-" : " ") + digits.PadLeft(Mask.Length - 1) : digits.PadLeft(Mask.Length);
+            }
         }
         static MaskFormat Format(MaskMode mode) =>
             mode == MaskMode.Raw ? MaskFormat.ExcludePromptAndLiterals : mode == MaskMode.IncludePromptChars ? MaskFormat.IncludePrompt :

@@ -444,5 +444,66 @@ namespace ORATHOR.Tests
                 Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z6'");
             }
         }
+
+        // Generar certificación of menu 1200263 (issue 19 item 3): 54 % of the measurement certified (a base of 108,00)
+        // and the final sheet given the VAT type of 21 % on its line 1; the certification generated stores VAT 22,68
+        // (the 21,00 of the {double:3.2} percentage editor read as 21, not 2100) and shows the total of 130,68.
+        [Fact]
+        public void LaCertificacionGeneradaGuardaElIvaDeSuHojaFinal()
+        {
+            Sesion.Abrir();
+            PresupuestoDePruebas();
+            Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z6'", "INSERT INTO IVAS (IVASCOD, IVASDES, IVASPOR, IVASREC) VALUES ('Z6', 'Iva de obras', 21, 0)");
+            object objTotal = null;
+            try
+            {
+                Sesion.Respondiendo(() =>
+                {
+                    using (Form certificacion = new ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormMedicionesCertificacion())
+                    {
+                        certificacion.Show();
+                        Application.DoEvents();
+                        Sesion.Llamar(certificacion, "AbrirPresupuesto");
+                        Sesion.Llamar(certificacion, "AjustarMedicionPorPorcentaje");
+                        var objUserControl = (VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos.UserControlPresupuesto)certificacion.GetType()
+                            .GetField("objUserControl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(certificacion);
+                        objUserControl.ToolBarComandos.PerformClick("HojaFinal");
+                        objUserControl.ToolBarComandos.PerformClick("GenerarCertificacion");
+                        using (Form generada = Application.OpenForms.OfType<ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormCertificacionGenerada>().Single())
+                            objTotal = Sesion.Control<Control>(generada, "objZalvovexNumericEditor_total").Text;
+                    }
+                }, f =>
+                {
+                    if (f is Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormSearchMedicionesCertificacion)
+                    {
+                        Sesion.Todos(f).OfType<TextBox>().First().Text = "ZPO1";
+                        Sesion.Todos(f).OfType<Button>().Single(b => b.Text == "Aceptar").PerformClick();
+                    }
+                    else if (f is Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Produccion.FormAjustePorcentaje)
+                    {
+                        Sesion.Control<WelriTor.ZalvovexMaskedEdit>(f, "objshmTextEditorPorcentaje").Text = "  54.00";
+                        Sesion.Control<WelriTor.ZalvovexButton>(f, "objshmButtonAceptar").PerformClick();
+                    }
+                    else if (f is Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormHojaFinalCertificacion)
+                    {
+                        Sesion.Control<WelriTor.ZalvovexTextEditor>(f, "objZalvovexNumericEditor_codIVA").Text = "Z6";
+                        Sesion.Control<WelriTor.ZalvovexNumericEditor>(f, "objZalvovexNumericEditor_linea").Value = 1;
+                        Sesion.Control<WelriTor.ZalvovexButton>(f, "objZalvovexButton_Aceptar").PerformClick();
+                        f.Close();
+                    }
+                    else f.Close();
+                });
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), o => o is Zalvovex.WinForms.Util.FormException);
+                Assert.Equal(108m, Convert.ToDecimal(Sesion.Valor("SELECT FINCERIVAB FROM CABCERTI WHERE OBRCOD = 'ZPO1'")));
+                Assert.Equal(21m, Convert.ToDecimal(Sesion.Valor("SELECT FINCERIVAP FROM CABCERTI WHERE OBRCOD = 'ZPO1'")));
+                Assert.Equal(22.68m, Convert.ToDecimal(Sesion.Valor("SELECT FINCERIVAT FROM CABCERTI WHERE OBRCOD = 'ZPO1'")));
+                Assert.Contains("130,68", Convert.ToString(objTotal));
+            }
+            finally
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(o => o is Zalvovex.WinForms.Util.FormException).ToList()) f.Dispose();
+                Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z6'");
+            }
+        }
     }
 }
