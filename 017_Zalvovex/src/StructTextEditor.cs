@@ -194,7 +194,7 @@ public class StructTextEditor
             }
         }
         if (sTipo == "CurrencyEditor") return objZalvovexCurrencyEditor.Value;
-        if (sTipo == "NumericEditor") return objZalvovexNumericEditor.Value;
+        if (sTipo == "NumericEditor") return objZalvovexNumericEditor.Value ?? DBNull.Value;
         if (sTipo == "ComboEditor")
         {
             if (objZalvovexComboEditor.Value == null) return DBNull.Value;

@@ -263,7 +263,7 @@ namespace ORATHOR.Tests
         }
 
         // Reservation (issue 19 item 6): the free product reserved, with its dates, a finish, a principal holder and the
-        // deposit typed with a decimal comma (1500,50) into the deposits grid, and confirmed: the deposit is stored with
+        // deposit typed with a decimal comma (1500,50) into the deposits grid, and confirmed without a finish code: the deposit is stored with
         // its decimals (the form casts RESIMP to decimal as it saves).
         [Fact]
         public void UnaReservaGuardaSuSenalConDecimales()
@@ -293,8 +293,6 @@ namespace ORATHOR.Tests
                 bAbierta = true;
                 Control<WelriTor.ZalvovexDateTimeEditor>(f, "objZalvovexDateTimeEditorFechaEntrega").Text = DateTime.Today.AddDays(30).ToString("dd/MM/yyyy");
                 Control<WelriTor.ZalvovexDateTimeEditor>(f, "objZalvovexDateTimeEditorFechaFin").Text = DateTime.Today.AddDays(10).ToString("dd/MM/yyyy");
-                Control<WelriTor.ZalvovexNumericEditor>(f, "objZalvovexNumericEditorCodigoTerminacion").Text = "1";
-                Evento(f, "objZalvovexNumericEditorCodigoTerminacion_Leave");
                 Control<Button>(f, "objZalvovexButtonNuevaLineaTitulares").PerformClick();
                 var objTitulares = Control<WelriTor.ZalvovexWinGrid>(f, "objZalvovexWinGridTitulares");
                 Teclear(objTitulares, "RETCOD", "ZPW00001");
