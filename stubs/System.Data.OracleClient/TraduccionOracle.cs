@@ -78,6 +78,9 @@ namespace System.Data.OracleClient
 			// COLLATE utf8_...: the program's utf8 is MariaDB's utf8mb4, the character set of its tables and connection.
 			s = Regex.Replace(s, @"\bCOLLATE\s+utf8_", "COLLATE utf8mb4_", I);
 
+			// A select column '' AS name: Oracle's empty text is NULL (MariaDB would give a text a date column refuses).
+			s = Regex.Replace(s, "\u0001(\\d+)\u0002(\\s+AS\\b)", m => lstLiterales[int.Parse(m.Groups[1].Value)] == "''" ? "NULL" + m.Groups[2].Value : m.Value, I);
+
 			// CREATE OR REPLACE FORCE VIEW: MariaDB has no FORCE (Ejecutar keeps a view that has
 			// not all its tables yet).
 			s = Regex.Replace(s, @"^(\s*CREATE\s+(?:OR\s+REPLACE\s+)?)(?:NO)?FORCE\s+(?=VIEW\b)", "$1", I);

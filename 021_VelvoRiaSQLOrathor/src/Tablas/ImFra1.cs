@@ -232,7 +232,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                     + " ASTFIM as Numero_Asiento,"
                     + " MOVFIM as Movimiento_Asiento, "
                     + " 0 as Albarán_Numero, " // de gestión
-                    + " NULL as Albarán_Fecha, " // de gestión (Oracle reads '' as NULL; MariaDB gives a text the listing's date column refuses)
+                    + " '' as Albarán_Fecha, " // de gestión
                     + " 0 as Numero_Linea_Gestion, " // de gestión
                     + " ' ' as Codigo_Articulo, " // de gestión
                     + " 0 as Cantidad_Gestion, " // de gestión
