@@ -460,6 +460,7 @@ namespace ORATHOR.Tests
                 objFicheros.Show();
                 DataGridView objGrid = Sesion.Todos(objFicheros).OfType<DataGridView>().Single();
                 Assert.Equal(new[] { "plano.png" }, objGrid.Rows.Cast<DataGridViewRow>().Select(f => Convert.ToString(f.Cells["NombreFichero"].Value).Trim()).ToArray());
+                objGrid.CurrentCell = objGrid.Rows[0].Cells["NombreFichero"]; // the user clicks the file (a window shown first may have no current row yet)
                 Responder(Sesion.Todos(objFicheros).OfType<Button>().Single(b => b.Text == "Eliminar").PerformClick, "Si");
                 Assert.Equal(0, objGrid.Rows.Count);
             }
