@@ -87,6 +87,8 @@ namespace ORATHOR.Tests
             Assert.False(login.getAccesoPermitido());
             // The refusal ends with Application.Exit, which disposes every open form: the menu is built afresh next time.
             ORATHOR.Comunicacion.MenuPrincipal.liberarReferencia("FormMenuPrincipal");
+            // Its quit message ends the thread's next message loop: an empty window takes it here, not another test's dialog.
+            using (Form objVacia = new Form()) { objVacia.Shown += delegate { objVacia.Close(); }; objVacia.ShowDialog(); }
         }
 
         private static XmlDocument MenuIzquierdo() { XmlDocument objMenu = new XmlDocument(); objMenu.Load(Configuration.getLeftMenuPath()); return objMenu; }
