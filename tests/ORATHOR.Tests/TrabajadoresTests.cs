@@ -198,8 +198,7 @@ namespace ORATHOR.Tests
             }
         }
 
-        // Work reports (menu 0700180): "Cargar" lists the worker's reports of the dates asked, a page of them (the listing's
-        // SQL groups them and takes LIMIT 0,2).
+        // Work reports (menu 0700180): "Cargar" lists the worker's reports of the dates asked, as many days as "#" says.
         [Fact]
         public void LosPartesDelTrabajadorSeCarganPorFechas()
         {
@@ -207,18 +206,20 @@ namespace ORATHOR.Tests
             Sesion.Ejecutar(
                 "DELETE FROM PARTRA WHERE TRAORDEN = 99180",
                 "DELETE FROM TRABAJAD WHERE TRAORDEN = 99180",
-                "INSERT INTO TRABAJAD (TRAORDEN, TRANOM) VALUES (99180, 'Partes')",
-                "INSERT INTO PARTRA (TRAORDEN, PFECH, PCENCOS, PHORAS, PTIPHOR, PTIPUNI) VALUES (99180, TO_DATE('02/03/2099', 'DD/MM/YYYY'), 'OB', 8, 'N', 'H')");
+                "INSERT INTO TRABAJAD (TRAORDEN, TRANOM) VALUES (99180, 'Partes')");
+            foreach (int iDia in new[] { 2, 3, 4 })
+                Sesion.Ejecutar("INSERT INTO PARTRA (TRAORDEN, PFECH, PCENCOS, PHORAS, PTIPHOR, PTIPUNI) VALUES (99180, TO_DATE('0" + iDia + "/03/2099', 'DD/MM/YYYY'), 'OB', 8, 'N', 'H')");
             Form objPartes = TercerosTests.Abrir("0700180", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_IMPUTACIONCOSTOS);
             try
             {
                 Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(objPartes, "objZalvovexDateTimeFechaDesde").Value = new DateTime(2099, 3, 1);
                 Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(objPartes, "objZalvovexDateTimeFechaHasta").Value = new DateTime(2099, 3, 31);
                 Sesion.Control<WelriTor.ZalvovexNumericEditor>(objPartes, "objZalvovexNumericCodTrabajador").Value = 99180;
+                Sesion.Control<WelriTor.ZalvovexNumericEditor>(objPartes, "objZalvovexNumericEditorRegistros").Value = 3;
                 string sDialogos = Sesion.Respondiendo(() => Evento(objPartes, "objZalvovexButtonCargar_Click"), f => f.Close());
                 Assert.True(sDialogos == "", sDialogos);
-                var objFila = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(objPartes, "objZalvovexWinGridDatos").Rows.Single();
-                Assert.Equal(new DateTime(2099, 3, 2), Convert.ToDateTime(objFila.Cells["Fecha"].Value));
+                var objFilas = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(objPartes, "objZalvovexWinGridDatos").Rows;
+                Assert.Equal(new[] { 2, 3, 4 }, objFilas.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(f => Convert.ToDateTime(f.Cells["Fecha"].Value).Day).ToArray());
             }
             finally
             {

@@ -437,7 +437,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
 
         // The load returns a new container. The grid must be pointed at it again with SetSource
         // and Start, or it would keep showing the old rows.
-        bcNodoParteTrabajador = getCore().readNodosPartesTrabajadorBCtl(fechaDesde, fechaHasta, parteTrabSearch, centroCostos, 0, 0);
+        bcNodoParteTrabajador = getCore().readNodosPartesTrabajadorBCtl(fechaDesde, fechaHasta, parteTrabSearch, centroCostos, 1, Convert.ToInt32(objZalvovexNumericEditorRegistros.Value));
 
         objZalvovexUltraGridManager.SetSource(bcNodoParteTrabajador);
         objZalvovexUltraGridManager.Start();
