@@ -1222,9 +1222,9 @@ namespace ORATHOR.ModuloImputacionCostos.Inmovilizado
 		/// <param name="e"></param>
 		private void FormCuentadeExplotacionInmovilizados_Closed(object sender, EventArgs e)
 		{
-			// Releases this form's entry, keyed by Name, in the communication registry when the
-			// form closes.
-			Comunicacion.ModuloContabilidad.ProcesosDiarios.liberarReferencia(this.Name);
+			// Releases this form's entry, keyed by Name, in the registry the menu opens it from
+			// (ImputacionCostos) when the form closes.
+			Comunicacion.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.LiberarReferencia(this.Name);
 		}
 
 		#region Botones Busqueda
