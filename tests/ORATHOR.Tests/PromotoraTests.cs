@@ -408,19 +408,23 @@ namespace ORATHOR.Tests
             Control<Control>(objPantalla, sSiguiente).Focus();
         }
 
-        // Products (menu "Productos modo administrador"): the product's rental price is worked out in its own dialog as base
-        // price plus furniture plus purchases, the product screen takes it once the dialog is confirmed and left, and its
-        // Confirm saves it with the product (650, then 725).
+        // Products (menu "Productos modo administrador"): a new product is typed with its data, type and rent chosen on the
+        // Producto tab; its rental price is worked out in its own dialog as base price plus furniture plus purchases, the
+        // product screen takes it once the dialog is confirmed and left, and its Confirm saves it with the product (650,
+        // then 725), listed under its development.
         [Fact]
         public void ElPrecioDeAlquilerSumaBaseMueblesYComprasYSeGuardaConElProducto()
         {
             Preparar();
-            Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'ZP'", "INSERT INTO IVAS (IVASCOD, IVASDES, IVASPOR) VALUES ('ZP', 'General', 21)",
-                "UPDATE PRODUCTO SET PRODT = 'LIB', VENTAALQUILER = 'Alquiler', PRODPORTAL = '1', PRODBLOQUE = 1, PRODIVA = 'ZP' WHERE PRODCOD = 'ZPRU01'");
+            Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'ZP'", "INSERT INTO IVAS (IVASCOD, IVASDES, IVASPOR) VALUES ('ZP', 'General', 21)");
             Form objProductos = Menu("0800110", Loader.MODULO_PROMOTORA);
             try
             {
-                Responder(() => Teclear(objProductos, "objZalvovexTextEditorCodigoProducto", "ZPRU01", "objZalvovexTextEditorCodigoPromocion"), "Si");
+                Responder(() => Teclear(objProductos, "objZalvovexTextEditorCodigoProducto", "ZPRU02", "objZalvovexTextEditorCodigoPromocion"), "Si");
+                foreach (var (sEditor, sTexto) in new[] { ("TextEditorCodigoPromocion", "ZPRU"), ("TextEditorPortal", "1"), ("TextEditorPlanta", "3"), ("TextEditorLetra", "A"), ("NumericEditorBloque", "1"), ("TextEditorIva", "ZP") })
+                    Responder(() => Teclear(objProductos, "objZalvovex" + sEditor, sTexto, "objZalvovexTextEditorCodigoProducto"), "Si");
+                foreach (var (sCombo, sValor) in new[] { ("Producto", "V"), ("VemtaAlquiler", "Alquiler"), ("CategoriaProducto", "LIB") })
+                    Control<WelriTor.ZalvovexComboEditor>(objProductos, "objZalvovexComboEditor" + sCombo).Value = sValor;
                 foreach (decimal decBase in new[] { 500m, 575m })
                 {
                     Sesion.Respondiendo(() => Control<Button>(objProductos, "objZalvovexButtonPrecioAlquiler").PerformClick(), objDialogo =>
@@ -436,13 +440,14 @@ namespace ORATHOR.Tests
                     });
                     Assert.Equal(decBase + 150m, Control<WelriTor.ZalvovexCurrencyEditor>(objProductos, "objZalvovexCurrencyEditorPrecioAlquiler").Value);
                     Responder(Control<Button>(objProductos, "objZalvovexButtonConfirmar").PerformClick, "Si");
-                    Assert.Equal(decBase + 150m, Convert.ToDecimal(Sesion.Valor("SELECT PRODPVALQ FROM PRODUCTO WHERE PRODCOD = 'ZPRU01'")));
+                    Assert.Equal(decBase + 150m, Convert.ToDecimal(Sesion.Valor("SELECT PRODPVALQ FROM PRODUCTO WHERE PRODCOD = 'ZPRU02'")));
                 }
+                Assert.Equal("ZPRU02 V Alquiler", Sesion.Valor("SELECT CONCAT_WS(' ', TRIM(PRODCOD), TRIM(PRODTIP), TRIM(VENTAALQUILER)) FROM PRODUCTO WHERE PRODPMC = 'ZPRU' AND PRODCOD <> 'ZPRU01'"));
             }
             finally
             {
                 Cerrar(objProductos);
-                Sesion.Ejecutar("UPDATE PRODUCTO SET PRODIVA = NULL WHERE PRODCOD = 'ZPRU01'", "DELETE FROM IVAS WHERE IVASCOD = 'ZP'");
+                Sesion.Ejecutar("DELETE FROM PRODUCTO WHERE PRODCOD = 'ZPRU02'", "DELETE FROM IVAS WHERE IVASCOD = 'ZP'");
             }
         }
 

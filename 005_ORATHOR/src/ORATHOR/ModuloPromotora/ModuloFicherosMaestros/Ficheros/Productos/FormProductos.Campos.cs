@@ -819,6 +819,8 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos
             this.objUltraTabPageControlProductos.Controls.Add(this.objZalvovexPanelProducto_4);
             this.objUltraTabPageControlProductos.Controls.Add(this.objZalvovexPanelProducto_5);
             this.objUltraTabPageControlProductos.Controls.Add(this.objZalvovexPanelProducto_6);
+            this.objUltraTabPageControlProductos.Controls.Add(this.objZalvovexPanelProducto_3);
+            this.objUltraTabPageControlProductos.Controls.Add(this.objZalvovexPanelProducto_2);
             this.objZalvovexPanelProducto_6.Controls.Add(this.objZalvovexTextEditorAgencia);
             this.objZalvovexPanelProducto_6.Controls.Add(this.objZalvovexTextEditorCodigoInmovilizado);
             this.objZalvovexPanelProductos.Controls.Add(this.objZalvovexTextEditorCodigoProducto);
