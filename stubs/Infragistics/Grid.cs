@@ -371,7 +371,7 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance Appearance { get => appearance ?? (appearance = new Appearance()); set { appearance = value; Band.Grid.Invalidate(); } }
         internal RowsCollection Siblings => ParentRow == null ? Band.Grid.Rows : ParentRow.ChildBands[Band.Key].Rows;
         /// <summary>Position of the row among its band's rows under the same parent.</summary>
-        public int Index { get { var list = Siblings.List; object key = UltraGridBase.Identity(ListObject); for (int i = 0; i < list.Count; i++) if (Equals(UltraGridBase.Identity(list[i]), key)) return i; return -1; } }
+        public int Index { get { var list = Siblings.List; object key = UltraGridBase.Identity(ListObject); for (int i = 0; i < list.Count; i++) if (ReferenceEquals(UltraGridBase.Identity(list[i]), key)) return i; return -1; } }
         public int ListIndex => Index;
         public int VisibleIndex => Index;
         internal DataGridViewRow View { get { int index = Band.Index == 0 ? Index : -1; return index >= 0 && index < Band.Grid.RowCount ? Band.Grid.GridRows[index] : null; } }
@@ -568,7 +568,7 @@ namespace Infragistics.Win.UltraWinGrid
     public partial class UltraGridBase : DataGridView, ISupportInitialize
     {
         object dataSource; string dataMember; IBindingList watched; UltraGridRow lastActive;
-        readonly Dictionary<object, UltraGridRow> rows = new Dictionary<object, UltraGridRow>();
+        readonly Dictionary<object, UltraGridRow> rows = new Dictionary<object, UltraGridRow>(new ByReference());
         public UltraGridBase() { DisplayLayout = new UltraGridLayout(this); Selected = new Selected(this); }
         public UltraGridLayout DisplayLayout { get; }
         public Selected Selected { get; }
@@ -636,6 +636,8 @@ namespace Infragistics.Win.UltraWinGrid
         public event UIElementEventHandler MouseEnterElement, MouseLeaveElement;
 
         internal static object Identity(object item) => item is DataRowView view ? view.Row : item;
+        /// <summary>Rows are the list's objects: an item is found by reference, not by its own Equals.</summary>
+        sealed class ByReference : IEqualityComparer<object> { bool IEqualityComparer<object>.Equals(object a, object b) => ReferenceEquals(a, b); public int GetHashCode(object item) => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(item); }
         internal UltraGridRow RowFor(UltraGridBand band, object item, UltraGridRow parent)
         {
             object key = Identity(item);
