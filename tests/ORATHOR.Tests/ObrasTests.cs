@@ -145,7 +145,7 @@ namespace ORATHOR.Tests
         {
             Sesion.Ejecutar("DELETE FROM UNIMEDPR WHERE OBRCOD = 'ZPO1'", "DELETE FROM MEDPRODU WHERE OBRCOD = 'ZPO1'", "DELETE FROM CABMEDPR WHERE OBRCOD = 'ZPO1'",
                 "DELETE FROM UNIMEDCE WHERE OBRCOD = 'ZPO1'", "DELETE FROM MEDCERTI WHERE OBRCOD = 'ZPO1'", "DELETE FROM FINALCER WHERE OBRCOD = 'ZPO1'",
-                "DELETE FROM CABCERTI WHERE OBRCOD = 'ZPO1'", "DELETE FROM PARDESC3 WHERE OBRCOD = 'ZPO1'", "DELETE FROM DESCOMP WHERE OBRCOD = 'ZPO1'",
+                "DELETE FROM CABCERTI WHERE OBRCOD = 'ZPO1'", "DELETE FROM PARDESC3 WHERE OBRCOD = 'ZPO1'", "DELETE FROM UNIDADES WHERE OBRCOD = 'ZPO1'", "DELETE FROM DESCOMP WHERE OBRCOD = 'ZPO1'",
                 "DELETE FROM PARDESCO WHERE OBRCOD = 'ZPO1'", "DELETE FROM PARUNIT WHERE OBRCOD = 'ZPO1'", "DELETE FROM CAPITULO WHERE OBRCOD = 'ZPO1'",
                 "DELETE FROM OBRAPRES WHERE OBRCOD = 'ZPO1'", "DELETE FROM OBRAS2 WHERE OBRCOD = 'ZPO1'",
                 "DELETE FROM OBRAS WHERE OBRCOD = 'ZPO1'", "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZPO'", "DELETE FROM TECLI WHERE CLTCOD = 99501",
@@ -383,15 +383,20 @@ namespace ORATHOR.Tests
         }
 
         // Production measurements (menu 1200262): work ZPO1's budget ZP at a date starts a measurement of its breakdown (4
-        // projected); the quantity entered is stored, adjusting the whole measurement to 50 % measures 2, an earlier date
-        // is refused, and the measurement, the last one, is deleted.
+        // projected, and 10 on a second line); the quantities typed on both lines are stored and each line shows its own
+        // (issues 27 and 28), adjusting the whole measurement to 50 % measures 2 and 5, an earlier date is refused, and the
+        // measurement, the last one, is deleted.
         [Fact]
         public void LaMedicionDeProduccionGuardaLoProducido()
         {
             Sesion.Abrir();
             PresupuestoDePruebas();
+            // A second line; the first one measured on one unit line, so both lines hash alike (line number + unit lines).
+            Sesion.Ejecutar("INSERT INTO PARDESCO (OBRCOD, TPRECOD, PARDESCOD, PARDESDES, PARDESOPAR, PARDESPV2) VALUES ('ZPO1', 'ZP', 'D2', 'Relleno', 0, 20)",
+                "INSERT INTO DESCOMP (OBRCOD, TPRECOD, CAPCOD, PARDESCOD, PARDESCON, PDLNUM, PARDESUNI, PARDESVENT) VALUES ('ZPO1', 'ZP', '001', 'D2', 2, 2, 10, 20)",
+                "INSERT INTO UNIDADES (OBRCOD, TPRECOD, CAPCOD, PARDESCON, PARDESCOD, MEDLNUM, MEDDES, MEDUNI) VALUES ('ZPO1', 'ZP', '001', 1, 'D1', 1, 'Zanja', 4)");
             var lstAvisos = new System.Collections.Generic.List<string>();
-            Func<object> producido = () => Sesion.Valor("SELECT MEDMETER FROM MEDPRODU WHERE OBRCOD = 'ZPO1' AND TPRECOD = 'ZP'");
+            Func<int, decimal> producido = iLinea => Convert.ToDecimal(Sesion.Valor("SELECT MEDMETER FROM MEDPRODU WHERE OBRCOD = 'ZPO1' AND TPRECOD = 'ZP' AND MEDPROLNUM = " + iLinea));
             Form objPantalla = null;
             // A button pressed as a user does; Mono can leave the windows disabled after a dialog closes.
             Action<string> pulsar = sBoton =>
@@ -408,16 +413,25 @@ namespace ORATHOR.Tests
                 Sesion.Control<WelriTor.ZalvovexTextEditor>(objPantalla, "objZalvovexTextEditorPresupuesto").Text = "ZP";
                 objFecha.Value = new DateTime(2099, 6, 30);
                 pulsar("objZalvovexButtonAbrir");
-                var objLinea = objGrid.Rows.Single();
-                Assert.Equal("Excavacion", Convert.ToString(objLinea.Cells["Descripcion"].Value).Trim());
-                Assert.Equal(4m, Convert.ToDecimal(objLinea.Cells["MedidasProyectadas"].Value));
-                objLinea.Cells["MedidasProducidas"].Value = 3m;
+                Assert.Equal("Excavacion", Convert.ToString(objGrid.Rows[0].Cells["Descripcion"].Value).Trim());
+                Assert.Equal(4m, Convert.ToDecimal(objGrid.Rows[0].Cells["MedidasProyectadas"].Value));
+                // Typed on a line's produced quantity as a user does (in the user's locale), the cell then left.
+                Action<int, decimal> teclear = (iFila, dCantidad) =>
+                {
+                    objGrid.CurrentCell = objGrid["MedidasProducidas", iFila];
+                    objGrid.BeginEdit(true);
+                    objGrid.EditingControl.Text = dCantidad.ToString();
+                    objGrid.NotifyCurrentCellDirty(true);
+                    objGrid.EndEdit();
+                };
+                teclear(0, 2.5m);
+                teclear(1, 1m);
                 pulsar("objZalvovexButtonConfirmar");
-                Assert.Equal(3m, Convert.ToDecimal(producido()));
-                Assert.Equal(75m, Convert.ToDecimal(objGrid.Rows.Single().Cells["MedidasPorcentaje"].Value));
+                Assert.Equal(new[] { 2.5m, 1m }, new[] { producido(1), producido(2) });
+                Assert.Equal(new[] { 2.5m, 62.5m, 1m, 10m }, objGrid.Rows.SelectMany(r => new[] { Convert.ToDecimal(r.Cells["MedidasProducidas"].Value), Convert.ToDecimal(r.Cells["MedidasPorcentaje"].Value) }));
                 pulsar("objZalvovexButtonAjustar");
-                Assert.Equal(2m, Convert.ToDecimal(producido()));
-                Assert.Equal(2m, Convert.ToDecimal(objGrid.Rows.Single().Cells["MedidasProducidas"].Value));
+                Assert.Equal(new[] { 2m, 5m }, new[] { producido(1), producido(2) });
+                Assert.Equal(2m, Convert.ToDecimal(objGrid.Rows[0].Cells["MedidasProducidas"].Value));
                 lstAvisos.Clear();
                 objFecha.Value = new DateTime(2099, 6, 1);
                 pulsar("objZalvovexButtonAbrir");
@@ -427,7 +441,7 @@ namespace ORATHOR.Tests
                 pulsar("objZalvovexButtonAbrir");
                 pulsar("objZalvovexButtonEliminar");
                 Assert.Equal(0L, Convert.ToInt64(Sesion.Valor("SELECT COUNT(*) FROM CABMEDPR WHERE OBRCOD = 'ZPO1'")));
-                Assert.Null(producido());
+                Assert.Null(Sesion.Valor("SELECT MEDMETER FROM MEDPRODU WHERE OBRCOD = 'ZPO1'"));
             }, f =>
             {
                 if (f is Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Produccion.FormAjustePorcentaje)

@@ -289,7 +289,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Medic
         private void objZalvovexWinGrid_AfterCellUpdate(object sender, CellEventArgs e)
         {
             MedicionProduccion objMedicion = e.Cell.Row.ListObject as MedicionProduccion;
-            if (e.Cell.Column.Key == COL_MEDIDAS_PRODUCIDAS && objMedicion != null && !objModificadas.Contains(objMedicion))
+            if (e.Cell.Column.Key == COL_MEDIDAS_PRODUCIDAS && objMedicion != null && !objModificadas.Exists(m => ReferenceEquals(m, objMedicion)))
             {
                 objModificadas.Add(objMedicion);
             }
