@@ -237,12 +237,14 @@ namespace ORATHOR.Tests
     
         // Aggregates and mixes (menu 1000012): a delivery note of scale ZARI's aggregates subdirectory for a customer neither in
         // the subdirectory's list nor related to an ORATHOR customer is refused; one for a listed customer, sent to cost centre
-        // 99021 (the works field), is stored with its net weight, written as a transfer of the article to that cost centre, and listed.
+        // 99021 (the works field), is stored with its net weight, written as a transfer of the article to that cost centre, and listed;
+        // a second note of the same article gives the next transfer number.
         [Fact]
         public void AlbaranesDeBasculaDeAridosSeRegistran()
         {
             Sesion.Abrir();
             string[] asLimpiar = {
+                "DELETE FROM INTART WHERE INTCOD IN (SELECT INTCOD FROM INTART1 WHERE LIARTCOD = 'ZARIGRAVA')",
                 "DELETE FROM INTART1 WHERE LIARTCOD = 'ZARIGRAVA'",
                 "DELETE FROM NET10BASCULAALBARANES WHERE BASCODIGO = 'ZARI'",
                 "DELETE FROM NET10BASCULASSD WHERE BASCODIGO = 'ZARI'",
@@ -279,13 +281,15 @@ namespace ORATHOR.Tests
                     Pulsar(pantalla, "objZalvovexButtonGuardar");
                     Assert.Equal(iCliente == 4401 ? 1 : 0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM NET10BASCULAALBARANES WHERE BASCODIGO = 'ZARI'")));
                 }
+                Sesion.Control<WelriTor.ZalvovexNumericEditor>(pantalla, "objZalvovexNumericEditorNumero").Value = 8;
+                Pulsar(pantalla, "objZalvovexButtonGuardar");
                 var objAlbaranes = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(pantalla, "objZalvovexWinGridAlbaranes");
                 Assert.Contains(objAlbaranes.Rows, r => Convert.ToString(r.Cells["Bascula"].Value) == "ZARI" && Convert.ToString(r.Cells["Numero"].Value) == "7");
             }, Aceptar);
             TercerosTests.Cerrar(pantalla);
             Assert.Contains("No existe el código de cliente Orathor para el cliente externo 4402", sMensajes);
             Assert.Equal(20.5m, Convert.ToDecimal(Sesion.Valor("SELECT BASPESONETO FROM NET10BASCULAALBARANES WHERE BASCODIGO = 'ZARI' AND BASALBNUM = 7")));
-            Assert.Equal("99021 20.5", Convert.ToString(Sesion.Valor("SELECT TRIM(LIIDAD1) || ' ' || LIARTUNI FROM INTART1 WHERE LIARTCOD = 'ZARIGRAVA'")));
+            Assert.Equal("99021 20.5 2 1", Convert.ToString(Sesion.Valor("SELECT MAX(TRIM(LIIDAD1)) || ' ' || MAX(LIARTUNI) || ' ' || COUNT(*) || ' ' || (MAX(INTCOD) - MIN(INTCOD)) FROM INTART1 WHERE LIARTCOD = 'ZARIGRAVA'")));
             Sesion.Ejecutar(asLimpiar);
         }
     }
