@@ -187,6 +187,51 @@ namespace ORATHOR.Tests
             }
         }
 
+        // The suppliers' reconciliation (menu 0400106) lists a supplier whose acceptance account (4010..., linked to it) does
+        // not balance with its accepted bills, with the account's balance, the portfolio amount and the difference.
+        [Fact]
+        public void LaConciliacionDeProveedoresListaLaCuentaDeAceptacionDescuadrada()
+        {
+            global::ORATHOR.Tests.Sesion.Abrir();
+            DatosUserGeneral.Empresa = "B2Q";
+            string sEjercicio = DateTime.Now.ToString("yy");
+            string[] asLimpiar = { "DELETE FROM CARPAGO WHERE EMIBCOD = 'B2Q'", "DELETE FROM MOVIMIEN WHERE ASIEMP = 'B2Q'", "DELETE FROM PLANCTAS WHERE EMIBCOD = 'B2Q'",
+                "DELETE FROM EMPCART1 WHERE EMIBCOD = 'B2Q'", "DELETE FROM EJERCICI WHERE EMIBCOD = 'B2Q'", "DELETE FROM REPRO WHERE PRRCOD = 99106" };
+            global::ORATHOR.Tests.Sesion.Ejecutar(asLimpiar);
+            global::ORATHOR.Tests.Sesion.Ejecutar(
+                "INSERT INTO EJERCICI (EMIBCOD, EJCOD, EJFINI, EJFFIN) VALUES ('B2Q', '" + sEjercicio + "', TO_DATE('01/01/2000', 'DD/MM/YYYY'), TO_DATE('31/12/2999', 'DD/MM/YYYY'))",
+                "INSERT INTO EMPCART1 (EMIBCOD, EMCPNRO, EMCPORI, EMCPACE, EMCRTPRO) VALUES ('B2Q', 1, '4000', '4010', '4751')",
+                "INSERT INTO REPRO (PRRCOD, PRRNOM, PRREMPR, PRRAPE1, PRRAPE2) VALUES (99106, 'Proveedor', ' ', 'Sin', 'Cuadrar')",
+                "INSERT INTO PLANCTAS (EMIBCOD, EJCOD, CTACOD, CTATPRO) VALUES ('B2Q', '" + sEjercicio + "', '40100106', 99106)",
+                "INSERT INTO MOVIMIEN (ASIEJE, ASIEMP, ASINRO, MOVNRO, MOVCTAC, MOVDEB, MOVHAB, MOVFASI) VALUES ('" + sEjercicio + "', 'B2Q', 1, 1, '40100106', 0, 300, SYSDATE)",
+                "INSERT INTO CARPAGO (EMIBCOD, CPPRO, CPFACNRO, CPFACFEC, CPREC, CPIMP, CPTIP, CPRETEN, CPFECACEP, CPCTAACEP) VALUES ('B2Q', 99106, 'F-106', SYSDATE, 1, 200, 'R', 'N', SYSDATE, '40100106')");
+            // The search reads its connection in Conexiones beside the program, as installed: here the runner.
+            DirectoryInfo objConexiones = new DirectoryInfo(Path.Combine(Application.StartupPath, "Conexiones"));
+            bool bCopiadas = !objConexiones.Exists;
+            Configuration.CopyDirectory(new DirectoryInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Conexiones")), objConexiones);
+            Form objConciliacion = null;
+            try
+            {
+                string sDialogos = global::ORATHOR.Tests.Sesion.Respondiendo(() =>
+                {
+                    objConciliacion = TercerosTests.Abrir("0400106", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_CONTABILIDAD);
+                    var objBusqueda = (System.Threading.Thread)objConciliacion.GetType().GetField("objThreadBusquedaPrincipal", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objConciliacion);
+                    for (DateTime dtLimite = DateTime.Now.AddSeconds(30); objBusqueda.IsAlive && DateTime.Now < dtLimite; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                }, f => f.Close());
+                var objCuenta = global::ORATHOR.Tests.Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(objConciliacion, "objshmWinGrid_Principal").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
+                    .SingleOrDefault(r => Convert.ToString(r.Cells["CuentaContable"].Value) == "40100106");
+                Assert.True(objCuenta != null, sDialogos);
+                Assert.Contains("Cuadrar", Convert.ToString(objCuenta.Cells["NombreTercero"].Value));
+                Assert.Equal(new[] { -300m, 200m, -100m }, new[] { "SaldoCuenta", "ImporteCartera", "Diferencia" }.Select(c => Convert.ToDecimal(objCuenta.Cells[c].Value)));
+            }
+            finally
+            {
+                if (objConciliacion != null) TercerosTests.Cerrar(objConciliacion);
+                if (bCopiadas) objConexiones.Delete(true);
+                global::ORATHOR.Tests.Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
         // The accounting configuration's SRI VAT types (menu 0400245): a new type with a percentage over 100 is refused, and
         // saved once it is between 0 and 100.
         [Fact]

@@ -537,7 +537,7 @@ namespace ORATHOR.ModuloContabilidad
 										objConexionSistema.SQL.TratarCadena("EjCod",id_Ejercicio)  + "AND" +
 										objConexionSistema.SQL.SubString("CtaCod",1,CtaAcep.Length) + "=" +
 										objConexionSistema.SQL.TratarCadena(CtaAcep) + "AND" + 
-										objConexionSistema.SQL.NuloNumerico("CtaTPro");
+										objConexionSistema.SQL.NoNuloNumerico("CtaTPro");
 										
 						Zalvovex.BasesDatos.DataReader objDataReaderCuentasTercerosAceptado=new Zalvovex.BasesDatos.DataReader(sqlParametros, ConPlanCtasTer);
 
