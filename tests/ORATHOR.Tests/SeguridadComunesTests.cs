@@ -553,7 +553,7 @@ namespace ORATHOR.Tests
         }
 
         // The payment terms screen (0200131) lists the terms: Nuevo saves a term with its three due dates, Editar opens the
-        // listed term and saves a change to it, Eliminar deletes it.
+        // listed term and saves a change to it, a search by text lists it, Eliminar deletes it.
         [Fact]
         public void FormasDePagoSeListanAnadenConSusVencimientosModificanYBorran()
         {
@@ -595,6 +595,8 @@ namespace ORATHOR.Tests
                     Sesion.Control<Control>(editor, "objZalvovexTextEditorDescripcionFPago").Text = "Tres plazos";
                 });
                 Assert.Equal("Tres plazos", Sesion.Valor("SELECT FPDES FROM FPAGO WHERE FPCOD = 'ZPF'"));
+                ((TextBox)campo("searchTextBox")).Text = "plázos";
+                Assert.Equal("", Sesion.Respondiendo(() => { ((Button)campo("btnSearch")).PerformClick(); PantallasTests.EsperarBusqueda(lista); }, Si));
                 Assert.Equal("Tres plazos", elegir().Cells[1].Value);
                 Assert.Contains("borrado", pulsar("deleteButton", null));
                 Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM FPAGO WHERE FPCOD = 'ZPF'").ToString());

@@ -115,7 +115,7 @@ namespace VelvoRia.Persistence.Facturacion
 
 			if (empresa.Length > 0)
 			{
-				sql += " AND translate(upper(EMIBCOD),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper(\x27%" + Converter.fixString(empresa) + "%\x27),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+				sql += " AND translate(upper(EMIBCOD),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper(\x27%" + Converter.fixString(empresa) + "%\x27),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 			}
 
             sql += " ORDER BY FECFIM ";
@@ -136,7 +136,7 @@ namespace VelvoRia.Persistence.Facturacion
 
             if (!string.IsNullOrEmpty(cliente))
             {
-                sql += " AND translate(upper(CLIFIM),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper(\x27%" + Converter.fixString(cliente) + "%\x27),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+                sql += " AND translate(upper(CLIFIM),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper(\x27%" + Converter.fixString(cliente) + "%\x27),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
             }
 
             sql += " ORDER BY MONFIM, FECFIM ";
@@ -183,7 +183,7 @@ namespace VelvoRia.Persistence.Facturacion
 
 			if (!string.IsNullOrEmpty(serie))
 			{
-				sql += " AND translate(upper(SERFIM),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper(\x27%" + Converter.fixString(serie) + "%\x27),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+				sql += " AND translate(upper(SERFIM),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper(\x27%" + Converter.fixString(serie) + "%\x27),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 			}
 
 			if(numero > 0)

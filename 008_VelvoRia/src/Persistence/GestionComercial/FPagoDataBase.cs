@@ -197,15 +197,15 @@ namespace VelvoRia.Persistence.GestionComercial {
             string sql = "select count(*) as total from fpago ";
             if (searchText.Length > 0)
             {
-                sql += " where (translate(upper(FPCOD),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+                sql += " where (translate(upper(FPCOD),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 
-                sql += " or translate(upper(FPDES),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+                sql += " or translate(upper(FPDES),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 
-                sql += " or translate(upper(FPTIP),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+                sql += " or translate(upper(FPTIP),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 
-                sql += " or translate(upper(FPIGU),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+                sql += " or translate(upper(FPIGU),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 
-                sql += " or translate(upper(FPDES1),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27))";
+                sql += " or translate(upper(FPDES1),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27))";
 
             }
             return readInt(sql, "total");
@@ -231,15 +231,15 @@ namespace VelvoRia.Persistence.GestionComercial {
 			string sql = "select * from fpago";
 			if (searchText.Length > 0) 
 			{
-				sql += " where translate(upper(FPCOD),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+				sql += " where translate(upper(FPCOD),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 
-				sql += " or translate(upper(FPDES),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+				sql += " or translate(upper(FPDES),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 
-				sql += " or translate(upper(FPTIP),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+				sql += " or translate(upper(FPTIP),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 
-				sql += " or translate(upper(FPIGU),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+				sql += " or translate(upper(FPIGU),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 
-				sql += " or translate(upper(FPDES1),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+				sql += " or translate(upper(FPDES1),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 
 			}
 			sql += " ORDER BY FPCOD ";
@@ -256,9 +256,9 @@ namespace VelvoRia.Persistence.GestionComercial {
 		{
 			string sql = "select * from fpago ";
 		
-			sql +=  " where translate(upper(FPCOD),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(codigo) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+			sql +=  " where translate(upper(FPCOD),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(codigo) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 
-			sql +=  " or translate(upper(FPDES),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(descripcion) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+			sql +=  " or translate(upper(FPDES),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(descripcion) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 
 			base.read(sql);		
 		}
@@ -294,15 +294,15 @@ namespace VelvoRia.Persistence.GestionComercial {
             string sql = "select * from fpago ";
             if (searchText.Length > 0)
             {
-                sql += " where (translate(upper(FPCOD),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+                sql += " where (translate(upper(FPCOD),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 
-                sql += " or translate(upper(FPDES),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+                sql += " or translate(upper(FPDES),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 
-                sql += " or translate(upper(FPTIP),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+                sql += " or translate(upper(FPTIP),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 
-                sql += " or translate(upper(FPIGU),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+                sql += " or translate(upper(FPIGU),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 
-                sql += " or translate(upper(FPDES1),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27))";
+                sql += " or translate(upper(FPDES1),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27))";
 
             }
             sql += " order by FPDES";

@@ -155,7 +155,7 @@ namespace VelvoRia.Persistence.GestionComercial {
 			sql += " where FPCOD = \x27" + Converter.fixString(codPago) + "\x27 ";
 			if (searchText.Length > 0) 
 			{
-				sql += " and (translate(upper(FPCOD),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27))";
+				sql += " and (translate(upper(FPCOD),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27))";
 			}
 
 			if (rows > 0) 
@@ -176,7 +176,7 @@ namespace VelvoRia.Persistence.GestionComercial {
 			string sql = "select * from fpagovto";
 			if (searchText.Length > 0) 
 			{
-				sql += " where translate(upper(FPCOD),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x27AEIOUUN\x27)";
+				sql += " where translate(upper(FPCOD),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27) like translate(upper('%" + Converter.fixString(searchText) + "%'),\x27ÁÉÍÓÚÜÑ\x27,\x0027AEIOUUN\x27)";
 			}
 			if (rows > 0) 
 			{
