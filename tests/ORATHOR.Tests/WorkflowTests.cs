@@ -134,12 +134,14 @@ namespace ORATHOR.Tests
         }
 
         // Tareas administrativas (menu 1500019): a task without code is refused and stores nothing; with its code it is
-        // stored and listed, its text is modified, and it is deleted (its question answered Yes).
+        // stored and listed; Refrescar drops a line inserted and left selected, and the task's text is then modified; it
+        // is deleted (its question answered Yes).
         [Fact]
         public void LasTareasAdministrativasSeAñadenModificanYEliminan()
         {
             Sesion.Abrir();
-            Sesion.Ejecutar("DELETE FROM WFTAREASADMINCAB WHERE WFA_CODIGO = 'ZTA1' OR WFA_TEXTOCORTO LIKE 'ZTA %'");
+            Sesion.Ejecutar("DELETE FROM WFTAREASADMINCAB WHERE WFA_CODIGO LIKE 'ZTA%' OR WFA_TEXTOCORTO LIKE 'ZTA %'",
+                "INSERT INTO WFTAREASADMINCAB (WFA_CODIGO, WFA_TEXTOCORTO) VALUES ('ZTA0', 'Archivar')");
             Func<object> texto = () => Sesion.Valor("SELECT WFA_TEXTOCORTO FROM WFTAREASADMINCAB WHERE WFA_CODIGO = 'ZTA1'");
             Form pantalla = null;
             // A button pressed as a user does; Mono can leave the windows disabled after a dialog closes.
@@ -162,6 +164,11 @@ namespace ORATHOR.Tests
                 nueva.Cells["Codigo"].Value = "ZTA1";
                 pulsar("objZalvovexButtonConfirmar");
                 Assert.Equal("ZTA revisar el contrato", Convert.ToString(texto()));
+                pulsar("objZalvovexButtonInsertar");
+                grid.ActiveRow = grid.Rows.Last();
+                pulsar("objZalvovexButtonRefrescar");
+                int iLineas = Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM WFTAREASADMINCAB"));
+                Assert.Equal(iLineas, grid.Rows.Count);
                 UltraGridRow fila = grid.Rows.Single(r => Convert.ToString(r.Cells["Codigo"].Value) == "ZTA1");
                 fila.Cells["TextoCorto"].Value = "ZTA revisar el contrato firmado";
                 pulsar("objZalvovexButtonConfirmar");

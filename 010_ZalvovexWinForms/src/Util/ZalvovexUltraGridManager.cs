@@ -1433,6 +1433,15 @@ namespace Zalvovex.WinForms.Util
 
                     CreateBindingSource();
                 }
+                else
+                {
+                    // Mono's currency manager keeps its position when the binding source gets a shorter list (.NET's
+                    // moves it into the list) and reads the line past its end: the position is moved within the new
+                    // list first, with the handlers off, so the line left is not saved (as in PerformDataBinding).
+                    SetEvents(false);
+                    this.objBindingSource.Position = Math.Min(this.objBindingSource.Position, ((IList)objListSource).Count - 1);
+                    SetEvents(true);
+                }
                 this.objBindingSource.DataSource = objListSource;
 
 
