@@ -884,8 +884,9 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
             // Mono moves onto the template row while a list it shows is refilled (its position follows the added item
-            // before the row for it exists): that is no user adding a row, and no item is added for it.
-            if (List != null && List.Count > RowCount - 1) return;
+            // before the row for it exists) or loses the item of its last row (before that row goes): that is no user
+            // adding a row, and no item is added for it.
+            if (List != null && List.Count != RowCount - 1) return;
             base.OnUserAddedRow(e);
             var row = RowAt(e.Row.Index - 1); if (row != null) AfterRowInsert?.Invoke(this, new RowEventArgs(row));
         }

@@ -135,7 +135,7 @@ namespace ORATHOR.Tests
 
         // Tareas administrativas (menu 1500019): a task without code is refused and stores nothing; with its code it is
         // stored and listed; Refrescar drops a line inserted and left selected, and the task's text is then modified; it
-        // is deleted (its question answered Yes).
+        // is deleted (its question answered Yes), the last line, leaving the list one shorter; a task added then is stored.
         [Fact]
         public void LasTareasAdministrativasSeAñadenModificanYEliminan()
         {
@@ -173,10 +173,16 @@ namespace ORATHOR.Tests
                 fila.Cells["TextoCorto"].Value = "ZTA revisar el contrato firmado";
                 pulsar("objZalvovexButtonConfirmar");
                 Assert.Equal("ZTA revisar el contrato firmado", Convert.ToString(texto()));
-                grid.ActiveRow = grid.Rows.Single(r => Convert.ToString(r.Cells["Codigo"].Value) == "ZTA1");
+                grid.ActiveRow = grid.Rows.Last();
                 pulsar("objZalvovexButtonEliminar");
                 Assert.Null(texto());
+                Assert.Equal(iLineas - 1, grid.Rows.Count);
                 Assert.DoesNotContain(grid.Rows, r => Convert.ToString(r.Cells["Codigo"].Value) == "ZTA1");
+                pulsar("objZalvovexButtonInsertar");
+                grid.Rows.Last().Cells["Codigo"].Value = "ZTA2";
+                pulsar("objZalvovexButtonConfirmar");
+                Assert.Equal("", errores.GetError(grid));
+                Assert.Equal(1L, Convert.ToInt64(Sesion.Valor("SELECT COUNT(*) FROM WFTAREASADMINCAB WHERE WFA_CODIGO = 'ZTA2'")));
             }, f =>
             {
                 Button si = Sesion.Todos(f).OfType<Button>().FirstOrDefault(b => b.Text == "Si");
