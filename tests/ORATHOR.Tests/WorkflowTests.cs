@@ -134,12 +134,14 @@ namespace ORATHOR.Tests
         }
 
         // Tareas administrativas (menu 1500019): a task without code is refused and stores nothing; with its code it is
-        // stored and listed, its text is modified, and it is deleted (its question answered Yes).
+        // stored and listed; Refrescar drops a line inserted and left selected, and the task's text is then modified; it
+        // is deleted (its question answered Yes), the last line, leaving the list one shorter; a task added then is stored.
         [Fact]
         public void LasTareasAdministrativasSeAñadenModificanYEliminan()
         {
             Sesion.Abrir();
-            Sesion.Ejecutar("DELETE FROM WFTAREASADMINCAB WHERE WFA_CODIGO = 'ZTA1' OR WFA_TEXTOCORTO LIKE 'ZTA %'");
+            Sesion.Ejecutar("DELETE FROM WFTAREASADMINCAB WHERE WFA_CODIGO LIKE 'ZTA%' OR WFA_TEXTOCORTO LIKE 'ZTA %'",
+                "INSERT INTO WFTAREASADMINCAB (WFA_CODIGO, WFA_TEXTOCORTO) VALUES ('ZTA0', 'Archivar')");
             Func<object> texto = () => Sesion.Valor("SELECT WFA_TEXTOCORTO FROM WFTAREASADMINCAB WHERE WFA_CODIGO = 'ZTA1'");
             Form pantalla = null;
             // A button pressed as a user does; Mono can leave the windows disabled after a dialog closes.
@@ -162,14 +164,25 @@ namespace ORATHOR.Tests
                 nueva.Cells["Codigo"].Value = "ZTA1";
                 pulsar("objZalvovexButtonConfirmar");
                 Assert.Equal("ZTA revisar el contrato", Convert.ToString(texto()));
+                pulsar("objZalvovexButtonInsertar");
+                grid.ActiveRow = grid.Rows.Last();
+                pulsar("objZalvovexButtonRefrescar");
+                int iLineas = Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM WFTAREASADMINCAB"));
+                Assert.Equal(iLineas, grid.Rows.Count);
                 UltraGridRow fila = grid.Rows.Single(r => Convert.ToString(r.Cells["Codigo"].Value) == "ZTA1");
                 fila.Cells["TextoCorto"].Value = "ZTA revisar el contrato firmado";
                 pulsar("objZalvovexButtonConfirmar");
                 Assert.Equal("ZTA revisar el contrato firmado", Convert.ToString(texto()));
-                grid.ActiveRow = grid.Rows.Single(r => Convert.ToString(r.Cells["Codigo"].Value) == "ZTA1");
+                grid.ActiveRow = grid.Rows.Last();
                 pulsar("objZalvovexButtonEliminar");
                 Assert.Null(texto());
+                Assert.Equal(iLineas - 1, grid.Rows.Count);
                 Assert.DoesNotContain(grid.Rows, r => Convert.ToString(r.Cells["Codigo"].Value) == "ZTA1");
+                pulsar("objZalvovexButtonInsertar");
+                grid.Rows.Last().Cells["Codigo"].Value = "ZTA2";
+                pulsar("objZalvovexButtonConfirmar");
+                Assert.Equal("", errores.GetError(grid));
+                Assert.Equal(1L, Convert.ToInt64(Sesion.Valor("SELECT COUNT(*) FROM WFTAREASADMINCAB WHERE WFA_CODIGO = 'ZTA2'")));
             }, f =>
             {
                 Button si = Sesion.Todos(f).OfType<Button>().FirstOrDefault(b => b.Text == "Si");
