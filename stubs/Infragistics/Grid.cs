@@ -274,9 +274,10 @@ namespace Infragistics.Win.UltraWinGrid
         public int IndexOf(string key) => List.FindIndex(column => string.Equals(column.Key, key, StringComparison.OrdinalIgnoreCase));
         public UltraGridColumn Add(string key) => Insert(List.Count, key);
         public UltraGridColumn Add(string key, string caption) { var column = Add(key); column.Header.Caption = caption; return column; }
-        /// <summary>Adds an unbound column (shown as an extra grid column on band 0).</summary>
+        /// <summary>Adds an unbound column (shown as an extra grid column on band 0); a key the band has is refused.</summary>
         public UltraGridColumn Insert(int index, string key)
         {
+            if (Exists(key)) throw new ArgumentException("Key already exists: " + key, nameof(key));
             var column = new UltraGridColumn(band, key, null);
             List.Insert(index, column);
             if (band.Index == 0 && !band.Grid.Columns.Contains(key)) band.Grid.Columns.Add(new DataGridViewTextBoxColumn { Name = key, HeaderText = key });
@@ -451,12 +452,16 @@ namespace Infragistics.Win.UltraWinGrid
                 if (!Column.IsBound) Row.Unbound[Column.Key] = converted;
                 else if (Row.ListObject is DataRowView view) view.Row[Column.Key] = converted;
                 else Column.Property.SetValue(Row.ListObject, converted);
-                if (IsInEditMode) Row.Band.Grid.RefreshEdit(); // the open editor shows the new value (ending the edit keeps it)
+                // The open editor shows the new value (ending the edit keeps it); Mono's RefreshEdit focuses the editor, so the
+                // focus goes back where it was (a cell being left would otherwise drop its focused editor, and the form bounce
+                // the focus through its first control).
+                if (IsInEditMode) { Control focused = Row.Band.Grid.FindForm()?.ActiveControl; Row.Band.Grid.RefreshEdit(); focused?.Focus(); }
                 Row.Band.Grid.Invalidate();
                 Row.Band.Grid.RaiseAfterCellUpdate(this);
             }
         }
-        public string Text => Column.Display(Value);
+        /// <summary>The text shown: while the cell is edited, the editor's text (not yet its value).</summary>
+        public string Text => IsInEditMode && Row.Band.Grid.EditingControl is Control editor ? editor.Text : Column.Display(Value);
         public bool Selected { get => View?.Selected ?? false; set { if (View != null) View.Selected = value; } }
         public bool IsInEditMode => Row.Band.Grid.IsCurrentCellInEditMode && Row.Band.Grid.CurrentCell == View;
         internal DataGridViewCell View => Row.View != null && Column.View != null ? Row.View.Cells[Column.View.Index] : null;

@@ -314,7 +314,8 @@ namespace ORATHOR.Tests
         }
 
         // Comunes > Delegaciones (0200127): Insertar adds a line after a company's listed delegation, saved when filled and
-        // confirmed, the listed one kept; on a company with none listed it raises nothing.
+        // confirmed with the postal code typed into its cell, the listed one kept, and a later Confirmar saves; on a company
+        // with none listed it raises nothing.
         [Fact]
         public void DelegacionesInsertarAnadeUnaLineaTrasLasListadas()
         {
@@ -344,12 +345,22 @@ namespace ORATHOR.Tests
                 insertar("ZPRI");
                 Assert.Equal(2, objGrid.Rows.Count);
                 UltraGridRow objFila = objGrid.Rows[1];
-                Teclear(objFila.Cells["CODIGOPOSTAL"], "ZPRU97");
+                // The postal code typed into the cell's editor, the cell then left for the description.
+                objFila.Cells["CODIGOPOSTAL"].Activate();
+                objGrid.PerformAction(UltraGridAction.EnterEditMode);
+                objGrid.EditingControl.Text = "ZPRU97";
+                objGrid.NotifyCurrentCellDirty(true);
                 Teclear(objFila.Cells["DELDES"], "Delegacion insertada");
-                Assert.Equal("", Sesion.Respondiendo(Sesion.Control<Button>(pantalla, "objZalvovexButton_Confirmar").PerformClick, Si));
+                Button objConfirmar = Sesion.Control<Button>(pantalla, "objZalvovexButton_Confirmar");
+                Assert.Equal("", Sesion.Respondiendo(objConfirmar.PerformClick, Si));
                 Assert.Equal("", ((ErrorProvider)Campo(pantalla, "objErrorProviderGrid")).GetError(objGrid));
                 Assert.Equal("Delegacion insertada", Sesion.Valor("SELECT DELDES FROM GDELEGAC WHERE EMIBCOD = 'ZPRI' AND DELCOD <> 1"));
+                Assert.Equal(99999997L, Convert.ToInt64(Sesion.Valor("SELECT DELCPC FROM GDELEGAC WHERE EMIBCOD = 'ZPRI' AND DELCOD <> 1")));
                 Assert.Equal("Delegacion listada", Sesion.Valor("SELECT DELDES FROM GDELEGAC WHERE EMIBCOD = 'ZPRI' AND DELCOD = 1"));
+                // A later Confirmar saves what was changed, with no message.
+                Teclear(objGrid.Rows[0].Cells["DELDES"], "Delegacion cambiada");
+                Assert.Equal("", Sesion.Respondiendo(objConfirmar.PerformClick, Si));
+                Assert.Equal("Delegacion cambiada", Sesion.Valor("SELECT DELDES FROM GDELEGAC WHERE EMIBCOD = 'ZPRI' AND DELCOD = 1"));
             }
             finally
             {
