@@ -150,7 +150,8 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>The date held; MinDate when empty (the callers take MinDate, 1753-01-01 or year 1 as "no date").</summary>
         public DateTime DateTime { get => Value is DateTime date ? date : MinDate; set => Value = value; }
         protected override object EmptyValue() => Nullable ? null : (object)DateTime.Today;
-        protected override object Convert(object value) => System.Convert.ToDateTime(value, CultureInfo.CurrentCulture);
+        /// <summary>An empty or blank text is the empty value, as Parse takes it.</summary>
+        protected override object Convert(object value) => value is string text && text.Trim().Length == 0 ? EmptyValue() : System.Convert.ToDateTime(value, CultureInfo.CurrentCulture);
         protected override object Parse(string text)
         {
             if (text.Trim().Length == 0) return EmptyValue();

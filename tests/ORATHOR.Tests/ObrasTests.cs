@@ -444,6 +444,42 @@ namespace ORATHOR.Tests
             TercerosTests.Cerrar(objPantalla);
         }
 
+        // Cost deviations (menu 1200251): the works code typed and left (the screen empties its date editor) raises nothing;
+        // with the measurement picked in its search, Actualizar lists the budget's breakdown.
+        [Fact]
+        public void LasDesviacionesDeCostosListanLaObraTecleada()
+        {
+            Sesion.Abrir();
+            PresupuestoDePruebas();
+            Sesion.Ejecutar("INSERT INTO CABMEDPR (MEDFECHA, MEDPRONUML, OBRCOD, TPRECOD) VALUES ('2099-06-30', 1, 'ZPO1', 'ZP')");
+            var lstAvisos = new System.Collections.Generic.List<string>();
+            Form objPantalla = null;
+            Sesion.Respondiendo(() =>
+            {
+                objPantalla = TercerosTests.Abrir("1200251", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_PRESUPUESTOSOBRA);
+                var objCodigo = Sesion.Control<WelriTor.ZalvovexTextEditor>(objPantalla, "objZalvovexTextEditorCodigo");
+                objCodigo.Focus();
+                objCodigo.Text = "ZPO1";
+                Sesion.Control<WelriTor.ZalvovexButton>(objPantalla, "objZalvovexButtonBuscarMedicionProduccion").Focus();
+                Assert.Equal("Obra de pruebas", Sesion.Control<WelriTor.ZalvovexTextEditor>(objPantalla, "objZalvovexTextEditorDenominacion").Text);
+                Sesion.Control<WelriTor.ZalvovexButton>(objPantalla, "objZalvovexButtonBuscarMedicionProduccion").PerformClick();
+                Sesion.Control<WelriTor.ZalvovexButton>(objPantalla, "objZalvovexButtonActualizar").PerformClick();
+                var objGrid = Sesion.Control<WelriTor.ZalvovexWinGrid>(objPantalla, "objZalvovexWinGridDesvicionCostoObra");
+                Assert.Contains("Excavacion", Convert.ToString(objGrid.Rows.Single().Cells["EpigrafePartida"].Value));
+            }, f =>
+            {
+                if (f is ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.Costos.DesviacionCostosObra.MedProduccionSearchsBoundForm)
+                {
+                    var objMediciones = Sesion.Control<WelriTor.ZalvovexWinGrid>(f, "objZalvovexWinGrid");
+                    objMediciones.ActiveRow = objMediciones.Rows.Single();
+                    Sesion.Control<WelriTor.ZalvovexButton>(f, "objZalvovexButtonAceptar").PerformClick();
+                }
+                else { lstAvisos.Add(Aviso(f)); f.Close(); }
+            });
+            TercerosTests.Cerrar(objPantalla);
+            Assert.Empty(lstAvisos);
+        }
+
         // The final sheet (Hoja Final of menu 1200263) opens for a new certification with no VAT type yet, without an
         // error; the VAT type typed and the base line are stored in the certification's header on Aceptar.
         [Fact]
