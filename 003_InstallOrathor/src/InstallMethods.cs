@@ -81,7 +81,7 @@ namespace InstallOrathor
         {
             try
             {
-                string cur = Directory.GetCurrentDirectory(); 
+                string cur = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName); 
                 DirectoryInfo parent = Directory.GetParent(cur);
                 string folderDirectory_Parent = parent.FullName;
                 DirectorySecurity sec = Directory.GetAccessControl(folderDirectory_Parent);
