@@ -1678,9 +1678,9 @@ namespace GeneradorInformes.AccesoDatos
             string sql = "no ejecutado";
             try
             {
-                // The filter uses a TipoInforme column, while the other report queries filter on
-                // DominioInforme.
-                sql = "SELECT Fecha FROM Net13Informes WHERE " + this.objBBDD.SQL.TratarNumero("CodInforme", iCodInforme) + " AND " + this.objBBDD.SQL.TratarCadena("TipoInforme", eDominioInformeBIR.ToString());
+                // The date is FechaCreacion and the filter uses the DominioInforme column, like the
+                // other report queries.
+                sql = "SELECT FechaCreacion FROM Net13Informes WHERE " + this.objBBDD.SQL.TratarNumero("CodInforme", iCodInforme) + " AND " + this.objBBDD.SQL.TratarCadena("DominioInforme", eDominioInformeBIR.ToString());
                 DataTable objTempo = new DataTable();
                 this.objBBDD.CargarDataTable(objTempo, sql);
                 if (objTempo.Rows.Count == 0)
@@ -1688,7 +1688,7 @@ namespace GeneradorInformes.AccesoDatos
                     throw new ZalvovexBIRException((int)ErroresBIR.Net13ICapturarFechaInforme, "\r\nCódigo:" + iCodInforme + ";Dominio:" + eDominioInformeBIR.ToString());
                 }
 
-                return Convert.ToDateTime(objTempo.Rows[0]["Fecha"]);
+                return Convert.ToDateTime(objTempo.Rows[0]["FechaCreacion"]);
             }
             catch (ZalvovexException Exc)
             {
@@ -1883,15 +1883,15 @@ namespace GeneradorInformes.AccesoDatos
 
                 //Construir SQL
                 sql = "INSERT INTO Net13Informes(CodInforme,DominioInforme,CodPlantilla,TipoPlantilla,CodConexion,Nombre,"
-                    + "PermitirPropiedades,Visualizacion,LayoutGrid,Query,NombreFuncion,ParametrosFuncion,FechaCreacion) "
+                    + "PermitirPropiedades,Visualizacion,LayoutGrid,LayoutRpxProfesional,Query,NombreFuncion,ParametrosFuncion,FechaCreacion,ModificarFiltros) "
                     + "select "
                     + objSQLAyuda.TratarNumero(iCodigoInforme)+ ","
                     +objSQLAyuda.TratarCadena(sTipoInforme)+ ","
                     +"CodPlantilla,TipoPlantilla,CodConexion,"
                     +objSQLAyuda.TratarCadena(sNombre)+ ","
                     +"PermitirPropiedades,Visualizacion,"
-                    +"LayoutGrid,Query,NombreFuncion,ParametrosFuncion," +
-                    objSQLAyuda.TratarFecha(objDateTimeCreacion) +
+                    +"LayoutGrid,LayoutRpxProfesional,Query,NombreFuncion,ParametrosFuncion," +
+                    objSQLAyuda.TratarFecha(objDateTimeCreacion) + ",ModificarFiltros" +
                     " from Net13Informes"
                     + " where CodInforme = " + objSQLAyuda.TratarNumero(iCodigo) + " and DominioInforme = " + objSQLAyuda.TratarCadena(eDominioInformeBIR.ToString());
                 //Guardar informe con sus características
