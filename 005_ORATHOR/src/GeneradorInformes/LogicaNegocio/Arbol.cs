@@ -77,12 +77,14 @@ namespace GeneradorInformes.LogicaNegocio
         
         /// <summary>
         /// Root keys are built in the same "&lt;code&gt;;&lt;domain&gt;" format as the node keys,
-        /// so they can be compared with or split like any other key. This uses objBDInterna, so it
-        /// fails with a null reference when called from the constructors that leave objBDInterna
+        /// so they can be compared with or split like any other key. This uses objBDInterna, so the
+        /// root keys stay unset when called from the constructors that leave objBDInterna
         /// unset.
         /// </summary>
         private void CalcularCodigosNodosRaiz()
         {
+            if (this.objBDInterna == null)
+                return;
             int iCodNodoGeneralBD = this.objBDInterna.GetCodNodoRaizOtros();
             this.sClaveNodoRaizInformesPersonales = 
                 iCodNodoGeneralBD + ";" + Enumerados.DominioInformeBIR.Personales.ToString();
@@ -137,6 +139,7 @@ namespace GeneradorInformes.LogicaNegocio
             }
             catch (ZalvovexException objZalvovexException)
             {
+                this.objBDInterna.GetConexion().rollbackTransaction();
                 Log.LogException(objZalvovexException);
                 throw objZalvovexException;
             }
@@ -495,15 +498,25 @@ namespace GeneradorInformes.LogicaNegocio
 
 
             
+        private string TextoOriginalOpcion(string sTextoMenu, params string[] opciones)
+        {
+            foreach (string sOpcion in opciones)
+            {
+                if (Regionalizar.traducirTexto(sOpcion) == sTextoMenu)
+                    return sOpcion;
+            }
+            return sTextoMenu;
+        }
+
         private void OptionClickCarpeta(object sender, System.EventArgs e)
         {
             try
             {
                 ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
-                // The switch compares the menu text against the untranslated Spanish labels, but
-                // the items were created with Regionalizar.traducirTexto. Any translation that
-                // changes a label stops that option from firing.
-                switch (menuItem.Text)
+                // The switch compares against the untranslated Spanish labels, so the translated
+                // menu text is first mapped back to its untranslated label.
+                switch (this.TextoOriginalOpcion(menuItem.Text, "Crear Nuevo Informe", "Crear Nueva Carpeta",
+                    "Renombrar Carpeta", "Eliminar Carpeta", "Pegar Informe"))
                 {
                     case "Crear Nuevo Informe":
                         this.CrearInforme();
@@ -557,9 +570,15 @@ namespace GeneradorInformes.LogicaNegocio
         {
             try
             {
+                this.objBDInterna.GetConexion().beginTransaction(true);
                 int iCodigoPadre;
-                // With no selected node, the code falls back to the personal root code. The
-                // Nodes.Add further down still dereferences NodoSeleccionado, though.
+                // With no selected node, the code falls back to the personal root code and the
+                // personal root node.
+                UltraTreeNode objNodoPadre = this.NodoSeleccionado;
+                if (objNodoPadre == null)
+                {
+                    objNodoPadre = this.objZalvovexUltraTree.GetNodeByKey(this.sClaveNodoRaizInformesPersonales);
+                }
                 if (this.NodoSeleccionado == null) 
                 {
                     iCodigoPadre = Convert.ToInt32(this.sClaveNodoRaizInformesPersonales.Split(';')[0]);
@@ -572,7 +591,7 @@ namespace GeneradorInformes.LogicaNegocio
                 Enumerados.DominioInformeBIR eDominioInformeBIR;
                 // The new node inherits the domain of the selected node, so reports created under
                 // an Orathor folder stay in the Orathor domain.
-                if (this.EsNodoOrathor(this.NodoSeleccionado))
+                if (this.EsNodoOrathor(objNodoPadre))
                 {
                     eDominioInformeBIR = Enumerados.DominioInformeBIR.Orathor;
                 }
@@ -581,7 +600,6 @@ namespace GeneradorInformes.LogicaNegocio
                     eDominioInformeBIR = Enumerados.DominioInformeBIR.Personales;
                 }
 
-                this.objBDInterna.GetConexion().beginTransaction(true);
                 // The database insert happens before the tree node is added. If adding the node
                 // fails, the rollback also undoes the insert, so the database and tree stay
                 // consistent.
@@ -592,7 +610,7 @@ namespace GeneradorInformes.LogicaNegocio
                 this.DarImagenInforme(nuevoNodo);
 
 
-                this.NodoSeleccionado.Nodes.Add(nuevoNodo);
+                objNodoPadre.Nodes.Add(nuevoNodo);
 
                 this.objBDInterna.GetConexion().commitTransaction();
 
@@ -717,10 +735,10 @@ namespace GeneradorInformes.LogicaNegocio
             try
             {
                 ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
-                // The switch matches the untranslated labels, while the items carry translated
-                // text. If a label is translated to something else, clicking that option does
-                // nothing.
-                switch (menuItem.Text)
+                // The switch matches the untranslated labels, so the translated text of the item
+                // is first mapped back to its untranslated label.
+                switch (this.TextoOriginalOpcion(menuItem.Text, "Abrir Informe", "Renombrar Informe",
+                    "Eliminar Informe", "Clonar Informe", "Copiar Informe", "Editar Informe"))
                 {
                     case "Abrir Informe":
                         this.AbrirInforme();
@@ -826,12 +844,13 @@ namespace GeneradorInformes.LogicaNegocio
                 
                 try
                 {
+                    string sTextoInforme = this.NodoSeleccionado.Text.Trim();
                     this.objBDInterna.GetConexion().beginTransaction();
                     this.EliminarInforme(iCodigoInforme, eDominioInforme);
 
                     // Chart templates are deleted by the node's trimmed display text, so two
                     // reports with the same name share their chart rows here.
-                    this.objBDInterna.EliminarGraficosPlantilla(this.NodoSeleccionado.Text.Trim());
+                    this.objBDInterna.EliminarGraficosPlantilla(sTextoInforme);
 
                     // Actualizamos las reglas de seguridad del informe
 
