@@ -381,8 +381,8 @@ namespace GeneradorInformes.LogicaNegocio
 		{
 			switch(eSiNo)
 			{
-				case SiNo.No	: return 0;
-				case SiNo.Si	: return 1;
+				case SiNo.No	: return 1;
+				case SiNo.Si	: return 0;
 				default : throw new BrariTorException(Errores.ESTADO_ERRONEO);
 			}
 		}
