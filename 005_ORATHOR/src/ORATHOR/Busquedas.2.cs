@@ -155,7 +155,7 @@ namespace ORATHOR
                 objFormBusquedaClienteReserva.InsertarColumna("ClrDNI", "DNI/NIF", "Clientes");
                 objFormBusquedaClienteReserva.InsertarColumna("ClrNom", "Nombre", "Clientes");
                 objFormBusquedaClienteReserva.InsertarColumna("ClrApe1", "Apellido1", "Clientes");
-                objFormBusquedaClienteReserva.InsertarColumna("ClrApe2", "Apellido2", "TeCli");
+                objFormBusquedaClienteReserva.InsertarColumna("ClrApe2", "Apellido2", "Clientes");
                 objFormBusquedaClienteReserva.InsertarColumna("ClrEmpr", "Empresa", "Clientes");
                 objFormBusquedaClienteReserva.SetTamañoColumna("ClrDNI", 100);
                 objFormBusquedaClienteReserva.SetTamañoColumna("ClrNom", 100);
