@@ -249,14 +249,14 @@ namespace ORATHOR
                 // work found through both Capitulo and Descomp, so each appears once.
                 string Consulta = "SELECT DISTINCT Obras.ObrCod,ObrDes,ObrDir,ObrTel FROM Obras, Capitulo WHERE " +
                                     "obras.obrcod = capitulo.obrcod " +
-                                    "AND ( capitulo.cssubtmo = 1 or capitulo.cssubtmt = 1 and capitulo.cssubtmq = 1 or capitulo.cssubttot = 1 or capitulo.cssubtpa = 1 ) " +
+                                    "AND ( capitulo.cssubtmo = 1 or capitulo.cssubtmt = 1 or capitulo.cssubtmq = 1 or capitulo.cssubttot = 1 or capitulo.cssubtpa = 1 ) " +
                                     "AND " + BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("ObrEmp", sCodigoEmpresa) +
                                    "AND" + BBDDOrathor.GetConexionPrincipal().SQL.NuloFecha("ObrFecRo") +
                                    "AND" + BBDDOrathor.GetConexionPrincipal().SQL.NoNuloFecha("ObrFecAlt") +
                                    "AND" + BBDDOrathor.GetConexionPrincipal().SQL.NuloFecha("ObrFecFo") +
                                    " UNION SELECT DISTINCT Obras.ObrCod,ObrDes,ObrDir,ObrTel FROM Obras, Descomp WHERE " +
                                     "obras.obrcod = descomp.obrcod  AND ( descomp.dssubtmo = 1 or descomp.dssubtmt = 1 " +
-                                    "and descomp.dssubtmq = 1 or descomp.dssubttot = 1 or descomp.dssubtpa = 1) AND " + BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("ObrEmp", sCodigoEmpresa) +
+                                    "or descomp.dssubtmq = 1 or descomp.dssubttot = 1 or descomp.dssubtpa = 1) AND " + BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("ObrEmp", sCodigoEmpresa) +
                                      "AND" + BBDDOrathor.GetConexionPrincipal().SQL.NuloFecha("ObrFecRo") +
                                    "AND" + BBDDOrathor.GetConexionPrincipal().SQL.NoNuloFecha("ObrFecAlt") +
                                    "AND" + BBDDOrathor.GetConexionPrincipal().SQL.NuloFecha("ObrFecFo") ;
@@ -330,10 +330,10 @@ namespace ORATHOR
                 DataTable ObrasFechasMinimas = new DataTable();
                 FormObras();
                 objFormBuscarObras.Inicializar("Obras", "Obras encontradas", "Obras", ObrasFechasMinimas);
-                // A subcontract covers a line when it matches the same chapter, item and type.
+                // A subcontract covers a line when it matches the same work, chapter, item and type.
                 // Subcontracts in state 'Anulada' are ignored, so a cancelled one leaves the line
                 // open again.
-                string Consulta = "SELECT DISTINCT OBRAS.OBRCOD,OBRDES,OBRDIR,OBRTEL FROM OBRAS, G12PROSU WHERE OBRAS.OBRCOD = G12PROSU.OBRCOD AND   G12PROSU.AUTORIZA = 1 AND     NOT EXISTS       (SELECT         'X'        FROM         G12SUBPR INNER JOIN G12SUBCO ON           (G12SUBPR.SUBCOCOD = G12SUBCO.SUBCOCOD)        WHERE         G12SUBPR.OBRCOD = G12SUBCO.OBRCOD AND         G12SUBPR.CAPCOD = G12PROSU.CAPCOD AND         G12SUBPR.PARDESCOD = G12PROSU.PARDESCOD AND         G12SUBPR.TIPOSUBC = G12PROSU.TIPOSUBC AND         G12SUBCO.ESTADO <> 'Anulada')";
+                string Consulta = "SELECT DISTINCT OBRAS.OBRCOD,OBRDES,OBRDIR,OBRTEL FROM OBRAS, G12PROSU WHERE OBRAS.OBRCOD = G12PROSU.OBRCOD AND   G12PROSU.AUTORIZA = 1 AND     NOT EXISTS       (SELECT         'X'        FROM         G12SUBPR INNER JOIN G12SUBCO ON           (G12SUBPR.SUBCOCOD = G12SUBCO.SUBCOCOD)        WHERE         G12SUBPR.OBRCOD = G12SUBCO.OBRCOD AND         G12SUBPR.OBRCOD = G12PROSU.OBRCOD AND         G12SUBPR.CAPCOD = G12PROSU.CAPCOD AND         G12SUBPR.PARDESCOD = G12PROSU.PARDESCOD AND         G12SUBPR.TIPOSUBC = G12PROSU.TIPOSUBC AND         G12SUBCO.ESTADO <> 'Anulada')";
                 objFormBuscarObras.setSelectBusqueda(Consulta);
                 objFormBuscarObras.buscar();
                 objFormBuscarObras.ShowDialog();
