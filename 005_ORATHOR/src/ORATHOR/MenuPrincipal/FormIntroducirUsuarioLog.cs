@@ -192,10 +192,10 @@ namespace ORATHOR.MenuPrincipal
 
 		private void Entrada()
 		{
+			string sUsuarioAnterior = DatosUserGeneral.Nombre;
+			string sPasswordAnterior = DatosUserGeneral.Password;
 			try	
 			{
-				string sUsuarioAnterior = DatosUserGeneral.Nombre;
-				string sPasswordAnterior = DatosUserGeneral.Password;
 
 				// The credential check reads DatosUserGeneral rather than taking parameters, so
 				// the typed values briefly replace the session user. The saved values are put back
@@ -275,11 +275,15 @@ namespace ORATHOR.MenuPrincipal
 				}
 			}catch (ZalvovexExceptionOld exc)
 			{
+				BrariTor.DatosUserGeneral.Nombre = sUsuarioAnterior;
+				BrariTor.DatosUserGeneral.Password = sPasswordAnterior;
 				FormException formulario = new FormException(exc);
 				formulario.ShowDialog();
 			} 
 			catch (Exception exc) 
 			{
+				BrariTor.DatosUserGeneral.Nombre = sUsuarioAnterior;
+				BrariTor.DatosUserGeneral.Password = sPasswordAnterior;
 
 				FormException formulario = new FormException(exc);
 				formulario.ShowDialog();
@@ -320,6 +324,7 @@ namespace ORATHOR.MenuPrincipal
 						Comunicacion.ModuloGestionComercial.ProcesosDiarios.getFormFacturacionDeVenta().Mensaje(alObjParametros);
 						break;
 					case "ImportacionPresupuestosBC3":
+					case "FormImportacionBC3":
 						alObjParametros.Add(this.Name);
 						alObjParametros.Add(false);
 						Comunicacion.ModuloPresupuestosObra.ModuloPresupuestosObra.getFormImportacionBC3().Mensaje(alObjParametros);
