@@ -1189,6 +1189,7 @@ namespace ORATHOR.MenuPrincipal
                 // hidden.
                 if (item.DropDownItems.Count == 0) { 
                     mainMenu.Items.Remove(item);
+                    i--;
                 } else {
                     aplicarSeguridad(item);
                     ocultarSubMenusVacios(item);
