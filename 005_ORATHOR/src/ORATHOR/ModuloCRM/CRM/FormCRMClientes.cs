@@ -642,6 +642,7 @@ namespace ORATHOR.ModuloCRM.CRM
 		private int CapturaAutomaticaDatos()
 		{
 			int returnValue;
+			bool bTransaccionAbierta = false;
 			try
 			{
 				bool bErrores = false;
@@ -656,6 +657,7 @@ namespace ORATHOR.ModuloCRM.CRM
 				// The transaction opens before MAX(CodCliente) is read, so the new codes and all
 				// inserts are committed or rolled back together.
 				BBDDOrathor.GetConexionPrincipal().beginTransaction(true);
+				bTransaccionAbierta = true;
 
 				// Obtengo el último código de la BBDD
 				long iCod = BBDDOrathor.GetConexionPrincipal().ExecuteInt64("SELECT MAX(CodCliente) FROM Net14Clientes") + 1;
@@ -726,6 +728,8 @@ namespace ORATHOR.ModuloCRM.CRM
 					BBDDOrathor.GetConexionPrincipal().commitTransaction();
 				}
 
+				bTransaccionAbierta = false;
+
 				// Mostrar resultado y número de líneas insertadas
 				ZalvovexMessageBox.Show("Insertados correctamente " + IReturn + " registros");
 
@@ -733,6 +737,17 @@ namespace ORATHOR.ModuloCRM.CRM
 			}
 			catch(Exception ex1)
 			{
+				if (bTransaccionAbierta)
+				{
+					try
+					{
+						BBDDOrathor.GetConexionPrincipal().rollbackTransaction();
+					}
+					catch (Exception exRollback)
+					{
+						Log.LogException(exRollback, "Error al deshacer la captación automática de clientes");
+					}
+				}
 				FormException objfrm = new FormException(ex1);
 				objfrm.ShowDialog();
 				returnValue = 0;
@@ -792,9 +807,10 @@ namespace ORATHOR.ModuloCRM.CRM
 
         private void objZalvovexButtonAgregarContactos_Click(object sender, EventArgs e)
 		{
-            // The contacts screen needs a current prospect. Without an active row the button does
-            // nothing.
-            if (objZalvovexWinGridClientesPotenciales.ActiveRow == null)
+            // The contacts screen needs a current prospect. Without an active row, or with no
+            // client code in it, the button does nothing.
+            if (objZalvovexWinGridClientesPotenciales.ActiveRow == null
+                || Convert.ToString(objZalvovexWinGridClientesPotenciales.ActiveRow.Cells["CodCliente"].Value).Length == 0)
             {
                 return;
             }
