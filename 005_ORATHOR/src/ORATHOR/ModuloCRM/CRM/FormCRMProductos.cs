@@ -459,7 +459,6 @@ namespace ORATHOR.ModuloCRM.CRM
 		}
 		private void objZalvovexButtonRefrescar_Click(object sender, System.EventArgs e)
 		{		
-			this.InitializeForm();
 			this.objZalvovexGridSoloClass.RefrescarGrid();
 		}
 		private void FormCRMProductos_Closed(object sender, System.EventArgs e)
