@@ -913,6 +913,7 @@ namespace ORATHOR.ModuloCRM.CRM
             {
                 if (ComprobacionesErrorProvider())
                 {
+                    objClassCabecera.Confirmar();
                     this.objClassCabecera.Siguiente();
                 }
             }
@@ -930,6 +931,7 @@ namespace ORATHOR.ModuloCRM.CRM
             {
                 if (ComprobacionesErrorProvider())
                 {
+                    objClassCabecera.Confirmar();
                     this.objClassCabecera.UltimoRegistro();
                 }
             }
