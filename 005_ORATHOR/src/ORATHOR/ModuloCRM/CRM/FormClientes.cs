@@ -2466,14 +2466,13 @@ namespace ORATHOR.ModuloCRM.CRM
 
         private void FormClientes_KeyDown(object sender, KeyEventArgs e)
         {
-            // Enter (13) or Tab (9) anywhere on the form reloads the record by key, and this path
-            // skips the role checks done in leaveCustomer.
+            // Enter (13) or Tab (9) anywhere on the form reloads the record by key, with the same
+            // role checks as the refresh button.
             if (e.KeyValue == 13 | e.KeyValue == 9)
             {
                 try
                 {
-                    objClassCabecera.RefrescarPorClave();
-                    ActualizarCamposExternos();
+                    objZalvovexButton_Refrescar_Click(null, null);
                 }
                 catch (Exception ex)
                 {
