@@ -679,7 +679,7 @@ namespace ORATHOR.ModuloCartera
                                             dtPadre.Rows.Add(dr.ItemArray);
                                             // Con número o fecha de factura no se carga el segundo nivel
                                             if (!BBDDOrathor.GetConexionPrincipal().IsNulo(Convert.ToString(dr["NumeroFactura"]), typeof (String))
-                                                || !BBDDOrathor.GetConexionPrincipal().IsNulo(Convert.ToDateTime(dr["FechaFactura"]), Type.GetType("System.DateTime")))
+                                                || !BBDDOrathor.GetConexionPrincipal().IsNulo(fechaFactura2, Type.GetType("System.DateTime")))
                                             {
                                                 break;
                                             }
