@@ -349,7 +349,7 @@ namespace Orathor.ModuloCartera.ModuloCarteraPagos.Procesos.Pagares.GeneracionEi
 					doccp.setCuentaOrigen(cuentaOrigen);
 					doccp.setCuentaRecepcion(cuentaRecepcion);
 					doccp.setCodigoObra(codigoObra);
-					markPrinted = coreFactory.actualizarCarPagoDocCp(doccp, empresa, p, nroFactura, fechaFactura,int.Parse(nroRecibo));
+					markPrinted = coreFactory.actualizarCarPagoDocCp(doccp, empresa, p, nroFactura, fechaFactura,int.Parse(nroRecibo)) || markPrinted;
 				}
 			}
 			// Documents are generated only after all marked rows have been written, and only when
@@ -388,7 +388,7 @@ namespace Orathor.ModuloCartera.ModuloCarteraPagos.Procesos.Pagares.GeneracionEi
 					}
 					if(agrupados) {
 						ds.Tables["PagaresAgrupadosHijo"].Rows.Clear();
-						string [][] pags = coreFactory.getCarPagoNroAGRUByFilter(empresa,Convert.ToInt64(values[1]));
+						string [][] pags = coreFactory.getCarPagoNroAGRUByFilter(empresa,Convert.ToInt64(impresionListView.Items[i].SubItems[NUMERORECIBO].Text));
 						int i1 = 0;
 						// Entries 1–7 fill the left three columns and entries 8–14 the right
 						// three, each on its own row with the other half null. Anything after 14
@@ -587,8 +587,9 @@ namespace Orathor.ModuloCartera.ModuloCarteraPagos.Procesos.Pagares.GeneracionEi
 		}
 
 		/// <summary>
-		/// Each result is a string[] with the provider at 4, the number at 6, the series at 7, the
-		/// due date at 2 and the amount at 3. Every loaded row starts marked. The whole array is
+		/// Each result is a string[] of getPagaresByFilter: series at 2, number at 3, provider at 4,
+		/// due date at 6 and amount at 7. The locals numero, serie, venc and imp read 6, 7, 2 and 3,
+		/// so the subitems still come out in column order. Every loaded row starts marked. The whole array is
 		/// kept in the Tag for the later readDocCp and generoDataSet calls. The three trailing
 		/// empty subitems keep eleven columns so the hidden-column indexes exist.
 		/// </summary>
@@ -738,7 +739,8 @@ namespace Orathor.ModuloCartera.ModuloCarteraPagos.Procesos.Pagares.GeneracionEi
 
 		/// <summary>
 		/// Each marked row's DocCp is read again by row[1] and its note number is replaced before
-		/// documents are rebuilt. An error here is shown, and reprintCheques still runs after it.
+		/// documents are rebuilt. An error here goes to button1_Click, which shows it, so neither
+		/// reprintCheques nor reprintCartas runs.
 		/// </summary>
 		private void reprintPagares() {
 			try {
@@ -755,10 +757,8 @@ namespace Orathor.ModuloCartera.ModuloCarteraPagos.Procesos.Pagares.GeneracionEi
 					}
 				}
 			}
-			catch(Exception ex) {
-				using(Zalvovex.WinForms.Util.FormException formExcp = new Zalvovex.WinForms.Util.FormException(ex)) {
-                    formExcp.ShowDialog();
-                }
+			catch(Exception) {
+				throw;
 			}
 			
 			reprintCheques();
