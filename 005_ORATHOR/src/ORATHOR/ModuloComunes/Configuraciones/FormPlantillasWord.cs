@@ -363,7 +363,7 @@ namespace ORATHOR.ModuloComunes.Configuraciones
 							sRutaTotalFichero = objInfo.FullName;
 
 							//LEEMOS EN MEMORIA TODO EL CONTENIDO DEL ARCHIVO
-							objImagen =  new FileStream(sRutaTotalFichero, FileMode.Open);
+							objImagen =  new FileStream(sRutaTotalFichero, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 																
 							// The whole file is read into a single array sized from its length
 							// cast to int.
