@@ -601,7 +601,7 @@ namespace ORATHOR.ModuloComunes.Configuraciones
 
                             // The whole file is read into memory and stored on the template, with
                             // its short name, both on the object and in the cell.
-                            var objFileStream = new FileStream(sRutaTotalFichero, FileMode.Open);
+                            var objFileStream = new FileStream(sRutaTotalFichero, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                             var byteArray = new byte[objFileStream.Length];
                             objFileStream.Read(byteArray, 0, (int)objFileStream.Length);
                             objFileStream.Close();
@@ -683,10 +683,14 @@ namespace ORATHOR.ModuloComunes.Configuraciones
             // The document bytes are fetched only when a row is double-clicked, not when the list
             // loads.
             var planilla = (PlantillaWord)objZalvovexWinGridPlantillas.ActiveRow.ListObject;
-            planilla.Documento = getCore().getPlantillaWordDocumento(planilla.Codigo);
-            // The row is marked Unmodified so that assigning the fetched bytes is not taken as a
-            // user edit to be saved later.
-            planilla.PersistenceState = PersistenceStateEnum.Unmodified;
+            var estadoPrevio = planilla.PersistenceState;
+            if (estadoPrevio == PersistenceStateEnum.Unmodified || planilla.Documento == null)
+            {
+                planilla.Documento = getCore().getPlantillaWordDocumento(planilla.Codigo);
+                // The previous state is restored so that assigning the fetched bytes is not taken
+                // as a user edit to be saved later.
+                planilla.PersistenceState = estadoPrevio;
+            }
 
             if (planilla.Documento != null)
             {
