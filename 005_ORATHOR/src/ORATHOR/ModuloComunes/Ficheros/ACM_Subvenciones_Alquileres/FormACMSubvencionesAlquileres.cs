@@ -463,6 +463,8 @@ namespace ORATHOR.ModuloComunes.Ficheros.ACM_Subvenciones_Alquileres
             try
             {
                 // Initialize de las columnas claves!
+                aCodigo = objZalvovexTextEditorCodigoPromocion.Text.Trim();
+                aTipoProducto = Convert.ToString(objZalvovexComboEditorTipoProducto.Value);
                 objZalvovexWinGrid_SubvencionesAlquileres.ActiveRow.Cells["SALPROM"].Value = aCodigo;
                 objZalvovexWinGrid_SubvencionesAlquileres.ActiveRow.Cells["SALTIPPRO"].Value = aTipoProducto;
                 objZalvovexWinGrid_SubvencionesAlquileres.ActiveRow.Cells["SALTRANT"].Value = 0;
