@@ -471,9 +471,8 @@ namespace ORATHOR.ModuloComunes.Ficheros.CodigoPostales
 
         private void FormCodigoPostales_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Sends FormClosing through OnClosing so the Closing handler runs its unsaved-changes
-            // prompt from this path as well.
-            this.OnClosing(e);            
+            // OnClosing has already run for this close, before FormClosing; running it again here
+            // would ask its save question a second time.
         }
 
         #region IScreenId Members
