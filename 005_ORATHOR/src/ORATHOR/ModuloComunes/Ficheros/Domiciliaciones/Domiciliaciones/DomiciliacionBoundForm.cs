@@ -297,6 +297,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.Domiciliaciones
         {
             // Replaces the bound container with a fresh read, using the same arguments as Load.
             objDomiciliacionContainer = GetCore().readDomiciliaciones("", -1);
+            objDomiciliacionContainer.CheckDuplicatedKeys = true;
             objUltraGridManager.SetSource(objDomiciliacionContainer);
             objUltraGridManager.CoreAccess = GetCore();
             objUltraGridManager.Start();
