@@ -311,8 +311,8 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.RangosDocumentos
                 if ((fila.Cells["NumeroDesde"].Value != DBNull.Value) &&
                     (fila.Cells["NumeroHasta"].Value != DBNull.Value))
                 {
-                    int iNumDesde = int.Parse(fila.Cells["NumeroDesde"].Value.ToString()),
-                        iNumHasta = int.Parse(fila.Cells["NumeroHasta"].Value.ToString());
+                    long iNumDesde = long.Parse(fila.Cells["NumeroDesde"].Value.ToString()),
+                        iNumHasta = long.Parse(fila.Cells["NumeroHasta"].Value.ToString());
 
                     if (iNumDesde > iNumHasta)
                     {
@@ -351,7 +351,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.RangosDocumentos
                                     // the database, can be cleared. They are compared against
                                     // every other non-deleted row, saved ones included. A range
                                     // overlaps when either of its ends lies inside the other row's
-                                    // range: a new 50-120 against an existing 100-200 matches
+                                    // range or it encloses that range: a new 50-120 against an existing 100-200 matches
                                     // because 120 falls in 100-200.
                                     if (contadorFilas != contadorLineas &&
                                         fila2["NumeroDesde"] != DBNull.Value &&
@@ -362,7 +362,9 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.RangosDocumentos
                                         ((Convert.ToInt64(fila1["NumeroDesde"]) >= Convert.ToInt64(fila2["NumeroDesde"]) &&
                                           Convert.ToInt64(fila1["NumeroDesde"]) <= Convert.ToInt64(fila2["NumeroHasta"])) ||
                                          (Convert.ToInt64(fila1["NumeroHasta"]) >= Convert.ToInt64(fila2["NumeroDesde"]) &&
-                                         Convert.ToInt64(fila1["NumeroHasta"]) <= Convert.ToInt64(fila2["NumeroHasta"])))
+                                         Convert.ToInt64(fila1["NumeroHasta"]) <= Convert.ToInt64(fila2["NumeroHasta"])) ||
+                                         (Convert.ToInt64(fila2["NumeroDesde"]) >= Convert.ToInt64(fila1["NumeroDesde"]) &&
+                                         Convert.ToInt64(fila2["NumeroDesde"]) <= Convert.ToInt64(fila1["NumeroHasta"])))
                                        )
                                     {
                                         existeRegistro = true;
@@ -382,7 +384,9 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.RangosDocumentos
                                         if ((Convert.ToInt64(fila1["NumeroDesde"]) >= Convert.ToInt64(fila2["NumeroDesde"]) &&
                                           Convert.ToInt64(fila1["NumeroDesde"]) <= Convert.ToInt64(fila2["NumeroHasta"])) ||
                                          (Convert.ToInt64(fila1["NumeroHasta"]) >= Convert.ToInt64(fila2["NumeroDesde"]) &&
-                                         Convert.ToInt64(fila1["NumeroHasta"]) <= Convert.ToInt64(fila2["NumeroHasta"])))
+                                         Convert.ToInt64(fila1["NumeroHasta"]) <= Convert.ToInt64(fila2["NumeroHasta"])) ||
+                                         (Convert.ToInt64(fila2["NumeroDesde"]) >= Convert.ToInt64(fila1["NumeroDesde"]) &&
+                                         Convert.ToInt64(fila2["NumeroDesde"]) <= Convert.ToInt64(fila1["NumeroHasta"])))
                                         {
                                             existeRegistro = true;
                                         }
