@@ -291,7 +291,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.RangosDocumentos
             this.objRangosDocumentosContainer = GetCore().readRangosDocumentos(string.Empty, -1);
 
             // With duplicate-key checking on, the container checks rows for duplicated keys; this
-            // flag is set only on the container read at load.
+            // flag is set on each container read, at load and on refresh.
             this.objRangosDocumentosContainer.CheckDuplicatedKeys = true;
 
             this.InitializeGrid();
@@ -424,6 +424,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.RangosDocumentos
         {
             // Leemos de nuevo los datos e inicializamos el grido     
             this.objRangosDocumentosContainer = GetCore().readRangosDocumentos(string.Empty, -1);
+            this.objRangosDocumentosContainer.CheckDuplicatedKeys = true;
             // The freshly read container replaces the old one, so the grid binds to the new data
             // from here on.
             this.objUltraGridManager.SetSource(this.objRangosDocumentosContainer);
