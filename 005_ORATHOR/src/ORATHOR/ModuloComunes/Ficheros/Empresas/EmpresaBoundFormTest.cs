@@ -583,9 +583,9 @@ namespace ORATHOR.ModuloComunes.Ficheros.Empresas
                 if (this.getCore().existsEmpresaBCtl(empresa))
                 {
                     this.getCore().deleteEmpresaBCtl(this.empresa);
-                    // The company is replaced by a new object instead of null, so Refrescar takes
-                    // its filled branch with that object's values.
-                    this.empresa = new EmpresaBCtl();
+                    // The company is cleared to null, so Refrescar takes its empty branch and
+                    // clears the fields.
+                    this.empresa = null;
                     this.Refrescar();
                 }
             }
@@ -655,8 +655,10 @@ namespace ORATHOR.ModuloComunes.Ficheros.Empresas
                 this.objZalvovexTextEditorTel.Text = string.Empty;
                 this.objZalvovexTextEditorMail.Text = string.Empty;
                 this.objZalvovexTextEditorFax.Text = string.Empty;
-                this.objZalvovexUltraGridManagerDelegac.Grid.Refresh();
-                this.objZalvovexUltraGridManagerSeries.Grid.Refresh();
+                if (this.objZalvovexUltraGridManagerDelegac != null)
+                    this.objZalvovexUltraGridManagerDelegac.Grid.Refresh();
+                if (this.objZalvovexUltraGridManagerSeries != null)
+                    this.objZalvovexUltraGridManagerSeries.Grid.Refresh();
             }
         }
 
