@@ -652,6 +652,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Forma_de_Pago
             {
                 if (comprobacionesErrorProvider())
                 {
+                    objClassCabecera.Confirmar();
                     objClassCabecera.Siguiente();
                 }
             }
@@ -671,6 +672,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Forma_de_Pago
             {
                 if (comprobacionesErrorProvider())
                 {
+                    objClassCabecera.Confirmar();
                     objClassCabecera.UltimoRegistro();
                 }
             }
