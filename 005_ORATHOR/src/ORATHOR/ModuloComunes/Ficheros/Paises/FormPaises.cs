@@ -292,7 +292,6 @@ namespace ORATHOR.ModuloComunes.Ficheros.Paises
 
 		private void FormPaises_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			base.OnClosing(e);
 		}
 
         #region IScreenId
