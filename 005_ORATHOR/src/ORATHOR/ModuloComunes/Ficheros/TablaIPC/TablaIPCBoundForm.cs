@@ -400,6 +400,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.TablaIPC
             // Replaces the container with a fresh read. Changes not yet saved in the previous
             // container are not saved by this handler.
             objTablaIPCContainer = GetCore().readTablaIPC("",-1);
+			objTablaIPCContainer.CheckDuplicatedKeys = true;
 			objUltraGridManager.SetSource(objTablaIPCContainer);
 			objUltraGridManager.CoreAccess = GetCore();
 			objUltraGridManager.Start();
