@@ -1079,9 +1079,9 @@ namespace ORATHOR.ModuloComunes.Ficheros.TablasCambiosDeIBI_Comunidad.AltaConsul
 
 			try
 			{
-				this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBIPROM"].Value = this.aCodigo;
-				this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBICOM"].Value = aTipoGasto;
-				this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBITIPPROD"].Value = this.aTipoProducto;
+				this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBIPROM"].Value = this.objZalvovexTextEditorCodigoPromocion.Text.Trim();
+				this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBICOM"].Value = Convert.ToString(this.objZalvovexComboEditorTipoGasto.Value);
+				this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBITIPPROD"].Value = Convert.ToString(this.objZalvovexComboEditorTipoProducto.Value);
 				this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBIPREANT"].Value = 0;
 				this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBIPREACT"].Value = 0;
 				this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBIPERCOB"].Value = "M";
@@ -1294,8 +1294,8 @@ namespace ORATHOR.ModuloComunes.Ficheros.TablasCambiosDeIBI_Comunidad.AltaConsul
 		{
 			if (this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveCell.Column.Key.ToUpper().Equals("IBIPREANT"))
 			{
-				long iValorActual = Convert.ToInt64(this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBIPREACT"].Value);
-				if (Convert.ToDateTime(this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBIFECCAM"].Value) != Convert.ToDateTime("01/01/0001") && this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBIPREANT"].Value != this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBIPREACT"].Value)
+				decimal iValorActual = Convert.ToDecimal(this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBIPREACT"].Value);
+				if (Convert.ToDateTime(this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBIFECCAM"].Value) != Convert.ToDateTime("01/01/0001") && (this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBIPREANT"].Value == DBNull.Value || Convert.ToDecimal(this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBIPREANT"].Value) != iValorActual))
 					this.objZalvovexWinGrid_AltaConsultaModificacion.ActiveRow.Cells["IBIPREANT"].Value = iValorActual;
 			}
 		}
