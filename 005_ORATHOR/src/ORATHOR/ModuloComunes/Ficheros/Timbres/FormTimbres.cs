@@ -283,8 +283,8 @@ namespace ORATHOR.ModuloComunes.Ficheros.Timbres
                 if (ComprobacionesErrorProvider())
                 {
                     objZalvovexGridSoloClass.Confirmar();
+                    objZalvovexGridSoloClass.RefrescarGrid();
                 }
-                objZalvovexGridSoloClass.RefrescarGrid();
             }
             else if (res == DialogResult.No || res == DialogResult.None)
             {
@@ -318,6 +318,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Timbres
                 }
                 else
                 {
+                    e.Cancel = true;
                     return;
                 }
             }
