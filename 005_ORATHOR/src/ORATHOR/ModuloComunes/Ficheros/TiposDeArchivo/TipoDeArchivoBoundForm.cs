@@ -360,8 +360,8 @@ namespace ORATHOR.ModuloComunes.Ficheros.TiposDeArchivo
 				foreach (UltraGridRow row in e.RowsForDelete)
 				{
 					TipoArchivo objrecord = (TipoArchivo)row.ListObject;
-					// A row that was never saved has no stored references to check. Its delete is
-					// cancelled and the grid is reloaded, which drops the unsaved row.
+					// A row that was never saved has no stored references to check, so its delete
+					// goes ahead without reloading the grid.
 					if (objrecord.PersistenceState != PersistenceStateEnum.New)
 					{
 						if (GetCore().existsTipoArchivoTercero(objrecord.IdTipoArchivo) || 
@@ -375,9 +375,8 @@ namespace ORATHOR.ModuloComunes.Ficheros.TiposDeArchivo
 					}
 					else
 					{
-						//por si está visiblemente borrada pero no se ha refrescado aún
-						e.Cancel = true;
-						Refrescar();
+						//fila nueva sin registros asociados en BBDD: se deja borrar sin recargar
+						continue;
 					}
 				}
 			}
