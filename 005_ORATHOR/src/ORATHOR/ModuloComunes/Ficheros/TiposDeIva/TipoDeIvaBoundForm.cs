@@ -307,6 +307,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.TiposDeIva
 				// A reload replaces the container and restarts the grid on it. The error icon is
 				// then cleared, because it referred to the old rows.
 				objTipoIvaContainer = GetCore().readTiposIva("", -1);
+				objTipoIvaContainer.CheckDuplicatedKeys = true;
 				objUltraGridManager.SetSource(objTipoIvaContainer);
 				objUltraGridManager.CoreAccess = this.GetCore();
 				objUltraGridManager.Start();	
