@@ -45,6 +45,7 @@ namespace ORATHOR.ModuloContabilidad.ConfiguracionContable.Ficheros
 
 		/* ----- Variables privadas ----- */
 		private ZalvovexGridSoloClass objZalvovexGridSoloClassSRI;
+		private string sCodEmpresaCargada;
 		private BusinessContainer<RolOrathor> roles;
 		/* ----- Caché ----- */
 		private ICore objCore;
@@ -99,6 +100,7 @@ namespace ORATHOR.ModuloContabilidad.ConfiguracionContable.Ficheros
 					ref objZalvovexWinGridComprobantesSRI, sqlComprobantesEmpresaSRI, ref dsComprobantesEmpresaSRI, false,
 					objBBDD, new string[] {TABLA_EMPRESA_SRI});
 				objZalvovexGridSoloClassSRI.inicializarEventos();
+				sCodEmpresaCargada = sCodEmpresa;
 				objZalvovexGridSoloClassSRI.InsertarColumnaGrid(CAMPO_COD_EMPRESA, "Empresa", 100, 100, 200, 5, false, true, false, "Derecha", 0);
 				objZalvovexGridSoloClassSRI.InsertarColumnaGrid(CAMPO_COD_SRI, "Código", 100, 100, 200, 4, true, true, false, "Derecha", 0);
 				objZalvovexGridSoloClassSRI.InsertarColumnaGrid(CAMPO_TIP_DOC, "Tipo", 250, 100, 450, 2, false, false, true, "Izquierda", 0);
@@ -182,11 +184,16 @@ namespace ORATHOR.ModuloContabilidad.ConfiguracionContable.Ficheros
 					{
 						DialogResult result;
 						result = verificarSiHayCambios();
-						// Only Yes saves. No and Cancel both go on to load the new company, and
-						// the pending edits are dropped when the grid is rebuilt.
+						// Only Yes saves. No goes on to load the new company, and the pending
+						// edits are dropped when the grid is rebuilt. Cancel keeps the current grid.
 						if (result == DialogResult.Yes)
 						{
 							confirmarCambios();
+						}
+						else if (result == DialogResult.Cancel)
+						{
+							restaurarEmpresaCargada();
+							return;
 						}
 					}
 					else
@@ -232,6 +239,11 @@ namespace ORATHOR.ModuloContabilidad.ConfiguracionContable.Ficheros
 						{
 							confirmarCambios();
 						}
+						else if (result == DialogResult.Cancel)
+						{
+							restaurarEmpresaCargada();
+							return;
+						}
 					}
 					else
 					{
@@ -245,6 +257,17 @@ namespace ORATHOR.ModuloContabilidad.ConfiguracionContable.Ficheros
 				FormException fe = new FormException(ex);
 				fe.Show();
 			}
+		}
+		#endregion
+
+		#region restaurarEmpresaCargada
+		/* --- restaurarEmpresaCargada --- */
+		private void restaurarEmpresaCargada()
+		{
+			// Cancel keeps the grid of the loaded company, so its code and name go back in the
+			// editors and new rows keep taking that code.
+			objZalvovexTextEditor_CodEmpresa.Text = sCodEmpresaCargada;
+			objZalvovexTextEditor_NombreEmpresa.Text = Empresa.Descripcion(sCodEmpresaCargada, BBDDOrathor.GetConexionPrincipal());
 		}
 		#endregion
 
