@@ -559,9 +559,9 @@ namespace ORATHOR.ModuloContabilidad.ConfiguracionContable.Ficheros
                             }
                             else if (fecharow < fechaDesde)
                             {
-                                // An open-ended row that starts before an earlier range would
-                                // cover that range.
-                                if (esHasta)
+                                // An open-ended row, or a closed row ending after an earlier
+                                // range, that starts before that range would cover it.
+                                if (esHasta || fechaHastaRow > fechaHasta)
                                 {
                                     strErroresFila = strErroresFila + "  Columna \"Desde\": Tiene fechas solapadas para el rango de fechas con Código=" + row.Cells[CAMPO_CODIGO_IVA].Text.Trim() + ".\n";
                                     existeSolapamiento = false;
@@ -576,13 +576,13 @@ namespace ORATHOR.ModuloContabilidad.ConfiguracionContable.Ficheros
                                 existeSolapamiento = false;
                             }
                         }
-                        // Only closed rows with no error are added to the lists. An open-ended row
-                        // is only stored when it is the first row for its code, so later rows are
-                        // not compared against an open range that came after them.
-                        if (existeSolapamiento && !esHasta)
+                        // Only rows with no error are added to the lists. An open-ended row is
+                        // stored with DateTime.MaxValue as its end, so later rows are compared
+                        // against it.
+                        if (existeSolapamiento)
                         {
                             listaFechasDesde.Add((DateTime)row.Cells[CAMPO_DESDE_IVA].Value);
-                            listaFechasHasta.Add((DateTime)row.Cells[CAMPO_HASTA_IVA].Value);
+                            listaFechasHasta.Add(esHasta ? DateTime.MaxValue : (DateTime)row.Cells[CAMPO_HASTA_IVA].Value);
                         }
                         else
                         {
@@ -795,7 +795,7 @@ namespace ORATHOR.ModuloContabilidad.ConfiguracionContable.Ficheros
                             }
                             else if (fecharow < fechaDesde)
                             {
-                                if (esHasta)
+                                if (esHasta || fechaHastaRow > fechaHasta)
                                 {
                                     strErroresFila = strErroresFila + "  Columna \"Desde\": Tiene fechas solapadas para el rango de fechas con Código=" + row.Cells[CAMPO_CODIGO_RET].Text.Trim() + ".\n";
                                     existeSolapamiento = false;
@@ -807,12 +807,12 @@ namespace ORATHOR.ModuloContabilidad.ConfiguracionContable.Ficheros
                                 existeSolapamiento = false;
                             }
                         }
-                        // Only closed rows with no error are added to the stored ranges for the
-                        // code.
-                        if (existeSolapamiento && !esHasta)
+                        // Only rows with no error are added to the stored ranges for the code,
+                        // an open-ended row with DateTime.MaxValue as its end.
+                        if (existeSolapamiento)
                         {
                             listaFechasDesde.Add((DateTime)row.Cells[CAMPO_DESDE_RET].Value);
-                            listaFechasHasta.Add((DateTime)row.Cells[CAMPO_HASTA_RET].Value);
+                            listaFechasHasta.Add(esHasta ? DateTime.MaxValue : (DateTime)row.Cells[CAMPO_HASTA_RET].Value);
                         }
                         else
                         {
@@ -1022,7 +1022,7 @@ namespace ORATHOR.ModuloContabilidad.ConfiguracionContable.Ficheros
                             }
                             else if (fecharow < fechaDesde)
                             {
-                                if (esHasta)
+                                if (esHasta || fechaHastaRow > fechaHasta)
                                 {
                                     strErroresFila = strErroresFila + "  Columna \"Desde\": Tiene fechas solapadas para el rango de fechas con Código=" + row.Cells[CAMPO_CODIGO].Text.Trim() + ".\n";
                                     existeSolapamiento = false;
@@ -1034,11 +1034,12 @@ namespace ORATHOR.ModuloContabilidad.ConfiguracionContable.Ficheros
                                 existeSolapamiento = false;
                             }
                         }
-                        // Only closed rows with no error are added to the stored ranges.
-                        if (existeSolapamiento && !esHasta)
+                        // Only rows with no error are added to the stored ranges, an open-ended
+                        // row with DateTime.MaxValue as its end.
+                        if (existeSolapamiento)
                         {
                             listaFechasDesde.Add((DateTime)row.Cells[CAMPO_DESDE].Value);
-                            listaFechasHasta.Add((DateTime)row.Cells[CAMPO_HASTA].Value);
+                            listaFechasHasta.Add(esHasta ? DateTime.MaxValue : (DateTime)row.Cells[CAMPO_HASTA].Value);
                         }
                         else
                         {
@@ -1096,8 +1097,8 @@ namespace ORATHOR.ModuloContabilidad.ConfiguracionContable.Ficheros
         }
 
         /// <summary>
-        /// Yes validates and saves the active tab, then reloads it. The reload happens even if
-        /// validation blocked the save, so the edits are lost. No and None reload without saving.
+        /// Yes validates and saves the active tab, then reloads it. The reload is skipped if
+        /// validation blocked the save, so the edits are kept. No and None reload without saving.
         /// Cancel leaves the grids as they are.
         /// </summary>
         protected override bool F5()
@@ -1110,9 +1111,25 @@ namespace ORATHOR.ModuloContabilidad.ConfiguracionContable.Ficheros
             else if (dialogResult == DialogResult.Yes)
             {
                 confirmarCambios();
-                refrescar();
+                if (GridActivoGuardado())
+                {
+                    refrescar();
+                }
             }
             return true;
+        }
+
+        private bool GridActivoGuardado()
+        {
+            if (objZalvovexTabControl.Tabs["tipoIva"].Active)
+            {
+                return objZalvovexGridSoloClassTipoIVA.IsDatosGuardadosEnBaseDatos();
+            }
+            if (objZalvovexTabControl.Tabs["tipoRetIva"].Active)
+            {
+                return objZalvovexGridSoloClassRetencionIVA.IsDatosGuardadosEnBaseDatos();
+            }
+            return objZalvovexGridSoloClassSRI.IsDatosGuardadosEnBaseDatos();
         }
 
 
