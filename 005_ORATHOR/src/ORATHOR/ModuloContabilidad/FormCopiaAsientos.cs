@@ -1236,6 +1236,7 @@ namespace ORATHOR.ModuloContabilidad
                                 }
                                 else
                                 {
+                                    stMensaje += "El asiento origen " + arNumerosDeAsientos[nIndiceAsiento] + " no tiene factura asociada y no se copió en la Empresa " + sttEmpresaSeleccionada + " y el Ejercicio " + sttEjercicioSeleccionado + "\n";
                                     bDevolucion = false;
                                 }
                             }
