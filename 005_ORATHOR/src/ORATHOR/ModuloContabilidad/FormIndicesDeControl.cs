@@ -388,10 +388,10 @@ namespace ORATHOR.ModuloContabilidad
 					this.Cursor = Cursors.WaitCursor;
 					//Generamos el DataSet de los resultados principales
 
-					objCalidad = new VelvoRia.SQLOrathor.EstructuraLogica.Calidad();
+					VelvoRia.SQLOrathor.EstructuraLogica.Calidad objCalidadNueva = new VelvoRia.SQLOrathor.EstructuraLogica.Calidad();
 					// The query uses the editors' Value, while the validation above compares their
 					// DateTime properties.
-					objDataSetResultados = objCalidad.GenerarArchivoDLL(this.empresaDomainFakeComboBox.Code,
+					objDataSetResultados = objCalidadNueva.GenerarArchivoDLL(this.empresaDomainFakeComboBox.Code,
                         Convert.ToDateTime(this.objZalvovexDateTimeEditorInicio.Value),
                         Convert.ToDateTime(this.objZalvovexDateTimeEditorFinal.Value),
                         Comunicacion.BBDDOrathor.GetConexionPrincipal());
@@ -400,6 +400,7 @@ namespace ORATHOR.ModuloContabilidad
                     if (objDataSetResultados != null)
 					{
 						TransponerTabla();
+						objCalidad = objCalidadNueva;
 						// Export stays disabled until a calculation returns data. The XML handler
 						// needs objCalidad from this click, because the export is done through it.
 						objZalvovexButtonXML.Enabled = true;
