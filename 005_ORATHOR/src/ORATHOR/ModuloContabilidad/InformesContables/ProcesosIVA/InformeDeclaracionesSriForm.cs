@@ -280,29 +280,42 @@ namespace ORATHOR.ModuloContabilidad.InformesContables.ProcesosIVA
 		#region Generación Documento Excel
 
 		/// <summary>
-		/// Each export wraps the form's table in a new DataSet and hands sheet 0 to the grid's
-		/// export routine.
+		/// Each export wraps the form's table in a DataSet and hands sheet 0 to the grid's export
+		/// routine. The grid stays bound to the DataSet made at the first export, so later exports
+		/// reuse it.
 		/// </summary>
 		private void genererarXlsCompras()
 		{
-			DataSet oDataSet = new DataSet("Declaraciones SRI");
-			oDataSet.Tables.Add(this.dtCompras);
+			DataSet oDataSet = this.dtCompras.DataSet;
+			if(oDataSet == null)
+			{
+				oDataSet = new DataSet("Declaraciones SRI");
+				oDataSet.Tables.Add(this.dtCompras);
+			}
 			
 			this.objZalvovexWinGrid_Compras.ExportarGrid(oDataSet, 0); 
 		}
 
 		private void genererarXlsVentas()
 		{
-			DataSet oDataSet = new DataSet("Declaraciones SRI");
-			oDataSet.Tables.Add(this.dtVentas);
+			DataSet oDataSet = this.dtVentas.DataSet;
+			if(oDataSet == null)
+			{
+				oDataSet = new DataSet("Declaraciones SRI");
+				oDataSet.Tables.Add(this.dtVentas);
+			}
 			
 			this.objZalvovexWinGrid_Ventas.ExportarGrid(oDataSet, 0); 
 		}
 
 		private void genererarXlsAnulaciones()
 		{
-			DataSet oDataSet = new DataSet("Declaraciones SRI");
-			oDataSet.Tables.Add(this.dtAnulacionVentas);
+			DataSet oDataSet = this.dtAnulacionVentas.DataSet;
+			if(oDataSet == null)
+			{
+				oDataSet = new DataSet("Declaraciones SRI");
+				oDataSet.Tables.Add(this.dtAnulacionVentas);
+			}
 			
 			this.objZalvovexWinGrid_AnulacionVentas.ExportarGrid(oDataSet, 0); 
 		}
@@ -696,6 +709,8 @@ namespace ORATHOR.ModuloContabilidad.InformesContables.ProcesosIVA
 					}
 
 					//Ruta de fichero
+					if(this.objZalvovexTextEditor_Nombre.Text == string.Empty)
+						this.objZalvovexTextEditor_Nombre.Text = this.calcularNombreArchivoXML();
 					string rutaFichero = this.objZalvovexTextEditor_Ruta.Text+@"\"+this.objZalvovexTextEditor_Nombre.Text;
 
 					using(GenerarInformeDialogForm frm = new GenerarInformeDialogForm(razonSocial, periodo, rutaFichero))
