@@ -96,6 +96,7 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
 			ZalvovexUltraGridManager.StructColumnInfo newCmd;
 			newCmd = new ZalvovexUltraGridManager.StructColumnInfo();
 			this.objUltraGridManager.ClearColumns();
+            this.objUltraGridManager.Grid.DoubleClickRow -= new Infragistics.Win.UltraWinGrid.DoubleClickRowEventHandler(Grid_DoubleClickRow);
             this.objUltraGridManager.Grid.DoubleClickRow += new Infragistics.Win.UltraWinGrid.DoubleClickRowEventHandler(Grid_DoubleClickRow);
 				
 			// ***************************************
@@ -252,9 +253,18 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
             //Variable de filtrado
             if (!objZalvovexTxtNroFactura.Text.Trim().Equals(string.Empty))
             {
-                // Non-numeric text throws a FormatException here. This method has no try/catch, so
-                // the exception reaches the caller.
-                nfactura = System.Convert.ToInt64(objZalvovexTxtNroFactura.Text);
+                // Non-numeric text throws a FormatException here. It is shown to the user and the
+                // grid is not reloaded.
+                try
+                {
+                    nfactura = System.Convert.ToInt64(objZalvovexTxtNroFactura.Text);
+                }
+                catch (FormatException ex)
+                {
+                    FormException frex = new FormException(ex);
+                    frex.Show();
+                    return;
+                }
             }
 
             objFacturaVContainer = getCore().readFacturasDeVentaManuales(filtroEmpresa, filtroSerie, nfactura, fechaDesde, fechaHasta, registros);
