@@ -86,7 +86,7 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
                 DataTable objDataTable = RetRep.GetSerie( sCodEmp, sNroSerie, sNroFac, dFechaFactura, objBBDD );
                 objZalvovexComboTipoComp.Value = objDataTable.Rows[0]["RRCODTC"].ToString();
                 objZalvovexTextEditorNumSerie1.Text = objDataTable.Rows[0]["RRCVESTNRO"].ToString();
-                objZalvovexTextEditorNumSerie1.Text = objDataTable.Rows[0]["RRCVPENRO"].ToString();
+                objZalvovexTextEditorNumSerie2.Text = objDataTable.Rows[0]["RRCVPENRO"].ToString();
                 objZalvovexTextEditorNumSerie3.Text = objDataTable.Rows[0]["RRCVSEC"].ToString();
 
                 bExisteRetRep = true;
