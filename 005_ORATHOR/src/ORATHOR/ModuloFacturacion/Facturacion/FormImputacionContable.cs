@@ -413,7 +413,7 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
                                 dMontoRetencion -= dVecImp;
                                 bCorrecto = CarCobro.UpdateImporteVenc(sCodEmp, sNroSerie, sNroFac, dtFechaFac, iVecRec, (decimal)0, conexion01);
                             }
-                            else if (dMontoRetencion > 0)
+                            else if (dMontoRetencion > 0 && bCorrecto)
                             {
                                 bCorrecto = CarCobro.UpdateImporteVenc(sCodEmp, sNroSerie, sNroFac, dtFechaFac, iVecRec, (dVecImp - dMontoRetencion), conexion01);
                                 dMontoRetencion = 0;
