@@ -372,7 +372,8 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
             // Obtener la base imponible
             BaseImp = objZalvovexCurrencyEditorBaseImponibleIRPF.Value;
             // Obtener el valor del porcentaje
-            Porc = Convert.ToDecimal(((ArrayList)objZalvovexComboEditorIRPFRet.Value)[1]);
+            Porc = objZalvovexComboEditorIRPFRet.Value == null ? 0 :
+                Convert.ToDecimal(((ArrayList)objZalvovexComboEditorIRPFRet.Value)[1]);
             // Asignar valor calculado
             objZalvovexCurrencyEditorValorRetIRPF.Value = BaseImp * (Porc / 100);
         }
@@ -495,21 +496,19 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
                 // Comiteo de la transacción
                 Comunicacion.BBDDOrathor.GetConexionPrincipal().commitTransaction();
             }
-            catch (GarlaVan.BrariTorException e)
+            catch (GarlaVan.BrariTorException)
             {
                 // Rollback de la transacción
                 Comunicacion.BBDDOrathor.GetConexionPrincipal().rollbackTransaction();
-                // The error is shown here and not rethrown, so Confirmar returns normally to its
-                // caller after the rollback.
-                Zalvovex.WinForms.Util.FormException fe = new Zalvovex.WinForms.Util.FormException(e);
-                fe.ShowDialog();
+                // The error is rethrown and shown by the caller, which does not continue after
+                // the rollback.
+                throw;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 // Rollback de la transacción
                 Comunicacion.BBDDOrathor.GetConexionPrincipal().rollbackTransaction();
-                Zalvovex.WinForms.Util.FormException fe = new Zalvovex.WinForms.Util.FormException(e);
-                fe.ShowDialog();
+                throw;
             }
         }
 
@@ -578,7 +577,7 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
             }
             catch (GarlaVan.BrariTorException ex)
             {
-                // This catches failures outside Confirmar's own handler, such as the client code
+                // This catches failures rethrown by Confirmar and others, such as the client code
                 // conversion or the posting dialog.
                 Zalvovex.WinForms.Util.FormException fe = new Zalvovex.WinForms.Util.FormException(ex);
                 fe.ShowDialog();
@@ -661,8 +660,8 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
         private void objZalvovexCurrencyEditorBaseImponibleIRPF_AfterExitEditMode(object sender, System.EventArgs e)
         {
             // The recalculation runs only when the editor leaves edit mode, so the withheld value
-            // shown lags typing until focus moves. If no IRPF percentage is selected yet, the
-            // ArrayList cast in CalcularBaseImponibleIRPF receives null.
+            // shown lags typing until focus moves. If no IRPF percentage is selected yet,
+            // CalcularBaseImponibleIRPF uses a percentage of 0.
             CalcularBaseImponibleIRPF();
         }
 
