@@ -1957,7 +1957,7 @@ namespace ORATHOR.ModuloFacturacion.Listados
                             StrPartida = "%";
                         }
 
-                        data = VelvoRia.SQLOrathor.ServiciosDeConsulta.Facturacion.Facturas.EmitidasPromocion(objZalvovexDateTimeEditorFechaDesde.DateTime, objZalvovexDateTimeEditorFechaHasta.DateTime, BrariTor.DatosUserGeneral.Empresa, StrCliente, objZalvovexCheckEditorContabilizada.Checked, StrPromocion, StrPresupuesto, StrPartida, objZalvovexOptionSetTipo.CheckedItem.ToString(), ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
+                        data = VelvoRia.SQLOrathor.ServiciosDeConsulta.Facturacion.Facturas.EmitidasPromocion(objZalvovexDateTimeEditorFechaDesde.DateTime, objZalvovexDateTimeEditorFechaHasta.DateTime, BrariTor.DatosUserGeneral.Empresa, StrCliente, objZalvovexCheckEditorContabilizada.Checked, StrPromocion, StrPresupuesto, StrPartida, objZalvovexOptionSetTipo.CheckedItem.DataValue.ToString(), ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
                     }
                 }
                 else if (objZalvovexComboEditorTipoFactura.SelectedItem.DataValue.Equals("Emitidas Inmovilizado"))
@@ -2025,7 +2025,7 @@ namespace ORATHOR.ModuloFacturacion.Listados
                 // An empty answer, or one with no tables, rebinds the grid to a new empty DataSet
                 // before the message is shown. Rows from an earlier search therefore disappear
                 // instead of staying on screen under the new filters.
-                if (data == null || data.Tables.Count == 0 || data.Tables[0].Rows.Count < 2)
+                if (data == null || data.Tables.Count == 0 || data.Tables[0].Rows.Count == 0)
                 {
                     data = new DataSet();
                     objZalvovexWinGridFacturasEmitidas.SetDataBinding(data, "");
