@@ -1783,8 +1783,11 @@ namespace ORATHOR.ModuloFacturacion.Listados
 
         private void objZalvovexTextEditorNivel1_Leave(object sender, EventArgs e)
         {
-            // Levels 2 to 4 depend on level 1. They are locked here and unlocked again only when
-            // level 1 exists in the database.
+            // Levels 2 to 4 depend on level 1. They are cleared and locked here and unlocked again
+            // only when level 1 exists in the database.
+            this.objZalvovexTextEditorNivel2.Text = string.Empty;
+            this.objZalvovexTextEditorNivel3.Text = string.Empty;
+            this.objZalvovexTextEditorNivel4.Text = string.Empty;
             this.objZalvovexTextEditorNivel2.Enabled = false;
             this.objZalvovexButtonBuscarNivel2.Enabled = false;
             this.objZalvovexTextEditorNivel3.Enabled = false;
