@@ -336,7 +336,7 @@ namespace ORATHOR.ModuloGestionComercial
                 try
                 {
                     // Only the parse result matters here. A value outside the long range raises
-                    // OverflowException, which this catch does not handle.
+                    // OverflowException, which is handled below.
                     Convert.ToInt64(this.objZalvovexTextEditorNumeroAlbaran.Text.Trim());
 
                     // The length limit depends on the destination mode: 15 characters for a
@@ -371,6 +371,11 @@ namespace ORATHOR.ModuloGestionComercial
                 catch (FormatException)
                 {
                     this.objErrorProviderNumeroAlbaran.SetError(this.objZalvovexTextEditorNumeroAlbaran, "El número de albaran solo puede contener dígitos");
+                    bErrorGeneral = false;
+                }
+                catch (OverflowException)
+                {
+                    this.objErrorProviderNumeroAlbaran.SetError(this.objZalvovexTextEditorNumeroAlbaran, "El número de albaran introducido es demasiado grande");
                     bErrorGeneral = false;
                 }
             }
@@ -451,6 +456,11 @@ namespace ORATHOR.ModuloGestionComercial
                 catch (FormatException)
                 {
                     this.objErrorProviderCodigoCliente.SetError(this.objZalvovexTextEditorCodigoCliente, "El cliente introducido debe ser numérico");
+                    bResultado = false;
+                }
+                catch (OverflowException)
+                {
+                    this.objErrorProviderCodigoCliente.SetError(this.objZalvovexTextEditorCodigoCliente, "El cliente introducido es demasiado grande");
                     bResultado = false;
                 }
             }
