@@ -328,14 +328,15 @@ namespace ORATHOR.ModuloGestionComercial
         }
 
         /// <summary>
-        /// With bMostrarDialogoImpresion false, or if the dialog is cancelled, the report still
-        /// prints, using the report's own printer settings. Print is called with false and true in
-        /// every case.
+        /// With bMostrarDialogoImpresion false, the report prints using the report's own printer
+        /// settings. If the dialog is cancelled, nothing is printed. Print is called with false and
+        /// true whenever the report prints.
         /// </summary>
         public void ImprimirReportAlbaran(DataTable objDataTableDatos, bool bMostrarDialogoImpresion)
         {
             ReportAlbaran objReportAlbaran = new ReportAlbaran(objDataTableDatos);
             objReportAlbaran.Run();
+            bool bImprimir = !bMostrarDialogoImpresion;
             if (bMostrarDialogoImpresion)
             {
                 System.Windows.Forms.PrintDialog objPrintDialog = new PrintDialog();
@@ -345,9 +346,13 @@ namespace ORATHOR.ModuloGestionComercial
                     // Only the printer settings chosen in the dialog are copied onto the report
                     // document. The PrintDocument created for the dialog is never printed.
                     objReportAlbaran.Document.Printer.PrinterSettings = objPrintDialog.PrinterSettings;
+                    bImprimir = true;
                 }                
             }
-            objReportAlbaran.Document.Print(false, true);
+            if (bImprimir)
+            {
+                objReportAlbaran.Document.Print(false, true);
+            }
         }
         
 
