@@ -83,6 +83,12 @@ namespace ORATHOR.ModuloGestionComercial.GestionCantera
 		/// objZalvovexCheckEditorAgencia_CheckedChanged ignores that change.
 		/// </summary>
 		private bool bBloqueoCheckedChangedAgencia;
+
+		/// <summary>
+		/// Set once an activation with an empty table has started a new record, so later
+		/// activations keep what the user is typing.
+		/// </summary>
+		private bool bRegistroNuevoIniciado;
 		#endregion Atributos
 
 		private WelriTor.ZalvovexNumericEditor objZalvovexNumericEditorTara;
@@ -1067,16 +1073,19 @@ namespace ORATHOR.ModuloGestionComercial.GestionCantera
 
 		/// <summary>
 		/// Runs on every activation, not just the first show. With no records at all it starts a
-		/// new one; otherwise it re-derives checkboxes and descriptions from the editors.
+		/// new one once, until records exist again; otherwise it re-derives checkboxes and
+		/// descriptions from the editors.
 		/// </summary>
 		private void FormMatriculas_Activated(object sender, System.EventArgs e)
 		{
 			if(Net11Matriculas.ExistenRegistros(Comunicacion.BBDDOrathor.GetConexionPrincipal()))
 			{
+				this.bRegistroNuevoIniciado = false;
 				ActualizarCamposExternos();
 			}
-			else
+			else if (!this.bRegistroNuevoIniciado)
 			{
+				this.bRegistroNuevoIniciado = true;
 				NuevoRegistro();
 			}
 		}
@@ -1198,6 +1207,7 @@ namespace ORATHOR.ModuloGestionComercial.GestionCantera
 				if (objFilaTemp.Cells["CodigoConductor"].Value == System.DBNull.Value)
 				{
 					sError = sError + "Fila " +  System.Convert.ToString(iRow) + ", Columna \"Conductor\": Debe introducir un conductor obligatoriamente o borrar la fila\n";
+					bRes = false;
 				}
 				//Impedimos repetir conductor para la misma matrícula
 				else 
