@@ -213,6 +213,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                                 bRetorno = IvaSop.AjusteIVA(sEmpresa, iOrden, dFechaFactura, 0, miConexion);
                             }
                         }
+                    } else {
+                        bRetorno = dtEjeAsiIrpf.Rows.Count > 0;
+                    }
 
                         if (dtEjeAsiIrpf.Rows.Count > 0) {
                             // The IRPF reversal runs only after the VAT part succeeded, and both
@@ -294,7 +297,6 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                                                Regionalizar.traducirTexto("Información"),
                                                ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
                         }
-                    }
                 }
                 catch (BrariTorException zalvovexEx) {
                     // On an exception only the rollback happens; the cancellation mark is left as
