@@ -1047,9 +1047,12 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 					}
 				}
 
-				// Re-read from the editor so the code printed matches what is displayed. The check
-				// above used the field value set by Leave or Mensaje.
-				iCodPlantilla = Convert.ToInt64(objZalvovexNumericEditorCodigoPlantilla.Value);
+				// Re-read from the editor, when it holds a value, so the code printed matches what is
+				// displayed. The check above used the field value set by Leave or Mensaje.
+				if (objZalvovexNumericEditorCodigoPlantilla.Value != System.DBNull.Value)
+				{
+					iCodPlantilla = Convert.ToInt64(objZalvovexNumericEditorCodigoPlantilla.Value);
+				}
 
 				LimpiarErrorProvider();
 
