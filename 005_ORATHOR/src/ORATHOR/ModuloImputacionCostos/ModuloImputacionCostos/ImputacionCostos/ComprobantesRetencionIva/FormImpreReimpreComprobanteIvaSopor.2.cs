@@ -16,6 +16,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 {
 	public partial class FormImpreReimpreComprobanteIvaSopor : Form, IScreenId
 	{
+		private bool bGuardadoCorrecto;
 		/// <summary>
 		/// Saves the whole withholding record in one transaction: Update when editing an existing
 		/// record, Insert otherwise. Any exception rolls the transaction back and is shown in a
@@ -23,6 +24,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 		/// </summary>
 		private void Confirmar()
 		{
+			this.bGuardadoCorrecto = false;
 			BBDD objBBDD = BBDDOrathor.GetConexionPrincipal();
 			try
 			{
@@ -87,6 +89,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 					RetSop.Insert(codEmpresa, numFactura, fecha, codProveedor, numComprobante, suSTributario, parteRelacionada, tipoId, numIdentificacion, tipoDoc, fechaReg, serie_Doc1, serie_Doc2, serie_Doc3, fechaEmision, nroAutorizaSri, fechaCadu, baseImpo0, baseImpoGrab, porcentIVA, montoIVA, baseImpoRepoIvaBie, porcRetencionIvaBien, valorRetIvaBi, baseImpoServ, PorcRetIvaServ, valoRetIvaServ, baseImpoRetIRPF, codRetIRPF, porcRetIRPF, valorRetIRPF, serie_Ret1, serie_Ret2, serie_Ret3, nroAutorizaSRIReti, fechaEmiRet, tipoComp, numSerieComp1, numSerieComp2, numSerieComp3, numAutorizacionComp, fechaDocMod, fechaEmisionComp, informarSri, fechaReferencia, objBBDD);
 				}
 				objBBDD.commitTransaction();
+				this.bGuardadoCorrecto = true;
 			}
 			catch (BrariTorException objSGE)
 			{
@@ -335,9 +338,12 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 				if (this.ComprobacionErrorProvidersTab())
 				{
 					this.Confirmar();
-					this.objZalvovexButtonImprimir.Enabled = true;
-					this.objZalvovexButtonCancelar.Enabled = true;
-					this.objZalvovexButtonConfirmar.Enabled = false;
+					if (this.bGuardadoCorrecto)
+					{
+						this.objZalvovexButtonImprimir.Enabled = true;
+						this.objZalvovexButtonCancelar.Enabled = true;
+						this.objZalvovexButtonConfirmar.Enabled = false;
+					}
 				}
 			}
 			catch (BrariTorException objSGE)
