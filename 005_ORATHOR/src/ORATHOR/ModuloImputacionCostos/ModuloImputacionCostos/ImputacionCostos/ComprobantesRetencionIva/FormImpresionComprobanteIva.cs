@@ -859,7 +859,12 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 					// The stored print date takes the invoice date without its time part and the
 					// current clock time.
 					long iOrde = Convert.ToInt64(this.sOrdenFac);
-					GenerarDocumento(iCodigoProveedor, sNumero, objDateTimeFecha, this.sOrdenFac, objTransaccion);
+					string sRutaGenerada = GenerarDocumento(iCodigoProveedor, sNumero, objDateTimeFecha, this.sOrdenFac, objTransaccion);
+					if (String.IsNullOrEmpty(sRutaGenerada))
+					{
+						objTransaccion.rollbackTransaction();
+						return;
+					}
 					// Fecha Impresion
 					RetSop.SetFechaImpresion(sCodEmpresa, iOrde, objDateTimeFecha.Date, DateTime.Now, objTransaccion);
 					// After a successful print only Accept or Cancel are offered, which prevents a
