@@ -433,6 +433,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
             objZalvovexNumericEditorRetPor.ModificableHabilitado = true;
             objZalvovexNumericEditorRetPor.ModificableVisible = true;
             objZalvovexNumericEditorRetPor.Name = "objZalvovexNumericEditorRetPor";
+            objZalvovexNumericEditorRetPor.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Decimal;
             objZalvovexNumericEditorRetPor.PromptChar = ' ';
             objZalvovexNumericEditorRetPor.ReadOnly = true;
             objZalvovexNumericEditorRetPor.ZalvovexVisible = true;

@@ -160,7 +160,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 {
                     objZalvovexTextEditorCodRet.Text = Convert.ToString(tblCodRet.Rows[0][0]);
                     objZalvovexTextEditorCodRetDesc.Text = Convert.ToString(tblCodRet.Rows[0][1]);
-                    objZalvovexNumericEditorRetPor.Value = Convert.ToInt64(tblCodRet.Rows[0][2]);
+                    objZalvovexNumericEditorRetPor.Value = Convert.ToDecimal(tblCodRet.Rows[0][2]);
                     objZalvovexTextEditorProv.Text = Convert.ToString(tblCodRet.Rows[0][3]);
                     objZalvovexTextEditorProvDesc.Text = Convert.ToString(tblCodRet.Rows[0][4]);
                 }
@@ -326,7 +326,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                             }
                             else
                             {
-                                if (dMontoRetTotal > 0)
+                                if (dMontoRetTotal > 0 && bOk)
                                 {
                                     bOk = CarPago.UpdateImporteVenc(sEmpresa, this.iCodProveedor, sNroFactura, dFechaFactura, iNroVenc, dImporteVenc - dMontoRetTotal, objZalvovexConexion);
                                     dMontoRetTotal = 0;
@@ -409,7 +409,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                     // form rather than what was typed.
                     objZalvovexTextEditorCodRet.Text = Convert.ToString(dtRetencion.Rows[0][0]);
                     objZalvovexTextEditorCodRetDesc.Text = Convert.ToString(dtRetencion.Rows[0][1]);
-                    objZalvovexNumericEditorRetPor.Value = Convert.ToInt64(dtRetencion.Rows[0][2]);
+                    objZalvovexNumericEditorRetPor.Value = Convert.ToDecimal(dtRetencion.Rows[0][2]);
                     objZalvovexTextEditorProv.Text = Convert.ToString(dtRetencion.Rows[0][3]);
                     objZalvovexTextEditorProvDesc.Text = Convert.ToString(dtRetencion.Rows[0][4]);
                     objErrorProviderCod.SetError(objZalvovexTextEditorCodRet, "");
