@@ -794,7 +794,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
             System.Windows.Forms.DialogResult  userRes = VerificarSiHayCambios (new CancelEventArgs ());
             if (userRes == DialogResult.Yes) { 
                 if (ComprobacionesErrorProvider()) {
-                    this.objClassCabecera.Confirmar();
+                    Confirmar();
                     this.objClassCabecera.RefrescarPorClave();
                     LimpiarControlError();
                 }
