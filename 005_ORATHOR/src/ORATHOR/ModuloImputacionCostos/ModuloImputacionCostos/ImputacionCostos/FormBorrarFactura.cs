@@ -388,11 +388,12 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                     // together with the deletion.
                     conexionBBDD.beginTransaction();
 
+                    bPermitirExcepciones = false;
                     ORATHOR.Comunicacion.MenuPrincipal.getFormIntroducirUsuarioLog(numeroFactura, codigoProveedor, Name, conexionBBDD).ShowDialog();
 
-                    // The flag is set only through Mensaje while the log dialog is open, and keeps
-                    // the value from the last message. Nothing is deleted or committed unless it
-                    // is true.
+                    // The flag is cleared before the log dialog and set only through Mensaje while
+                    // it is open, keeping the value from the last message. Nothing is deleted or
+                    // committed unless it is true.
                     if (bPermitirExcepciones)
                     {
 
@@ -424,6 +425,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                         // clears.
                         LimpiarPantalla();
                     }
+                    else
+                        conexionBBDD.rollbackTransaction();
 
                 }
                 catch (ZalvovexExceptionOld ex)
