@@ -278,9 +278,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 impEmp4 += decimal.Parse(textBoxImporteEmp4.Text);
             }
             // The retention is a percentage, not an amount. It is assigned here, not added, so the
-            // last non-blank row in the group sets the rate. Unlike the sums, it is not reset
-            // after each group. A group whose rows are all blank keeps the rate left by an earlier
-            // group.
+            // last non-blank row in the group sets the rate. Like the sums, it is reset after each
+            // group, so a group whose rows are all blank has a rate of 0.
             if (textBoxRetencion1.Text != null && !textBoxRetencion1.Text.Equals(string.Empty) && !textBoxRetencion1.Text.Equals(" "))
             {
                 retEmp1 = decimal.Parse(textBoxRetencion1.Text);
@@ -335,9 +334,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 
         /// <summary>
         /// Tracks the supplier group through the public field salto. The first header only records
-        /// the group value. A later header with a different value sets NewPage.After on this
-        /// section. Once set, it is never set back here, so it also applies to every header that
-        /// comes after.
+        /// the group value. A later header with a different value sets NewPage.Before on this
+        /// section, so the new group starts on a fresh page. A header of the same group sets it
+        /// back to NewPage.None.
         /// </summary>
         private void groupHeader1_Format(object sender, EventArgs e)
         {
@@ -349,7 +348,10 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 if (!salto.Equals(this.textBoxProveedores.Text))
                 {
                     salto = this.textBoxProveedores.Text;
-                    groupHeader1.NewPage = DataDynamics.ActiveReports.NewPage.After;
+                    groupHeader1.NewPage = DataDynamics.ActiveReports.NewPage.Before;
+                }
+                else {
+                    groupHeader1.NewPage = DataDynamics.ActiveReports.NewPage.None;
                 }
             }
         }
@@ -546,8 +548,16 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
             this.textBoxSumImporteEmp4.Text = impEmp4.ToString("#,##0.#0");
             this.textBoxSumaImporteSEE.Text = totalSE.ToString("#,##0.#0");
 
-            // Only the summed fields are reset here. The retention rates and payment terms carry
-            // over into the next group until a detail row overwrites them.
+            // The summed fields, retention rates and payment terms are reset here so the next
+            // group starts clean.
+            retEmp1 = 0;
+            retEmp2 = 0;
+            retEmp3 = 0;
+            retEmp4 = 0;
+            formaPago1 = "";
+            formaPago2 = "";
+            formaPago3 = "";
+            formaPago4 = "";
             sumAval1 = 0;
             sumAval2 = 0;
             sumAval3 = 0;
