@@ -814,6 +814,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 						long iNumeroPedidoCabecera = 0;
 						long iUltimaLineaGeneradaPedido = 0;
 						iPosicionFila = 0;
+						//Ordenamos por número de pedido local para que las filas de un mismo pedido queden consecutivas
+						objDataTablePedidos.DefaultView.Sort = "NumeroPedido";
+						objDataTablePedidos = objDataTablePedidos.DefaultView.ToTable();
 						// A header is opened each time a row's local number differs from the
 						// previous row's. A document is generated when the next row's number
 						// differs or the row is last. So only consecutive rows in table order
