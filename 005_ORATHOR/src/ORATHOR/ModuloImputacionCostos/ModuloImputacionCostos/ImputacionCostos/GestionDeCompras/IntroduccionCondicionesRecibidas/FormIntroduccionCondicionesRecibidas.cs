@@ -1108,13 +1108,17 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 				// rows whose Activation is Disabled.
 				if (e.Cell.Column.Key.ToUpper().Equals("RETENCIO"))
 				{
-					decimal dRetencion = Convert.ToDecimal(this.objZalvovexWinGrid_CondicionesRecibidas.Rows[e.Cell.Row.Index].Cells["RETENCIO"].Value);
+					object objRetencion = this.objZalvovexWinGrid_CondicionesRecibidas.Rows[e.Cell.Row.Index].Cells["RETENCIO"].Value;
+					if (!DBNull.Value.Equals(objRetencion))
+					{
+						objRetencion = Convert.ToDecimal(objRetencion);
+					}
 
 					foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in this.objZalvovexWinGrid_CondicionesRecibidas.Rows)
 					{
 						this.BloquearAfterCellUpdate();
 
-						row.Cells["RETENCIO"].Value = dRetencion;
+						row.Cells["RETENCIO"].Value = objRetencion;
 
 						this.DesbloquearAfterCellUpdate();
 					}
