@@ -837,7 +837,10 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 		private void objZalvovexButtonConfirmar_Click(object sender, System.EventArgs e)
 		{
 			//Confirmar cambios
-			objZalvovexGridSoloClass.Confirmar();
+			if (objZalvovexGridSoloClass != null)
+			{
+				objZalvovexGridSoloClass.Confirmar();
+			}
 
 			//Recarga la Grid
 			FormateoDatosGrilla();
@@ -1057,7 +1060,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 //Poner la misma retención que la primera línea
                 if (e.Cell.Column.Key.ToUpper().Equals("RETENCIO"))
                 {
-                    decimal retencion = Convert.ToDecimal(objZalvovexWinGrid_CondicionesRecibidas.Rows[e.Cell.Row.Index].Cells["RETENCIO"].Value);
+                    object valorRetencion = objZalvovexWinGrid_CondicionesRecibidas.Rows[e.Cell.Row.Index].Cells["RETENCIO"].Value;
+                    object retencion = DBNull.Value.Equals(valorRetencion) ? valorRetencion : Convert.ToDecimal(valorRetencion);
                     foreach (UltraGridRow unaFila in objZalvovexWinGrid_CondicionesRecibidas.Rows)
                     {
                         this.BloquearAfterCellUpdate();
