@@ -798,7 +798,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 
 		private void ContratoSeleccionado()
 		{
-			if (this.objZalvovexWinGridContratos.Rows.Count > 0)
+			if (this.objZalvovexWinGridContratos.Rows.Count > 0 && this.objZalvovexWinGridContratos.ActiveRow != null)
 			{
 				long iContrCod = System.Convert.ToInt64(objZalvovexWinGridContratos.ActiveRow.Cells["ContrCod"].Value);
                 FormMantenimientoDetalladoContrato form = ORATHOR.Comunicacion.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.GetFormMantenimientoDetalladoContrato(iContrCod);
