@@ -507,6 +507,10 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 
         private void ArticuloSeleccionado()
         {
+            if (this.objZalvovexWinGrid.ActiveRow == null)
+            {
+                return;
+            }
             string sCodArticulo = System.Convert.ToString(this.objZalvovexWinGrid.ActiveRow.Cells["ArtCod"].Value);
             FormCertificadosArticulos objFormCertificadosArticulos = ORATHOR.Comunicacion.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.GetFormCertificadosArticulos(
                 this.iCodContrato, sCodArticulo);
