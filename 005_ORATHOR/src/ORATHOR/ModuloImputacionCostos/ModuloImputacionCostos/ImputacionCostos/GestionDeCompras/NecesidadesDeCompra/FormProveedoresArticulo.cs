@@ -1451,7 +1451,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
         proveedoresSeleccionados = new long[this.objZalvovexWinGridG7ProCon.Rows.Count];
         foreach (UltraGridRow row in this.objZalvovexWinGridG7ProCon.Rows)
         {
-          proveedoresSeleccionados[i] = Convert.ToInt64(row.Cells["PrRCod"].Value);
+          object valorPrRCod = row.Cells["PrRCod"].Value;
+          proveedoresSeleccionados[i] = (valorPrRCod == DBNull.Value) ? 0 : Convert.ToInt64(valorPrRCod);
           i = i + 1;
         }
       }
