@@ -735,7 +735,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			try
 			{
 				int maxcodigo = 0;
-                // Takes the code of the last row, in grid order, that has one, then adds one. For
+                // Takes the highest code among the rows that have one, then adds one. For
                 // example, rows coded 1, 2 and 3 give 4. The new row is skipped because its code
                 // is still DBNull.
                 foreach (UltraGridRow row in objZalvovexWinGrid_PartedeMaquinaria.Rows)
@@ -745,7 +745,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 					{
                         // Text that is not an integer throws here, and the error is shown by the
                         // catch below.
-                        maxcodigo = Convert.ToInt32(row.Cells["PIConLin"].Text);
+                        maxcodigo = Math.Max(maxcodigo, Convert.ToInt32(row.Cells["PIConLin"].Text));
 					}
 				}
 				maxcodigo++;
