@@ -32,6 +32,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
 
         private int iMes = DateTime.Today.Month;
         private int iDia = 1;
+        // The calendar opens on the 1st of the current month, as iDia does, so its first selection
+        // refreshes nothing before Generar has loaded the tables.
+        private DateTime dtFechaActiva = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
 
         private ArrayList ListaFechasAModificar = new ArrayList();
 
@@ -327,9 +330,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
             BBDD objConexion;
             objConexion = BBDDOrathor.GetConexionPrincipal();            
             string sEmpresa = objZalvovexTextEditorEmpresa.Text.Trim();
-            // Value is compared with null here, not DBNull, so this guard does not catch an empty
-            // editor.
-            if (!sEmpresa.Equals("") && !objZalvovexNumericEditorDeleg.Value.Equals(null))
+            // An empty numeric editor holds DBNull, so it is checked before Convert.ToInt64.
+            if (!sEmpresa.Equals("") && !objZalvovexNumericEditorDeleg.Value.Equals(DBNull.Value))
             {
                 if (GDelegac.Existe(objZalvovexTextEditorEmpresa.Text, Convert.ToInt64(objZalvovexNumericEditorDeleg.Value), objConexion))
                 {
@@ -348,7 +350,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
 
 		/// <summary>
 		/// Loads or creates the calendar for the chosen company, branch and year. If the inputs are
-		/// invalid, it still refreshes the day panel and enables Aceptar with the previous values.
+		/// invalid, Aceptar is disabled and nothing else is refreshed.
 		/// </summary>
 		private void objZalvovexButtonGenerar_Click(object sender, EventArgs e)
 		{
@@ -411,8 +413,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
                 }
                 else
                 {
-                    // A new calendar only gets its header row. Day tables and totals keep whatever
-                    // was loaded before.
+                    // A new calendar gets its header row first. The form then runs again so that
+                    // standards, days and totals are loaded for it.
                     objConexion.beginTransaction();
                     try
                     {
@@ -434,9 +436,20 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
                         ShowException.ShowDialog();
                     }
 
+                    if (CalEmpDelCab.ExisteCalendario(sEmpresa, iCodDeleg, iAnio, objConexion))
+                    {
+                        objZalvovexButtonGenerar_Click(sender, e);
+                        return;
+                    }
                 }
                 #endregion
             } 
+
+            else
+            {
+                objZalvovexButtonAceptar.Enabled = false;
+                return;
+            }
 
             RefreshActiveDay();
 
@@ -715,16 +728,19 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
                     }                
                 }            
 
-                // The commit happens even when a check failed. Weekday changes already written
-                // stay in the database, but the month total is not recalculated.
-                objConexion.commitTransaction();
+                // Changes are committed only when every check passed; otherwise they are rolled
+                // back.
+                if (bCorrecto)
+                    objConexion.commitTransaction();
+                else
+                    objConexion.rollbackTransaction();
 
                 if (bCorrecto)
                 {
-                    CalcularHorasMes();
-                    // Generar is re-run after saving so that days and totals are reloaded from the
-                    // database and the calendar is repainted.
+                    // Generar is re-run after saving so that days and standards are reloaded from
+                    // the database before the month total is recalculated.
                     objZalvovexButtonGenerar_Click(this.objZalvovexButtonGenerar, new EventArgs());
+                    CalcularHorasMes();
                     ZalvovexMessageBox.Show(this, Regionalizar.traducirTexto("EL calendario laboral se genero satisfactoriamente"), Regionalizar.traducirTexto(Text.ToLower()), ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Information);
                 }
 
@@ -801,8 +817,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
         }
 
         /// <summary>
-        /// Adds every date of the current month that falls on the given weekday. The caller must
-        /// clear the list afterwards.
+        /// Adds every date of the current month that falls on the given weekday, except company
+        /// holidays and days saved with a reason or note. The caller must clear the list afterwards.
         /// </summary>
         private void ModificacionesDeMes(DayOfWeek dateTipo)
         {
@@ -813,11 +829,34 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
             for (int i = 1; i < iDias + 1; i++)
             {
                 date = new System.DateTime(iAnio, iMes, i);
-                if (date.DayOfWeek.Equals(dateTipo))
+                if (date.DayOfWeek.Equals(dateTipo) && !DiaConservado(date))
                 {
                     ListaFechasAModificar.Add(date);
                 }
             }
+        }
+
+        /// <summary>
+        /// Returns true when the date is a company holiday or a saved day with a reason or note.
+        /// </summary>
+        private bool DiaConservado(DateTime date)
+        {
+            string sFiltro = "MES = '" + date.Month.ToString().PadLeft(2, '0') + "' AND DIA = '" + date.Day.ToString().PadLeft(2, '0') + "'";
+            if (objDataTableDiasFestivos.Rows.Count > 0 && objDataTableDiasFestivos.Select(sFiltro).Length > 0)
+            {
+                return true;
+            }
+            if (objDataTableDias.Rows.Count > 0)
+            {
+                foreach (DataRow row in objDataTableDias.Select(sFiltro))
+                {
+                    if (!row["NOTAS"].ToString().Trim().Equals(string.Empty) || (row["CONFEST"] != System.DBNull.Value && Convert.ToInt64(row["CONFEST"]) > 0L))
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
         }
 
         private void CalcularHorasMes()
@@ -904,8 +943,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
         }
 
         /// <summary>
-        /// Deletes the selected day's override and then recalculates the month. The total still
-        /// uses objDataTableDias as loaded before the delete, until Generar reloads it.
+        /// Deletes the selected day's override, reloads the calendar with Generar and then
+        /// recalculates the month.
         /// </summary>
         private void objZalvovexButtonBorrar_Click(object sender, EventArgs e)
         {
@@ -913,8 +952,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
             objConexion = BBDDOrathor.GetConexionPrincipal();
             CalEmpDelDias.EliminarDia(sEmpresa, iCodDeleg, objCalendar.SelectedDate(), objConexion);
             //Hay que calcular nuevamente las horas y volver a recargar los días.
-            CalcularHorasMes();
             objZalvovexButtonGenerar_Click(this.objZalvovexButtonGenerar, new EventArgs());
+            CalcularHorasMes();
         }        
 
         private void objZalvovexComboEditorAnio_TextChanged(object sender, EventArgs e)
@@ -986,14 +1025,14 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
         }
 
         /// <summary>
-        /// The panel is refreshed only when the day number changes. Picking the same day number in
-        /// another month does not reload it.
+        /// The panel is refreshed only when the selected date changes.
         /// </summary>
         private void objCalendar_CellChange(object sender, EventArgs e)
         {
             int iActiveDay = objCalendar.SelectedDate().Day;
-            if (iActiveDay != iDia)
+            if (objCalendar.SelectedDate().Date != dtFechaActiva)
             {
+                dtFechaActiva = objCalendar.SelectedDate().Date;
                 iDia = iActiveDay;
                 RefreshActiveDay();
             }
@@ -1017,7 +1056,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
 
         protected override bool F2()
         {
-            objZalvovexButtonAceptar_Click(objZalvovexButtonAceptar, new EventArgs());
+            if (objZalvovexButtonAceptar.Enabled)
+                objZalvovexButtonAceptar_Click(objZalvovexButtonAceptar, new EventArgs());
             return true;
         }
 
@@ -1755,7 +1795,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
             this.objZalvovexNumericEditorTotal.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.OfficeXP;
             this.objZalvovexNumericEditorTotal.Enabled = false;
             this.objZalvovexNumericEditorTotal.Location = new System.Drawing.Point(217, 141);
-            this.objZalvovexNumericEditorTotal.MaskInput = "+nn.nn";
+            this.objZalvovexNumericEditorTotal.MaskInput = "+nnn.nn";
             this.objZalvovexNumericEditorTotal.MaxValue = 800;
             this.objZalvovexNumericEditorTotal.MinValue = 0;
             this.objZalvovexNumericEditorTotal.ModificableDiseño = true;
