@@ -46,6 +46,10 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
 
         private int iDia = 1;
 
+        // The calendar opens on the 1st of the current month, as iDia does, so its first selection
+        // refreshes nothing before Generar has loaded the tables.
+        private System.DateTime objFechaActiva = new System.DateTime(System.DateTime.Today.Year, System.DateTime.Today.Month, 1);
+
         private double iHSabado = 0.0;
 
         private double iHDom = 0.0;
@@ -647,6 +651,10 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
                 }
                 else
                 {
+                    // The employee has no calendar yet, so no day rows of a previously loaded
+                    // employee may remain in use.
+                    objDataTableDiasTrabajador = CalTrabDias.SelectAnio(sEmpresa, iCodDeleg, iTrabajador, iAnio, objConexion);
+                    objCalendar.DiasTrabajador(objDataTableDiasTrabajador);
                     objConexion.beginTransaction();
                     try
                     {
@@ -674,14 +682,21 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
                         FormException objFormaExcepcion = new FormException(ex);
                         objFormaExcepcion.ShowDialog();
                     }
-                }
-            }
 
-            // Redraw, day refresh and enabling Aceptar run even when validation failed, using
-            // whatever year and month the fields last held.
-            objCalendar.Redibujar(iAnio, iMes, iDia);
-            RefreshActiveDay();
-            objZalvovexButtonAceptar.Enabled = true;
+                    // The form runs again for the new calendar, so its standards and total are
+                    // loaded too.
+                    if (CalTrabCab.ExisteCalendario(sEmpresa, iCodDeleg, iAnio, iTrabajador, objConexion))
+                    {
+                        objZalvovexButtonGenerar_Click_1(sender, e);
+                        return;
+                    }
+                }
+
+                // Redraw, day refresh and enabling Aceptar run only when validation passed.
+                objCalendar.Redibujar(iAnio, iMes, iDia);
+                RefreshActiveDay();
+                objZalvovexButtonAceptar.Enabled = true;
+            }
         }
 
         /// <summary>
@@ -1023,7 +1038,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
                 }
 
                 dbHoras = Convert.ToDouble(objZalvovexNumericEditorSab.Value);
-                if (dbHoras > iHSabado)
+                if (dbHoras != iHSabado)
                 {
                     ModificacionesDeMes(DayOfWeek.Saturday);
                     foreach (System.DateTime objDateTime in ListaFechasAModificar)
@@ -1036,7 +1051,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
                 }
 
                 dbHoras = Convert.ToDouble(objZalvovexNumericEditorDom.Value);
-                if (dbHoras > iHDom)
+                if (dbHoras != iHDom)
                 {
                     ModificacionesDeMes(DayOfWeek.Sunday);
                     foreach (System.DateTime objDateTime in ListaFechasAModificar)
@@ -1276,9 +1291,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
                 if (objDataTableDiasTrabajador.Rows.Count > 0)
                 {
                     DataRow[] objDataRows = objDataTableDiasTrabajador.Select("MES = '"
-                                                + iMes.ToString()
+                                                + iMes.ToString().PadLeft(2, '0')
                                                 + "' AND DIA = '"
-                                                + i.ToString() + "'");
+                                                + i.ToString().PadLeft(2, '0') + "'");
                     if (objDataRows.Length > 0)
                     {
                         dTotal += Convert.ToDouble(objDataRows[0]["JORNADA"]);
@@ -1291,9 +1306,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
                 if (!bExiste && objDataTableDiasFestivos.Rows.Count > 0)
                 {
                     DataRow[] objDataRows = objDataTableDiasFestivos.Select("MES = '"
-                                                + iMes.ToString()
+                                                + iMes.ToString().PadLeft(2, '0')
                                                 + "' AND DIA = '"
-                                                + i.ToString() + "'");
+                                                + i.ToString().PadLeft(2, '0') + "'");
                     if (objDataRows.Length > 0)
                     {
                         dTotal += Convert.ToDouble(objDataRows[0]["JORNADA"]);
@@ -1306,8 +1321,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
                 if (!bExiste && objDataTableDias.Rows.Count > 0)
                 {
                     DataRow[] objDataRows = objDataTableDias.Select("MES = '"
-                                                + iMes.ToString() + "' AND DIA = '"
-                                                + i.ToString() + "'");
+                                                + iMes.ToString().PadLeft(2, '0') + "' AND DIA = '"
+                                                + i.ToString().PadLeft(2, '0') + "'");
                     if (objDataRows.Length > 0)
                     {
                         dTotal += Convert.ToDouble(objDataRows[0]["JORNADA"]);
@@ -1444,8 +1459,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
         }
 
         /// <summary>
-        /// The day is refreshed only when the day number changes. Choosing the same day number in
-        /// another month does not reload the editor.
+        /// The day is refreshed whenever the selected date changes, including the same day number
+        /// in another month.
         /// </summary>
         private void objCalendar_CellChange(object sender, EventArgs e)
         {
@@ -1453,9 +1468,10 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
 
             // The iDia parameter shadows the field of the same name, so this.iDia is needed to
             // reach the stored day.
-            if (iDia != this.iDia)
+            if (iDia != this.iDia || objCalendar.SelectedDate().Date != objFechaActiva)
             {
                 this.iDia = iDia;
+                objFechaActiva = objCalendar.SelectedDate().Date;
 
                 RefreshActiveDay();
             }
@@ -1497,6 +1513,10 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
                         objConexion.commitTransaction();
                         objZalvovexButtonGenerar_Click_1(objZalvovexButtonGenerar, new System.EventArgs());
                     }
+                    else
+                    {
+                        objConexion.rollbackTransaction();
+                    }
                 }
                 catch (BrariTorException ex)
                 {
@@ -1531,7 +1551,10 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
 
         protected override bool F2()
         {
-            this.objZalvovexButtonAceptar_Click(objZalvovexButtonAceptar, new System.EventArgs());
+            if (objZalvovexButtonAceptar.Enabled)
+            {
+                this.objZalvovexButtonAceptar_Click(objZalvovexButtonAceptar, new System.EventArgs());
+            }
             return true;
         }
 
