@@ -13,6 +13,11 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
         /// </summary>
         private double[] iArrayDias;
 
+        /// <summary>
+        /// True when the last call to Grabar committed the parameters.
+        /// </summary>
+        private bool iGrabadoOk;
+
         public FormParamCalendario()
         {
             InitializeComponent();
@@ -71,6 +76,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
 
         private void Grabar()
         {
+            iGrabadoOk = false;
             iArrayDias = new double[7];
             // Value is turned to text and parsed back, so the parse follows the current culture;
             // an empty editor can make Value null and throw here, before the try block below.
@@ -104,11 +110,12 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
                         VelvoRia.SQLOrathor.Tablas.CalEmpParam.Update(idEmpresa, iArrayDias, conexionBBDD);
                     }
                     conexionBBDD.commitTransaction();
+                    iGrabadoOk = true;
                 }
                 catch (Exception ex)
                 {
                     // On any failure nothing is kept; the error is logged and shown, and the
-                    // caller is not told, so callers still go on as if the save worked.
+                    // caller is told only through iGrabadoOk.
                     conexionBBDD.rollbackTransaction();
                     BrariTor.Log.LogException(ex);
                     LogicaDeNegocio.LogicaNegocio.MensajeErrorEstandar(ex);
@@ -185,11 +192,12 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
         private void objZalvovexButtonAceptar_Click(object sender, EventArgs e)
         {
             // Validation also runs inside Grabar; here it keeps the success message from showing
-            // for an invalid code. A database error inside Grabar is shown too, and the success
-            // message still follows.
+            // for an invalid code. A database error inside Grabar is shown too, and then the
+            // success message is skipped.
             if (ComprobacionesErrorProvider())
             {
                 Grabar();
+                if (iGrabadoOk)
                 Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(this, Zalvovex.WinForms.Util.Regionalizar.traducirTexto("Los parametros del calendario se guardaron satisfactoriamente"),
                     Zalvovex.WinForms.Util.Regionalizar.traducirTexto(this.Text.ToLower()),
                     Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.OK,
