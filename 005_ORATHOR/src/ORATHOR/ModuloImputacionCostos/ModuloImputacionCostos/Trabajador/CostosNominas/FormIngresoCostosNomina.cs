@@ -296,6 +296,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Costo
             {
                 Log.LogException(exException);
                 ORATHOR.LogicaDeNegocio.LogicaNegocio.MensajeErrorEstandar(exException);
+                // A partly read file is discarded, so the caller gets a DataSet with no tables.
+                dsDatosXML.Reset();
             }
             finally
             {
@@ -527,6 +529,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Costo
             if (ComprobacionErrorProvider())
             {
                 dsDatosXML = this.dsInfoXML();
+                if (dsDatosXML.Tables.Count == 0) return;
                 //Comprobar empresa
                 if (Empresa.CIF(this.objZalvovexTextEditorEmpresa.Text.Trim(), BasedeDatos) == Convert.ToString(dsDatosXML.Tables["Liquidacion"].Rows[0]["CIF_Empresa"]).Trim())
                 {
