@@ -808,15 +808,20 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Costo
 				// before each worker and after each matched row, and the other fields are
 				// overwritten for each match.
 				GastoIngreso gi = new GastoIngreso();
+				HashSet<string> dnisProcesados = new HashSet<string>();
 				
 				foreach (var empleado in objContainerValidos)
 
 				{
 					gi.ValoresReales = new List<string>();
 
-					// A DNI that appears on k rows of the file is in objContainerValidos k times,
-					// and each of those entries matches all k rows here, so that worker yields k ×
-					// k groups of lines.
+					// A DNI that appears on k rows of the file is in objContainerValidos k times;
+					// only its first entry is used, and it matches all k rows here, so that worker
+					// yields k groups of lines.
+					if (!dnisProcesados.Add(empleado.Dni))
+					{
+						continue;
+					}
 					foreach (DataRow fila in dsDatosNomina.Tables[0].Rows)
 
 						{
