@@ -122,9 +122,10 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.FormG
         }
         protected override bool F2()
         {
-            // F2 runs the generation even when the Execute button is disabled; the click handler
+            // F2 runs the generation only when the Execute button is enabled; the click handler
             // checks the WinLab code itself.
-            zalvovexButtonAceptar_Click(zalvovexButtonEjecutar, new EventArgs());
+            if (zalvovexButtonEjecutar.Enabled)
+                zalvovexButtonAceptar_Click(zalvovexButtonEjecutar, new EventArgs());
             return false;
         }  
         #endregion
@@ -227,7 +228,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.FormG
             if (objZalvovexTextEditorRuta.Text.Trim().Length > 0)
             {
                 //El nombre del archivo sera WL + año + mes + .txt
-                string sNombre = "WL" + DateTime.Now.Year + DateTime.Now.Month + ".txt";
+                string sNombre = "WL" + dtFechaDesdeAux.Year + dtFechaDesdeAux.Month + ".txt";
                 //Obtengo el path completo del archivo
                 archivoCompleto = objZalvovexTextEditorRuta.Text.Trim() + @"\" + sNombre;
                 //Compruebo que el archivo no exista en el path seleccionado
@@ -353,7 +354,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.FormG
 
                                         string cs = "SELECT MAX (tra20) FROM ( SELECT tra20, IIf(baj10 Is Null or baj10 = '__/__/____',CDate('01/01/1000'), CDate([baj10])) as fecha  " +
                                             "FROM WK WHERE TRA1 = ? AND TRA9 = ? ) " +
-                                            "WHERE fecha = '01/01/1000' or fecha < Cdate(" + sFechaDesde.Trim() + ")";
+                                            "WHERE fecha = '01/01/1000' or fecha < Cdate('" + sFechaDesde.Trim() + "')";
                                         command.CommandText = cs;
                                         command.Parameters.AddWithValue("@TRA1", objZalvovexTextEditorPatronal.Text.Trim());
                                         command.Parameters.AddWithValue("@TRA9", DNI);
@@ -373,6 +374,11 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.FormG
                                     catch (Exception)
                                     {
                                         dSErrores.Rows.Add(new object[] { "Imposible conectarse a la bd " + RutaWinLab + "Producto.mdb" }); bError = true;
+                                    }
+                                    finally
+                                    {
+                                        command.Dispose();
+                                        MyConnection.Dispose();
                                     }
                                 }
                                 else
