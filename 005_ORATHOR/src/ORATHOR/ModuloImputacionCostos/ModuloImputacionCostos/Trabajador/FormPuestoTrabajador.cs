@@ -15,6 +15,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
     public class FormPuestoTrabajador : FormKey, IScreenId
     {
         private decimal[] dArrayValores;
+        private bool bGrabado;
         private System.ComponentModel.IContainer components;
         private WelriTor.ZalvovexGroupBox objZalvovexGroupBoxSeleccion;
         private WelriTor.ZalvovexTextEditor objZalvovexTextEditorCodigo;
@@ -78,8 +79,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
 
         /// <summary>
         /// This is the F2 shortcut. It returns true and sets DialogResult OK only when validation
-        /// passes and Grabar returns. An exception resets DialogResult to None, so the form stays
-        /// open.
+        /// passes and Grabar commits the save. An exception resets DialogResult to None, so the form
+        /// stays open.
         /// </summary>
         protected override bool F2()
         {
@@ -88,8 +89,11 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
                 if (ComprobacionesErrorProvider())
                 {
                     Grabar();
-                    this.DialogResult = DialogResult.OK;
-                    return true;
+                    if (bGrabado)
+                    {
+                        this.DialogResult = DialogResult.OK;
+                        return true;
+                    }
                 }
             }
             catch (Exception ex)
@@ -146,6 +150,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
 
         private void Grabar()
         {
+            bGrabado = false;
+
             // The 13 slots follow a fixed order that must match the column order read back in
             // Refrescar. Slots 0-3 are the company's hours, 4-7 the worker's hours, and 8-12 the
             // worker's allowances, other expenses and cost per kilometre. Reordering either side
@@ -193,11 +199,13 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
                         VelvoRia.SQLOrathor.Tablas.PueTra.Update(Codigo, Descripcion, BaseDatos, Unitario, dArrayValores, dbConexion);
                     }
                     dbConexion.commitTransaction();
+                    bGrabado = true;
                 }
                 catch (Exception ex)
                 {
                     // On failure the transaction is rolled back, and the error is logged and shown
-                    // here. It is not rethrown, so callers never see it.
+                    // here. It is not rethrown; callers check bGrabado to know whether the save
+                    // committed.
                     dbConexion.rollbackTransaction();
 
                     BrariTor.Log.LogException(ex);
@@ -448,17 +456,20 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
         private void objZalvovexButtonAceptar_Click(object sender, EventArgs e)
         {
             // This shows the same save message whether Grabar inserted or updated. Grabar handles
-            // its own errors, so the message is also shown after a rolled-back save.
+            // its own errors, so the message is shown only when the save committed.
             if (ComprobacionesErrorProvider())
             {
                 Grabar();
 
-                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(
-                        this,
-                        Regionalizar.traducirTexto("Los datos se guardaron satisfactoriamente"),
-                        Regionalizar.traducirTexto(this.Text.ToLower()),
-                        Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.Aceptar,
-                        Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Information);
+                if (bGrabado)
+                {
+                    Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show(
+                            this,
+                            Regionalizar.traducirTexto("Los datos se guardaron satisfactoriamente"),
+                            Regionalizar.traducirTexto(this.Text.ToLower()),
+                            Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.Aceptar,
+                            Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Information);
+                }
             }
         }
 
