@@ -783,6 +783,21 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
                                 objZalvovexGridSoloClassTelefonos.Confirmar();
                                 InitializeTabsSecundarios(System.Convert.ToInt64(this.objZalvovexNumericEditorCodigo.Value));
                                 ActualizarCamposExternos();                               
+                                bTrabajador = false;
+
+                                Zalvovex.BasesDatos.BBDD BbCo = BBDDOrathor.GetConexionPrincipal();
+                                try
+                                {
+                                    BbCo.beginTransaction();
+                                    Trabajad.UpdateTrabajadores(System.Convert.ToInt64(this.objZalvovexNumericEditorCodigo.Value), BbCo);
+                                    BbCo.commitTransaction();
+                                }
+                                catch (Exception ex)
+                                {
+                                    BbCo.rollbackTransaction();
+                                    FormException fe = new FormException(ex);
+                                    fe.ShowDialog();
+                                }
                             }
                         }
                         else
