@@ -108,7 +108,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
                     Byte[] pic = (Byte[])datos.Rows[0]["Fichero"];
                     System.IO.MemoryStream stream = new System.IO.MemoryStream(pic);
                     stream.Read(pic, 0, pic.Length);
+                    stream.Position = 0;
                     Image.FromStream(stream);
+                    stream.Position = 0;
                     objZalvovexUltraPictureBoxImagenPreliminar.Image = Image.FromStream(stream);
                     stream.Close();
                 }
