@@ -60,11 +60,15 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
             }
             // comprueba que la postal existe para resaltar
             Zalvovex.BasesDatos.BBDD objBBDD = BBDDOrathor.GetConexionPrincipal();
-            if (CPostale.Existe(Convert.ToInt32(objZalvovexNumericEditorPostal.Text), objBBDD))
+            if (!objZalvovexTextEditorPostal.Text.Equals("") && !CPostale.Existe(Convert.ToInt32(objZalvovexNumericEditorPostal.Text), objBBDD))
             {
              
                 objErrorProviderDatosPersonales.SetError(objZalvovexNumericEditorPostal, "La Población en códigos postales no existe. Cree el registro o deje en blanco");
                 objZalvovexNumericEditorPostal.Focus();
+            }
+            else
+            {
+                objErrorProviderDatosPersonales.SetError(objZalvovexNumericEditorPostal, "");
             }
             
         }
