@@ -289,7 +289,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
 		{
 			if(e.Cell != null)
 			{
-                if (e.Cell.Column.Key == "CentroCostoCod")
+                if (e.Cell.Column.Key == "CentroCosto")
                 {
                     // Only "OB" and "GP" open an allocation dialog. Any other text is left as
                     // typed.
@@ -304,9 +304,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
                                         // This overwrites the shared field that AfterExitEditMode
                                         // also uses for the active row.
                                         this.parteTrabajadorBCtl = (ParteTrabajadorBCtl)imputacionObraBoundForm.getSelectedObject();
-                                        // On OK the cell is replaced by the chosen line's
-                                        // cost-centre description. On cancel it keeps its text.
-                                        e.Cell.Value = parteTrabajadorBCtl.CentroCostoDes;
+                                        // On OK the description cell shows the chosen line's
+                                        // cost-centre description; the code cell keeps its value.
+                                        e.Cell.Row.Cells["CentroCostoDes"].Value = parteTrabajadorBCtl.CentroCostoDes;
                                     }
                                 }
                                 break;
@@ -318,7 +318,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
                                     if (imputacionTrabajadorBoundForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                     {
                                         this.parteTrabajadorBCtl = (ParteTrabajadorBCtl)imputacionTrabajadorBoundForm.getSelectedObject();
-                                        e.Cell.Value = parteTrabajadorBCtl.CentroCostoDes;
+                                        e.Cell.Row.Cells["CentroCostoDes"].Value = parteTrabajadorBCtl.CentroCostoDes;
                                     }
                                 }
                                     break;
