@@ -301,6 +301,7 @@ namespace ORATHOR.ModuloPresupuestosObra.CostoEstimadoAFinDeObraInforme
 		{
 			if (disposing)
 			{
+				DisposeCore();
 				if(components != null)
 				{
 					components.Dispose();
