@@ -177,6 +177,10 @@ namespace ORATHOR.ModuloPresupuestosObra.CostoEstimadoAFinDeObraInforme
 			objZalvovexTextEditorContratado.Text = objConfCostoEstimadoObraUnitarios.CostoContratado.ToString("N2");
 			objZalvovexTextEditorUltCompra.Text = objConfCostoEstimadoObraUnitarios.CostoUltimaCompra.ToString("N2");
 
+			// Editable values start from the stored ones, in a form that Guardar parses back.
+			objZalvovexTextEditorEstimado.Text = objConfCostoEstimadoObraUnitarios.CostoEstimado.ToString();
+			objZalvovexTextEditorComentario.Text = objConfCostoEstimadoObraUnitarios.Comentario;
+
 			ConfCostoEstimadoObra objConfCostoEstimadoObra = GetCore().readConfCostoEstimadoObra(objConfCostoEstimadoObraUnitarios.ObrCod, objConfCostoEstimadoObraUnitarios.IdVersion);
 			// If no version record exists, the header fields keep the values set in
 			// InitializeComponent.
