@@ -367,7 +367,7 @@ namespace ORATHOR.ModuloPresupuestosObra.CostoEstimadoAFinDeObraInforme
         /// </summary>
         private void objZalvovexOptionSetSeparador_ValueChanged(object sender, EventArgs e)
         {
-            if (objZalvovexOptionSetSeparador.CheckedIndex == 0)            
+            if (objZalvovexOptionSetSeparador.CheckedIndex == 1)            
             {
                 EstadoControles(true);
             }   else    {
@@ -377,7 +377,7 @@ namespace ORATHOR.ModuloPresupuestosObra.CostoEstimadoAFinDeObraInforme
 
         private void objZalvovexOptionSetSeparador_Click(object sender, EventArgs e)
         {
-            if (objZalvovexOptionSetSeparador.CheckedIndex == 0)
+            if (objZalvovexOptionSetSeparador.CheckedIndex == 1)
             {
                 EstadoControles(true);
             }
