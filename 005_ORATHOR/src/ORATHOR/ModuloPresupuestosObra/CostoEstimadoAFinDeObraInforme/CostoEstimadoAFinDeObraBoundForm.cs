@@ -917,6 +917,10 @@ namespace ORATHOR.ModuloPresupuestosObra.CostoEstimadoAFinDeObraInforme
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                DisposeCore();
+            }
             base.Dispose(disposing);
         }
 
