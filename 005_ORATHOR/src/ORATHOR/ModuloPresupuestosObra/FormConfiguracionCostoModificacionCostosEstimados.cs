@@ -756,7 +756,7 @@ namespace Orathor.ModuloPresupuestosObra
         /// </summary>
         private void objZalvovexOptionSetSeparador_ValueChanged(object sender, EventArgs e)
         {
-            if (objZalvovexOptionSetSeparador.CheckedIndex == 0)
+            if (objZalvovexOptionSetSeparador.CheckedIndex == 1)
                 Habilitar();
             else
                 Inhabilitar();
@@ -764,7 +764,7 @@ namespace Orathor.ModuloPresupuestosObra
 
         private void objZalvovexOptionSetSeparador_Click(object sender, EventArgs e)
         {
-            if (objZalvovexOptionSetSeparador.CheckedIndex == 0)
+            if (objZalvovexOptionSetSeparador.CheckedIndex == 1)
                 Habilitar();
             else
                 Inhabilitar();
