@@ -531,14 +531,14 @@ namespace ORATHOR.ModuloPresupuestosObra
             // Same colour as the legend swatch objZalvovexLabelColorImportesNeg (243, 146, 73). Change
             // both together.
             objAparienciaColorDias.BackColor = Color.FromArgb(243, 146, 73);
-            // Convert.ToDecimal returns 0 for null but throws on DBNull. A row with an empty
-            // ImporteHora or ImporteTotal therefore raises an exception here.
-            if (Convert.ToDecimal(e.Row.Cells["ImporteHora"].Value) < 0)
+            // Convert.ToDecimal returns 0 for null but throws on DBNull. An empty ImporteHora or
+            // ImporteTotal is therefore skipped and left uncoloured.
+            if (!(e.Row.Cells["ImporteHora"].Value is DBNull) && Convert.ToDecimal(e.Row.Cells["ImporteHora"].Value) < 0)
             {
                 objZalvovexGridBaseClassManoDeObra.setAparienciaCelda(e.Row.Cells["ImporteHora"], objAparienciaColorDias);
             }
 
-            if (Convert.ToDecimal(e.Row.Cells["ImporteTotal"].Value) < 0)
+            if (!(e.Row.Cells["ImporteTotal"].Value is DBNull) && Convert.ToDecimal(e.Row.Cells["ImporteTotal"].Value) < 0)
             {
                 objZalvovexGridBaseClassManoDeObra.setAparienciaCelda(e.Row.Cells["ImporteTotal"], objAparienciaColorDias);
             }
