@@ -567,7 +567,7 @@ namespace ORATHOR.ModuloPresupuestosObra
             Infragistics.Win.Appearance appImporteNegativo = new Infragistics.Win.Appearance();
             appImporteNegativo.BackColor = System.Drawing.Color.FromArgb(243, 146, 73);
 
-            if (e.Row.Cells["PrecioArt"].Value != null)
+            if (e.Row.Cells["PrecioArt"].Value != null && e.Row.Cells["PrecioArt"].Value != DBNull.Value)
             {
                 if (Convert.ToDecimal(e.Row.Cells["PrecioArt"].Value) < 0)
                 {
@@ -575,7 +575,7 @@ namespace ORATHOR.ModuloPresupuestosObra
                 }
             }
 
-            if (e.Row.Cells["Importe"].Value != null)
+            if (e.Row.Cells["Importe"].Value != null && e.Row.Cells["Importe"].Value != DBNull.Value)
             {
             if (Convert.ToDecimal(e.Row.Cells["Importe"].Value) < 0)
             {
