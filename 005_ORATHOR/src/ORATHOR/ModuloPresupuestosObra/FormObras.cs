@@ -2161,7 +2161,7 @@ namespace ORATHOR.ModuloPresupuestosObra
 				}
 				if (sNaturaleza.Trim().Equals(NAT_GASTOSGRALES))
 				{
-					dCostePrevisto += Obra.PeriodoProduccionGEN(sCodObra, dFHastaCRM, dFHastaMedicion,objBBDD);
+					dCostePrevisto = Obra.PeriodoProduccionGEN(sCodObra, dFHastaCRM, dFHastaMedicion,objBBDD);
 				}
 				objDataRowAux["Costo Previsto"] = dCostePrevisto;
 				if (sNaturaleza.Trim().Equals(NAT_MANO_OBRA))
