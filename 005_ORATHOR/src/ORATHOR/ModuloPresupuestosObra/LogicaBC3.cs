@@ -462,7 +462,7 @@ namespace ORATHOR.ModuloPresupuestosObra
 
 			// The file is read one byte at a time and each byte becomes one char, so bytes 0-255
 			// map straight to the same code points with no text decoding.
-			FileStream oFichero = new FileStream(sNombreFichero, FileMode.Open);
+			FileStream oFichero = new FileStream(sNombreFichero, FileMode.Open, FileAccess.Read);
 
             string sLecturaRegistro = "";
 
@@ -555,7 +555,8 @@ namespace ORATHOR.ModuloPresupuestosObra
                     }
                     catch
                     {
-                        Log.LogFormateado(new string[] { "Especificación inválida en la medición con código '" + sLecturaRegistroPierdeCabeza2[0] + "|" + sLecturaRegistroPierdeCabeza2[1] + "' ya que existe otra medición con dicho código" });
+                        Log.LogFormateado(new string[] { "Especificación inválida en la medición con código '" + sLecturaRegistro + "' ya que existe otra medición con dicho código" });
+                        sLecturaRegistro = "";
                     }
                 }
             }
@@ -810,12 +811,14 @@ namespace ORATHOR.ModuloPresupuestosObra
                         {
                             fPadre = true;
                             objDataRowCapitulo = objDataSetObra.Tables["Capitulos"].NewRow();
+                            DataRow objDataRowSubcapitulo = objDataRowCapitulo;
 
                             iNivelCapitulo++;
-                            // The subchapter fills the shared objDataRowCapitulo field. Its price
-                            // is read from that field right after it returns, and before the next
-                            // subchapter replaces it.
-                            CargarInformacionCapitulo(asDescompuestoFinal[0], sCod_Capitulo, iNivel_Descomposicion, dPrecioCapitulo, objDataRowCapitulo);
+                            // The subchapter row is kept locally and put back in the shared
+                            // objDataRowCapitulo field after it returns, so its price is read from
+                            // that field before the next subchapter replaces it.
+                            CargarInformacionCapitulo(asDescompuestoFinal[0], sCod_Capitulo, iNivel_Descomposicion, dPrecioCapitulo, objDataRowSubcapitulo);
+                            objDataRowCapitulo = objDataRowSubcapitulo;
 
                             if (objDataRowCapitulo["PrecioCapitulo"] != System.DBNull.Value)
                             {
@@ -1560,6 +1563,10 @@ namespace ORATHOR.ModuloPresupuestosObra
                 // running number starting at 1, and the level counters are not used.
                 return Convert.ToString(iContadorCapitulos++);
             }
+            if (iNivelCapitulo > 5)
+            {
+                throw new ZalvovexExceptionOld("El fichero no se puede leer porque hay una estructura de capítulos de más de 5 niveles");
+            }
             //Comprobamos no haber sobrepasado el número máximo de capítulos en un mismo nivel.
             aInfoNiveles[iNivelCapitulo - 1]++;
             // Each level is written as two digits, so a level can hold at most 99 chapters.
@@ -2132,6 +2139,7 @@ namespace ORATHOR.ModuloPresupuestosObra
             for (int i = 0; i < objArrayListPorcentajes.Count; i++)
             {
                 asPorcentaje = (string[])objArrayListPorcentajes[i];
+                objDataRowPorcentaje = null;
 
                 sCodUnitario = asPorcentaje[0];
                 sCodCapituloReal = asPorcentaje[1];
@@ -2190,6 +2198,11 @@ namespace ORATHOR.ModuloPresupuestosObra
 
                     //2. Obtenemos el filtro del porcentaje
                     string sCodFiltro = sCodUnitario.Split('%')[0];
+
+                    if (objDataRowPorcentaje == null)
+                    {
+                        continue;
+                    }
 
                     //a. Filtramos el array de los unitarios primeramente
 
@@ -2275,6 +2288,11 @@ namespace ORATHOR.ModuloPresupuestosObra
 
                     //2. Obtenemos el filtro del porcentaje
                     string sCodFiltro = sCodUnitario.Split('%')[0];
+
+                    if (objDataRowPorcentaje == null)
+                    {
+                        continue;
+                    }
 
                     //b. Filtramos el array de los descompuestos
                     ArrayList arrayFiltroDescompuestos = FiltrarRegistrosAfectadosPorPorcentaje((string)objDataRowPorcentaje["CodigoDescompuesto"],
