@@ -361,6 +361,11 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.AcopioNecesidades
                 TipoPresupuesto objTipoPresupuesto = this.getCore().readTipoPresupuesto(TipoPresupuestoCodigo);
                 tipoPresupuestoDescripcion = objTipoPresupuesto.Descripcion;
             }
+            else
+            {
+                TipoPresupuestoCodigo = string.Empty;
+                tipoPresupuestoDescripcion = string.Empty;
+            }
         }
 
         /// <summary>
@@ -379,6 +384,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.AcopioNecesidades
                     // the level number.
                     objAcopNeceContainer = this.getCore().readAcopNeceObra(objZalvovexTextEditorCodigo.Text, Convert.ToInt32(objZalvovexOptionSetNivel.Value), objZalvovexComboEditorNaturaleza.Value.ToString(), objZalvovexTextEditorCodigoPrespuesto.Text.Trim());
 
+                    ajusteManual.Clear();
                     // Columns are cleared before InitializeGrid rebuilds them with the precision
                     // of the newly chosen presupuesto.
                     objUltraGridManager.ClearColumns();
@@ -440,6 +446,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.AcopioNecesidades
 
                     getCore().writeAcopNeceObra(objAcopNeceContainer);
 
+                    ajusteManual.Clear();
                     //Obtenemos los datos grabados con los datos adicionales (capitulo, unidad de obra y unitario)
                     objAcopNeceContainer = this.getCore().readAcopNeceObra(objZalvovexTextEditorCodigo.Text, Convert.ToInt32(objZalvovexOptionSetNivel.Value), objZalvovexComboEditorNaturaleza.Value.ToString(), objZalvovexTextEditorCodigoPrespuesto.Text.Trim());
 
