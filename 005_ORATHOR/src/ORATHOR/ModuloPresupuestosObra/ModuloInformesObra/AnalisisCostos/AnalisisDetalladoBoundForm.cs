@@ -832,6 +832,8 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.AnalisisCostos
             // at zero rows and the lower grids are hidden below.
             BusinessContainer<NodoAnalisisGlobal> objContenedorReal = getCore().createContainer<NodoAnalisisGlobal>();
             BusinessContainer<NodoAnalisisDetallado> objContenedorPrevis = getCore().createContainer<NodoAnalisisDetallado>();
+            if (e.Row.IsGroupByRow)
+                return;
             this.objNodoSeleccionado = (NodoAnalisisDetallado)e.Row.ListObject;
 
             Animacion objAnima = new Animacion(ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal().GetObjetoAnimacionActivo());
@@ -1047,6 +1049,10 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.AnalisisCostos
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                releaseCore();
             }
             base.Dispose(disposing);
         }
