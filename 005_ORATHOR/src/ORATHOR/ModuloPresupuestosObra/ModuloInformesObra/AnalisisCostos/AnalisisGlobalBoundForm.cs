@@ -558,6 +558,10 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.AnalisisCostos
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                releaseCore();
+            }
             base.Dispose(disposing);
         }
 
