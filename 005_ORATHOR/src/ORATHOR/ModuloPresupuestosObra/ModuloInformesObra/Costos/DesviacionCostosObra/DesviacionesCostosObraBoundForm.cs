@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -598,11 +599,12 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.Costos.DesviacionCos
             objDataDataViewOrdenado.Sort = "NumeroPartida";
             DataTable objDataSetOrdenado = objDataTable.Clone();
             DataRow objDataRowBlank = null;
+            List<DataRow> objDataRowsBlank = new List<DataRow>();
             foreach (DataRowView filaDatos in objDataDataViewOrdenado)
             {
                 DataRow objDataRow = objDataSetOrdenado.NewRow();
                 // Index 1 is the NumeroPartida column. Rows with an empty NumeroPartida are held
-                // back rather than copied in place, and only the last one found is kept.
+                // back rather than copied in place, and all of them are kept in their order.
                 if (!filaDatos[1].ToString().Equals(string.Empty))
                 {
                     foreach (DataColumn objDataColumn in objDataTable.Columns)
@@ -614,14 +616,15 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.Costos.DesviacionCos
                     objDataRowBlank = objDataSetOrdenado.NewRow();
                     foreach (DataColumn objDataColumn in objDataTable.Columns)
                         objDataRowBlank[objDataColumn.Caption.ToString()] = filaDatos[objDataColumn.Caption.ToString()];
+                    objDataRowsBlank.Add(objDataRowBlank);
                 }
                 if (objDataRow != null)
                     objDataSetOrdenado.Rows.Add(objDataRow);
             }
-            // The held-back row is added after all numbered rows, so it always prints last. For
+            // The held-back rows are added after all numbered rows, so they always print last. For
             // example, with rows "", "01" and "02", the copy order is "01", "02", "".
-            if (objDataRowBlank != null)
-                objDataSetOrdenado.Rows.Add(objDataRowBlank);
+            foreach (DataRow objDataRowPendiente in objDataRowsBlank)
+                objDataSetOrdenado.Rows.Add(objDataRowPendiente);
             // The report receives a data set with a single table, already in order.
             objDataSet.Tables.Add(objDataSetOrdenado);
 
