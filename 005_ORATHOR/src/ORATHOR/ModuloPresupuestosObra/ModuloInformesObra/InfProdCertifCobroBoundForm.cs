@@ -608,6 +608,10 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra
 			{
 				components.Dispose();
 			}
+			if (disposing)
+			{
+				releaseCore();
+			}
 			base.Dispose(disposing);
 		}
 
