@@ -309,7 +309,7 @@ namespace Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Medic
         {
             try
             {
-                // The new line number is one above the highest line that is not still being added.
+                // The new line number is one above the highest line, including lines still being added.
                 int interlinea = this.getMaximoNumLinea();
                 HojaFinalCertificacion objHojaFinal = getCore().createHojaFinalCertificacion();
                 objHojaFinal.Obra = this.sObra;
@@ -380,10 +380,9 @@ namespace Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Medic
             int max = 0;
             foreach (HojaFinalCertificacion hoja in this.objContainer)
             {
-                // Only rows not in the Adding state count. While a new row is still being added,
-                // the next call returns the same maximum, so a second new line gets the same
-                // number.
-                max = hoja.Linea > max && ((hoja.PersistenceState != PersistenceStateEnum.Adding) ? true : false) ? hoja.Linea : max;
+                // Every row counts, including rows still being added, so each new line gets a
+                // number of its own.
+                max = hoja.Linea > max ? hoja.Linea : max;
             }
             return max;
         }
@@ -402,9 +401,8 @@ namespace Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Medic
                 for (int i = 2; i <= objContainer.Count; i++)
                 {
                     HojaFinalCertificacion hoja = objContainer[i - 1];
-                    // Rows still in the Adding state are left out both here and in
-                    // getMaximoNumLinea, so a line being typed is neither calculated nor counted
-                    // as existing.
+                    // Rows still in the Adding state are left out here, so a line being typed
+                    // is not calculated.
                     if (hoja.PersistenceState != PersistenceStateEnum.Adding)
                     {
                         // A line whose Linea1 has no known total is skipped entirely and keeps its
@@ -440,7 +438,7 @@ namespace Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Medic
                                         hoja.Total = 0;
                                     break;
                                 case OPERACION_COCIENTE:
-                                    if (this.diccTotales.ContainsKey(Convert.ToInt32(hoja.Linea2)))
+                                    if (this.diccTotales.ContainsKey(Convert.ToInt32(hoja.Linea2)) && this.diccTotales[Convert.ToInt32(hoja.Linea2)] != 0)
                                         hoja.Total = Math.Round(this.diccTotales[Convert.ToInt32(hoja.Linea1)] / this.diccTotales[Convert.ToInt32(hoja.Linea2)], iPresicion);
                                     else
                                         hoja.Total = 0;
@@ -499,7 +497,9 @@ namespace Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Medic
                     else
                     {
                         this.errorProvider.SetError(this.objZalvovexNumericEditor_linea, "Línea inexistente.");
-                        this.bLineaOK = true;
+                        // Line 0 is a sheet with no base line yet (a new certification), which
+                        // still saves; any other missing line blocks saving.
+                        this.bLineaOK = linea == 0;
                     }
                 }
             }
