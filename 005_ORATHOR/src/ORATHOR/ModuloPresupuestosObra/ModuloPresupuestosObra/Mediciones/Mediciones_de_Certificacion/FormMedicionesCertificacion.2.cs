@@ -695,7 +695,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Medic
 
                                     if (objLineas.Count == 0)
                                     {
-                                        getCore().insertarLineaMedicionCertificacion(objMedicion.Obra, objMedicion.Presupuesto, objMedicion.Codigo, objMedicion.Linea, objMedicion.MedidasProducidas);
+                                        getCore().insertarLineaMedicionCertificacion(objMedicion.Obra, objMedicion.Presupuesto, objMedicion.Codigo, objMedicion.Linea, dValorNuevo);
                                         // Only one line exists after this insert, so the last line
                                         // counter is reset to 1.
                                         objMedicion.UltimaLinea = 1;
