@@ -426,10 +426,10 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Medic
                             {
                                 if (objFormSearch.getSeleccionMedicionProducion())
                                 {
-                                    dateTimeProd = DateTime.Parse(objFormSearch.getSelection()[6]);
-                                    // The same production date is passed twice here. The
-                                    // later-certification call passes two different dates.
-                                    this.getCore().writeMedicionesCertificacionByProduccion(objFormSearch.getSelection()[0], objFormSearch.getSelection()[1], iCodigoCertif, dateTimeProd, dateTimeProd);
+                                    dateTimeProd = DateTime.Parse(objFormSearch.getSelection()[4]);
+                                    // The production date [6] and the certification date [4] are
+                                    // passed, as in the later-certification call.
+                                    this.getCore().writeMedicionesCertificacionByProduccion(objFormSearch.getSelection()[0], objFormSearch.getSelection()[1], iCodigoCertif, DateTime.Parse(objFormSearch.getSelection()[6]), dateTimeProd);
                                     this.getCore().writePrimeraHojaFinalCertificacion(objFormSearch.getSelection()[0], objFormSearch.getSelection()[1], iCodigoCertif);
                                 }
                                 else
@@ -443,10 +443,10 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Medic
                             {
                                 // For a later certification on matching budgets, both the
                                 // production date [6] and the certification date [4] are passed.
-                                // This branch leaves dateTimeProd at the production date, and that
-                                // is the date CargarDatosPresupuesto receives below.
-                                dateTimeProd = DateTime.Parse(objFormSearch.getSelection()[6]);
-                                this.getCore().writeMedicionesCertificacionByProduccion(objFormSearch.getSelection()[0], objFormSearch.getSelection()[1], iCodigoCertif, dateTimeProd, DateTime.Parse(objFormSearch.getSelection()[4]));
+                                // This branch leaves dateTimeProd at the certification date, and
+                                // that is the date CargarDatosPresupuesto receives below.
+                                dateTimeProd = DateTime.Parse(objFormSearch.getSelection()[4]);
+                                this.getCore().writeMedicionesCertificacionByProduccion(objFormSearch.getSelection()[0], objFormSearch.getSelection()[1], iCodigoCertif, DateTime.Parse(objFormSearch.getSelection()[6]), dateTimeProd);
                                 this.getCore().writeNuevaHojaFinalCertificacion(objFormSearch.getSelection()[0], objFormSearch.getSelection()[1], iCodigoCertif);
                             }
                         }
