@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -356,8 +357,22 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Medic
                 }
                 else
                 {
-                    objLineaContainer.RemoveAt(indexEliminado);
-
+                    List<LineaMedicionCertificacion> lstEliminar = new List<LineaMedicionCertificacion>();
+                    foreach (UltraGridRow objRowSel in objshmGridLineasCertificadas.Selected.Rows)
+                    {
+                        lstEliminar.Add((LineaMedicionCertificacion)objRowSel.ListObject);
+                    }
+                    if (lstEliminar.Count > 1)
+                    {
+                        foreach (LineaMedicionCertificacion objLineaEliminar in lstEliminar)
+                        {
+                            objLineaContainer.Remove(objLineaEliminar);
+                        }
+                    }
+                    else
+                    {
+                        objLineaContainer.RemoveAt(indexEliminado);
+                    }
                 }
                 // The grid is rebuilt and both totals are recalculated, then F2 saves immediately,
                 // so deletions are persisted without a confirm step.
