@@ -406,6 +406,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos.Des
                 }
 
                 this.objZalvovexGridSoloClass.RefrescarGrid();
+                this.GetCalcularCantidad();
             }
 
             /// <summary>
@@ -465,15 +466,14 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos.Des
 
             /// <summary>
             /// Returns None when everything is already saved, and callers treat that like No.
-            /// Otherwise it asks Yes/No/Cancel and also stores the answer in the form's
-            /// DialogResult.
+            /// Otherwise it asks Yes/No/Cancel and returns the answer.
             /// </summary>
             private DialogResult VerificarSiHayCambios(System.ComponentModel.CancelEventArgs e)
             {
                 if (!objZalvovexGridSoloClass.IsDatosGuardadosEnBaseDatos())
                 {
-                    this.DialogResult = ZalvovexMessageBox.Show(this, Regionalizar.traducirTexto("¿desea guardar los cambios?"), Regionalizar.traducirTexto(this.Text.ToLower()), ZalvovexMessageBox.ZalvovexButtons.YesNoCancel, ZalvovexMessageBox.ZalvovexIcon.Question);
-                    return this.DialogResult;
+                    DialogResult respuesta = ZalvovexMessageBox.Show(this, Regionalizar.traducirTexto("¿desea guardar los cambios?"), Regionalizar.traducirTexto(this.Text.ToLower()), ZalvovexMessageBox.ZalvovexButtons.YesNoCancel, ZalvovexMessageBox.ZalvovexIcon.Question);
+                    return respuesta;
                 }
                 return DialogResult.None;
             }
@@ -650,6 +650,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos.Des
 				else if(re==DialogResult.No || re==DialogResult.None)
 				{
                     this.objZalvovexGridSoloClass.RefrescarGrid();
+                    this.GetCalcularCantidad();
                     this.objErrorProviderGrid.SetError(this.objZalvovexWinGrid_DesgloseUnidadesDescompuestos, "");
 				}
 			}
