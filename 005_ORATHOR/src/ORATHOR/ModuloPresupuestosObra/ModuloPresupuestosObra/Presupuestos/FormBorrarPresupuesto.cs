@@ -250,7 +250,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
 		{
 			string strCodigoObra;
 			string strCodigoPresupuesto;
-			if ((ZalvovexMessageBox.Show(Regionalizar.traducirTexto("¿está seguro de que desea borrar el presupuesto seleccionado?"), Regionalizar.traducirTexto("confirmar borrado"), ZalvovexMessageBox.ZalvovexButtons.YesNo, ZalvovexMessageBox.ZalvovexIcon.Question) == System.Windows.Forms.DialogResult.OK))
+			if ((ZalvovexMessageBox.Show(Regionalizar.traducirTexto("¿está seguro de que desea borrar el presupuesto seleccionado?"), Regionalizar.traducirTexto("confirmar borrado"), ZalvovexMessageBox.ZalvovexButtons.YesNo, ZalvovexMessageBox.ZalvovexIcon.Question) == System.Windows.Forms.DialogResult.Yes))
 			{
 				// Both checks run before the transaction opens, so a refusal returns without
 				// touching the database. They use the text box values as typed, untrimmed.
