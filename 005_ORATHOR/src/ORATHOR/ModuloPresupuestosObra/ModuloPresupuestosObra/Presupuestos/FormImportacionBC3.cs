@@ -49,6 +49,8 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
         private bool bConfirmadoLogin;
         private LogicaBC3 objLogicaBC3;
 		private Thread objThread;
+        private String sFicheroHilo;
+        private int iTipoPresuHilo;
         private ZalvovexButton objZalvovexButtonCancelar;
         private ZalvovexPanel zalvovexPanel1;
 		private ZalvovexButton objhmButtonBuscarBDD;
@@ -1032,6 +1034,8 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
 						// restores both buttons.
 						objZalvovexButtonCancelar.Enabled = true;
 						objZalvovexButtonAceptar.Enabled = false;
+						sFicheroHilo = objZalvovexTextEditorFichero.Text;
+						iTipoPresuHilo = objZalvovexOptionSetTipoPresu.CheckedIndex;
 						objThread = new System.Threading.Thread(new System.Threading.ThreadStart(LanzarProcesoPresupuesto));
 						objThread.Start();
 					}
@@ -1069,12 +1073,15 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
 					this.bConfirmadoLogin = true;
                     // Only an existing database requires authorisation before it is replaced.
                     if (BasesDat.Existe(codBBDD, objConexion)) {
+				        this.bConfirmadoLogin = false;
 				        ORATHOR.Comunicacion.MenuPrincipal.getFormIntroducirUsuarioLog(codBBDD, "BC3BD", this.Name, objConexion).ShowDialog();
 					}
 					if (this.bConfirmadoLogin) {
 					    VelvoRia.SQLOrathor.EstructuraLogica.BasesDatos.DestruirBDD(codBBDD, objConexion);
 						objZalvovexButtonCancelar.Enabled = true;
 						objZalvovexButtonAceptar.Enabled = false;
+						sFicheroHilo = objZalvovexTextEditorFichero.Text;
+						iTipoPresuHilo = objZalvovexOptionSetTipoPresu.CheckedIndex;
 						objThread = new System.Threading.Thread(new System.Threading.ThreadStart(LanzarProcesoBBDD));
 						objThread.Start();
 					}
@@ -1103,13 +1110,13 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
 			try {
                 objAnimacion.IniciarAnimacion();
                 DataSet dsObras = new DataSet();
-                dsObras = objLogicaBC3.LeerFichero(objZalvovexTextEditorFichero.Text);
+                dsObras = objLogicaBC3.LeerFichero(sFicheroHilo);
                 // Index 0 is cost ('C') and 1 is sale ('V'), following the order the options are
                 // added in InicializarForm.
-                if (objZalvovexOptionSetTipoPresu.CheckedIndex == 0) {
+                if (iTipoPresuHilo == 0) {
                     objLogicaBC3.EscrituraBC3Presupuestos(dsObras, 'C');
                 }
-                else if (objZalvovexOptionSetTipoPresu.CheckedIndex == 1) {
+                else if (iTipoPresuHilo == 1) {
                     objLogicaBC3.EscrituraBC3Presupuestos(dsObras, 'V');
                 }
 
@@ -1136,8 +1143,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
 				objAnimacion.DetenerAnimacion();
                 ZalvovexMessageBox.Show("Error en fichero BC3\r\n" + ex.Message, Convert.ToString(ex.GetType()));
             } finally {
-                objZalvovexButtonCancelar.Enabled = false;
-				objZalvovexButtonAceptar.Enabled = true;
+                if (this.IsHandleCreated) this.BeginInvoke(new MethodInvoker(RestaurarBotones));
             }
 
         }
@@ -1153,11 +1159,11 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
             try {
                 objAnimacion.IniciarAnimacion();
                 DataSet dsObras = new DataSet();
-                dsObras = objLogicaBC3.LeerFichero(objZalvovexTextEditorFichero.Text);
-                if (objZalvovexOptionSetTipoPresu.CheckedIndex == 0) {
+                dsObras = objLogicaBC3.LeerFichero(sFicheroHilo);
+                if (iTipoPresuHilo == 0) {
                     objLogicaBC3.EscrituraBC3BDD(dsObras, 'C');
                 }
-                else if (objZalvovexOptionSetTipoPresu.CheckedIndex == 1) {
+                else if (iTipoPresuHilo == 1) {
                     objLogicaBC3.EscrituraBC3BDD(dsObras, 'V');
                 }
                 objConexion.commitTransaction();
@@ -1179,8 +1185,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
                 ZalvovexMessageBox.Show("Error en fichero BC3\r\n" + ex.Message, Convert.ToString(ex.GetType()));
             } finally {
 				objAnimacion.DetenerAnimacion();
-                objZalvovexButtonCancelar.Enabled = false;
-				objZalvovexButtonAceptar.Enabled = true;
+                if (this.IsHandleCreated) this.BeginInvoke(new MethodInvoker(RestaurarBotones));
 			}
         }
 		 
@@ -1191,6 +1196,11 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos
 			if ((objThread != null) && objThread.IsAlive) {
 				objThread.Abort();
 			}
+        }
+
+        private void RestaurarBotones() {
+            objZalvovexButtonCancelar.Enabled = false;
+            objZalvovexButtonAceptar.Enabled = true;
         }
 		#endregion
 
