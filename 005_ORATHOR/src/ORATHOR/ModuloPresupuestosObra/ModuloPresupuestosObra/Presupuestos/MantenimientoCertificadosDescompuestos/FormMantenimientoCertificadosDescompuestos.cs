@@ -293,7 +293,8 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos.Man
 			objZalvovexTextEditorDescripcionDescompuesto.Text = MDesCom.DescripcionDescompuesto(sCodigoBDDPrecios, sCodigoDescompuesto, objConexionPrincipal);
 
 			DataSet objDataSet = new DataSet();
-			string SQLCertificados = "SELECT Codigo, MaeUniBDat, MaeDesCod, Descripcio FROM G12CertD";
+			string SQLCertificados = "SELECT Codigo, MaeUniBDat, MaeDesCod, Descripcio FROM G12CertD WHERE" +
+				objConexionPrincipal.SQL.TratarCadena("MaeUniBDat", sCodigoBDDPrecios) + "AND" + objConexionPrincipal.SQL.TratarCadena("MaeDesCod", sCodigoDescompuesto);
 			objZalvovexGridSoloClass = new ZalvovexGridSoloClass(ref objZalvovexWinGridCertificados, SQLCertificados, ref objDataSet,
 				false, objConexionPrincipal, new string[] { "G12CertD" });
 			objZalvovexGridSoloClass.inicializarEventos();
