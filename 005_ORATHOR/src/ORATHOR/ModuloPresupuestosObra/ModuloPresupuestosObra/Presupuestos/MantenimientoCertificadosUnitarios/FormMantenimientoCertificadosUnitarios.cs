@@ -331,7 +331,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos.Man
 			this.objZalvovexTextEditorDescripcionUnitario.Text = VelvoRia.SQLOrathor.Tablas.Munitari.DescripcionUnitario(sCodigoBDDPrecios, sCodigoUnitario, objBBDD);
 
 			objDataSet = new DataSet();
-			sSQL = "SELECT Codigo, MaeUniBDat, MaeUniCod, Descripcio FROM G7CertU";
+			sSQL = "SELECT Codigo, MaeUniBDat, MaeUniCod, Descripcio FROM G7CertU WHERE" + objBBDD.SQL.TratarCadena("MaeUniBDat", sCodigoBDDPrecios) + "AND" + objBBDD.SQL.TratarCadena("MaeUniCod", sCodigoUnitario);
 			objZalvovexGridSoloClass = new ZalvovexGridSoloClass(ref objZalvovexWinGridCertificados, sSQL, ref objDataSet, false, objBBDD, new string[] { "G7CertU" });
 			objZalvovexGridSoloClass.inicializarEventos();
 			// The column keys must match the column names in the SELECT above, and "Descripcio"
