@@ -903,17 +903,30 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedore
         /// </summary>
         private void objZalvovexTextEditorCodigoCapitulo_Leave(object sender, EventArgs e)
         {
-            if (!objZalvovexTextEditorCodigoCapitulo.Text.Trim().Equals(""))
+            try
             {
-                objZalvovexTextEditorDescripcionCapitulo.Text = VelvoRia.SQLOrathor.Tablas.Capitulo.Descripcion(objZalvovexTextEditorCodigoObra.Text.Trim(), objZalvovexTextEditorCodigoCapitulo.Text.Trim(), Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objErrorProviderCodigoElemento.SetError(objZalvovexComboEditorElementos, "");
-                objZalvovexComboEditorElementos.Items.Clear();
-                VelvoRia.LogicaNegocio.Combos.CargarComboElementos(objZalvovexComboEditorElementos, objZalvovexTextEditorCodigoObra.Text.Trim(), objZalvovexTextEditorCodigoCapitulo.Text.Trim(), Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objZalvovexComboEditorElementos.SelectedIndex = 0;
+                if (!objZalvovexTextEditorCodigoCapitulo.Text.Trim().Equals(""))
+                {
+                    objZalvovexTextEditorDescripcionCapitulo.Text = VelvoRia.SQLOrathor.Tablas.Capitulo.Descripcion(objZalvovexTextEditorCodigoObra.Text.Trim(), objZalvovexTextEditorCodigoCapitulo.Text.Trim(), Comunicacion.BBDDOrathor.GetConexionPrincipal());
+                    objErrorProviderCodigoElemento.SetError(objZalvovexComboEditorElementos, "");
+                    objZalvovexComboEditorElementos.Items.Clear();
+                    VelvoRia.LogicaNegocio.Combos.CargarComboElementos(objZalvovexComboEditorElementos, objZalvovexTextEditorCodigoObra.Text.Trim(), objZalvovexTextEditorCodigoCapitulo.Text.Trim(), Comunicacion.BBDDOrathor.GetConexionPrincipal());
+                    objZalvovexComboEditorElementos.SelectedIndex = 0;
+                }
+                else
+                {
+                    objZalvovexTextEditorDescripcionCapitulo.Text = "";
+                }
             }
-            else
+            catch (BrariTorException generalexception)
             {
-                objZalvovexTextEditorDescripcionCapitulo.Text = "";
+                Log.LogException(generalexception);
+                LogicaDeNegocio.LogicaNegocio.MensajeErrorEstandar(generalexception);
+            }
+            catch (Exception ex)
+            {
+                Log.LogException(ex);
+                LogicaDeNegocio.LogicaNegocio.MensajeErrorEstandar(ex);
             }
         }
         /// <summary>
