@@ -205,10 +205,16 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedore
 			// proposal for the row, so its cells are not shaded.
 			if(this.textBoxPopuestEmp1.Text != null && !this.textBoxPopuestEmp1.Text.Equals(String.Empty) && !this.textBoxPopuestEmp1.Text.StartsWith("0"))
 			{
-				// The colour is only ever set, never cleared, in this handler.
+				// The colour is set here and cleared in the else branch when there is no proposal.
 				this.textBoxPrecioEmp1.BackColor = System.Drawing.Color.LightYellow;
 				this.textBoxDtoEmp1.BackColor = System.Drawing.Color.LightYellow;
 				this.textBoxImporteEmp1.BackColor = System.Drawing.Color.LightYellow;
+			}
+			else
+			{
+				this.textBoxPrecioEmp1.BackColor = System.Drawing.Color.Transparent;
+				this.textBoxDtoEmp1.BackColor = System.Drawing.Color.Transparent;
+				this.textBoxImporteEmp1.BackColor = System.Drawing.Color.Transparent;
 			}
 			if(this.textBoxPropuestEmp2.Text != null && !this.textBoxPropuestEmp2.Text.Equals(String.Empty) && !this.textBoxPropuestEmp2.Text.StartsWith("0"))
 			{
@@ -216,17 +222,35 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedore
 				this.textBoxDtoEmp2.BackColor = System.Drawing.Color.LightYellow;
 				this.textBoxImporteEmp2.BackColor = System.Drawing.Color.LightYellow;
 			}
+			else
+			{
+				this.textBoxPrecioEmp2.BackColor = System.Drawing.Color.Transparent;
+				this.textBoxDtoEmp2.BackColor = System.Drawing.Color.Transparent;
+				this.textBoxImporteEmp2.BackColor = System.Drawing.Color.Transparent;
+			}
 			if(this.textBoxPropuestEmp3.Text != null && !this.textBoxPropuestEmp3.Text.Equals(String.Empty) && !this.textBoxPropuestEmp3.Text.StartsWith("0"))
 			{
 				this.textBoxPrecioEmp3.BackColor = System.Drawing.Color.LightYellow;
 				this.textBoxDtoEmp3.BackColor = System.Drawing.Color.LightYellow;
 				this.textBoxImporteEmp3.BackColor = System.Drawing.Color.LightYellow;
 			}
+			else
+			{
+				this.textBoxPrecioEmp3.BackColor = System.Drawing.Color.Transparent;
+				this.textBoxDtoEmp3.BackColor = System.Drawing.Color.Transparent;
+				this.textBoxImporteEmp3.BackColor = System.Drawing.Color.Transparent;
+			}
 			if(this.textBoxPropuestEmp4.Text != null && !this.textBoxPropuestEmp4.Text.Equals(String.Empty) && !this.textBoxPropuestEmp4.Text.StartsWith("0"))
 			{
 				this.textBoxPrecioEmp4.BackColor = System.Drawing.Color.LightYellow;
 				this.textBoxDtoEmp4.BackColor = System.Drawing.Color.LightYellow;
 				this.textBoxImporteEmp4.BackColor = System.Drawing.Color.LightYellow;
+			}
+			else
+			{
+				this.textBoxPrecioEmp4.BackColor = System.Drawing.Color.Transparent;
+				this.textBoxDtoEmp4.BackColor = System.Drawing.Color.Transparent;
+				this.textBoxImporteEmp4.BackColor = System.Drawing.Color.Transparent;
 			}
             // Blank and single-space values are skipped, because Decimal.Parse throws on them. Any
             // other text must parse under the current culture, or the report run throws.
@@ -546,6 +570,10 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedore
             this.impEmp3 = 0;
             this.impEmp4 = 0;
             this.totalSE = 0;
+            this.retEmp1 = 0;
+            this.retEmp2 = 0;
+            this.retEmp3 = 0;
+            this.retEmp4 = 0;
         }
 
         /// <summary>
