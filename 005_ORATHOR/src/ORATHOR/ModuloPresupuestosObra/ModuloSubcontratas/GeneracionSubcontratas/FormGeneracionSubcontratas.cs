@@ -1056,6 +1056,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.GeneracionSubcontrat
 					Infragistics.Win.Appearance objAparienciaDescSubcontratadoIndividu=VelvoRia.LogicaNegocio.Apariencias.DescompuestoSubcontratadoIndividualmente();
 
 					objZalvovexGridBaseClass.RefrescarGrid(objDataSetDescompuestos);
+					sCodObra = sCodigoObra.Trim();
 
 					// Tables[0] is the supplier band. Generar is enabled only when it has rows.
 					if (objDataSetDescompuestos.Tables[0].Rows.Count>0)
@@ -1159,7 +1160,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.GeneracionSubcontrat
 			// file is named "Contratos Subcontratas1", the second "Contratos Subcontratas2", and
 			// so on within one run.
 			long iContadorDocumentos = 0;
-			sCodObra = this.objZalvovexTextEditorCodigoObra.Text.Trim();
+			string sCodObraPantalla = this.objZalvovexTextEditorCodigoObra.Text.Trim();
 
 
 			VelvoRia.LogicaNegocio.Enumerados.EstadoSubcontrata eEstadoSubcontrata
@@ -1167,9 +1168,15 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.GeneracionSubcontrat
 
 			Zalvovex.BasesDatos.BBDD objBBDD=Comunicacion.BBDDOrathor.GetConexionPrincipal();
 			// ComprobarDatosGrid returns true when it finds errors, so generation goes ahead only
-			// on false. Obra and plantilla are not re-checked here; they pass
-			// DatosIntroducidosCorrectos only when the grid is refreshed.
-			if (!this.ComprobarDatosGrid())
+			// on false. Obra and plantilla are checked again, and the obra on screen must be the
+			// one whose rows were loaded.
+			bool bDatosCorrectos = DatosIntroducidosCorrectos();
+			if (bDatosCorrectos && sCodObraPantalla!=sCodObra)
+			{
+				objErrorProviderObra.SetError(objZalvovexTextEditorCodigoObra,Regionalizar.traducirTexto("debe refrescar la obra seleccionada"));
+				bDatosCorrectos=false;
+			}
+			if (bDatosCorrectos && !this.ComprobarDatosGrid())
 			{
 				// Everything up to the commit shares one transaction, so an exception for any
 				// supplier undoes the records of every supplier handled so far.
@@ -1187,6 +1194,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.GeneracionSubcontrat
 						if (System.Convert.ToInt32(filaProv.Cells["CheckSubcontratar"].Value)==1)
 						{
 							iCodProveedor=System.Convert.ToInt64(filaProv.Cells["PrRCod"].Value);
+							iCodSubcontrata=0;
 							//Recorremos todas las filas child-parent del grid
 							foreach (UltraGridRow filaCap in filaProv.ChildBands[0].Rows)
 							{
@@ -1233,7 +1241,10 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.GeneracionSubcontrat
 								}
 							}
 							//Generamos el documento
-							GenerarDocumento(iCodSubcontrata, ++iContadorDocumentos, sCodObra, iCodProveedor, eEstadoSubcontrata, objBBDD);                           
+							if (aProveedores.Contains(iCodProveedor))
+							{
+								GenerarDocumento(iCodSubcontrata, ++iContadorDocumentos, sCodObra, iCodProveedor, eEstadoSubcontrata, objBBDD);
+							}
 						}
 						else
 						{
