@@ -62,7 +62,8 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.IntroduccionFacturas
 
 				// A posted invoice, or one whose contract is annulled, is shown read-only. Every
 				// grid row is made non-editable and conformity is switched off.
-				if (SubCoFac.FacturaContabilizada(sFactura, lProveedor, dtFecha, conEmp) || G12Subco.Estado(lContrato, conEmp).Equals("Anulada"))
+				bool bBloqueada = SubCoFac.FacturaContabilizada(sFactura, lProveedor, dtFecha, conEmp) || G12Subco.Estado(lContrato, conEmp).Equals("Anulada");
+				if (bBloqueada)
 				{
 					foreach (UltraGridRow i in objZalvovexWinGridFacturasSubcontratas.Rows)
 					{
@@ -77,13 +78,12 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.IntroduccionFacturas
 				objZalvovexCurrencyEditorTotal.Value = SubCoFac.TotalFactura(sFactura, lProveedor, dtFecha, conEmp);
 
 
-				// Conformity depends only on whether the grid has rows. This runs after the
-				// read-only check above, so on a posted or annulled invoice that still has lines
-				// the button ends up enabled again.
+				// Conformity depends on whether the grid has rows, and stays off for a posted
+				// or annulled invoice.
 				if (objZalvovexWinGridFacturasSubcontratas.Rows.Count > 0)
 				{
 					CalcularTotales();
-					objZalvovexButtonDarConformidad.Enabled = true;
+					objZalvovexButtonDarConformidad.Enabled = !bBloqueada;
 				}
 				else
 				{
@@ -174,9 +174,9 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.IntroduccionFacturas
 					// are never deleted out of order.
 					if (SubCoFac.IsUltimaFactura(sObra, lProveedor, lContrato, dtFecha, conEmp))
 					{
-						// The posted check here goes by invoice number alone, unlike
-						// CargarFactura, which checks by number, supplier and date.
-						if (!SubCoFac.Contabilizado(objZalvovexTextEditorNumeroFactura.Text, BBDDOrathor.GetConexionPrincipal()))
+						// The posted check here goes by number, supplier and date, as in
+						// CargarFactura.
+						if (!SubCoFac.FacturaContabilizada(sFactura, lProveedor, dtFecha, conEmp))
 						{
 							DialogResult dr = ZalvovexMessageBox.Show("¿Desea eliminar la factura actual?", "Confirmación", ZalvovexMessageBox.ZalvovexButtons.SiNo, ZalvovexMessageBox.ZalvovexIcon.Pregunta);
 
