@@ -209,7 +209,8 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.MantenimientoSubcont
                 }
             }
             else
-                dSaldoImporte = (decimal)this.objZalvovexCurrencyEditorTotTot.Value;
+                dSaldoImporte = (decimal)this.objZalvovexCurrencyEditorTotTot.Value *
+                                Convert.ToDecimal(this.objZalvovexNumericEditorTotAnt.Value) / 100;
 
             // The new-line button is enabled only while some allowance remains and the allowed
             // percentage is above zero.
