@@ -226,7 +226,8 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.MantenimientoSubcont
                     try
                     {
                         conn.beginTransaction();
-                        if (G12Subco.UpdateAnulacion(iCodContrato, conn) == true)
+                        bool bAnulado = G12Subco.UpdateAnulacion(iCodContrato, conn) == true;
+                        if (bAnulado && objZalvovexWinGridSubcontratas.ActiveRow != null)
                         {
                             // The row active when Aceptar is pressed is disabled only if
                             // UpdateAnulacion reports success.
@@ -235,9 +236,12 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.MantenimientoSubcont
                         conn.commitTransaction();
                         // Setting the flag here, after the commit, is what unlocks the supplier
                         // button in the grid.
-                        bAceptar = true;
-                        objZalvovexButtonSalir.Enabled = false;
-                        objZalvovexButtonAceptar.Enabled = false;
+                        if (bAnulado)
+                        {
+                            bAceptar = true;
+                            objZalvovexButtonSalir.Enabled = false;
+                            objZalvovexButtonAceptar.Enabled = false;
+                        }
 
                     }
                     catch (BrariTorException exp)
