@@ -374,6 +374,10 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.MantenimientoSubcont
                 long codigoDocumento;
                 foreach (UltraGridRow row in e.Rows)
                 {
+                    if (row.Cells["Codigo"].Value == null || row.Cells["Codigo"].Value == DBNull.Value || Convert.ToString(row.Cells["Codigo"].Value).Trim().Equals(""))
+                    {
+                        continue;
+                    }
                     codigoDocumento = Convert.ToInt64(row.Cells["Codigo"].Value);
                     // Codes 1 to 5 are the fixed documents; any other code adds no message and may
                     // be deleted.
