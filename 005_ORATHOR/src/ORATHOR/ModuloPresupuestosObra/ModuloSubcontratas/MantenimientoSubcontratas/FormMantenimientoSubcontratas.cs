@@ -734,7 +734,8 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.MantenimientoSubcont
                     strMensaje = strMensaje + "Error en Fila " + Convert.ToString(numFilaSeleccionada) + "\n";
                     strMensaje += "   Error : La Fecha de Subcontrata no puede ser modificada\n";
                 }
-                if (SubCoFac.FechaFin(Convert.ToInt64(fila.Cells["SubcoCod"].Value),
+                if (fila.Cells["FeFin"].Value != DBNull.Value && fila.Cells["FeFin"].Value != null &&
+                    SubCoFac.FechaFin(Convert.ToInt64(fila.Cells["SubcoCod"].Value),
                     Convert.ToDateTime(fila.Cells["FeFin"].Value),
                     objBBDDComun))
                 {
