@@ -402,7 +402,9 @@ namespace ORATHOR.ModuloPresupuestosObra.PresupuestosObra.ExploradorPresupuestos
                 throw this.LanzarExcepcionGridIncorrecta();
             }
 
-            this.InitializeForm_1(iGrid, this.ObtenerDataTableCorrecta(iGrid));
+            DataTable objDataTableDestino = this.ObtenerDataTableCorrecta(iGrid);
+            objDataTableDestino.DataSet.Tables.Remove(objDataTableDestino);
+            this.InitializeForm_ExploradorBC3(iGrid, objDataTableDestino);
         }
 
         /// <summary>
@@ -511,8 +513,16 @@ namespace ORATHOR.ModuloPresupuestosObra.PresupuestosObra.ExploradorPresupuestos
             System.Data.DataSet objDataSet = new System.Data.DataSet();
             objDataSet.Tables.Add(objDataTable);
             BBDD objBBDD = BBDDOrathor.GetConexionPrincipal();
-            ZalvovexGridClass objZalvovexGridClassAfectada = this.ObtenerOCrearZalvovexGridClassCorrecta(1, ref objZalvovexWinGridAfectada, ref objDataSet, false, objBBDD, nombreTabla);
+            ZalvovexGridClass objZalvovexGridClassAfectada = this.ObtenerOCrearZalvovexGridClassCorrecta(iGrid, ref objZalvovexWinGridAfectada, ref objDataSet, false, objBBDD, nombreTabla);
             objZalvovexGridClassAfectada = new ZalvovexGridClass(ref objZalvovexWinGridAfectada, ref objDataSet, false, objBBDD, new String[] { nombreTabla });
+            if (iGrid == 1)
+            {
+                this.objZalvovexGridClassGrid1 = objZalvovexGridClassAfectada;
+            }
+            else
+            {
+                this.objZalvovexGridClassGrid2 = objZalvovexGridClassAfectada;
+            }
             objZalvovexGridClassAfectada.inicializarEventos();
 
             if (nombreTabla.Equals("INICIO"))
@@ -581,12 +591,12 @@ namespace ORATHOR.ModuloPresupuestosObra.PresupuestosObra.ExploradorPresupuestos
             // locked, and row 1 has its state set to ABIERTAS with its type locked.
             if (nombreTabla.Equals("INICIO"))
             {
-                this.objZalvovexWinGrid_1.Rows[0].Cells["ESTADO"].Activation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
-                this.objZalvovexWinGrid_1.Rows[1].Cells["TIPO_BD_PRECIOS"].Activation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
+                objZalvovexWinGridAfectada.Rows[0].Cells["ESTADO"].Activation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
+                objZalvovexWinGridAfectada.Rows[1].Cells["TIPO_BD_PRECIOS"].Activation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
 
-                this.objZalvovexWinGrid_1.Rows[0].Cells["TIPO_BD_PRECIOS"].Value = "MAESTRA";
-                this.objZalvovexWinGrid_1.Rows[1].Cells["ESTADO"].Value = "ABIERTAS";
-                this.objZalvovexTextEditorRutaGrid1.Text = "Explorador Bases de Precios y Presupuestos. Pantalla Inicial";
+                objZalvovexWinGridAfectada.Rows[0].Cells["TIPO_BD_PRECIOS"].Value = "MAESTRA";
+                objZalvovexWinGridAfectada.Rows[1].Cells["ESTADO"].Value = "ABIERTAS";
+                (iGrid == 1 ? this.objZalvovexTextEditorRutaGrid1 : this.objZalvovexTextEditorRutaGrid2).Text = "Explorador Bases de Precios y Presupuestos. Pantalla Inicial";
             }
             
         }
