@@ -386,6 +386,10 @@ namespace ORATHOR.ModuloPresupuestosObra.PresupuestosObra.ImportacionExportacion
 			{
                 // These literals must match the DataValue keys added in InicializarForm. Those
                 // keys stay fixed while the display texts are translated.
+                if (this.objZalvovexComboEditorTipoBC3.SelectedItem == null)
+                {
+                    return;
+                }
                 if (this.objZalvovexComboEditorTipoBC3.SelectedItem.DataValue.Equals(@"BDPRECIOS"))
 				{
 					if (this.objZalvovexTextEditorFichero.Text.Equals(""))
@@ -446,15 +450,19 @@ namespace ORATHOR.ModuloPresupuestosObra.PresupuestosObra.ImportacionExportacion
                 else
                 {
                     Log.LogFormateado("No se cargo el fichero por algun error.");
+                    ZalvovexMessageBox.Show("No se cargo el fichero por algun error.");
+                    return;
                 }
             }
             else
             {
                 Log.LogFormateado("MAL Ingresados los Datos de la Base de Precios.");
+                ZalvovexMessageBox.Show("MAL Ingresados los Datos de la Base de Precios.");
+                return;
             }
 
-            // Intermediate structures and the database load run whichever branch above was taken;
-            // the outcome of reading the file is only logged, never shown to the user.
+            // Intermediate structures and the database load run only when the file was loaded
+            // into memory; a failure is logged and shown to the user.
             _objBasePrecio.CargarEstructurasIntermedias();
 
             // Llamada a Cargar en la BBDD desde la Memoria.
