@@ -1265,10 +1265,10 @@ namespace ORATHOR.ModuloPresupuestosPromotora.EstructuraPresupuestaria.Procesos
                 bRet = false;
             }
 
-            // The computed area only changes when ReCalcular runs, so this compares against the
-            // area from the last recalculation, not from the current inputs. Convert.ToDecimal
+            // The computed area is derived here from the current inputs, with the same formula as
+            // ReCalcular. Convert.ToDecimal
             // turns a null value into 0, so an empty manual area always passes.
-            if (Convert.ToDecimal(objZalvovexNumericEditor_MetrosCuadradosAConstruirManual.Value) > Convert.ToDecimal(objZalvovexNumericEditor_MetrosCuadradosAConstruir.Value))
+            if (Convert.ToDecimal(objZalvovexNumericEditor_MetrosCuadradosAConstruirManual.Value) > Math.Round((Convert.ToDecimal(objZalvovexNumericEditor_MetrosCuadradosTerreno.Value) * Convert.ToDecimal(objZalvovexNumericEditorIndiceDeEdificabilidad.Value)),2))
             {
                 objErrorProviderMetrosCuadradosAConstruirManual.SetError(objZalvovexNumericEditor_MetrosCuadradosAConstruirManual, "El valor de los metros cuadrados a construir no puede ser mayor a los metros cuadrados a construir calculados");
                 bRet = false;
@@ -1424,7 +1424,7 @@ namespace ORATHOR.ModuloPresupuestosPromotora.EstructuraPresupuestaria.Procesos
             objZalvovexCurrencyEditorPrecioMetroCuadradoConstruccion.Value = 0;
             objZalvovexNumericEditorIndiceDeEdificabilidad.Value = 0;
             objZalvovexCurrencyEditorPrecioMetroCuadradoVenta.Value = 0;
-            objZalvovexTextEditorPresupuestoMaestro.Value = 0;
+            objZalvovexTextEditorPresupuestoMaestro.Text = "";
             objZalvovexNumericEditor_MetrosCuadradosAConstruir.Value = 0;
             objZalvovexNumericEditor_MetrosCuadradosAConstruirManual.Value = 0;
             objZalvovexCurrencyEditorValorVenta.Value = 0;
@@ -1462,8 +1462,8 @@ namespace ORATHOR.ModuloPresupuestosPromotora.EstructuraPresupuestaria.Procesos
         {
             // Buildable area is land area times the buildability index, rounded to 2 decimals.
             // Example: 1000 m² × 1.5 = 1500 m². This must run first, because the fallback branches
-            // below read it. The manual-area check in comprobacionesErrorProvider also compares
-            // against it.
+            // below read it. The manual-area check in comprobacionesErrorProvider uses the same
+            // formula.
             objZalvovexNumericEditor_MetrosCuadradosAConstruir.Value = Math.Round((Convert.ToDecimal(objZalvovexNumericEditor_MetrosCuadradosTerreno.Value) * Convert.ToDecimal(objZalvovexNumericEditorIndiceDeEdificabilidad.Value)),2);
 
             // A manual area that is null, DBNull or zero means "use the computed area". Any other
