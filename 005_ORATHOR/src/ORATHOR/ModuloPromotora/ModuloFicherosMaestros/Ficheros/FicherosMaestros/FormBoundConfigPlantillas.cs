@@ -327,8 +327,8 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 
         private void objUltraGridManager_ObjectAlreadyBlocked(ObjectAlreadyBlockedEventArgs e)
         {
-            ArchivoObra objBloqueado = (ArchivoObra)e.AlreadyBlockedObject;
-            ZalvovexMessageBox.Show("Otro usuario está editando el registro correspondiente a este archivo : " + objBloqueado.Descripcion, "Información:", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Exclamation);
+            PlantillaPromocion objBloqueado = (PlantillaPromocion)e.AlreadyBlockedObject;
+            ZalvovexMessageBox.Show("Otro usuario está editando el registro correspondiente a este archivo : " + objBloqueado.DescripcionPlantilla, "Información:", ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Exclamation);
         }
 
         private void objUltraGridManager_ManagedClickCellButton(object sender, GridManagedClickCellButonEventArgs e)
