@@ -965,6 +965,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 				// validation.
 				if(lResultado == DialogResult.Yes)
 				{
+					lDuplicados.Reverse();
 					foreach(int Row in lDuplicados)
 					{
 						this.objZalvovexWinGridVendedores.Rows[Row].Delete(false);
@@ -1228,6 +1229,14 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 				{
 					objClassCabecera.Confirmar();
 				}
+				else
+				{
+					return;
+				}
+			}
+			else if(sDialog == DialogResult.Cancel)
+			{
+				return;
 			}
 			this.objZalvovexTextEditorCodigoGrupo.Text = "";
 			this.objZalvovexTextEditorCodigoGrupo.Focus();
