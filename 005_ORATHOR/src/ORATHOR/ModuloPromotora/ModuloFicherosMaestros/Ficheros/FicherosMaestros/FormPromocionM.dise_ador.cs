@@ -408,10 +408,11 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
             #endregion
 
             #region Funciones Agencias
-            // An empty bank is reported here even when the agency is empty, so a bank is
-            // effectively always required. The message goes on the bank editor, not the agency
-            // editor.
-            if (this.objZalvovexTextEditorBanco.Text.Equals("")) {
+            // An empty bank is reported here only when an agency has been entered. The message
+            // goes on the bank editor, not the agency editor.
+            if (this.objZalvovexTextEditorAgencia.Text.Equals("")) {
+                this.objErrorProviderAgencia.SetError(this.objZalvovexTextEditorAgencia, "");
+            } else if (this.objZalvovexTextEditorBanco.Text.Equals("")) {
                 this.objErrorProviderBanco.SetError(this.objZalvovexTextEditorBanco, "No puede crear una agencia sin asignarle un banco");
                 sw = false;
             } else if (VelvoRia.SQLOrathor.Tablas.Agencias.ExisteAgencia(this.objZalvovexTextEditorBanco.Text.Trim(), this.objZalvovexTextEditorAgencia.Text.Trim(), ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal())) {
