@@ -40,8 +40,8 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
             // matches the code that was resolved. Convert.ToInt64 throws if that text is empty or
             // not numeric.
             objZalvovexTextEditorNotarioPoblacion.Text = CPostale.Poblacion(Convert.ToInt64(objZalvovexNumericEditorPostalNotario.Text), BBDDOrathor.GetConexionPrincipal());
-            // Both the notary and the notary-office pairs are refreshed together, so leaving
-            // either field recomputes all postal and bank descriptions.
+            // Both the notary and the notary-office pairs are refreshed together, along with the
+            // bank description.
             objZalvovexNumericEditorPostalNotaria.Text = Convert.ToString(CPostale.CodigoPostal(objZalvovexTextEditorPostalNotaria.Text.Trim(), BBDDOrathor.GetConexionPrincipal()));
             objZalvovexTextEditorPoblacionNotaria.Text = CPostale.Poblacion(Convert.ToInt64(objZalvovexNumericEditorPostalNotaria.Text), BBDDOrathor.GetConexionPrincipal());
             objZalvovexTextEditorDescripcionDomiciliacion.Text = Domicili.Descripcion(objZalvovexTextEditorDomiciliacion.Text.Trim(), BBDDOrathor.GetConexionPrincipal());
@@ -122,7 +122,8 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
                     {
 
                         //Se actualizan referencias externas.               
-                        ActualizarCamposExternosNotaria();
+                        objZalvovexNumericEditorPostalNotaria.Text = Convert.ToString(CPostale.CodigoPostal(objZalvovexTextEditorPostalNotaria.Text.Trim(), BBDDOrathor.GetConexionPrincipal()));
+                        objZalvovexTextEditorPoblacionNotaria.Text = CPostale.Poblacion(Convert.ToInt64(objZalvovexNumericEditorPostalNotaria.Text), BBDDOrathor.GetConexionPrincipal());
 
                     }
                 }
@@ -143,9 +144,8 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
             //Actualizar campos externos.
             if (!objZalvovexTextEditorDomiciliacion.Text.Equals(""))
             {
-                // Reuses the full refresh, so leaving the bank field also re-resolves both postal
-                // codes.
-                ActualizarCamposExternosNotaria();
+                // Refreshes only the bank description.
+                objZalvovexTextEditorDescripcionDomiciliacion.Text = Domicili.Descripcion(objZalvovexTextEditorDomiciliacion.Text.Trim(), BBDDOrathor.GetConexionPrincipal());
             }
             else
             {
