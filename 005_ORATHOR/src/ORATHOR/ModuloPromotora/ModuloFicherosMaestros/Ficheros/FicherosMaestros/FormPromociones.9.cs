@@ -337,10 +337,10 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
                     InicializeTabEstadisticos();
                     LimpiarErrorProvidersFormulario();
                     // The delivery-date row is inserted only on the first confirmation of a new
-                    // promoción. It takes its value from objZalvovexDateTimeEditorFecha. Later
+                    // promoción. It takes its value from objZalvovexDateTimeEditorFechaEntrega. Later
                     // confirmations go through ConfirmaCambios and add no row here.
                     VelvoRia.SQLOrathor.Tablas.FecEntRp.Insert(objZalvovexTextEditorCodigoPromocion.Text.Trim(),
-                        System.Convert.ToDateTime(this.objZalvovexDateTimeEditorFecha.Value), ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
+                        System.Convert.ToDateTime(this.objZalvovexDateTimeEditorFechaEntrega.Value), ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
                     this.bPromocion = false;
                     // The delivery-date editor is only editable while creating. It is locked again
                     // once the record exists.
