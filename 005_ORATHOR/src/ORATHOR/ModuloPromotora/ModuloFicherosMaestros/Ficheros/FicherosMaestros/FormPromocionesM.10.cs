@@ -450,7 +450,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
                 int filaActiva = this.objZalvovexWinGridFechaEntrega.Rows.Count;
                 // Skips rows whose date converts to DateTime.MinValue, which is what a null cell
                 // gives. "01/01/0001" reads as the same date in either day/month order.
-                if (Convert.ToDateTime(this.objZalvovexWinGridFechaEntrega.Rows[filaActiva - 1].Cells["FecEnt"].Value) != DateTime.Parse("01/01/0001"))
+                if (this.objZalvovexWinGridFechaEntrega.Rows[filaActiva - 1].Cells["FecEnt"].Value != DBNull.Value && Convert.ToDateTime(this.objZalvovexWinGridFechaEntrega.Rows[filaActiva - 1].Cells["FecEnt"].Value) != DateTime.Parse("01/01/0001"))
                     if (Convert.ToDateTime(this.objZalvovexDateTimeEditorFechaEntrega.Value) != Convert.ToDateTime(this.objZalvovexWinGridFechaEntrega.Rows[filaActiva - 1].Cells["FecEnt"].Value))
                         this.objZalvovexDateTimeEditorFechaEntrega.Value = this.objZalvovexWinGridFechaEntrega.Rows[filaActiva - 1].Cells["FecEnt"].Value;
             }
