@@ -207,13 +207,15 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 
 					//luego la pasamos a un MemoryStream para poderlo interpretar como imagen y lo leemos, que es el ultimo requisito
 					MemoryStream ms = new MemoryStream(campo);
-					// The stream is positioned at its end after this Read, so later FromStream
-					// calls start from there; the decoded image keeps using the stream data, so
+					// The stream is moved back to its start after this Read, so FromStream reads
+					// the whole image; the decoded image keeps using the stream data, so
 					// the stream must stay readable while the picture box shows it.
 					ms.Read(campo, 0, campo.Length);
+					ms.Position = 0;
 					// This decoded image is discarded; only the next call's result reaches the
 					// picture box.
 					System.Drawing.Image.FromStream(ms);
+					ms.Position = 0;
                     objZalvovexUltraPictureBoxImagenPreliminar.Image = System.Drawing.Image.FromStream(ms);
 					ms.Close();
 				}
@@ -504,11 +506,16 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 		{
 			foreach (UltraGridRow row in objZalvovexWinGridTipoPromociones.Rows)
 			{
-				row.Cells["Total"].Value = Convert.ToDecimal(row.Cells["PSotano"].Value) + 
-											Convert.ToDecimal(row.Cells["PBaja"].Value) + 
-											Convert.ToDecimal(row.Cells["PElevada"].Value) + 
-											Convert.ToDecimal(row.Cells["PBCubierta"].Value);
+				row.Cells["Total"].Value = ValorDecimal(row.Cells["PSotano"].Value) + 
+											ValorDecimal(row.Cells["PBaja"].Value) + 
+											ValorDecimal(row.Cells["PElevada"].Value) + 
+											ValorDecimal(row.Cells["PBCubierta"].Value);
 			}
+		}
+
+		private static decimal ValorDecimal(object valor)
+		{
+			return valor is DBNull ? 0m : Convert.ToDecimal(valor);
 		}
 
 		#endregion		
