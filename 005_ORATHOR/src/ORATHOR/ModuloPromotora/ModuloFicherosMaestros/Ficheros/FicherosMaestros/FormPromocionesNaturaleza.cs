@@ -375,6 +375,9 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
                             "puede que haya eliminado algún elemento del Grid que ya se esté utilizando en la aplicación o que haya introducido un valor no válido en alguno de los registros"),
                             Regionalizar.traducirTexto("error"), ZalvovexMessageBox.ZalvovexButtons.OK,
                             ZalvovexMessageBox.ZalvovexIcon.Error);
+                        this.Activate();
+                        e.Cancel = true;
+                        return;
                     }
                 }
                 else
