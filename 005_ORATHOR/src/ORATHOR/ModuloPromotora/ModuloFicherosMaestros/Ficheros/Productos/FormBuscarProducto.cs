@@ -426,7 +426,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos {
 			// 
 			this.objZalvovexComboEditorEstado.Clave = false;
 			this.objZalvovexComboEditorEstado.ColorDeFondo = System.Drawing.Color.Empty;
-			this.objZalvovexComboEditorEstado.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+			this.objZalvovexComboEditorEstado.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 			this.objZalvovexComboEditorEstado.Location = new System.Drawing.Point(80, 49);
 			this.objZalvovexComboEditorEstado.ModificableDiseño = true;
 			this.objZalvovexComboEditorEstado.ModificableHabilitado = true;
