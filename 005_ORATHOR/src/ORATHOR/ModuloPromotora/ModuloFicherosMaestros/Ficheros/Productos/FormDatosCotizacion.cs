@@ -373,9 +373,10 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos
             // Clearing before the lookup means a missing buyer always shows exactly one fresh
             // error.
             errorProviderCotizacion.SetError(objZalvovexNumericEditorCliente, string.Empty);
-            // Parses the editor text as an int; text that is not a plain integer throws here. The
-            // stale error is cleared first so a valid code leaves no marker behind.
-            ClientePotencial cliente = getCore().readClientePotencial(int.Parse(objZalvovexNumericEditorCliente.Text));
+            // Parses the editor text as a number; text that is not a plain integer counts as no
+            // buyer found. The stale error is cleared first so a valid code leaves no marker behind.
+            long codigoCliente;
+            ClientePotencial cliente = long.TryParse(objZalvovexNumericEditorCliente.Text, out codigoCliente) ? getCore().readClientePotencial(codigoCliente) : null;
             if (cliente != null)
             {
                 cargarDatosClientePotencial(cliente);
