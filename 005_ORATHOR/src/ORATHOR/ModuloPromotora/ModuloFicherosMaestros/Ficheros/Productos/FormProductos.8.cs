@@ -471,17 +471,20 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos
                 try
                 {
                     // ReservarProducto runs inside a transaction on the main connection. Any
-                    // exception rolls it back and is not shown to the user.
+                    // exception rolls it back and is shown to the user.
                     BBDD.beginTransaction();
                     Producto.ReservarProducto(objZalvovexTextEditorCodigoProducto.Text.Trim(), CodigoEmpresa, BBDD);
                     BBDD.commitTransaction();
                 }
-                catch
+                catch (Exception ex)
                 {
                     BBDD.rollbackTransaction();
+                    FormException f = new FormException(ex);
+                    f.Show();
+                    return;
                 }
-                // The sale or rent type and the reservation code are read after the transaction in
-                // every case, whether it committed or rolled back.
+                // The sale or rent type and the reservation code are read only after the
+                // transaction committed.
                 string VentaAlquiler = Producto.VentaAlquiler(objZalvovexTextEditorCodigoProducto.Text.Trim(), ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
                 long CodReserva = Producto.CodReserva(objZalvovexTextEditorCodigoProducto.Text.Trim(), ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
 
