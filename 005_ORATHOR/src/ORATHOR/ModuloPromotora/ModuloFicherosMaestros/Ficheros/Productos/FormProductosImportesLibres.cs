@@ -428,14 +428,14 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos
 			// Compruebo si se han hecho modificaciones que aún no se han salvado.
 			if (!this.objZalvovexGridSoloClassImportesLibres.IsDatosGuardadosEnBaseDatos())
 			{																
-				// Stores the answer in the form's DialogResult and returns it. Yes, No or Cancel
+				// Returns the answer. Yes, No or Cancel
 				// are possible only when there are unsaved changes.
-				DialogResult= ZalvovexMessageBox.Show(this,
+				DialogResult respuesta= ZalvovexMessageBox.Show(this,
 					Regionalizar.traducirTexto("¿desea guardar los cambios?"),
 					Regionalizar.traducirTexto(this.Text.ToLower()),
 					ZalvovexMessageBox.ZalvovexButtons.YesNoCancel ,ZalvovexMessageBox.ZalvovexIcon.Question);
 
-				return this.DialogResult;
+				return respuesta;
 			}
 			// None means nothing is pending, and callers handle it the same as No.
 			return DialogResult.None;
