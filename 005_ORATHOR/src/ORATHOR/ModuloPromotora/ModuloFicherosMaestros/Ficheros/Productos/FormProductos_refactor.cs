@@ -167,8 +167,9 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos
                     byte[] imgBytes = (byte[])dtAux.Rows[0]["Fichero"];
                     MemoryStream stream2 = new MemoryStream(imgBytes);
                     stream2.Read(imgBytes, 0, imgBytes.Length);
+                    stream2.Position = 0;
                     Image imagenCargada = Image.FromStream(stream2);
-                    objZalvovexUltraPictureBoxImagenPreliminar.Image = Image.FromStream(stream2);
+                    objZalvovexUltraPictureBoxImagenPreliminar.Image = imagenCargada;
                     stream2.Close();
                 }
                 catch (System.Exception ex)
