@@ -30,9 +30,9 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Clientes
                 DataTable Dtb = Busquedas.CodigosPostales();
                 if (Dtb.Rows.Count > 0)
                 {
-                    objZalvovexNumericEditorLugarExpedicion2.Text = Convert.ToString(Dtb.Rows[0][0]).Trim();
+                    objZalvovexTextEditorLugarExpedicion2.Text = Convert.ToString(Dtb.Rows[0][0]).Trim();
                     objZalvovexTextEditorLugarExpedicionDescripcion2.Text = Convert.ToString(Dtb.Rows[0][1]).Trim();
-                    objZalvovexTextEditorLugarExpedicion2.Text = Convert.ToString(Dtb.Rows[0][2]).Trim();
+                    objZalvovexNumericEditorLugarExpedicion2.Text = Convert.ToString(Dtb.Rows[0][2]).Trim();
                 }
             }
             catch (BrariTorException exception)
@@ -266,9 +266,9 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Clientes
             {
                 if (comprobacionesErrorProvider())
                 {
-                    this.ActualizarCamposExternos();
                     objClassCabecera.Confirmar();
                     objClassCabecera.PrimerRegistro();
+                    this.ActualizarCamposExternos();
                     LimpiarControlError();
                 }
             }
