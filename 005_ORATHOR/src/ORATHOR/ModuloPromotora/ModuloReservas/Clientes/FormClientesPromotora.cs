@@ -228,7 +228,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Clientes
 			objClassCabecera.InsertarTextEditor(ref this.objZalvovexTextEditorDomicilio,"CLRDIR","System.String");
 			objClassCabecera.InsertarNumericEditor(ref this.objZalvovexNumericEditorPostal,"CLRCP");
 			objClassCabecera.InsertarTextEditor(ref this.objshmTextEditorTlfParticular,"CLRTELPAR1","System.String");
-			objClassCabecera.InsertarTextEditor(ref this.objshmTextEditorTlfParticular,"CLRTELPAR2","System.String");
+			objClassCabecera.InsertarTextEditor(ref this.objZalvovexTextEditorTfnParticular2,"CLRTELPAR2","System.String");
 			objClassCabecera.InsertarTextEditor(ref this.objZalvovexTextEditorTfnTrabajo,"CLRTELTRA","System.String");
 			objClassCabecera.InsertarTextEditor(ref this.objZalvovexTextEditorFax,"CLRTELFAX","System.String");
 			objClassCabecera.InsertarNumericEditor(ref this.objZalvovexNumericEditorNHijos,"CLRNHIJ");
