@@ -446,7 +446,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
 			// Si Tiene Señal el Importe del Iva
 			if ( sFSSeñal.Equals("S"))
 			{
-				this.objZalvovexCurrencyEditorIvaEntrada.Value  = dImpEntrada + dImpSeñales * ( 1 + iIvaPorcentaje /100m ) * ( iIvaPorcentaje /100m ) + dImpSeñales * (iIvaPorcentaje /100m);
+				this.objZalvovexCurrencyEditorIvaEntrada.Value  = dImpEntrada * ( iIvaPorcentaje /100m ) + dImpSeñales * ( 1 + iIvaPorcentaje /100m ) * ( iIvaPorcentaje /100m ) + dImpSeñales * (iIvaPorcentaje /100m);
 				// Deposits are shown with VAT added: 1000 at 21% gives 1000 * 1.21 = 1210.
 				this.objZalvovexCurrencyEditorImporteSeñales.Value = dImpSeñales * (1 + iIvaPorcentaje /100m );
 			}
