@@ -2200,8 +2200,8 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
 							 iDia = Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[1].Cells["REF2EFVT"].Value).Day;
 							 if (Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[1].Cells["REF2EFVT"].Value).Month + iContMes - 12 > 0)
 							 {
-								 iMes = Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[1].Cells["REF2EFVT"].Value).Month + iContMes - 12;
-								 iAnno = Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[1].Cells["REF2EFVT"].Value).Year + 1;
+								 iMes = (Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[1].Cells["REF2EFVT"].Value).Month + iContMes - 1) % 12 + 1;
+								 iAnno = Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[1].Cells["REF2EFVT"].Value).Year + (Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[1].Cells["REF2EFVT"].Value).Month + iContMes - 1) / 12;
 							 }
 							 else
 							 {
@@ -2263,8 +2263,8 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
 							 iDia = Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[0].Cells["REF2EFVT"].Value).Day;
 							 if (Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[0].Cells["REF2EFVT"].Value).Month + iContMes - 12 > 0)
 							 {
-								 iMes = Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[0].Cells["REF2EFVT"].Value).Month + iContMes - 12;
-								 iAnno = Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[0].Cells["REF2EFVT"].Value).Year + 1;
+								 iMes = (Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[0].Cells["REF2EFVT"].Value).Month + iContMes - 1) % 12 + 1;
+								 iAnno = Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[0].Cells["REF2EFVT"].Value).Year + (Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[0].Cells["REF2EFVT"].Value).Month + iContMes - 1) / 12;
 							 }
 							 else
 							 {
