@@ -2196,18 +2196,26 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
         }
 
         /// <summary>
-        /// Overwrites the hidden columns on every row, including rows loaded from the database,
-        /// with blank and zero defaults before saving.
+        /// Fills the hidden columns that are still empty with blank and zero defaults before
+        /// saving, keeping the values of rows loaded from the database.
         /// </summary>
         private void CargarCamposOcultos()
         {
             foreach (UltraGridRow ugrFilaActual in objZalvovexWinGridVencimientos.Rows)
             {
-                ugrFilaActual.Cells["REF4EFNR"].Value = " ";
-                ugrFilaActual.Cells["REF4FPRO"].Value = DateTime.MinValue.getDateRepresentation();
-                ugrFilaActual.Cells["REF4EFIT"].Value = 0;
-                ugrFilaActual.Cells["REF4EST"].Value = " ";
-                ugrFilaActual.Cells["REF4CART"].Value = " ";
+                AsignarSiVacio(ugrFilaActual.Cells["REF4EFNR"], " ");
+                AsignarSiVacio(ugrFilaActual.Cells["REF4FPRO"], DateTime.MinValue.getDateRepresentation());
+                AsignarSiVacio(ugrFilaActual.Cells["REF4EFIT"], 0);
+                AsignarSiVacio(ugrFilaActual.Cells["REF4EST"], " ");
+                AsignarSiVacio(ugrFilaActual.Cells["REF4CART"], " ");
+            }
+        }
+
+        private void AsignarSiVacio(UltraGridCell celda, object valor)
+        {
+            if (celda.Value == null || celda.Value == DBNull.Value)
+            {
+                celda.Value = valor;
             }
         }
 
@@ -2456,11 +2464,13 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
             }
             catch (BrariTorException exception)
             {
+                bGuardar = false;
                 Log.LogException(exception);
                 LogicaNegocio.MensajeErrorEstandar(exception);
             }
             catch (Exception ex)
             {
+                bGuardar = false;
                 Log.LogException(ex);
                 LogicaNegocio.MensajeErrorEstandar(ex);
             }
@@ -2565,8 +2575,8 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
             //Mover el pais de control y el dígito de control al final
             iban = iban.Remove(0, 4);
             // Only the two country letters are converted to numbers. Every character after the
-            // first four must already be a digit, or decimal.Parse below throws FormatException.
-            // objZalvovexButtonCambiarCuenta_Click is the handler that catches that exception.
+            // first four must already be a digit, or the number cannot be read and the account is
+            // rejected.
             char[] carac = paisCheck.ToCharArray(0, 2);
             // Example: for an IBAN starting with ES and check digits 12, the 20 remaining digits
             // get 14, 28 and 12 appended. That gives a 26-digit number, which still fits in
@@ -2574,7 +2584,12 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
             iban = iban + convertIBANletraAnumero(carac[0].ToString()) + convertIBANletraAnumero(carac[1].ToString()) + BBAN.Substring(2, 2);
 
             //Dividir el número resultante entre 97
-            decimal resultado = decimal.Parse(iban) % 97;
+            decimal numero;
+            if (!decimal.TryParse(iban, out numero))
+            {
+                return false;
+            }
+            decimal resultado = numero % 97;
 
             //El resto debería ser 1
             if (resultado != 1)
@@ -2717,7 +2732,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
 
             if (bEnviarMail)
             {
-                // The hidden columns are reset before the grid is written.
+                // Empty hidden columns are filled before the grid is written.
                 CargarCamposOcultos();
                 BBDD mdb = BBDDOrathor.GetConexionPrincipal();
                 string sAuxbanco = objZalvovexTextEditorBanco.Text.Trim();
@@ -2781,8 +2796,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
             }
             catch (FormatException)
             {
-                // ValidarIban throws FormatException when non-digit characters follow the first
-                // four, and that case is reported as an invalid account.
+                // A FormatException is reported as an invalid account.
                 ZalvovexMessageBox.Show(this, "La cuenta bancaria introducida no es válida".traducirTexto(), "Información".traducirTexto(), ZalvovexMessageBox.ZalvovexButtons.Ok, ZalvovexMessageBox.ZalvovexIcon.Info);
                 bContinuar = false;
             }
