@@ -353,14 +353,17 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
 				// The postcode editor is bound to RECCP, so its value is only available once the
 				// header has loaded a record in "M" mode. Convert.ToInt64 throws if that text is
 				// empty or not numeric.
-				this.objZalvovexTextEditorDescripcionPostal.Text = VelvoRia.SQLOrathor.Tablas.CPostale.Poblacion(
-					Convert.ToInt64(this.objZalvovexNumericEditorPostal.Text), objBBDD);
-				this.objZalvovexTextEditorPostal.Text = VelvoRia.SQLOrathor.Tablas.CPostale.CodigoPostal(
-					Convert.ToInt64(this.objZalvovexNumericEditorPostal.Text), objBBDD);
-				this.objZalvovexTextEditorProvincia.Text = VelvoRia.SQLOrathor.Tablas.CPostale.ProvinciaDesc(
-					Convert.ToInt64(this.objZalvovexNumericEditorPostal.Text), objBBDD);
-				this.objshmTextEditorPais.Text = VelvoRia.SQLOrathor.Tablas.CPostale.Pais(
-					Convert.ToInt64(this.objZalvovexNumericEditorPostal.Text), objBBDD);
+				if (this.objZalvovexNumericEditorPostal.Text.Trim().Length > 0)
+				{
+					this.objZalvovexTextEditorDescripcionPostal.Text = VelvoRia.SQLOrathor.Tablas.CPostale.Poblacion(
+						Convert.ToInt64(this.objZalvovexNumericEditorPostal.Text), objBBDD);
+					this.objZalvovexTextEditorPostal.Text = VelvoRia.SQLOrathor.Tablas.CPostale.CodigoPostal(
+						Convert.ToInt64(this.objZalvovexNumericEditorPostal.Text), objBBDD);
+					this.objZalvovexTextEditorProvincia.Text = VelvoRia.SQLOrathor.Tablas.CPostale.ProvinciaDesc(
+						Convert.ToInt64(this.objZalvovexNumericEditorPostal.Text), objBBDD);
+					this.objshmTextEditorPais.Text = VelvoRia.SQLOrathor.Tablas.CPostale.Pais(
+						Convert.ToInt64(this.objZalvovexNumericEditorPostal.Text), objBBDD);
+				}
 				this.objZalvovexTextEditorObservaciones.Text = VelvoRia.SQLOrathor.Tablas.Res_Cabe.Observaciones(
 					this.sCodigoEmpresa, this.iCodigoReserva, objBBDD);
 			}
