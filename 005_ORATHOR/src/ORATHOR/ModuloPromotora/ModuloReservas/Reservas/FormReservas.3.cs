@@ -71,7 +71,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
                 objErrorProviderFecha.SetError(objZalvovexDateTimeEditorFecha, "La Fecha de Cita no puede ser menor a la Fecha de Reserva ");
                 bCorrecto = false;
             }
-            else if (((UltraDateTimeEditor)objZalvovexDateTimeEditorFecha).Value != null && Convert.ToDateTime(((UltraDateTimeEditor)objZalvovexDateTimeEditorFecha).Value) > Convert.ToDateTime(((UltraDateTimeEditor)objZalvovexDateTimeEditorFechaEntrega).Value))
+            else if (((UltraDateTimeEditor)objZalvovexDateTimeEditorFechaEntrega).Value != null && Convert.ToDateTime(((UltraDateTimeEditor)objZalvovexDateTimeEditorFecha).Value) > Convert.ToDateTime(((UltraDateTimeEditor)objZalvovexDateTimeEditorFechaEntrega).Value))
             {
                 objErrorProviderFecha.SetError(objZalvovexDateTimeEditorFecha, "La Fecha de Cita no puede ser mayor a la Fecha de Entrega ");
                 bCorrecto = false;
@@ -82,15 +82,18 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
             }
             //Hora Validt.
             sHora = Convert.ToString(((UltraNumericEditor)objZalvovexNumericEditorHora).Value);
-            // The hour editor holds hours and minutes as one decimal, split at the comma: 9,30
-            // gives svalor "9" and svalor2 "30". With no comma, both parts keep their initial "0",
-            // so the check below passes 0:00 regardless of the value entered.
-            if (sHora.IndexOf(",") != -1)
+            // The hour editor holds hours and minutes as one decimal, split at the comma or dot:
+            // 9,30 gives svalor "9" and svalor2 "30". With no separator, the whole value is the
+            // hour and the minutes keep "0"; an empty editor keeps both parts at "0".
+            iInicioDecimal = sHora.IndexOfAny(new char[] { ',', '.' });
+            if (iInicioDecimal != -1)
             {
-                iInicioDecimal = sHora.IndexOf(",");
-
                 svalor = sHora.Substring(0, iInicioDecimal);
                 svalor2 = sHora.Substring((iInicioDecimal + 1));
+            }
+            else if (sHora != string.Empty)
+            {
+                svalor = sHora;
             }
             // A single digit after the comma is taken as tens of minutes, so 9,5 reads as 9:50
             // rather than 9:05.
