@@ -26,9 +26,9 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
         
         private DialogResult VerificarSiHayCambios(System.ComponentModel.CancelEventArgs e)
         {
-            // A prompt appears only when the header or the deposits grid holds unsaved data;
-            // unsaved extras alone never prompt.
-            if (!objClassCabecera.IsDatosGuardadosEnBaseDatos() || !objZalvovexGridSoloClassSeñales.IsDatosGuardadosEnBaseDatos())
+            // A prompt appears only when the header, the deposits grid or the extras grid holds
+            // unsaved data.
+            if (!objClassCabecera.IsDatosGuardadosEnBaseDatos() || !objZalvovexGridSoloClassSeñales.IsDatosGuardadosEnBaseDatos() || !objZalvovexGridSoloClassExtras.IsDatosGuardadosEnBaseDatos())
             {
                 // The answer is also stored in the form's DialogResult, which in Windows Forms
                 // closes a modal form for any value other than None.
@@ -60,9 +60,9 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
                     objClassCabecera.Confirmar();
                     objZalvovexGridSoloClassSeñales.Confirmar();
                     
-                    // The extras grid is confirmed only when it has rows; an empty extras grid
-                    // makes no save call.
-                    if(objZalvovexWinGridExtras.Rows.Count > 0)
+                    // The extras grid is confirmed when it has rows or holds unsaved changes,
+                    // such as deleted rows.
+                    if(objZalvovexWinGridExtras.Rows.Count > 0 || !objZalvovexGridSoloClassExtras.IsDatosGuardadosEnBaseDatos())
                     {
                         objZalvovexGridSoloClassExtras.Confirmar();
                     }
@@ -95,7 +95,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
                     objClassCabecera.Confirmar();
                     objZalvovexGridSoloClassSeñales.Confirmar();
                     
-                    if(objZalvovexWinGridExtras.Rows.Count > 0)
+                    if(objZalvovexWinGridExtras.Rows.Count > 0 || !objZalvovexGridSoloClassExtras.IsDatosGuardadosEnBaseDatos())
                     {
                         objZalvovexGridSoloClassExtras.Confirmar();
                     }
