@@ -279,9 +279,8 @@ namespace ORATHOR.ModuloCRM.CRM
 
         private void objZalvovexButtonRefrescar_Click(object sender, System.EventArgs e)
         {
-            // This rebuilds the grid helper, which already refreshes once, and then refreshes
-            // again. As a result the data is loaded twice.
-            InitializeForm();
+            // The grid helper built at start is reused, so its grid events are not subscribed
+            // again.
             objZalvovexGridSoloClass.RefrescarGrid();
         }
 
