@@ -104,9 +104,8 @@ namespace ORATHOR.ModuloCRM.CRM
 
 		private void objZalvovexButtonRefrescar_Click(object sender, System.EventArgs e)
 		{
-			// The refresh builds a new grid helper with a new query, columns and combo, and that
-			// already calls RefrescarGrid; the second refresh reloads the data again.
-			this.InitializeForm();
+			// The grid helper built at start is reused, so its grid events are not subscribed
+			// again.
 			objZalvovexGridSoloClass.RefrescarGrid( );
 		}
 
