@@ -540,7 +540,7 @@ namespace VelvoRia.WinForms.Terceros
                             sRutaTotalFichero = fileInfo.FullName;
                             // The whole file is read into memory. The int cast limits a file to
                             // about 2 GB.
-                            System.IO.FileStream fs = new System.IO.FileStream(sRutaTotalFichero, System.IO.FileMode.Open);
+                            System.IO.FileStream fs = new System.IO.FileStream(sRutaTotalFichero, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
                             byte[] Archivo = new byte[(int)fs.Length];
                             fs.Read(Archivo, 0, (int)fs.Length);
                             fs.Close();
