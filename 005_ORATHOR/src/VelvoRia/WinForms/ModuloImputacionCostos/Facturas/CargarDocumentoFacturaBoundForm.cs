@@ -659,7 +659,7 @@ namespace VelvoRia.WinForms.ModuloImputacionCostos.Facturas
                     {
                         FileInfo archivoInfo = new FileInfo(nombreFichero.FileName);
                         sRutaTotalFichero = archivoInfo.FullName;
-                        FileStream fs = new FileStream(sRutaTotalFichero, FileMode.Open);
+                        FileStream fs = new FileStream(sRutaTotalFichero, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                         // The whole file is read into memory in one buffer; the cast to int limits
                         // it to files under 2 GB.
                         byte[] buffer = new byte[(int) fs.Length];
