@@ -551,7 +551,7 @@ namespace VelvoRia.WinForms.ModuloImputacionCostos.Trabajador
                             this.sRutaTotalFichero = fileInfo.FullName;
 
                             // Almacenamos el archivo
-                            FileStream fileStream = new FileStream(this.sRutaTotalFichero, FileMode.Open);
+                            FileStream fileStream = new FileStream(this.sRutaTotalFichero, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                             byte[] bytes = new byte[fileStream.Length];
                             // Read is called only once with the full length, and the array is
                             // sized from Length. A file larger than int.MaxValue cannot fit.
