@@ -525,7 +525,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
                                 // The full path is kept in a field so the IOException message can
                                 // name it.
                                 this.sRutaTotalFichero = fileInfo.FullName;
-                                System.IO.FileStream fileStream = new System.IO.FileStream(this.sRutaTotalFichero, System.IO.FileMode.Open);
+                                System.IO.FileStream fileStream = new System.IO.FileStream(this.sRutaTotalFichero, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
                                 // The whole file is read into memory and stored in the row object.
                                 byte[] binary = new byte[(int)fileStream.Length];
                                 fileStream.Read(binary, 0, (int)fileStream.Length);
