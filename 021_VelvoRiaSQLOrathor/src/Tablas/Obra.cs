@@ -410,8 +410,8 @@ namespace VelvoRia.SQLOrathor.Tablas
             // Works must have a start date and have neither a ObrFecRo nor a ObrFecFo date. The
             // two SELECTs joined by UNION read the flags from chapters and from breakdown items,
             // and UNION removes works found by both.
-            SQL = "SELECT DISTINCT Obras.ObrCod, ObrDes FROM Obras, Capitulo WHERE obras.obrcod = capitulo.obrcod AND ( capitulo.cssubtmo = 1 or capitulo.cssubtmt = 1 and capitulo.cssubtmq = 1 or capitulo.cssubttot = 1 or capitulo.cssubtpa = 1 ) AND " + objBBDD.SQL.TratarCadena("ObrEmp", sCodigoEmpresa) + "AND" + objBBDD.SQL.NuloFecha("ObrFecRo") + "AND" + objBBDD.SQL.NoNuloFecha("ObrFecAlt") + "AND" + objBBDD.SQL.NuloFecha("ObrFecFo") +
-                  " UNION SELECT DISTINCT Obras.ObrCod, ObrDes FROM Obras, Descomp WHERE obras.obrcod = descomp.obrcod  AND ( descomp.dssubtmo = 1 or descomp.dssubtmt = 1 and descomp.dssubtmq = 1 or descomp.dssubttot = 1 or descomp.dssubtpa = 1) AND " + objBBDD.SQL.TratarCadena("ObrEmp", sCodigoEmpresa) + "AND" + objBBDD.SQL.NuloFecha("ObrFecRo") + "AND" + objBBDD.SQL.NoNuloFecha("ObrFecAlt") + "AND" + objBBDD.SQL.NuloFecha("ObrFecFo");
+            SQL = "SELECT DISTINCT Obras.ObrCod, ObrDes FROM Obras, Capitulo WHERE obras.obrcod = capitulo.obrcod AND ( capitulo.cssubtmo = 1 or capitulo.cssubtmt = 1 or capitulo.cssubtmq = 1 or capitulo.cssubttot = 1 or capitulo.cssubtpa = 1 ) AND " + objBBDD.SQL.TratarCadena("ObrEmp", sCodigoEmpresa) + "AND" + objBBDD.SQL.NuloFecha("ObrFecRo") + "AND" + objBBDD.SQL.NoNuloFecha("ObrFecAlt") + "AND" + objBBDD.SQL.NuloFecha("ObrFecFo") +
+                  " UNION SELECT DISTINCT Obras.ObrCod, ObrDes FROM Obras, Descomp WHERE obras.obrcod = descomp.obrcod  AND ( descomp.dssubtmo = 1 or descomp.dssubtmt = 1 or descomp.dssubtmq = 1 or descomp.dssubttot = 1 or descomp.dssubtpa = 1) AND " + objBBDD.SQL.TratarCadena("ObrEmp", sCodigoEmpresa) + "AND" + objBBDD.SQL.NuloFecha("ObrFecRo") + "AND" + objBBDD.SQL.NoNuloFecha("ObrFecAlt") + "AND" + objBBDD.SQL.NuloFecha("ObrFecFo");
 
             objBBDD.CargarDataTable(dtObras, SQL);
 
