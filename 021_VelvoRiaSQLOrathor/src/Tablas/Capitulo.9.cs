@@ -196,9 +196,9 @@ namespace VelvoRia.SQLOrathor.Tablas
 
 			string sSql = "select distinct capitulo.capcod, capdes from (SELECT CapCod FROM Capitulo WHERE "+ objBBDD.SQL.TratarCadena("ObrCod", sCodigoObra) 
 				+ "AND" + objBBDD.SQL.TratarCadena("TPreCod", sPresuProduccion) 
-				+ " AND ( capitulo.cssubtmo = 1 or capitulo.cssubtmt = 1 and capitulo.cssubtmq = 1 or capitulo.cssubttot = 1 or capitulo.cssubtpa = 1 ) "+
+				+ " AND ( capitulo.cssubtmo = 1 or capitulo.cssubtmt = 1 or capitulo.cssubtmq = 1 or capitulo.cssubttot = 1 or capitulo.cssubtpa = 1 ) "+
 				" union SELECT CapCod FROM descomp where " + objBBDD.SQL.TratarCadena("ObrCod", sCodigoObra) 
-				+ " AND ( descomp.dssubtmo = 1 or descomp.dssubtmt = 1 and descomp.dssubtmq = 1 or descomp.dssubttot = 1 or descomp.dssubtpa = 1)) cap, capitulo "+
+				+ " AND ( descomp.dssubtmo = 1 or descomp.dssubtmt = 1 or descomp.dssubtmq = 1 or descomp.dssubttot = 1 or descomp.dssubtpa = 1)) cap, capitulo "+
 				" where cap.capcod = capitulo.capcod and  " + objBBDD.SQL.TratarCadena("ObrCod", sCodigoObra) 
 				+ "AND" + objBBDD.SQL.TratarCadena("TPreCod", sPresuProduccion) ;
 			
