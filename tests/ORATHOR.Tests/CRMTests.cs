@@ -126,6 +126,41 @@ namespace ORATHOR.Tests
             }
         }
 
+        // A new rule typed for country ZZ8 (menu 140005) and left with "Siguiente", the changes saved on being asked:
+        // the rule is kept, not lost as the screen moves on.
+        [Fact]
+        public void LaReglaNuevaSeGuardaAlPasarAlSiguientePais()
+        {
+            Sesion.Abrir();
+            Sesion.Ejecutar("DELETE FROM NET14REGLAS WHERE PAISCOD = 'ZZ8'", "DELETE FROM NET14PRODUCTOS WHERE CODPRODUCTO = 'ZPRU1'", "DELETE FROM PAIS WHERE PAISCOD = 'ZZ8'",
+                "INSERT INTO PAIS (PAISCOD, PAISNOM) VALUES ('ZZ8', 'ORTPRU pais')",
+                "INSERT INTO NET14PRODUCTOS (CODPRODUCTO, DESCRIPCION) VALUES ('ZPRU1', 'Producto de pruebas')");
+            Sesion.Respondiendo(() =>
+            {
+                Form reglas = ComercialTests.Abrir("140005", Loader.MODULO_CRM);
+                try
+                {
+                    Sesion.Control<Control>(reglas, "objZalvovexTextEditorCodigoPais").Text = "ZZ8";
+                    Sesion.Control<Button>(reglas, "objZalvovexButtonRefrescar").PerformClick();
+                    Sesion.Control<Button>(reglas, "objZalvovexButtonNuevaLinea").PerformClick();
+                    var regla = Sesion.Control<WelriTor.ZalvovexWinGrid>(reglas, "objZalvovexWinGridReglas").Rows.Single();
+                    regla.Cells["CODPRODUCTO"].Value = "ZPRU1";
+                    regla.Cells["TIPOCALCULO"].Value = "%";
+                    regla.Cells["VALORMINIMO"].Value = "1";
+                    regla.Cells["VALORMAXIMO"].Value = "9";
+                    regla.Cells["VALORFIJO"].Value = "0";
+                    regla.Update();
+                    Sesion.Control<Button>(reglas, "objZalvovexButtonAdelante").PerformClick();
+                }
+                finally { ComercialTests.Cerrar(reglas); }
+            }, f =>
+            {
+                Button si = Sesion.Todos(f).OfType<Button>().FirstOrDefault(b => b.Text == "Si");
+                if (si != null) si.PerformClick(); else f.Close();
+            });
+            Assert.Equal("ZPRU1 % 1 9", Convert.ToString(Sesion.Valor("SELECT CONCAT(CODPRODUCTO, ' ', TIPOCALCULO, ' ', VALORMINIMO, ' ', VALORMAXIMO) FROM NET14REGLAS WHERE PAISCOD = 'ZZ8'")));
+        }
+
         // The activities are searched by text, case and accents aside (the search adds collate utf8_unicode_ci).
         [Fact]
         public void LasActividadesSeBuscanPorTextoSinAcentos()
