@@ -315,6 +315,28 @@ namespace ORATHOR.Tests
             finally { Cerrando(asignacion.Close); }
         }
 
+        // The subcontracting needs (menu 1200182) take a work of the company whose only chapter is flagged for a
+        // materials subcontract as a work with contract, and show its name.
+        [Fact]
+        public void LasNecesidadesAceptanLaObraConSoloMaterialesSubcontratados()
+        {
+            Sesion.Abrir();
+            BrariTor.DatosUserGeneral.Empresa = "ZS";
+            Sesion.Ejecutar("DELETE FROM CAPITULO WHERE OBRCOD = 'ZPRT'", "DELETE FROM OBRAS WHERE OBRCOD = 'ZPRT'",
+                "INSERT INTO OBRAS (OBRCOD, OBRDES, OBREMP, OBRFECALT) VALUES ('ZPRT', 'Obra de materiales', 'ZS', TO_DATE('02/03/2026', 'DD/MM/YYYY'))",
+                "INSERT INTO CAPITULO (OBRCOD, TPRECOD, CAPCOD, CAPDES, CSSUBTMO, CSSUBTMT, CSSUBTMQ, CSSUBTTOT, CSSUBTPA) VALUES ('ZPRT', '1', 'C1', 'Materiales', 0, 1, 0, 0, 0)");
+            var necesidades = Abrir("1200182", ORATHOR.Comunicacion.ModuloPresupuestosObra.ModuloSubcontratas.GetFormNecesidadesSubcontratas);
+            try
+            {
+                var objObra = Sesion.Control<WelriTor.ZalvovexTextEditor>(necesidades, "objZalvovexTextEditorCodigoObra");
+                objObra.Text = "ZPRT";
+                Cerrando(() => Llamar(necesidades, "objZalvovexTextEditorCodigoObra_Leave", necesidades, EventArgs.Empty));
+                Assert.Equal("", Errores(necesidades, "objErrorProviderCodigoObra").GetError(objObra));
+                Assert.Equal("Obra de materiales", Sesion.Control<WelriTor.ZalvovexTextEditor>(necesidades, "objZalvovexTextEditorDescripcionObra").Text);
+            }
+            finally { Cerrando(necesidades.Close); }
+        }
+
         // The production per machinery hour report (works reports, menu 1200163): the filter lists the machinery
         // families; with one chosen it opens the report of the hours its machines worked on the works, in its grid and in
         // the report run over them.
