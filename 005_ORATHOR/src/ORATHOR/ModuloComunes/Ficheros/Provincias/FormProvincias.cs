@@ -514,7 +514,6 @@ namespace ORATHOR.ModuloComunes.Ficheros.Provincias
 
 		private void FormProvincias_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			base.OnClosing(e);
 		}
 
 		#endregion
