@@ -172,6 +172,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Paises
         private void objZalvovexButtonRefrescar_Click(object sender, EventArgs e)
         {
             objPaisContainer = GetCore().readPaises("", -1);
+            objPaisContainer.CheckDuplicatedKeys = true;
             objUltraGridManager.SetSource(objPaisContainer);
             objUltraGridManager.CoreAccess = GetCore();
             objUltraGridManager.Start();
