@@ -208,6 +208,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.ZonasTributarias
         private void objZalvovexButtonRefrescar_Click(Object sender, EventArgs e)
         {
             objZonasTributariasContainer = GetCore().readZonaTributaria("", -1);
+            objZonasTributariasContainer.CheckDuplicatedKeys = true;
 
             // Repeats the binding sequence from InitializeGrid on the freshly read container;
             // edits held only in the previous container are not saved here.
