@@ -387,8 +387,8 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.Monedas
         {
             setDatosConsulta();
             objTipoCambioContainer = getCore().readTipoCambioByFilter(MonedaO, MonedaD, FechaCot, Signo);
-            // The new container is bound without CheckDuplicatedKeys, which Load set only on the
-            // first container.
+            // The new container gets CheckDuplicatedKeys, as Load sets it on the first one.
+            objTipoCambioContainer.CheckDuplicatedKeys = true;
             objUltraGridManager.SetSource(objTipoCambioContainer);
             objUltraGridManager.CoreAccess = getCore();
             objUltraGridManager.Start();
