@@ -659,6 +659,53 @@ namespace ORATHOR.Tests
             }
         }
 
+        // Comunes > Rangos de documentos (0200093, the screen a start outside development mode opens): a range of 10-digit
+        // numbers is saved, and a new range around a saved one of the same direct debit and type is refused, not saved.
+        [Fact]
+        public void LosRangosDeDocumentosGuardanNumerosLargosYRechazanUnRangoQueEnvuelveOtro()
+        {
+            ComoAlArrancar();
+            string[] asLimpiar = { "DELETE FROM NetRangosDocumentos WHERE CodigoDomiciliacion = 'Z7'", "DELETE FROM DOMICILI WHERE DOMCOD = 'Z7'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO DOMICILI (DOMCOD, DOMDEN) VALUES ('Z7', 'Domiciliacion de rangos')",
+                "INSERT INTO NetRangosDocumentos (Codigo, CodigoDomiciliacion, TipoDocumento, NumeroDesde, NumeroHasta, CodigoIdentificacion) VALUES (999999990, 'Z7', 'C', 100, 200, 1)");
+            bool bDesarrollo = Configuration.DevelopmentMode;
+            Configuration.DevelopmentMode = false;
+            Form pantalla = null;
+            try
+            {
+                pantalla = ComercialTests.Abrir("0200093", "Comunes");
+                var objGrid = Sesion.Control<UltraGrid>(pantalla, "objZalvovexWinGrid_RangosDocumentos");
+                // A line inserted and filled as the user fills it, then confirmed; gives the dialogs' texts.
+                Func<long, long, string> guardar = (lDesde, lHasta) =>
+                {
+                    Pulsar(pantalla, "objZalvovexButton_InsertarLinea_Click");
+                    UltraGridRow objFila = objGrid.Rows[objGrid.Rows.Count - 1];
+                    objGrid.CancelEdit();
+                    foreach (var (sColumna, oValor) in new (string, object)[] { ("CodigoDomiciliacion", "Z7"), ("TipoDocumento", "C"), ("NumeroDesde", lDesde), ("NumeroHasta", lHasta), ("CodigoIdentificacion", 1) })
+                        objFila.Cells[sColumna].Value = oValor;
+                    return Pulsar(pantalla, "objZalvovexButton_Confirmar_Click");
+                };
+                string sTextos = guardar(3000000000, 3000000100);
+                Assert.True(sTextos == "", sTextos);
+                Assert.Equal("1", Sesion.Valor("SELECT COUNT(*) FROM NetRangosDocumentos WHERE CodigoDomiciliacion = 'Z7' AND NumeroDesde = 3000000000").ToString());
+                guardar(50, 300);
+                Assert.Contains("Ha introducido 1 registros", ((ErrorProvider)Campo(pantalla, "objErrorProviderGrid")).GetError(objGrid));
+                Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM NetRangosDocumentos WHERE CodigoDomiciliacion = 'Z7' AND NumeroDesde = 50").ToString());
+            }
+            finally
+            {
+                Configuration.DevelopmentMode = bDesarrollo;
+                // The refused line is left unsaved: No to saving it.
+                if (pantalla != null) Sesion.Respondiendo(() => ComercialTests.Cerrar(pantalla), f =>
+                {
+                    Button objNo = Sesion.Todos(f).OfType<Button>().FirstOrDefault(b => b.Text == "No");
+                    if (objNo != null) objNo.PerformClick(); else f.Close();
+                });
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
         // A grid row of the screen whose cell holds the value.
         private static UltraGridRow Fila(UltraGrid objGrid, string sColumna, string sValor) =>
             objGrid.Rows.Cast<UltraGridRow>().SingleOrDefault(objFila => Convert.ToString(objFila.Cells[sColumna].Value).Trim() == sValor);
