@@ -659,6 +659,41 @@ namespace ORATHOR.Tests
             }
         }
 
+        // The rental subsidies screen (0200088): a line added by hand to a new subsidy is saved under its development and
+        // product type.
+        [Fact]
+        public void UnaLineaAnadidaAManoAUnaSubvencionNuevaSeGuardaConSuPromocionYTipo()
+        {
+            ComoAlArrancar();
+            string[] asLimpiar = { "DELETE FROM ALQSUBV1 WHERE SALPROD = 'ZPRT01'", "DELETE FROM ALQSUBV WHERE SALPROM = 'ZPRT'", "DELETE FROM PROMOCIO WHERE PROMCOD = 'ZPRT'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO PROMOCIO (PROMCOD, PROMDEN) VALUES ('ZPRT', 'Promocion con linea a mano')");
+            ORATHOR.Comunicacion.ModuloComunes.liberarReferencia("FormACMSubvencionesAlquileres");
+            Form pantalla = ComercialTests.Abrir("0200088", "Comunes");
+            try
+            {
+                Control objPromocion = Sesion.Control<Control>(pantalla, "objZalvovexTextEditorCodigoPromocion");
+                var objTipo = Sesion.Control<WelriTor.ZalvovexComboEditor>(pantalla, "objZalvovexComboEditorTipoProducto");
+                objPromocion.Focus();
+                objPromocion.Text = "ZPRT";
+                Sesion.Respondiendo(() => objTipo.Focus(), Si);
+                objTipo.Value = "V";
+                var objGrid = Sesion.Control<UltraGrid>(pantalla, "objZalvovexWinGrid_SubvencionesAlquileres");
+                Sesion.Respondiendo(() => objGrid.DisplayLayout.Bands[0].AddNew(), Si);
+                UltraGridRow objFila = objGrid.ActiveRow;
+                Teclear(objFila.Cells["SALPROD"], "ZPRT01");
+                Teclear(objFila.Cells["SALCLI"], "99001");
+                string sTextos = Pulsar(pantalla, "objZalvovexButton_Confirmar_Click");
+                Assert.True(sTextos == "", sTextos);
+                Assert.Equal("ZPRT V", Convert.ToString(Sesion.Valor("SELECT SALPROM || ' ' || SALTIPPRO FROM ALQSUBV1 WHERE SALPROD = 'ZPRT01'")));
+            }
+            finally
+            {
+                Sesion.Respondiendo(() => ComercialTests.Cerrar(pantalla), Si);
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
         // Comunes > Rangos de documentos (0200093, the screen a start outside development mode opens): a range of 10-digit
         // numbers is saved, and a new range around a saved one of the same direct debit and type is refused, not saved.
         [Fact]
