@@ -204,7 +204,7 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
                 {
                     objZalvovexTextEditorCodRet.Text = Convert.ToString(dtDatos.Rows[0][0]);
                     objZalvovexTextEditorCodRetDesc.Text = Convert.ToString(dtDatos.Rows[0][1]);
-                    objZalvovexNumericEditorRetPor.Value = Convert.ToInt64(dtDatos.Rows[0][2]);
+                    objZalvovexNumericEditorRetPor.Value = Convert.ToDecimal(dtDatos.Rows[0][2]);
                     objZalvovexTextEditorProvincia.Text = Convert.ToString(dtDatos.Rows[0][3]);
                     objZalvovexTextEditorProvinciaDesc.Text = Convert.ToString(dtDatos.Rows[0][4]);
                 }
@@ -238,7 +238,7 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
                 {
                     objZalvovexTextEditorCodRet.Text = Convert.ToString(dtDatosRet.Rows[0][0]);
                     objZalvovexTextEditorCodRetDesc.Text = Convert.ToString(dtDatosRet.Rows[0][1]);
-                    objZalvovexNumericEditorRetPor.Value = Convert.ToInt64(dtDatosRet.Rows[0][2]);
+                    objZalvovexNumericEditorRetPor.Value = Convert.ToDecimal(dtDatosRet.Rows[0][2]);
                     objZalvovexTextEditorProvincia.Text = Convert.ToString(dtDatosRet.Rows[0][3]);
                     objZalvovexTextEditorProvinciaDesc.Text = Convert.ToString(dtDatosRet.Rows[0][4]);
                     objErrorProviderCodRet.SetError(objZalvovexTextEditorCodRet, "");
@@ -891,6 +891,7 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
             this.objZalvovexNumericEditorRetPor.ModificableHabilitado = true;
             this.objZalvovexNumericEditorRetPor.ModificableVisible = true;
             this.objZalvovexNumericEditorRetPor.Name = "objZalvovexNumericEditorRetPor";
+            this.objZalvovexNumericEditorRetPor.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Decimal;
             this.objZalvovexNumericEditorRetPor.PromptChar = ' ';
             this.objZalvovexNumericEditorRetPor.ReadOnly = true;
             this.objZalvovexNumericEditorRetPor.ZalvovexVisible = true;
