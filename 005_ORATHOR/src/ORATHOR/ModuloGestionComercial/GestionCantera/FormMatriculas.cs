@@ -1177,6 +1177,11 @@ namespace ORATHOR.ModuloGestionComercial.GestionCantera
 						this.objErrorProviderAgencia.SetError(this.objZalvovexTextEditorCodigoAgencia, "La agencia introducida debe ser numérica");
 						bRes = false;
 					}
+					catch (System.OverflowException)
+					{
+						this.objErrorProviderAgencia.SetError(this.objZalvovexTextEditorCodigoAgencia, "La agencia introducida es demasiado grande");
+						bRes = false;
+					}
 				}
 			}
 				//ERRORPROVIDER: Apartado Propietario
