@@ -263,5 +263,52 @@ namespace ORATHOR.Tests
                 TercerosTests.Cerrar(tipos);
             }
         }
+
+        // The SRI VAT types (menu 0400245) refuse a code's period that encloses an earlier one or starts inside an earlier
+        // open-ended one, and save the code's periods once they do not overlap.
+        [Fact]
+        public void LosTiposDeIvaSriNoSeGuardanConPeriodosSolapados()
+        {
+            global::ORATHOR.Tests.Sesion.Abrir();
+            global::ORATHOR.Tests.Sesion.Ejecutar("DELETE FROM RETIVASRI WHERE CODIVASRI = 98");
+            Form tipos = TercerosTests.Abrir("0400245", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_CONTABILIDAD);
+            Func<long> fnGuardados = () => Convert.ToInt64(global::ORATHOR.Tests.Sesion.Valor("SELECT COUNT(*) FROM RETIVASRI WHERE CODIVASRI = 98"));
+            try
+            {
+                string sDialogos = global::ORATHOR.Tests.Sesion.Respondiendo(() =>
+                {
+                    var objGrid = global::ORATHOR.Tests.Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(tipos, "objZalvovexWinGridTipoIva");
+                    Func<DateTime, object, Infragistics.Win.UltraWinGrid.UltraGridRow> fnPeriodo = (dDesde, oHasta) =>
+                    {
+                        global::ORATHOR.Tests.Sesion.Llamar(tipos, "F3");
+                        var objTipo = objGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Last();
+                        objTipo.Cells["CODIVASRI"].Value = 98;
+                        objTipo.Cells["INIIVASRI"].Value = dDesde;
+                        objTipo.Cells["FINIVASRI"].Value = oHasta;
+                        objTipo.Cells["DESIVASRI"].Value = "ORTPRU iva";
+                        objTipo.Cells["PORIVASRI"].Value = 12m;
+                        return objTipo;
+                    };
+                    fnPeriodo(new DateTime(2099, 3, 1), new DateTime(2099, 6, 30));
+                    var objAnual = fnPeriodo(new DateTime(2099, 1, 1), new DateTime(2099, 12, 31)); // encloses March to June
+                    global::ORATHOR.Tests.Sesion.Llamar(tipos, "F2");
+                    Assert.Equal(0L, fnGuardados());
+                    objAnual.Cells["INIIVASRI"].Value = new DateTime(2099, 7, 1);
+                    objAnual.Cells["FINIVASRI"].Value = DBNull.Value; // open-ended from July
+                    var objAgosto = fnPeriodo(new DateTime(2099, 8, 1), new DateTime(2099, 9, 30)); // inside it
+                    global::ORATHOR.Tests.Sesion.Llamar(tipos, "F2");
+                    Assert.Equal(0L, fnGuardados());
+                    objAgosto.Cells["INIIVASRI"].Value = new DateTime(2098, 8, 1);
+                    objAgosto.Cells["FINIVASRI"].Value = new DateTime(2098, 9, 30);
+                    global::ORATHOR.Tests.Sesion.Llamar(tipos, "F2");
+                }, f => f.Close());
+                Assert.True(3L == fnGuardados(), sDialogos);
+            }
+            finally
+            {
+                global::ORATHOR.Tests.Sesion.Respondiendo(() => TercerosTests.Cerrar(tipos), f => f.Close());
+                global::ORATHOR.Tests.Sesion.Ejecutar("DELETE FROM RETIVASRI WHERE CODIVASRI = 98");
+            }
+        }
     }
 }
