@@ -310,5 +310,47 @@ namespace ORATHOR.Tests
                 global::ORATHOR.Tests.Sesion.Ejecutar("DELETE FROM RETIVASRI WHERE CODIVASRI = 98");
             }
         }
+
+        // The company SRI data (menu 0400244): a line typed for company ZSR1 stays on screen, unsaved, when the user types
+        // company ZSR2 and cancels the question to save; the code box goes back to ZSR1.
+        [Fact]
+        public void LosDatosSriDeLaEmpresaSeConservanAlCancelarElCambioDeEmpresa()
+        {
+            global::ORATHOR.Tests.Sesion.Abrir();
+            string[] asLimpiar = { "DELETE FROM EMPRESASSRI WHERE EMIBCOD IN ('ZSR1', 'ZSR2')", "DELETE FROM EMPRESAS WHERE EMIBCOD IN ('ZSR1', 'ZSR2')" };
+            global::ORATHOR.Tests.Sesion.Ejecutar(asLimpiar);
+            global::ORATHOR.Tests.Sesion.Ejecutar("INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZSR1', 'Empresa SRI uno')", "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZSR2', 'Empresa SRI dos')");
+            Form datos = TercerosTests.Abrir("0400244", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_CONTABILIDAD);
+            var objCodigo = global::ORATHOR.Tests.Sesion.Control<Control>(datos, "objZalvovexTextEditor_CodEmpresa");
+            var objGrid = global::ORATHOR.Tests.Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(datos, "objZalvovexWinGridComprobantesSRI");
+            Action<string> fnEmpresa = sEmpresa => // typed, then Enter
+            {
+                objCodigo.Text = sEmpresa;
+                datos.GetType().GetMethod("objZalvovexTextEditor_CodEmpresa_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(datos, new object[] { objCodigo, new KeyEventArgs(Keys.Enter) });
+            };
+            try
+            {
+                fnEmpresa("ZSR1");
+                global::ORATHOR.Tests.Sesion.Llamar(datos, "F3");
+                objGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single().Cells["EMIBSRICOD"].Value = 1;
+                string sDialogos = global::ORATHOR.Tests.Sesion.Respondiendo(() => fnEmpresa("ZSR2"),
+                    f => Contestar(f, "Cancelar"));
+                Assert.Contains("guardar", sDialogos);
+                Assert.Equal("ZSR1", objCodigo.Text);
+                Assert.Equal("ZSR1", Convert.ToString(objGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single().Cells["EMIBCOD"].Value));
+            }
+            finally
+            {
+                global::ORATHOR.Tests.Sesion.Respondiendo(() => TercerosTests.Cerrar(datos), f => Contestar(f, "No"));
+                global::ORATHOR.Tests.Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
+        // Answers a question with its button, and closes the screen's other dialogs.
+        private static void Contestar(Form f, string sBoton)
+        {
+            Button objBoton = f is Zalvovex.Interfaces.Util.ZalvovexMessageBox ? global::ORATHOR.Tests.Sesion.Todos(f).OfType<Button>().FirstOrDefault(b => b.Text == sBoton) : null;
+            if (objBoton != null) objBoton.PerformClick(); else f.Close();
+        }
     }
 }
