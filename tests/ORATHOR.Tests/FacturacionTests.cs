@@ -109,5 +109,50 @@ namespace ORATHOR.Tests
                 TercerosTests.Cerrar(listado);
             }
         }
+
+        // Voiding a reprinted invoice from the renumbering screen (menu 0600111) records, in the cancellation history, the
+        // emission point of its withholding voucher (002), not the invoice series.
+        [Fact]
+        public void LaAnulacionDeUnComprobanteGuardaSuPuntoDeEmision()
+        {
+            Sesion.Abrir();
+            string[] asLimpiar = { "DELETE FROM FACVENANU WHERE EMIBCOD = 'B2A'", "DELETE FROM RETREP WHERE EMIBCOD = 'B2A'", "DELETE FROM FACREP WHERE EMIBCOD = 'B2A'",
+                "DELETE FROM IMFRA WHERE EMIBCOD = 'B2A'", "DELETE FROM TECLI WHERE CLTCOD = 99061", "DELETE FROM EMPRESAS WHERE EMIBCOD = 'B2A'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('B2A', 'Empresa de anulaciones')",
+                "INSERT INTO TECLI (CLTCOD, CLTNOM) VALUES (99061, 'Cliente de anulaciones')",
+                "INSERT INTO IMFRA (EMIBCOD, SERFIM, NROFIM, FECFIM, CLIFIM, ESTFIM, ESTADOFIM) VALUES ('B2A', 'ZA', 1, TO_DATE('15/03/2099', 'DD/MM/YYYY'), 99061, 'N', 'ReImpresa')",
+                "INSERT INTO FACREP (EMIBCOD, FRNRO, FRSER, FRFEC) VALUES ('B2A', '1', 'ZA', TO_DATE('15/03/2099', 'DD/MM/YYYY'))",
+                "INSERT INTO RETREP (EMIBCOD, RRNRO, RRSER, RRFEC, RRCODTC, RRCVESTNRO, RRCVPENRO, RRCVSEC) VALUES ('B2A', '1', 'ZA', TO_DATE('15/03/2099', 'DD/MM/YYYY'), '01', '001', '002', '0000003')");
+            Form renumeracion = TercerosTests.Abrir("0600111", Loader.MODULO_FACTURACION);
+            try
+            {
+                Sesion.Control<WelriTor.ZalvovexComboEditor>(renumeracion, "objZalvovexComboEditorEstado").Value = "ReImpresa";
+                Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(renumeracion, "objZalvovexDateTimeEditorFechaDesde").Value = new DateTime(2099, 1, 1);
+                Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(renumeracion, "objZalvovexDateTimeEditorFechaHasta").Value = new DateTime(2099, 12, 31);
+                Sesion.Control<Button>(renumeracion, "objZalvovexButtonRefrescar").PerformClick();
+                var objFactura = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(renumeracion, "objZalvovexWinGridFacturas").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
+                    .Single(r => r.Cells["Empresa"].Text.Trim() == "B2A");
+                bool bRellenada = false;
+                string sDialogos = Sesion.Respondiendo(() => renumeracion.GetType().GetMethod("objZalvovexWinGridFacturas_ClickCellButton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(renumeracion, new object[] { null, new Infragistics.Win.UltraWinGrid.CellEventArgs(objFactura.Cells["BotonAnular"]) }), f =>
+                {
+                    if (!(f is ORATHOR.ModuloFacturacion.Facturacion.FormAnulacionComprobantes)) { f.Close(); return; }
+                    if (bRellenada) return;
+                    bRellenada = true;
+                    f.BeginInvoke(new Action(() => // out of the timer's tick, which the voiding's dialogs need
+                    {
+                        Sesion.Control<Control>(f, "objZalvovexTextEditorNroAutorizacion").Text = "1234567";
+                        Sesion.Control<Button>(f, "objZalvovexButtonConfirmar").PerformClick();
+                    }));
+                });
+                Assert.True("002" == Convert.ToString(Sesion.Valor("SELECT TRIM(FVAPENRO) FROM FACVENANU WHERE EMIBCOD = 'B2A' AND FVASER = 'ZA'")), sDialogos);
+            }
+            finally
+            {
+                TercerosTests.Cerrar(renumeracion);
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
     }
 }
