@@ -104,7 +104,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 }
                 if (parametros.Count > 2)
                 {
-                    articulo = parametros[2].ToString();
+                    articulo = Convert.ToString(parametros[2]);
                 }
             }
             if (estadoPantalla.Equals("AsignacionProveedores"))
