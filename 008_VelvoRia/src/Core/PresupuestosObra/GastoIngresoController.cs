@@ -1827,9 +1827,16 @@ namespace VelvoRia.Core.PresupuestosObra
 					writeGastoIngresoCabeceraInternal(objGastoIngresoCabecera);
 					sContadores[iSecuencial] = objGastoIngresoCabecera.Contador.ToString();
 					iSecuencial++;
+					HashSet<string> dnisProcesados = new HashSet<string>();
 					foreach (ResultadoValidacion rv in objContainerValidos)
 					{
 						objGastoIngreso.ValoresReales = new System.Collections.Generic.List<string>();
+						// A DNI on k rows of the file is k entries here; only the first is used, as
+						// it already matches all k rows.
+						if (!dnisProcesados.Add(rv.Dni))
+						{
+							continue;
+						}
 						foreach (DataRow drFila in dsDatosNomina.Tables[0].Rows)
 						{
 							// Each entry is matched to the payroll rows by DNI as exact text.
@@ -1920,11 +1927,16 @@ namespace VelvoRia.Core.PresupuestosObra
 					// generated. Importing the same period again therefore replaces its cost lines
 					// instead of adding to them.
 					deleteParticularGastoIngreso(empresa, iContador);
+					HashSet<string> dnisProcesados = new HashSet<string>();
 					foreach (ResultadoValidacion rv in objContainerValidos)
 					{
 						// The value list is reset once per entry here, before the rows are
 						// scanned.
 						objGastoIngreso.ValoresReales = new System.Collections.Generic.List<string>();
+						if (!dnisProcesados.Add(rv.Dni))
+						{
+							continue;
+						}
 						foreach (DataRow drFila in dsDatosNomina.Tables[0].Rows)
 						{
 							if (rv.Dni == drFila["DNI_TRABAJADOR"].ToString())
