@@ -878,11 +878,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
                 // 22 weekdays at 8 h, 8 weekend days at 0 h and no rows found, the total is 176.
                 if (objDataTableDias.Rows.Count > 0)
                 {
-                    // Unlike the lookups in RefreshActiveDay, MES and DIA are matched here without
-                    // zero-padding. For example, March 5 is queried as MES = '3' AND DIA = '5'
-                    // instead of '03' and '05'. Stored rows match only if they hold unpadded text,
-                    // otherwise the day falls through to the next source.
-                    DataRow[] aux = objDataTableDias.Select("MES = '" + iMes.ToString()  + "' AND DIA = '" + i.ToString()  + "'");
+                    // As in RefreshActiveDay, MES and DIA are matched zero-padded. For example,
+                    // March 5 is queried as MES = '03' AND DIA = '05'.
+                    DataRow[] aux = objDataTableDias.Select("MES = '" + iMes.ToString().PadLeft(2, '0') + "' AND DIA = '" + i.ToString().PadLeft(2, '0') + "'");
                     if (aux.Length > 0)
                     {
                         dHorasMes = dHorasMes + Convert.ToDouble(aux[0]["JORNADA"]);
@@ -894,7 +892,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
                 {
                     if (objDataTableDiasFestivos.Rows.Count > 0)
                     {
-                        DataRow[] aux = objDataTableDiasFestivos.Select("MES = '" + iMes.ToString() + "' AND DIA = '" + i.ToString() + "'");
+                        DataRow[] aux = objDataTableDiasFestivos.Select("MES = '" + iMes.ToString().PadLeft(2, '0') + "' AND DIA = '" + i.ToString().PadLeft(2, '0') + "'");
                         if (aux.Length > 0)
                         {
                             dHorasMes = dHorasMes + Convert.ToDouble(aux[0]["JORNADA"]);
