@@ -1133,17 +1133,19 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
 
                 }
 
-                // The transaction is committed even when a check failed. Whatever rows were
-                // already written are kept, and only the recalculation and the message are
-                // skipped.
-                objConexion.commitTransaction();
+                // Changes are committed only when every check passed; otherwise they are rolled
+                // back.
+                if (bOK)
+                    objConexion.commitTransaction();
+                else
+                    objConexion.rollbackTransaction();
 
                 if (bOK)
                 {
-                    CalcularHorasMes();
-                    // Regenerating reloads the day tables, so the calendar colours and the active
-                    // day reflect what was just saved.
+                    // Regenerating reloads the day tables, so the calendar colours, the active
+                    // day and the month total reflect what was just saved.
                     objZalvovexButtonGenerar_Click_1(objZalvovexButtonGenerar, new System.EventArgs());
+                    CalcularHorasMes();
 
                     ZalvovexMessageBox.Show(this, 
                                        Regionalizar.traducirTexto("EL calendario laboral se genero satisfactoriamente"), 
@@ -1238,8 +1240,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
 
         /// <summary>
         /// Adds to ListaFechasAModificar every date of the current month (iAnio, iMes) that falls
-        /// on the given weekday. For example, a 31-day month that starts on a Monday yields 1, 8,
-        /// 15, 22 and 29 for Monday. The list is appended to, not reset, so callers must clear it.
+        /// on the given weekday, except company holidays and days saved with a reason or note. For
+        /// example, a 31-day month that starts on a Monday yields 1, 8, 15, 22 and 29 for Monday.
+        /// The list is appended to, not reset, so callers must clear it.
         /// </summary>
         private void ModificacionesDeMes(DayOfWeek dateTipo)
         {
@@ -1251,11 +1254,38 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
             {
                 objDateTime = new System.DateTime(iAnio, iMes, i);
 
-                if (objDateTime.DayOfWeek.Equals(dateTipo))
+                if (objDateTime.DayOfWeek.Equals(dateTipo) && !DiaConservado(objDateTime))
                 {
                     ListaFechasAModificar.Add(objDateTime);
                 }
             }
+        }
+
+        /// <summary>
+        /// Returns true when the date is a company holiday, or a saved day of the employee or the
+        /// branch with a reason or note.
+        /// </summary>
+        private Boolean DiaConservado(System.DateTime objDateTime)
+        {
+            String sFiltro = "MES = '" + objDateTime.Month.ToString().PadLeft(2, '0') + "' AND DIA = '" + objDateTime.Day.ToString().PadLeft(2, '0') + "'";
+            if (objDataTableDiasFestivos.Rows.Count > 0 && objDataTableDiasFestivos.Select(sFiltro).Length > 0)
+            {
+                return true;
+            }
+            foreach (DataTable objTabla in new DataTable[] { objDataTableDiasTrabajador, objDataTableDias })
+            {
+                if (objTabla.Rows.Count > 0)
+                {
+                    foreach (DataRow objFila in objTabla.Select(sFiltro))
+                    {
+                        if (!objFila["NOTAS"].ToString().Trim().Equals(String.Empty) || (objFila["CONFEST"] != System.DBNull.Value && Convert.ToInt64(objFila["CONFEST"]) > 0L))
+                        {
+                            return true;
+                        }
+                    }
+                }
+            }
+            return false;
         }
 
         /// <summary>
