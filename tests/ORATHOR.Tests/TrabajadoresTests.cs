@@ -198,6 +198,57 @@ namespace ORATHOR.Tests
             }
         }
 
+        // Working calendar (menu 0700153): a save refused for a non-working day with no note writes nothing; with the
+        // note, Monday's new hours are written to the month's Mondays but not over the company holiday on one of them.
+        [Fact]
+        public void ElCalendarioLaboralNoGuardaSiFallaUnaComprobacionYConservaLosFestivos()
+        {
+            Abrir();
+            int iAnio = DateTime.Today.Year;
+            DateTime dtFestivo = new DateTime(iAnio, 3, 1);
+            while (dtFestivo.DayOfWeek != DayOfWeek.Monday) dtFestivo = dtFestivo.AddDays(1);
+            string[] asLimpiar = { "DELETE FROM CALEMPDELDIAS WHERE CALEDDEMP = 'ZTRC'", "DELETE FROM CALEMPDELMES WHERE CALEDMEMP = 'ZTRC'",
+                "DELETE FROM CALEMPDELCAB WHERE CALEDCABEMP = 'ZTRC'", "DELETE FROM CALEMPFESTIVOS WHERE CALEFESEMP = 'ZTRC'",
+                "DELETE FROM CALEMPPARAM WHERE CALEPAREMP = 'ZTRC'", "DELETE FROM GDELEGAC WHERE EMIBCOD = 'ZTRC'", "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZTRC'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar(
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZTRC', 'Empresa de pruebas')",
+                "INSERT INTO GDELEGAC (EMIBCOD, DELCOD, DELDES) VALUES ('ZTRC', 1, 'Delegacion de pruebas')",
+                "DELETE FROM CALCONCFEST WHERE CALEDCONCOD = 992",
+                "INSERT INTO CALCONCFEST (CALEDCONCOD, CALEDCONDESCR) VALUES (992, 'Fiesta de pruebas')",
+                "INSERT INTO CALEMPPARAM (CALEPAREMP, CALEPARDIA1, CALEPARDIA2, CALEPARDIA3, CALEPARDIA4, CALEPARDIA5, CALEPARDIA6, CALEPARDIA7) VALUES ('ZTRC', 0, 8, 8, 8, 8, 8, 0)",
+                "INSERT INTO CALEMPFESTIVOS (CALEFESEMP, CALEFESDIA, CALEFESMES, CALEFESCONCOD) VALUES ('ZTRC', " + dtFestivo.Day + ", 3, 992)");
+            Form objCalendario = TercerosTests.Abrir("0700153", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_IMPUTACIONCOSTOS);
+            try
+            {
+                Sesion.Respondiendo(() =>
+                {
+                    Sesion.Control<WelriTor.ZalvovexTextEditor>(objCalendario, "objZalvovexTextEditorEmpresa").Text = "ZTRC";
+                    Evento(objCalendario, "objZalvovexTextEditorEmpresa_Leave");
+                    Sesion.Control<WelriTor.ZalvovexNumericEditor>(objCalendario, "objZalvovexNumericEditorDeleg").Value = 1;
+                    Evento(objCalendario, "objZalvovexNumericEditorDeleg_Leave");
+                    Sesion.Control<Button>(objCalendario, "objZalvovexButtonGenerar").PerformClick();
+                    Sesion.Control<WelriTor.Calendar>(objCalendario, "objCalendar").Redibujar(iAnio, 3, 1);
+                    DataGridView objDias = Sesion.Control<DataGridView>(objCalendario, "objDataGridCalendar");
+                    objDias.CurrentCell = objDias.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => Convert.ToString(c.Value) == (dtFestivo.Day + 1).ToString());
+                    Assert.Equal(dtFestivo.AddDays(1), Sesion.Control<WelriTor.Calendar>(objCalendario, "objCalendar").SelectedDate());
+                    Sesion.Control<WelriTor.ZalvovexNumericEditor>(objCalendario, "objZalvovexNumericEditorLun").Value = 7;
+                    Sesion.Control<WelriTor.ZalvovexCheckEditor>(objCalendario, "objZalvovexCheckEditorNL").Checked = true;
+                    Sesion.Control<Button>(objCalendario, "objZalvovexButtonAceptar").PerformClick();
+                    Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM CALEMPDELDIAS WHERE CALEDDEMP = 'ZTRC'")));
+                    Sesion.Control<WelriTor.ZalvovexTextEditor>(objCalendario, "objZalvovexTextEditorAnot").Text = "Cierre de pruebas";
+                    Sesion.Control<Button>(objCalendario, "objZalvovexButtonAceptar").PerformClick();
+                }, f => f.Close());
+                Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM CALEMPDELDIAS WHERE CALEDDEMP = 'ZTRC' AND CALEDDFECHA = TO_DATE('" + dtFestivo.ToString("dd/MM/yyyy") + "', 'DD/MM/YYYY')")));
+                Assert.Equal((DateTime.DaysInMonth(iAnio, 3) - dtFestivo.Day) / 7, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM CALEMPDELDIAS WHERE CALEDDEMP = 'ZTRC' AND CALEDDJORNADA = 7")));
+            }
+            finally
+            {
+                TercerosTests.Cerrar(objCalendario);
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
         // Work reports (menu 0700180): "Cargar" lists the worker's reports of the dates asked, as many days as "#" says.
         [Fact]
         public void LosPartesDelTrabajadorSeCarganPorFechas()
