@@ -249,6 +249,44 @@ namespace ORATHOR.Tests
             }
         }
 
+        // Workers (menu 0700159): a new worker confirmed from the question asked on leaving its first tab is saved as the
+        // Confirmar button saves one: active (situation "A"), and no longer as a new worker.
+        [Fact]
+        public void TrabajadorConfirmadoAlCambiarDePestanaQuedaDadoDeAlta()
+        {
+            Abrir();
+            string[] asLimpiar = { "DELETE FROM TRABAJAD WHERE TRAORDEN = 99134", "DELETE FROM PUETRA WHERE PUETRACOD = 'ZTRG'", "DELETE FROM CPOSTALE WHERE CPOSCOD = 99134" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO PUETRA (PUETRACOD, PUETRACAT) VALUES ('ZTRG', 'Peon de pruebas')",
+                "INSERT INTO CPOSTALE (CPOSCOD, CPOSACOD, CPOSPOB, CPOSREG) VALUES (99134, '99134', 'Villa de pruebas', 'Provincia de pruebas')");
+            Form objTrabajador = TercerosTests.Abrir("0700159", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_IMPUTACIONCOSTOS);
+            try
+            {
+                string sDialogos = Sesion.Respondiendo(() =>
+                {
+                    Sesion.Control<Button>(objTrabajador, "objZalvovexButtonNuevoTrabajador").PerformClick();
+                    foreach (var (sEditor, sTexto, sSiguiente) in new[] { ("objZalvovexNumericEditorCodigo", "99134", "objZalvovexTextEditorCategoria"), ("objZalvovexTextEditorCategoria", "ZTRG", "objZalvovexTextEditorNombre"),
+                        ("objZalvovexTextEditorNombre", "Luis", "objZalvovexTextEditorApellido1"), ("objZalvovexTextEditorApellido1", "Pruebas", "objZalvovexTextEditorApellido2"), ("objZalvovexTextEditorApellido2", "Segundo", "objZalvovexTextEditorPostal"),
+                        ("objZalvovexTextEditorPostal", "99134", "objZalvovexTextEditorNombre") })
+                    {
+                        Control objEditor = Sesion.Control<Control>(objTrabajador, sEditor);
+                        objEditor.Focus();
+                        objEditor.Text = sTexto;
+                        Sesion.Control<Control>(objTrabajador, sSiguiente).Focus();
+                    }
+                    Sesion.Control<Infragistics.Win.UltraWinTabControl.UltraTabControl>(objTrabajador, "objZalvovexTabControlTrabajador").Tabs[1].Selected = true;
+                }, Aceptar);
+                Assert.Contains("Confirmar", sDialogos);
+                Assert.Equal("Luis", Convert.ToString(Sesion.Valor("SELECT TRANOM FROM TRABAJAD WHERE TRAORDEN = 99134")).Trim());
+                Assert.Equal("A", Convert.ToString(Sesion.Valor("SELECT TRASIT FROM TRABAJAD WHERE TRAORDEN = 99134")).Trim());
+            }
+            finally
+            {
+                TercerosTests.Cerrar(objTrabajador);
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
         // Work reports (menu 0700180): "Cargar" lists the worker's reports of the dates asked, as many days as "#" says.
         [Fact]
         public void LosPartesDelTrabajadorSeCarganPorFechas()
