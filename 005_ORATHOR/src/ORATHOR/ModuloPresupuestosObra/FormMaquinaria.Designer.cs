@@ -407,11 +407,11 @@ namespace ORATHOR.ModuloPresupuestosObra {
             Infragistics.Win.Appearance objAppearance = new Infragistics.Win.Appearance();
             objAppearance.BackColor = System.Drawing.Color.FromArgb(243, 146, 73);
 
-            if (Convert.ToDecimal(e.Row.Cells["ImporteHora"].Value) < Convert.ToDecimal("0"))
+            if (!(e.Row.Cells["ImporteHora"].Value is DBNull) && Convert.ToDecimal(e.Row.Cells["ImporteHora"].Value) < Convert.ToDecimal("0"))
             {
                 this.objZalvovexGridBaseClassMaquinaria.setAparienciaCelda(e.Row.Cells["ImporteHora"], objAppearance);
             }
-            if (Convert.ToDecimal(e.Row.Cells["ImporteTotal"].Value) < Convert.ToDecimal("0"))
+            if (!(e.Row.Cells["ImporteTotal"].Value is DBNull) && Convert.ToDecimal(e.Row.Cells["ImporteTotal"].Value) < Convert.ToDecimal("0"))
             {
                 this.objZalvovexGridBaseClassMaquinaria.setAparienciaCelda(e.Row.Cells["ImporteTotal"], objAppearance);
             }
