@@ -450,7 +450,7 @@ namespace ORATHOR.ModuloPresupuestosObra
             // This is the same colour as the legend swatch set in the designer, so change both
             // together. Zero amounts are not highlighted, only those below zero.
             objAppearance.BackColor = System.Drawing.Color.FromArgb(243, 146, 73);
-            if (Convert.ToDecimal(e.Row.Cells["Importe"].Value) < 0)
+            if (!(e.Row.Cells["Importe"].Value is DBNull) && Convert.ToDecimal(e.Row.Cells["Importe"].Value) < 0)
             {
                 objZalvovexGridBaseClassSubcontratas.setAparienciaCelda(e.Row.Cells["Importe"], objAppearance);
             }
