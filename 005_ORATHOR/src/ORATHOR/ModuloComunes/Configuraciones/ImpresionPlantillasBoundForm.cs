@@ -295,8 +295,8 @@ namespace ORATHOR.ModuloComunes.Configuraciones
         #region ConsultarPresupuesto
         /// <summary>
         /// Loads the presupuesto code to certify and its type description for the obra. When
-        /// readObraPres or readTipoPresupuesto returns null, the corresponding properties keep
-        /// whatever they held before.
+        /// readObraPres returns null, both are cleared; when readTipoPresupuesto returns null, the
+        /// description keeps whatever it held before.
         /// </summary>
         private void GetPresupuesto(string sCodigoObra)
         {
@@ -309,6 +309,11 @@ namespace ORATHOR.ModuloComunes.Configuraciones
                 {
                     this.tipoPresupuestoDescripcion = tp.Descripcion;
                 }
+            }
+            else
+            {
+                this.TipoPresupuestoCodigo = string.Empty;
+                this.tipoPresupuestoDescripcion = string.Empty;
             }
         }
 
