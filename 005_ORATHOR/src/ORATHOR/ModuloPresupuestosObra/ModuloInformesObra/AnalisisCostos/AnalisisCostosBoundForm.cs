@@ -1124,6 +1124,10 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.AnalisisCostos
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                releaseCore();
+            }
             base.Dispose(disposing);
         }
 
