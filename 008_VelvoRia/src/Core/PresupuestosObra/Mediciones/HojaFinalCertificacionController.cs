@@ -678,7 +678,7 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
                                     objHojaFinCer.Total = 0;
                                 break;
                             case "/":
-                                if (diccTotales.ContainsKey(Convert.ToInt32(objHojaFinCer.Linea2)))
+                                if (diccTotales.ContainsKey(Convert.ToInt32(objHojaFinCer.Linea2)) && diccTotales[Convert.ToInt32(objHojaFinCer.Linea2)] != 0)
                                     objHojaFinCer.Total = Math.Round(diccTotales[Convert.ToInt32(objHojaFinCer.Linea1)] / diccTotales[Convert.ToInt32(objHojaFinCer.Linea2)], iPresicion);
                                 else
                                     objHojaFinCer.Total = 0;
