@@ -604,5 +604,80 @@ namespace ORATHOR.Tests
                 Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z6'");
             }
         }
+
+        // Deleting a budget (menu 1200172): the works and budget typed and the confirmation answered Si delete the
+        // budget's chapters and items.
+        [Fact]
+        public void ElPresupuestoSeBorraAlConfirmar()
+        {
+            Sesion.Abrir();
+            PresupuestoDePruebas();
+            var lstAvisos = new System.Collections.Generic.List<string>();
+            Form objPantalla = null;
+            Sesion.Respondiendo(() =>
+            {
+                objPantalla = TercerosTests.Abrir("1200172", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_PRESUPUESTOSOBRA);
+                Sesion.Control<WelriTor.ZalvovexTextEditor>(objPantalla, "objZalvovexTextEditorObra").Text = "ZPO1";
+                Sesion.Control<WelriTor.ZalvovexTextEditor>(objPantalla, "objZalvovexTextEditorPresup").Text = "ZP";
+                Sesion.Control<WelriTor.ZalvovexButton>(objPantalla, "objZalvovexButtonAceptar").PerformClick();
+            }, f =>
+            {
+                Button si = Sesion.Todos(f).OfType<Button>().FirstOrDefault(b => b.Text == "Si");
+                if (si != null) si.PerformClick();
+                else { lstAvisos.Add(Aviso(f)); f.Close(); }
+            });
+            TercerosTests.Cerrar(objPantalla);
+            Assert.Contains(lstAvisos, s => s.Contains("proceso finalizado correctamente"));
+            Assert.Equal(0L, Convert.ToInt64(Sesion.Valor("SELECT COUNT(*) FROM CAPITULO WHERE OBRCOD = 'ZPO1'")));
+            Assert.Equal(0L, Convert.ToInt64(Sesion.Valor("SELECT COUNT(*) FROM DESCOMP WHERE OBRCOD = 'ZPO1'")));
+        }
+
+        // The final sheet of menu 1200263: two lines added one after the other (Nueva linea) get numbers of their own,
+        // 2 and 3 after line 1, and Aceptar stores all three.
+        [Fact]
+        public void LasLineasNuevasDeLaHojaFinalTienenNumeroPropio()
+        {
+            Sesion.Abrir();
+            PresupuestoDePruebas();
+            Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z6'", "INSERT INTO IVAS (IVASCOD, IVASDES, IVASPOR, IVASREC) VALUES ('Z6', 'Iva de obras', 21, 0)");
+            try
+            {
+                Sesion.Respondiendo(() =>
+                {
+                    using (Form certificacion = new ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormMedicionesCertificacion())
+                    {
+                        certificacion.Show();
+                        Application.DoEvents();
+                        Sesion.Llamar(certificacion, "AbrirPresupuesto");
+                        var objUserControl = (VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos.UserControlPresupuesto)certificacion.GetType()
+                            .GetField("objUserControl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(certificacion);
+                        objUserControl.ToolBarComandos.PerformClick("HojaFinal");
+                    }
+                }, f =>
+                {
+                    if (f is Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormSearchMedicionesCertificacion)
+                    {
+                        Sesion.Todos(f).OfType<TextBox>().First().Text = "ZPO1";
+                        Sesion.Todos(f).OfType<Button>().Single(b => b.Text == "Aceptar").PerformClick();
+                    }
+                    else if (f is Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Mediciones_de_Certificacion.FormHojaFinalCertificacion)
+                    {
+                        Sesion.Control<WelriTor.ZalvovexButton>(f, "objZalvovexButton_nuevaLinea").PerformClick();
+                        Sesion.Control<WelriTor.ZalvovexButton>(f, "objZalvovexButton_nuevaLinea").PerformClick();
+                        Sesion.Control<WelriTor.ZalvovexTextEditor>(f, "objZalvovexNumericEditor_codIVA").Text = "Z6";
+                        Sesion.Control<WelriTor.ZalvovexNumericEditor>(f, "objZalvovexNumericEditor_linea").Value = 1;
+                        Sesion.Control<WelriTor.ZalvovexButton>(f, "objZalvovexButton_Aceptar").PerformClick();
+                        f.Close();
+                    }
+                    else f.Close();
+                });
+                Assert.Equal("1,2,3", Convert.ToString(Sesion.Valor("SELECT GROUP_CONCAT(FINCERLNUM ORDER BY FINCERLNUM) FROM FINALCER WHERE OBRCOD = 'ZPO1'")));
+            }
+            finally
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(o => o is Zalvovex.WinForms.Util.FormException).ToList()) f.Dispose();
+                Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z6'");
+            }
+        }
     }
 }
