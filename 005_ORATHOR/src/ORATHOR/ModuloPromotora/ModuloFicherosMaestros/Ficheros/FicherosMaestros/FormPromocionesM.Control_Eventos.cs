@@ -208,7 +208,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
                     // The delivery date row is inserted only after the promotion exists. The
                     // delivery date editor is then disabled, so that date is entered only once, at
                     // creation.
-                    FecEntRp.Insert(this.objZalvovexTextEditorCodigoPromocion.Text.Trim(), Convert.ToDateTime(objZalvovexDateTimeEditorFecha.Value), BBDDOrathor.GetConexionPrincipal());
+                    FecEntRp.Insert(this.objZalvovexTextEditorCodigoPromocion.Text.Trim(), Convert.ToDateTime(objZalvovexDateTimeEditorFechaEntrega.Value), BBDDOrathor.GetConexionPrincipal());
                     bPromocion = false;
                     this.objZalvovexDateTimeEditorFechaEntrega.Enabled = false;
                 }
