@@ -266,20 +266,22 @@ namespace ORATHOR.Pruebas
                 {
 
                    // Reservation runs in its own transaction on the main connection. On any
-                   // exception it is rolled back and the error is not shown.
+                   // exception it is rolled back and the error is shown.
                    Comunicacion.BBDDOrathor.GetConexionPrincipal().beginTransaction();
                     VelvoRia.SQLOrathor.Tablas.Producto.ReservarProducto(objZalvovexTextEditorCodigoProducto.Text.Trim(), codigoE,   Comunicacion.BBDDOrathor.GetConexionPrincipal());
                    Comunicacion.BBDDOrathor.GetConexionPrincipal().commitTransaction();
 
 
                 }
-                catch
+                catch (Exception ex)
                 {
                    Comunicacion.BBDDOrathor.GetConexionPrincipal().rollbackTransaction();
+                   new FormException(ex).Show();
+                   return;
                 }
 
-                // Operation type and reservation code are read after the attempt whether or not it
-                // committed, so the form opens even if reserving failed.
+                // Operation type and reservation code are read only after the reservation
+                // committed.
                 string operacion = VelvoRia.SQLOrathor.Tablas.Producto.VentaAlquiler(objZalvovexTextEditorCodigoProducto.Text.Trim(),   Comunicacion.BBDDOrathor.GetConexionPrincipal());
                 long cod = VelvoRia.SQLOrathor.Tablas.Producto.CodReserva(objZalvovexTextEditorCodigoProducto.Text.Trim(),   Comunicacion.BBDDOrathor.GetConexionPrincipal());
 
