@@ -133,7 +133,7 @@ namespace ORATHOR.Pruebas
                     byte[] bFichero = (byte[])dtImagenesTemp.Rows[0]["Fichero"];
                     System.IO.MemoryStream ms = new System.IO.MemoryStream(bFichero);
                     ms.Read(bFichero, 0, bFichero.Length);
-                    System.Drawing.Image.FromStream(ms);
+                    ms.Position = 0;
                     objZalvovexUltraPictureBoxImagenPreliminar.Image = System.Drawing.Image.FromStream(ms);
                     ms.Close();
                 }
