@@ -549,8 +549,8 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Clientes
 
 	
 				/// <summary>
-				/// Same search for the representative's address. Here column 0 goes to the numeric
-				/// editor and column 2 to the visible code box.
+				/// Same search for the representative's address, with the columns placed as in the
+				/// client's: column 0 goes to the visible code box and column 2 to the numeric editor.
 				/// </summary>
 				private void objshmButtonBuscarPostalApoderado_Click(object sender, System.EventArgs e)
 				{
@@ -561,9 +561,9 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Clientes
 						
 						if (dt.Rows.Count>0)
 						{
-                            this.objZalvovexNumericEditorCodigoPostal2.Text = System.Convert.ToString(dt.Rows[0][0]).Trim();
+                            this.objZalvovexTextEditorCodPostal2.Text = System.Convert.ToString(dt.Rows[0][0]).Trim();
 							this.objZalvovexTextEditorDescripcionCodPostal2.Text = System.Convert.ToString(dt.Rows[0][1]).Trim();
-                            this.objZalvovexTextEditorCodPostal2.Text = System.Convert.ToString(dt.Rows[0][2]).Trim();
+                            this.objZalvovexNumericEditorCodigoPostal2.Text = System.Convert.ToString(dt.Rows[0][2]).Trim();
 						}
 					}
 					catch(BrariTorException ex)
@@ -580,8 +580,8 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Clientes
 	
 				/// <summary>
 				/// Same search for the client's place of issue, with columns placed as in the
-				/// representative's lookup: column 0 goes to the numeric editor and column 2 to the
-				/// visible box.
+				/// representative's lookup: column 0 goes to the visible box and column 2 to the
+				/// numeric editor.
 				/// </summary>
 				private void objZalvovexButtonBuscarLugar_Click(object sender, System.EventArgs e)
 				{
@@ -592,9 +592,9 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Clientes
 						
 						if (dt.Rows.Count>0)
 						{
-                            this.objZalvovexNumericEditorLugarExpedicion.Text = System.Convert.ToString(dt.Rows[0][0]).Trim();
+                            this.objZalvovexTextEditorLugarExpedicion.Text = System.Convert.ToString(dt.Rows[0][0]).Trim();
 							this.objZalvovexTextEditorExpedicionDescripcion.Text = System.Convert.ToString(dt.Rows[0][1]).Trim();
-                            this.objZalvovexTextEditorLugarExpedicion.Text = System.Convert.ToString(dt.Rows[0][2]).Trim();
+                            this.objZalvovexNumericEditorLugarExpedicion.Text = System.Convert.ToString(dt.Rows[0][2]).Trim();
 						}
 					}
 					catch(BrariTorException ex)
