@@ -1876,16 +1876,16 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
                         if (Convert.ToInt32(objZalvovexWinGridVencimientos.Rows.Count) % 2 == 0)
                         {
                             iDia = Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[1].Cells["REF4EFVT"].Value).Day;
-                            // iContMes is the number of months to add to the reference row. Only
-                            // one year wrap is handled: for example, a November reference with
-                            // iContMes 2 gives month 11 + 2 - 12 = 1 of the next year.
+                            // iContMes is the number of months to add to the reference row, and
+                            // it may pass one or more year ends: for example, a November reference
+                            // with iContMes 2 gives month 1 of the next year.
                             if (Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[1].Cells["REF4EFVT"].Value).Month +
                                 iContMes - 12 > 0)
                             {
-                                iMes = Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[1].Cells["REF4EFVT"].Value)
-                                    .Month + iContMes - 12;
+                                iMes = (Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[1].Cells["REF4EFVT"].Value)
+                                    .Month + iContMes - 1) % 12 + 1;
                                 iAño = Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[1].Cells["REF4EFVT"].Value)
-                                    .Year + 1;
+                                    .Year + (Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[1].Cells["REF4EFVT"].Value).Month + iContMes - 1) / 12;
                             }
                             else
                             {
@@ -1962,10 +1962,10 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
                             if (Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[0].Cells["REF4EFVT"].Value).Month +
                                 iContMes - 12 > 0)
                             {
-                                iMes = Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[0].Cells["REF4EFVT"].Value)
-                                    .Month + iContMes - 12;
+                                iMes = (Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[0].Cells["REF4EFVT"].Value)
+                                    .Month + iContMes - 1) % 12 + 1;
                                 iAño = Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[0].Cells["REF4EFVT"].Value)
-                                    .Year + 1;
+                                    .Year + (Convert.ToDateTime(objZalvovexWinGridVencimientos.Rows[0].Cells["REF4EFVT"].Value).Month + iContMes - 1) / 12;
                             }
                             else
                             {
