@@ -231,15 +231,14 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 
         /// <summary>
         /// Returns None when everything is already saved, otherwise the user's Yes, No or Cancel.
-        /// The answer is also stored in the form's DialogResult.
         /// </summary>
         private System.Windows.Forms.DialogResult VerificarSiHayCambios(CancelEventArgs e)
         {
             if (!this.objZalvovexGridSoloClass.IsDatosGuardadosEnBaseDatos())
             {
-               this.DialogResult= ZalvovexMessageBox.Show(this, Regionalizar.traducirTexto("¿desea guardar los cambios?"), Regionalizar.traducirTexto(this.Text.ToLower()),
+               DialogResult respuesta= ZalvovexMessageBox.Show(this, Regionalizar.traducirTexto("¿desea guardar los cambios?"), Regionalizar.traducirTexto(this.Text.ToLower()),
                     ZalvovexMessageBox.ZalvovexButtons.YesNoCancel, ZalvovexMessageBox.ZalvovexIcon.Question);
-                return DialogResult;
+                return respuesta;
             }
             return System.Windows.Forms.DialogResult.None;
         }
