@@ -116,8 +116,11 @@ namespace ORATHOR.Tests
             foreach (var (sEditor, sValor) in new[] { ("LecturaPromocion", "Nueva"), ("Empresa", "ZPR"), ("Postal", "Z9901"), ("Zona", "ZPRZ"), ("Fase", "ZPRF"), ("Banco", "ZPRB"), ("Agencia", "ZPRA") })
                 Control<WelriTor.ZalvovexTextEditor>(objPromociones, "objZalvovexTextEditor" + sEditor).Text = sValor;
             Sesion.Llamar(objPromociones, "ActualizarCamposExternosGeneral"); // as leaving the postal code does
+            Control<WelriTor.ZalvovexDateTimeEditor>(objPromociones, "objZalvovexDateTimeEditorFechaEntrega").Value = new DateTime(2031, 6, 30);
             objConfirmar.PerformClick();
             Assert.Equal("Nueva", Convert.ToString(Sesion.Valor("SELECT PROMDEN FROM PROMOCIO WHERE PROMCOD = 'ZPRN'")));
+            // The delivery-date row of the new development holds the delivery date entered.
+            Assert.Equal(new DateTime(2031, 6, 30), Convert.ToDateTime(Sesion.Valor("SELECT FECENT FROM FECENTRP WHERE PROMCOD = 'ZPRN'")).Date);
 
             Control<WelriTor.ZalvovexTextEditor>(objPromociones, "objZalvovexTextEditorLecturaPromocion").Text = "Renombrada";
             objConfirmar.PerformClick();
