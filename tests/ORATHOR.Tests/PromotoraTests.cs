@@ -219,8 +219,12 @@ namespace ORATHOR.Tests
             Assert.Null(Sesion.Valor("SELECT CLRNOM FROM CLIENTES WHERE CLRDNI = 'ZPRC2'"));
 
             Control<WelriTor.ZalvovexTextEditor>(objClientes, "objZalvovexTextEditorCodigoPostal").Text = "";
+            Control<WelriTor.ZalvovexTextEditor>(objClientes, "objshmTextEditorTlfParticular").Text = "600000001";
+            Control<WelriTor.ZalvovexTextEditor>(objClientes, "objZalvovexTextEditorTfnParticular2").Text = "600000002";
             objConfirmar.PerformClick();
             Assert.Equal("Ana", Convert.ToString(Sesion.Valor("SELECT CLRNOM FROM CLIENTES WHERE CLRDNI = 'ZPRC2'")).Trim());
+            // Both private phones are saved, each in its own column.
+            Assert.Equal("600000001 600000002", Convert.ToString(Sesion.Valor("SELECT CONCAT_WS(' ', TRIM(CLRTELPAR1), TRIM(CLRTELPAR2)) FROM CLIENTES WHERE CLRDNI = 'ZPRC2'")));
             Assert.Equal("Ana", Convert.ToString(Sesion.Valor("SELECT CLTNOM FROM TECLI WHERE CLTDNI = 'ZPRC2'")).Trim());
 
             Responder(() => Control<Button>(objClientes, "objZalvovexButtonEliminarCliente").PerformClick(), "Si");
