@@ -323,6 +323,52 @@ namespace ORATHOR.Tests
                 "DELETE FROM CLIENTES WHERE CLRDNI = 'ZPW00001'");
         }
 
+        // Reservation: the free product reserved with no delivery date anywhere (product nor development), its end date
+        // and a principal holder: it is confirmed and saved (no delivery date to compare the appointment with).
+        [Fact]
+        public void UnaReservaSinFechaDeEntregaSeGuarda()
+        {
+            string[] asLimpiar = {
+                "DELETE FROM SENNALES WHERE EMIBCOD = 'ZPY'",
+                "DELETE FROM TITULARE WHERE EMIBCOD = 'ZPY'",
+                "DELETE FROM RES_CABE WHERE EMIBCOD = 'ZPY'",
+                "DELETE FROM RESERVAS WHERE EMIBCOD = 'ZPY' OR REPRCOD = 'ZPRY01'",
+                "DELETE FROM PRODUCTO WHERE PRODCOD = 'ZPRY01'",
+                "DELETE FROM PROMOCIO WHERE PROMCOD = 'ZPRY'",
+                "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZPY'",
+                "DELETE FROM CLIENTES WHERE CLRDNI = 'ZPY00001'" };
+            Abrir();
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar(
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN, EMCONTR) VALUES ('ZPY', 'Empresa de reservas', 99000)",
+                "INSERT INTO PROMOCIO (PROMCOD, PROMDEN, PROMEMIBC) VALUES ('ZPRY', 'Promocion de reservas', 'ZPY')",
+                "INSERT INTO PRODUCTO (PRODCOD, PRODTIP, PRODPMC, VENTAALQUILER, PRODRES) VALUES ('ZPRY01', 'V', 'ZPRY', 'Venta', 0)",
+                "INSERT INTO CLIENTES (CLRDNI, CLRNOM) VALUES ('ZPY00001', 'Titular de pruebas')");
+            Form objProductos = Mostrar(Ficheros.getFormProductos(false, false, "ZPRY01", "", ""));
+            try
+            {
+                bool bAbierta = false;
+                Sesion.Respondiendo(Control<Button>(objProductos, "objshmButtonReservar").PerformClick, f =>
+                {
+                    if (bAbierta) return;
+                    bAbierta = true;
+                    Control<WelriTor.ZalvovexDateTimeEditor>(f, "objZalvovexDateTimeEditorFechaFin").Text = DateTime.Today.AddDays(10).ToString("dd/MM/yyyy");
+                    Control<Button>(f, "objZalvovexButtonNuevaLineaTitulares").PerformClick();
+                    var objTitulares = Control<WelriTor.ZalvovexWinGrid>(f, "objZalvovexWinGridTitulares");
+                    Teclear(objTitulares, "RETCOD", "ZPY00001");
+                    Teclear(objTitulares, "RETTIP", "Principal");
+                    Sesion.Respondiendo(Control<Button>(f, "objZalvovexButtonConfirmar").PerformClick, d => { if (d != f) d.Close(); });
+                    f.Close();
+                });
+                Assert.Equal(1, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM RES_CABE WHERE EMIBCOD = 'ZPY' AND RENRO = 99001")));
+            }
+            finally
+            {
+                Cerrar(objProductos);
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
         // The master budget ##ZP: a commission of 5 % of the sale and a fixed licence of 1000, and the viability
         // analysis 99001 of 1000 m2 of land at 100, 1.5 m2 built per m2, built at 200 and sold at 400 per m2.
         private static void PresupuestoMaestro()
