@@ -250,6 +250,7 @@ namespace ORATHOR.ModuloPresupuestosObra.CostoEstimadoAFinDeObraInforme
 		{
 			if( disposing )
 			{
+				DisposeCore();
 				if(components != null)
 				{
 					components.Dispose();
