@@ -208,6 +208,10 @@ namespace ORATHOR.ModuloPresupuestosObra.CostoEstimadoAFinDeObraInforme
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                DisposeCore();
+            }
             base.Dispose(disposing);
         }
 
