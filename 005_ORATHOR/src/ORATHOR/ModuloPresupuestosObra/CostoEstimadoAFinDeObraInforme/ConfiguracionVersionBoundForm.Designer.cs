@@ -10,6 +10,10 @@ namespace ORATHOR.ModuloPresupuestosObra.CostoEstimadoAFinDeObraInforme
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                DisposeCore();
+            }
             base.Dispose(disposing);
         }
 
