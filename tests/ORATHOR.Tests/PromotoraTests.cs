@@ -440,6 +440,36 @@ namespace ORATHOR.Tests
             Cerrar(objAnalisis);
         }
 
+        // Viability analysis: the manual built area is checked against the area of the land and index typed (2000 m2 x 1.5
+        // = 3000), so 2500 m2 is taken and sold at 400 (1000000); a new analysis whose master budget was not chosen is
+        // refused and not saved.
+        [Fact]
+        public void AnalisisDeViabilidadValidaLosDatosTecleados()
+        {
+            PresupuestoMaestro();
+            Sesion.Ejecutar("DELETE FROM NET09ANALISISVIABILIDAD WHERE DESCRIPCION = 'Viabilidad sin presupuesto'");
+            Form objAnalisis = Menu("0900001", Loader.MODULO_PRESUPUESTOSPROMOTORA);
+            Control<WelriTor.ZalvovexTextEditor>(objAnalisis, "objZalvovexTextEditorCodigo").Text = "99001";
+            Evento(objAnalisis, "objZalvovexTextEditorCodigo_Leave");
+            Control<WelriTor.ZalvovexNumericEditor>(objAnalisis, "objZalvovexNumericEditor_MetrosCuadradosTerreno").Value = 2000m;
+            Control<WelriTor.ZalvovexNumericEditor>(objAnalisis, "objZalvovexNumericEditor_MetrosCuadradosAConstruirManual").Value = 2500m;
+            Control<Button>(objAnalisis, "objZalvovexButtonRecalcular").PerformClick();
+            Assert.Equal(1000000m, Control<WelriTor.ZalvovexCurrencyEditor>(objAnalisis, "objZalvovexCurrencyEditorValorVenta").Value);
+
+            Responder(Control<Button>(objAnalisis, "objZalvovexButtonNuevoRegistro").PerformClick, "No");
+            Control<WelriTor.ZalvovexTextEditor>(objAnalisis, "objZalvovexTextEditorDescripcion").Text = "Viabilidad sin presupuesto";
+            Control<WelriTor.ZalvovexNumericEditor>(objAnalisis, "objZalvovexNumericEditor_MetrosCuadradosTerreno").Value = 1000m;
+            Control<WelriTor.ZalvovexNumericEditor>(objAnalisis, "objZalvovexNumericEditorIndiceDeEdificabilidad").Value = 1.5m;
+            Control<WelriTor.ZalvovexCurrencyEditor>(objAnalisis, "objZalvovexCurrencyEditorPrecioMetroCuadradoTerreno").Value = 100m;
+            Control<WelriTor.ZalvovexCurrencyEditor>(objAnalisis, "objZalvovexCurrencyEditorPrecioMetroCuadradoConstruccion").Value = 200m;
+            Control<WelriTor.ZalvovexCurrencyEditor>(objAnalisis, "objZalvovexCurrencyEditorPrecioMetroCuadradoVenta").Value = 400m;
+            Responder(Control<Button>(objAnalisis, "objZalvovexButtonConfirmar").PerformClick, "No");
+            Assert.Equal("Debe ingresar el presupuesto maestro", Campo<ErrorProvider>(objAnalisis, "objErrorProviderPresupuestoMaestro").GetError(Control<Control>(objAnalisis, "objZalvovexTextEditorPresupuestoMaestro")));
+            Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM NET09ANALISISVIABILIDAD WHERE DESCRIPCION = 'Viabilidad sin presupuesto'")));
+            Cerrar(objAnalisis);
+            Sesion.Ejecutar("DELETE FROM NET09ANALISISVIABILIDAD WHERE DESCRIPCION = 'Viabilidad sin presupuesto'");
+        }
+
         // Products: the screen opens on the product given (as a double click on the availability list opens it) and shows
         // its development and place.
         [Fact]
