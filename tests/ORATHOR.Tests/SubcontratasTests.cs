@@ -220,7 +220,7 @@ namespace ORATHOR.Tests
         }
 
         // The subcontract maintenance (menu 1200181) lists the work's and supplier's contracts; an unknown work is refused,
-        // an end date before the contract's date is refused and not saved, a later one is saved.
+        // an end date cleared or before the contract's date is refused and not saved, a later one is saved.
         [Fact]
         public void LasSubcontratasSeListanYSuFechaDeFinSeValida()
         {
@@ -247,6 +247,11 @@ namespace ORATHOR.Tests
                 objLinea.Cells["FeFin"].Value = DateTime.Today.AddDays(-1);
                 Llamar(mantenimiento, "objZalvovexButtonAceptar_Click", mantenimiento, EventArgs.Empty);
                 Assert.Contains("La Fecha de Fin no puede ser menor a la Fecha de Subcontrata", Errores(mantenimiento, "objErrorProviderGrid").GetError(objGrid));
+                Assert.Equal(new DateTime(2099, 12, 31), Convert.ToDateTime(Sesion.Valor("SELECT FEFIN FROM G12SUBCO WHERE SUBCOCOD = 99402")));
+
+                objLinea.Cells["FeFin"].Value = DBNull.Value;
+                Llamar(mantenimiento, "objZalvovexButtonAceptar_Click", mantenimiento, EventArgs.Empty);
+                Assert.Contains("debe ingresar una Fecha de Fin de Subcontrata", Errores(mantenimiento, "objErrorProviderGrid").GetError(objGrid));
                 Assert.Equal(new DateTime(2099, 12, 31), Convert.ToDateTime(Sesion.Valor("SELECT FEFIN FROM G12SUBCO WHERE SUBCOCOD = 99402")));
 
                 objLinea.Cells["FeFin"].Value = new DateTime(2099, 6, 30);
