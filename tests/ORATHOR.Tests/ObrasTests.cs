@@ -295,8 +295,8 @@ namespace ORATHOR.Tests
             });
         }
 
-        // The budget explorer (menu 1200187) opens on its first level: the price databases, the master one first, and the
-        // budgets, the open ones.
+        // The budget explorer (menu 1200187) opens on its first level in both grids: the price databases, the master one
+        // first, and the budgets, the open ones; a row dragged from the upper grid and dropped on the lower one is added there.
         [Fact]
         public void ElExploradorDePresupuestosAbreEnSuPrimerNivel()
         {
@@ -309,6 +309,12 @@ namespace ORATHOR.Tests
                 var objGrid = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(explorador, "objZalvovexWinGrid_1");
                 Assert.Equal(new[] { "MAESTRA", "" }, objGrid.Rows.Select(r => Convert.ToString(r.Cells["TIPO_BD_PRECIOS"].Value)));
                 Assert.Equal(new[] { "", "ABIERTAS" }, objGrid.Rows.Select(r => Convert.ToString(r.Cells["ESTADO"].Value)));
+                var objGrid2 = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(explorador, "objZalvovexWinGrid_2");
+                Assert.Equal(new[] { "MAESTRA", "" }, objGrid2.Rows.Select(r => Convert.ToString(r.Cells["TIPO_BD_PRECIOS"].Value)));
+                objGrid.Rows[0].Selected = true;
+                explorador.GetType().GetMethod("objZalvovexWinGrid_2_DragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(explorador,
+                    new object[] { objGrid2, new DragEventArgs(new DataObject(objGrid.Selected.Rows), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move) });
+                Assert.Equal(new[] { "MAESTRA", "", "MAESTRA" }, objGrid2.Rows.Select(r => Convert.ToString(r.Cells["TIPO_BD_PRECIOS"].Value)));
             }
             finally { TercerosTests.Cerrar(explorador); }
         }
