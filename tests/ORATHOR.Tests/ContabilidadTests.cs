@@ -263,5 +263,94 @@ namespace ORATHOR.Tests
                 TercerosTests.Cerrar(tipos);
             }
         }
+
+        // The SRI VAT types (menu 0400245) refuse a code's period that encloses an earlier one or starts inside an earlier
+        // open-ended one, and save the code's periods once they do not overlap.
+        [Fact]
+        public void LosTiposDeIvaSriNoSeGuardanConPeriodosSolapados()
+        {
+            global::ORATHOR.Tests.Sesion.Abrir();
+            global::ORATHOR.Tests.Sesion.Ejecutar("DELETE FROM RETIVASRI WHERE CODIVASRI = 98");
+            Form tipos = TercerosTests.Abrir("0400245", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_CONTABILIDAD);
+            Func<long> fnGuardados = () => Convert.ToInt64(global::ORATHOR.Tests.Sesion.Valor("SELECT COUNT(*) FROM RETIVASRI WHERE CODIVASRI = 98"));
+            try
+            {
+                string sDialogos = global::ORATHOR.Tests.Sesion.Respondiendo(() =>
+                {
+                    var objGrid = global::ORATHOR.Tests.Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(tipos, "objZalvovexWinGridTipoIva");
+                    Func<DateTime, object, Infragistics.Win.UltraWinGrid.UltraGridRow> fnPeriodo = (dDesde, oHasta) =>
+                    {
+                        global::ORATHOR.Tests.Sesion.Llamar(tipos, "F3");
+                        var objTipo = objGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Last();
+                        objTipo.Cells["CODIVASRI"].Value = 98;
+                        objTipo.Cells["INIIVASRI"].Value = dDesde;
+                        objTipo.Cells["FINIVASRI"].Value = oHasta;
+                        objTipo.Cells["DESIVASRI"].Value = "ORTPRU iva";
+                        objTipo.Cells["PORIVASRI"].Value = 12m;
+                        return objTipo;
+                    };
+                    fnPeriodo(new DateTime(2099, 3, 1), new DateTime(2099, 6, 30));
+                    var objAnual = fnPeriodo(new DateTime(2099, 1, 1), new DateTime(2099, 12, 31)); // encloses March to June
+                    global::ORATHOR.Tests.Sesion.Llamar(tipos, "F2");
+                    Assert.Equal(0L, fnGuardados());
+                    objAnual.Cells["INIIVASRI"].Value = new DateTime(2099, 7, 1);
+                    objAnual.Cells["FINIVASRI"].Value = DBNull.Value; // open-ended from July
+                    var objAgosto = fnPeriodo(new DateTime(2099, 8, 1), new DateTime(2099, 9, 30)); // inside it
+                    global::ORATHOR.Tests.Sesion.Llamar(tipos, "F2");
+                    Assert.Equal(0L, fnGuardados());
+                    objAgosto.Cells["INIIVASRI"].Value = new DateTime(2098, 8, 1);
+                    objAgosto.Cells["FINIVASRI"].Value = new DateTime(2098, 9, 30);
+                    global::ORATHOR.Tests.Sesion.Llamar(tipos, "F2");
+                }, f => f.Close());
+                Assert.True(3L == fnGuardados(), sDialogos);
+            }
+            finally
+            {
+                global::ORATHOR.Tests.Sesion.Respondiendo(() => TercerosTests.Cerrar(tipos), f => f.Close());
+                global::ORATHOR.Tests.Sesion.Ejecutar("DELETE FROM RETIVASRI WHERE CODIVASRI = 98");
+            }
+        }
+
+        // The company SRI data (menu 0400244): a line typed for company ZSR1 stays on screen, unsaved, when the user types
+        // company ZSR2 and cancels the question to save; the code box goes back to ZSR1.
+        [Fact]
+        public void LosDatosSriDeLaEmpresaSeConservanAlCancelarElCambioDeEmpresa()
+        {
+            global::ORATHOR.Tests.Sesion.Abrir();
+            string[] asLimpiar = { "DELETE FROM EMPRESASSRI WHERE EMIBCOD IN ('ZSR1', 'ZSR2')", "DELETE FROM EMPRESAS WHERE EMIBCOD IN ('ZSR1', 'ZSR2')" };
+            global::ORATHOR.Tests.Sesion.Ejecutar(asLimpiar);
+            global::ORATHOR.Tests.Sesion.Ejecutar("INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZSR1', 'Empresa SRI uno')", "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZSR2', 'Empresa SRI dos')");
+            Form datos = TercerosTests.Abrir("0400244", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_CONTABILIDAD);
+            var objCodigo = global::ORATHOR.Tests.Sesion.Control<Control>(datos, "objZalvovexTextEditor_CodEmpresa");
+            var objGrid = global::ORATHOR.Tests.Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(datos, "objZalvovexWinGridComprobantesSRI");
+            Action<string> fnEmpresa = sEmpresa => // typed, then Enter
+            {
+                objCodigo.Text = sEmpresa;
+                datos.GetType().GetMethod("objZalvovexTextEditor_CodEmpresa_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(datos, new object[] { objCodigo, new KeyEventArgs(Keys.Enter) });
+            };
+            try
+            {
+                fnEmpresa("ZSR1");
+                global::ORATHOR.Tests.Sesion.Llamar(datos, "F3");
+                objGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single().Cells["EMIBSRICOD"].Value = 1;
+                string sDialogos = global::ORATHOR.Tests.Sesion.Respondiendo(() => fnEmpresa("ZSR2"),
+                    f => Contestar(f, "Cancelar"));
+                Assert.Contains("guardar", sDialogos);
+                Assert.Equal("ZSR1", objCodigo.Text);
+                Assert.Equal("ZSR1", Convert.ToString(objGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single().Cells["EMIBCOD"].Value));
+            }
+            finally
+            {
+                global::ORATHOR.Tests.Sesion.Respondiendo(() => TercerosTests.Cerrar(datos), f => Contestar(f, "No"));
+                global::ORATHOR.Tests.Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
+        // Answers a question with its button, and closes the screen's other dialogs.
+        private static void Contestar(Form f, string sBoton)
+        {
+            Button objBoton = f is Zalvovex.Interfaces.Util.ZalvovexMessageBox ? global::ORATHOR.Tests.Sesion.Todos(f).OfType<Button>().FirstOrDefault(b => b.Text == sBoton) : null;
+            if (objBoton != null) objBoton.PerformClick(); else f.Close();
+        }
     }
 }

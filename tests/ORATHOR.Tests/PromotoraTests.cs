@@ -116,8 +116,11 @@ namespace ORATHOR.Tests
             foreach (var (sEditor, sValor) in new[] { ("LecturaPromocion", "Nueva"), ("Empresa", "ZPR"), ("Postal", "Z9901"), ("Zona", "ZPRZ"), ("Fase", "ZPRF"), ("Banco", "ZPRB"), ("Agencia", "ZPRA") })
                 Control<WelriTor.ZalvovexTextEditor>(objPromociones, "objZalvovexTextEditor" + sEditor).Text = sValor;
             Sesion.Llamar(objPromociones, "ActualizarCamposExternosGeneral"); // as leaving the postal code does
+            Control<WelriTor.ZalvovexDateTimeEditor>(objPromociones, "objZalvovexDateTimeEditorFechaEntrega").Value = new DateTime(2031, 6, 30);
             objConfirmar.PerformClick();
             Assert.Equal("Nueva", Convert.ToString(Sesion.Valor("SELECT PROMDEN FROM PROMOCIO WHERE PROMCOD = 'ZPRN'")));
+            // The delivery-date row of the new development holds the delivery date entered.
+            Assert.Equal(new DateTime(2031, 6, 30), Convert.ToDateTime(Sesion.Valor("SELECT FECENT FROM FECENTRP WHERE PROMCOD = 'ZPRN'")).Date);
 
             Control<WelriTor.ZalvovexTextEditor>(objPromociones, "objZalvovexTextEditorLecturaPromocion").Text = "Renombrada";
             objConfirmar.PerformClick();
@@ -216,8 +219,12 @@ namespace ORATHOR.Tests
             Assert.Null(Sesion.Valor("SELECT CLRNOM FROM CLIENTES WHERE CLRDNI = 'ZPRC2'"));
 
             Control<WelriTor.ZalvovexTextEditor>(objClientes, "objZalvovexTextEditorCodigoPostal").Text = "";
+            Control<WelriTor.ZalvovexTextEditor>(objClientes, "objshmTextEditorTlfParticular").Text = "600000001";
+            Control<WelriTor.ZalvovexTextEditor>(objClientes, "objZalvovexTextEditorTfnParticular2").Text = "600000002";
             objConfirmar.PerformClick();
             Assert.Equal("Ana", Convert.ToString(Sesion.Valor("SELECT CLRNOM FROM CLIENTES WHERE CLRDNI = 'ZPRC2'")).Trim());
+            // Both private phones are saved, each in its own column.
+            Assert.Equal("600000001 600000002", Convert.ToString(Sesion.Valor("SELECT CONCAT_WS(' ', TRIM(CLRTELPAR1), TRIM(CLRTELPAR2)) FROM CLIENTES WHERE CLRDNI = 'ZPRC2'")));
             Assert.Equal("Ana", Convert.ToString(Sesion.Valor("SELECT CLTNOM FROM TECLI WHERE CLTDNI = 'ZPRC2'")).Trim());
 
             Responder(() => Control<Button>(objClientes, "objZalvovexButtonEliminarCliente").PerformClick(), "Si");
@@ -316,6 +323,52 @@ namespace ORATHOR.Tests
                 "DELETE FROM CLIENTES WHERE CLRDNI = 'ZPW00001'");
         }
 
+        // Reservation: the free product reserved with no delivery date anywhere (product nor development), its end date
+        // and a principal holder: it is confirmed and saved (no delivery date to compare the appointment with).
+        [Fact]
+        public void UnaReservaSinFechaDeEntregaSeGuarda()
+        {
+            string[] asLimpiar = {
+                "DELETE FROM SENNALES WHERE EMIBCOD = 'ZPY'",
+                "DELETE FROM TITULARE WHERE EMIBCOD = 'ZPY'",
+                "DELETE FROM RES_CABE WHERE EMIBCOD = 'ZPY'",
+                "DELETE FROM RESERVAS WHERE EMIBCOD = 'ZPY' OR REPRCOD = 'ZPRY01'",
+                "DELETE FROM PRODUCTO WHERE PRODCOD = 'ZPRY01'",
+                "DELETE FROM PROMOCIO WHERE PROMCOD = 'ZPRY'",
+                "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZPY'",
+                "DELETE FROM CLIENTES WHERE CLRDNI = 'ZPY00001'" };
+            Abrir();
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar(
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN, EMCONTR) VALUES ('ZPY', 'Empresa de reservas', 99000)",
+                "INSERT INTO PROMOCIO (PROMCOD, PROMDEN, PROMEMIBC) VALUES ('ZPRY', 'Promocion de reservas', 'ZPY')",
+                "INSERT INTO PRODUCTO (PRODCOD, PRODTIP, PRODPMC, VENTAALQUILER, PRODRES) VALUES ('ZPRY01', 'V', 'ZPRY', 'Venta', 0)",
+                "INSERT INTO CLIENTES (CLRDNI, CLRNOM) VALUES ('ZPY00001', 'Titular de pruebas')");
+            Form objProductos = Mostrar(Ficheros.getFormProductos(false, false, "ZPRY01", "", ""));
+            try
+            {
+                bool bAbierta = false;
+                Sesion.Respondiendo(Control<Button>(objProductos, "objshmButtonReservar").PerformClick, f =>
+                {
+                    if (bAbierta) return;
+                    bAbierta = true;
+                    Control<WelriTor.ZalvovexDateTimeEditor>(f, "objZalvovexDateTimeEditorFechaFin").Text = DateTime.Today.AddDays(10).ToString("dd/MM/yyyy");
+                    Control<Button>(f, "objZalvovexButtonNuevaLineaTitulares").PerformClick();
+                    var objTitulares = Control<WelriTor.ZalvovexWinGrid>(f, "objZalvovexWinGridTitulares");
+                    Teclear(objTitulares, "RETCOD", "ZPY00001");
+                    Teclear(objTitulares, "RETTIP", "Principal");
+                    Sesion.Respondiendo(Control<Button>(f, "objZalvovexButtonConfirmar").PerformClick, d => { if (d != f) d.Close(); });
+                    f.Close();
+                });
+                Assert.Equal(1, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM RES_CABE WHERE EMIBCOD = 'ZPY' AND RENRO = 99001")));
+            }
+            finally
+            {
+                Cerrar(objProductos);
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
         // The master budget ##ZP: a commission of 5 % of the sale and a fixed licence of 1000, and the viability
         // analysis 99001 of 1000 m2 of land at 100, 1.5 m2 built per m2, built at 200 and sold at 400 per m2.
         private static void PresupuestoMaestro()
@@ -385,6 +438,36 @@ namespace ORATHOR.Tests
             Assert.Equal(31000m, Control<WelriTor.ZalvovexCurrencyEditor>(objDetalle, "objZalvovexCurrencyEditorTotalGastos").Value);
             objDetalle.Close();
             Cerrar(objAnalisis);
+        }
+
+        // Viability analysis: the manual built area is checked against the area of the land and index typed (2000 m2 x 1.5
+        // = 3000), so 2500 m2 is taken and sold at 400 (1000000); a new analysis whose master budget was not chosen is
+        // refused and not saved.
+        [Fact]
+        public void AnalisisDeViabilidadValidaLosDatosTecleados()
+        {
+            PresupuestoMaestro();
+            Sesion.Ejecutar("DELETE FROM NET09ANALISISVIABILIDAD WHERE DESCRIPCION = 'Viabilidad sin presupuesto'");
+            Form objAnalisis = Menu("0900001", Loader.MODULO_PRESUPUESTOSPROMOTORA);
+            Control<WelriTor.ZalvovexTextEditor>(objAnalisis, "objZalvovexTextEditorCodigo").Text = "99001";
+            Evento(objAnalisis, "objZalvovexTextEditorCodigo_Leave");
+            Control<WelriTor.ZalvovexNumericEditor>(objAnalisis, "objZalvovexNumericEditor_MetrosCuadradosTerreno").Value = 2000m;
+            Control<WelriTor.ZalvovexNumericEditor>(objAnalisis, "objZalvovexNumericEditor_MetrosCuadradosAConstruirManual").Value = 2500m;
+            Control<Button>(objAnalisis, "objZalvovexButtonRecalcular").PerformClick();
+            Assert.Equal(1000000m, Control<WelriTor.ZalvovexCurrencyEditor>(objAnalisis, "objZalvovexCurrencyEditorValorVenta").Value);
+
+            Responder(Control<Button>(objAnalisis, "objZalvovexButtonNuevoRegistro").PerformClick, "No");
+            Control<WelriTor.ZalvovexTextEditor>(objAnalisis, "objZalvovexTextEditorDescripcion").Text = "Viabilidad sin presupuesto";
+            Control<WelriTor.ZalvovexNumericEditor>(objAnalisis, "objZalvovexNumericEditor_MetrosCuadradosTerreno").Value = 1000m;
+            Control<WelriTor.ZalvovexNumericEditor>(objAnalisis, "objZalvovexNumericEditorIndiceDeEdificabilidad").Value = 1.5m;
+            Control<WelriTor.ZalvovexCurrencyEditor>(objAnalisis, "objZalvovexCurrencyEditorPrecioMetroCuadradoTerreno").Value = 100m;
+            Control<WelriTor.ZalvovexCurrencyEditor>(objAnalisis, "objZalvovexCurrencyEditorPrecioMetroCuadradoConstruccion").Value = 200m;
+            Control<WelriTor.ZalvovexCurrencyEditor>(objAnalisis, "objZalvovexCurrencyEditorPrecioMetroCuadradoVenta").Value = 400m;
+            Responder(Control<Button>(objAnalisis, "objZalvovexButtonConfirmar").PerformClick, "No");
+            Assert.Equal("Debe ingresar el presupuesto maestro", Campo<ErrorProvider>(objAnalisis, "objErrorProviderPresupuestoMaestro").GetError(Control<Control>(objAnalisis, "objZalvovexTextEditorPresupuestoMaestro")));
+            Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM NET09ANALISISVIABILIDAD WHERE DESCRIPCION = 'Viabilidad sin presupuesto'")));
+            Cerrar(objAnalisis);
+            Sesion.Ejecutar("DELETE FROM NET09ANALISISVIABILIDAD WHERE DESCRIPCION = 'Viabilidad sin presupuesto'");
         }
 
         // Products: the screen opens on the product given (as a double click on the availability list opens it) and shows

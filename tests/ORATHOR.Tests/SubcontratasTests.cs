@@ -220,7 +220,7 @@ namespace ORATHOR.Tests
         }
 
         // The subcontract maintenance (menu 1200181) lists the work's and supplier's contracts; an unknown work is refused,
-        // an end date before the contract's date is refused and not saved, a later one is saved.
+        // an end date cleared or before the contract's date is refused and not saved, a later one is saved.
         [Fact]
         public void LasSubcontratasSeListanYSuFechaDeFinSeValida()
         {
@@ -247,6 +247,11 @@ namespace ORATHOR.Tests
                 objLinea.Cells["FeFin"].Value = DateTime.Today.AddDays(-1);
                 Llamar(mantenimiento, "objZalvovexButtonAceptar_Click", mantenimiento, EventArgs.Empty);
                 Assert.Contains("La Fecha de Fin no puede ser menor a la Fecha de Subcontrata", Errores(mantenimiento, "objErrorProviderGrid").GetError(objGrid));
+                Assert.Equal(new DateTime(2099, 12, 31), Convert.ToDateTime(Sesion.Valor("SELECT FEFIN FROM G12SUBCO WHERE SUBCOCOD = 99402")));
+
+                objLinea.Cells["FeFin"].Value = DBNull.Value;
+                Llamar(mantenimiento, "objZalvovexButtonAceptar_Click", mantenimiento, EventArgs.Empty);
+                Assert.Contains("debe ingresar una Fecha de Fin de Subcontrata", Errores(mantenimiento, "objErrorProviderGrid").GetError(objGrid));
                 Assert.Equal(new DateTime(2099, 12, 31), Convert.ToDateTime(Sesion.Valor("SELECT FEFIN FROM G12SUBCO WHERE SUBCOCOD = 99402")));
 
                 objLinea.Cells["FeFin"].Value = new DateTime(2099, 6, 30);
@@ -313,6 +318,28 @@ namespace ORATHOR.Tests
                 Assert.Equal("No existe ningún Capítulo con este código", Errores(asignacion, "objErrorProviderCodigoCapitulo").GetError(objCapitulo));
             }
             finally { Cerrando(asignacion.Close); }
+        }
+
+        // The subcontracting needs (menu 1200182) take a work of the company whose only chapter is flagged for a
+        // materials subcontract as a work with contract, and show its name.
+        [Fact]
+        public void LasNecesidadesAceptanLaObraConSoloMaterialesSubcontratados()
+        {
+            Sesion.Abrir();
+            BrariTor.DatosUserGeneral.Empresa = "ZS";
+            Sesion.Ejecutar("DELETE FROM CAPITULO WHERE OBRCOD = 'ZPRT'", "DELETE FROM OBRAS WHERE OBRCOD = 'ZPRT'",
+                "INSERT INTO OBRAS (OBRCOD, OBRDES, OBREMP, OBRFECALT) VALUES ('ZPRT', 'Obra de materiales', 'ZS', TO_DATE('02/03/2026', 'DD/MM/YYYY'))",
+                "INSERT INTO CAPITULO (OBRCOD, TPRECOD, CAPCOD, CAPDES, CSSUBTMO, CSSUBTMT, CSSUBTMQ, CSSUBTTOT, CSSUBTPA) VALUES ('ZPRT', '1', 'C1', 'Materiales', 0, 1, 0, 0, 0)");
+            var necesidades = Abrir("1200182", ORATHOR.Comunicacion.ModuloPresupuestosObra.ModuloSubcontratas.GetFormNecesidadesSubcontratas);
+            try
+            {
+                var objObra = Sesion.Control<WelriTor.ZalvovexTextEditor>(necesidades, "objZalvovexTextEditorCodigoObra");
+                objObra.Text = "ZPRT";
+                Cerrando(() => Llamar(necesidades, "objZalvovexTextEditorCodigoObra_Leave", necesidades, EventArgs.Empty));
+                Assert.Equal("", Errores(necesidades, "objErrorProviderCodigoObra").GetError(objObra));
+                Assert.Equal("Obra de materiales", Sesion.Control<WelriTor.ZalvovexTextEditor>(necesidades, "objZalvovexTextEditorDescripcionObra").Text);
+            }
+            finally { Cerrando(necesidades.Close); }
         }
 
         // The production per machinery hour report (works reports, menu 1200163): the filter lists the machinery

@@ -198,6 +198,95 @@ namespace ORATHOR.Tests
             }
         }
 
+        // Working calendar (menu 0700153): a save refused for a non-working day with no note writes nothing; with the
+        // note, Monday's new hours are written to the month's Mondays but not over the company holiday on one of them.
+        [Fact]
+        public void ElCalendarioLaboralNoGuardaSiFallaUnaComprobacionYConservaLosFestivos()
+        {
+            Abrir();
+            int iAnio = DateTime.Today.Year;
+            DateTime dtFestivo = new DateTime(iAnio, 3, 1);
+            while (dtFestivo.DayOfWeek != DayOfWeek.Monday) dtFestivo = dtFestivo.AddDays(1);
+            string[] asLimpiar = { "DELETE FROM CALEMPDELDIAS WHERE CALEDDEMP = 'ZTRC'", "DELETE FROM CALEMPDELMES WHERE CALEDMEMP = 'ZTRC'",
+                "DELETE FROM CALEMPDELCAB WHERE CALEDCABEMP = 'ZTRC'", "DELETE FROM CALEMPFESTIVOS WHERE CALEFESEMP = 'ZTRC'",
+                "DELETE FROM CALEMPPARAM WHERE CALEPAREMP = 'ZTRC'", "DELETE FROM GDELEGAC WHERE EMIBCOD = 'ZTRC'", "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZTRC'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar(
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZTRC', 'Empresa de pruebas')",
+                "INSERT INTO GDELEGAC (EMIBCOD, DELCOD, DELDES) VALUES ('ZTRC', 1, 'Delegacion de pruebas')",
+                "DELETE FROM CALCONCFEST WHERE CALEDCONCOD = 992",
+                "INSERT INTO CALCONCFEST (CALEDCONCOD, CALEDCONDESCR) VALUES (992, 'Fiesta de pruebas')",
+                "INSERT INTO CALEMPPARAM (CALEPAREMP, CALEPARDIA1, CALEPARDIA2, CALEPARDIA3, CALEPARDIA4, CALEPARDIA5, CALEPARDIA6, CALEPARDIA7) VALUES ('ZTRC', 0, 8, 8, 8, 8, 8, 0)",
+                "INSERT INTO CALEMPFESTIVOS (CALEFESEMP, CALEFESDIA, CALEFESMES, CALEFESCONCOD) VALUES ('ZTRC', " + dtFestivo.Day + ", 3, 992)");
+            Form objCalendario = TercerosTests.Abrir("0700153", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_IMPUTACIONCOSTOS);
+            try
+            {
+                Sesion.Respondiendo(() =>
+                {
+                    Sesion.Control<WelriTor.ZalvovexTextEditor>(objCalendario, "objZalvovexTextEditorEmpresa").Text = "ZTRC";
+                    Evento(objCalendario, "objZalvovexTextEditorEmpresa_Leave");
+                    Sesion.Control<WelriTor.ZalvovexNumericEditor>(objCalendario, "objZalvovexNumericEditorDeleg").Value = 1;
+                    Evento(objCalendario, "objZalvovexNumericEditorDeleg_Leave");
+                    Sesion.Control<Button>(objCalendario, "objZalvovexButtonGenerar").PerformClick();
+                    Sesion.Control<WelriTor.Calendar>(objCalendario, "objCalendar").Redibujar(iAnio, 3, 1);
+                    DataGridView objDias = Sesion.Control<DataGridView>(objCalendario, "objDataGridCalendar");
+                    objDias.CurrentCell = objDias.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => Convert.ToString(c.Value) == (dtFestivo.Day + 1).ToString());
+                    Assert.Equal(dtFestivo.AddDays(1), Sesion.Control<WelriTor.Calendar>(objCalendario, "objCalendar").SelectedDate());
+                    Sesion.Control<WelriTor.ZalvovexNumericEditor>(objCalendario, "objZalvovexNumericEditorLun").Value = 7;
+                    Sesion.Control<WelriTor.ZalvovexCheckEditor>(objCalendario, "objZalvovexCheckEditorNL").Checked = true;
+                    Sesion.Control<Button>(objCalendario, "objZalvovexButtonAceptar").PerformClick();
+                    Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM CALEMPDELDIAS WHERE CALEDDEMP = 'ZTRC'")));
+                    Sesion.Control<WelriTor.ZalvovexTextEditor>(objCalendario, "objZalvovexTextEditorAnot").Text = "Cierre de pruebas";
+                    Sesion.Control<Button>(objCalendario, "objZalvovexButtonAceptar").PerformClick();
+                }, f => f.Close());
+                Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM CALEMPDELDIAS WHERE CALEDDEMP = 'ZTRC' AND CALEDDFECHA = TO_DATE('" + dtFestivo.ToString("dd/MM/yyyy") + "', 'DD/MM/YYYY')")));
+                Assert.Equal((DateTime.DaysInMonth(iAnio, 3) - dtFestivo.Day) / 7, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM CALEMPDELDIAS WHERE CALEDDEMP = 'ZTRC' AND CALEDDJORNADA = 7")));
+            }
+            finally
+            {
+                TercerosTests.Cerrar(objCalendario);
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
+        // Workers (menu 0700159): a new worker confirmed from the question asked on leaving its first tab is saved as the
+        // Confirmar button saves one: active (situation "A"), and no longer as a new worker.
+        [Fact]
+        public void TrabajadorConfirmadoAlCambiarDePestanaQuedaDadoDeAlta()
+        {
+            Abrir();
+            string[] asLimpiar = { "DELETE FROM TRABAJAD WHERE TRAORDEN = 99134", "DELETE FROM PUETRA WHERE PUETRACOD = 'ZTRG'", "DELETE FROM CPOSTALE WHERE CPOSCOD = 99134" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO PUETRA (PUETRACOD, PUETRACAT) VALUES ('ZTRG', 'Peon de pruebas')",
+                "INSERT INTO CPOSTALE (CPOSCOD, CPOSACOD, CPOSPOB, CPOSREG) VALUES (99134, '99134', 'Villa de pruebas', 'Provincia de pruebas')");
+            Form objTrabajador = TercerosTests.Abrir("0700159", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_IMPUTACIONCOSTOS);
+            try
+            {
+                string sDialogos = Sesion.Respondiendo(() =>
+                {
+                    Sesion.Control<Button>(objTrabajador, "objZalvovexButtonNuevoTrabajador").PerformClick();
+                    foreach (var (sEditor, sTexto, sSiguiente) in new[] { ("objZalvovexNumericEditorCodigo", "99134", "objZalvovexTextEditorCategoria"), ("objZalvovexTextEditorCategoria", "ZTRG", "objZalvovexTextEditorNombre"),
+                        ("objZalvovexTextEditorNombre", "Luis", "objZalvovexTextEditorApellido1"), ("objZalvovexTextEditorApellido1", "Pruebas", "objZalvovexTextEditorApellido2"), ("objZalvovexTextEditorApellido2", "Segundo", "objZalvovexTextEditorPostal"),
+                        ("objZalvovexTextEditorPostal", "99134", "objZalvovexTextEditorNombre") })
+                    {
+                        Control objEditor = Sesion.Control<Control>(objTrabajador, sEditor);
+                        objEditor.Focus();
+                        objEditor.Text = sTexto;
+                        Sesion.Control<Control>(objTrabajador, sSiguiente).Focus();
+                    }
+                    Sesion.Control<Infragistics.Win.UltraWinTabControl.UltraTabControl>(objTrabajador, "objZalvovexTabControlTrabajador").Tabs[1].Selected = true;
+                }, Aceptar);
+                Assert.Contains("Confirmar", sDialogos);
+                Assert.Equal("Luis", Convert.ToString(Sesion.Valor("SELECT TRANOM FROM TRABAJAD WHERE TRAORDEN = 99134")).Trim());
+                Assert.Equal("A", Convert.ToString(Sesion.Valor("SELECT TRASIT FROM TRABAJAD WHERE TRAORDEN = 99134")).Trim());
+            }
+            finally
+            {
+                TercerosTests.Cerrar(objTrabajador);
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
         // Work reports (menu 0700180): "Cargar" lists the worker's reports of the dates asked, as many days as "#" says.
         [Fact]
         public void LosPartesDelTrabajadorSeCarganPorFechas()

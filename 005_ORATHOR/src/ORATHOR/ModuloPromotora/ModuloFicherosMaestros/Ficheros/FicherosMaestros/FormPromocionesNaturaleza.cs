@@ -231,15 +231,14 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 
         /// <summary>
         /// Returns None when everything is already saved, otherwise the user's Yes, No or Cancel.
-        /// The answer is also stored in the form's DialogResult.
         /// </summary>
         private System.Windows.Forms.DialogResult VerificarSiHayCambios(CancelEventArgs e)
         {
             if (!this.objZalvovexGridSoloClass.IsDatosGuardadosEnBaseDatos())
             {
-               this.DialogResult= ZalvovexMessageBox.Show(this, Regionalizar.traducirTexto("¿desea guardar los cambios?"), Regionalizar.traducirTexto(this.Text.ToLower()),
+               DialogResult respuesta= ZalvovexMessageBox.Show(this, Regionalizar.traducirTexto("¿desea guardar los cambios?"), Regionalizar.traducirTexto(this.Text.ToLower()),
                     ZalvovexMessageBox.ZalvovexButtons.YesNoCancel, ZalvovexMessageBox.ZalvovexIcon.Question);
-                return DialogResult;
+                return respuesta;
             }
             return System.Windows.Forms.DialogResult.None;
         }
@@ -375,6 +374,9 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
                             "puede que haya eliminado algún elemento del Grid que ya se esté utilizando en la aplicación o que haya introducido un valor no válido en alguno de los registros"),
                             Regionalizar.traducirTexto("error"), ZalvovexMessageBox.ZalvovexButtons.OK,
                             ZalvovexMessageBox.ZalvovexIcon.Error);
+                        this.Activate();
+                        e.Cancel = true;
+                        return;
                     }
                 }
                 else
