@@ -81,7 +81,7 @@ namespace InstallOrathor
         {
             try
             {
-                string cur = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName); 
+                string cur = Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location); 
                 DirectoryInfo parent = Directory.GetParent(cur);
                 string folderDirectory_Parent = parent.FullName;
                 DirectorySecurity sec = Directory.GetAccessControl(folderDirectory_Parent);

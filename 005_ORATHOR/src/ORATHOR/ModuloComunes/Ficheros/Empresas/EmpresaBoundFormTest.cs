@@ -655,10 +655,9 @@ namespace ORATHOR.ModuloComunes.Ficheros.Empresas
                 this.objZalvovexTextEditorTel.Text = string.Empty;
                 this.objZalvovexTextEditorMail.Text = string.Empty;
                 this.objZalvovexTextEditorFax.Text = string.Empty;
-                if (this.objZalvovexUltraGridManagerDelegac != null)
-                    this.objZalvovexUltraGridManagerDelegac.Grid.Refresh();
-                if (this.objZalvovexUltraGridManagerSeries != null)
-                    this.objZalvovexUltraGridManagerSeries.Grid.Refresh();
+                // The grids let go of the last company's branches and series, as when the screen opens.
+                this.objZalvovexWinGridDelegaciones.DataSource = null;
+                this.objZalvovexWinGridSeries.DataSource = null;
             }
         }
 

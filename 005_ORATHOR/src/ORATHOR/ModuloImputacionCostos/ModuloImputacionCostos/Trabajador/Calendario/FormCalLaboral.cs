@@ -441,6 +441,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
                         objZalvovexButtonGenerar_Click(sender, e);
                         return;
                     }
+                    // A header that could not be created leaves nothing to save.
+                    objZalvovexButtonAceptar.Enabled = false;
+                    return;
                 }
                 #endregion
             } 

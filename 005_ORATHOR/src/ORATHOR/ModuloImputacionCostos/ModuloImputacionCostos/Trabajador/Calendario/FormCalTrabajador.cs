@@ -690,6 +690,9 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
                         objZalvovexButtonGenerar_Click_1(sender, e);
                         return;
                     }
+                    // A header that could not be created leaves nothing to save.
+                    objZalvovexButtonAceptar.Enabled = false;
+                    return;
                 }
 
                 // Redraw, day refresh and enabling Aceptar run only when validation passed.

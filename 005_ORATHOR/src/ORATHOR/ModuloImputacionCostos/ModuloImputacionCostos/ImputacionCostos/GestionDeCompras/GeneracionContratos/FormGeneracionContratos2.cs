@@ -154,7 +154,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 
                 if (parametros.Count > 2)
                 {
-                    articulo = parametros[2] == null ? null : parametros[2].ToString();
+                    articulo = Convert.ToString(parametros[2]);
                 }
 
                 //deshabilitamos código de obra:
