@@ -336,7 +336,6 @@ namespace ORATHOR.ModuloGestionComercial
         {
             ReportAlbaran objReportAlbaran = new ReportAlbaran(objDataTableDatos);
             objReportAlbaran.Run();
-            bool bImprimir = !bMostrarDialogoImpresion;
             if (bMostrarDialogoImpresion)
             {
                 System.Windows.Forms.PrintDialog objPrintDialog = new PrintDialog();
@@ -346,13 +345,13 @@ namespace ORATHOR.ModuloGestionComercial
                     // Only the printer settings chosen in the dialog are copied onto the report
                     // document. The PrintDocument created for the dialog is never printed.
                     objReportAlbaran.Document.Printer.PrinterSettings = objPrintDialog.PrinterSettings;
-                    bImprimir = true;
                 }                
+                else
+                {
+                    return;
+                }
             }
-            if (bImprimir)
-            {
-                objReportAlbaran.Document.Print(false, true);
-            }
+            objReportAlbaran.Document.Print(false, true);
         }
         
 

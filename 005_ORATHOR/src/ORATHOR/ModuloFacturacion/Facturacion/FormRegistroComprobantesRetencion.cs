@@ -496,18 +496,12 @@ namespace ORATHOR.ModuloFacturacion.Facturacion
                 // Comiteo de la transacción
                 Comunicacion.BBDDOrathor.GetConexionPrincipal().commitTransaction();
             }
-            catch (GarlaVan.BrariTorException)
+            catch (Exception)
             {
                 // Rollback de la transacción
                 Comunicacion.BBDDOrathor.GetConexionPrincipal().rollbackTransaction();
                 // The error is rethrown and shown by the caller, which does not continue after
                 // the rollback.
-                throw;
-            }
-            catch (Exception)
-            {
-                // Rollback de la transacción
-                Comunicacion.BBDDOrathor.GetConexionPrincipal().rollbackTransaction();
                 throw;
             }
         }

@@ -373,11 +373,6 @@ namespace ORATHOR.ModuloComunes.Ficheros.TiposDeArchivo
                             e.Cancel=true;
 						}
 					}
-					else
-					{
-						//fila nueva sin registros asociados en BBDD: se deja borrar sin recargar
-						continue;
-					}
 				}
 			}
 			catch (Exception ex)

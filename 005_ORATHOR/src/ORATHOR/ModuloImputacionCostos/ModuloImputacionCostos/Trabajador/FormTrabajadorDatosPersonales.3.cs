@@ -635,6 +635,27 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
 
 
         /// <summary>
+        /// UpdateTrabajadores runs in its own transaction after the grids have been confirmed. A
+        /// failure rolls back only this update; the rows already confirmed stay.
+        /// </summary>
+        private void ActualizarTrabajador()
+        {
+            Zalvovex.BasesDatos.BBDD BbCo = BBDDOrathor.GetConexionPrincipal();
+            try
+            {
+                BbCo.beginTransaction();
+                Trabajad.UpdateTrabajadores(System.Convert.ToInt64(this.objZalvovexNumericEditorCodigo.Value), BbCo);
+                BbCo.commitTransaction();
+            }
+            catch (Exception ex)
+            {
+                BbCo.rollbackTransaction();
+                FormException fe = new FormException(ex);
+                fe.ShowDialog();
+            }
+        }
+
+        /// <summary>
         /// Metodo que se ejecuta al hacer click en el botón confirmarTrabajador
         /// </summary>
         /// <param name="sender"></param>
@@ -656,24 +677,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
                     LimpiarErrorProvidersFormulario();
                     bTrabajador = false;
 
-                    // UpdateTrabajadores runs in its own transaction after the grids have been
-                    // confirmed. A failure rolls back only this update; the rows already confirmed
-                    // stay.
-                    Zalvovex.BasesDatos.BBDD BbCo = BBDDOrathor.GetConexionPrincipal();
-                    {
-                        try
-                        {                                                       
-                            BbCo.beginTransaction();
-                            Trabajad.UpdateTrabajadores(System.Convert.ToInt64(this.objZalvovexNumericEditorCodigo.Value), BbCo);
-                            BbCo.commitTransaction();
-                        }
-                        catch (Exception ex)
-                        {
-                            BbCo.rollbackTransaction();
-                            FormException fe = new FormException(ex);
-                            fe.ShowDialog();
-                        }
-                    }
+                    this.ActualizarTrabajador();
 
                     // The header is re-read after the update so the form shows the stored row.
                     this.objClassCabecera.RefrescarPorClave();
@@ -784,20 +788,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
                                 InitializeTabsSecundarios(System.Convert.ToInt64(this.objZalvovexNumericEditorCodigo.Value));
                                 ActualizarCamposExternos();                               
                                 bTrabajador = false;
-
-                                Zalvovex.BasesDatos.BBDD BbCo = BBDDOrathor.GetConexionPrincipal();
-                                try
-                                {
-                                    BbCo.beginTransaction();
-                                    Trabajad.UpdateTrabajadores(System.Convert.ToInt64(this.objZalvovexNumericEditorCodigo.Value), BbCo);
-                                    BbCo.commitTransaction();
-                                }
-                                catch (Exception ex)
-                                {
-                                    BbCo.rollbackTransaction();
-                                    FormException fe = new FormException(ex);
-                                    fe.ShowDialog();
-                                }
+                                this.ActualizarTrabajador();
                             }
                         }
                         else

@@ -513,8 +513,7 @@ namespace ORATHOR.ModuloPresupuestosObra.PresupuestosObra.ExploradorPresupuestos
             System.Data.DataSet objDataSet = new System.Data.DataSet();
             objDataSet.Tables.Add(objDataTable);
             BBDD objBBDD = BBDDOrathor.GetConexionPrincipal();
-            ZalvovexGridClass objZalvovexGridClassAfectada = this.ObtenerOCrearZalvovexGridClassCorrecta(iGrid, ref objZalvovexWinGridAfectada, ref objDataSet, false, objBBDD, nombreTabla);
-            objZalvovexGridClassAfectada = new ZalvovexGridClass(ref objZalvovexWinGridAfectada, ref objDataSet, false, objBBDD, new String[] { nombreTabla });
+            ZalvovexGridClass objZalvovexGridClassAfectada = new ZalvovexGridClass(ref objZalvovexWinGridAfectada, ref objDataSet, false, objBBDD, new String[] { nombreTabla });
             if (iGrid == 1)
             {
                 this.objZalvovexGridClassGrid1 = objZalvovexGridClassAfectada;

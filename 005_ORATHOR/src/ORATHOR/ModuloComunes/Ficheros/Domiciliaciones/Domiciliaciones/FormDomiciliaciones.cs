@@ -526,7 +526,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.Domiciliaciones
 						}
 					}
 					else if (objFila["DOMCOD"] != System.DBNull.Value && objFilaComparada["DOMCOD"] != System.DBNull.Value &&
-						intFila != intFilaComparada && objFila["DOMCOD"] != System.DBNull.Value &&
+						intFila != intFilaComparada &&
 						Convert.ToInt16(objFila["DOMCOD"]) == Convert.ToInt16(objFilaComparada["DOMCOD"]) &&
 						Convert.ToString(objFila["DOMDEN"]).TrimEnd() == Convert.ToString(objFilaComparada["DOMDEN"]).TrimEnd() &&
 						Convert.ToInt16(objFila["DOMBTERC"]) == Convert.ToInt16(objFilaComparada["DOMBTERC"]) &&

@@ -218,8 +218,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                     }
 
                         if (dtEjeAsiIrpf.Rows.Count > 0) {
-                            // The IRPF reversal runs only after the VAT part succeeded, and both
-                            // go into the same transaction.
+                            // The IRPF reversal runs after the VAT part succeeded, or when there
+                            // was no VAT entry, and both go into the same transaction.
                             if (bRetorno) {
                                 sEjercicio = dtEjeAsiIrpf.Rows[0]["RsEjeRIRPF"].ToString();
 

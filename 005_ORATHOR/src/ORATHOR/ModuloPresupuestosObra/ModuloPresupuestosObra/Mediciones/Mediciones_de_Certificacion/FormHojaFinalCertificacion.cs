@@ -479,7 +479,7 @@ namespace Orathor.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Medic
                 {
                     int linea = System.Convert.ToInt32(this.objZalvovexNumericEditor_linea.Value);
 
-                    // The base line has to be between 1 and the highest saved line number.
+                    // The base line has to be between 1 and the highest line number, new lines included.
                     // diccTotales[linea] still throws KeyNotFoundException for a number in that
                     // range that has no entry, for example a line skipped by recalcularTotales;
                     // the catch then reports it.

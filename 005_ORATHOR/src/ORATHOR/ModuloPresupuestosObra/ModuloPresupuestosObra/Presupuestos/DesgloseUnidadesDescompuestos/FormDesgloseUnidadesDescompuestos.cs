@@ -472,8 +472,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Presupuestos.Des
             {
                 if (!objZalvovexGridSoloClass.IsDatosGuardadosEnBaseDatos())
                 {
-                    DialogResult respuesta = ZalvovexMessageBox.Show(this, Regionalizar.traducirTexto("¿desea guardar los cambios?"), Regionalizar.traducirTexto(this.Text.ToLower()), ZalvovexMessageBox.ZalvovexButtons.YesNoCancel, ZalvovexMessageBox.ZalvovexIcon.Question);
-                    return respuesta;
+                    return ZalvovexMessageBox.Show(this, Regionalizar.traducirTexto("¿desea guardar los cambios?"), Regionalizar.traducirTexto(this.Text.ToLower()), ZalvovexMessageBox.ZalvovexButtons.YesNoCancel, ZalvovexMessageBox.ZalvovexIcon.Question);
                 }
                 return DialogResult.None;
             }

@@ -506,16 +506,11 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 		{
 			foreach (UltraGridRow row in objZalvovexWinGridTipoPromociones.Rows)
 			{
-				row.Cells["Total"].Value = ValorDecimal(row.Cells["PSotano"].Value) + 
-											ValorDecimal(row.Cells["PBaja"].Value) + 
-											ValorDecimal(row.Cells["PElevada"].Value) + 
-											ValorDecimal(row.Cells["PBCubierta"].Value);
+				row.Cells["Total"].Value = BrariTor.General.ConvertirADecimalIncluidosNulos(row.Cells["PSotano"].Value, -1) + 
+											BrariTor.General.ConvertirADecimalIncluidosNulos(row.Cells["PBaja"].Value, -1) + 
+											BrariTor.General.ConvertirADecimalIncluidosNulos(row.Cells["PElevada"].Value, -1) + 
+											BrariTor.General.ConvertirADecimalIncluidosNulos(row.Cells["PBCubierta"].Value, -1);
 			}
-		}
-
-		private static decimal ValorDecimal(object valor)
-		{
-			return valor is DBNull ? 0m : Convert.ToDecimal(valor);
 		}
 
 		#endregion		

@@ -371,8 +371,6 @@ namespace Orathor.ModuloCartera.ModuloCarteraPagos.Procesos.Pagares.GeneracionEi
 				if (impresionListView.Items[i].SubItems[IMPRIMIR].Text.Equals(SI_IMPRIMO)) {		
 					DataSet ds = (DataSet)impresionListView.Items[i].Tag;
 					string filePath = "Pagare"+impresionListView.Items[i].SubItems[SERIE].Text+impresionListView.Items[i].SubItems[NUMEROPAGARE].Text+".rtf";
-
-					object[] values = (object[])pagares[i];
 					
 					DataRow dr = ds.Tables["Cabecera"].Rows[0];
 
@@ -743,7 +741,6 @@ namespace Orathor.ModuloCartera.ModuloCarteraPagos.Procesos.Pagares.GeneracionEi
 		/// reprintCheques nor reprintCartas runs.
 		/// </summary>
 		private void reprintPagares() {
-			try {
 				DateTime now = DateTime.Now;
 				for (int i=0; i < objListViewReImp.Items.Count;i++) {
 					if (objListViewReImp.Items[i].SubItems[IMPRIMIR].Text.Equals(SI_IMPRIMO)) {
@@ -756,10 +753,6 @@ namespace Orathor.ModuloCartera.ModuloCarteraPagos.Procesos.Pagares.GeneracionEi
 						coreFactory.updateDocCp(dcp);
 					}
 				}
-			}
-			catch(Exception) {
-				throw;
-			}
 			
 			reprintCheques();
 		}
