@@ -107,8 +107,8 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
         private void objZalvovexButtonBISeñal_Click(object sender, EventArgs e)
         {
             // A new deposit is calculated only when the active row has RESFASN set to "S". With no
-            // active row, this line throws.
-            if (objZalvovexWinGridSeñales.ActiveRow.Cells["RESFASN"].Value.ToString().Equals("S"))
+            // active row, nothing is calculated.
+            if (objZalvovexWinGridSeñales.ActiveRow != null && objZalvovexWinGridSeñales.ActiveRow.Cells["RESFASN"].Value.ToString().Equals("S"))
             {
                 CalculoNuevaSeñal();
             }
@@ -155,7 +155,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
         {
             // The IVA editor text must hold an integer, since Convert.ToInt64 throws on a blank or
             // decimal value.
-            ORATHOR.Comunicacion.ModuloPromotora.Reservas.getFormDesglosarImporteTraer(iCodigoReserva, Convert.ToInt64(objZalvovexTextEditorIvaPorcentaje.Text.Trim()), Convert.ToString(objZalvovexWinGridSeñales.ActiveRow.Cells["RESFASN"].Value), objZalvovexCurrencyEditorImporteEntrada.Value, objZalvovexCurrencyEditorImporteSeñales.Value, sCodigoEmpresa).ShowDialog();
+            ORATHOR.Comunicacion.ModuloPromotora.Reservas.getFormDesglosarImporteTraer(iCodigoReserva, Convert.ToInt64(objZalvovexTextEditorIvaPorcentaje.Text.Trim()), objZalvovexWinGridSeñales.ActiveRow == null ? string.Empty : Convert.ToString(objZalvovexWinGridSeñales.ActiveRow.Cells["RESFASN"].Value), objZalvovexCurrencyEditorImporteEntrada.Value, objZalvovexCurrencyEditorImporteSeñales.Value, sCodigoEmpresa).ShowDialog();
         }
 
         private void objZalvovexButtonDesglosarImporteHipoteca_Click(object sender, EventArgs e)
@@ -322,9 +322,9 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
             }
 
             // The amount still to bring is the entry minus the active deposit row only, not the
-            // sum of all deposits; the tab change handler recomputes it from every row. A DBNull
-            // RESIMP in the active row makes this cast throw.
-            objZalvovexCurrencyEditorImporteTraer.Value = objZalvovexCurrencyEditorImporteEntrada.Value - (decimal)objZalvovexWinGridSeñales.ActiveRow.Cells["RESIMP"].Value;
+            // sum of all deposits; the tab change handler recomputes it from every row. An empty
+            // RESIMP or no active row counts as zero.
+            objZalvovexCurrencyEditorImporteTraer.Value = objZalvovexCurrencyEditorImporteEntrada.Value - (objZalvovexWinGridSeñales.ActiveRow == null || Convert.ToString(objZalvovexWinGridSeñales.ActiveRow.Cells["RESIMP"].Value) == string.Empty ? 0 : (decimal)objZalvovexWinGridSeñales.ActiveRow.Cells["RESIMP"].Value);
 
             // Exactly one of the two later phases carries the balance, and the other is zeroed.
             // The balance is price minus entry minus mortgage; e.g. 200000 - 20000 - 150000 leaves
