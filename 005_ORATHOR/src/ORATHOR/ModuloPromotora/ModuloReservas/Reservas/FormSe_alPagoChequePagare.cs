@@ -1238,6 +1238,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
                     // Column 0 is not used here.
                     objZalvovexTextEditorAgencia.Text = System.Convert.ToString(dProv.Rows[0][1]).Trim();
                     objZalvovexTextEditorDescripcionAgencia.Text = System.Convert.ToString(dProv.Rows[0][2]).Trim();
+                    objZalvovexTextEditorIban.Text = getIBAN();
                 }
             }
             catch (BrariTorException GenofException)
