@@ -703,6 +703,9 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
 					// exception in the loop rolls back all of the rows together.
 					objBaseBBDD.beginTransaction();
 
+					dtClientes.Rows.Clear();
+					this.bPrincipal = true;
+
 					foreach (UltraGridRow objFilas in this.objZalvovexWinGridTitulares.Rows)
 					{
 						if ((bool)objFilas.Cells["Inc"].Value)
