@@ -72,6 +72,7 @@ namespace ORATHOR.ModuloSeguridad.Ficheros.Grupos
             Arbol.HacerInvisibleArbol(objUltraTreePresupuestosObra);
             Arbol.HacerInvisibleArbol(objUltraTreeModuloInformes);
             Arbol.HacerInvisibleArbol(objUltraTreeModuloCRM);
+            Arbol.HacerInvisibleArbol(objUltraTreeModuloWorkflow);
 		}
 		#endregion
 		
@@ -188,6 +189,11 @@ namespace ORATHOR.ModuloSeguridad.Ficheros.Grupos
                                     || sDescripcion.Equals("Módulo CRM@CRM@Reglas@@"))
                                     break;
                                 objUltraTreeNode = Arbol.BuscarNodo(sDescripcion, objUltraTreeModuloCRM);
+                                objUltraTreeNode.Visible = true;
+                                Arbol.ActuarSobreRamaPadreVisible(objUltraTreeNode);
+                                break;
+                            case "Módulo Workflow":
+                                objUltraTreeNode = Arbol.BuscarNodo(sDescripcion, objUltraTreeModuloWorkflow);
                                 objUltraTreeNode.Visible = true;
                                 Arbol.ActuarSobreRamaPadreVisible(objUltraTreeNode);
                                 break;
