@@ -352,7 +352,7 @@ namespace ORATHOR.ModuloSeguridad.Ficheros.Usuarios.CentroCostosPermitidos
 		private DialogResult VerificarSiHayCambios(CancelEventArgs e)
 		{
 			//Verificar si el estado del grid es diferente al estado en la base de datos
-			if (!this.objZalvovexGridSoloClass.IsDatosGuardadosEnBaseDatos())
+			if (this.objZalvovexGridSoloClass != null && !this.objZalvovexGridSoloClass.IsDatosGuardadosEnBaseDatos())
 			{	
 				// The answer is also stored in the form's DialogResult.
 				this.DialogResult = ZalvovexMessageBox.Show(this,
