@@ -276,13 +276,21 @@ namespace ORATHOR.ModuloSeguridad.Ficheros.Usuarios
         #region IScreenId Members
         private void FormSegCRM_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Yes saves, No closes and drops the changes, and Cancel keeps the form open.
+            // Yes saves when every row passes the checks and otherwise keeps the form open, No
+            // closes and drops the changes, and Cancel keeps the form open.
             if (!objZalvovexGridSoloClass.IsDatosGuardadosEnBaseDatos())
             {
                 DialogResult respuesta = ZalvovexMessageBox.Show(this, "¿Desea guardar los cambios?", "Información", ZalvovexMessageBox.ZalvovexButtons.YesNoCancel, ZalvovexMessageBox.ZalvovexIcon.Question);
                 if (respuesta.Equals(DialogResult.Yes))
                 {
-                    this.objZalvovexGridSoloClass.Confirmar();
+                    if (this.CheckErrors())
+                    {
+                        this.objZalvovexGridSoloClass.Confirmar();
+                    }
+                    else
+                    {
+                        e.Cancel = true;
+                    }
                 }
                 else if (respuesta.Equals(DialogResult.Cancel))
                 {
