@@ -320,7 +320,18 @@ namespace ORATHOR.ModuloSeguridad.Ficheros.Usuarios
 				DialogResult dr = ZalvovexMessageBox.Show(this,"¿Desea guardar los cambios?","Información",ZalvovexMessageBox.ZalvovexButtons.YesNoCancel, ZalvovexMessageBox.ZalvovexIcon.Question);
 				if(dr.Equals(DialogResult.Yes))
 				{
-					this.confirmar();
+					if(this.CheckErrors())
+					{
+						this.confirmar();
+					}
+					else
+					{
+						e.Cancel = true;
+					}
+				}
+				else if(dr.Equals(DialogResult.Cancel))
+				{
+					e.Cancel = true;
 				}
 			}
 		}
