@@ -660,7 +660,7 @@ namespace ORATHOR.ModuloSeguridad.Ficheros.Usuarios
         /// <summary>
         /// Cancel does nothing. No, or no pending changes, reloads and discards edits. Yes saves
         /// first. If validation fails, the grid is neither saved nor reloaded. If Confirmar throws,
-        /// the error is shown and the grid is still reloaded, so the unsaved edits are lost.
+        /// the error is shown and the grid is not reloaded, so the unsaved edits are kept.
         /// </summary>
         private void objZalvovexButton_Refrescar_Click(object sender, System.EventArgs e)
         {
@@ -685,11 +685,13 @@ namespace ORATHOR.ModuloSeguridad.Ficheros.Usuarios
                             Zalvovex.WinForms.Util.FormException form = new Zalvovex.WinForms.Util.FormException(ex);
                             form.ShowDialog();
                         }
+                        return;
                     }
                     catch (Exception ex)
                     {
                         Zalvovex.WinForms.Util.FormException form = new Zalvovex.WinForms.Util.FormException(ex);
                         form.ShowDialog();
+                        return;
                     }
 
                     this.RefrescarGrid();
@@ -799,7 +801,7 @@ namespace ORATHOR.ModuloSeguridad.Ficheros.Usuarios
 
         /// <summary>
         /// Yes saves before closing. If validation fails, the close is cancelled and the form is
-        /// reactivated. If Confirmar throws, the error is shown and the close is not cancelled.
+        /// reactivated. If Confirmar throws, the error is shown and the close is cancelled.
         /// Cancel keeps the form open. No, or nothing pending, lets it close.
         /// </summary>
         private void FormUsuarios_Closing(object sender, System.ComponentModel.CancelEventArgs e)
@@ -827,11 +829,15 @@ namespace ORATHOR.ModuloSeguridad.Ficheros.Usuarios
                             Zalvovex.WinForms.Util.FormException form = new Zalvovex.WinForms.Util.FormException(ex);
                             form.ShowDialog();
                         }
+                        this.Activate();
+                        e.Cancel = true;
                     }
                     catch (Exception ex)
                     {
                         Zalvovex.WinForms.Util.FormException form = new Zalvovex.WinForms.Util.FormException(ex);
                         form.ShowDialog();
+                        this.Activate();
+                        e.Cancel = true;
                     }
                 }
                 else
