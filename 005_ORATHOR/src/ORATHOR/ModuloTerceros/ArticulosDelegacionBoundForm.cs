@@ -379,6 +379,12 @@ namespace ORATHOR.ModuloTerceros
         /// </summary>
         private void iniciarGridPrecioArticulos()
         {
+            if (objZalvovexUltraGridManagerPrecios != null)
+            {
+                this.objZalvovexUltraGridManagerPrecios.SetSource(bcArticulos);
+                this.objZalvovexUltraGridManagerPrecios.Start();
+                return;
+            }
             objZalvovexUltraGridManagerPrecios = new Zalvovex.WinForms.Util.ZalvovexUltraGridManager(this.objZalvovexWinGridArticulos);
 
             this.objZalvovexUltraGridManagerPrecios.ManagedClickCellButton += new Zalvovex.WinForms.Util.ManagedClickCellButtonEventHandler(objZalvovexUltraGridManagerPrecios_ManagedClickCellButton);
