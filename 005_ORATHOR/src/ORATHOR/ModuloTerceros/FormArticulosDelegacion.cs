@@ -619,6 +619,7 @@ namespace ORATHOR.ModuloTerceros
 			try
 			{
 				this.objZalvovexGridSoloClass.RefrescarGrid();
+				this.BloquearFilasGrid();
 				// The messages refer to rows that were just reloaded, so the error icon is
 				// cleared.
 				this.objErrorProviderGridArticulos.SetError(this.objZalvovexWinGridArticulos, "");
