@@ -110,14 +110,20 @@ namespace ORATHOR.ModuloTerceros.Terceros
             objClassCabeceraClientes.Inicializar();
 
             // The key editor is read only after Inicializar has loaded a customer into it. An
-            // empty or non-numeric text makes Convert.ToInt64 throw, so the secondary tabs cannot
-            // be built before the main record exists.
-            InitializeTabsSecundarias(Convert.ToInt64(objZalvovexTextEditor_Codigo.Text));
-            // This runs after the secondary tabs are built, so it sees the header as they left it.
-            llenarCabeceraLectura();
+            // empty or non-numeric text leaves the code at 0, so the secondary tabs are built
+            // without rows before the main record exists.
+            long iCodigoClienteActual;
+            long.TryParse(objZalvovexTextEditor_Codigo.Text, out iCodigoClienteActual);
+            InitializeTabsSecundarias(iCodigoClienteActual);
+            // With no customer loaded there is no header to read nor codes to describe.
+            if (iCodigoClienteActual != 0)
+            {
+                // This runs after the secondary tabs are built, so it sees the header as they left it.
+                llenarCabeceraLectura();
 
-            //Una vez recuperados los datos del cliente, rellenamos los editores de fuera de la pantalla.
-            ActualizarCamposExternos();
+                //Una vez recuperados los datos del cliente, rellenamos los editores de fuera de la pantalla.
+                ActualizarCamposExternos();
+            }
         }
 
         //Funcion que inicializa los datos y componentes de las demás pestañas, todos menos el de información urgente..
