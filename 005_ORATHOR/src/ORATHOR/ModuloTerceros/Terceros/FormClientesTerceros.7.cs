@@ -108,7 +108,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
 
 
 			//Insertar Columnas en grid, en el apartado de delegaciones
-			objZalvovexGridSoloClassGestionDelegacion = new ZalvovexGridSoloClass(ref objZalvovexWinGridRepresentante, sSelect3, ref dstGridDelegacionGestion, false, BD_Orathor, new string[] { "TeCliDia" });
+			objZalvovexGridSoloClassGestionDelegacion = new ZalvovexGridSoloClass(ref objZalvovexWinGridRepresentante, sSelect3, ref dstGridDelegacionGestion, false, BD_Orathor, new string[] { "TeCliDel" });
 			objZalvovexGridSoloClassGestionDelegacion.inicializarEventos();
 			objZalvovexGridSoloClassGestionDelegacion.InsertarColumnaGrid("CLTCOD", "Codigo", 80, 50, 240, 5, false, true, false, "Derecha");
 			objZalvovexGridSoloClassGestionDelegacion.InsertarColumnaGrid("CLEMDEL", "Empresa", 80, 50, 240, 10, false, false, true, "Derecha");
