@@ -397,9 +397,9 @@ namespace ORATHOR.ModuloTerceros.Terceros
 
 				if (dtPostal.Rows.Count > 0)
 					{
-					// PRRDICPC and CODIGOPOSTAL both receive column 0 of the search row, and
+					// PRRDICPC receives column 2 of the search row, CODIGOPOSTAL column 0, and
 					// Poblacion receives column 1.
-					objZalvovexWinGridDireccionEntrega.Rows[e.Cell.Row.Index].Cells["PRRDICPC"].Value = Convert.ToString(dtPostal.Rows[0][0]).Trim();
+					objZalvovexWinGridDireccionEntrega.Rows[e.Cell.Row.Index].Cells["PRRDICPC"].Value = Convert.ToString(dtPostal.Rows[0][2]).Trim();
 					objZalvovexWinGridDireccionEntrega.Rows[e.Cell.Row.Index].Cells["CODIGOPOSTAL"].Value = Convert.ToString(dtPostal.Rows[0][0]).Trim();
 					objZalvovexWinGridDireccionEntrega.Rows[e.Cell.Row.Index].Cells["Poblacion"].Value = Convert.ToString(dtPostal.Rows[0][1]).Trim();
 					}
