@@ -46,11 +46,12 @@ namespace ORATHOR.ModuloTerceros.Terceros
                     }
                     else
                     {
-                        // The first two characters are read as the month and the next four as the
-                        // year. For example, "032027" gives month 3 and year 2027. A non-numeric
-                        // part makes int.Parse throw, and the catch below reports it.
+                        // The first two characters are read as the month and the next four, after
+                        // an optional slash, as the year. For example, "032027" gives month 3 and
+                        // year 2027. A non-numeric part makes int.Parse throw, and the catch below
+                        // reports it.
                         int month = int.Parse(date.Substring(0, 2));
-                        int year = int.Parse(date.Substring(2, 4));
+                        int year = int.Parse(date.Substring(date[2] == '/' ? 3 : 2, 4));
 
                         // A month from 1 to 12 in the current year or later is accepted. A past
                         // year fails even if the month is valid.
