@@ -136,8 +136,9 @@ namespace ORATHOR.ModuloTerceros.Terceros
 		}
 		/// <summary>
 		/// Fills every read-only description from the codes currently in the editors, then locks or
-		/// unlocks the legal-representative fields. The postal code, legal-representative postal
-		/// code, withholding province and supplier code fields must all hold numeric values,
+		/// unlocks the legal-representative fields. The postal code and legal-representative postal
+		/// code fields may be empty, which clears their descriptions; otherwise they, the
+		/// withholding province and supplier code fields must all hold numeric values,
 		/// because Convert.ToInt64 throws on empty or non-numeric text.
 		/// </summary>
 		private void ActualizarCamposExternos()
@@ -166,14 +167,14 @@ namespace ORATHOR.ModuloTerceros.Terceros
 				this.objZalvovexTextEditor_DescripcionProvincia.Text = string.Empty;
 				this.objZalvovexTextEditor_RetIrpf.Value = 0;
 			}
-			this.objZalvovexTextEditor_Poblacion.Text = VelvoRia.SQLOrathor.Tablas.CPostale.Poblacion(Convert.ToInt64(this.objZalvovexTextEditor_CodigoPostal.Text), objBBDD);
-			this.objZalvovexTextEditorProvincia.Text = VelvoRia.SQLOrathor.Tablas.CPostale.ProvinciaDesc(Convert.ToInt64(this.objZalvovexTextEditor_CodigoPostal.Text), objBBDD);
-			this.objshmTextEditorPais.Text = VelvoRia.SQLOrathor.Tablas.CPostale.Pais(Convert.ToInt64(this.objZalvovexTextEditor_CodigoPostal.Text), objBBDD);
+			this.objZalvovexTextEditor_Poblacion.Text = this.objZalvovexTextEditor_CodigoPostal.Text.Trim().Length == 0 ? string.Empty : VelvoRia.SQLOrathor.Tablas.CPostale.Poblacion(Convert.ToInt64(this.objZalvovexTextEditor_CodigoPostal.Text), objBBDD);
+			this.objZalvovexTextEditorProvincia.Text = this.objZalvovexTextEditor_CodigoPostal.Text.Trim().Length == 0 ? string.Empty : VelvoRia.SQLOrathor.Tablas.CPostale.ProvinciaDesc(Convert.ToInt64(this.objZalvovexTextEditor_CodigoPostal.Text), objBBDD);
+			this.objshmTextEditorPais.Text = this.objZalvovexTextEditor_CodigoPostal.Text.Trim().Length == 0 ? string.Empty : VelvoRia.SQLOrathor.Tablas.CPostale.Pais(Convert.ToInt64(this.objZalvovexTextEditor_CodigoPostal.Text), objBBDD);
 			this.objZalvovexTextEditorDescripcionPago.Text = VelvoRia.SQLOrathor.Tablas.FPago.Descripcion(Convert.ToString(this.objZalvovexTextEditor_FormaPago.Text), objBBDD);
 			this.objZalvovexTextEditorDescripcionDomiciliacion.Text = VelvoRia.SQLOrathor.Tablas.Domicili.Descripcion(Convert.ToString(this.objZalvovexTextEditor_Domiciliacion.Text), objBBDD);
-			this.objZalvovexTextEditor_PoblacionApoderado.Text = VelvoRia.SQLOrathor.Tablas.CPostale.Poblacion(Convert.ToInt64(this.objZalvovexTextEditor_PostalApoderado.Text), objBBDD);
-			this.objZalvovexTextEditorCodigoPostal.Text = VelvoRia.SQLOrathor.Tablas.CPostale.CodigoPostal(Convert.ToInt64(this.objZalvovexTextEditor_CodigoPostal.Text.Trim()), objBBDD);
-			this.objZalvovexTextEditorPostalApoderado.Text = VelvoRia.SQLOrathor.Tablas.CPostale.CodigoPostal(Convert.ToInt64(this.objZalvovexTextEditor_PostalApoderado.Text.Trim()), objBBDD);
+			this.objZalvovexTextEditor_PoblacionApoderado.Text = this.objZalvovexTextEditor_PostalApoderado.Text.Trim().Length == 0 ? string.Empty : VelvoRia.SQLOrathor.Tablas.CPostale.Poblacion(Convert.ToInt64(this.objZalvovexTextEditor_PostalApoderado.Text), objBBDD);
+			this.objZalvovexTextEditorCodigoPostal.Text = this.objZalvovexTextEditor_CodigoPostal.Text.Trim().Length == 0 ? string.Empty : VelvoRia.SQLOrathor.Tablas.CPostale.CodigoPostal(Convert.ToInt64(this.objZalvovexTextEditor_CodigoPostal.Text.Trim()), objBBDD);
+			this.objZalvovexTextEditorPostalApoderado.Text = this.objZalvovexTextEditor_PostalApoderado.Text.Trim().Length == 0 ? string.Empty : VelvoRia.SQLOrathor.Tablas.CPostale.CodigoPostal(Convert.ToInt64(this.objZalvovexTextEditor_PostalApoderado.Text.Trim()), objBBDD);
 			this.objZalvovexTextEditorDescripcionTipoCual.Text = VelvoRia.SQLOrathor.Tablas.TipCual.Descripcion(this.objZalvovexTextEditorTipoCual.Text, objBBDD);
 			//sacar si es persona juridica o no
 			if (VelvoRia.SQLOrathor.Tablas.RePro.PersonaJuridica(Convert.ToInt64(this.objZalvovexTextEditor_Codigo.Text), objBBDD))
