@@ -150,16 +150,22 @@ namespace ORATHOR.ModuloTerceros.Terceros
             objClassCabeceraProveedores.InsertarDateTime(ref objZalvovexDateTimeEditorFechaPoder, "PrrAFPod");
             objClassCabeceraProveedores.InsertarTextEditor(ref objZalvovexTextEditor_Escritura, "PrrANEsc", "System.String");
 
-            // Inicializar loads the first record into the editors. The Convert.ToInt64 call below
-            // reads the supplier code from that editor, so this call must come first, and an empty
-            // editor would make the conversion throw.
+            // Inicializar loads the first record into the editors. The supplier code below is
+            // read from that editor, so this call must come first. An empty editor leaves the
+            // code at 0.
             objClassCabeceraProveedores.Inicializar();
 
             // The secondary tabs are built for the supplier shown right now. They are filtered to
             // that code and are not rebuilt by any code in this method.
-            InitializeTabsSecundarias(Convert.ToInt64(objZalvovexTextEditor_Codigo.Text));
-            this.llenarCabeceraLectura();
-            this.ActualizarCamposExternos();
+            Int64 iCodigoProveedorActual;
+            Int64.TryParse(objZalvovexTextEditor_Codigo.Text, out iCodigoProveedorActual);
+            InitializeTabsSecundarias(iCodigoProveedorActual);
+            // With no supplier loaded there is no header to read nor codes to describe.
+            if (iCodigoProveedorActual != 0)
+            {
+                this.llenarCabeceraLectura();
+                this.ActualizarCamposExternos();
+            }
 		}
 
         // PROVEEDORES CUENTAS
