@@ -56,7 +56,8 @@ namespace ORATHOR.ModuloTerceros.Terceros
 			if (sProvincia != "" && sProvincia != "0")
 			{
 				// The province is looked up as a number, so the text must convert to Int64.
-				if (sProvincia != "" && Tablas.Provinci.ExisteProvincia(Convert.ToInt64(sProvincia), BBDDOrathor.GetConexionPrincipal()))
+				long lProvincia;
+				if (sProvincia != "" && long.TryParse(sProvincia, out lProvincia) && Tablas.Provinci.ExisteProvincia(lProvincia, BBDDOrathor.GetConexionPrincipal()))
 				{
 					objErrorProviderRetProvincia.SetError(objZalvovexTextEditor_DescripcionProvincia , "");
 				}
