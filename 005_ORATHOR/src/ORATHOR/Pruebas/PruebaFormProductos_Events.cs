@@ -270,7 +270,9 @@ namespace ORATHOR.Pruebas
                         {
                             // Confirmar validates again and swallows its own errors, so the empty
                             // row is created even if that save did not succeed.
+                            objZalvovexDateTimeEditorFechaCreacion.Value = VelvoRia.LogicaNegocio.FuncionesGenericas.GetFechaHoraServidor(BBDDOrathor.GetConexionPrincipal());
                             Confirmar();
+                            bNuevoRegistro = !Producto.isCodigoProductoEnBBDD(objZalvovexTextEditorCodigoProducto.Text.TrimEnd(), BBDDOrathor.GetConexionPrincipal());
                             CrearFilaVacia();
                         }
                     }
@@ -395,7 +397,7 @@ namespace ORATHOR.Pruebas
         {
             // A surface of zero skips the division and leaves the old per-square-metre value in
             // place. For example, 150000 over 75 m² gives 2000.
-            if (Convert.ToDecimal(objZalvovexNumericEditorSuperficieTechoMetroCuadrado.Value) != 0)
+            if (objZalvovexNumericEditorSuperficieTechoMetroCuadrado.Value != DBNull.Value && Convert.ToDecimal(objZalvovexNumericEditorSuperficieTechoMetroCuadrado.Value) != 0)
                 objZalvovexCurrencyEditorRepercusionEuroPorM2.Value = objZalvovexCurrencyEditorPrecioVenta.Value / Convert.ToDecimal(objZalvovexNumericEditorSuperficieTechoMetroCuadrado.Value);
         }
 
@@ -405,7 +407,7 @@ namespace ORATHOR.Pruebas
         /// </summary>
         private void objZalvovexCurrencyEditorPrecioVenta_Leave(object sender, EventArgs e)
         {
-            if (Convert.ToDecimal(objZalvovexNumericEditorSuperficieTechoMetroCuadrado.Value) != 0)
+            if (objZalvovexNumericEditorSuperficieTechoMetroCuadrado.Value != DBNull.Value && Convert.ToDecimal(objZalvovexNumericEditorSuperficieTechoMetroCuadrado.Value) != 0)
                 objZalvovexCurrencyEditorRepercusionEuroPorM2.Value = objZalvovexCurrencyEditorPrecioVenta.Value / Convert.ToDecimal(objZalvovexNumericEditorSuperficieTechoMetroCuadrado.Value);
         }
 
