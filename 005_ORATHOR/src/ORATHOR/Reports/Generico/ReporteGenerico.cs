@@ -131,7 +131,6 @@ namespace Orathor.Reports.Generico
                 if (file.Length <= 4 || !lastCar.Equals(".pdf"))
                     file = file + ".pdf";
                 this.pdfExport.Export(this.activeReport.Document, file);
-                this.pdfExport.Dispose();
             }
 
             if (this.radioButtonExportXls.Checked)
@@ -140,7 +139,6 @@ namespace Orathor.Reports.Generico
                 if (file.Length <= 4 || !lastCar.Equals(".xls"))
                     file = file + ".xls";
                 this.xlsExport.Export(this.activeReport.Document, file);
-                this.xlsExport.Dispose();
             }
 
             if (this.radioButtonExportRtf.Checked)
@@ -149,7 +147,6 @@ namespace Orathor.Reports.Generico
                 if (file.Length <= 4 || !lastCar.Equals(".rtf"))
                     file = file + ".rtf";
                 this.rtfExport.Export(this.activeReport.Document, file);
-                this.rtfExport.Dispose();
             }
 
             if (this.radioButtonExportText.Checked)
@@ -158,7 +155,6 @@ namespace Orathor.Reports.Generico
                 if (file.Length <= 4 || !lastCar.Equals(".txt"))
                     file = file + ".txt";
                 this.textExport.Export(this.activeReport.Document, file);
-                this.textExport.Dispose();
             }
 
             if (this.radioButtonExportTiff.Checked)
@@ -169,7 +165,6 @@ namespace Orathor.Reports.Generico
                 if (file.Length <= 5 || !lastCar.Equals(".tiff"))
                     file = file + ".tiff";
                 this.tiffExport.Export(this.activeReport.Document, file);
-                this.tiffExport.Dispose();
             }
 
             if (this.radioButtonExportHtml.Checked)
@@ -178,7 +173,6 @@ namespace Orathor.Reports.Generico
                 if (file.Length <= 5 || !lastCar.Equals(".html"))
                     file = file + ".html";
                 this.htmlExport.Export(this.activeReport.Document, file);
-                this.htmlExport.Dispose();
             }
 
             //Envio por email el reporte que se haya seleccionado
@@ -213,6 +207,15 @@ namespace Orathor.Reports.Generico
             if (disposing && (components != null))
             {
                  components.Dispose();
+            }
+            if (disposing)
+            {
+                this.pdfExport.Dispose();
+                this.xlsExport.Dispose();
+                this.rtfExport.Dispose();
+                this.textExport.Dispose();
+                this.tiffExport.Dispose();
+                this.htmlExport.Dispose();
             }
             base.Dispose(disposing);
         }
