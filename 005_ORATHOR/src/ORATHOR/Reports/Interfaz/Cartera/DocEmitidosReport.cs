@@ -376,8 +376,8 @@ namespace Orathor.Reports.Interfaz.Cartera
 
 		/// <summary>
 		/// Builds a dataset of two tables: issued documents filtered by the screen fields, and due
-		/// dates for the company. If any step throws, the error is only logged and the caller gets
-		/// null or a partly built dataset.
+		/// dates for the company. If any step throws, the error is logged and passed on to the
+		/// caller.
 		/// </summary>
 		private DataSet recuperarDatos(BDExterna connection)
 		{
@@ -410,7 +410,7 @@ namespace Orathor.Reports.Interfaz.Cartera
 				m_DtsDocsEmitidos.Tables.Add(VelvoRia.SQLOrathor.Tablas.CarPago.Vencimientos(CodigoEmp,connection.GetConexion()));
 				// Parent rows are linked by document columns 0 and 2, and child rows by due-date
 				// columns 0 and 5. Add must find a match between the two tables, or it throws and
-				// the catch leaves the dataset without this relation.
+				// the error is logged and passed on to the caller.
 				DataColumn[] parentColumns1 = new DataColumn[2];
 				parentColumns1[0] = m_DtsDocsEmitidos.Tables[0].Columns[0];
 				parentColumns1[1] = m_DtsDocsEmitidos.Tables[0].Columns[2];
@@ -422,6 +422,7 @@ namespace Orathor.Reports.Interfaz.Cartera
 			}catch(Exception err)
 			{
 				Log.LogFormateado("ERROR: "+err.Message);
+				throw;
 			}
 			return m_DtsDocsEmitidos;
 		}
