@@ -34,8 +34,13 @@ namespace Orathor.Reports.Interfaz
 
 		private int getIndicePrimeraLineaVisible(RichTextBox rtb)
 		{
-			// Asks the edit control for the index of the first visible line.
-			return SendMessage(rtb.Handle.ToInt32(), 0x00CE, 0, 0);
+			// Asks the edit control for the first visible display line and returns the text line
+			// that contains it.
+			int displayLine = SendMessage(rtb.Handle.ToInt32(), 0x00CE, 0, 0);
+			int charIndex = SendMessage(rtb.Handle.ToInt32(), 0x00BB, displayLine, 0);
+			if (charIndex < 0)
+				return 0;
+			return rtb.Text.Substring(0, Math.Min(charIndex, rtb.Text.Length)).Split('\n').Length - 1;
 		}
 
 		private int getIndiceUltimaLineaVisible(RichTextBox rtb)
@@ -56,7 +61,11 @@ namespace Orathor.Reports.Interfaz
 		{
 			// Returns the character offset where the given line starts, used as the selection base
 			// for that line.
-			return SendMessage(rtb.Handle.ToInt32(), 0x00BB, lineIndex, 0);
+			string[] lines = rtb.Lines;
+			int start = 0;
+			for (int k = 0; k < lineIndex && k < lines.Length; k++)
+				start += lines[k].Length + 1;
+			return start;
 		}
 
 		private void ColorLineNumber(RichTextBox rtb, int LineIndex, int lStart)
