@@ -167,14 +167,15 @@ namespace Orathor.Reports.Interfaz
         public void ColorSintaxisRtb(RichTextBox rtb)
         {
             int i = 0;
-            int charIndex;
+            int charIndex = 0;
 
             for (; i < rtb.Lines.Length; i++)
             {
-                // EM_LINEINDEX maps a line index to the character offset of its first character,
+                // Logical lines are separated by a single '\n' in the RichTextBox text, so the
+                // offset of each line's first character is the running sum of the previous lines,
                 // which ColorLineNumber needs to place selections.
-                charIndex = getCharDesdeLineaIndice(rtb, i);
                 ColorLineNumber(rtb, i, charIndex);
+                charIndex += rtb.Lines[i].Length + 1;
             }
         }
 
