@@ -20,11 +20,11 @@ namespace Orathor.Reports.Interfaz
 
         public ComboEnmarcado()
         {
-            ArrayList arrayListAlineacion = Enumerados.GetArrayListAlineacion();
+            ArrayList arrayListEnmarcado = Enumerados.GetArrayListEnmarcado();
             // Keys are the enum values and values are their translated text. A repeated value in
             // the list makes Add throw.
             objHashtableValoresActuales = new Hashtable();
-            foreach (Enumerados.Enmarcado enmarcado in arrayListAlineacion)
+            foreach (Enumerados.Enmarcado enmarcado in arrayListEnmarcado)
             {
                 objHashtableValoresActuales.Add(enmarcado, Enumerados.ToString(enmarcado, true));
             }
