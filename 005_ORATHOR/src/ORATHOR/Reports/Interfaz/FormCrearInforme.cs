@@ -719,8 +719,13 @@ namespace Orathor.Reports.Interfaz
                 
             }
 
-            // Reached after success and after any error shown above, so the dialog closes either
-            // way.
+            // Reached after success and after any error shown above. The dialog stays open when
+            // the report was not built, so the user can correct the query and retry.
+            if (!this.bInformeConstruido)
+            {
+                return false;
+            }
+
             this.Close();
 
             return true;
