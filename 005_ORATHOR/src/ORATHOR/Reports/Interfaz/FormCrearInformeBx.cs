@@ -1135,7 +1135,7 @@ namespace Orathor.Reports.Interfaz
         {
             // This runs only after EventNotification has flagged a parse failure. The flag is
             // cleared first so the message appears once per failure.
-            if (this.gridPanel.Tag.ToString() == "!")
+            if (System.Convert.ToString(this.gridPanel.Tag) == "!")
             {
                 gridPanel.Tag = "";
                 string currentCellValue = gridPanel.get_CellValue(gridPanel.ActiveRow, gridPanel.ActiveColumn);
