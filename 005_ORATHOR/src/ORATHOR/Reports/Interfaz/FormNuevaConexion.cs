@@ -1039,6 +1039,11 @@ namespace Orathor.Reports.Interfaz
 		private void CargarPestañaOracle(GeneradorInformes.AccesoDatos.BDExterna objBDExterna)
 		{
 			CargarComboProveedorOracle();
+			foreach (Infragistics.Win.ValueListItem itemProveedor in this.objZalvovexComboProveedorOracle.Items)
+			{
+				if (itemProveedor.DataValue.Equals(objBDExterna.TipoBD))
+					this.objZalvovexComboProveedorOracle.SelectedItem = itemProveedor;
+			}
 			this.objZalvovexTextEditorUsuarioOracle.Text		= objBDExterna.Usuario;
 			this.objZalvovexTextEditorPasswordOracle.Text	= objBDExterna.Password;
 			this.objZalvovexTextEditorServicioOracle.Text	= objBDExterna.NombreServicioOracle;
@@ -1098,8 +1103,8 @@ namespace Orathor.Reports.Interfaz
 			this.objZalvovexComboProveedorOracle.Items.Add(Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleMS, "Microsoft Managed Provider for ORACLE");
 			this.objZalvovexComboProveedorOracle.Items.Add(Zalvovex.TiposDatos.GEnumerados.TipoBD.Oracle, "Oracle Data Provider for .NET");
 			this.objZalvovexComboProveedorOracle.Items.Add(Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleOleDB, "OleDB Provider for Oracle");
-			// The combo is rebuilt, so index 0 is always OracleMSDAORA. The provider shown after
-			// loading is that first entry, whatever the stored type is.
+			// The combo is rebuilt, so index 0 is always OracleMSDAORA. When a saved connection
+			// is loaded, CargarPestañaOracle then selects its stored provider.
 			this.objZalvovexComboProveedorOracle.SelectedIndex = 0;
 		}
 
@@ -1117,6 +1122,9 @@ namespace Orathor.Reports.Interfaz
 		{
 			string sNombre = this.objZalvovexTextEditorNombreConexion.Text;
 			int iCodConexion;
+
+			if (!this.bNuevaConexion && this.objZalvovexComboEditorConexiones.SelectedItem == null)
+				return false;
 			
 			// The kind of connection saved is decided by the selected tab's key, not by eTipoBD.
 			// Keys must match those given to the tabs in InitializeComponent.
