@@ -246,7 +246,7 @@ namespace Orathor.Reports.Interfaz
 		{
 			try
 			{
-				base.DialogResult = DialogResult.No;
+				base.DialogResult = DialogResult.None;
 
 				string sNombre = objZalvovexTextEditor.Text;
 				// Names are checked among user templates only. A template of another type with the
