@@ -229,7 +229,7 @@ namespace Orathor.Reports.Interfaz
 			if ((object)objArbolInformes.NodoSeleccionado != null && PermiteSerArrastrado(objArbolInformes.NodoSeleccionado))
 			{
 				// The flag stays set until DragDrop resets it. A drag cancelled with Escape raises
-				// no DragDrop, so it is not reset there.
+				// no DragDrop, so QueryContinueDrag resets it instead.
 				bDesactivarEventoSeleccionNodo = true;
 				objArbolInformes.DragDropIniciado();
 			}
@@ -242,6 +242,7 @@ namespace Orathor.Reports.Interfaz
 			if (e.EscapePressed)
 			{
 				e.Action = System.Windows.Forms.DragAction.Cancel;
+				bDesactivarEventoSeleccionNodo = false;
 			}
 		}
 
@@ -579,7 +580,7 @@ namespace Orathor.Reports.Interfaz
         private bool bDesactivarEventoCambioPlantilla = false;
         /// <summary>
         /// This flag is set by EliminarNodoSeleccionadoArbolInformes and SelectionDragStart, and
-        /// cleared on completion and in DragDrop.
+        /// cleared on completion, in DragDrop and when Escape cancels a drag.
         /// </summary>
         private bool bDesactivarEventoSeleccionNodo = false;
         private System.Windows.Forms.Panel Form1_Fill_Panel;
