@@ -168,7 +168,7 @@ namespace Orathor.Reports.Interfaz
 		{
 			// Setting DialogResult tells the caller of ShowDialog that the user confirmed.
 			this.DialogResult=DialogResult.OK;
-			this.Dispose();
+			this.Close();
 		}
 
 		private void objZalvovexButtonCancelar_Click(object sender, EventArgs e)
@@ -179,7 +179,8 @@ namespace Orathor.Reports.Interfaz
 
 		private void FormSeleccionTipoBD_Closed(object sender, EventArgs e)
 		{
-			this.Dispose();
+			if (this.DialogResult != DialogResult.OK)
+				this.Dispose();
 		}
 
 		public GEnumerados.TipoBD getSeleccionTipoBD()
