@@ -954,7 +954,7 @@ namespace GeneradorInformes.LogicaNegocio
                     {
                         string copyName = (string) args[0];
                         // The name dialog is expected to return the name at index 0 and a
-                        // subreport flag at index 1. A single-item result throws on the cast.
+                        // subreport flag at index 1, whether it was closed with Enter, F2 or Aceptar.
                         bool bIncludeSubreports = (bool) args[1];
 
                         Orathor.Reports.Interfaz.GenericReport objGenericReport =

@@ -186,11 +186,12 @@ namespace Orathor.Reports.Interfaz
 
 		private void objZalvovexTextEditor_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// Enter adds only the text and then disposes the form. F2 adds the text and then the
-			// checkbox state. So the caller may get one entry or two.
+			// Enter adds the text and then the checkbox state, and then disposes the form. F2 adds
+			// the same two entries. So the caller always gets two entries.
 			if(e.KeyValue == (int)Keys.Enter)
 			{
 				objArrayListParametros.Add(objZalvovexTextEditor.Text);
+				objArrayListParametros.Add(filtroCheckBox.Checked);
 				base.Dispose();
 			}
 		}
