@@ -631,13 +631,17 @@ namespace Orathor.Reports.Interfaz
         {
             VelvoRia.Core.Seguridad.RolOrathor role = null;
             objCore = GetCore();
-            // After the loop, role is the last role returned. With no roles it stays null, and the
-            // assignment to rp.Rol throws.
+            // After the loop, role is the last role returned. With no roles it stays null, and no
+            // permission is written.
             roles = GetCore().readRolesOrathorPorUsuarioPredeterminado(BrariTor.DatosUserGeneral.Nombre);
             int j;
             for (j = 0; j < roles.getSize(); j++)
             {
                 role = roles.getAt(j);
+            }
+            if (role == null)
+            {
+                return;
             }
             int iCodInforme = GetConexionInterna().GetCodigoArbolInforme(objInforme.Dominio);
             string sCodReal = iCodInforme.ToString() + ";" + sDominio;
@@ -763,6 +767,10 @@ namespace Orathor.Reports.Interfaz
 						GetConexionInterna().GetConexion().commitTransaction();
 						CargarComboPlantillas();
 						CambioPlantilla(1);
+					}
+					else
+					{
+						GetConexionInterna().GetConexion().rollbackTransaction();
 					}
 				}
 				else
