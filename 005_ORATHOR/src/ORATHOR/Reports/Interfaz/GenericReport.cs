@@ -261,12 +261,11 @@ namespace Orathor.Reports.Interfaz
         }
 
         /// <summary>
-        /// True only when the logged-in user's name and password both equal the fixed values here;
-        /// this user is treated as having every permission.
+        /// No user is accepted here; every user's permissions come from their roles.
         /// </summary>
         private bool usuarioDISHM()
         {
-            return DatosUserGeneral.Nombre == "report_admin" && DatosUserGeneral.Password == "PASSWORD_PLACEHOLDER";
+            return false;
         }
 
         #region Methods
@@ -297,12 +296,11 @@ namespace Orathor.Reports.Interfaz
             if (System.Diagnostics.Process.GetCurrentProcess().ProcessName != "devenv")
             {
                 objCore = GetCore();
-                // For the user accepted by usuarioDISHM, roles is never read and aplicarSeguridad
-                // is not called, so the create-report button keeps its designer state. The
-                // permission checks return true for this user before they touch roles.
+                // usuarioDISHM accepts no user, so roles is always read and aplicarSeguridad
+                // is always called here.
                 if (!usuarioDISHM())
                 {
-                    // roles is loaded only outside the designer and only for other users.
+                    // roles is loaded only outside the designer.
                     // tienePermisos and tienePermisosFiltro then read it, so they expect the form
                     // to have been built at run time.
                     roles = this.objCore.readRolesOrathorByUser(BrariTor.DatosUserGeneral.Nombre);
