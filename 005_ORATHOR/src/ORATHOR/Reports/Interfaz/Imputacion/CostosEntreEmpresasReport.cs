@@ -303,6 +303,11 @@ namespace Orathor.Reports.Interfaz.Imputacion
                 this.errorProvider.SetError(objZalvovexDateTimeEditorFechaHasta, "Las fechas no pueden ser nulas");
                 return false;
             }
+            if (this.objZalvovexComboEditorTipoCosto.Value == null)
+            {
+                this.errorProvider.SetError(objZalvovexComboEditorTipoCosto, "Debe seleccionar un tipo de costo");
+                return false;
+            }
             // Equal dates pass. Only a start later than the end fails, and the message goes on the
             // end date.
             if (this.objZalvovexDateTimeEditorFechaDesde.DateTime > this.objZalvovexDateTimeEditorFechaHasta.DateTime)
