@@ -1011,14 +1011,14 @@ namespace Orathor.Reports.Interfaz
 			ArrayList objColumnsVisibles = GetArrayListOrdenColumnas(objZalvovexWinGrid);
 
 			//Dibujamos los headers del informe
-			for (int i = 0; i < objZalvovexWinGrid.DisplayLayout.Bands[0].Columns.Count; i++)
+			for (int i = 0; i < objColumnsVisibles.Count; i++)
 			{
 				String key = (String)objColumnsVisibles[i];
 				Infragistics.Win.UltraWinGrid.UltraGridColumn objColumn = objZalvovexWinGrid.DisplayLayout.Bands[0].Columns[key];
 				if (objColumn.Hidden == false)
 				{
 					float xsep = objColumn.Width / fDpiX * fFactorProporcionGrid;
-					CrearLabel("PageHeader", objColumn.Key, fCoorx, fAlturaActualPageHeader,
+					CrearLabel("PageHeader", objColumn.Key, fCoorx, fAlturaActualPageHeader - fAltoEncabezado,
 						xsep, objFontEncabezado, objColorLetraEncabezado, objColorFondoEncabezado, true, true);
 					fCoorx += xsep;
 				}
@@ -1038,7 +1038,7 @@ namespace Orathor.Reports.Interfaz
 				float fAltoFila = row.Height / fDpiY * fFactorProporcionGrid;
 				fAlturaActualDetail = fAltoFila;
 
-				for (int i = 0; i < objZalvovexWinGrid.DisplayLayout.Bands[0].Columns.Count; i++)
+				for (int i = 0; i < objColumnsVisibles.Count; i++)
 				{
 					String key = (String)objColumnsVisibles[i];
 					Infragistics.Win.UltraWinGrid.UltraGridColumn objColumn = objZalvovexWinGrid.DisplayLayout.Bands[0].Columns[key];
@@ -1162,7 +1162,7 @@ namespace Orathor.Reports.Interfaz
 			float fCoorx2 = fCoorx;
 			SizeF objSizeFTab = objSizeFValorGrupo;
 			ArrayList objColumnsVisibles = GetArrayListOrdenColumnas(objZalvovexWinGrid);
-			for (int i = 0; i < objZalvovexWinGrid.DisplayLayout.Bands[0].Columns.Count; i++)
+			for (int i = 0; i < objColumnsVisibles.Count; i++)
 			{
 				String key = (String)objColumnsVisibles[i];
 				Infragistics.Win.UltraWinGrid.UltraGridColumn objColumn = objZalvovexWinGrid.DisplayLayout.Bands[0].Columns[key];
