@@ -111,9 +111,8 @@ namespace Orathor.Reports.Interfaz.Obras
             try
             {
                 
-                // If the customer box holds no value, Value.ToString() throws and the whole load
-                // ends in the catch with a null result.
-                Cliente = objZalvovexNumericCliente.Value.ToString().Trim();
+                // If the customer box holds no value, an empty customer filter is sent.
+                Cliente = objZalvovexNumericCliente.Value == null ? string.Empty : objZalvovexNumericCliente.Value.ToString().Trim();
                 Estado = objZalvovexComboEditorEstado.Value == null ? "Todos" : objZalvovexComboEditorEstado.Value.ToString();
                 // Codes are trimmed, so a box holding only spaces sends an empty filter.
                 Obra = objZalvovexTextEditorCodObra.Text.Trim();
