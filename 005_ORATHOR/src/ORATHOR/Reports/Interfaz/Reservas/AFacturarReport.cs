@@ -197,9 +197,9 @@ namespace Orathor.Reports.Interfaz.Reservas
                return false;
            }
 
-           // The editor is cleared with DBNull.Value, so this test only matches when Value is a
-           // real null.
-           if (this.objZalvovexDateTimeEditorFecha.Value == null)
+           // The editor is cleared with DBNull.Value, so this test matches both a real null and
+           // DBNull.
+           if (this.objZalvovexDateTimeEditorFecha.Value == null || this.objZalvovexDateTimeEditorFecha.Value is DBNull)
            {
                errorProviderFiltros.SetError(objZalvovexDateTimeEditorFecha, "La fecha no puede estar en blanco.");
                return false;
