@@ -193,9 +193,9 @@ namespace Orathor.Reports.Interfaz.Reservas
                return false;
            }
 
-           // LimpiarPantalla stores DBNull.Value rather than null, so this comparison only catches
-           // a literal null.
-           if (this.objZalvovexDateTimeEditorFecha.Value == null)
+           // LimpiarPantalla stores DBNull.Value rather than null, so both count as an empty
+           // date.
+           if (this.objZalvovexDateTimeEditorFecha.Value == null || Convert.IsDBNull(this.objZalvovexDateTimeEditorFecha.Value))
            {
                errorProviderFiltros.SetError(objZalvovexDateTimeEditorFecha, "La fecha no puede estar en blanco.");
                return false;
