@@ -112,7 +112,7 @@ namespace RENRERIX.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCosto
             }
 			this.articulo = articulo;
 			this.proveedor = proveedor;
-			this.contratoValidado = true;
+			this.contratoValidado = false;
 			// Loads the grid immediately with the caller's filter, so Validar is already enabled
 			// or disabled when the form opens.
 			this.RefrescarGridPorContrato();
@@ -698,8 +698,7 @@ namespace RENRERIX.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCosto
         /// </summary>
         public bool isContratoValidado()
         {
-            // True after a committed validation pass, and from the four-argument constructor
-            // onward.
+            // True after a committed validation pass.
             return this.contratoValidado;
         }
 
