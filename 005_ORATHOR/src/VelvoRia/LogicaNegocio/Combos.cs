@@ -2403,7 +2403,10 @@ namespace VelvoRia.LogicaNegocio
         {
             try
             {
-                objZalvovexComboEditor.SelectedIndex = 0;
+                if (objZalvovexComboEditor.Items.Count > 0)
+                {
+                    objZalvovexComboEditor.SelectedIndex = 0;
+                }
                 DataTable dtTiposElementos = G12ProSu.dsTiposElementos(sCodigoObra, sCodigoCapitulo, objBBDD);
                 foreach (DataRow dataRow in dtTiposElementos.Rows)
                 {
