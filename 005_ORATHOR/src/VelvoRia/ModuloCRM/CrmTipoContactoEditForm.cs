@@ -246,7 +246,10 @@ namespace VelvoRia.ModuloCRM
                                 break;
                             case DialogResult.Yes:
                                 // Yes saves through the same path as the accept button.
-                                this.F2();
+                                if (!this.F2())
+                                {
+                                    e.Cancel = true;
+                                }
                                 break;
                             case DialogResult.Cancel:
                                 // Cancel aborts the close and leaves the edits on screen.
