@@ -166,6 +166,7 @@ namespace VelvoRia.Core
         CrmTipoContactoContainer readCrmTiposContactoByDesc(string searchText, int rows);
         void updateCrmTipoContacto(CrmTipoContacto crmTipoContacto);
         void writeCrmTipoContacto(CrmTipoContacto crmTipoContacto);
+        void deleteCrmTipoContacto(string codTipoContacto);
         CrmOportunidadesArchivos readCrmOportunidadesArchivos(long idOportunidad, long idOportunidadVersion, long idArchivo);
         void updateCrmOportunidadesArchivosInternal(CrmOportunidadesArchivos crmOportunidadesArchivos);
         void writeCrmOportunidadesArchivos(CrmOportunidadesArchivos crmOportunidadesArchivos);

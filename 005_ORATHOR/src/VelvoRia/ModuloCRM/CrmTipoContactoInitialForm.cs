@@ -74,7 +74,7 @@ namespace VelvoRia.ModuloCRM
 					DialogResult result = ZalvovexMessageBox.Show("¿Desea eliminar el tipo de contacto seleccionado?","Confirmación", ZalvovexMessageBox.ZalvovexButtons.YesNo, ZalvovexMessageBox.ZalvovexIcon.Question);
 					if (result == DialogResult.Yes)
 					{
-						this.getCoreFactory().deleteCrmProducto(tipoContacto.CodTipoContacto);
+						this.getCoreFactory().deleteCrmTipoContacto(tipoContacto.CodTipoContacto);
 						// OK is returned only once the delete call succeeds; any exception is
 						// shown and ends in Cancel.
 						return DialogResult.OK;
