@@ -524,6 +524,8 @@ namespace Infragistics.Win.UltraWinGrid
         readonly UltraGridBase grid; internal readonly List<UltraGridRow> List = new List<UltraGridRow>();
         internal SelectedRowsCollection(UltraGridBase grid) { this.grid = grid; }
         public int Count => List.Count;
+        /// <summary>A copy of the selected rows, for loops that delete them.</summary>
+        public object[] All => List.ToArray();
         public UltraGridRow this[int index] => List[index];
         public void Add(UltraGridRow row) { row.Selected = true; List.Add(row); }
         public void AddRange(UltraGridRow[] rows) { foreach (var row in rows) Add(row); }

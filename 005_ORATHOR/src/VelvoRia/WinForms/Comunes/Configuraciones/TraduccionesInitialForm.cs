@@ -262,13 +262,16 @@ namespace VelvoRia.WinForms.Comunes.Configuraciones
                 objWinGrid.EndUpdate();
                 this.Cursor = Cursors.Default;                
                 bInsertandoLinea = false;
-                // The handler is attached again only on the normal path. If an exception is
-                // thrown, loadRows leaves it detached.
+                // The handler is attached again here on the normal path, and in the catch below
+                // when an exception is thrown.
                 objZalvovexWinGrid.AfterCellUpdate += new CellEventHandler(objZalvovexWinGrid_AfterCellUpdate);
             }
             catch (Exception exp)
             {
                 bInsertandoLinea = false;
+                objWinGrid.EndUpdate();
+                this.Cursor = Cursors.Default;
+                objZalvovexWinGrid.AfterCellUpdate += new CellEventHandler(objZalvovexWinGrid_AfterCellUpdate);
                 Zalvovex.WinForms.Util.FormException f = new Zalvovex.WinForms.Util.FormException(exp);
                 f.Show();
             }
@@ -352,7 +355,7 @@ namespace VelvoRia.WinForms.Comunes.Configuraciones
                     ZalvovexMessageBox.Show("Seleccione un registro!", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Information);
                 else
                 {
-                    foreach (UltraGridRow row in objZalvovexWinGrid.Selected.Rows)
+                    foreach (UltraGridRow row in objZalvovexWinGrid.Selected.Rows.All)
                     {
                         if (row.Cells[CLAVE].Value != null)
                         {
@@ -366,10 +369,10 @@ namespace VelvoRia.WinForms.Comunes.Configuraciones
                                 if (getCoreFactory().existsRegionalizacion(idioma, screenid, propietario, clave))
                                 {
                                     getCoreFactory().deleteRegionalizacion(idioma, screenid, propietario, clave);
-                                    //Le indicamos que elimine tambien del recordset de la grilla
-                                    row.Delete(false);
                                 }
                             }
+                            //Le indicamos que elimine tambien del recordset de la grilla
+                            row.Delete(false);
                         }
                     }
                     //Remover linea de la grilla.
