@@ -117,11 +117,10 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.Domiciliaciones
 					{
 						coreFactory.writeDomiciliacion(domicili);
 					}
+					// Reached only when dataOk() passed and the record was saved.
+					this.DialogResult= DialogResult.OK ;
+					Close();
 				}
-				// Reached whether or not dataOk() passed, so an empty code closes the window with
-				// OK without saving.
-				this.DialogResult= DialogResult.OK ;
-				Close();
 			}
 			catch (Core.OrathorException err)
 			{
@@ -169,6 +168,9 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.Domiciliaciones
 			objZalvovexNumericEditorBanco.Value = domicili.BancoTercero;
 			objZalvovexNumericEditorLinea.Value = domicili.NroDomiciliacion;
 			objZalvovexTextEditorSufijo.Text = domicili.Sufijo;
+			objZalvovexNumericEditorMICP.Value = domicili.CodCartaPagare;
+			objZalvovexNumericEditorMICT.Value = domicili.CodCartaTalon;
+			objZalvovexNumericEditorMIPag.Value = domicili.CodPagareBanco;
 		}
 
 		/// <summary>
@@ -599,6 +601,8 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.Domiciliaciones
 						else if (dlg==DialogResult.Yes)
 						{
 							this.F2();
+							if (this.DialogResult != DialogResult.OK)
+								e.Cancel = true;
 						}
 						else if (dlg==DialogResult.Cancel)
 						{
