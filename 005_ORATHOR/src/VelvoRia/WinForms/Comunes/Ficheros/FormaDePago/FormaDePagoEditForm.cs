@@ -214,9 +214,9 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.FormaDePago
 					// The due dates (FPAGOVTO) follow the number of due dates saved.
 					coreFactory.updateVencimientosDeFormaDePago(FomPago);
 
+					this.DialogResult = DialogResult.OK;
+					this.Close();
 				}
-				this.DialogResult = DialogResult.OK;
-				this.Close();
 			}
 			catch (OrathorException e)
 			{
@@ -284,6 +284,10 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.FormaDePago
 							case DialogResult.Yes:
 								// Saving from here runs the same path as the OK button.
 								F2();
+								if (this.DialogResult != DialogResult.OK)
+								{
+									e.Cancel = true;
+								}
 								break;
 							case DialogResult.Cancel:
 								// Cancelling the close event keeps the form open with its edits.
