@@ -148,13 +148,13 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.Monedas
 					{
 						errorProviderMoneda.SetError(objZalvovexTextEditorMoneda, "Ingrese Código Moneda");
 					}
+					else if (!this.GetCore().existsMoneda(objZalvovexTextEditorMoneda.Text.Trim()))
+					{
+						errorProviderMoneda.SetError(objZalvovexTextEditorMoneda, "La moneda ingresada no existe");
+					}
 					if (objZalvovexDateTimeEditorFecha.Text.Trim().Equals(string.Empty))
 					{
 						errorProviderFecha.SetError(objZalvovexDateTimeEditorFecha, "Ingrese Fecha");
-					}
-                    if (!this.GetCore().existsMoneda(objZalvovexTextEditorMoneda.Text.Trim()))
-					{
-						errorProviderFecha.SetError(objZalvovexTextEditorMoneda, "La moneda ingresada no existe");
 					}
 				}
 			}
