@@ -107,10 +107,10 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.Provincias
                         {
                             this.coreFactory.writeProvincia(this.provincia);
                         }
+                    // Set before Close so that FormClosing skips its unsaved-changes check.
+                    this.DialogResult = DialogResult.OK;
+                    this.Close();
                 }
-                // Set before Close so that FormClosing skips its unsaved-changes check.
-                this.DialogResult = DialogResult.OK;
-                this.Close();
             }
             catch (OrathorException e)
             {
@@ -186,8 +186,12 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.Provincias
                                 break;
                             case DialogResult.Yes:
                                 // Saves through F2, which sets DialogResult to OK and closes the
-                                // form.
+                                // form only when the save succeeds; otherwise the close is cancelled.
                                 this.F2();
+                                if (this.DialogResult != DialogResult.OK)
+                                {
+                                    e.Cancel = true;
+                                }
                                 break;
                             case DialogResult.Cancel:
                                 // Cancelling the close leaves the window open with its edits
