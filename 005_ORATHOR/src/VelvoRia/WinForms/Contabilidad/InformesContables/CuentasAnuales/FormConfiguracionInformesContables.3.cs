@@ -236,9 +236,9 @@ namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales
         /// </summary>
         private void deleteTreeRecursivo(UltraTreeNode nodoTree)
         {
-            foreach (UltraTreeNode nodoRecorrido in nodoTree.Nodes)
+            for (int i = nodoTree.Nodes.Count - 1; i >= 0; i--)
             {
-                this.deleteTreeRecursivo(nodoRecorrido);
+                this.deleteTreeRecursivo(nodoTree.Nodes[i]);
             }
 
             nodoTree.Remove();
