@@ -268,9 +268,9 @@ namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales
 
                     // Activar fila y casilla nueva fila...
                     this.objZalvovexWinGrid_cuentas.Refresh();
-                    // The first row of the grid is taken as the one just added, and editing starts
+                    // The last row of the grid is taken as the one just added, and editing starts
                     // on its CuentaContable cell.
-                    UltraGridRow objRow = this.objZalvovexWinGrid_cuentas.GetRow(ChildRow.First);
+                    UltraGridRow objRow = this.objZalvovexWinGrid_cuentas.GetRow(ChildRow.Last);
                     this.objZalvovexWinGrid_cuentas.ActiveRow = objRow;
                     this.objZalvovexWinGrid_cuentas.ActiveCell = objRow.Cells["CuentaContable"];
 
@@ -287,9 +287,9 @@ namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales
 
                     // Activar fila y casilla nueva fila...
                     this.objZalvovexWinGrid_totales.Refresh();
-                    UltraGridRow objRow = this.objZalvovexWinGrid_totales.GetRow(ChildRow.First);
+                    UltraGridRow objRow = this.objZalvovexWinGrid_totales.GetRow(ChildRow.Last);
                     this.objZalvovexWinGrid_totales.ActiveRow = objRow;
-                    // For totals, editing starts on the IdNodoTotal cell of the first row.
+                    // For totals, editing starts on the IdNodoTotal cell of the last row.
                     this.objZalvovexWinGrid_totales.ActiveCell = objRow.Cells["IdNodoTotal"];
 
                     this.objZalvovexWinGrid_totales.PerformAction(UltraGridAction.EnterEditMode);
