@@ -440,14 +440,14 @@ namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales
 		{
 			if (headers != null)
 			{
-				objZalvovexNumeric_nroreg.Value = headers.Actual;
+				objZalvovexNumeric_nroreg.Value = headers.Actual + 1;
 				objZalvovexLabel_tope.Text = headers.Tope.ToString();
 				// Navigation buttons are disabled at either end of the list, so the user cannot
 				// step past the first or last setup.
-				objZalvovexButton_first.Enabled=!(headers.Actual==1);
-				objZalvovexButton_prev.Enabled=!(headers.Actual==1);
-				objZalvovexButton_last.Enabled=!(headers.Actual==headers.Tope);
-				objZalvovexButton_next.Enabled=!(headers.Actual==headers.Tope);
+				objZalvovexButton_first.Enabled=!(headers.Actual==0);
+				objZalvovexButton_prev.Enabled=!(headers.Actual==0);
+				objZalvovexButton_last.Enabled=!(headers.Actual==headers.Tope-1);
+				objZalvovexButton_next.Enabled=!(headers.Actual==headers.Tope-1);
 				// Actual 0 is also treated as "nothing before this", and both backward buttons are
 				// disabled.
 				if (headers.Actual==0)
