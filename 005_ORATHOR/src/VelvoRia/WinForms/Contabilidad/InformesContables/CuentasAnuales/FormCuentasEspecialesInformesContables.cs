@@ -386,6 +386,9 @@ namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales
                     {
                         CuentasEspecialesInforme obj = (CuentasEspecialesInforme)objUltraGridManager.GetSelectedObject();
                         obj.CleanExternalErrors();
+                        // The account of the row is checked again, so its error stays flagged.
+                        if (!String.IsNullOrEmpty(Convert.ToString(e.Cell.Row.Cells["Cuenta"].Value)))
+                            objZalvovexWinGridConfigCtas_AfterCellUpdate(sender, new CellEventArgs(e.Cell.Row.Cells["Cuenta"]));
 
                         String mensaje;
                         // A missing node is reported against the edited column, and the method
