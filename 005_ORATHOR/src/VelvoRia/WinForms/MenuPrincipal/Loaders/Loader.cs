@@ -191,17 +191,17 @@ namespace VelvoRia.WinForms.MenuPrincipal.Loaders
 
                     RegistryKey keyUser = Registry.CurrentUser;
                     RegistryKey keyMachine = Registry.LocalMachine;
-                    using (RegistryKey keyOfficeMachine = keyMachine.OpenSubKey(KEY_OFFICE, true))
+                    using (RegistryKey keyOfficeMachine = keyMachine.OpenSubKey(KEY_OFFICE))
                     {
                         if (keyOfficeMachine != null)
                         {
                             agregarInfoEnLog("OK keyOfficeMachine");
-                            using (RegistryKey keyOfficeUser = keyOfficeMachine.OpenSubKey(KEY_OFFICE_USER, true))
+                            using (RegistryKey keyOfficeUser = keyOfficeMachine.OpenSubKey(KEY_OFFICE_USER))
                             {
                                 if (keyOfficeUser != null)
                                 {
                                     agregarInfoEnLog("OK keyUser");
-                                    using (RegistryKey keySoftware = keyMachine.OpenSubKey(KEY_SOFTWARE, true))
+                                    using (RegistryKey keySoftware = keyMachine.OpenSubKey(KEY_SOFTWARE))
                                     {
                                         agregarInfoEnLog("OK Cumple precondiciones ?");
                                         // Prerequisites are checked only after the Office 12.0
@@ -410,11 +410,11 @@ namespace VelvoRia.WinForms.MenuPrincipal.Loaders
             sPath = "";
             // Looks under App Paths in the native view first and falls back to the Wow6432Node
             // view only if the first key cannot be opened.
-            RegistryKey key = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\App Paths", true);
+            RegistryKey key = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\App Paths");
             //Compatibilidad entre SS 32 y 64 bits. 
             if (key == null)
             {
-                key = Registry.LocalMachine.OpenSubKey(@"\Software\Wow6432Node\Microsoft\Windows\CurrentVersion\App Paths", true);
+                key = Registry.LocalMachine.OpenSubKey(@"\Software\Wow6432Node\Microsoft\Windows\CurrentVersion\App Paths");
 
                 if (key != null)
                 {
@@ -447,7 +447,7 @@ namespace VelvoRia.WinForms.MenuPrincipal.Loaders
             {
                 case "WINPROJ.EXE":
                     {
-                        using (RegistryKey keyWinProj = keyApps.OpenSubKey(sApp, true))
+                        using (RegistryKey keyWinProj = keyApps.OpenSubKey(sApp))
                         {
                             if (keyWinProj != null)
                             {
