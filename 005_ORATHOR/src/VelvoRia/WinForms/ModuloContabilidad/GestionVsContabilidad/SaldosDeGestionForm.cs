@@ -592,6 +592,7 @@ namespace VelvoRia.WinForms.ModuloContabilidad.GestionVsContabilidad {
         /// </summary>
         private void ValidarDatos() {
             try {
+                dataSetInforme = null;
                 //Valido Fecha
                 if (ValidarFechas() && ValidarEmpresas()) {
                     FechaIni = desdeDateTimeEditor.DateTime;
@@ -1772,6 +1773,7 @@ namespace VelvoRia.WinForms.ModuloContabilidad.GestionVsContabilidad {
             private bool bContab;
             private string empresaCC;
             private ArrayList datosB;
+            private Exception error;
 
             public SentenciaB(string tipoCC, string codCC, DateTime fechaIni, DateTime fechaFin, bool bContabilizados, string empresaCC) {
                 this.tipoCC = tipoCC;
@@ -1783,11 +1785,18 @@ namespace VelvoRia.WinForms.ModuloContabilidad.GestionVsContabilidad {
             }
 
             public void getAlbaranesDeCompra() {
-                ICore coreFactory = CoreFactory.createCore();
-                datosB = coreFactory.getAlbaranesDeCompra(tipoCC, codCC, fechaIni, fechaFin, bContab, empresaCC);
+                try {
+                    ICore coreFactory = CoreFactory.createCore();
+                    datosB = coreFactory.getAlbaranesDeCompra(tipoCC, codCC, fechaIni, fechaFin, bContab, empresaCC);
+                } catch (Exception ex) {
+                    error = ex;
+                }
             }
 
             public ArrayList getDatosB() {
+                if (error != null) {
+                    throw new Exception(error.Message, error);
+                }
                 return datosB;
             }
         }
