@@ -78,10 +78,11 @@ namespace VelvoRia.WinForms.ModuloContabilidad.GestionVsContabilidad
                     }
                 }
                 // Save it
-                book.Save(@"C:\Data.xls");
+                string ruta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString() + ".xls");
+                book.Save(ruta);
 
                 // Open it in Excel
-                System.Diagnostics.Process.Start(@"C:\Data.xls");
+                System.Diagnostics.Process.Start(ruta);
             }
             catch
             {
