@@ -182,24 +182,22 @@ namespace VelvoRia.WinForms.ModuloContabilidad.ProcesosEspecialesIII
                     {
                         esValido = false;
                     }
-                    else
+                }
+                if (esValido)
+                {
+                    // The second prompt exists because the process is meant to run once per
+                    // company, and nothing here checks for an earlier run. Cancel is the only
+                    // guard against repeating it.
+                    string msg = "Este proceso debe lanzarse una única por Empresa vez, si ya lo " +
+                                "\nha ejecutado anteriormente para esta Empresa ahora debe cancelarlo.";
+                    // This confirmation is shown whether or not depreciation exists.
+                    DialogResult confirm =
+                        ZalvovexMessageBox.Show(msg, "Error", ZalvovexMessageBox.ZalvovexButtons.OKCancel, ZalvovexMessageBox.ZalvovexIcon.Error);
+
+                    if (confirm == DialogResult.Cancel)
                     {
-                        // The second prompt exists because the process is meant to run once per
-                        // company, and nothing here checks for an earlier run. Cancel is the only
-                        // guard against repeating it.
-                        msg = "Este proceso debe lanzarse una única por Empresa vez, si ya lo " +
-                                    "\nha ejecutado anteriormente para esta Empresa ahora debe cancelarlo.";
-                       // This confirmation is reached only on the path where depreciation is
-                       // missing. When depreciation exists, no run-once warning is shown.
-                       DialogResult confirm =
-                            ZalvovexMessageBox.Show(msg, "Error", ZalvovexMessageBox.ZalvovexButtons.OKCancel, ZalvovexMessageBox.ZalvovexIcon.Error);
-
-                        if (confirm == DialogResult.Cancel)
-                        {
-                            esValido = false;
-                        }
+                        esValido = false;
                     }
-
                 }
             }
 
