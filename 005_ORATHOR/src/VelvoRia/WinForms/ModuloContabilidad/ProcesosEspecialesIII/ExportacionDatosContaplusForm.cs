@@ -111,8 +111,8 @@ namespace VelvoRia.WinForms.ModuloContabilidad.ProcesosEspecialesIII
         /// <summary>
         /// The three file names are built from the directory, the company code and the fiscal-year
         /// code. For example, company 01, year 2 and directory C:\x give C:\x\xDiario-01-2.txt.
-        /// They are rebuilt only when the directory text changes, so the company and year should be
-        /// chosen first.
+        /// They are built when the directory text changes and built again before the files are
+        /// written, so they follow the company and year selected at that moment.
         /// </summary>
         private void objZalvovexTextEditorDirectorio_TextChanged(object sender, EventArgs e)
         {
@@ -325,11 +325,11 @@ namespace VelvoRia.WinForms.ModuloContabilidad.ProcesosEspecialesIII
             // closes the previous entry and adjusts it.
             for (int row = 0; row < logitud; row++)
             {
-                // The last row never meets a following row that could close its entry. It is added
-                // to the totals here, and "asiento" is set to the marker "ultimo". The equality
-                // test below then fails, which forces the final entry through the closing branch
-                // on this same pass.
-                if (row == (logitud - 1))
+                // The last row never meets a following row that could close its entry. When it
+                // belongs to the current entry it is added to the totals here, and "asiento" is set
+                // to the marker "ultimo". The equality test below then fails, which forces the
+                // final entry through the closing branch on this same pass.
+                if (row == (logitud - 1) && this.objDataTableAsientos.Rows[row]["Asien"].ToString().Equals(asiento))
                 {
                     debe = debe + Convert.ToDecimal(this.objDataTableAsientos.Rows[row]["PtaDebe"]);
                     haber = haber + Convert.ToDecimal(this.objDataTableAsientos.Rows[row]["PtaHaber"]);
@@ -438,6 +438,9 @@ namespace VelvoRia.WinForms.ModuloContabilidad.ProcesosEspecialesIII
         {
             try
             {
+                this.archivoDiario = this.objZalvovexTextEditorDirectorio.Text.Trim() + "\\xDiario-" + this.objZalvovexDomainComboBoxEmpresa.Code + "-" + this.ejercicioDomainFakeComboBox.Code + ".txt";
+                this.archivoSubCta = this.objZalvovexTextEditorDirectorio.Text.Trim() + "\\xSubCta-" + this.objZalvovexDomainComboBoxEmpresa.Code + "-" + this.ejercicioDomainFakeComboBox.Code + ".txt";
+                this.archivoLog = this.objZalvovexTextEditorDirectorio.Text.Trim() + "\\xLog-" + this.objZalvovexDomainComboBoxEmpresa.Code + "-" + this.ejercicioDomainFakeComboBox.Code + ".txt";
                 // Deleting the files first is not what empties them, because each writer opens its
                 // file with FileMode.Create, which truncates. The deletions mainly drop the log
                 // and subaccount files when no journal is written.
