@@ -1471,7 +1471,10 @@ namespace VelvoRia.WinForms.ModuloImputacionCostos.Facturas
                         objUltraGridManagerDetalle.Grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode);
 
                         //Generacion vencimientos
-                        GenerarVencimientos();
+                        if (!GenerarVencimientos())
+                        {
+                            return;
+                        }
 
 
                         if (esCompra)
@@ -1932,10 +1935,10 @@ namespace VelvoRia.WinForms.ModuloImputacionCostos.Facturas
                                 else
                                 {
                                     importeCuota = facturaC.ImporteOrigen - importeAcumString;
-                                    // The last row always adds DiasEntreVto, never DiasPrimerVto.
-                                    // When the payment method has a single row, that row is also
-                                    // the last, so its date is invoice date + DiasEntreVto.
-                                    fecha = fecha.AddDays(objForPag.DiasEntreVto);
+                                    // The last row adds DiasEntreVto. When the payment method has
+                                    // a single row, that row is also the first, so its date is
+                                    // invoice date + DiasPrimerVto.
+                                    fecha = fecha.AddDays(nroVto == 1 ? objForPag.DiasPrimerVto : objForPag.DiasEntreVto);
                                 }
 
                                 facturaC.Vencimientos.Add(this.CrearVencimientoCpa(nroVto,
@@ -1971,7 +1974,7 @@ namespace VelvoRia.WinForms.ModuloImputacionCostos.Facturas
                                 else
                                 {
                                     importeCuota = facturaV.ImpTotalMOrigen - importeAcumString;
-                                    fecha = fecha.AddDays(objForPag.DiasEntreVto);
+                                    fecha = fecha.AddDays(nroVto == 1 ? objForPag.DiasPrimerVto : objForPag.DiasEntreVto);
                                 }
 
                                 facturaV.Vencimientos.Add(this.CrearVencimiento(nroVto,
@@ -1998,6 +2001,7 @@ namespace VelvoRia.WinForms.ModuloImputacionCostos.Facturas
                 err.Source = "Error al generar vencimientos";
                 FormException feGrGenerarVencimientos = new FormException(err);
                 feGrGenerarVencimientos.ShowDialog();
+                return false;
             }
     
 
