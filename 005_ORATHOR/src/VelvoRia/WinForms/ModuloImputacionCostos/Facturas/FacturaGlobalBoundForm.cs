@@ -537,6 +537,7 @@ namespace VelvoRia.WinForms.ModuloImputacionCostos.Facturas
             if (!getCore().ObtenerImporteTipoCambioFactura(facturaC))
             {
                 errorProviderCabecera.SetError(objZalvovexTextEditorMoneda, "No hay cotización válida");
+                todoOk = false;
             }
             objZalvovexWinGridDetalle.Refresh();
             return todoOk;
