@@ -286,7 +286,11 @@ namespace VelvoRia.WinForms.ModuloImputacionCostos.Facturas
                 long nroFactura = 0;
                 if (!this.objZalvovexTxtNroFactura.Text.Trim().Equals(string.Empty))
                 {
-                    nroFactura = Convert.ToInt64(this.objZalvovexTxtNroFactura.Text);
+                    if (!long.TryParse(this.objZalvovexTxtNroFactura.Text, out nroFactura))
+                    {
+                        ZalvovexMessageBox.Show("El número de factura debe ser numérico", "Información", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Error);
+                        return;
+                    }
                 }
 
                 InicializarGridVenta();
