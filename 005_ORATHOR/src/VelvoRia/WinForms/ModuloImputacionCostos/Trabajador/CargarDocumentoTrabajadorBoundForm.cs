@@ -304,6 +304,7 @@ namespace VelvoRia.WinForms.ModuloImputacionCostos.Trabajador
                         // any disk access.
                         MemoryStream mstream = new MemoryStream(bytImage);
                         mstream.Read(bytImage, 0, bytImage.Length);
+                        mstream.Position = 0;
                         // Creamos la imagen a partir del stream y lo devolvemos
                         Image dyImage = Image.FromStream(mstream);
                         archivo.Imagen = dyImage;
