@@ -90,6 +90,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.ModuloInformesObra.AnalisisCo
         private bool dataOK()
         {
             bObraOK = true;
+            objErrorProvider.Clear();
 
             if (this.objZalvovexCheckEjercicio.Checked)
             {
