@@ -685,9 +685,10 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra
                         {
                                 if (FormSearch.ShowDialog() == DialogResult.OK)
                                 {
-                                        // firstObj is not null-checked here, unlike the other
-                                        // searches. An OK with no selection throws on Codigo.
+                                        // An OK with no selection leaves the form as it is.
                                         Obra firstObj = (Obra)FormSearch.getSelectedObject();
+                                        if (firstObj == null)
+                                                return;
                                         obra = (ObraBCtl)getCore().readObraBCtl(firstObj.Codigo);
 
                                         if (obra != null)
@@ -819,9 +820,11 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra
                                 obra = new VelvoRia.Core.PresupuestosObra.Obras.ObraBCtl();
                                 LimpiarFormulario();
 
-                                // The grids are restarted without a new SetSource, so they keep
-                                // the collections of the deleted work. This assumes the managers
-                                // were built by a previous work search.
+                                // The grids are rebuilt on the new empty work before restarting.
+                                iniciarGridNiveles();
+                                iniciarGridDocumentos();
+                                iniciarGridArchivos();
+                                iniciarGridPresupuestos();
                                 objZalvovexUltraGridManagerArchivos.Start();
                                 objZalvovexUltraGridManagerDocumentos.Start();
                                 objZalvovexUltraGridManagerNiveles.Start();
