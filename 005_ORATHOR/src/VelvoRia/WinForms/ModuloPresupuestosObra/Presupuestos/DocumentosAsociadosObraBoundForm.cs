@@ -211,6 +211,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
                         // The stream is built over the same array, so this Read copies the bytes
                         // onto themselves and moves the position to the end.
                         flujoData.Read(valoresArchivo, 0, valoresArchivo.Length);
+                        flujoData.Position = 0;
                         // Image.FromStream needs the stream to stay open for the image's lifetime
                         // under GDI+; closing it on the next lines may make later drawing or
                         // saving of this thumbnail fail.
@@ -289,21 +290,24 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
                             byte[] valoresArchivo = null;
                             // archivoF is set only for "FACTURA" or "ALBARAN" origins and
                             // archivoFA only for "FACTURA>ALBARAN"; any other origin, or a lookup
-                            // that returns null, leaves both null and the image branch throws on
-                            // the byte array.
+                            // that returns null, leaves both null and no thumbnail is made.
                             if (archivoF != null)
                             {
                                 valoresArchivo = archivoF.Archivo;
                             }
-                            else
+                            else if (archivoFA != null)
                             {
                                 valoresArchivo = archivoFA.Archivo;
                             }
-                            MemoryStream flujoData = new MemoryStream(valoresArchivo);
-                            flujoData.Read(valoresArchivo, 0, valoresArchivo.Length);
-                            System.Drawing.Image imagenArchivo = System.Drawing.Image.FromStream(flujoData);
-                            archivo.Imagen = imagenArchivo;
-                            flujoData.Close();
+                            if (valoresArchivo != null)
+                            {
+                                MemoryStream flujoData = new MemoryStream(valoresArchivo);
+                                flujoData.Read(valoresArchivo, 0, valoresArchivo.Length);
+                                flujoData.Position = 0;
+                                System.Drawing.Image imagenArchivo = System.Drawing.Image.FromStream(flujoData);
+                                archivo.Imagen = imagenArchivo;
+                                flujoData.Close();
+                            }
                         }
                         else if (documento.TrimEnd().ToUpper().Equals("PDF"))
                         {
