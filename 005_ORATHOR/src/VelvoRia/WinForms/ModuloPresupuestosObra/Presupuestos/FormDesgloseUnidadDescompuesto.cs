@@ -729,6 +729,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
                 {
 
                     BinaryFormatter objBinaryFormatter = new BinaryFormatter();
+                    objBinaryFormatter.Binder = new UnidadSerializationBinder();
                     objectReturn = objBinaryFormatter.Deserialize(objMemory);
 
                 }
@@ -748,6 +749,60 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 
             return objectReturn;
 
+        }
+
+        /// <summary>
+        /// Lets through only the types a copied list of Unidad holds: those of Unidad's own
+        /// assembly and of its validation errors, and the framework's plain values and generic
+        /// collections of them. Any other type on the clipboard stops the paste.
+        /// </summary>
+        private sealed class UnidadSerializationBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                // Only these assemblies are searched. The framework's collections are looked up in
+                // both mscorlib and System, as a stream may name either of them for the same type.
+                System.Reflection.Assembly[] objAssemblies = { typeof(Unidad).Assembly, typeof(Zalvovex.EvilAttributes.ZalvovexValidationError).Assembly,
+                    typeof(object).Assembly, typeof(Uri).Assembly };
+                string sAssembly = new System.Reflection.AssemblyName(assemblyName).Name;
+                Type objType = null;
+
+                if (Array.Exists(objAssemblies, a => a.GetName().Name == sAssembly))
+                {
+                    foreach (System.Reflection.Assembly objAssembly in objAssemblies)
+                    {
+                        if (objType == null)
+                        {
+                            objType = objAssembly.GetType(typeName);
+                        }
+                    }
+                }
+
+                if (objType == null || !esTipoPermitido(objType))
+                {
+                    throw new SerializationException("Tipo no permitido: " + typeName);
+                }
+
+                return objType;
+            }
+
+            private static bool esTipoPermitido(Type objType)
+            {
+                if (objType.IsArray)
+                {
+                    return esTipoPermitido(objType.GetElementType());
+                }
+                foreach (Type objArgumento in objType.GetGenericArguments())
+                {
+                    if (!esTipoPermitido(objArgumento))
+                    {
+                        return false;
+                    }
+                }
+                return objType.Assembly == typeof(Unidad).Assembly || objType.Assembly == typeof(Zalvovex.EvilAttributes.ZalvovexValidationError).Assembly
+                    || objType.IsPrimitive || objType == typeof(string) || objType == typeof(decimal) || objType == typeof(DateTime)
+                    || objType == typeof(System.ComponentModel.PropertyChangedEventHandler) || objType.Namespace == "System.Collections.Generic";
+            }
         }
 
         #endregion
