@@ -444,7 +444,10 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
                 FormException formEx = new FormException(ex);
                 formEx.ShowDialog();
             }
-            DialogResult = DialogResult.OK;
+            if (this.dataOk())
+            {
+                DialogResult = DialogResult.OK;
+            }
             return true;
         }
         
