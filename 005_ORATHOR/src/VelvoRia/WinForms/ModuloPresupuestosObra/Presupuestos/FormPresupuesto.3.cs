@@ -85,12 +85,15 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
             objButton.SharedProps.DisplayStyle = ToolDisplayStyle.ImageAndText;
             objButton.SharedProps.ToolTipText = sToolTipText;
 
-            // A key already in the history keeps its earlier node; after the toolbar is cleared,
-            // keys restart at "0" and collide with old entries, so the stored node is not replaced
-            // here.
+            // After the toolbar is cleared, keys restart at "0" and collide with old entries, so
+            // a key already in the history gets its stored node replaced here.
             if (!getSubpantalla().HistorialNodos.ContainsKey(objButton.Key))
             {
                 getSubpantalla().HistorialNodos.Add(objButton.Key, objNodo);
+            }
+            else
+            {
+                getSubpantalla().HistorialNodos[objButton.Key] = objNodo;
             }
 
             getSubpantalla().UserControlPresupuesto.ToolBarsNiveles.Tools.Add(objButton);
