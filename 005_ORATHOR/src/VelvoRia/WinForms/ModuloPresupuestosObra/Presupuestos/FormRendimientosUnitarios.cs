@@ -290,7 +290,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
         private void recalcularRendimientos()
         {
             // Obtenemos la producción diaria del descompuesto
-            decimal nuevaPd = (decimal)obZalvovexNumericEditor_pdEstimada.Value;
+            decimal nuevaPd = Convert.ToDecimal(obZalvovexNumericEditor_pdEstimada.Value);
             // These accumulators are reset per row inside the loop, not summed; the column sums
             // come from the grid summaries set up in loadGrid.
             decimal nuevoTotal = 0;
@@ -319,14 +319,13 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
                 {
                     // Si el unitario es maquinaria o mano de obra, la cantidad será la cantidad del desc * la nueva producción diaria
                     // si son materiales o gáseos, será la cantidad que tenga el descompuesto.
-                    if (unit.Naturaleza == "MAQ" || unit.Naturaleza == "MAO")
+                    if (unit.Naturaleza.Trim() == "MAQ" || unit.Naturaleza.Trim() == "MAO")
                     {
                         // For labour (MAO) and machinery (MAQ) only, quantity scales inversely
                         // with the new daily output: e.g. 2 units at a daily output of 10 with a
                         // new output of 5 gives 2 * 10 / 5 = 4 units. Materials and other natures
-                        // keep their quantity. The nature is compared here without Trim, unlike
-                        // GetImagenUnitario, so padded codes fall through to the
-                        // unchanged-quantity branch.
+                        // keep their quantity. The nature is compared here after Trim, like
+                        // GetImagenUnitario, so padded codes are scaled as well.
                         cantidadNuevoRedimiento = unit.Unidades * objDescompuesto.ProduccionDiara / nuevaPd;
                         // The estimated total uses the unrounded estimated quantity; rounding
                         // happens only when the cell is written, so the shown total may differ
@@ -357,7 +356,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
         {
             // This is the value the caller receives after an OK result; it is rounded to the same
             // number of decimals as the input mask, away from zero.
-            return decimal.Round((decimal)obZalvovexNumericEditor_pdEstimada.Value, iDecimales, MidpointRounding.AwayFromZero);
+            return decimal.Round(Convert.ToDecimal(obZalvovexNumericEditor_pdEstimada.Value), iDecimales, MidpointRounding.AwayFromZero);
         }
 
         #endregion
