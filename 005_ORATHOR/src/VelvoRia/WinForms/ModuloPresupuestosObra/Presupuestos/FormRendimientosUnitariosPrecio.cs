@@ -246,7 +246,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
         {
             // Reads the editor at the moment of recalculation, so changing the value has no effect
             // on the grid until F5 or the refresh button runs.
-            decimal nuevaProdDiaria = (decimal)this.obZalvovexNumericEditor_pdEstimada.Value;
+            decimal nuevaProdDiaria = Convert.ToDecimal(this.obZalvovexNumericEditor_pdEstimada.Value);
             decimal total = 0, cantEstimada = 0, totalEstimado = 0;
             foreach (Infragistics.Win.UltraWinGrid.UltraGridRow objUltraGridRow in this.objZalvovexWinGrid.Rows)
             {
@@ -288,7 +288,7 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
         /// </summary>
         public decimal getNuevaProduccionDiaria()
         {
-            return (decimal)obZalvovexNumericEditor_pdEstimada.Value;
+            return Convert.ToDecimal(obZalvovexNumericEditor_pdEstimada.Value);
         }
 
         private void objZalvovexButtonConfirmar_Click(object sender, EventArgs e)
