@@ -133,10 +133,10 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
                     }
                     break;
             }
-            // Both tabs' flags feed the result, whichever tab is active. A valid price database
-            // makes this true even on the budgets tab, and a valid site and budget type make it
-            // true on the prices tab when its code is not empty.
-            return (bObraOK && bPresupuestoOK) || bExisteBDPrecios;
+            // Only the active tab's flags feed the result.
+            return TabSelected == ModoPantalla.Presupuestos
+                ? (bObraOK && bPresupuestoOK)
+                : bExisteBDPrecios;
         }
 
         #endregion
