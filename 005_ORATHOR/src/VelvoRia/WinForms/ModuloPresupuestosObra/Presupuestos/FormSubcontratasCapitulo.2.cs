@@ -184,14 +184,18 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
             this.objZalvovexCheckEditorPAR.CheckedChanged -= this.objZalvovexCheckEditorPAR_CheckedChanged;
             this.objZalvovexCheckEditorTOT.CheckedChanged -= this.objZalvovexCheckEditorTOT_CheckedChanged;
             
-            // TOT excludes the partial boxes; it clears them on screen, but the chapter flags they
-            // last set are left unchanged.
+            // TOT excludes the partial boxes; it clears them on screen and clears the chapter
+            // flags they last set.
             if (this.objZalvovexCheckEditorTOT.Checked)
             {
                 this.objZalvovexCheckEditorMAQ.Checked = false;
                 this.objZalvovexCheckEditorMO.Checked = false;
                 this.objZalvovexCheckEditorMAT.Checked = false;
                 this.objZalvovexCheckEditorPAR.Checked = false;
+                this.objCapitulo.SubcontrataMaquinaria = 0;
+                this.objCapitulo.SubcontrataManoObra = 0;
+                this.objCapitulo.SubcontrataMaterial = 0;
+                this.objCapitulo.Partida = 0;
             }
 
             importeMOActu = this.objZalvovexCheckEditorMO.Checked ? this.dImporteMAO : 0;
