@@ -175,8 +175,8 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
             decimal dImMO,dImMAQ,dImMAT,dImPAR,dImTOT=0;
             dImPAR=dImMO=dImMAT=dImMAQ=0;
             // Handlers are detached so that clearing the part boxes below does not re-enter this
-            // method through their handlers. As a result, clearing them does not reset the part
-            // flags on objDescompuesto, which keep their previous values.
+            // method through their handlers. The part flags on objDescompuesto are therefore reset
+            // directly where the boxes are cleared.
             objZalvovexCheckEditorMAT.CheckedChanged -= new System.EventHandler(this.objZalvovexCheckEditorMAT_CheckedChanged);
             objZalvovexCheckEditorMO.CheckedChanged -= new System.EventHandler(this.objZalvovexCheckEditorMO_CheckedChanged);
             objZalvovexCheckEditorMAQ.CheckedChanged -= new System.EventHandler(this.objZalvovexCheckEditorMAQ_CheckedChanged);
@@ -189,6 +189,10 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
                 objZalvovexCheckEditorMO.Checked = false;
                 objZalvovexCheckEditorMAT.Checked = false;
                 objZalvovexCheckEditorPAR.Checked = false;
+                objDescompuesto.SubcontrataMaquinaria = 0;
+                objDescompuesto.SubcontrataManoObra = 0;
+                objDescompuesto.SubcontrataMaterial = 0;
+                objDescompuesto.Partida = 0;
             }
             dImMO = objZalvovexCheckEditorMO.Checked ? dImporteMAO : 0;
             dImMAQ = objZalvovexCheckEditorMAQ.Checked ? dImporteMAQ : 0;
