@@ -170,12 +170,13 @@ namespace VelvoRia.WinForms.Terceros
             column.RaiseManagedClickCellButton = false;
             this.objUltraGridManager.AddVisibleColumn(column);
 
-            // The PorDefecto column exists only for images. It inherits the date-free settings of
-            // the previous column except for its widths.
+            // The PorDefecto column exists only for images. It inherits the settings of the
+            // previous column except for its widths and its date flag.
             if (tipoDoc.Equals("Imagen"))
             {
                 column.ColumnName = "PorDefecto";
                 column.ColumnCaption = "Por\nDefecto";
+                column.Date = false;
                 column.MinWidth = 60;
                 column.Width = 80;
                 column.MaxWidth = 130;
@@ -283,8 +284,9 @@ namespace VelvoRia.WinForms.Terceros
                         byte[] imgByte = archivo.Archivo;
                         System.IO.MemoryStream mStream = new System.IO.MemoryStream(imgByte);
                         mStream.Read(imgByte, 0, imgByte.Length);
+                        mStream.Position = 0;
                         System.Drawing.Image returnImage = System.Drawing.Image.FromStream(mStream);
-                        archivo.Imagen = returnImage;
+                        archivo.Imagen = new System.Drawing.Bitmap(returnImage);
                         mStream.Close();
                     }
                     else if(extension.TrimEnd().ToUpper().Equals("PDF"))
