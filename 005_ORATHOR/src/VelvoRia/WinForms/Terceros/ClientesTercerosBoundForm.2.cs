@@ -139,10 +139,10 @@ namespace VelvoRia.WinForms.Terceros
                 objCliente.CodRetencion = objZalvovexTextEditor_CodigoRetencion.Text;
                 objCliente.IVA = objZalvovexTextEditor_TipoIva.Text;
                 objCliente.Retencion = Convert.ToDecimal(objZalvovexNumericEditor_RetGarantia.Value);
-                // The province code is read from the editor's Value, while loading writes the
-                // province's REGIACOD into its Text, so the two directions must agree for the code
-                // to round-trip.
-                objCliente.CodProvincia = Convert.ToInt64(objZalvovexTextEditor_ProvinciaRetencion.Value);
+                // The editor shows the province's REGIACOD, so the province code is read back
+                // through that text. An empty editor or an unknown text gives 0, no province.
+                Core.Comunes.Provincia provinciaRetencion = objZalvovexTextEditor_ProvinciaRetencion.Text.Trim().Equals("") ? null : getCore().readProvincia(objZalvovexTextEditor_ProvinciaRetencion.Text);
+                objCliente.CodProvincia = provinciaRetencion == null ? 0 : provinciaRetencion.REGICOD;
                 objCliente.RetencionIRPF = Convert.ToDecimal(objZalvovexNumericEditor_RetIrpf.Value);
                 if (objZalvovexComboEditor_TipoIvaAplicar.Value != null)
                 {
