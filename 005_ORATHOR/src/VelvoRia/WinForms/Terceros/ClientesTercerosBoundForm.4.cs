@@ -81,9 +81,9 @@ namespace VelvoRia.WinForms.Terceros
                 if (codigo != null)
                 {
                     // The numeric editor holds the id of the chosen postal code. It is only filled
-                    // in here when it is still empty, so an id set earlier is kept even if the
+                    // in here when it is still empty or 0, so an id set earlier is kept even if the
                     // text changed.
-                    if (objZalvovexNumericEditor_CodigoPostal.Value == null)
+                    if (objZalvovexNumericEditor_CodigoPostal.Value == null || Convert.ToInt64(objZalvovexNumericEditor_CodigoPostal.Value) == 0)
                     {
                         // One postal code text can match several records. In that case the user
                         // picks one in a modal dialog. If the dialog is cancelled, or nothing is
@@ -181,7 +181,7 @@ namespace VelvoRia.WinForms.Terceros
                 // Convert.ToInt64 reads the editor value. A null value converts to 0.
                 Core.Comunes.Provincia retencionProvincia = getCore().readProvincia(Convert.ToInt64(objZalvovexTextEditor_ProvinciaRetencion.Value));
 
-                if (retencionProvincia != null)
+                if (retencionProvincia != null && retencion != null)
                 {
                     provincia =
                         getCore().readRetencionProvincia(retencion.CodRetencion, retencionProvincia.REGICOD);
