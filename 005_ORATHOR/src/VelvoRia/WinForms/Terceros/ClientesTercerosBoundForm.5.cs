@@ -322,7 +322,7 @@ namespace VelvoRia.WinForms.Terceros
         private void ActualizarCodigoPostal()
         {
             // A value of 0 means no postal code. Then the town, province and country are blanked.
-            Int64 codigo = Convert.ToInt64(objZalvovexNumericEditor_CodigoPostal.Value);
+            Int64 codigo = objZalvovexNumericEditor_CodigoPostal.Value == DBNull.Value ? 0 : Convert.ToInt64(objZalvovexNumericEditor_CodigoPostal.Value);
 
             if (codigo != 0)
             {
