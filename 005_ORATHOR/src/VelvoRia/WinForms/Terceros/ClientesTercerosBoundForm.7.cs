@@ -60,9 +60,10 @@ namespace VelvoRia.WinForms.Terceros
                             byte[] OleByteArray = proveedorArchivos.Archivo;
                             MemoryStream mStream = new MemoryStream(OleByteArray);
                             // The stream's position starts at zero, so Read copies the buffer onto
-                            // itself and moves the position to the end; Image.FromStream is then
-                            // given a stream positioned at its end.
+                            // itself and moves the position to the end; it is then rewound before
+                            // Image.FromStream reads it.
                             mStream.Read(OleByteArray, 0, OleByteArray.Length);
+                            mStream.Position = 0;
                             Image image = Image.FromStream(mStream);
                             objZalvovexUltraPictureBoxImagenPreliminar.Image = image;
                             // GDI+ needs the source stream kept open for the image's lifetime, so
