@@ -164,7 +164,7 @@ namespace VelvoRia.WinForms.Terceros
                                 if (objCodigoPostalSearchBoundForm.ShowDialog() == DialogResult.OK)
                                 {
                                     Orathor.Core.Comunes.CodigoPostal objCodigoPostal = (Orathor.Core.Comunes.CodigoPostal)objCodigoPostalSearchBoundForm.getSelectedObject();
-									objCodigoPostal = getCore().readCodigoPostal(objCodigoPostal.Id);
+									if (objCodigoPostal != null) objCodigoPostal = getCore().readCodigoPostal(objCodigoPostal.Id);
                                     if (objCodigoPostal != null && e.BaseEvent.Cell.Row.ListObject is Orathor.Core.Terceros.ClienteDireccionEntrega)
                                     {
                                         Orathor.Core.Terceros.ClienteDireccionEntrega objClienteDireccionEntrega = (Orathor.Core.Terceros.ClienteDireccionEntrega)e.BaseEvent.Cell.Row.ListObject;
@@ -194,7 +194,7 @@ namespace VelvoRia.WinForms.Terceros
                                 if (objCodigoPostalSearchBoundForm.ShowDialog() == DialogResult.OK)
                                 {
                                     Orathor.Core.Comunes.CodigoPostal objCodigoPostal = (Orathor.Core.Comunes.CodigoPostal)objCodigoPostalSearchBoundForm.getSelectedObject();
-                                    objCodigoPostal = getCore().readCodigoPostal(objCodigoPostal.Id);
+                                    if (objCodigoPostal != null) objCodigoPostal = getCore().readCodigoPostal(objCodigoPostal.Id);
 									if (objCodigoPostal != null && e.BaseEvent.Cell.Row.ListObject is Orathor.Core.Terceros.ClienteCuenta)
                                     {
 										Orathor.Core.Terceros.ClienteCuenta objClienteCuentaDomiciliacion = (Orathor.Core.Terceros.ClienteCuenta)e.BaseEvent.Cell.Row.ListObject;
@@ -569,6 +569,7 @@ namespace VelvoRia.WinForms.Terceros
                         errorProviderCuentas.SetError(objZalvovexTextEditor_ProvinciaRetencion, "El código de provincia retención no existe o no se ha ingresado correctamente");
                         return;
                     }
+                    ActualizarProvinciaRetencion();
                 }
                 else
                 {
