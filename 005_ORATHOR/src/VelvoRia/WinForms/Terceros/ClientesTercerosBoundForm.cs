@@ -369,7 +369,7 @@ namespace VelvoRia.WinForms.Terceros
         }
 
         /// <summary>
-        /// If the user answers Yes, every grid is saved first and validated afterwards. If the user
+        /// If the user answers Yes, every grid is validated first and saved only if valid. If the user
         /// answers Cancel, the close is stopped. If the user answers No, the form closes and the
         /// changes are dropped.
         /// </summary>
@@ -411,10 +411,16 @@ namespace VelvoRia.WinForms.Terceros
                 switch (answer)
                 {
                     case DialogResult.Yes:
-                        // All ten grids are written before the check below, so a failed validation
-                        // cancels the close but leaves already saved grids in the database. The
+                        // The grid data is checked before any grid is written. When it fails,
+                        // the close is cancelled and the form stays open on the grid data. The
                         // saves run in this fixed order, and no transaction spans them in the code
                         // shown.
+                        if (!ValidarDatosGrid())
+                        {
+                            e.Cancel = true;
+                            cancelado = true;
+                            break;
+                        }
                         objZalvovexUltraGridManagerContacto.SaveToDataBase();
                         objZalvovexUltraGridManagerCuenta.SaveToDataBase();
                         objZalvovexUltraGridManagerDelegacion.SaveToDataBase();
@@ -425,13 +431,6 @@ namespace VelvoRia.WinForms.Terceros
                         objZalvovexUltraGridManagerTarifas.SaveToDataBase();
                         objZalvovexUltraGridManagerRepresentante.SaveToDataBase();
                         objZalvovexUltraGridManagerDireccionEntrega.SaveToDataBase();
-                        // The check runs after the saves, not before them. When it fails, the
-                        // close is cancelled and the form stays open on the grid data.
-                        if (!ValidarDatosGrid())
-                        {
-                            e.Cancel = true;
-                            cancelado = true;
-                        }
                         break;
                     // With Cancel the form stays open and unsaved grid data is kept. With No the
                     // switch falls through, nothing is saved and the form closes.
