@@ -375,9 +375,9 @@ namespace VelvoRia.WinForms.Terceros
             if (Validar())
             {
 
-                // The untrimmed text is saved, while Validar checks the trimmed text. Surrounding
-                // spaces pass validation and still reach actualizarDescuento.
-                this.Empresa = objZalvovexTextEditorEmpresa.Text;
+                // The trimmed text is saved, the same text that Validar checks. Surrounding
+                // spaces do not reach actualizarDescuento.
+                this.Empresa = objZalvovexTextEditorEmpresa.Text.Trim();
                 // Convert.ToDecimal is only reached after Validar has rejected a null or DBNull
                 // value, so it never receives an empty editor value here.
                 this.Descuento = Convert.ToDecimal(objZalvovexNumericEditorDescuento.Value);
