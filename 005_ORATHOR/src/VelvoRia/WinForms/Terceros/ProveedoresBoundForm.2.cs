@@ -581,8 +581,8 @@ namespace VelvoRia.WinForms.Terceros
 			cInfo.MinWidth = 60;
 			cInfo.Width = 110;
 			cInfo.MaxWidth = 180;
-			// Date stays true in cInfo from here on, so every later column in this grid is also
-			// set up as a date column.
+			// Date stays true in cInfo until a later column turns it back to false, so columns
+			// that are not dates reset it.
 			cInfo.Date = true;
 			cInfo.MaxLength = 20;
 			cInfo.ColHAlignment = ColHAlignment.Right;
@@ -590,6 +590,7 @@ namespace VelvoRia.WinForms.Terceros
 
 			cInfo.ColumnName = "NumAutorizacion";
 			cInfo.ColumnCaption = "Nº Autorización";
+			cInfo.Date = false;
 			cInfo.MinWidth = 60;
 			cInfo.Width = 130;
 			cInfo.MaxWidth = 180;
