@@ -72,6 +72,7 @@ namespace VelvoRia.WinForms.Terceros
                     this.objProveedor.AddExternalError("Cualificado", "Debe ingresar un tipo cualificación");
                     this.errorProviderProveedor.SetError(this.objZalvovexTextEditorTipoCual, "Debe ingresar un tipo cualificación");
                     this.errorProviderProveedor.SetError(this.objLabel_Posicion, "Debe completar los datos solicitados");
+                    valido = false;
                 }
             }
 
@@ -148,6 +149,7 @@ namespace VelvoRia.WinForms.Terceros
                     {
                         this.objProveedor.AddExternalError("Cualificado", "Tipo cualificación no existe o no se ha ingresado correctamente");
                         this.errorProviderProveedor.SetError(this.objZalvovexTextEditorTipoCual, "Tipo cualificación no existe o no se ha ingresado correctamente");
+                        valido = false;
                     }
                 }
             }
@@ -184,7 +186,7 @@ namespace VelvoRia.WinForms.Terceros
                 Retencion retencion = this.getCore().readRetencion(this.objZalvovexTextEditor_CodigoRetencion.Text);
                 // Convert.ToInt64 turns a null editor value into 0.
                 Provincia provincia = this.getCore().readProvincia(Convert.ToInt64(this.objZalvovexTextEditor_ProvinciaRetencion.Value));
-                if (provincia != null)
+                if (provincia != null && retencion != null)
                 {
                     // The province must be listed for the withholding code, not merely exist on
                     // its own.
