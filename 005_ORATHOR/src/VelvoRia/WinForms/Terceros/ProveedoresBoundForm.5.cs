@@ -283,7 +283,8 @@ namespace VelvoRia.WinForms.Terceros
                                     // The selection is read again by Id so the row gets the stored
                                     // record's values. If that read returns null, the row is left
                                     // untouched.
-                                    codigoPostal = getCore().readCodigoPostal(codigoPostal.Id);
+                                    if (codigoPostal != null)
+                                        codigoPostal = getCore().readCodigoPostal(codigoPostal.Id);
 
                                     // Only delivery address rows get the postal fields. Other
                                     // grids handled by this manager that have a CodAPostal button
