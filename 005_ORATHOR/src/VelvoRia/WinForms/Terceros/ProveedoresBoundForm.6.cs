@@ -59,7 +59,7 @@ namespace VelvoRia.WinForms.Terceros
                     errorProviderCuentas.SetError(objZalvovexTextEditor_ProvinciaRetencion, "El código de provincia no existe");
                 }
             }
-            else 
+            if (errorProviderCuentas.GetError(objZalvovexTextEditor_ProvinciaRetencion) == "")
             {
                 if (!objZalvovexTextEditor_CodigoRetencion.Text.Trim().Equals("") && objZalvovexTextEditor_ProvinciaRetencion.Text.Trim() != "") 
                 {
@@ -564,7 +564,7 @@ namespace VelvoRia.WinForms.Terceros
                     objZalvovexWinGridSRI.ActiveRow.Cells["FechaCaducidad"].IsActiveCell &&
                     objZalvovexWinGridSRI.ActiveCell.Text.Trim() != string.Empty)
                 {
-                    string strFecha = objZalvovexWinGridSRI.ActiveCell.Text;
+                    string strFecha = objZalvovexWinGridSRI.ActiveCell.Text.Replace("/", "");
 
                     // With fewer than six characters the Substring calls would throw, so the text
                     // is rejected with a warning instead; the cell keeps what was typed.
