@@ -403,21 +403,22 @@ namespace VelvoRia.WinForms.Terceros
 					{
 						case DialogResult.Yes:
 
-							objZalvovexUltraGridManagerContacto.SaveToDataBase();// Guarda los datos del grid contactos
-							objZalvovexUltraGridManagerCuenta.SaveToDataBase();// Guarda los datos del grid cuentas
-							objZalvovexUltraGridManagerDelegacion.SaveToDataBase();// Guarda los datos del grid direcciones de entrega
-							objZalvovexUltraGridManagerDomiciliacion.SaveToDataBase();// Guarda los datos del grid domiciliación
-							objZalvovexUltraGridManagerFinanciero.SaveToDataBase();// Guarda los datos del grid de datos financieros
-
-							objZalvovexUltraGridManagerSRI.SaveToDataBase();// Guarda los datos del grid SRI
-
-							// Validation runs after all six SaveToDataBase calls, so a failure
-							// keeps the form open but does not roll back the grids that were
-							// already saved.
+							// Validation runs before all six SaveToDataBase calls, so a failure
+							// keeps the form open and none of the grids is saved.
 							if (!ValidarDatosGrid())
 							{
 								e.Cancel = true;
 								bCancel = true;
+							}
+							else
+							{
+								objZalvovexUltraGridManagerContacto.SaveToDataBase();// Guarda los datos del grid contactos
+								objZalvovexUltraGridManagerCuenta.SaveToDataBase();// Guarda los datos del grid cuentas
+								objZalvovexUltraGridManagerDelegacion.SaveToDataBase();// Guarda los datos del grid direcciones de entrega
+								objZalvovexUltraGridManagerDomiciliacion.SaveToDataBase();// Guarda los datos del grid domiciliación
+								objZalvovexUltraGridManagerFinanciero.SaveToDataBase();// Guarda los datos del grid de datos financieros
+
+								objZalvovexUltraGridManagerSRI.SaveToDataBase();// Guarda los datos del grid SRI
 							}
 							break;
 						case DialogResult.Cancel:
