@@ -153,6 +153,11 @@ namespace VelvoRia.WinForms.Util
                 Console.WriteLine("Error al mandar el correo. " + e.Message);
                 return false;
             }
+            finally
+            {
+                message.Dispose();
+                smtp.Dispose();
+            }
 
 		    return flag;
 	    }
