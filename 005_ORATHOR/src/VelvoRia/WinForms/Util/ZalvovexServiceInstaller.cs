@@ -64,8 +64,8 @@ namespace VelvoRia.WinForms.Util
                 IntPtr scman = ZalvovexServiceInstaller.OpenSCManager(null, null,
                     ZalvovexServiceInstaller.SC_MANAGER_CREATE_SERVICE);
                 // A zero handle means the manager could not be opened, usually for lack of
-                // administrator rights. ToInt32 on the handle assumes it fits in 32 bits.
-                if (scman.ToInt32() != 0)
+                // administrator rights. The handle is compared at its full pointer width.
+                if (scman != IntPtr.Zero)
                 {
                     // The service runs as LocalSystem because the account and password are null.
                     // Creation fails if a service with this name already exists.
@@ -73,7 +73,7 @@ namespace VelvoRia.WinForms.Util
                     ZalvovexServiceInstaller.SERVICE_ALL_ACCESS,
                     ZalvovexServiceInstaller.SERVICE_WIN32_OWN_PROCESS, ZalvovexServiceInstaller.SERVICE_AUTO_START,
                     ZalvovexServiceInstaller.SERVICE_ERROR_NORMAL, servicePath, null, 0, null, null, null);
-                    if (scman1.ToInt32() == 0)
+                    if (scman1 == IntPtr.Zero)
                     {
                         ZalvovexServiceInstaller.CloseServiceHandle(scman);
                         return false;
@@ -113,12 +113,12 @@ namespace VelvoRia.WinForms.Util
                 // GENERIC_WRITE on the manager is enough to open an existing service. It does not
                 // allow creating one.
                 IntPtr sc_hndl = ZalvovexServiceInstaller.OpenSCManager(null, null, GENERIC_WRITE);
-                if (sc_hndl.ToInt32() != 0)
+                if (sc_hndl != IntPtr.Zero)
                 {
                     // The third argument is the desired access, despite its parameter name. Asking
                     // only for DELETE keeps the required rights to a minimum.
                     IntPtr svc1 = ZalvovexServiceInstaller.OpenService(sc_hndl, serviceName, DELETE);
-                    if (svc1.ToInt32() != 0)
+                    if (svc1 != IntPtr.Zero)
                     {
                         // DeleteService returns nonzero on success. The result is kept and checked
                         // after the stop attempt so the stop happens either way.
@@ -130,6 +130,8 @@ namespace VelvoRia.WinForms.Util
                         {
                             service.Stop();
                         }
+                        service.Dispose();
+                        ZalvovexServiceInstaller.CloseServiceHandle(svc1);
                         ZalvovexServiceInstaller.CloseServiceHandle(sc_hndl);
                         if (serv != 0)
                         {
