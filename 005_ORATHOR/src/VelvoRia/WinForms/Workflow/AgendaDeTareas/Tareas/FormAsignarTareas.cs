@@ -30,6 +30,7 @@ namespace VelvoRia.WinForms.Workflow.AgendaDeTareas.Tareas
         private ICore coreFactory;
 
         private WfDesigner workflow;
+        private String workflowCodigo;
 
         private System.ComponentModel.IContainer components;
         private WelriTor.ZalvovexGroupBox zalvovexGroupBoxDatos;
@@ -253,12 +254,15 @@ namespace VelvoRia.WinForms.Workflow.AgendaDeTareas.Tareas
                     // always show the stored state and not any edits left unsaved on the previous
                     // workflow.
                     workflow = (WfDesigner)coreFactory.readWfDesigner(workflowTextEditor.Text);
+                    workflowCodigo = workflowTextEditor.Text;
                     loadWorkflowActivities();
                 }
                 else
                 {
                     // Cancelling the search clears the description and both grids. The workflow
-                    // field and the text box keep their last values.
+                    // field and the text box keep their last values; the loaded code is
+                    // forgotten, so leaving the box reads the workflow and fills the grids again.
+                    workflowCodigo = null;
                     workflowDescTextEditor.Clear();
                     clearWinGrid(activitiesWinGrid);
                     clearWinGrid(rolesWinGrid);
@@ -316,12 +320,14 @@ namespace VelvoRia.WinForms.Workflow.AgendaDeTareas.Tareas
             try
             {
                 // An empty box does nothing, so the last workflow and its grids stay as they are.
-                if (!workflowTextEditor.Text.Equals(string.Empty))
+                if (!workflowTextEditor.Text.Equals(string.Empty) &&
+                    !(workflow != null && workflowTextEditor.Text.Equals(workflowCodigo)))
                 {
                     // The text is looked up as a workflow code. A null result opens the search
                     // dialog, so an unknown code never leaves a stale workflow loaded with no
                     // prompt.
                     workflow = (WfDesigner)coreFactory.readWfDesigner(workflowTextEditor.Text);
+                    workflowCodigo = workflowTextEditor.Text;
 
                     if (workflow != null)
                     {
