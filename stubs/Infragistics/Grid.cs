@@ -213,6 +213,8 @@ namespace Infragistics.Win.UltraWinGrid
         public override string Key { get; }
         public int Index => Band.Columns.List.IndexOf(this);
         public bool IsBound => Property != null;
+        /// <summary>Compares two cells of the column when its rows are sorted; kept for the grid's sort, which orders bound columns only.</summary>
+        public IComparer SortComparer { get; set; }
         public Type DataType { get => Property?.PropertyType ?? dataType ?? typeof(string); set => dataType = value; }
         Type dataType;
         public ColumnHeader Header { get; }

@@ -16,6 +16,7 @@ using Zalvovex.WinForms.Util;
 using WorkflowEngine.Core;
 using TareaAsignada=VelvoRia.Core.Workflow.Tareas.TareaAsignada;
 using System.Data;
+using System.Globalization;
 
 namespace VelvoRia.WinForms.Workflow.AgendaDeTareas.Tareas
 {
@@ -135,6 +136,7 @@ namespace VelvoRia.WinForms.Workflow.AgendaDeTareas.Tareas
                 }
                 // The false argument makes this a descending sort on the finish column, applied
                 // after all rows are added.
+                tareasWinGrid.DisplayLayout.Bands[0].Columns["F. Finalizada"].SortComparer = new FechaFinalizadaComparer();
                 tareasWinGrid.DisplayLayout.Bands[0].SortedColumns.Add("F. Finalizada", false);
                 tareasWinGrid.EndUpdate();
             }
@@ -148,6 +150,16 @@ namespace VelvoRia.WinForms.Workflow.AgendaDeTareas.Tareas
         private void buscarButton_Click(object sender, EventArgs e)
         {
             F5();
+        }
+
+        private class FechaFinalizadaComparer : IComparer
+        {
+            public int Compare(object x, object y)
+            {
+                DateTime fx = DateTime.ParseExact(Convert.ToString(((UltraGridCell)x).Value), "dd/MM/yy HH:mm", CultureInfo.CurrentCulture);
+                DateTime fy = DateTime.ParseExact(Convert.ToString(((UltraGridCell)y).Value), "dd/MM/yy HH:mm", CultureInfo.CurrentCulture);
+                return fx.CompareTo(fy);
+            }
         }
 
         /// <summary>
