@@ -152,6 +152,9 @@ namespace Zalvovex.BasesDatos
 			// types from Update pass through untouched.
 			try
 			{			
+				// Si hay transaciión la añadimos
+				if (objOleDbTransaction != null) objOleDbDataAdapter.SelectCommand.Transaction = objOleDbTransaction;
+
 				// Retornamoe el número de filas afectadas
 				return objOleDbDataAdapter.Update(objDataTable);
 			}
@@ -173,6 +176,9 @@ namespace Zalvovex.BasesDatos
 			// that has changes.
 			try
 			{			
+				// Si hay transaciión la añadimos
+				if (objOleDbTransaction != null) objOleDbDataAdapter.SelectCommand.Transaction = objOleDbTransaction;
+
 				// Retornamoe el número de filas afectadas
 				return objOleDbDataAdapter.Update(objDataSet);
 			}
@@ -188,8 +194,9 @@ namespace Zalvovex.BasesDatos
 		/// </summary>
 		internal void refreshConnection(System.Data.OleDb.OleDbConnection oleDbConnection, System.Data.OleDb.OleDbTransaction oleDbTransaction)
 		{
-			// Only the transaction is replaced; the connection given to the constructor stays in
-			// use. A null value means later loads do not set a transaction on the command.
+			// Both the connection and the transaction are replaced. A null transaction means later
+			// loads do not set a transaction on the command.
+			objOleDbDataAdapter.SelectCommand.Connection = oleDbConnection;
 			objOleDbTransaction = oleDbTransaction;
 		}
 		
