@@ -151,6 +151,9 @@ namespace Zalvovex.BasesDatos
 			// Concurrency and other non-SQL exceptions from Update reach the caller unchanged.
 			try
 			{
+				// Si hay transaciión la añadimos
+				if (objSqlTransaction != null) objSqlDataAdapter.SelectCommand.Transaction = objSqlTransaction;
+
 				// Retornamos el número de filas afectadas
 				return objSqlDataAdapter.Update(objDataTable);
 			}
@@ -172,6 +175,9 @@ namespace Zalvovex.BasesDatos
 			// changed across the DataSet's tables.
 			try
 			{
+				// Si hay transaciión la añadimos
+				if (objSqlTransaction != null) objSqlDataAdapter.SelectCommand.Transaction = objSqlTransaction;
+
 				// Retornamos el número de filas afectadas
 				return objSqlDataAdapter.Update(objDataSet);
 			}
@@ -187,8 +193,9 @@ namespace Zalvovex.BasesDatos
 		/// </summary>
 		internal void refreshConnection(System.Data.SqlClient.SqlConnection sqlConnection, System.Data.SqlClient.SqlTransaction sqlTransaction)
 		{
-			// Only the transaction is swapped; the adapter keeps its original connection. A null
-			// value leaves later loads without setting a transaction on the command.
+			// The connection and the transaction are swapped. A null transaction value leaves
+			// later loads without setting a transaction on the command.
+			objSqlDataAdapter.SelectCommand.Connection = sqlConnection;
 			objSqlTransaction = sqlTransaction;
 		}
 		
