@@ -102,9 +102,10 @@ namespace VelvoRia.Core.API
 
 		/// <summary>
 		/// Builds a map from object name to that object's parameters (name to value). Parameters
-		/// are read by object name only, so every action of one object shares one parameter set. A
-		/// repeated object name or parameter name makes Dictionary.Add throw, and the whole read
-		/// ends in an OrathorException instead of returning a partial map.
+		/// are read by object name only, so every action of one object shares one parameter set and
+		/// a repeated object name keeps a single entry. A repeated parameter name makes
+		/// Dictionary.Add throw, and the whole read ends in an OrathorException instead of
+		/// returning a partial map.
 		/// </summary>
 		public Dictionary<string, Dictionary<string, string>> readApiObjectsIntegration()
 		{
@@ -125,9 +126,8 @@ namespace VelvoRia.Core.API
 						apiObjectsParameterDictionary.Add(apiObjectsParamItDB.getname(),
 								apiObjectsParamItDB.getvalue());
 					}
-					apiObjectsDictionary.Add(
-							apiObjectsBCDB.getobjectName(),
-							apiObjectsParameterDictionary);
+					apiObjectsDictionary[apiObjectsBCDB.getobjectName()] =
+							apiObjectsParameterDictionary;
 				}
 				
 				return apiObjectsDictionary;
