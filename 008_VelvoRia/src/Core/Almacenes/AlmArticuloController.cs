@@ -863,6 +863,8 @@ namespace VelvoRia.Core.Almacenes
                     {
                         foreach (AlmArticuloEmpresa articuloEmpresa in almArticulo.Empresas)
                         {
+                            if (articuloEmpresa.PersistenceState == PersistenceStateEnum.Deleted || articuloEmpresa.PersistenceState == PersistenceStateEnum.NotExist)
+                                continue;
                             articulosEmpresasDataBase = objectToObjectDataBase(articuloEmpresa);
                             articulosEmpresasDataBase.setIdArticulo(almArticulo.IdArticulo);
                             articulosEmpresasDataBase.write();
