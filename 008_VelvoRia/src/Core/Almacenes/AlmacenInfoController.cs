@@ -1015,7 +1015,7 @@ namespace VelvoRia.Core.Almacenes
                         {
                             ArticuloStockInfo articuloStockInfo = new ArticuloStockInfo();
                             articuloStockInfo.TipoAlmacen = tipoAlmacenDataBase;
-                            articuloStockInfo.CodAlmacen = almacenInfoDataBase.Empresa;
+                            articuloStockInfo.CodAlmacen = almacenInfoDataBase.Almacen;
                             articuloStockInfo.DescrAlmacen = descrAlmacen;
                             articuloStockInfo.CodEmpresa = almacenInfoDataBase.Empresa;
                             articuloStockInfo.DescrEmpresa = empresasDataBase.getEMIBDEN() + " [" + empresasDataBase.getEMPCODM() + "]";
@@ -1194,12 +1194,6 @@ namespace VelvoRia.Core.Almacenes
                     {
                         return 0;
                     }
-                }
-
-                // With tipoTransaccion "INV" the count is 0 and no query is run.
-                if (tipoTransaccion == "INV")
-                {
-                    return 0;
                 }
 
                 MovimientoArticuloInfoDataBaseContainer movimientoArticuloInfoDataBaseContainer = new MovimientoArticuloInfoDataBaseContainer(dataBaseAccess);
