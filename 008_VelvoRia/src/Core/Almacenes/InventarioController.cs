@@ -1426,8 +1426,8 @@ namespace VelvoRia.Core.Almacenes
 			{
 				InventariosArticulosAjustesDataBaseContainer inventariosArticulosAjustesDataBaseContainer = new InventariosArticulosAjustesDataBaseContainer(dataBaseAccess);
 				inventariosArticulosAjustesDataBaseContainer.readByFilters(inventarioArticulo.CodEmpresa, inventarioArticulo.TipoAlmacen, inventarioArticulo.IdAlmacen, inventarioArticulo.Fecha, inventarioArticulo.IdInventario, inventarioArticulo.IdArticulo, 0, 0);
-				decimal resultado = 0;
-				// With no adjustment rows, the result is 0 rather than AjusteInventario.
+				decimal resultado = inventarioArticulo.AjusteInventario;
+				// With no adjustment rows, the result is the full AjusteInventario.
 				if (inventariosArticulosAjustesDataBaseContainer.Count > 0)
 				{
 					decimal total = 0;
