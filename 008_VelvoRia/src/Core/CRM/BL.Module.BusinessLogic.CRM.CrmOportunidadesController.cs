@@ -485,12 +485,13 @@ namespace VelvoRia.Core.CRM
                     getInstance().beginTransaction();
                     CrmOportunidadesClase1DataBase crmOportunidadesClase1DataBase = objectToObjectDataBase(crmOportunidadesClase1);
                     // The id comes from getNextCod inside the same transaction, replacing whatever
-                    // IdOportunidadClase1 the caller set. The new code stays on the database
-                    // object, so the business object keeps its previous id value.
+                    // IdOportunidadClase1 the caller set. The new code is copied back to the
+                    // business object once the commit succeeds.
                     crmOportunidadesClase1DataBase.setIDOPORTUNIDADCLASE1(crmOportunidadesClase1DataBase.getNextCod());
                     crmOportunidadesClase1DataBase.write();
                     // The object is marked Stored only after the commit succeeds.
                     getInstance().commitTransaction();
+                    crmOportunidadesClase1.IdOportunidadClase1 = crmOportunidadesClase1DataBase.getIDOPORTUNIDADCLASE1();
                     crmOportunidadesClase1.PersistenceState = PersistenceStateEnum.Stored;
                 }
                 catch (PersistenceException appEx)
