@@ -1333,11 +1333,12 @@ namespace VelvoRia.Core.CRM
 				CRMActividadesDataBase cRMActividadesDataBase = objectToObjectDataBase( cRMActividad );
 				cRMActividadesDataBase.update();
 				// Only notes in Add state are written; notes to modify or delete are skipped. Each
-				// keeps the IdActividad it already carries, and no state is reset afterwards.
+				// takes the parent's IdActividad, and no state is reset afterwards.
 				foreach ( CRMActividadNota cRMActividadNota in cRMActividad.Notas )
 				{
 					if ( cRMActividadNota.PersistenceState == PersistenceStateEnum.Add )
 					{
+						cRMActividadNota.IdActividad = cRMActividad.IdActividad;
 						CRMActividadesNotasDataBase cRMActividadesNotasDataBase = objectToObjectDataBase( cRMActividadNota );
 						cRMActividadesNotasDataBase.setIdNota( cRMActividadesNotasDataBase.getNextIdNota() );
 						cRMActividadesNotasDataBase.write();
