@@ -739,7 +739,13 @@ namespace VelvoRia.Core.CRM
             }
             catch (OrathorException e)
             {
+                getInstance().rollbackTransaction();
                 throw e;
+            }
+            catch (System.Exception)
+            {
+                getInstance().rollbackTransaction();
+                throw;
             }
         }
 
