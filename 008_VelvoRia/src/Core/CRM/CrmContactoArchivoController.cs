@@ -273,10 +273,12 @@ namespace VelvoRia.Core.CRM
             }
             catch (PersistenceException dbe)
             {
+                getInstance().rollbackTransaction();
                 throw new OrathorException(dbe.Message, dbe);
             }
             catch (Exception e)
             {
+                getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
 
@@ -394,10 +396,12 @@ namespace VelvoRia.Core.CRM
             }
             catch (PersistenceException dbe)
             {
+                getInstance().rollbackTransaction();
                 throw new OrathorException(dbe.Message, dbe);
             }
             catch (Exception e)
             {
+                getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
         }
