@@ -279,10 +279,12 @@ namespace VelvoRia.Core.CRM
 			}
 			catch ( VelvoRia.Persistence.PersistenceException e )
 			{
+				getInstance().rollbackTransaction();
 				throw new OrathorException ( e.Message,e );
 			}
 			catch ( Exception e )
 			{
+				getInstance().rollbackTransaction();
 				throw new OrathorException ( e.Message,e );
 			}
 		}
@@ -394,10 +396,12 @@ namespace VelvoRia.Core.CRM
 	        }
 	        catch ( VelvoRia.Persistence.PersistenceException e )
 	        {
+		        getInstance().rollbackTransaction();
 		        throw new OrathorException ( e.Message,e );
 	        }
 	        catch ( Exception e )
 	        {
+		        getInstance().rollbackTransaction();
 		        throw new OrathorException ( e.Message,e );
 	        }        	
         }
