@@ -498,11 +498,11 @@ namespace VelvoRia.Core.CRM
                     CrmOportunidadesClase2DataBase crmOportunidadesClase2DataBase = objectToObjectDataBase(crmOportunidadesClase2);
                     // The key is replaced with getNextCod() inside the transaction, so any
                     // IdOportunidadClase2 already set on the business object is ignored when
-                    // writing. The business object itself is not given the new code; only the
-                    // database object receives it.
+                    // writing. The business object is given the new code after the commit.
                     crmOportunidadesClase2DataBase.setIDOPORTUNIDADCLASE2(crmOportunidadesClase2DataBase.getNextCod());
                     crmOportunidadesClase2DataBase.write();
                     getInstance().commitTransaction();
+                    crmOportunidadesClase2.IdOportunidadClase2 = crmOportunidadesClase2DataBase.getIDOPORTUNIDADCLASE2();
                     // The state is reset only after a successful commit. If an exception is
                     // thrown, the object keeps its previous PersistenceState.
                     crmOportunidadesClase2.PersistenceState = PersistenceStateEnum.None;
