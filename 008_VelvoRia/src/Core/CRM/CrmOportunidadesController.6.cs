@@ -545,11 +545,12 @@ namespace VelvoRia.Core.CRM
                     getInstance().beginTransaction();
                     CrmOportunidadesClase3DataBase objDataBase = objectToObjectDataBase(crmOportunidadesClase3);
                     // The code comes from getNextCod inside the same transaction and replaces
-                    // whatever IdOportunidadClase3 the caller set. The new code is set only on
-                    // objDataBase; the caller's object keeps its previous IdOportunidadClase3.
+                    // whatever IdOportunidadClase3 the caller set. The new code is copied to the
+                    // caller's object once the commit succeeds.
                     objDataBase.setIDOPORTUNIDADCLASE3(objDataBase.getNextCod());
                     objDataBase.write();
                     getInstance().commitTransaction();
+                    crmOportunidadesClase3.IdOportunidadClase3 = objDataBase.getIDOPORTUNIDADCLASE3();
                     // The state is marked PERSISTENT only after the commit succeeds. If write or
                     // commit fails, the object keeps its former state.
                     crmOportunidadesClase3.PersistenceState = PersistenceStateEnum.PERSISTENT;
