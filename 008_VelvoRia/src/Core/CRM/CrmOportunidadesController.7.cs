@@ -613,11 +613,11 @@ namespace VelvoRia.Core.CRM
 				this.getInstance().beginTransaction();
 				CrmOportunidadesClase4DataBase crmOportunidadesClase4DataBase = objectToObjectDataBase(crmOportunidadesClase4);
                 // The code is fetched inside the same transaction as the insert. The generated
-                // code is not copied back to the business object, so its IdOportunidadClase4 keeps
-                // its previous value.
+                // code is copied back to the business object once the insert is committed.
                 crmOportunidadesClase4DataBase.setIDOPORTUNIDADCLASE4(crmOportunidadesClase4DataBase.getNextCod());
 				crmOportunidadesClase4DataBase.write();
 				this.getInstance().commitTransaction();
+				crmOportunidadesClase4.IdOportunidadClase4 = crmOportunidadesClase4DataBase.getIDOPORTUNIDADCLASE4();
 				crmOportunidadesClase4.PersistenceState=PersistenceStateEnum.Persisted;
 			  }
 			  catch(VelvoRia.Persistence.PersistenceException exception)
