@@ -551,8 +551,8 @@ namespace VelvoRia.Core.CRM
         }
 
         /// <summary>
-        /// Creates a new row with a generated key. The business object's IdOportunidadClase5 is not
-        /// updated with the generated value, so callers that need it must read the record back.
+        /// Creates a new row with a generated key. After a successful commit the business object's
+        /// IdOportunidadClase5 is updated with the generated value.
         /// </summary>
         public void writeCrmOportunidadesClase5(CrmOportunidadesClase5 crmOportunidadesClase5)
         {
@@ -569,6 +569,7 @@ namespace VelvoRia.Core.CRM
                     crmOportunidadesClase5DataBase.setIDOPORTUNIDADCLASE5(crmOportunidadesClase5DataBase.getNextCod());
                     crmOportunidadesClase5DataBase.write();
                     getInstance().commitTransaction();
+                    crmOportunidadesClase5.IdOportunidadClase5 = crmOportunidadesClase5DataBase.getIDOPORTUNIDADCLASE5();
                     // Set only after commit so a failed insert leaves the object unregistered.
                     crmOportunidadesClase5.PersistenceState = PersistenceStateEnum.Registered;
                 }
