@@ -208,6 +208,7 @@ namespace VelvoRia.Core.Comunes
                     cPostaleDataBase.write();
 
                     getInstance().commitTransaction();
+                    codigoPostal.Id = tempId == 0 ? 1 : tempId;
                     codigoPostal.PersistenceState = PersistenceStateEnum.Persistent;
                 }
                 catch (PersistenceException e)
