@@ -719,7 +719,7 @@ namespace VelvoRia.Core.Comunes
                                         string isKey = (string)enu.Key;
                                         foreach (CarPago carPAgo in (CarPagoContainer)carPagoContainerHash[isKey])
                                         {
-                                            if (iReciboAgrupado == carPAgo.getReciboAgrupado())
+                                            if (iReciboAgrupado != 0 && iReciboAgrupado == carPAgo.getReciboAgrupado())
                                             {
                                                 importeCabeceraRemesa += carPAgo.getImporte();
                                             }
@@ -804,10 +804,11 @@ namespace VelvoRia.Core.Comunes
 
                             // If the key still has payments left after a block, the supplier
                             // records are written again so the next block starts its own group.
-                            if (carPagosAux.Count < ((CarPagoContainer)carPagoContainerHash[key]).getSize())
+                            bool bQuedanPagos = carPagosAux.Count < ((CarPagoContainer)carPagoContainerHash[key]).getSize();
+                            iPagoCount = 15;
+                            carPagosAux.Clear();
+                            if (bQuedanPagos)
                             {
-                                iPagoCount = 15;
-                                carPagosAux.Clear();
                                 if (!bAgrupar)
                                 {
                                     if (!esReciboAgrupado(arrayRecibo, iReciboAgrupado))
