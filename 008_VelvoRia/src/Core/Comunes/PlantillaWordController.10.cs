@@ -59,6 +59,10 @@ namespace VelvoRia.Core.Comunes
                 dtEncabezado.Columns.Add(new DataColumn("CodIva", typeof(string)));
                 dtEncabezado.Columns.Add(new DataColumn("ImporteIva", typeof(string)));
                 dtEncabezado.Columns.Add(new DataColumn("TotalCertif", typeof(string)));
+                if (dtEncabezado.Rows.Count == 0)
+                {
+                    dtEncabezado.Rows.Add(dtEncabezado.NewRow());
+                }
 
 
                 MedicionCertificacion medCertif = getInstance().readMedicionCertificacionCabecera(sCodigoObra, sCodTipoPres, iCodCertif);
@@ -139,7 +143,10 @@ namespace VelvoRia.Core.Comunes
                 // case the method returns null instead of a document.
                 Document word = null;
                 PlantillaWord plantilla = readPlantillaWord(codPlantilla);
-                plantilla.Documento = getPlantillaWordDocumento(plantilla.Codigo);
+                if (plantilla != null)
+                {
+                    plantilla.Documento = getPlantillaWordDocumento(plantilla.Codigo);
+                }
 
                 if (plantilla != null && plantilla.Documento != null)
                 {
