@@ -387,9 +387,11 @@ namespace VelvoRia.Core.Comunes
                     i++;
                 }
                 // sColumnas has one item fewer than the header table has columns (Title comes
-                // first), so each caption lands one column to the left: the first caption goes
-                // into Title, and the last HColumn is left null.
-                tableHeader.Rows.Add(sColumnas);
+                // first), so the captions are placed from the second value on: Title is left
+                // null and each caption goes into its own HColumn.
+                object[] oCabecera = new object[sColumnas.Length + 1];
+                sColumnas.CopyTo(oCabecera, 1);
+                tableHeader.Rows.Add(oCabecera);
 
                 string sPedio = string.Empty;
                 switch (sTipoInforme)
