@@ -188,13 +188,15 @@ namespace VelvoRia.Core.Comunes
                     eSaveFormat =  Aspose.Words.SaveFormat.Docx;
                     break;
                 case ConvertFileFormat.Pdf:
-                    eSaveFormat = Aspose.Words.SaveFormat.Doc;
+                    eSaveFormat = Aspose.Words.SaveFormat.Pdf;
                     break;                
             }
-            //Creamos un flujo de memoria y guardamos el documento en el fichero
+            //Creamos un flujo de memoria y guardamos el documento en él
              flujo = new MemoryStream();
-            // The document is written to the file given by fileName.
-            doc.Save(fileName, eSaveFormat);
+            // The document is written to the memory stream, and its bytes to the file given by
+            // fileName.
+            doc.Save(flujo, eSaveFormat);
+            File.WriteAllBytes(fileName, flujo.ToArray());
             // The DTO carries the requested format and action for the client to act on.
             PlantillaWordReportDTO dto = new PlantillaWordReportDTO { DocumentFormat = format, ReportArray = flujo.ToArray(), ActionOnReturn = action };
             return dto;
