@@ -181,10 +181,10 @@ namespace VelvoRia.Core.Comunes
                                                                             {
                                                                                 if (!np4.TipoNodo.Equals(TipoNodoPres.UNIDADOBRA) || (np4.TipoNodo.Equals(TipoNodoPres.UNIDADOBRA) && !np4.Codigo.Substring(0, 1).Equals("#")))
                                                                                 {
-                                                                                    // Every child of this fourth-level node is added
-                                                                                    // again for each child that passes the filter, so
-                                                                                    // WorkUnits5 can hold repeated rows.
-                                                                                    BCCapitulos15.AddRange(BCCapitulos14);
+                                                                                    // Each child of this fourth-level node that passes
+                                                                                    // the filter is added once, so WorkUnits5 holds
+                                                                                    // one row per unit.
+                                                                                    BCCapitulos15.Add(np4);
                                                                                     if (nivel > 2)
                                                                                         BCLineasMedicion5.AddRange(getLineasMedicion(np4));
                                                                                 }
