@@ -192,11 +192,10 @@ namespace VelvoRia.Core.Comunes
                                                                                (enumeratorPart3.Current.TipoNodo.Equals(TipoNodoPres.Capitulo) && !enumeratorPart3.Current.Codigo.Substring(0, 1).Equals("#")))
                                                                             {
 
-                                                                                // This adds the whole child list of the level-four
-                                                                                // node, not just the current entry, so the
-                                                                                // fifth-level table takes its rows from oCaps4 as a
-                                                                                // block.
-                                                                                oPartidas5.AddRange(oCaps4);
+                                                                                // This adds only the current kept child of the
+                                                                                // level-four node, so the fifth-level table takes
+                                                                                // its rows one entry at a time.
+                                                                                oPartidas5.Add(enumeratorPart3.Current);
 
                                                                                 if (grado > 2)
                                                                                 {
