@@ -292,7 +292,9 @@ namespace VelvoRia.Core.Comunes
     
                     bool escribe = true;
                     // This is a simple tag stripper. Everything from '<' to the next '>' is
-                    // dropped, and the brackets themselves are never copied.
+                    // dropped, and the brackets themselves are never copied. A block or line tag
+                    // (paragraph, division, list item, table row or cell, heading, break) leaves one
+                    // space, so the words of two blocks stay apart; a tag inside a word leaves none.
                     for (int i = 0; i < descLarga_.Length; i++)
                     {
                         if (descLarga_.Substring(i, 1).Equals("<") || descLarga_.Substring(i, 1).Equals(">"))
@@ -300,6 +302,10 @@ namespace VelvoRia.Core.Comunes
                             if (descLarga_.Substring(i, 1).Equals("<"))
                             {
                                 escribe = false;
+                                if (System.Text.RegularExpressions.Regex.IsMatch(descLarga_.Substring(i), @"^</?(p|div|li|tr|td|h\d|br)\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                                {
+                                    descripcion += " ";
+                                }
                             }
                             if (descLarga_.Substring(i, 1).Equals(">"))
                             {
