@@ -97,6 +97,8 @@ namespace VelvoRia.Core.Comunes
                         {
                             foreach (NodoMedicionProduccion unidad1 in childs1)
                             {
+                                int capitulos2Previos = capitulos2.Count;
+                                lineasCap1.Clear();
                                 if (unidad1.ElementoPresupuesto.TipoNodo != Presupuestos.TipoNodoPres.Unidad && unidad1.ElementoPresupuesto.TipoNodo != Presupuestos.TipoNodoPres.Mano)
                                 {
                                     childs2 = getInstance().readNodosMedicionesProduccion(unidad1);
@@ -104,6 +106,8 @@ namespace VelvoRia.Core.Comunes
                                     {
                                         foreach (NodoMedicionProduccion unidad2 in childs2)
                                         {
+                                            int capitulos3Previos = capitulos3.Count;
+                                            lineasCap2.Clear();
                                             if (unidad2.ElementoPresupuesto.TipoNodo != Presupuestos.TipoNodoPres.Unidad && unidad2.ElementoPresupuesto.TipoNodo != Presupuestos.TipoNodoPres.Mano)
                                             {
                                                 childs3 = getInstance().readNodosMedicionesProduccion(unidad2);
@@ -111,6 +115,8 @@ namespace VelvoRia.Core.Comunes
                                                 {
                                                     foreach (NodoMedicionProduccion unidad3 in childs3)
                                                     {
+                                                        int capitulos4Previos = capitulos4.Count;
+                                                        lineasCap3.Clear();
                                                         if (unidad3.ElementoPresupuesto.TipoNodo != Presupuestos.TipoNodoPres.Unidad && unidad3.ElementoPresupuesto.TipoNodo != Presupuestos.TipoNodoPres.Mano)
                                                         {
                                                             childs = getInstance().readNodosMedicionesProduccion(unidad3);
@@ -118,10 +124,12 @@ namespace VelvoRia.Core.Comunes
                                                             {
                                                                 foreach (NodoMedicionProduccion unidad in childs)
                                                                 {
+                                                                    int unidadesObraPrevias = unidadesObra.Count;
+                                                                    lineasCap4.Clear();
                                                                     if (unidad.ElementoPresupuesto.TipoNodo != Presupuestos.TipoNodoPres.Unidad && unidad.ElementoPresupuesto.TipoNodo != Presupuestos.TipoNodoPres.Mano)
                                                                     {
                                                                         BusinessContainer<NodoMedicionProduccion> sss;
-                                                                        sss = getInstance().readNodosMedicionesProduccion(unidad3);
+                                                                        sss = getInstance().readNodosMedicionesProduccion(unidad);
                                                                         unidadesObra.AddRange(sss);
                                                                     }
                                                                     else
@@ -190,7 +198,7 @@ namespace VelvoRia.Core.Comunes
                                                                     // The node is kept for the report only when
                                                                     // something beneath it or among its own lines
                                                                     // survived the filters above.
-                                                                    if (unidadesObra.Count > 0 || lineasCap4.Count > 0)
+                                                                    if (unidadesObra.Count > unidadesObraPrevias || lineasCap4.Count > 0)
                                                                     {
                                                                         capitulos4.Add(unidad);
                                                                     }
@@ -241,7 +249,7 @@ namespace VelvoRia.Core.Comunes
                                                         }
                                                         // A level-3 chapter is kept only if the level-4 list
                                                         // or its own lines hold anything.
-                                                        if (capitulos4.Count > 0 || lineasCap3.Count > 0)
+                                                        if (capitulos4.Count > capitulos4Previos || lineasCap3.Count > 0)
                                                         {
                                                             capitulos3.Add(unidad3);
                                                         }
@@ -291,7 +299,7 @@ namespace VelvoRia.Core.Comunes
                                             }
                                             // A level-2 chapter is kept only if the level-3 list
                                             // or its own lines hold anything.
-                                            if (capitulos3.Count > 0 || lineasCap2.Count > 0)
+                                            if (capitulos3.Count > capitulos3Previos || lineasCap2.Count > 0)
                                             {
                                                 capitulos2.Add(unidad2);
                                             }
@@ -341,7 +349,7 @@ namespace VelvoRia.Core.Comunes
                                 }
                                 // A level-1 chapter is kept only if the level-2 list or its own
                                 // lines hold anything.
-                                if (capitulos2.Count > 0 || lineasCap1.Count > 0)
+                                if (capitulos2.Count > capitulos2Previos || lineasCap1.Count > 0)
                                 {
                                     capitulos1.Add(unidad1);
                                 }
