@@ -217,6 +217,8 @@ namespace VelvoRia.Core.Comunes
                                     {
                                         foreach (NodoMedicionCertificacion nmpChapter1 in nodosColl1C1)
                                         {
+                                            int numCapitulos2 = capitulosColl2.Count;
+                                            lineasColl1.Clear();
                                             if ((nmpChapter1.ElementoPresupuesto.TipoNodo != TipoNodoPres.Unidad_de_Obra) && nmpChapter1.ElementoPresupuesto.TipoNodo != TipoNodoPres.DescomposicionContratada)
                                             {
                                                 nodosColl1C2 = this.getInstance().readNodosMedicionesCertificacion(nmpChapter1);
@@ -224,6 +226,8 @@ namespace VelvoRia.Core.Comunes
                                                 {
                                                     foreach (NodoMedicionCertificacion nmpChapter2 in nodosColl1C2)
                                                     {
+                                                        int numCapitulos3 = capitulosColl3.Count;
+                                                        lineasColl2.Clear();
                                                         if ((nmpChapter2.ElementoPresupuesto.TipoNodo != TipoNodoPres.Unidad_de_Obra) && nmpChapter2.ElementoPresupuesto.TipoNodo != TipoNodoPres.DescomposicionContratada)
                                                         {
                                                             nodosColl1C3 = this.getInstance().readNodosMedicionesCertificacion(nmpChapter2);
@@ -231,6 +235,8 @@ namespace VelvoRia.Core.Comunes
                                                             {
                                                                 foreach (NodoMedicionCertificacion nmpChapter3 in nodosColl1C3)
                                                                 {
+                                                                    int numCapitulos4 = capitulosColl4.Count;
+                                                                    lineasColl3.Clear();
                                                                     if ((nmpChapter3.ElementoPresupuesto.TipoNodo != TipoNodoPres.Unidad_de_Obra) && nmpChapter3.ElementoPresupuesto.TipoNodo != TipoNodoPres.DescomposicionContratada)
                                                                     {
                                                                         nodosColl1C4 = this.getInstance().readNodosMedicionesCertificacion(nmpChapter3);
@@ -238,6 +244,8 @@ namespace VelvoRia.Core.Comunes
                                                                         {
                                                                             foreach (NodoMedicionCertificacion nmpChapter4 in nodosColl1C4)
                                                                             {
+                                                                                int numCapitulos5 = capitulosColl5.Count;
+                                                                                lineasColl4.Clear();
 
                                                                                 // Chapters found at the fifth depth are not expanded
                                                                                 // here. Their children are gathered into
@@ -341,7 +349,7 @@ namespace VelvoRia.Core.Comunes
                                                                                 // The level-4 node is listed as a chapter if level-5
                                                                                 // nodes have been collected or if it kept printable
                                                                                 // lines.
-                                                                                if (capitulosColl5.Count > 0 || lineasColl4.Count > 0)
+                                                                                if (capitulosColl5.Count > numCapitulos5 || lineasColl4.Count > 0)
                                                                                 {
                                                                                     capitulosColl4.Add(nmpChapter4);
                                                                                 }
@@ -428,7 +436,7 @@ namespace VelvoRia.Core.Comunes
                                                                     }
                                                                     // The node is kept when deeper chapters were
                                                                     // collected or when it kept printable lines itself.
-                                                                    if (capitulosColl4.Count > 0 || lineasColl3.Count > 0)
+                                                                    if (capitulosColl4.Count > numCapitulos4 || lineasColl3.Count > 0)
                                                                     {
                                                                         capitulosColl3.Add(nmpChapter3);
                                                                     }
@@ -511,7 +519,7 @@ namespace VelvoRia.Core.Comunes
                                                         }
                                                         // Kept when chapters were collected below or when
                                                         // its own lines were printed.
-                                                        if (capitulosColl3.Count > 0 || lineasColl2.Count > 0)
+                                                        if (capitulosColl3.Count > numCapitulos3 || lineasColl2.Count > 0)
                                                         {
                                                             capitulosColl2.Add(nmpChapter2);
                                                         }
@@ -592,7 +600,7 @@ namespace VelvoRia.Core.Comunes
                                             }
                                             // Kept when chapters were collected below or when its
                                             // own lines were printed.
-                                            if (capitulosColl2.Count > 0 || lineasColl1.Count > 0)
+                                            if (capitulosColl2.Count > numCapitulos2 || lineasColl1.Count > 0)
                                             {
                                                 capitulosColl1.Add(nmpChapter1);
                                             }
