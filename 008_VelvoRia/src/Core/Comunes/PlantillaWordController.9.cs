@@ -126,6 +126,8 @@ namespace VelvoRia.Core.Comunes
                                             {
                                                 foreach (NodoMedicionCertificacion nodo2 in mediciones2)
                                                 {
+                                                    int clonMediciones3Previas = clonMediciones3.Count;
+                                                    lineasPlantilla3.Clear();
                                                     if (nodo2.ElementoPresupuesto.TipoNodo != TipoNodoPres.Unidad_de_obra_de_medicion &&
                                                         nodo2.ElementoPresupuesto.TipoNodo != TipoNodoPres.Unidad_de_obra_de_medicion_fija)
                                                     {
@@ -140,7 +142,7 @@ namespace VelvoRia.Core.Comunes
                                                                     // Unit works under this branch are collected into
                                                                     // unidadesO. Their lines are written after the walk,
                                                                     // into the level-5 tables.
-                                                                    BusinessContainer<NodoMedicionCertificacion> unidadesObraCertificadas = getInstance().readNodosMedicionesCertificacion(nodo2);
+                                                                    BusinessContainer<NodoMedicionCertificacion> unidadesObraCertificadas = getInstance().readNodosMedicionesCertificacion(nodo3);
                                                                     unidadesO.AddRange(unidadesObraCertificadas);
                                                                 }
                                                                 else
@@ -262,11 +264,9 @@ namespace VelvoRia.Core.Comunes
                                                             }
                                                         }
                                                     }
-                                                    // clonMediciones1 is filled only after this inner
-                                                    // loop finishes for the current nodo1. It therefore
-                                                    // reflects nodes added under earlier siblings, not
-                                                    // under this nodo2.
-                                                    if (clonMediciones1.Count > 0 || lineasPlantilla3.Count > 0)
+                                                    // clonMediciones3 holds the deeper chapters collected
+                                                    // under this nodo2 beyond its size before it.
+                                                    if (clonMediciones3.Count > clonMediciones3Previas || lineasPlantilla3.Count > 0)
                                                     {
                                                         clonMediciones2.Add(nodo2);
                                                     }
@@ -376,7 +376,8 @@ namespace VelvoRia.Core.Comunes
                     String sDecimalesCosto = "N" + getInstance().getDecimalesCalculoCostoPresupuesto(sCodigoObra, sCodTipoPres).ToString();
                     // The total uses the budget's cost decimals, not the quantity decimals used
                     // for the lines.
-                    dt.Rows[0]["TotalGeneral"] = totalGeneral.ToString(sDecimalesCosto, cultura);
+                    if (dt.Rows.Count > 0)
+                        dt.Rows[0]["TotalGeneral"] = totalGeneral.ToString(sDecimalesCosto, cultura);
                     foreach (NodoMedicionCertificacion unidad in unidadesO)
                     {
                         // Level-5 units collected during the walk. A null result from
