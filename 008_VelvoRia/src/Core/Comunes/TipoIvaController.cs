@@ -318,7 +318,7 @@ namespace VelvoRia.Core.Comunes
         /// <param name="ivas">Objeto Tipo de Iva</param>
         public void updateTipoIva(TipoIva ivas)
         {
-            // An invalid object is not written and no exception is raised here. isValidTipoIva has
+            // An invalid object is not written and ends in an OrathorException. isValidTipoIva has
             // already recorded the error on the object.
             if (this.isValidTipoIva(ivas))
             {
@@ -347,6 +347,8 @@ namespace VelvoRia.Core.Comunes
                     throw new OrathorException(ex.Message, ex);
                 }
             }
+            else
+                throw new OrathorException();
         }
 
         public BusinessResult processWriteTipoIva(TipoIva iva)
@@ -399,7 +401,7 @@ namespace VelvoRia.Core.Comunes
         /// <param name="ivas">Tipo de Iva</param>
         public void writeTipoIva(TipoIva ivas)
         {
-            // Unlike updateTipoIva, an invalid object here ends in an OrathorException.
+            // As in updateTipoIva, an invalid object here ends in an OrathorException.
             // processWriteTipoIva reports that through its error result.
             if (this.isValidTipoIva(ivas))
             {
