@@ -299,6 +299,12 @@ internal class ConfigInformeController: BaseController
             // transaction.
             containerTotales.deleteAll(idInforme);
             containerCuentas.deleteAll(idInforme);
+            Net04InformesCuentasEspecialesDataBaseContainer containerCEspe = new Net04InformesCuentasEspecialesDataBaseContainer(dataBaseAccess);
+            containerCEspe.readInforme(idInforme);
+            foreach (Net04InformesCuentasEspecialesDataBase cuentaEspDB in containerCEspe)
+            {
+                cuentaEspDB.delete();
+            }
             containerEstructura.deleteAll(idInforme);
 
             data.delete();
@@ -1130,9 +1136,9 @@ internal class ConfigInformeController: BaseController
         element.Attributes.Append(doc.CreateAttribute("TamañoLetra"));
         element.Attributes.Append(doc.CreateAttribute("SaltoLineas"));
         element.Attributes.Append(doc.CreateAttribute("SaltoPagina"));
-        // One attribute is added per column, named "Ej" followed by its header.
+        // One attribute is added per column, named "Ej" followed by its header, encoded as a valid XML name.
         for (int i = 0; i < objConfigInforme.Encabezados.Count; i++)
-            element.Attributes.Append(doc.CreateAttribute("Ej" + objConfigInforme.Encabezados[i]));
+            element.Attributes.Append(doc.CreateAttribute(XmlConvert.EncodeLocalName("Ej" + objConfigInforme.Encabezados[i])));
 
         element.Attributes["IdNodo"].InnerText = objNodo.IdNodo.ToString();
         element.Attributes["IdNodoPadre"].InnerText = objNodo.IdNodoPadre.ToString();
@@ -1151,7 +1157,7 @@ internal class ConfigInformeController: BaseController
         // Entry i of SubTotales is the amount under header i, so generarTotalesConfigInforme must
         // already have run on this object.
         for (int i = 0; i < objConfigInforme.Encabezados.Count; i++)
-            element.Attributes["Ej" + objConfigInforme.Encabezados[i]].InnerText = objNodo.SubTotales[i].ToString();
+            element.Attributes[XmlConvert.EncodeLocalName("Ej" + objConfigInforme.Encabezados[i])].InnerText = objNodo.SubTotales[i].ToString();
                         
         return element;
     }
