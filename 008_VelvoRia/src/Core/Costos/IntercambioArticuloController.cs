@@ -40,16 +40,24 @@ namespace VelvoRia.Core.Costos
         {
             try
             {
+                getInstance().beginTransaction();
+
                 ContTerDataBase contTerDB = new ContTerDataBase(this.dataBaseAccess);                
 
                 // Counter row 0 holds the next exchange number. The value read is returned and the
                 // stored one moves on by one. For example, a stored 41 returns 41 and leaves 42,
                 // so the first caller uses 41 as its Contador.
                 contTerDB.setCONTCOD(0);
+                if (!contTerDB.Lock())
+                {
+                    throw new OrathorException();
+                }
                 contTerDB.read();
                 Int64 contador = contTerDB.getCONTINT();
                 contTerDB.setCONTINT(contador + 1);
                 contTerDB.update();
+
+                getInstance().commitTransaction();
 
                 return contador;
             }
@@ -57,10 +65,14 @@ namespace VelvoRia.Core.Costos
             {
                 // Persistence errors and any other error are wrapped the same way, keeping the
                 // message and the original as inner exception.
+                getInstance().rollbackTransaction();
+
                 throw new OrathorException(pe.Message, pe);
             }
             catch (Exception ex)
             {
+                getInstance().rollbackTransaction();
+
                 throw new OrathorException(ex.Message, ex);
             }
         }
