@@ -302,10 +302,11 @@ namespace VelvoRia.Core.Facturacion
 					if (serie!=null)
                     {
 						// Here the caller supplies NroFactura and the series counter is
-						// overwritten with it, not incremented. Writing invoice 57 therefore
-						// leaves the counter at 57 whatever it held before. When the series does
+						// raised to it when it is higher, never lowered. Writing invoice 57
+						// therefore leaves the counter at 57 if it held less. When the series does
 						// not exist the invoice is still written and no counter changes.
-						serie.CantFacturas = facturaDeVenta.NroFactura;
+						if (facturaDeVenta.NroFactura > serie.CantFacturas)
+							serie.CantFacturas = facturaDeVenta.NroFactura;
                         getInstance().updateSerieInternal(serie);
                     }
 
@@ -919,8 +920,8 @@ namespace VelvoRia.Core.Facturacion
                         foreach (EmpresasDataBase dEmpresa in empresaDataBaseContainer)
                         {   // Si la empresa tiene al usuario cargado solo agrego esa      
                             // When the user has company assignments, only matches among them are
-                            // kept. If none of the matches belong to the user, codEmpresaInforme
-                            // stays empty while bDatosValidos stays true. When the user has no
+                            // kept. If none of the matches belong to the user, bDatosValidos
+                            // becomes false and nothing is returned. When the user has no
                             // assignments, every match is kept.
                             if (empresas.Count > 0)
                             {
@@ -941,6 +942,8 @@ namespace VelvoRia.Core.Facturacion
                                     codEmpresaInforme = codEmpresaInforme + ", '" + dEmpresa.getEMIBCOD() + "'";
                             }
                         }
+                        if (codEmpresaInforme.Equals(string.Empty))
+                            bDatosValidos = false;
                     }
                     else
                         bDatosValidos = false;
