@@ -2066,8 +2066,8 @@ namespace VelvoRia.Core.ImportarExportarDatos.Excel
         }
 
         /// <summary>
-        /// Same layout as the customer sheet. The extra rows repeat only the Dni. On re-import, an
-        /// extra row is matched to its supplier only if that supplier has a Dni.
+        /// Same layout as the customer sheet. The extra rows repeat Dni, company and names, so
+        /// re-importing groups them back under the same supplier.
         /// </summary>
         private DataSet getDataSetProveedoresExcel()
         {
@@ -2202,14 +2202,14 @@ namespace VelvoRia.Core.ImportarExportarDatos.Excel
                     }
                     else
                     {
-                        // The first value is the Dni and the other 31 are empty, matching the 32
-                        // columns.
+                        // The first five values are the key columns and the other 27 are empty;
+                        // Branches-City, the 33rd column, is filled below.
                         rowProveedor = dt.Rows.Add(new object[]{
                         proveedor.Dni,
-                        string.Empty, 
-                        string.Empty, 
-                        string.Empty, 
-                        string.Empty, 
+                        proveedor.Empresa,
+                        proveedor.Nombre,
+                        proveedor.Apellido1,
+                        proveedor.Apellido2,
                         string.Empty, 
                         string.Empty, 
                         string.Empty, 
