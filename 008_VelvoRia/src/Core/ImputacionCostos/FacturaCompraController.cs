@@ -387,7 +387,8 @@ namespace VelvoRia.Core.ImputacionCostos
                     {
                         foreach (FacturaDeCompraVencimiento facturaDeCompraVencimiento in facturaDeCompra.Vencimientos)
                         {
-                            if (facturaDeCompraVencimiento.PersistenceState != PersistenceStateEnum.PendingDelete)
+                            if (facturaDeCompraVencimiento.PersistenceState != PersistenceStateEnum.PendingDelete &&
+                                facturaDeCompraVencimiento.PersistenceState != PersistenceStateEnum.PendingDeleteIntegrity)
                             {
                                 facturaDeCompraVencimiento.PersistenceState = PersistenceStateEnum.Persistent;
                             }
@@ -1277,6 +1278,8 @@ namespace VelvoRia.Core.ImputacionCostos
                                     empresaWhere += ", '" + item.getEMIBCOD() + "'";
                             }
                         }
+                        if (empresaWhere.Equals(string.Empty))
+                            bFiltrosCorrectos = false;
                     }
                     else
                         bFiltrosCorrectos = false;
