@@ -116,8 +116,8 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                 }
 
                 // The category description is refreshed, and the save happens, only when the
-                // worker passes validation. Otherwise no row is written and no exception is raised
-                // here.
+                // worker passes validation. Otherwise no row is written and an
+                // InvalidObjectException is raised.
                 if (isValidTrabajadorBCtl(trabajador))
                 {
                     categoria = getInstance().readCategoriaTrabajador(trabajador.CodCategoria);
@@ -199,9 +199,17 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                         }
                     }
                 }
-                // The worker is re-read by key even when validation failed, so the caller always
-                // receives the stored version.
+                else
+                {
+                    throw new VelvoRia.Utils.InvalidObjectException(trabajador.GetBrokenRules());
+                }
+                // The worker is re-read by key, so the caller always receives the stored version.
                 resultado = ReadTrabajadorBCtlConImagenPorDefecto(trabajador.Orden);
+            }
+            catch (VelvoRia.Utils.InvalidObjectException)
+            {
+                getInstance().rollbackTransaction();
+                throw;
             }
             catch (PersistenceException pe)
             {
@@ -379,12 +387,17 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                 else
                 {
                     // An invalid worker is reported with its broken rules. That exception is then
-                    // caught below, rolled back, and rethrown wrapped in OrathorException.
+                    // caught below, rolled back, and rethrown as it is.
                     throw new VelvoRia.Utils.InvalidObjectException(trabajador.GetBrokenRules());
                 }
 
                 // The worker is read back by key so the caller gets the values as stored.
                 resultado = readTrabajadorBCtl(trabajador.Orden);
+            }
+            catch (VelvoRia.Utils.InvalidObjectException)
+            {
+                getInstance().rollbackTransaction();
+                throw;
             }
             catch (VelvoRia.Persistence.PersistenceException pe)
             {
