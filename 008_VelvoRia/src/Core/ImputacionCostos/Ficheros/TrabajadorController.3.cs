@@ -324,6 +324,8 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                     }
                     else
                     {
+                        trabajadorBCtl.Orden = trab.Orden;
+                        trabajadorBCtl.TraOrdenM = trab.TraOrdenM;
                         updateTrabajadorBCtlImport(trabajadorBCtl);
                     }
                 }
