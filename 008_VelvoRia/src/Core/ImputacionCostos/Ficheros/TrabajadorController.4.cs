@@ -408,7 +408,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
 
                 foreach (HistorialEmpresa his in trabajador.Empresas)
                 {
-                    Trabaja1DataBase his1Db = new Trabaja1DataBase(dataBaseAccess);
+                    Trabaja1DataBase his1Db = objectToObjectDataBase(his);
                     his1Db.setTRAORDEN(his.CodTrabajador);
                     his1Db.setTRAFEAL(his.FechaAlta);
                     // Only Deleted, Updated and Created rows touch the database. Any other state,
@@ -429,7 +429,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
 
                 foreach (HistorialMedico reconoc in trabajador.ReconocimientosMedicos)
                 {
-                    Trabaja3DataBase reconocMedic3Db = new Trabaja3DataBase(dataBaseAccess);
+                    Trabaja3DataBase reconocMedic3Db = objectToObjectDataBase(reconoc);
                     reconocMedic3Db.setTRAORDEN(reconoc.CodTrabajador);
                     reconocMedic3Db.setTRACODL1(reconoc.NroLinea);
                     switch (reconoc.PersistenceState)
@@ -448,7 +448,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
 
                 foreach (CursoTrabajador curso in trabajador.Cursos)
                 {
-                    Trabaja4DataBase cursoTrab4Db = new Trabaja4DataBase(dataBaseAccess);
+                    Trabaja4DataBase cursoTrab4Db = objectToObjectDataBase(curso);
                     cursoTrab4Db.setTRAORDEN(curso.CodTrabajador);
                     cursoTrab4Db.setTRACODL2(curso.NroLinea);
                     switch (curso.PersistenceState)
@@ -467,7 +467,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                 foreach (TelefonoTrabajador tel in trabajador.Telefonos)
                 {
                     // A phone is identified by worker, type and number together.
-                    Net07TrabajadorTelefonosDataBase telDb = new Net07TrabajadorTelefonosDataBase(dataBaseAccess);
+                    Net07TrabajadorTelefonosDataBase telDb = objectToObjectDataBase(tel);
                     telDb.setTraOrden(tel.CodTrabajador);
                     telDb.setTraTelTip(tel.Tipo);
                     telDb.setTraTelNro(tel.NroTelefono);
@@ -486,7 +486,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                 }
                 foreach (ArchivoTrabajador arch in trabajador.Archivos)
                 {
-                    Net07TrabajadorArchivosDataBase archTrabj = new Net07TrabajadorArchivosDataBase(dataBaseAccess);
+                    Net07TrabajadorArchivosDataBase archTrabj = objectToObjectDataBase(arch);
                     archTrabj.setTRAARCHNRO(arch.CodArchivo);
                     archTrabj.setTRAORDEN(arch.CodTrabajador);
                     switch (arch.PersistenceState)
@@ -504,7 +504,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                 }
                 foreach (ObservacionTrabajador obs in trabajador.Observaciones)
                 {
-                    Net07TrabajadorObservacionesDataBase obsTrab = new Net07TrabajadorObservacionesDataBase(dataBaseAccess);
+                    Net07TrabajadorObservacionesDataBase obsTrab = objectToObjectDataBase(obs);
                     obsTrab.setTraOrden(obs.CodTrabajador);
                     obsTrab.setTraObsNro(obs.NroObservacion);
                     switch (obs.PersistenceState)
