@@ -707,12 +707,33 @@ namespace VelvoRia.Core.ImputacionCostos.GestionDeCompras
 		}
 			
         /// <summary>
-        /// Passes only company and order number. NroLinea does not take part in the delete, and the
-        /// line is marked deleted only after the commit.
+        /// Deletes by company, order number and line number, and the line is marked deleted only
+        /// after the commit.
         /// </summary>
         public void deletePedidoLinea(PedidoLinea pedidoLinea)
         {
-            deletePedidoLinea(pedidoLinea.CodEmpresa, pedidoLinea.NroPedido);
+			try
+            {
+				//Primero se comienza una nueva transacción para borrar
+				getInstance().beginTransaction();
+				PEDILINDataBase pEDILINDataBase = new PEDILINDataBase(dataBaseAccess);
+               	pEDILINDataBase.setPEEMP(pedidoLinea.CodEmpresa);
+               	pEDILINDataBase.setPECONT(pedidoLinea.NroPedido);
+               	pEDILINDataBase.setPELCONT(pedidoLinea.NroLinea);
+                pEDILINDataBase.deleteLinea();
+                getInstance().commitTransaction();
+            }
+			catch (VelvoRia.Persistence.PersistenceException e)
+			{
+				getInstance().rollbackTransaction();
+				ActionOnCatch action = e.PropagateToUI ? ActionOnCatch.THROW_NEW_EXCEPTION : ActionOnCatch.EXCEPTION_IS_BUSINESS;
+				throw new OrathorException(e.Message, e, action);
+			}
+			catch (Exception e)
+			{
+				getInstance().rollbackTransaction();
+				throw new OrathorException(e.Message, e);
+			}
             pedidoLinea.setDeleted();
         }
 

@@ -281,6 +281,15 @@ namespace VelvoRia.Persistence.ImputacionCostos.GestionDeCompras
             delete(queryString);
         }
 
+        /// <summary>
+        /// Removes only the line PELCONT of this company and order number.
+        /// </summary>
+        public void deleteLinea()
+        {
+            delete("delete from pedilin where PEEMP = :PEEMP and PECONT = :PECONT and PELCONT = :PELCONT",
+                new System.Collections.Generic.Dictionary<string, object> { { ":PEEMP", PEEMP }, { ":PECONT", PECONT }, { ":PELCONT", PELCONT } });
+        }
+
 
         /// <summary>
         /// Reads the line with a row lock. "for update nowait" makes the database refuse at once,
