@@ -123,10 +123,8 @@ namespace VelvoRia.Core.Instances
             }
             catch (Exception exc)
             {
-                // The message includes the full connection string.
+                // The message does not include the connection string.
                 string strMsgException = 
-                    "Cadena de conexión: " + userConnection +
-                    "\n" +
                     "Excepción inesperada: " + exc.Message;
                 throw new OrathorException(strMsgException, exc); 
             }
@@ -182,9 +180,9 @@ namespace VelvoRia.Core.Instances
                 dataBaseAccess.commitTransaction();
                 commonAttributes.IsUserHandledTransaction = false;
             }
-            // The count is lowered even at 0, so an unmatched commit leaves it negative. A later
-            // begin then does not open a transaction.
-            commonAttributes.OpenedTransactions--;
+            // The count is not lowered below 0, so an unmatched commit leaves it at 0.
+            if (commonAttributes.OpenedTransactions > 0)
+                commonAttributes.OpenedTransactions--;
         }
 
         /// <summary>
@@ -194,7 +192,7 @@ namespace VelvoRia.Core.Instances
         public void rollbackTransaction()
         {
             // A rollback at any nesting depth discards the whole outer transaction and resets the
-            // count to 0. Commits that follow in outer scopes drive the count below zero.
+            // count to 0. Commits that follow in outer scopes leave the count at 0.
             dataBaseAccess.rollbackTransaction();
             commonAttributes.IsUserHandledTransaction = false;
             commonAttributes.OpenedTransactions = 0;
