@@ -166,6 +166,12 @@ namespace Economic.Api
         private readonly EconomicSession session;
         internal CreditorUtil(EconomicSession session) { this.session = session; }
 
+        public int GetNextAvailableNumber()
+        {
+            session.Connected();
+            return session.creditors.Select(c => int.TryParse(c.Number, out int n) ? n : 0).DefaultIfEmpty(0).Max() + 1;
+        }
+
         public ICreditor CreateFromData(ICreditorData data)
         {
             session.Connected();

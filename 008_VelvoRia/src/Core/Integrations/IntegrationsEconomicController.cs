@@ -54,6 +54,7 @@ namespace VelvoRia.Core.Integrations
                     {
                         throw new Exception("New Debtor not found!");
                     }
+                    clienteTercerosBCtl.CodigoExterno = debtor.Number;
                 }else{
                     // An unknown number leaves the service unchanged.
                     debtor = economic.session.Debtor.FindByNumber(clienteTercerosBCtl.CodigoExterno);
@@ -66,7 +67,7 @@ namespace VelvoRia.Core.Integrations
             }
             catch (Exception)
             {
-
+                throw;
             }
             finally
             {
@@ -167,6 +168,7 @@ namespace VelvoRia.Core.Integrations
                     {
                         throw new Exception("New Creditor not found!");
                     }
+                    proveedorBCtl.CodigoExterno = creditor.Number;
                 }else{
                     creditor = economic.session.Creditor.FindByNumber(proveedorBCtl.CodigoExterno);
                     if (creditor != null)
@@ -179,7 +181,7 @@ namespace VelvoRia.Core.Integrations
             }
             catch (Exception)
             {
-
+                throw;
             }
             finally
             {
@@ -194,8 +196,7 @@ namespace VelvoRia.Core.Integrations
 
         private ICreditorData GetCreateCreditorData(ProveedorBCtl proveedor)
         {
-            Random rand= new Random();
-            int number = rand.Next(45);
+            int number = economic.session.Creditor.GetNextAvailableNumber();
             // New creditors always go into the first group the service returns.
             ICreditorGroup creditorGroup = economic.session.CreditorGroup.GetAll()[0];
             if (creditorGroup == null)
