@@ -1070,6 +1070,8 @@ namespace VelvoRia.Core.PlanificacionObra
             List<PlanningTareas> lArbol = new List<PlanningTareas>();
             List<PlanningTareas> lHijos = new List<PlanningTareas>();
             getInstance().beginTransaction();
+            try
+            {
             PlanningVersiones planning = readPlanningVersionesBase(idObra, idPresupuesto, idVersion);
 
             int diasAntes = 0;
@@ -1116,11 +1118,15 @@ namespace VelvoRia.Core.PlanificacionObra
                 foreach (PlanningTareasDataBase dataBaseDescompuesto in dataBaseDescompuestos)
                 {
                     Descompuesto desc = getInstance().readDescompuesto(idObra, idPresupuesto, planningCapitulo.CapCod, (int)dataBaseDescompuesto.getPARDESCON(), dataBaseDescompuesto.getPARDESCOD());
-                    // Reading the tree also writes. Each work-unit task row gets the budget's
-                    // current units stored through updateUnidades, inside the transaction opened
-                    // above, so the saved plan picks up unit changes every time it is read.
-                    dataBaseDescompuesto.setUNIDADES(desc.Unidades);
-                    dataBaseDescompuesto.updateUnidades();
+                    // Reading the tree also writes. Each work-unit task row still in the budget
+                    // gets the budget's current units stored through updateUnidades, inside the
+                    // transaction opened above, so the saved plan picks up unit changes every
+                    // time it is read.
+                    if (desc != null)
+                    {
+                        dataBaseDescompuesto.setUNIDADES(desc.Unidades);
+                        dataBaseDescompuesto.updateUnidades();
+                    }
 
                     PlanningTareas planningDescomp = objectDataBaseToObject(dataBaseDescompuesto);
 
@@ -1184,9 +1190,15 @@ namespace VelvoRia.Core.PlanificacionObra
 
                     lHijos.Add(planningDescomp);
                 }
-                getInstance().commitTransaction();
                 planningCapitulo.Hijos = lHijos;
                 lArbol.Add(planningCapitulo);
+            }
+            getInstance().commitTransaction();
+            }
+            catch (Exception)
+            {
+                getInstance().rollbackTransaction();
+                throw;
             }
 
             return lArbol;
@@ -2723,6 +2735,7 @@ namespace VelvoRia.Core.PlanificacionObra
                 // a running counter, so keys stay unique.
                 int indiceRelacion = 1;
                 Dictionary<int, BusinessContainer<PlanningTareas>> relaciones = new Dictionary<int, BusinessContainer<PlanningTareas>>();
+                Dictionary<int, PlanningTareasPredecesoras> predecesorasRelacion = new Dictionary<int, PlanningTareasPredecesoras>();
                 BusinessContainer<PlanningTareasPredecesoras> predecesorasActuales = readPlanningTareasPredecesorasByVersion(planning.ObrCod, planning.TPreCod, planning.IdVersion);
 
                 foreach (PlanningTareasPredecesoras predecesora in predecesorasActuales)
@@ -2741,6 +2754,7 @@ namespace VelvoRia.Core.PlanificacionObra
                         relacion.Add(tareaOrigen);
                         relacion.Add(tareaAnterior);
                         relaciones.Add(indiceRelacion, relacion);
+                        predecesorasRelacion.Add(indiceRelacion, predecesora);
                     }
                     indiceRelacion++;
                 }
@@ -2759,8 +2773,10 @@ namespace VelvoRia.Core.PlanificacionObra
                 // After renumbering, each captured pair is found again by type, chapter code, unit
                 // code and contract, not by id. The new predecessor rows use the new ids. Where
                 // two tasks share that key, the first in list order is taken.
-                foreach (BusinessContainer<PlanningTareas> relacion in relaciones.Values)
+                foreach (int claveRelacion in relaciones.Keys)
                 {
+                    BusinessContainer<PlanningTareas> relacion = relaciones[claveRelacion];
+                    PlanningTareasPredecesoras predecesoraOriginal = predecesorasRelacion[claveRelacion];
                     PlanningTareas tareaOrigen = planning.Tareas.Where(x => x.TipoTarea == relacion[0].TipoTarea && x.CapCod == relacion[0].CapCod
                         && x.ParDesCod == relacion[0].ParDesCod && x.ParDesCon == relacion[0].ParDesCon).FirstOrDefault();
                     PlanningTareas tareaAnterior = planning.Tareas.Where(x => x.TipoTarea == relacion[1].TipoTarea && x.CapCod == relacion[1].CapCod
@@ -2772,9 +2788,9 @@ namespace VelvoRia.Core.PlanificacionObra
                     nuevaPredecesora.IdVersion = planning.IdVersion;
                     nuevaPredecesora.IdTarea = tareaOrigen.IdTarea;
                     nuevaPredecesora.IdTareaPredecesora = tareaAnterior.IdTarea;
-                    nuevaPredecesora.Tipo = tareaOrigen.Predecesoras[0].Tipo;
-                    nuevaPredecesora.Postergar = tareaOrigen.Predecesoras[0].Postergar;
-                    nuevaPredecesora.PostergarTipo = tareaOrigen.Predecesoras[0].PostergarTipo;
+                    nuevaPredecesora.Tipo = predecesoraOriginal.Tipo;
+                    nuevaPredecesora.Postergar = predecesoraOriginal.Postergar;
+                    nuevaPredecesora.PostergarTipo = predecesoraOriginal.PostergarTipo;
 
                     planning.TareasPredecesoras.Add(nuevaPredecesora);
                 }
