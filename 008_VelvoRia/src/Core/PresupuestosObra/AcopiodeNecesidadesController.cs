@@ -1265,7 +1265,7 @@ namespace VelvoRia.Core.PresupuestosObra
                         nuevo.PrecioUnitario = Math.Round(descomp.PrecioCostoPartida, iDigitosPrecio);
                         nuevo.AnUnidad = Math.Round(descomp.Unidades, iDigitosConsumo);
                         nuevo.UnidadMedida = descomp.TipoDescompuesto;
-                        acopio.Add(descomp.Codigo, nuevo);
+                        acopio.Add(descomp.CodigoUnidadObra, nuevo);
                     }
                     if (!consideraSubContratados)
                     {
