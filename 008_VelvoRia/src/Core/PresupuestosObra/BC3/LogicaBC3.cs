@@ -2431,7 +2431,8 @@ namespace VelvoRia.Core.PresupuestosObra.BC3
                     registro = DESCRIPCION + this.replaceNumeral(codigoConcepto) + PIPE + descompuesto.DescripcionLarga + PIPE;
                     sr.WriteLine(registro);
                     this.diccC.Add(CONCEPTO + codigoConcepto, string.Empty);
-                    if (descompuesto.Tipo == "1")
+                }
+                if (descompuesto.Tipo == "1")
                     {
                         #region mediciones
                         // Measurements are written only for items of Tipo "1". The key includes
@@ -2441,7 +2442,7 @@ namespace VelvoRia.Core.PresupuestosObra.BC3
                             // The record uses the "parent#\child" form with the position path as
                             // the second field. This is one of the key forms cargarMediciones
                             // looks for.
-                            registro = MEDICION + this.replaceNumeral(codigoPadre) + NUMERAL + SLASH + this.replaceNumeral(codigoConcepto) + PIPE +
+                            string registro = MEDICION + this.replaceNumeral(codigoPadre) + NUMERAL + SLASH + this.replaceNumeral(codigoConcepto) + PIPE +
                                         sPosicion + PIPE + decimal2str(descompuesto.UnidadesUnidadObra, this.iDigsCant) + PIPE;
 
                             BusinessContainer<Unidad> unidades = this.core.readUnidades(descompuesto.Obra, descompuesto.Presupuesto, descompuesto.Capitulo, descompuesto.Contrato, codigoConcepto);
@@ -2457,7 +2458,6 @@ namespace VelvoRia.Core.PresupuestosObra.BC3
                         }
                         #endregion
                     }
-                }
             }
             catch (Exception ex)
             {
