@@ -569,8 +569,8 @@ namespace VelvoRia.Core.PresupuestosObra
                     }
 
                     // Example: a planned cost of 12.50 times a pending consumption of 8 gives 100,
-                    // stored as TotalContratado. Unidades takes the same pending consumption.
-                    confCostoEstimado.TotalContratado = confCostoEstimado.CostoPrevisto * objAcopioNecesidades.ConsumoPend;
+                    // stored as TotalPrevisto. Unidades takes the same pending consumption.
+                    confCostoEstimado.TotalPrevisto = confCostoEstimado.CostoPrevisto * objAcopioNecesidades.ConsumoPend;
                     confCostoEstimado.Unidades = objAcopioNecesidades.ConsumoPend;
                     confCostoEstimado.ObrCod = obrCod;
                     confCostoEstimado.IdVersion = iVersion;
