@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using VelvoRia.Persistence;
 using VelvoRia.Core.Util;
 using VelvoRia.Persistence.Access;
@@ -57,6 +58,11 @@ namespace VelvoRia.Core.PresupuestosObra
             decimal BasuraCapMaq = 0;
             decimal BasuraCapMat = 0;
             decimal BasuraCapSub = 0;
+            decimal TotalAB = 0;
+            decimal TotalAC = 0;
+            decimal TotalAD = 0;
+            decimal TotalAE = 0;
+            HashSet<string> capitulosBasura = new HashSet<string>();
 
             DescompDataBase descompDataBase = new DescompDataBase(dataBaseAccess);
             MedProduDataBase medProduDataBase = new MedProduDataBase(dataBaseAccess);
@@ -105,9 +111,11 @@ namespace VelvoRia.Core.PresupuestosObra
                     BasuraMO = descompDataBase.readCostoRealBasuraMO(ObrCod, descompuesto.Capitulo, Convert.ToDateTime("01/01/0001"), FechaMed);
                     BasuraMaq = descompDataBase.readCostoRealBasuraMAQ(ObrCod, descompuesto.Capitulo, Convert.ToDateTime("01/01/0001"), FechaMed);
                     BasuraMat = descompDataBase.readCostoRealBasuraMAT(ObrCod, descompuesto.Capitulo, Convert.ToDateTime("01/01/0001"), FechaMed);
-                    // These reads take the chapter but not the unit code. Their sum is kept out of
-                    // the unit's CostoReal and only feeds the closing "Sin Descompuesto" row.
-                    TotalBasura += BasuraMO + BasuraMaq + BasuraMat;
+                    // These reads take the chapter but not the unit code, so their sum is added
+                    // once per chapter. It is kept out of the unit's CostoReal and only feeds the
+                    // closing "Sin Descompuesto" row.
+                    if (capitulosBasura.Add(descompuesto.Capitulo))
+                        TotalBasura += BasuraMO + BasuraMaq + BasuraMat;
 
                     // Actual costs run from the earliest date up to FechaMed, so they are
                     // cumulative rather than per period.
@@ -145,14 +153,19 @@ namespace VelvoRia.Core.PresupuestosObra
                     DetalleCostoEstimadoAFinDeObra.Estimado = Estimado;
                     DetalleCostoEstimadoAFinDeObra.CostoAE = DetalleCostoEstimadoAFinDeObra.Estimado + TotalCostoReal;      
 
+                    TotalAB += DetalleCostoEstimadoAFinDeObra.CostoAB;
+                    TotalAC += DetalleCostoEstimadoAFinDeObra.CostoAC;
+                    TotalAD += DetalleCostoEstimadoAFinDeObra.CostoAD;
+                    TotalAE += DetalleCostoEstimadoAFinDeObra.CostoAE;
+
                     BusinessContainerDetalleCostoEstimadoAFinDeObra.Add(DetalleCostoEstimadoAFinDeObra);
                 }
                 instancia.CostoPrevisto = TotalPrevisto;
                 instancia.CostoReal = TotalDetalle;
-                instancia.CostoAB = TotalDetalle;
-                instancia.CostoAC = TotalDetalle;
-                instancia.CostoAD = TotalDetalle;
-                instancia.CostoAE = TotalDetalle;
+                instancia.CostoAB = TotalAB;
+                instancia.CostoAC = TotalAC;
+                instancia.CostoAD = TotalAD;
+                instancia.CostoAE = TotalAE;
                 //calcula basura
                 BasuraCapMO = capituloDataBaseContainer.readCostoRealBasuraMO(ObrCod, Convert.ToDateTime("01/01/0001"), FechaMed);
                 BasuraCapMaq = capituloDataBaseContainer.readCostoRealBasuraMAQ(ObrCod, Convert.ToDateTime("01/01/0001"), FechaMed);
