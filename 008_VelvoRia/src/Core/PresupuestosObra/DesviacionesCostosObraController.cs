@@ -504,7 +504,7 @@ namespace VelvoRia.Core.PresupuestosObra
             dCostoRealMAT = objCapituloDataBaseContainer.readCostoRealBasuraMAT(sCodigoObra, Convert.ToDateTime("01/01/0001"), objDateTimeMedProduccion);
             dCostoRealSUB = objCapituloDataBaseContainer.readCostoRealBasuraSUB(sCodigoObra, Convert.ToDateTime("01/01/0001"), objDateTimeMedProduccion);
 
-            return dTotal + dCostoRealMO + dCostoRealMAQ + dCostoRealMAT;
+            return dTotal + dCostoRealMO + dCostoRealMAQ + dCostoRealMAT + dCostoRealSUB;
         }
         #endregion
         #endregion
