@@ -203,10 +203,18 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
                 {
                     fecHasta1 = getInstance().nextMedProdu(objNodo.Obra, objNodo.Presupuesto, fecFin);
 
+                    // With no measurement after fecFin, the range runs from fecDesde0 to today
+                    // and CalcularCP is cleared, as in the branch without a start date.
+                    if (fecHasta1.Equals(new DateTime(1, 1, 1)))
+                    {
+                        objNodo.FechaDesde = fecDesde0;
+                        objNodo.FechaHasta = DateTime.Today;
+                        objNodo.CalcularCP = false;
+                    }
                     // When the previous and next measurements fall on the same date, the start
                     // goes back to the zero date so the two comparison dates never coincide and
                     // the range is never empty.
-                    if (fecDesde0.Equals(fecHasta1))
+                    else if (fecDesde0.Equals(fecHasta1))
                     {
                         objNodo.FechaDesde = new DateTime(1, 1, 1);
                         objNodo.FechaHasta = fecHasta1;
