@@ -49,7 +49,7 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
                     NodoInformeCPCAUnidadObra nUndo = new NodoInformeCPCAUnidadObra();
                     nUndo.DescCapitulo = "Hoja Final";
 
-                    hojaFinal = p.FinIvaBI;
+                    hojaFinal = (p != null) ? p.FinIvaBI : 0;
 
                     p = getInstance().readObraPres(ob.Codigo);
                     nObra.Presupuesto = p.TPreCod;
@@ -61,16 +61,16 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
 
                     NodoInformeCPCAObra nPC = InformeProdObra(nObra.FechaHasta, ob);
                     Presupuesto pvta = getInstance().readObraPresCertificacion(ob.Codigo);
-                    certifHF = getInstance().getTotalMedicionesCertificacion(ob.Codigo, pvta.TPreCod, nObra.FechaDesde, nObra.FechaHasta);
+                    certifHF = (pvta != null) ? getInstance().getTotalMedicionesCertificacion(ob.Codigo, pvta.TPreCod, nObra.FechaDesde, nObra.FechaHasta) : 0;
 
                     // The gap between actual certification and the certification valued by
                     // measurements is booked on an extra "Hoja Final" unit, so the work total
                     // matches the real certified amount.
                     differenceCertifHF = certifHF - nPC.ImpTotalCerti;
 
-                    // relacionCertifHF is declared outside the loop and is only reassigned when
-                    // the measured certification is non-zero. Otherwise the value left from the
-                    // previous work carries over.
+                    // relacionCertifHF is reset to 0 for each work and is only reassigned when
+                    // the measured certification is non-zero.
+                    relacionCertifHF = new decimal(0);
                     if (nPC.ImpTotalCerti != 0)
                         relacionCertifHF = Math.Round((certifHF / nPC.ImpTotalCerti), 6);
 
@@ -1058,13 +1058,13 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
 
             // A from date of DateTime(1,1,1) means "from the origin": the period then runs from
             // the origin to the next production measurement after fechaTo. If there is none, the
-            // period becomes fechaTo..today and CalcularCP is set to false.
+            // period becomes origin..today and CalcularCP is set to false.
             if (fechaFrom.Equals(new DateTime(1, 1, 1)))
             {
                 dtSig = getInstance().nextMedProdu(objNodo.Obra, objNodo.Presupuesto, fechaTo);
                 if (dtSig.Equals(new DateTime(1, 1, 1)))
                 {
-                    objNodo.FechaDesde = fechaTo;
+                    objNodo.FechaDesde = fechaFrom;
                     objNodo.FechaHasta = DateTime.Today;
                     objNodo.CalcularCP = false;
                 }
