@@ -701,10 +701,10 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
                 }
             }
 
-            // Only a LineaIVA between 1 and the highest live line number updates the VAT figures.
-            // Otherwise the header keeps its previous base and total.
+            // Only a LineaIVA between 1 and the highest live line number, whose total was computed,
+            // updates the VAT figures. Otherwise the header keeps its previous base and total.
             int iIvaLinea = Convert.ToInt32(objMedCerti.LineaIVA);
-            if (iIvaLinea >= 1 && iIvaLinea <= this.getMaximoNumLinea(objContainer))
+            if (iIvaLinea >= 1 && iIvaLinea <= this.getMaximoNumLinea(objContainer) && diccTotales.ContainsKey(iIvaLinea))
             {
                 objMedCerti.ImporteIVABase = diccTotales[iIvaLinea];
                 // The VAT total is not rounded to iPresicion. For example, a base of 1000.00 at 21
