@@ -346,19 +346,23 @@ namespace VelvoRia.WinForms.Comunes.Ficheros.Monedas
             try
             {
                 // Pending grid changes are written only here, so closing the form is the save
-                // point. A failure is shown in a non-modal FormException, and the close still goes
-                // ahead, so those edits are lost.
+                // point. A save that leaves rows with errors cancels the close, so those edits are
+                // kept.
                 objUltraGridManager.SaveToDataBase();
+                if (objUltraGridManager.HasDataError)
+                    e.Cancel = true;
             }
             catch (Exception ex)
             {
+                e.Cancel = true;
                 FormException f = new FormException(ex);
-                f.Show();
+                f.ShowDialog();
             }
             finally
             {
-                // The core is disposed on every close path, after the save that still needs it.
-                getCore().Dispose();
+                // The core is disposed when the close goes ahead, after the save that still needs it.
+                if (!e.Cancel)
+                    getCore().Dispose();
             }
         }
 
