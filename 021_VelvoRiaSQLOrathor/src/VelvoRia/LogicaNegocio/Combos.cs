@@ -1147,15 +1147,16 @@ namespace VelvoRia.LogicaNegocio
 
 		#region CargarComboElementos
 		/// <summary>
-		/// SelectedIndex is set to 0 before any items are added, so the editor must already contain
-		/// at least one item, or the call fails. The rows use TipoSubc both as the value and as the
-		/// shown text, and are appended to the existing items.
+		/// SelectedIndex is set to 0 before any items are added, only when the editor already holds
+		/// an item. The rows use TipoSubc both as the value and as the shown text, and are appended
+		/// to the existing items.
 		/// </summary>
 		public static void CargarComboElementos ( ZalvovexComboEditor objZalvovexComboEditor, string sCodigoObra, string sCodigoCapitulo, BBDD objBBDD )
 		{
 			try
 			{
-				objZalvovexComboEditor.SelectedIndex = 0;
+				if ( objZalvovexComboEditor.Items.Count > 0 )
+					objZalvovexComboEditor.SelectedIndex = 0;
 
 				DataTable objDataTableElementos = G12ProSu.dsTiposElementos ( sCodigoObra, sCodigoCapitulo, objBBDD );
 				foreach ( DataRow objDataRow in objDataTableElementos.Rows )
