@@ -269,6 +269,24 @@ namespace ORATHOR.Tests
 
         }
 
+        // The direct debits editor modifies a direct debit (its description changed, accepted) and keeps the letter
+        // and promissory note models stored with it.
+        [Fact]
+        public void LasDomiciliacionesSeModificanSinPerderSusModelos()
+        {
+            ComoAlArrancar();
+            Sesion.Ejecutar("DELETE FROM DOMICILI WHERE DOMCOD = 'Z5'",
+                "INSERT INTO DOMICILI (DOMCOD, DOMDEN, DOMMODPBCO, DOMMODCPCO, DOMMODCTCO) VALUES ('Z5', 'Domiciliacion con modelos', 7, 5, 6)");
+            using (ICore core = CoreFactory.createCore())
+            using (var edicion = new VelvoRia.WinForms.Comunes.Ficheros.Domiciliaciones.DomiciliacionEditForm(core.readDomiciliacion("Z5")))
+            {
+                ((Control)Campo(edicion, "objZalvovexTextEditorDen")).Text = "Domiciliacion modificada";
+                Pulsar(edicion, "okButton_Click");
+            }
+            Assert.Equal("Domiciliacion modificada 7 5 6", Sesion.Valor("SELECT TRIM(DOMDEN) || ' ' || DOMMODPBCO || ' ' || DOMMODCPCO || ' ' || DOMMODCTCO FROM DOMICILI WHERE DOMCOD = 'Z5'"));
+            Sesion.Ejecutar("DELETE FROM DOMICILI WHERE DOMCOD = 'Z5'");
+        }
+
         // The delegations screen shows a company's delegations (its code typed and left), adds one, modifies and
         // deletes it, and refuses one without a description.
         [Fact]
