@@ -799,6 +799,34 @@ namespace ORATHOR.Tests
             }
         }
 
+        // A user's CRM users screen: a line naming the user itself, left unconfirmed and answered Yes to saving when the
+        // screen closes, is refused as the confirm button refuses it: not saved, and the screen stays open (No closes it).
+        [Fact]
+        public void ElUsuarioNoSeGuardaComoSuPropioUsuarioCRMAlCerrarLaPantalla()
+        {
+            ComoAlArrancar();
+            string[] asLimpiar = { "DELETE FROM USERSG5 WHERE USERCOD = 'ZPRUCRM' OR USERCOD1 = 'ZPRUCRM'", "DELETE FROM USERSG WHERE USERCOD = 'ZPRUCRM'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO USERSG (USERCOD, USERNOM, USERPWD, USERESTADO, USERIDIOMA) VALUES ('ZPRUCRM', 'Usuario de CRM', 'clave', 'A', 'ESP')");
+            using (var crm = new ORATHOR.ModuloSeguridad.Ficheros.Usuarios.FormSegCRM("ZPRUCRM"))
+            {
+                crm.Show();
+                var objGrid = Sesion.Control<UltraGrid>(crm, "objZalvovexWinGridSegCRM");
+                Pulsar(crm, "objZalvovexButtonInsertar_Click");
+                objGrid.Rows[objGrid.Rows.Count - 1].Cells["USERCOD1"].Value = "ZPRUCRM";
+                Sesion.Respondiendo(crm.Close, Si);
+                bool bAbierta = crm.Visible;
+                Sesion.Respondiendo(crm.Close, f =>
+                {
+                    Button objNo = Sesion.Todos(f).OfType<Button>().FirstOrDefault(b => b.Text == "No");
+                    if (objNo != null) objNo.PerformClick(); else f.Close();
+                });
+                Assert.True(bAbierta);
+            }
+            Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM USERSG5 WHERE USERCOD = 'ZPRUCRM'").ToString());
+            Sesion.Ejecutar(asLimpiar);
+        }
+
         // A user is added through the users screen (none without a name) and given two of the group screen's roles through
         // its Roles screen; one is taken away again. The group screen deletes a role no user has and refuses one a user
         // has, and the users screen refuses to delete a user who has roles.
