@@ -49,7 +49,13 @@ namespace Orathor.Reports.Interfaz
 
         private int getIndicePrimeraLineaVisible(RichTextBox rtb)
         {
-            return SendMessage(rtb.Handle.ToInt32(), (int)EditMessagesBx.GetFirstVisibleLine, 0, 0);
+            // The control gives the first visible display line; the text line that contains it
+            // is returned.
+            int displayLine = SendMessage(rtb.Handle.ToInt32(), (int)EditMessagesBx.GetFirstVisibleLine, 0, 0);
+            int charIndex = SendMessage(rtb.Handle.ToInt32(), (int)EditMessagesBx.LineIndex, displayLine, 0);
+            if (charIndex < 0)
+                return 0;
+            return rtb.Text.Substring(0, Math.Min(charIndex, rtb.Text.Length)).Split('\n').Length - 1;
         }
 
         private int getIndiceUltimaLineaVisible(RichTextBox rtb)
@@ -66,7 +72,11 @@ namespace Orathor.Reports.Interfaz
 
         private int getCharDesdeLineaIndice(RichTextBox rtb, int lineIndex)
         {
-            return SendMessage(rtb.Handle.ToInt32(), (int)EditMessagesBx.LineIndex, lineIndex, 0);
+            string[] lines = rtb.Lines;
+            int start = 0;
+            for (int k = 0; k < lineIndex && k < lines.Length; k++)
+                start += lines[k].Length + 1;
+            return start;
         }
 
         private void ColorLineNumber(RichTextBox rtb, int LineIndex, int lStart)
