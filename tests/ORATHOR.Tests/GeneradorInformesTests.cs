@@ -103,6 +103,35 @@ namespace ORATHOR.Tests
             Assert.Single(bd.GetListaConexiones().Select("Nombre = 'ORATHOR de pruebas'"));
         }
 
+        // A connection saved with the Oracle Data Provider shows that provider when it is opened again, and is saved with it.
+        [Fact]
+        public void ConexionOracleEditadaConservaSuProveedor()
+        {
+            BDInterna bd = Preparar();
+            Conexiones(bd, (conexiones, combo) =>
+            {
+                Elegir(combo, 0);
+                Sesion.Control<ZalvovexTextEditor>(conexiones, "objZalvovexTextEditorNombreConexion").Text = "ODP de pruebas";
+                ZalvovexComboEditor proveedor = Sesion.Control<ZalvovexComboEditor>(conexiones, "objZalvovexComboProveedorOracle");
+                proveedor.SelectedItem = proveedor.Items.Cast<Infragistics.Win.ValueListItem>().Single(i => i.DataValue.Equals(Zalvovex.TiposDatos.GEnumerados.TipoBD.Oracle));
+                Sesion.Control<ZalvovexTextEditor>(conexiones, "objZalvovexTextEditorUsuarioOracle").Text = "orathor";
+                Sesion.Control<ZalvovexTextEditor>(conexiones, "objZalvovexTextEditorPasswordOracle").Text = "orathor";
+                Sesion.Control<ZalvovexTextEditor>(conexiones, "objZalvovexTextEditorServicioOracle").Text = "ORATHOR";
+                Sesion.Llamar(conexiones, "F2");
+            });
+            int iCodigo = bd.GetCodConexion("ODP de pruebas");
+            Assert.Equal("Oracle", Convert.ToString(bd.GetInfoConexion(iCodigo)["TipoBD"]));
+
+            Conexiones(bd, (conexiones, combo) =>
+            {
+                Elegir(combo, iCodigo);
+                Assert.Equal(Zalvovex.TiposDatos.GEnumerados.TipoBD.Oracle, Sesion.Control<ZalvovexComboEditor>(conexiones, "objZalvovexComboProveedorOracle").SelectedItem.DataValue);
+                Sesion.Control<ZalvovexTextEditor>(conexiones, "objZalvovexTextEditorServicioOracle").Text = "ORATHOR2";
+                Sesion.Llamar(conexiones, "F2");
+            });
+            Assert.Equal("ORATHOR2", Convert.ToString(bd.GetInfoConexion(iCodigo)["NombreServicioOracle"]));
+        }
+
         // The tree of reports: a folder is added under the Orathor root, renamed, and removed.
         [Fact]
         public void ArbolDeInformesAñadeRenombraYEliminaCarpetas()
