@@ -132,6 +132,23 @@ namespace ORATHOR.Tests
             Assert.Equal("ORATHOR2", Convert.ToString(bd.GetInfoConexion(iCodigo)["NombreServicioOracle"]));
         }
 
+        // The name dialog (paste or clone a report) closed with Enter gives the name and the filter box, as F2 does.
+        [Fact]
+        public void NombreConfirmadoConIntroDaNombreYFiltros()
+        {
+            Sesion.Abrir();
+            System.Collections.ArrayList args = new System.Collections.ArrayList();
+            FormSolicitarNombre nombre = new FormSolicitarNombre("Clonar Informe", "Introduzca el nombre", ref args);
+            nombre.Show();
+            Application.DoEvents();
+            ZalvovexTextEditor caja = Sesion.Control<ZalvovexTextEditor>(nombre, "objZalvovexTextEditor");
+            caja.Text = "Copia de pruebas";
+            Sesion.Control<CheckBox>(nombre, "filtroCheckBox").Checked = true;
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(caja, new object[] { new KeyEventArgs(Keys.Enter) });
+            Assert.Equal(new object[] { "Copia de pruebas", true }, args.ToArray());
+        }
+
         // The tree of reports: a folder is added under the Orathor root, renamed, and removed.
         [Fact]
         public void ArbolDeInformesAñadeRenombraYEliminaCarpetas()
