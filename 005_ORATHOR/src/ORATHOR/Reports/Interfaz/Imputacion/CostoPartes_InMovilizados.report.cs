@@ -228,6 +228,7 @@ namespace Orathor.Reports.Interfaz.Imputacion
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.ClientSize = new System.Drawing.Size(1016, 705);
             this.Name = "CostoPartesInMovilizados";
+            this.Load += new System.EventHandler(this.HistoricoIngresosAlquileresReport_Load);
             this.filtersGroupBox.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.errorProviderFiltros)).EndInit();
