@@ -1002,7 +1002,7 @@ namespace Orathor.Reports.Interfaz
                 if (!connectionCheckBox.Checked)
                 {
                     // With the box unchecked and nothing selected, SelectedItem is null. The
-                    // exception is shown by the general catch and the form still closes.
+                    // exception is shown by the general catch and the form stays open.
                     codConex = System.Convert.ToInt32(objZalvovexComboEditorConexiones.SelectedItem.DataValue);
                 }
                 int codPlantilla = System.Convert.ToInt32(objZalvovexComboEditorPlantillas.SelectedItem.DataValue);
@@ -1065,8 +1065,14 @@ namespace Orathor.Reports.Interfaz
 
             }
 
-            // Close is reached after success, after a failed build and after any caught exception.
-            // Only the empty-query path keeps the form open.
+            // Reached after success, after a failed build and after any caught exception. The
+            // form stays open when the report was not built, so the user can correct the query
+            // and retry.
+            if (!bInformeConstruido)
+            {
+                return false;
+            }
+
             this.Close();
 
             return true;
