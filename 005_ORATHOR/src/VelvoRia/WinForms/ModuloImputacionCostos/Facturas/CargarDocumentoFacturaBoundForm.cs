@@ -263,6 +263,7 @@ namespace VelvoRia.WinForms.ModuloImputacionCostos.Facturas
                         // leaves the assigned image depending on a closed stream for GDI+.
                         MemoryStream stream1 = new MemoryStream(result);
                         stream1.Read(result, 0, result.Length);
+                        stream1.Position = 0;
                         System.Drawing.Image img = System.Drawing.Image.FromStream(stream1);
                         if (pantalla == PANTALLA_FACTURA)
                         {
@@ -320,7 +321,7 @@ namespace VelvoRia.WinForms.ModuloImputacionCostos.Facturas
                 int indiceregistro = e.Cell.Row.Index;
                 foreach (UltraGridRow row in objZalvovexWinGridDocumentos.Rows)
                 {
-                    if (row.Index != indiceregistro)
+                    if (row.Index != indiceregistro && row.Cells["IdTipoArchivo"].Text == e.Cell.Row.Cells["IdTipoArchivo"].Text)
                     {
                         row.Cells["PorDefecto"].Value = false;
                     }
@@ -576,10 +577,9 @@ namespace VelvoRia.WinForms.ModuloImputacionCostos.Facturas
 
         private void objUltraGridManager_ObjectAlreadyBlocked(ObjectAlreadyBlockedEventArgs e)
         {
-            // The blocked object is always cast to ArchivoFacturas, even when the dialog is
-            // working on delivery note files.
-            ArchivoFacturas el_archivo = (ArchivoFacturas)e.AlreadyBlockedObject;
-            ZalvovexMessageBox.Show("Otro usuario está editando el registro correspondiente a este archivo : " + el_archivo.Descripcion, "Información:", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Informacion);
+            // The blocked object is cast to the file type of the document this dialog works on.
+            string descripcion = (pantalla == PANTALLA_FACTURA) ? ((ArchivoFacturas)e.AlreadyBlockedObject).Descripcion : ((ArchivoFacturasAlbaranes)e.AlreadyBlockedObject).Descripcion;
+            ZalvovexMessageBox.Show("Otro usuario está editando el registro correspondiente a este archivo : " + descripcion, "Información:", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Informacion);
         }
 
         #region Métodos para los eventos de los componentes
