@@ -153,6 +153,9 @@ namespace Zalvovex.BasesDatos
 			// exceptions from Update are not caught and reach the caller as they are.
 			try
 			{			
+				// Si hay transaciión la añadimos
+				if (objOracleTransaction != null) objOracleDataAdapter.SelectCommand.Transaction = objOracleTransaction;
+
 				// Retornamoe el número de filas afectadas
 				return objOracleDataAdapter.Update(objDataTable);
 			}
@@ -174,6 +177,9 @@ namespace Zalvovex.BasesDatos
 			// changed across every table of the DataSet.
 			try
 			{			
+				// Si hay transaciión la añadimos
+				if (objOracleTransaction != null) objOracleDataAdapter.SelectCommand.Transaction = objOracleTransaction;
+
 				// Retornamoe el número de filas afectadas
 				return objOracleDataAdapter.Update(objDataSet);
 			}
@@ -189,8 +195,9 @@ namespace Zalvovex.BasesDatos
 		/// </summary>
 		internal void refreshConnection(System.Data.OracleClient.OracleConnection oracleConnection, System.Data.OracleClient.OracleTransaction oracleTransaction)
 		{
-			// Replaces only the stored transaction; the adapter keeps the connection it was built
-			// with. A null value leaves later loads without setting a transaction on the command.
+			// Replaces the connection and the stored transaction. A null transaction leaves later
+			// loads without setting a transaction on the command.
+			objOracleDataAdapter.SelectCommand.Connection = oracleConnection;
 			objOracleTransaction = oracleTransaction;
 		}
 		
