@@ -157,6 +157,9 @@ namespace Zalvovex.BasesDatos
 			// some other way.
 			try
 			{			
+				// Si hay transaciión la añadimos
+				if (objOleDbTransaction != null) objOleDbDataAdapter.SelectCommand.Transaction = objOleDbTransaction;
+
 				// Retornamoe el número de filas afectadas
 				return objOleDbDataAdapter.Update(objDataTable);
 			}
@@ -179,6 +182,9 @@ namespace Zalvovex.BasesDatos
 			// all tables in the DataSet that have changes.
 			try
 			{			
+				// Si hay transaciión la añadimos
+				if (objOleDbTransaction != null) objOleDbDataAdapter.SelectCommand.Transaction = objOleDbTransaction;
+
 				// Retornamoe el número de filas afectadas
 				return objOleDbDataAdapter.Update(objDataSet);
 			}
@@ -194,9 +200,9 @@ namespace Zalvovex.BasesDatos
 		/// </summary>
 		internal void refreshConnection(System.Data.OleDb.OleDbConnection oleDbConnection, System.Data.OleDb.OleDbTransaction oleDbTransaction)
 		{
-			// Only the transaction is kept; the adapter stays on the connection it was built with.
-			// A null value is stored as is, and the loads then simply do not set a transaction on
-			// the command.
+			// Both the connection and the transaction are replaced. A null transaction is stored as
+			// is, and the loads then simply do not set a transaction on the command.
+			objOleDbDataAdapter.SelectCommand.Connection = oleDbConnection;
 			objOleDbTransaction = oleDbTransaction;
 		}
 		
