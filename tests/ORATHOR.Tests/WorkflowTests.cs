@@ -133,6 +133,31 @@ namespace ORATHOR.Tests
             Assert.Equal(0, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM WFTAREASASIGNADAS WHERE WFT_WCODE = 'WFPRU'")));
         }
 
+        // A role removed in Asignar tareas stays removed when the user then passes through the workflow box without
+        // changing its code: leaving the box does not read the workflow again, and F2 stores the removal.
+        [Fact]
+        public void PasarPorLaCajaDelWorkflowConservaLosRolesQuitados()
+        {
+            WorkflowDePruebas();
+            using (FormAsignarTareas asignar = new FormAsignarTareas("WFPRU"))
+            {
+                asignar.Show();
+                Application.DoEvents();
+                UltraGrid actividades = Sesion.Control<UltraGrid>(asignar, "activitiesWinGrid");
+                UltraGrid roles = Sesion.Control<UltraGrid>(asignar, "rolesWinGrid");
+                actividades.ActiveRow = actividades.Rows[1];
+                roles.ActiveRow = roles.Rows.Single();
+                Sesion.Llamar(asignar, "F4");
+                Control caja = Sesion.Control<Control>(asignar, "workflowTextEditor");
+                caja.Focus();
+                Application.DoEvents();
+                actividades.Focus();
+                Application.DoEvents();
+                Sesion.Llamar(asignar, "F2");
+            }
+            Assert.Null(Sesion.Valor("SELECT WCR_IDROL FROM WORKFLOWCUSTOMACTROL WHERE WCR_CODIGOWF = 'WFPRU' AND WCR_CUSTOMACTNOM = 'Revision'"));
+        }
+
         // Tareas administrativas (menu 1500019): a task without code is refused and stores nothing; with its code it is
         // stored and listed; Refrescar drops a line inserted and left selected, and the task's text is then modified; it
         // is deleted (its question answered Yes), the last line, leaving the list one shorter; a task added then is stored.
