@@ -220,9 +220,11 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
 
             if (this.tipoDoc.Equals("Imagen"))
             {
-                // PorDefecto keeps the Date, alignment and ValueList settings left by
-                // FechaVencimiento, since they are not set again.
+                // PorDefecto keeps the ValueList setting left by FechaVencimiento, since it is
+                // not set again.
                 visibleColumnInfo.ColumnName = "PorDefecto";
+                visibleColumnInfo.Date = false;
+                visibleColumnInfo.ColHAlignment = ColHAlignment.Left;
                 visibleColumnInfo.ColumnCaption = "Por\nDefecto";
                 visibleColumnInfo.MinWidth = 60;
                 visibleColumnInfo.Width = 80;
@@ -266,7 +268,8 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
                         byte[] ba = fila.Archivo;
                         System.IO.MemoryStream ms = new System.IO.MemoryStream(ba);                        
                         ms.Read(ba, 0, ba.Length);
-                        Image i = Image.FromStream(ms);
+                        ms.Position = 0;
+                        Image i = new Bitmap(Image.FromStream(ms));
                         fila.Imagen = i;
                         ms.Close();
                     }
