@@ -1088,10 +1088,18 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
                 else
                 {
                     dtSig = getInstance().nextMedProdu(objNodo.Obra, objNodo.Presupuesto, fechaTo);
+                    // No production measurement follows fechaTo, so the period runs from dtAnt to
+                    // today and CalcularCP is set to false.
+                    if (dtSig.Equals(new DateTime(1, 1, 1)))
+                    {
+                        objNodo.FechaDesde = dtAnt;
+                        objNodo.FechaHasta = DateTime.Today;
+                        objNodo.CalcularCP = false;
+                    }
                     // When the previous and next production measurements fall on the same date,
                     // the period is widened back to the origin (1/1/1), so it is never
                     // zero-length.
-                    if (dtAnt.Equals(dtSig))
+                    else if (dtAnt.Equals(dtSig))
                     {
                         objNodo.FechaDesde = new DateTime(1, 1, 1);
                         objNodo.FechaHasta = dtSig;
