@@ -921,10 +921,18 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.AnalisisCostos
                     else
                     {
                         fechaAux = this.getCore().nextMedProdu(objNodo.Obra, TPreCod, fechaFin);
+                        // When no date follows fechaFin, the range runs from fechaAux2 to today
+                        // and CalcularCP is cleared.
+                        if (fechaAux.Equals(new DateTime(1, 1, 1)))
+                        {
+                            objNodo.FechaDesde = fechaAux2;
+                            objNodo.FechaHasta = DateTime.Today;
+                            objNodo.CalcularCP = false;
+                        }
                         // When both lookups return the same date, the range is widened to start at
                         // 1/1/1. For example, if both return day D, the range becomes 1/1/1 to D
                         // instead of D to D.
-                        if (fechaAux2.Equals(fechaAux))
+                        else if (fechaAux2.Equals(fechaAux))
                         {
                             objNodo.FechaDesde = new DateTime(1, 1, 1);
                             objNodo.FechaHasta = fechaAux;
