@@ -485,14 +485,14 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra
 				objNodo.Presupuesto = sCPrecod;
 
 				// No start date: the period ends at the measurement that nextMedProdu returns for
-				// fechaTo. If there is none, the period runs from fechaTo to today.
+				// fechaTo. If there is none, the period runs from the origin to today.
 				if (fechaFrom.Equals(new DateTime(1, 1, 1)))
 				{
 					fechaAux = getCore().nextMedProdu(objNodo.Obra, sCPrecod, fechaTo);
 
 					if (fechaAux.Equals(new DateTime(1, 1, 1)))
 					{
-						objNodo.FechaDesde = fechaTo;
+						objNodo.FechaDesde = fechaFrom;
 						objNodo.FechaHasta = DateTime.Today;
 						objNodo.CalcularCP = false;
 					}
