@@ -518,9 +518,16 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra
 					else
 					{
 						fechaAux1 = getCore().nextMedProdu(objNodo.Obra, sCPrecod, fechaTo);
+						// With no measurement after fechaTo, the period runs from fechaAux to today.
+						if (fechaAux1.Equals(new DateTime(1, 1, 1)))
+						{
+							objNodo.FechaDesde = fechaAux;
+							objNodo.FechaHasta = DateTime.Today;
+							objNodo.CalcularCP = false;
+						}
 						// When both look-ups return the same measurement, the start is opened to
 						// 1/1/1 so the range is not empty.
-						if (fechaAux.Equals(fechaAux1))
+						else if (fechaAux.Equals(fechaAux1))
 						{
 							objNodo.FechaDesde = new DateTime(1, 1, 1);
 							objNodo.FechaHasta = fechaAux1;
