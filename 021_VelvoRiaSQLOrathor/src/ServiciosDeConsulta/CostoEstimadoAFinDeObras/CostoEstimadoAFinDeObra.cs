@@ -183,12 +183,13 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.CostoEstimadoAFinDeObras
                 drFilaTablaSuma["CostoAC"] = 0.0;
                 drFilaTablaSuma["CostoAD"] = 0.0;
                 drFilaTablaSuma["CostoAE"] = 0.0;
-                // Unassigned costs for the project are gathered across all chapters and only
+                // Unassigned costs for the project are gathered once per chapter and only
                 // written to the "Sin Descompuesto" row; the equipment total stays zero.
                 decimal decCostoRealBasuraMOObra = 0;
                 decimal decCostoRealBasuraMAQObra = 0;
                 decimal decCostoRealBasuraMATObra = 0;
                 decimal decCostoRealBasuraEQUIPOSObra = 0;
+                System.Collections.Generic.HashSet<string> objCapitulosBasura = new System.Collections.Generic.HashSet<string>();
 
                 string sCodigoObra = objDataRowObras["ObrCod"].ToString();
                 DataTable objDataTableDescomp = Descomp.DescompCapitulo(sCodigoObra, objBBDD);
@@ -237,9 +238,12 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.CostoEstimadoAFinDeObras
                     // The start date 01/01/0001 means the cost window covers everything up to the
                     // last measurement; the parse depends on the current culture accepting that
                     // day/month order.
-                    decCostoRealBasuraMOObra += Descomp.CostoRealBasuraMO(objDataRowObras["ObrCod"].ToString(), objDataRowDescomp["CapCod"].ToString(), Convert.ToDateTime("01/01/0001"), dtFechaFinal, objBBDD);
-                    decCostoRealBasuraMAQObra += Descomp.CostoRealBasuraMAQ(objDataRowObras["ObrCod"].ToString(), objDataRowDescomp["CapCod"].ToString(), Convert.ToDateTime("01/01/0001"), dtFechaFinal, objBBDD);
-                    decCostoRealBasuraMATObra += Descomp.CostoRealBasuraMAT(objDataRowObras["ObrCod"].ToString(), objDataRowDescomp["CapCod"].ToString(), Convert.ToDateTime("01/01/0001"), dtFechaFinal, objBBDD);
+                    if (objCapitulosBasura.Add(objDataRowDescomp["CapCod"].ToString()))
+                    {
+                        decCostoRealBasuraMOObra += Descomp.CostoRealBasuraMO(objDataRowObras["ObrCod"].ToString(), objDataRowDescomp["CapCod"].ToString(), Convert.ToDateTime("01/01/0001"), dtFechaFinal, objBBDD);
+                        decCostoRealBasuraMAQObra += Descomp.CostoRealBasuraMAQ(objDataRowObras["ObrCod"].ToString(), objDataRowDescomp["CapCod"].ToString(), Convert.ToDateTime("01/01/0001"), dtFechaFinal, objBBDD);
+                        decCostoRealBasuraMATObra += Descomp.CostoRealBasuraMAT(objDataRowObras["ObrCod"].ToString(), objDataRowDescomp["CapCod"].ToString(), Convert.ToDateTime("01/01/0001"), dtFechaFinal, objBBDD);
+                    }
 
                     decimal CostoRealBasuraMO = Descomp.CostoRealMO(objDataRowObras["ObrCod"].ToString(), objDataRowDescomp["CapCod"].ToString(), objDataRowDescomp["ParDesCod"].ToString(), Convert.ToDateTime("01/01/0001"), dtFechaFinal, objBBDD);
                     decimal CostoRealBasuraMAQ = Descomp.CostoRealMAQ(objDataRowObras["ObrCod"].ToString(), objDataRowDescomp["CapCod"].ToString(), objDataRowDescomp["ParDesCod"].ToString(), Convert.ToDateTime("01/01/0001"), dtFechaFinal, objBBDD);
