@@ -295,6 +295,64 @@ namespace ORATHOR.Tests
             });
         }
 
+        // The budgets screen with budget ZP of work ZPO1 entered at its chapter: the calculator of breakdown D1's daily
+        // output (10) opens the unit outputs without an error; a new output of 5 typed and Refrescar pressed scales the
+        // labour's quantity (2 x 10 / 5 = 4) and keeps the material's (3), and Aceptar gives D1 the output of 5.
+        [Fact]
+        public void LosRendimientosUnitariosEscalanLaManoDeObra()
+        {
+            Sesion.Abrir();
+            PresupuestoDePruebas();
+            Sesion.Ejecutar("UPDATE PARDESCO SET PARDESPD = 10 WHERE OBRCOD = 'ZPO1' AND PARDESCOD = 'D1'");
+            var lstAvisos = new System.Collections.Generic.List<string>();
+            decimal[] adCantidades = null;
+            // The first row of the grid double-clicked as a user does.
+            Action<DataGridView> entrar = objGrid => typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(objGrid, new object[] { new DataGridViewCellEventArgs(objGrid.Columns["Descripcion"].Index, 0) });
+            // The button of a cell pressed: the grid raises ClickCellButton (the stand-in raises it for a column's button style
+            // only, and this screen gives the style to the breakdown's cells).
+            Action<Infragistics.Win.UltraWinGrid.UltraGridCell> pulsarBoton = objCelda => ((Delegate)typeof(Infragistics.Win.UltraWinGrid.UltraGridBase)
+                .GetField("ClickCellButton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(objCelda.Row.Band.Grid))
+                .DynamicInvoke(objCelda.Row.Band.Grid, new Infragistics.Win.UltraWinGrid.CellEventArgs(objCelda));
+            Sesion.Respondiendo(() =>
+            {
+                using (Form presupuesto = new VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos.FormPresupuesto())
+                {
+                    presupuesto.Show();
+                    Application.DoEvents();
+                    Sesion.Llamar(presupuesto, "abrirPresupuesto");
+                    var objGrid = Sesion.Control<WelriTor.ZalvovexWinGrid>(presupuesto, "objZalvovexWinGrid");
+                    entrar(objGrid);
+                    Assert.Equal("Excavacion", Convert.ToString(objGrid.Rows.Single().Cells["Descripcion"].Value).Trim());
+                    pulsarBoton(objGrid.Rows.Single().Cells["ProdDiaria"]);
+                    Assert.Empty(lstAvisos);
+                    Assert.Equal(new[] { 4m, 3m }, adCantidades);
+                    Assert.Equal(5m, Convert.ToDecimal(objGrid.Rows.Single().Cells["ProdDiaria"].Value));
+                }
+            }, f =>
+            {
+                if (f is VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos.FormSearchPresupuesto)
+                {
+                    Sesion.Control<WelriTor.ZalvovexTextEditor>(f, "objZalvovexTextEditor_codigoObra").Text = "ZPO1";
+                    Evento(f, "objZalvovexTextEditor_codigoObra_AfterExitEditMode");
+                    Sesion.Control<WelriTor.ZalvovexTextEditor>(f, "objZalvovexTextEditor_codigoPres").Text = "ZP";
+                    Evento(f, "objZalvovexTextEditor_codigoPres_AfterExitEditMode");
+                    Sesion.Control<WelriTor.ZalvovexButton>(f, "objZalvovexButton_Aceptar").PerformClick();
+                }
+                else if (f is VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos.FormRendimientosUnitarios)
+                {
+                    if (adCantidades != null || Application.OpenForms.OfType<Zalvovex.WinForms.Util.FormException>().Any()) return; // the error first
+                    Sesion.Control<WelriTor.ZalvovexNumericEditor>(f, "obZalvovexNumericEditor_pdEstimada").Text = "5";
+                    try { Sesion.Control<WelriTor.ZalvovexButton>(f, "objZalvovexButtonRefrescar").PerformClick(); }
+                    catch (Exception ex) { lstAvisos.Add(ex.GetBaseException().Message); }
+                    adCantidades = Sesion.Control<WelriTor.ZalvovexWinGrid>(f, "objZalvovexWinGrid").Rows
+                        .OrderBy(r => Convert.ToString(r.Cells["Codigo"].Value)).Select(r => Convert.ToDecimal(r.Cells["ProdDiaria"].Value)).ToArray();
+                    Sesion.Control<WelriTor.ZalvovexButton>(f, "objZalvovexButtonConfirmar").PerformClick();
+                }
+                else { lstAvisos.Add(Aviso(f)); f.Close(); }
+            });
+        }
+
         // The budget explorer (menu 1200187) opens on its first level in both grids: the price databases, the master one
         // first, and the budgets, the open ones; a row dragged from the upper grid and dropped on the lower one is added there.
         [Fact]
