@@ -170,16 +170,16 @@ namespace VelvoRia.WinForms.Terceros
                 errorProviderCuentas.SetError(objLabel_Posicion, "Debe completar los datos solicitados");
                 datosValidados = false;
             }
-            // The province check runs only when a province is set on the customer (CodProvincia
-            // not 0). It then needs a withholding-province record for the pair of the withholding
-            // code in the text box and the province region code. If the province cannot be read,
+            // The province check runs only when a province is typed in its box. It then needs a
+            // withholding-province record for the pair of the withholding code in the text box and
+            // the province region code. If the province or the withholding code cannot be read,
             // that also counts as a failure.
-            if (objCliente.CodProvincia != 0)
+            if (!objZalvovexTextEditor_ProvinciaRetencion.Text.Trim().Equals(""))
             {
                 Core.Comunes.RetencionProvincia provincia = null;
                 Core.Comunes.Retencion retencion = getCore().readRetencion(objZalvovexTextEditor_CodigoRetencion.Text);
-                // Convert.ToInt64 reads the editor value. A null value converts to 0.
-                Core.Comunes.Provincia retencionProvincia = getCore().readProvincia(Convert.ToInt64(objZalvovexTextEditor_ProvinciaRetencion.Value));
+                // The box shows the province's REGIACOD, so the province is read by that text.
+                Core.Comunes.Provincia retencionProvincia = getCore().readProvincia(objZalvovexTextEditor_ProvinciaRetencion.Text);
 
                 if (retencionProvincia != null && retencion != null)
                 {
