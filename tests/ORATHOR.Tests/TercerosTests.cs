@@ -112,6 +112,43 @@ namespace ORATHOR.Tests
             }
         }
 
+        // With no customer or supplier yet (as in a new company), the customers' and suppliers' screens open from the
+        // launcher, empty and ready for the first one. The tables are emptied inside a transaction that is rolled back.
+        [Fact]
+        public void LosClientesYProveedoresSeAbrenSinNingunoAun()
+        {
+            Sesion.Abrir();
+            // The screens' own connection (a login in another test may have given them a new one).
+            Zalvovex.BasesDatos.BBDD objBBDD = ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal();
+            objBBDD.beginTransaction();
+            try
+            {
+                // Rows other tests leave (supplier contracts, ...) still point at them: their keys aren't checked meanwhile.
+                foreach (string s in new[] { "SET FOREIGN_KEY_CHECKS = 0", "DELETE FROM TECLI", "DELETE FROM REPRO" }) objBBDD.ExecuteNonQuery(s);
+                foreach (string sOpcion in new[] { OpcionesDelMenu.ModuloTerceros.Terceros.Clientes, OpcionesDelMenu.ModuloTerceros.Terceros.Proveedores })
+                {
+                    ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal().Show();
+                    Sesion.Respondiendo(() => ORATHOR.MenuPrincipal.LanzadorEjecutables.EjecutarModTerTerceros(sOpcion), f => f.Close());
+                    Form pantalla = sOpcion == OpcionesDelMenu.ModuloTerceros.Terceros.Clientes ? (Form)ORATHOR.Comunicacion.ModuloTerceros.Terceros.GetFormClientesTerceros()
+                        : ORATHOR.Comunicacion.ModuloTerceros.Terceros.GetFormProveedores();
+                    try
+                    {
+                        Assert.True(pantalla.Visible, sOpcion);
+                        Assert.Equal("", Sesion.Control<Control>(pantalla, "objZalvovexTextEditor_Codigo").Text);
+                    }
+                    finally
+                    {
+                        Cerrar(pantalla);
+                    }
+                }
+            }
+            finally
+            {
+                objBBDD.rollbackTransaction();
+                objBBDD.ExecuteNonQuery("SET FOREIGN_KEY_CHECKS = 1");
+            }
+        }
+
         // Fills a new third party on a customers/suppliers screen opened from the menu and confirms it (F2); gives the dialogs' texts.
         private static string Alta(string sEtiqueta, params string[] asCampos)
         {
