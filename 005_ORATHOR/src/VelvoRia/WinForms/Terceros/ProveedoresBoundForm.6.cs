@@ -668,8 +668,9 @@ namespace VelvoRia.WinForms.Terceros
                         byte[] buffer = objArchivo.Archivo;
                         MemoryStream stream = new MemoryStream(buffer);
                         stream.Read(buffer, 0, buffer.Length);
+                        stream.Position = 0;
                         Image imagen = Image.FromStream(stream);
-                        objZalvovexUltraPictureBoxImagenPreliminar.Image = Image.FromStream(stream);
+                        objZalvovexUltraPictureBoxImagenPreliminar.Image = imagen;
                         stream.Close();
                     }
                     catch (Exception ex)
