@@ -212,21 +212,21 @@ namespace ORATHOR.ModuloTerceros.Terceros
                 ComprobarNif(objZalvovexTextEditorDni.Text);
             }
 
-            // Convert.ToInt64 throws FormatException on empty or non-numeric text. The postal
-            // code, the retention province and the representative postal code fields must hold
-            // digits before this runs, or none of the following descriptions get filled.
-            objZalvovexTextEditor_Poblacion.Text = SqlOrathor.Tablas.CPostale.Poblacion(System.Convert.ToInt64(objZalvovexTextEditor_CodigoPostal.Text), BBDDOrathor.GetConexionPrincipal());
+            // The postal code, the retention province and the representative postal code fields
+            // may be empty, which clears their descriptions; otherwise they must hold digits,
+            // because Convert.ToInt64 throws FormatException on non-numeric text.
+            objZalvovexTextEditor_Poblacion.Text = objZalvovexTextEditor_CodigoPostal.Text.Trim().Length == 0 ? string.Empty : SqlOrathor.Tablas.CPostale.Poblacion(System.Convert.ToInt64(objZalvovexTextEditor_CodigoPostal.Text), BBDDOrathor.GetConexionPrincipal());
             objZalvovexTextEditor_DescripcionIva.Text = SqlOrathor.Tablas.Ivas.Descripcion(objZalvovexTextEditor_TipoIva.Text, BBDDOrathor.GetConexionPrincipal());
-            objZalvovexTextEditor_DescripcionProvincia.Text = SqlOrathor.Tablas.Provinci.Nombre(System.Convert.ToInt64(objZalvovexNumericEditor_ProvinciaRetencion.Text),BBDDOrathor.GetConexionPrincipal());
+            objZalvovexTextEditor_DescripcionProvincia.Text = objZalvovexNumericEditor_ProvinciaRetencion.Text.Trim().Length == 0 ? string.Empty : SqlOrathor.Tablas.Provinci.Nombre(System.Convert.ToInt64(objZalvovexNumericEditor_ProvinciaRetencion.Text),BBDDOrathor.GetConexionPrincipal());
             objZalvovexTextEditorDescripcionPago.Text = SqlOrathor.Tablas.FPago.Descripcion(System.Convert.ToString(objZalvovexTextEditor_FormaPago.Text), BBDDOrathor.GetConexionPrincipal());
             objZalvovexTextEditor_DescripcionZona.Text = SqlOrathor.Tablas.Zonas.Denominacion(System.Convert.ToString(objZalvovexTextEditor_CodigoZona.Text), BBDDOrathor.GetConexionPrincipal());
             objZalvovexTextEditor_DescripcionMoneda.Text = SqlOrathor.Tablas.GMonedas.Denominacion(System.Convert.ToString(objZalvovexTextEditor_CodigoMoneda.Text), BBDDOrathor.GetConexionPrincipal());
             objZalvovexTextEditor_DescripcionRetencion.Text = SqlOrathor.Tablas.Retencio.Descripcion(System.Convert.ToString(objZalvovexTextEditor_CodigoRetencion.Text), BBDDOrathor.GetConexionPrincipal());
-            objZalvovexTextEditor_PoblacionApoderado.Text = SqlOrathor.Tablas.CPostale.Poblacion(System.Convert.ToInt64(objZalvovexTextEditor_PostalApoderado.Text), BBDDOrathor.GetConexionPrincipal());
+            objZalvovexTextEditor_PoblacionApoderado.Text = objZalvovexTextEditor_PostalApoderado.Text.Trim().Length == 0 ? string.Empty : SqlOrathor.Tablas.CPostale.Poblacion(System.Convert.ToInt64(objZalvovexTextEditor_PostalApoderado.Text), BBDDOrathor.GetConexionPrincipal());
             // The postal code is trimmed here but not in the population lookup above, so
             // surrounding spaces make that earlier lookup throw first.
-            objZalvovexTextEditorCodigoPostal.Text = SqlOrathor.Tablas.CPostale.CodigoPostal(System.Convert.ToInt64(objZalvovexTextEditor_CodigoPostal.Text.Trim()), BBDDOrathor.GetConexionPrincipal());
-            objZalvovexTextEditorPostalApoderado.Text = VelvoRia.SQLOrathor.Tablas.CPostale.CodigoPostal(System.Convert.ToInt64(objZalvovexTextEditor_PostalApoderado.Text.Trim()), BBDDOrathor.GetConexionPrincipal());
+            objZalvovexTextEditorCodigoPostal.Text = objZalvovexTextEditor_CodigoPostal.Text.Trim().Length == 0 ? string.Empty : SqlOrathor.Tablas.CPostale.CodigoPostal(System.Convert.ToInt64(objZalvovexTextEditor_CodigoPostal.Text.Trim()), BBDDOrathor.GetConexionPrincipal());
+            objZalvovexTextEditorPostalApoderado.Text = objZalvovexTextEditor_PostalApoderado.Text.Trim().Length == 0 ? string.Empty : VelvoRia.SQLOrathor.Tablas.CPostale.CodigoPostal(System.Convert.ToInt64(objZalvovexTextEditor_PostalApoderado.Text.Trim()), BBDDOrathor.GetConexionPrincipal());
         }
 
         /// <summary>
