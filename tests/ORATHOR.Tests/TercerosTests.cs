@@ -183,5 +183,24 @@ namespace ORATHOR.Tests
                 "objZalvovexTextEditorCodigoPostal", "ZPRU1", "objZalvovexTextEditor_TipoIva", "Z2");
             Assert.True("ORTPRU acreedor" == Convert.ToString(Sesion.Valor("SELECT PRREMPR FROM REPRO WHERE PRRDNI = 'B99000001'")), sDialogos);
         }
+
+        // A customer (0300005) given a withholding code and a withholding province (typed as the province's
+        // abbreviation, as the screen shows it) is saved with that province.
+        [Fact]
+        public void UnClienteSeGuardaConSuProvinciaDeRetencion()
+        {
+            Sesion.Abrir();
+            Sesion.Ejecutar("DELETE FROM TECLI WHERE CLTDNI = '11111111H'", "DELETE FROM CPOSTALE WHERE CPOSCOD = 9900101", "DELETE FROM IVAS WHERE IVASCOD = 'Z2'",
+                "DELETE FROM RETENCI2 WHERE RETECOD = 'Z8'", "DELETE FROM RETENCIO WHERE RETECOD = 'Z8'", "DELETE FROM PROVINCI WHERE REGICOD = 9908",
+                "INSERT INTO IVAS (IVASCOD, IVASDES, IVASPOR, IVASREC) VALUES ('Z2', 'Iva de terceros', 21, 0)",
+                "INSERT INTO CPOSTALE (CPOSCOD, CPOSPOB, CPOSACOD) VALUES (9900101, 'ORTPRU poblacion', 'ZPRU1')",
+                "INSERT INTO PROVINCI (REGICOD, REGIACOD, REGIDEN) VALUES (9908, 'ZPR8', 'Provincia de retencion')",
+                "INSERT INTO RETENCIO (RETECOD, RETEDES) VALUES ('Z8', 'Retencion de terceros')",
+                "INSERT INTO RETENCI2 (RETECOD, RETEPROV, RETEPOR) VALUES ('Z8', 9908, 15)");
+            string sDialogos = Alta("0300005", "objZalvovexTextEditor_Dni", "11111111H", "objZalvovexTextEditor_Nombre", "ORTPRU cliente retenido",
+                "objZalvovexTextEditor_CodigoPostal", "ZPRU1", "objZalvovexTextEditor_TipoIva", "Z2",
+                "objZalvovexTextEditor_CodigoRetencion", "Z8", "objZalvovexTextEditor_ProvinciaRetencion", "ZPR8");
+            Assert.True("9908" == Convert.ToString(Sesion.Valor("SELECT CLTRETEPRO FROM TECLI WHERE CLTDNI = '11111111H'")), sDialogos);
+        }
     }
 }
