@@ -85,9 +85,9 @@ namespace VelvoRia.WinForms.Terceros
 
                 if (codigoPostal != null)
                 {
-                    // A postal code id is looked up only when none is set yet. An id already
-                    // chosen is kept even if the text no longer matches it.
-                    if (this.objZalvovexNumericEditor_CodigoPostal.Value == null)
+                    // A postal code id is looked up only when none is set yet or it is 0. An id
+                    // already chosen is kept even if the text no longer matches it.
+                    if (this.objZalvovexNumericEditor_CodigoPostal.Value == null || Convert.ToInt64(this.objZalvovexNumericEditor_CodigoPostal.Value) == 0)
                     {
                         int contadorCP = this.getCore().getCodigoPostalCount(codpos);
 
