@@ -110,6 +110,55 @@ namespace ORATHOR.Tests
             }
         }
 
+        // A manual sales invoice (menu 0600107, new with F2) typed with a number below its series' counter is saved
+        // and leaves the counter where it was (10), so the series' next proposed number is not one already issued.
+        [Fact]
+        public void LaFacturaManualConNumeroBajoNoRebajaElContadorDeLaSerie()
+        {
+            Sesion.Abrir();
+            Sesion.Ejecutar("DELETE FROM IMFRA11 WHERE EMIBCOD = 'B2F'", "DELETE FROM IMFRA1 WHERE EMIBCOD = 'B2F'", "DELETE FROM IMFRA WHERE EMIBCOD = 'B2F'",
+                "DELETE FROM EMIBCFLI WHERE EMIBCOD = 'B2F'",
+                "DELETE FROM EMPRESAS WHERE EMIBCOD = 'B2F'", "DELETE FROM GMONEDAS WHERE MONCOD = 'ZFE'", "DELETE FROM FPAGO WHERE FPCOD = 'ZF'", "DELETE FROM IVAS WHERE IVASCOD = 'Z1'",
+                "INSERT INTO GMONEDAS (MONCOD, MONDES, MONNRODEC, MONCAM) VALUES ('ZFE', 'Euro de pruebas', 2, 1)",
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN, EMMONCOD) VALUES ('B2F', 'Empresa de facturas', 'ZFE')",
+                "INSERT INTO EMIBCFLI (EMIBCOD, EMIBSERL, EMIBCONL) VALUES ('B2F', 'ZP', 10)",
+                "INSERT INTO FPAGO (FPCOD, FPDES, FPNVTOS, FPDPVTO, FPDEVTO) VALUES ('ZF', 'Contado facturas', 1, 0, 0)",
+                "INSERT INTO IVAS (IVASCOD, IVASDES, IVASPOR, IVASREC) VALUES ('Z1', 'Iva de facturas', 21, 0)");
+            Form facturas = TercerosTests.Abrir("0600107", Loader.MODULO_FACTURACION);
+            string sDialogos;
+            try
+            {
+                bool bRellenada = false;
+                sDialogos = Sesion.Respondiendo(() => Sesion.Llamar(facturas, "F2"), f =>
+                {
+                    if (!(f is ORATHOR.ModuloFacturacion.Facturacion.FacturaManualBoundForm)) { f.Close(); return; }
+                    if (bRellenada) return;
+                    bRellenada = true;
+                    f.BeginInvoke(new Action(() => // out of the timer's tick, which the invoice's dialogs need
+                    {
+                        foreach (var objCampo in new[] { new[] { "objZalvovexTextEditorCodigoEmpresa", "B2F" }, new[] { "objZalvovexTextEditorCodigoSerie", "ZP" },
+                            new[] { "objZalvovexTextEditorNumeroFactura", "7" }, new[] { "objZalvovexTextEditorFPago", "ZF" }, new[] { "objZalvovexTextEditorMoneda", "ZFE" } })
+                            Sesion.Control<Control>(f, objCampo[0]).Text = objCampo[1];
+                        Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(f, "objZalvovexDateTimeEditorFecha").Value = new DateTime(2099, 3, 15);
+                        var objLinea = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "objZalvovexWinGridDetalle").Rows[0];
+                        objLinea.Cells["ImpBIMOrigen"].Value = 120m;
+                        objLinea.Cells["Concepto"].Value = "ORTPRU linea";
+                        objLinea.Cells["TipoIva"].Value = "Z1";
+                        Sesion.Control<WelriTor.ZalvovexMaskedEdit>(f, "objZalvovexMaskedEditTotal").Text = 145.2m.ToString("00,000,000.00"); // as typed in the current culture
+                        Sesion.Llamar(f, "F2");
+                        f.Close();
+                    }));
+                });
+                Assert.True(1 == Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM IMFRA WHERE EMIBCOD = 'B2F' AND SERFIM = 'ZP' AND NROFIM = 7")), sDialogos);
+                Assert.Equal(10, Convert.ToInt32(Sesion.Valor("SELECT EMIBCONL FROM EMIBCFLI WHERE EMIBCOD = 'B2F' AND EMIBSERL = 'ZP'")));
+            }
+            finally
+            {
+                TercerosTests.Cerrar(facturas);
+                Sesion.Ejecutar("DELETE FROM EMIBCFLI WHERE EMIBCOD = 'B2F'");
+            }
+        }
+
         // Voiding a reprinted invoice from the renumbering screen (menu 0600111) records, in the cancellation history, the
         // emission point of its withholding voucher (002), not the invoice series.
         [Fact]
