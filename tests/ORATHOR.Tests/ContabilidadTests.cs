@@ -346,6 +346,35 @@ namespace ORATHOR.Tests
             }
         }
 
+        // A report configuration that has a special account is deleted (as F11 of menu 0400251 does) together with it.
+        [Fact]
+        public void UnInformeConCuentasEspecialesSeBorraConEllas()
+        {
+            BBDD objBBDD = Sesion();
+            string[] asLimpiar = { "DELETE FROM NET04INFORMESCUENTASESPECIALES WHERE IDINFORME = 99251", "DELETE FROM NET04INFORMESESTRUCTURA WHERE IDINFORME = 99251",
+                "DELETE FROM NET04INFORMES WHERE IDINFORME = 99251" };
+            foreach (string sSentencia in asLimpiar) objBBDD.ExecuteNonQuery(sSentencia);
+            objBBDD.ExecuteNonQuery("INSERT INTO NET04INFORMES (IDINFORME, TIPOINFORME, DESCRIPCION, MAESTROCUENTAS, COLUMNAS) VALUES (99251, 'BS', 'Balance de pruebas', '01', 1)");
+            objBBDD.ExecuteNonQuery("INSERT INTO NET04INFORMESESTRUCTURA (IDINFORME, IDNODO, IDNODOPADRE, TIPONODO, ORDEN, CODIGO, DESCRIPCION, NEGRITA, CURSIVA, SUBRAYADO, TAMAÑOLETRA, SALTOLINEAS, SALTOPAGINA, TOTAL) " +
+                "VALUES (99251, 1, 0, 'NIV', 0, '10', 'Balance de pruebas', 'N', 'N', 'N', 9, 0, 'N', 'S')");
+            objBBDD.ExecuteNonQuery("INSERT INTO NET04INFORMESESTRUCTURA (IDINFORME, IDNODO, IDNODOPADRE, TIPONODO, ORDEN, CODIGO, DESCRIPCION, NEGRITA, CURSIVA, SUBRAYADO, TAMAÑOLETRA, SALTOLINEAS, SALTOPAGINA, TOTAL) " +
+                "VALUES (99251, 2, 1, 'DET', 1, ' ', 'Tesorería', 'N', 'N', 'N', 8, 0, 'N', 'N')");
+            objBBDD.ExecuteNonQuery("INSERT INTO NET04INFORMESCUENTASESPECIALES (IDINFORME, CUENTACONTABLE, IDNODODEUDOR, IDNODOACREEDOR) VALUES (99251, '5720099', 2, 2)");
+            try
+            {
+                using (ICore core = CoreFactory.createCore())
+                {
+                    core.deleteConfigInforme(99251);
+                    Assert.False(core.existsConfigInforme(99251));
+                    Assert.Empty(core.readCuentasEspecialesInforme(99251L));
+                }
+            }
+            finally
+            {
+                foreach (string sSentencia in asLimpiar) objBBDD.ExecuteNonQuery(sSentencia);
+            }
+        }
+
         // Answers a question with its button, and closes the screen's other dialogs.
         private static void Contestar(Form f, string sBoton)
         {
