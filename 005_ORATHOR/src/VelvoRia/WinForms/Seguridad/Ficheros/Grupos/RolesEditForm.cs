@@ -129,9 +129,9 @@ namespace VelvoRia.WinForms.Seguridad.Ficheros.Grupos
         }
 
         /// <summary>
-        /// A new role whose code already exists is only reported, not written. Any exception is
-        /// shown in FormException and keeps the form open, because the DialogResult and Close lines
-        /// are skipped.
+        /// A new role whose code already exists is only reported, not written. An empty code, that
+        /// duplicate or any exception (shown in FormException) keeps the form open, because the
+        /// DialogResult and Close lines are skipped.
         /// </summary>
         protected override bool F2()
         {
@@ -145,6 +145,7 @@ namespace VelvoRia.WinForms.Seguridad.Ficheros.Grupos
                         if (coreFactory.existsRolOrathor(rol.Codigo))
                         {
                             ZalvovexMessageBox.Show(this, "El Rol <" + rol.Codigo + "> ya exite, vuelva a crear uno nuevo", "Información", Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.OK, Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Information);
+                            return true;
                         }
                         else
                         {
@@ -165,9 +166,9 @@ namespace VelvoRia.WinForms.Seguridad.Ficheros.Grupos
                         }
                     }
 
+                    DialogResult = DialogResult.OK;
+                    Close();
                 }
-                DialogResult = DialogResult.OK;
-                Close();
             }
             catch (OrathorException ex)
             {
@@ -627,7 +628,8 @@ namespace VelvoRia.WinForms.Seguridad.Ficheros.Grupos
 
         /// <summary>
         /// Runs only while DialogResult is Cancel, which is the state when closing without a
-        /// successful save. Yes saves through F2. No reverts the role. Cancel keeps the form open.
+        /// successful save. Yes saves through F2 and keeps the form open if that save fails. No
+        /// reverts the role. Cancel keeps the form open.
         /// </summary>
         private void RolesEditForm_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -652,6 +654,10 @@ namespace VelvoRia.WinForms.Seguridad.Ficheros.Grupos
                             case DialogResult.Yes:
                                 {
                                     this.F2();
+                                    if (this.DialogResult != DialogResult.OK)
+                                    {
+                                        e.Cancel = true;
+                                    }
                                     break;
                                 }
                             case DialogResult.Cancel:
