@@ -814,7 +814,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedore
 
         /// <summary>
         /// Needs an obra code. After a chapter is picked, the element list is reloaded for that
-        /// obra and chapter and its first entry is selected, so element and chapter stay
+        /// obra and chapter and its first entry, if any, is selected, so element and chapter stay
         /// consistent.
         /// </summary>
         private void objZalvovexButtonBusquedaCapitulos_Click(object sender, EventArgs e)
@@ -832,7 +832,10 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedore
                         objErrorProviderCodigoElemento.SetError(objZalvovexComboEditorElementos, "");
                         objZalvovexComboEditorElementos.Items.Clear();
                         VelvoRia.LogicaNegocio.Combos.CargarComboElementos(objZalvovexComboEditorElementos, objZalvovexTextEditorCodigoObra.Text.Trim(), objZalvovexTextEditorCodigoCapitulo.Text.Trim(), Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                        objZalvovexComboEditorElementos.SelectedIndex = 0;
+                        if (objZalvovexComboEditorElementos.Items.Count > 0)
+                        {
+                            objZalvovexComboEditorElementos.SelectedIndex = 0;
+                        }
                     }
                 }
                 else
@@ -911,7 +914,10 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedore
                     objErrorProviderCodigoElemento.SetError(objZalvovexComboEditorElementos, "");
                     objZalvovexComboEditorElementos.Items.Clear();
                     VelvoRia.LogicaNegocio.Combos.CargarComboElementos(objZalvovexComboEditorElementos, objZalvovexTextEditorCodigoObra.Text.Trim(), objZalvovexTextEditorCodigoCapitulo.Text.Trim(), Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                    objZalvovexComboEditorElementos.SelectedIndex = 0;
+                    if (objZalvovexComboEditorElementos.Items.Count > 0)
+                    {
+                        objZalvovexComboEditorElementos.SelectedIndex = 0;
+                    }
                 }
                 else
                 {
