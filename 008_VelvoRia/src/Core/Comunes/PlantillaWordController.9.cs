@@ -107,6 +107,8 @@ namespace VelvoRia.Core.Comunes
 
                         foreach (NodoMedicionCertificacion nodo0 in mediciones0)
                         {
+                            int clonMediciones1Previas = clonMediciones1.Count;
+                            lineasPlantilla1.Clear();
                             // Each level below splits into two cases. A chapter descends one level
                             // further, while a unit work prints its measurement lines into that
                             // level's table.
@@ -118,6 +120,8 @@ namespace VelvoRia.Core.Comunes
                                 {
                                     foreach (NodoMedicionCertificacion nodo1 in mediciones1)
                                     {
+                                        int clonMediciones2Previas = clonMediciones2.Count;
+                                        lineasPlantilla2.Clear();
                                         if (nodo1.ElementoPresupuesto.TipoNodo != TipoNodoPres.Unidad_de_obra_de_medicion &&
                                             nodo1.ElementoPresupuesto.TipoNodo != TipoNodoPres.Unidad_de_obra_de_medicion_fija)
                                         {
@@ -136,6 +140,8 @@ namespace VelvoRia.Core.Comunes
                                                         {
                                                             foreach (NodoMedicionCertificacion nodo3 in mediciones3)
                                                             {
+                                                                int unidadesOPrevias = unidadesO.Count;
+                                                                lineasPlantilla4.Clear();
                                                                 if (nodo3.ElementoPresupuesto.TipoNodo != TipoNodoPres.Unidad_de_obra_de_medicion &&
                                                                     nodo3.ElementoPresupuesto.TipoNodo != TipoNodoPres.Unidad_de_obra_de_medicion_fija)
                                                                 {
@@ -212,9 +218,9 @@ namespace VelvoRia.Core.Comunes
                                                                     }
                                                                 }
                                                                 // unidadesO and the clonMediciones containers are
-                                                                // never cleared while the walk runs. Once either one
-                                                                // holds an entry, every later nodo3 is also listed.
-                                                                if (unidadesO.Count > 0 || lineasPlantilla4.Count > 0)
+                                                                // never cleared while the walk runs, so each node
+                                                                // compares them with their size before it.
+                                                                if (unidadesO.Count > unidadesOPrevias || lineasPlantilla4.Count > 0)
                                                                 {
                                                                     clonMediciones3.Add(nodo3);
                                                                 }
@@ -314,9 +320,9 @@ namespace VelvoRia.Core.Comunes
                                             }
                                         }
                                         // A nodo1 chapter is kept as a chapter with content when
-                                        // deeper chapters were already collected. A nodo1 unit is
+                                        // deeper chapters were collected under it. A nodo1 unit is
                                         // kept when it produced lines.
-                                        if (clonMediciones2.Count > 0 || lineasPlantilla2.Count > 0)
+                                        if (clonMediciones2.Count > clonMediciones2Previas || lineasPlantilla2.Count > 0)
                                         {
                                             clonMediciones1.Add(nodo1);
                                         }
@@ -365,7 +371,7 @@ namespace VelvoRia.Core.Comunes
                             }
                             // A nodo0 node goes into the level-1 chapter and unit tables only if
                             // something under it, or its own lines, was collected.
-                            if (clonMediciones1.Count > 0 || lineasPlantilla1.Count > 0)
+                            if (clonMediciones1.Count > clonMediciones1Previas || lineasPlantilla1.Count > 0)
                             {
                                 clonMediciones.Add(nodo0);
                             }
