@@ -497,7 +497,8 @@ namespace VelvoRia.Core.Comunes
                 // separately by the template's own code.
                 PlantillaWord plantilla = readPlantillaWord(codPlantilla);
 
-                plantilla.Documento = getPlantillaWordDocumento(plantilla.Codigo);
+                if (plantilla != null)
+                    plantilla.Documento = getPlantillaWordDocumento(plantilla.Codigo);
 
                 if (plantilla != null && plantilla.Documento != null)
                 {
