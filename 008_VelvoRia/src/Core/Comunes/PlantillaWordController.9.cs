@@ -36,7 +36,8 @@ namespace VelvoRia.Core.Comunes
             try
             {
                 plnt = readPlantillaWord(iCodPlantilla);
-                plnt.Documento = getPlantillaWordDocumento(plnt.Codigo);
+                if (plnt != null)
+                    plnt.Documento = getPlantillaWordDocumento(plnt.Codigo);
                 if (plnt != null && plnt.Documento != null)
                 {
                     dt = getDataTableEncabezadoOrathor(sCodigoObra, sCodTipoPres);
