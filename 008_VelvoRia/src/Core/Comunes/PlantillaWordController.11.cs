@@ -25,7 +25,8 @@ namespace VelvoRia.Core.Comunes {
         public PlantillaWordReportDTO PlantillaFacturaDeCertificacion(string sCodigoObra, string sCodTipoPres, int iCodPlantilla, int iCodCertif, DateTime fecha, ConvertFileFormat format, ActionOnReturnReport action, string fileName) {
             try {
                 PlantillaWord objPlantilla = readPlantillaWord(iCodPlantilla);
-                objPlantilla.Documento = getPlantillaWordDocumento(objPlantilla.Codigo);
+                if (objPlantilla != null)
+                    objPlantilla.Documento = getPlantillaWordDocumento(objPlantilla.Codigo);
                 if (objPlantilla != null && objPlantilla.Documento != null) {
                     CultureInfo culturaDestino = CultureInfo.CurrentCulture;
                     MedicionCertificacion objMedicionCertificacion = getInstance().createMedicionCertificacion();
@@ -513,7 +514,8 @@ namespace VelvoRia.Core.Comunes {
 
                 PlantillaWord objPlantilla = new PlantillaWord();
                 objPlantilla = readPlantillaWord(codPlantilla);
-                objPlantilla.Documento = getPlantillaWordDocumento(objPlantilla.Codigo);
+                if (objPlantilla != null)
+                    objPlantilla.Documento = getPlantillaWordDocumento(objPlantilla.Codigo);
                 if (objPlantilla != null && objPlantilla.Documento != null) {
                     objDocument = new Document(new MemoryStream(objPlantilla.Documento));
                 }
@@ -548,7 +550,8 @@ namespace VelvoRia.Core.Comunes {
                 CultureInfo culturaDestino = CultureInfo.CurrentCulture;
                 objPlantilla = readPlantillaWord(codPlantilla);
                 // The template bytes are read once and reused for every invoice in the batch.
-                objPlantilla.Documento = getPlantillaWordDocumento(objPlantilla.Codigo);
+                if (objPlantilla != null)
+                    objPlantilla.Documento = getPlantillaWordDocumento(objPlantilla.Codigo);
 
                 FacturaDeVenta objFactura = new FacturaDeVenta();
                 setLicense();
