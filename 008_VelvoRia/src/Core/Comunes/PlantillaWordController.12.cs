@@ -442,7 +442,8 @@ namespace VelvoRia.Core.Comunes {
                 Aspose.Words.Document doc = null;
                 PlantillaWord plantillaWord = new PlantillaWord();
                 plantillaWord = readPlantillaWord(codPlantilla);
-                plantillaWord.Documento = getPlantillaWordDocumento(plantillaWord.Codigo);
+                if (plantillaWord != null)
+                    plantillaWord.Documento = getPlantillaWordDocumento(plantillaWord.Codigo);
                 if (plantillaWord != null && plantillaWord.Documento != null) {
                     doc = new Aspose.Words.Document(new System.IO.MemoryStream(plantillaWord.Documento));
                 }
@@ -484,7 +485,8 @@ namespace VelvoRia.Core.Comunes {
                 // from the same bytes. Merging changes a document in place, so a copy cannot be
                 // reused.
                 plantillaWord = readPlantillaWord(codPlantilla);
-                plantillaWord.Documento = getPlantillaWordDocumento(plantillaWord.Codigo);
+                if (plantillaWord != null)
+                    plantillaWord.Documento = getPlantillaWordDocumento(plantillaWord.Codigo);
 
                 setLicense();
                 foreach (VelvoRia.Core.ImputacionCostos.GestionDeCompras.Pedido objPedido in bcPedido) {
