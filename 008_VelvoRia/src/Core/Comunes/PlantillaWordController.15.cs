@@ -84,7 +84,8 @@ namespace VelvoRia.Core.Comunes
             //Leemos de base de datos la plantilla
             PlantillaWord objPlantilla = this.readPlantillaWord(iCodPlantilla);
             //Leemos su documento
-            objPlantilla.Documento = this.getPlantillaWordDocumento(objPlantilla.Codigo);
+            if (objPlantilla != null)
+                objPlantilla.Documento = this.getPlantillaWordDocumento(objPlantilla.Codigo);
             //Si tenemos plantilla y esta tiene documento, la extraemos en un directorio temporal 
             if (objPlantilla != null && objPlantilla.Documento != null)
             {
@@ -120,7 +121,8 @@ namespace VelvoRia.Core.Comunes
             //Leemos de base de datos la plantilla
             PlantillaWord objPlantilla = this.readPlantillaWord(iCodPlantilla);
             //Leemos su documento
-            objPlantilla.Documento = this.getPlantillaWordDocumento(objPlantilla.Codigo);
+            if (objPlantilla != null)
+                objPlantilla.Documento = this.getPlantillaWordDocumento(objPlantilla.Codigo);
 
             //Si tenemos plantilla y esta tiene documento, retornamos el stream
             if (objPlantilla != null && objPlantilla.Documento != null)
