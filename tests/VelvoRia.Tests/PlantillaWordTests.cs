@@ -61,5 +61,46 @@ namespace VelvoRia.Tests
 				objBBDD.CerrarConexion();
 			}
 		}
+
+		// The same order asked for as PDF: the file written is a PDF, and the report handed back holds the same bytes.
+		[Fact]
+		public void UnPedidoDeCompraEnPdfSeGuardaYSeDevuelveEnPdf()
+		{
+			string sBase = AppDomain.CurrentDomain.BaseDirectory;
+			Conexion.OnExternalApplicationStart(Path.Combine(sBase, "Conexiones", "ORATHOR"));
+			Configuration.OnExternalApplicationStart(Path.Combine(sBase, "Config"));
+			BBDD objBBDD = new BBDD(Conexion.CadenaConexion, TipoBD.OracleMS);
+			objBBDD.AbrirConexion();
+			bool bCrear = objBBDD.ExecuteInt64("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'netplantillasword'") == 0;
+			if (bCrear)
+			{
+				NetPlantillasWord.Construir(objBBDD);
+				NetPlantillasWord.Construir1(objBBDD);
+			}
+			long lCodigo = 0;
+			try
+			{
+				lCodigo = NetPlantillasWord.InsertaNuevaPlantilla(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PedidosManuales, "Pedidos de Compra con Precios (estilo 01)", "PedCompraConPrecios_01.rtf", objBBDD);
+				objBBDD.InsertarFichero("NetPlantillasWord", "Documento", File.ReadAllBytes(Path.Combine(sBase, "PlantillasRTF", "PedCompraConPrecios_01.rtf")),
+					new ArrayList { "Codigo" }, new ArrayList { lCodigo });
+
+				Pedido objPedido = new Pedido { CodEmpresa = "01", NroPedido = 4712, FechaPedido = new DateTime(2024, 5, 6), FechaEntrega = new DateTime(2024, 5, 20), Nombre = "Ferralla Norte" };
+				string sSalida = Path.Combine(Path.GetTempPath(), "PedidoDeCompra.pdf");
+				PlantillaWordReportDTO objInforme;
+				using (ICore core = CoreFactory.createCore())
+					objInforme = core.PlantillaPedidoDeCompra(ConvertFileFormat.Pdf, ActionOnReturnReport.SaveFile, (int)lCodigo, sSalida, new BusinessContainer<Pedido> { objPedido });
+
+				byte[] aFichero = File.ReadAllBytes(sSalida);
+				Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(aFichero, 0, 4));
+				Assert.Contains("4712", System.Text.Encoding.GetEncoding(1252).GetString(aFichero));
+				Assert.Equal(aFichero, objInforme.ReportArray);
+			}
+			finally
+			{
+				if (bCrear) NetPlantillasWord.Destruir(objBBDD);
+				else objBBDD.ExecuteNonQuery("DELETE FROM NetPlantillasWord WHERE Codigo = " + lCodigo);
+				objBBDD.CerrarConexion();
+			}
+		}
 	}
 }
