@@ -668,8 +668,8 @@ namespace VelvoRia.WinForms.Terceros
               cuentasAuto = getCore().crearCuentasAutomatico(objCliente.Codigo,objCliente.Inicio,objCliente.IVA );
               foreach (ClienteCuenta cuenta in cuentasAuto)
               {
-                  // Generated accounts are appended every time the grid is entered, with no check
-                  // for ones already present, so repeated entry can add duplicates.
+                  // crearCuentasAutomatico writes the accounts and returns only those it created in
+                  // this call, so a later entry appends nothing.
                   objCliente.ClienteCuentas.Add(cuenta);
               }
               cuentasAuto = null;
