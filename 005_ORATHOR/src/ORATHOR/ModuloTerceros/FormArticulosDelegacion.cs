@@ -600,6 +600,7 @@ namespace ORATHOR.ModuloTerceros
 				try
 				{
 					this.objZalvovexGridSoloClass.Confirmar();
+					this.BloquearFilasGrid();
 				}
 				catch (BrariTorException sEx)
 				{
