@@ -784,10 +784,12 @@ namespace VelvoRia.Core.CRM
                     getInstance().beginTransaction();
                     CrmOportunidadesEstadosDataBase crmOportunidadesEstadosDataBase = this.objectToObjectDataBase(crmOportunidadesEstados);
                     // The key written is the one from getNextCod. Any IdOportunidadEstado already
-                    // set on the business object is replaced in the row that is inserted.
+                    // set on the business object is replaced, in the row and, after the commit, in
+                    // the object.
                     crmOportunidadesEstadosDataBase.setIDOPORTUNIDADESTADO(crmOportunidadesEstadosDataBase.getNextCod());
                     crmOportunidadesEstadosDataBase.write();
                     getInstance().commitTransaction();
+                    crmOportunidadesEstados.IdOportunidadEstado = crmOportunidadesEstadosDataBase.getIDOPORTUNIDADESTADO();
                     // PersistenceState becomes Unmodified only after the commit. On failure the
                     // object keeps its previous state.
                     crmOportunidadesEstados.PersistenceState = PersistenceStateEnum.Unmodified;
