@@ -65,10 +65,8 @@ namespace VelvoRia.WinForms.Terceros
                             mStream.Read(OleByteArray, 0, OleByteArray.Length);
                             mStream.Position = 0;
                             Image image = Image.FromStream(mStream);
-                            objZalvovexUltraPictureBoxImagenPreliminar.Image = image;
-                            // GDI+ needs the source stream kept open for the image's lifetime, so
-                            // closing it while the image is still shown can make later drawing or
-                            // saving of the image fail.
+                            // A copy of its own, as GDI+ needs the source stream open for the decoded image's lifetime.
+                            objZalvovexUltraPictureBoxImagenPreliminar.Image = new Bitmap(image);
                             mStream.Close();
                         }
                         catch (Exception ex)

@@ -670,7 +670,7 @@ namespace VelvoRia.WinForms.Terceros
                         stream.Read(buffer, 0, buffer.Length);
                         stream.Position = 0;
                         Image imagen = Image.FromStream(stream);
-                        objZalvovexUltraPictureBoxImagenPreliminar.Image = imagen;
+                        objZalvovexUltraPictureBoxImagenPreliminar.Image = new Bitmap(imagen);
                         stream.Close();
                     }
                     catch (Exception ex)
