@@ -213,6 +213,8 @@ namespace Infragistics.Win.UltraWinGrid
         public override string Key { get; }
         public int Index => Band.Columns.List.IndexOf(this);
         public bool IsBound => Property != null;
+        /// <summary>Compares two cells of the column when its rows are sorted; kept for the grid's sort, which orders bound columns only.</summary>
+        public IComparer SortComparer { get; set; }
         public Type DataType { get => Property?.PropertyType ?? dataType ?? typeof(string); set => dataType = value; }
         Type dataType;
         public ColumnHeader Header { get; }
@@ -524,6 +526,8 @@ namespace Infragistics.Win.UltraWinGrid
         readonly UltraGridBase grid; internal readonly List<UltraGridRow> List = new List<UltraGridRow>();
         internal SelectedRowsCollection(UltraGridBase grid) { this.grid = grid; }
         public int Count => List.Count;
+        /// <summary>A copy of the selected rows, for loops that delete them.</summary>
+        public object[] All => List.ToArray();
         public UltraGridRow this[int index] => List[index];
         public void Add(UltraGridRow row) { row.Selected = true; List.Add(row); }
         public void AddRange(UltraGridRow[] rows) { foreach (var row in rows) Add(row); }

@@ -269,6 +269,24 @@ namespace ORATHOR.Tests
 
         }
 
+        // The direct debits editor modifies a direct debit (its description changed, accepted) and keeps the letter
+        // and promissory note models stored with it.
+        [Fact]
+        public void LasDomiciliacionesSeModificanSinPerderSusModelos()
+        {
+            ComoAlArrancar();
+            Sesion.Ejecutar("DELETE FROM DOMICILI WHERE DOMCOD = 'Z5'",
+                "INSERT INTO DOMICILI (DOMCOD, DOMDEN, DOMMODPBCO, DOMMODCPCO, DOMMODCTCO) VALUES ('Z5', 'Domiciliacion con modelos', 7, 5, 6)");
+            using (ICore core = CoreFactory.createCore())
+            using (var edicion = new VelvoRia.WinForms.Comunes.Ficheros.Domiciliaciones.DomiciliacionEditForm(core.readDomiciliacion("Z5")))
+            {
+                ((Control)Campo(edicion, "objZalvovexTextEditorDen")).Text = "Domiciliacion modificada";
+                Pulsar(edicion, "okButton_Click");
+            }
+            Assert.Equal("Domiciliacion modificada 7 5 6", Sesion.Valor("SELECT TRIM(DOMDEN) || ' ' || DOMMODPBCO || ' ' || DOMMODCPCO || ' ' || DOMMODCTCO FROM DOMICILI WHERE DOMCOD = 'Z5'"));
+            Sesion.Ejecutar("DELETE FROM DOMICILI WHERE DOMCOD = 'Z5'");
+        }
+
         // The delegations screen shows a company's delegations (its code typed and left), adds one, modifies and
         // deletes it, and refuses one without a description.
         [Fact]
@@ -779,6 +797,34 @@ namespace ORATHOR.Tests
                 Sesion.Respondiendo(usuarios.Close, Si);
                 menu.Hide();
             }
+        }
+
+        // A user's CRM users screen: a line naming the user itself, left unconfirmed and answered Yes to saving when the
+        // screen closes, is refused as the confirm button refuses it: not saved, and the screen stays open (No closes it).
+        [Fact]
+        public void ElUsuarioNoSeGuardaComoSuPropioUsuarioCRMAlCerrarLaPantalla()
+        {
+            ComoAlArrancar();
+            string[] asLimpiar = { "DELETE FROM USERSG5 WHERE USERCOD = 'ZPRUCRM' OR USERCOD1 = 'ZPRUCRM'", "DELETE FROM USERSG WHERE USERCOD = 'ZPRUCRM'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO USERSG (USERCOD, USERNOM, USERPWD, USERESTADO, USERIDIOMA) VALUES ('ZPRUCRM', 'Usuario de CRM', 'clave', 'A', 'ESP')");
+            using (var crm = new ORATHOR.ModuloSeguridad.Ficheros.Usuarios.FormSegCRM("ZPRUCRM"))
+            {
+                crm.Show();
+                var objGrid = Sesion.Control<UltraGrid>(crm, "objZalvovexWinGridSegCRM");
+                Pulsar(crm, "objZalvovexButtonInsertar_Click");
+                objGrid.Rows[objGrid.Rows.Count - 1].Cells["USERCOD1"].Value = "ZPRUCRM";
+                Sesion.Respondiendo(crm.Close, Si);
+                bool bAbierta = crm.Visible;
+                Sesion.Respondiendo(crm.Close, f =>
+                {
+                    Button objNo = Sesion.Todos(f).OfType<Button>().FirstOrDefault(b => b.Text == "No");
+                    if (objNo != null) objNo.PerformClick(); else f.Close();
+                });
+                Assert.True(bAbierta);
+            }
+            Assert.Equal("0", Sesion.Valor("SELECT COUNT(*) FROM USERSG5 WHERE USERCOD = 'ZPRUCRM'").ToString());
+            Sesion.Ejecutar(asLimpiar);
         }
 
         // A user is added through the users screen (none without a name) and given two of the group screen's roles through

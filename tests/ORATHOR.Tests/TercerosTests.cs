@@ -112,6 +112,43 @@ namespace ORATHOR.Tests
             }
         }
 
+        // With no customer or supplier yet (as in a new company), the customers' and suppliers' screens open from the
+        // launcher, empty and ready for the first one. The tables are emptied inside a transaction that is rolled back.
+        [Fact]
+        public void LosClientesYProveedoresSeAbrenSinNingunoAun()
+        {
+            Sesion.Abrir();
+            // The screens' own connection (a login in another test may have given them a new one).
+            Zalvovex.BasesDatos.BBDD objBBDD = ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal();
+            objBBDD.beginTransaction();
+            try
+            {
+                // Rows other tests leave (supplier contracts, ...) still point at them: their keys aren't checked meanwhile.
+                foreach (string s in new[] { "SET FOREIGN_KEY_CHECKS = 0", "DELETE FROM TECLI", "DELETE FROM REPRO" }) objBBDD.ExecuteNonQuery(s);
+                foreach (string sOpcion in new[] { OpcionesDelMenu.ModuloTerceros.Terceros.Clientes, OpcionesDelMenu.ModuloTerceros.Terceros.Proveedores })
+                {
+                    ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal().Show();
+                    Sesion.Respondiendo(() => ORATHOR.MenuPrincipal.LanzadorEjecutables.EjecutarModTerTerceros(sOpcion), f => f.Close());
+                    Form pantalla = sOpcion == OpcionesDelMenu.ModuloTerceros.Terceros.Clientes ? (Form)ORATHOR.Comunicacion.ModuloTerceros.Terceros.GetFormClientesTerceros()
+                        : ORATHOR.Comunicacion.ModuloTerceros.Terceros.GetFormProveedores();
+                    try
+                    {
+                        Assert.True(pantalla.Visible, sOpcion);
+                        Assert.Equal("", Sesion.Control<Control>(pantalla, "objZalvovexTextEditor_Codigo").Text);
+                    }
+                    finally
+                    {
+                        Cerrar(pantalla);
+                    }
+                }
+            }
+            finally
+            {
+                objBBDD.rollbackTransaction();
+                objBBDD.ExecuteNonQuery("SET FOREIGN_KEY_CHECKS = 1");
+            }
+        }
+
         // Fills a new third party on a customers/suppliers screen opened from the menu and confirms it (F2); gives the dialogs' texts.
         private static string Alta(string sEtiqueta, params string[] asCampos)
         {
@@ -145,6 +182,25 @@ namespace ORATHOR.Tests
             sDialogos = Alta("0300006", "objZalvovexTextEditorDni", "B99000001", "objZalvovexTextEditor_Empresa", "ORTPRU acreedor",
                 "objZalvovexTextEditorCodigoPostal", "ZPRU1", "objZalvovexTextEditor_TipoIva", "Z2");
             Assert.True("ORTPRU acreedor" == Convert.ToString(Sesion.Valor("SELECT PRREMPR FROM REPRO WHERE PRRDNI = 'B99000001'")), sDialogos);
+        }
+
+        // A customer (0300005) given a withholding code and a withholding province (typed as the province's
+        // abbreviation, as the screen shows it) is saved with that province.
+        [Fact]
+        public void UnClienteSeGuardaConSuProvinciaDeRetencion()
+        {
+            Sesion.Abrir();
+            Sesion.Ejecutar("DELETE FROM TECLI WHERE CLTDNI = '11111111H'", "DELETE FROM CPOSTALE WHERE CPOSCOD = 9900101", "DELETE FROM IVAS WHERE IVASCOD = 'Z2'",
+                "DELETE FROM RETENCI2 WHERE RETECOD = 'Z8'", "DELETE FROM RETENCIO WHERE RETECOD = 'Z8'", "DELETE FROM PROVINCI WHERE REGICOD = 9908",
+                "INSERT INTO IVAS (IVASCOD, IVASDES, IVASPOR, IVASREC) VALUES ('Z2', 'Iva de terceros', 21, 0)",
+                "INSERT INTO CPOSTALE (CPOSCOD, CPOSPOB, CPOSACOD) VALUES (9900101, 'ORTPRU poblacion', 'ZPRU1')",
+                "INSERT INTO PROVINCI (REGICOD, REGIACOD, REGIDEN) VALUES (9908, 'ZPR8', 'Provincia de retencion')",
+                "INSERT INTO RETENCIO (RETECOD, RETEDES) VALUES ('Z8', 'Retencion de terceros')",
+                "INSERT INTO RETENCI2 (RETECOD, RETEPROV, RETEPOR) VALUES ('Z8', 9908, 15)");
+            string sDialogos = Alta("0300005", "objZalvovexTextEditor_Dni", "11111111H", "objZalvovexTextEditor_Nombre", "ORTPRU cliente retenido",
+                "objZalvovexTextEditor_CodigoPostal", "ZPRU1", "objZalvovexTextEditor_TipoIva", "Z2",
+                "objZalvovexTextEditor_CodigoRetencion", "Z8", "objZalvovexTextEditor_ProvinciaRetencion", "ZPR8");
+            Assert.True("9908" == Convert.ToString(Sesion.Valor("SELECT CLTRETEPRO FROM TECLI WHERE CLTDNI = '11111111H'")), sDialogos);
         }
     }
 }

@@ -36,7 +36,8 @@ namespace VelvoRia.Core.Comunes
             try
             {
                 plnt = readPlantillaWord(iCodPlantilla);
-                plnt.Documento = getPlantillaWordDocumento(plnt.Codigo);
+                if (plnt != null)
+                    plnt.Documento = getPlantillaWordDocumento(plnt.Codigo);
                 if (plnt != null && plnt.Documento != null)
                 {
                     dt = getDataTableEncabezadoOrathor(sCodigoObra, sCodTipoPres);
@@ -107,6 +108,8 @@ namespace VelvoRia.Core.Comunes
 
                         foreach (NodoMedicionCertificacion nodo0 in mediciones0)
                         {
+                            int clonMediciones1Previas = clonMediciones1.Count;
+                            lineasPlantilla1.Clear();
                             // Each level below splits into two cases. A chapter descends one level
                             // further, while a unit work prints its measurement lines into that
                             // level's table.
@@ -118,6 +121,8 @@ namespace VelvoRia.Core.Comunes
                                 {
                                     foreach (NodoMedicionCertificacion nodo1 in mediciones1)
                                     {
+                                        int clonMediciones2Previas = clonMediciones2.Count;
+                                        lineasPlantilla2.Clear();
                                         if (nodo1.ElementoPresupuesto.TipoNodo != TipoNodoPres.Unidad_de_obra_de_medicion &&
                                             nodo1.ElementoPresupuesto.TipoNodo != TipoNodoPres.Unidad_de_obra_de_medicion_fija)
                                         {
@@ -126,6 +131,8 @@ namespace VelvoRia.Core.Comunes
                                             {
                                                 foreach (NodoMedicionCertificacion nodo2 in mediciones2)
                                                 {
+                                                    int clonMediciones3Previas = clonMediciones3.Count;
+                                                    lineasPlantilla3.Clear();
                                                     if (nodo2.ElementoPresupuesto.TipoNodo != TipoNodoPres.Unidad_de_obra_de_medicion &&
                                                         nodo2.ElementoPresupuesto.TipoNodo != TipoNodoPres.Unidad_de_obra_de_medicion_fija)
                                                     {
@@ -134,13 +141,15 @@ namespace VelvoRia.Core.Comunes
                                                         {
                                                             foreach (NodoMedicionCertificacion nodo3 in mediciones3)
                                                             {
+                                                                int unidadesOPrevias = unidadesO.Count;
+                                                                lineasPlantilla4.Clear();
                                                                 if (nodo3.ElementoPresupuesto.TipoNodo != TipoNodoPres.Unidad_de_obra_de_medicion &&
                                                                     nodo3.ElementoPresupuesto.TipoNodo != TipoNodoPres.Unidad_de_obra_de_medicion_fija)
                                                                 {
                                                                     // Unit works under this branch are collected into
                                                                     // unidadesO. Their lines are written after the walk,
                                                                     // into the level-5 tables.
-                                                                    BusinessContainer<NodoMedicionCertificacion> unidadesObraCertificadas = getInstance().readNodosMedicionesCertificacion(nodo2);
+                                                                    BusinessContainer<NodoMedicionCertificacion> unidadesObraCertificadas = getInstance().readNodosMedicionesCertificacion(nodo3);
                                                                     unidadesO.AddRange(unidadesObraCertificadas);
                                                                 }
                                                                 else
@@ -210,9 +219,9 @@ namespace VelvoRia.Core.Comunes
                                                                     }
                                                                 }
                                                                 // unidadesO and the clonMediciones containers are
-                                                                // never cleared while the walk runs. Once either one
-                                                                // holds an entry, every later nodo3 is also listed.
-                                                                if (unidadesO.Count > 0 || lineasPlantilla4.Count > 0)
+                                                                // never cleared while the walk runs, so each node
+                                                                // compares them with their size before it.
+                                                                if (unidadesO.Count > unidadesOPrevias || lineasPlantilla4.Count > 0)
                                                                 {
                                                                     clonMediciones3.Add(nodo3);
                                                                 }
@@ -262,11 +271,9 @@ namespace VelvoRia.Core.Comunes
                                                             }
                                                         }
                                                     }
-                                                    // clonMediciones1 is filled only after this inner
-                                                    // loop finishes for the current nodo1. It therefore
-                                                    // reflects nodes added under earlier siblings, not
-                                                    // under this nodo2.
-                                                    if (clonMediciones1.Count > 0 || lineasPlantilla3.Count > 0)
+                                                    // clonMediciones3 holds the deeper chapters collected
+                                                    // under this nodo2 beyond its size before it.
+                                                    if (clonMediciones3.Count > clonMediciones3Previas || lineasPlantilla3.Count > 0)
                                                     {
                                                         clonMediciones2.Add(nodo2);
                                                     }
@@ -314,9 +321,9 @@ namespace VelvoRia.Core.Comunes
                                             }
                                         }
                                         // A nodo1 chapter is kept as a chapter with content when
-                                        // deeper chapters were already collected. A nodo1 unit is
+                                        // deeper chapters were collected under it. A nodo1 unit is
                                         // kept when it produced lines.
-                                        if (clonMediciones2.Count > 0 || lineasPlantilla2.Count > 0)
+                                        if (clonMediciones2.Count > clonMediciones2Previas || lineasPlantilla2.Count > 0)
                                         {
                                             clonMediciones1.Add(nodo1);
                                         }
@@ -365,7 +372,7 @@ namespace VelvoRia.Core.Comunes
                             }
                             // A nodo0 node goes into the level-1 chapter and unit tables only if
                             // something under it, or its own lines, was collected.
-                            if (clonMediciones1.Count > 0 || lineasPlantilla1.Count > 0)
+                            if (clonMediciones1.Count > clonMediciones1Previas || lineasPlantilla1.Count > 0)
                             {
                                 clonMediciones.Add(nodo0);
                             }
@@ -376,7 +383,8 @@ namespace VelvoRia.Core.Comunes
                     String sDecimalesCosto = "N" + getInstance().getDecimalesCalculoCostoPresupuesto(sCodigoObra, sCodTipoPres).ToString();
                     // The total uses the budget's cost decimals, not the quantity decimals used
                     // for the lines.
-                    dt.Rows[0]["TotalGeneral"] = totalGeneral.ToString(sDecimalesCosto, cultura);
+                    if (dt.Rows.Count > 0)
+                        dt.Rows[0]["TotalGeneral"] = totalGeneral.ToString(sDecimalesCosto, cultura);
                     foreach (NodoMedicionCertificacion unidad in unidadesO)
                     {
                         // Level-5 units collected during the walk. A null result from

@@ -485,14 +485,14 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra
 				objNodo.Presupuesto = sCPrecod;
 
 				// No start date: the period ends at the measurement that nextMedProdu returns for
-				// fechaTo. If there is none, the period runs from fechaTo to today.
+				// fechaTo. If there is none, the period runs from the origin to today.
 				if (fechaFrom.Equals(new DateTime(1, 1, 1)))
 				{
 					fechaAux = getCore().nextMedProdu(objNodo.Obra, sCPrecod, fechaTo);
 
 					if (fechaAux.Equals(new DateTime(1, 1, 1)))
 					{
-						objNodo.FechaDesde = fechaTo;
+						objNodo.FechaDesde = fechaFrom;
 						objNodo.FechaHasta = DateTime.Today;
 						objNodo.CalcularCP = false;
 					}
@@ -518,9 +518,16 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra
 					else
 					{
 						fechaAux1 = getCore().nextMedProdu(objNodo.Obra, sCPrecod, fechaTo);
+						// With no measurement after fechaTo, the period runs from fechaAux to today.
+						if (fechaAux1.Equals(new DateTime(1, 1, 1)))
+						{
+							objNodo.FechaDesde = fechaAux;
+							objNodo.FechaHasta = DateTime.Today;
+							objNodo.CalcularCP = false;
+						}
 						// When both look-ups return the same measurement, the start is opened to
 						// 1/1/1 so the range is not empty.
-						if (fechaAux.Equals(fechaAux1))
+						else if (fechaAux.Equals(fechaAux1))
 						{
 							objNodo.FechaDesde = new DateTime(1, 1, 1);
 							objNodo.FechaHasta = fechaAux1;
