@@ -512,8 +512,7 @@ namespace ORATHOR.ModuloComunes.Ficheros.Domiciliaciones.Domiciliaciones
 					bolRepetido = false;
 					if (objFila["DOMCOD"] == System.DBNull.Value && objFilaComparada["DOMCOD"] == System.DBNull.Value)
 					{
-						if (intFila != intFilaComparada && objFila["DOMCOD"] == System.DBNull.Value &&
-							Convert.ToInt16(objFila["DOMCOD"]) == Convert.ToInt16(objFilaComparada["DOMCOD"]) &&
+						if (intFila != intFilaComparada &&
 							Convert.ToString(objFila["DOMDEN"]).TrimEnd() == Convert.ToString(objFilaComparada["DOMDEN"]).TrimEnd() &&
 							Convert.ToInt16(objFila["DOMBTERC"]) == Convert.ToInt16(objFilaComparada["DOMBTERC"]) &&
 							Convert.ToInt16(objFila["DOMBTERDOC"]) == Convert.ToInt16(objFilaComparada["DOMBTERDOC"]) &&
