@@ -279,6 +279,15 @@ namespace ORATHOR.ModuloContabilidad.InformesContables.ProcesosIVA
 
 		#region Generación Documento Excel
 
+		private static DataSet DataSetDe(DataTable dt)
+		{
+			if(dt.DataSet != null)
+				return dt.DataSet;
+			DataSet oDataSet = new DataSet("Declaraciones SRI");
+			oDataSet.Tables.Add(dt);
+			return oDataSet;
+		}
+
 		/// <summary>
 		/// Each export wraps the form's table in a DataSet and hands sheet 0 to the grid's export
 		/// routine. The grid stays bound to the DataSet made at the first export, so later exports
@@ -286,38 +295,17 @@ namespace ORATHOR.ModuloContabilidad.InformesContables.ProcesosIVA
 		/// </summary>
 		private void genererarXlsCompras()
 		{
-			DataSet oDataSet = this.dtCompras.DataSet;
-			if(oDataSet == null)
-			{
-				oDataSet = new DataSet("Declaraciones SRI");
-				oDataSet.Tables.Add(this.dtCompras);
-			}
-			
-			this.objZalvovexWinGrid_Compras.ExportarGrid(oDataSet, 0); 
+			this.objZalvovexWinGrid_Compras.ExportarGrid(DataSetDe(this.dtCompras), 0); 
 		}
 
 		private void genererarXlsVentas()
 		{
-			DataSet oDataSet = this.dtVentas.DataSet;
-			if(oDataSet == null)
-			{
-				oDataSet = new DataSet("Declaraciones SRI");
-				oDataSet.Tables.Add(this.dtVentas);
-			}
-			
-			this.objZalvovexWinGrid_Ventas.ExportarGrid(oDataSet, 0); 
+			this.objZalvovexWinGrid_Ventas.ExportarGrid(DataSetDe(this.dtVentas), 0); 
 		}
 
 		private void genererarXlsAnulaciones()
 		{
-			DataSet oDataSet = this.dtAnulacionVentas.DataSet;
-			if(oDataSet == null)
-			{
-				oDataSet = new DataSet("Declaraciones SRI");
-				oDataSet.Tables.Add(this.dtAnulacionVentas);
-			}
-			
-			this.objZalvovexWinGrid_AnulacionVentas.ExportarGrid(oDataSet, 0); 
+			this.objZalvovexWinGrid_AnulacionVentas.ExportarGrid(DataSetDe(this.dtAnulacionVentas), 0); 
 		}
 
 		#endregion
