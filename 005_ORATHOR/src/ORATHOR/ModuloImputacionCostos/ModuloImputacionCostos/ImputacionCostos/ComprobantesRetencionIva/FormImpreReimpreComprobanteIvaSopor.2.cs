@@ -16,15 +16,13 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 {
 	public partial class FormImpreReimpreComprobanteIvaSopor : Form, IScreenId
 	{
-		private bool bGuardadoCorrecto;
 		/// <summary>
 		/// Saves the whole withholding record in one transaction: Update when editing an existing
 		/// record, Insert otherwise. Any exception rolls the transaction back and is shown in a
-		/// dialog instead of propagating to the caller.
+		/// dialog instead of propagating to the caller; it returns whether the record was saved.
 		/// </summary>
-		private void Confirmar()
+		private bool Confirmar()
 		{
-			this.bGuardadoCorrecto = false;
 			BBDD objBBDD = BBDDOrathor.GetConexionPrincipal();
 			try
 			{
@@ -89,7 +87,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 					RetSop.Insert(codEmpresa, numFactura, fecha, codProveedor, numComprobante, suSTributario, parteRelacionada, tipoId, numIdentificacion, tipoDoc, fechaReg, serie_Doc1, serie_Doc2, serie_Doc3, fechaEmision, nroAutorizaSri, fechaCadu, baseImpo0, baseImpoGrab, porcentIVA, montoIVA, baseImpoRepoIvaBie, porcRetencionIvaBien, valorRetIvaBi, baseImpoServ, PorcRetIvaServ, valoRetIvaServ, baseImpoRetIRPF, codRetIRPF, porcRetIRPF, valorRetIRPF, serie_Ret1, serie_Ret2, serie_Ret3, nroAutorizaSRIReti, fechaEmiRet, tipoComp, numSerieComp1, numSerieComp2, numSerieComp3, numAutorizacionComp, fechaDocMod, fechaEmisionComp, informarSri, fechaReferencia, objBBDD);
 				}
 				objBBDD.commitTransaction();
-				this.bGuardadoCorrecto = true;
+				return true;
 			}
 			catch (BrariTorException objSGE)
 			{
@@ -103,6 +101,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 				FormException objFormException = new FormException(objEx);
 				objFormException.ShowDialog();
 			}
+			return false;
 		}
 		/// <summary>
 		/// Deletes the stored record for this company, order number and invoice date, if one
@@ -337,8 +336,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 				// Print and Cancel remain available.
 				if (this.ComprobacionErrorProvidersTab())
 				{
-					this.Confirmar();
-					if (this.bGuardadoCorrecto)
+					if (this.Confirmar())
 					{
 						this.objZalvovexButtonImprimir.Enabled = true;
 						this.objZalvovexButtonCancelar.Enabled = true;
