@@ -223,8 +223,6 @@ namespace ORATHOR.ModuloTerceros.Terceros
             objZalvovexTextEditor_DescripcionMoneda.Text = SqlOrathor.Tablas.GMonedas.Denominacion(System.Convert.ToString(objZalvovexTextEditor_CodigoMoneda.Text), BBDDOrathor.GetConexionPrincipal());
             objZalvovexTextEditor_DescripcionRetencion.Text = SqlOrathor.Tablas.Retencio.Descripcion(System.Convert.ToString(objZalvovexTextEditor_CodigoRetencion.Text), BBDDOrathor.GetConexionPrincipal());
             objZalvovexTextEditor_PoblacionApoderado.Text = objZalvovexTextEditor_PostalApoderado.Text.Trim().Length == 0 ? string.Empty : SqlOrathor.Tablas.CPostale.Poblacion(System.Convert.ToInt64(objZalvovexTextEditor_PostalApoderado.Text), BBDDOrathor.GetConexionPrincipal());
-            // The postal code is trimmed here but not in the population lookup above, so
-            // surrounding spaces make that earlier lookup throw first.
             objZalvovexTextEditorCodigoPostal.Text = objZalvovexTextEditor_CodigoPostal.Text.Trim().Length == 0 ? string.Empty : SqlOrathor.Tablas.CPostale.CodigoPostal(System.Convert.ToInt64(objZalvovexTextEditor_CodigoPostal.Text.Trim()), BBDDOrathor.GetConexionPrincipal());
             objZalvovexTextEditorPostalApoderado.Text = objZalvovexTextEditor_PostalApoderado.Text.Trim().Length == 0 ? string.Empty : VelvoRia.SQLOrathor.Tablas.CPostale.CodigoPostal(System.Convert.ToInt64(objZalvovexTextEditor_PostalApoderado.Text.Trim()), BBDDOrathor.GetConexionPrincipal());
         }

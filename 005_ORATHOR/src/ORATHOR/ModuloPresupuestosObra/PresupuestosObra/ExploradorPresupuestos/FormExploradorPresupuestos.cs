@@ -1186,8 +1186,8 @@ namespace ORATHOR.ModuloPresupuestosObra.PresupuestosObra.ExploradorPresupuestos
         }
 
         /// <summary>
-        /// objZalvovexGridClassGrid1 is set the first time ObtenerOCrearZalvovexGridClassCorrecta runs for
-        /// grid 1, which the constructor always does.
+        /// objZalvovexGridClassGrid1 is set by InitializeForm_ExploradorBC3 each time grid 1 is laid
+        /// out, which the constructor always does.
         /// </summary>
         private void objZalvovexButtonNuevaLinea1_Click(object sender, System.EventArgs e)
         {

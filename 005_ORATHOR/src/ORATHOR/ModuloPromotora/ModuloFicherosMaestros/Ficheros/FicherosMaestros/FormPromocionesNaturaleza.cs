@@ -353,7 +353,8 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         }
 
         /// <summary>
-        /// Closing is held back on Cancel, and on Yes while any row lacks a description. No closes
+        /// Closing is held back on Cancel, and on Yes while any row lacks a description or the save
+        /// fails. No closes
         /// without saving.
         /// </summary>
         private void FormPromocionesNaturaleza_Closing(object sender, System.ComponentModel.CancelEventArgs e)
