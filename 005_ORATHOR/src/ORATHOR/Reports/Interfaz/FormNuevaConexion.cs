@@ -1103,7 +1103,7 @@ namespace Orathor.Reports.Interfaz
 			this.objZalvovexComboProveedorOracle.Items.Add(Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleMS, "Microsoft Managed Provider for ORACLE");
 			this.objZalvovexComboProveedorOracle.Items.Add(Zalvovex.TiposDatos.GEnumerados.TipoBD.Oracle, "Oracle Data Provider for .NET");
 			this.objZalvovexComboProveedorOracle.Items.Add(Zalvovex.TiposDatos.GEnumerados.TipoBD.OracleOleDB, "OleDB Provider for Oracle");
-			// The combo is rebuilt, so index 0 is always OracleMSDAORA. When a saved connection
+			// The combo is rebuilt, so index 0 is always TipoBD.OracleMS. When a saved connection
 			// is loaded, CargarPestañaOracle then selects its stored provider.
 			this.objZalvovexComboProveedorOracle.SelectedIndex = 0;
 		}
