@@ -572,9 +572,10 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.Calen
 
         /// <summary>
         /// Validates the header and loads the company holidays, the branch special days and, if
-        /// present, the employee's calendar. When the employee has no calendar for the year, only
-        /// the headers are created: the branch header first if it is missing, then the employee
-        /// header, in one transaction.
+        /// present, the employee's calendar. When the employee has no calendar for the year, the
+        /// headers are created (the branch header first if it is missing, then the employee
+        /// header, in one transaction) and Generar runs again to load them; if they could not be
+        /// created, Aceptar is disabled.
         /// </summary>
         private void objZalvovexButtonGenerar_Click_1(object sender, EventArgs e)
         {

@@ -350,7 +350,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador.FormG
                                         string mes = Convert.ToString(dFechaAcces.Month);
                                         string año = Convert.ToString(dFechaAcces.Year);
                                         string sFechaDesde = dia + "/" + mes + "/" + año;
-                                        //LA CLÁUSULA "fecha < Cdate(" + sFechaDesde.Trim() + ")" EQUIVALE AL SIGUIENTE CÓDIGO C#:  (DateTime.Parse(fecha) < DateTime.Parse(sFechaDesde) )
+                                        //LA CLÁUSULA "fecha < Cdate('" + sFechaDesde.Trim() + "')" EQUIVALE AL SIGUIENTE CÓDIGO C#:  (DateTime.Parse(fecha) < DateTime.Parse(sFechaDesde) )
 
                                         string cs = "SELECT MAX (tra20) FROM ( SELECT tra20, IIf(baj10 Is Null or baj10 = '__/__/____',CDate('01/01/1000'), CDate([baj10])) as fecha  " +
                                             "FROM WK WHERE TRA1 = ? AND TRA9 = ? ) " +
