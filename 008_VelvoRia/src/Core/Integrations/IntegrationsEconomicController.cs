@@ -65,10 +65,6 @@ namespace VelvoRia.Core.Integrations
                     }
                 }
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 // Runs on every path, including when login itself did not complete.
@@ -178,10 +174,6 @@ namespace VelvoRia.Core.Integrations
                         economic.session.Creditor.UpdateFromData(GetUpdateCreditorData((ICreditorData)creditor, proveedorBCtl));
                     }
                 }
-            }
-            catch (Exception)
-            {
-                throw;
             }
             finally
             {
