@@ -430,14 +430,17 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
             return readResult;
         }
         /// <summary>
-        /// Always returns a mapped object, never null, whatever the read found.
+        /// Returns null when no certificate is found for the budget.
         /// </summary>
         public MedicionCertificacion getUltimaMedicionCertificacionCabecera(String sObra, String sPresupuesto)
         {
             try
             {
                 CabCertiDataBase objCertiCabecera = new CabCertiDataBase(dataBaseAccess);
-                objCertiCabecera.readUltimaMedicionCertificacion(sObra, sPresupuesto);
+                if (!objCertiCabecera.readUltimaMedicionCertificacion(sObra, sPresupuesto))
+                {
+                    return null;
+                }
 
                 MedicionCertificacion objMedCerti = this.objectDataBaseToObject(objCertiCabecera);
 
@@ -1347,7 +1350,7 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
                     objMedicion.Descompuesto = objMedProduccion.Descompuesto;
                     objMedicion.Contrato = objMedProduccion.Contrato;
                     objMedicion.MedidasCertificadas = objMedProduccion.MedidasProducidas;
-                    objMedicion.UltimaLinea = lineasProduccion.Count;
+                    objMedicion.UltimaLineaUnidades = lineasProduccion.Count;
 
                     if (objMedProduccion.MedidasProyectadas != 0)
                     {
@@ -1719,7 +1722,7 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
                 {
                     BusinessContainer<Unidad> unidades = this.getInstance().readUnidades(sObra, sPresupuesto, objMedicion.Capitulo, objMedicion.Contrato, objMedicion.Descompuesto);
                     Int32 iCounter = 1;
-                    objMedicion.UltimaLinea = unidades.Count;
+                    objMedicion.UltimaLineaUnidades = unidades.Count;
                     objMedicion.Linea = this.getLastNumeroMedicionCertificacion(sObra, sPresupuesto, iCodCert) + 1;
                     this.writeMedicionCertificacion(objMedicion);
 
@@ -2460,7 +2463,10 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
                 FormaDePago objFormaPago = this.getInstance().readFormaDePago(objFactura.FormaPago);
                 DateTime objeFecha = objFactura.Fecha;
                 objFactura.Vencimientos = new BusinessContainer<FacturaDeVentaVencimiento>();
-                this.generarVencimientosFacturacion(objFactura);
+                if (!this.generarVencimientosFacturacion(objFactura))
+                {
+                    return new ResultadoOperacion(ResultadoOperacion.TipoResultado.CrearFacturaConError);
+                }
 
                 return new ResultadoOperacion(ResultadoOperacion.TipoResultado.FacturacionCrearFactura);
             }
@@ -2469,9 +2475,9 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
         /// <summary>
         /// Builds the sales invoice for one certificate. Any result other than
         /// CodigoClienteNoExiste deletes a stored invoice with the same key first. A new invoice is
-        /// written only for FacturacionCrearFactura. So for NoTieneFormaPago, NoExisteTipoCambio or
-        /// FacturacionDetalleDatos, an earlier invoice for this certificate is removed and nothing
-        /// replaces it.
+        /// written only for FacturacionCrearFactura. So for NoTieneFormaPago, NoExisteTipoCambio,
+        /// FacturacionDetalleDatos or CrearFacturaConError, an earlier invoice for this certificate is
+        /// removed and nothing replaces it.
         /// </summary>
         public ResultadoOperacion generarFacturacion(String sObra, String sPresupuesto, Int32 certificacion)
         {

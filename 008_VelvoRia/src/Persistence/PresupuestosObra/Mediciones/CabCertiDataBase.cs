@@ -176,7 +176,7 @@ namespace VelvoRia.Persistence.PresupuestosObra.Mediciones
         /// readUltimaMedicionCertificacion
         /// Carga los datos de la última medición
         /// </summary>
-        public void readUltimaMedicionCertificacion(string sObra, string sPresupuesto)
+        public bool readUltimaMedicionCertificacion(string sObra, string sPresupuesto)
 	    {
             string sQuery = "select * from " +
                 "   CABCERTI " +
@@ -190,7 +190,7 @@ namespace VelvoRia.Persistence.PresupuestosObra.Mediciones
                 "                   TPRECOD = '" + Converter.fixString(sPresupuesto) + "')" +
                 "   and OBRCOD = '" + Converter.fixString( sObra) + "'" +
                 "   and TPRECOD = '" + Converter.fixString(sPresupuesto) + "'";
-                base.read(sQuery, false);
+                return base.read(sQuery, false);
 	    }
 
         /// <summary>

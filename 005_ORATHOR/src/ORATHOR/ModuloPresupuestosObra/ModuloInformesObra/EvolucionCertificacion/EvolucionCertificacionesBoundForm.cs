@@ -657,7 +657,8 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.EvolucionCertificaci
             objZalvovexTextEditorCodigoPrespuesto.Text = TipoPresupuestoCodigo;
 
             //Buscamos la última medición de certificación
-            MedicionCertifiacion = GetCore().getUltimaMedicionCertificacionCabecera(objZalvovexTextEditorCodigo.Text, objZalvovexTextEditorCodigoPrespuesto.Text).Codigo;
+            VelvoRia.Core.PresupuestosObra.Mediciones.MedicionCertificacion objUltimaMedicion = GetCore().getUltimaMedicionCertificacionCabecera(objZalvovexTextEditorCodigo.Text, objZalvovexTextEditorCodigoPrespuesto.Text);
+            MedicionCertifiacion = (objUltimaMedicion != null) ? objUltimaMedicion.Codigo : 0;
             objZalvovexTextEditorMedicionCertificacion.Text = MedicionCertifiacion.ToString();
 
             //Buscamos la fecha correspondiente a esa medición

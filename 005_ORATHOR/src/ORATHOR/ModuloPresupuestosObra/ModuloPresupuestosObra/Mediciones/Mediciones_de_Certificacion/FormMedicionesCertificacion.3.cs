@@ -581,7 +581,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Medic
         {
             MedicionCertificacion objMedCertCab = this.getCore().getUltimaMedicionCertificacionCabecera(this.sCodigoObra, this.sCodigoPresupuesto);
             // Only the most recent certification of the budget may be deleted.
-            if (this.iCodigoCertificacion == objMedCertCab.Codigo)
+            if (objMedCertCab != null && this.iCodigoCertificacion == objMedCertCab.Codigo)
             {
                 if (ZalvovexMessageBox.Show("“¿Confirma la eliminación de la Medición de Certificación?", "Información", ZalvovexMessageBox.ZalvovexButtons.SiNo, ZalvovexMessageBox.ZalvovexIcon.Pregunta) == DialogResult.Yes)
                 {
