@@ -1224,6 +1224,7 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
                     // before the header is written. Otherwise the header would be keyed on the old
                     // date.
                     objMedProduContainer[0].Fecha = fecha;
+                    objMedProduContainer[0].UltimaLinea = objMedProduContainer.Count;
                     this.writeMedicionProduccionCab(objMedProduContainer[0]);
 
                     foreach (MedicionProduccion objMedProdu in objMedProduContainer)
