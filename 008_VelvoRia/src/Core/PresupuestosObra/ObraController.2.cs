@@ -535,16 +535,17 @@ namespace VelvoRia.Core.PresupuestosObra
                 proyecto.PresupuestosBCtl = new BusinessContainer<PresupuestoBCtl>();
                 BusinessContainer<PresupuestoBCtl> presupuestos = getInstance().readPresupuestosBCtlByFilterAndPagination(proyecto.Codigo, "", -1, -1);
 
-                // Copying stops at the first budget flagged as the cost budget. Budgets after it
-                // are not added to PresupuestosBCtl, and PresupCod takes that budget's code. If
-                // none is flagged, all budgets are copied and PresupCod keeps its earlier value.
+                // All budgets are added to PresupuestosBCtl, and PresupCod takes the code of the
+                // first budget flagged as the cost budget. If none is flagged, PresupCod keeps its
+                // earlier value.
+                bool presupCostoAsignado = false;
                 foreach (PresupuestoBCtl presupuesto in presupuestos)
                 {
                     proyecto.PresupuestosBCtl.Add(presupuesto);
-                    if (presupuesto.ObrTPreCos)
+                    if (presupuesto.ObrTPreCos && !presupCostoAsignado)
                     {
                         proyecto.PresupCod = presupuesto.TPreCod;
-                        break;
+                        presupCostoAsignado = true;
                     }
                 }
 
@@ -614,8 +615,8 @@ namespace VelvoRia.Core.PresupuestosObra
 
                 if (oResultado != null)
                 {
-                    // Unlike the branch above, this loop does not stop copying. It only picks the
-                    // first cost budget to set PresupCod.
+                    // This loop does not copy budgets. It only picks the first cost budget to set
+                    // PresupCod.
                     oResultado.Presupuestos = getInstance().readPresupuestosByObra(oResultado.Codigo);
 
                     foreach (Core.PresupuestosObra.Presupuestos.Presupuesto Pres in oResultado.Presupuestos)
