@@ -79,6 +79,11 @@ namespace VelvoRia.Core.PresupuestosObra
 
 
                 
+                if (obra1 == null)
+                {
+                    return null;
+                }
+
                 // Contiene las collections Presupuestos cuyo nombre esta compuesto por ObraCodigo  
                 obra1.Presupuestos = getInstance().readPresupuestosByObra(obra1.Codigo);
 
