@@ -153,12 +153,18 @@ namespace VelvoRia.Core.PresupuestosObra
                         Int32 obrPretCosDeci = objObraPres.getObrPCosDe();
                         Int32 obrPretVenDeci = objObraPres.getObrPVenDe();
 
-                        // Both totals are zeroed each time a flagged budget has chapters, so with
-                        // several flagged budgets only the last one with chapters is left in
+                        // Each total is zeroed when a budget carrying its flag has chapters, so with
+                        // several budgets sharing a flag only the last one with chapters is left in
                         // TotalPresupCentroCosto and TotalPresupCertificacion, not a sum over
                         // budgets.
-                        obra.TotalPresupCentroCosto = 0;
-                        obra.TotalPresupCertificacion = 0;
+                        if (presupuesto.ObrTPreCos)
+                        {
+                            obra.TotalPresupCentroCosto = 0;
+                        }
+                        if (presupuesto.ObrTPreCer)
+                        {
+                            obra.TotalPresupCertificacion = 0;
+                        }
 
                         foreach (Capitulo capitulo in objCapitulos)
                         {
