@@ -142,6 +142,7 @@ namespace VelvoRia.Core.PresupuestosObra
             if (numPresupuestosCer > 1)
             {
                 obra.AddExternalError("Presupuestos", "El proyecto solo puede tener un presupuesto marcado como presupuesto de certificacion");
+                valid = false;
             }
 
             // Documents, files and levels are checked the same way. A null collection is skipped.
