@@ -61,6 +61,35 @@ namespace VelvoRia.Tests
 			}
 		}
 
+		// Work ZPA1 with a pending cost on 10 March 2026 is active over March given in its plain order (start before
+		// end): with no end date, and with an end date (20 March) inside the interval, the cost falling before it.
+		[Fact]
+		public void UnaObraConUnCostoEnElIntervaloEstaActiva()
+		{
+			string sBase = AppDomain.CurrentDomain.BaseDirectory;
+			Conexion.OnExternalApplicationStart(Path.Combine(sBase, "Conexiones", "ORATHOR"));
+			Configuration.OnExternalApplicationStart(Path.Combine(sBase, "Config"));
+			using (ICore core = CoreFactory.createCore())
+			{
+				DataBaseAccess objAcceso = new DataBaseAccess();
+				string[] aBorrar = { "DELETE FROM COSPTES WHERE COSOBR = 'ZPA1'", "DELETE FROM OBRAS WHERE OBRCOD = 'ZPA1'" };
+				foreach (string sBorrar in aBorrar) objAcceso.executeUpdate(sBorrar, false);
+				try
+				{
+					objAcceso.executeUpdate("INSERT INTO OBRAS (OBRCOD, OBRDES) VALUES ('ZPA1', 'Obra activa')", false);
+					objAcceso.executeUpdate("INSERT INTO COSPTES (COSOBR, COSFECH) VALUES ('ZPA1', TO_DATE('2026-03-10', 'YYYY-MM-DD'))", false);
+					Assert.True(core.getObraOrathorIsActiva("ZPA1", new DateTime(2026, 3, 1), new DateTime(2026, 3, 31)));
+					objAcceso.executeUpdate("UPDATE OBRAS SET OBRFECFO = TO_DATE('2026-03-20', 'YYYY-MM-DD') WHERE OBRCOD = 'ZPA1'", false);
+					Assert.True(core.getObraOrathorIsActiva("ZPA1", new DateTime(2026, 3, 1), new DateTime(2026, 3, 31)));
+				}
+				finally
+				{
+					foreach (string sBorrar in aBorrar) objAcceso.executeUpdate(sBorrar, false);
+					objAcceso.Dispose();
+				}
+			}
+		}
+
 		// lockBanco keeps its transaction open on success; from another facade (another
 		// connection) the row reads as modified outside, and a missing one as no longer existing.
 		[Fact]

@@ -613,7 +613,7 @@ namespace VelvoRia.Core.PresupuestosObra
         /// <returns></returns>
         public bool getObraOrathorIsActiva(string ObrCod, DateTime dInicio, DateTime dFin)
         {
-            if (dInicio < dFin)
+            if (dInicio > dFin)
             {
                 DateTime tmpDateTime;
                 tmpDateTime = dInicio;
@@ -639,7 +639,7 @@ namespace VelvoRia.Core.PresupuestosObra
             //la obra acaba dentro del intervalo, sólo está activa
             //si en el tiempo que ha estado viva ha tenido costos.
 
-            return this.getObraOrathorIsActivaTieneCostos(ObrCod, dtFechaFinObra, dFin);
+            return this.getObraOrathorIsActivaTieneCostos(ObrCod, dInicio, dtFechaFinObra);
         }
 
         /// <summary>
