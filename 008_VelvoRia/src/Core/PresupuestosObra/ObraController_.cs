@@ -293,12 +293,21 @@ namespace VelvoRia.Core.PresupuestosObra
                         }
                     }
                 }
+                else
+                {
+                    throw new InvalidObjectException(obraBCtl.GetBrokenRules());
+                }
 
                 // The project is read back from the database along with its default image, so the
                 // caller gets the stored values rather than the object it passed in.
                 return ReadObraBCtlConImagenPorDefecto(obraBCtl.Codigo);
 
 
+            }
+            catch (InvalidObjectException)
+            {
+                this.getInstance().rollbackTransaction();
+                throw;
             }
             catch (PersistenceException ex)
             {
