@@ -105,8 +105,11 @@ namespace VelvoRia.Core.PresupuestosObra.Precios
                     }
                     catch (OrathorException ex)
                     {
-                        // An OrathorException passes through as is; the observer is not reset and
-                        // no rollback is made on this path.
+                        // An OrathorException passes through as is, after the observer is reset
+                        // and the transaction rolled back.
+                        observer.notifyTexto(String.Empty);
+                        observer.notifyProgreso(0);
+                        getInstance().rollbackTransaction();
                         throw ex;
                     }
                     catch (Exception ex)
@@ -149,6 +152,7 @@ namespace VelvoRia.Core.PresupuestosObra.Precios
                     }
                     catch (OrathorException ex)
                     {
+                        getInstance().rollbackTransaction();
                         throw ex;
                     }
                     catch (Exception ex)
@@ -220,6 +224,7 @@ namespace VelvoRia.Core.PresupuestosObra.Precios
                     }
                     catch (PersistenceException ex)
                     {
+                        getInstance().rollbackTransaction();
                         throw new OrathorException(ex.Message, ex);
                     }
                     catch (Exception ex)
@@ -2122,11 +2127,13 @@ namespace VelvoRia.Core.PresupuestosObra.Precios
                 BDDescompuestosSubDescompDataBase bddsd = new BDDescompuestosSubDescompDataBase(dataBaseAccess);
                 bddsd.setIdBaseDatos(sIdBaseDatosDst);
                 bddsd.setIdDescompuesto(idDescompDst);
-                bddsd.setIdDescompuestoPadre(descomp.IdDescompuesto);
+                BDDescompuestosDataBase existente = new BDDescompuestosDataBase(dataBaseAccess);
+                Boolean bExiste = existente.readByCodigo(sIdBaseDatosDst, descomp.Codigo);
+                bddsd.setIdDescompuestoPadre(existente.getIdDescompuesto());
 
                 // A composite whose code equals the destination parent's code, or a link between
                 // these two ids that is already present, counts as a cycle and aborts the copy.
-                if (bddsd.exists() || descomp.Codigo == sCodDescompDst)
+                if ((bExiste && bddsd.exists()) || descomp.Codigo == sCodDescompDst)
                 {
                     throw new CicloDescompuestosException(descomp.Codigo);
                 }
