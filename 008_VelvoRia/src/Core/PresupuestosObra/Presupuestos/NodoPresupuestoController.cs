@@ -829,7 +829,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
 							unit.IdBaseDatos = objOra.getMaeUniBDat().Trim();
 							this.getInstance().copiarUnitario2MaestroPrecios(descompPadre, unit);
 							UnitarioPrecios objUnitPrecios = this.getInstance().readUnitarioPrecios(objOra.getMaeUniBDat().Trim(), unit.Codigo);
-							this.getInstance().updateCostoRealDescompuestosPreciosRefUnitario(objUnitPrecios.IdBaseDatos, objUnitPrecios.IdDescompuesto);
+							this.getInstance().updateCostoRealDescompuestosPreciosRefUnitario(objUnitPrecios.IdBaseDatos, objUnitPrecios.IdUnitario);
 						}
 						break;
 				}
@@ -2492,7 +2492,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
 									if (sNuevoCodigo != string.Empty && this.getInstance().readParDesco(capitulo2.Obra, capitulo2.Presupuesto, sNuevoCodigo)!=null)
 									{
 										resultado.Error = "El nuevo código ya existe en el particular del destino.";
-										return resultado;
+										break;
 									}
 
 									// The copy is numbered after the current highest line under
@@ -2514,7 +2514,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
 									if (sNuevoCodigo != string.Empty && this.getInstance().readParDesco(capitulo3.Obra, capitulo3.Presupuesto, sNuevoCodigo) != null)
 									{
 										resultado.Error = "El nuevo código ya existe en el particular del destino.";
-										return resultado;
+										break;
 									}
 
 									long iNroLineaDesco2 = this.getInstance().getMaxNroLineaDescompuesto(capitulo3.Obra, capitulo3.Presupuesto, capitulo3.Codigo);
@@ -2538,7 +2538,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
 										if (sNuevoCodigo != string.Empty && (this.getInstance().readUnitario(descompDestino.Obra, descompDestino.Presupuesto, sNuevoCodigo)) != null)
 										{
 											resultado.Error = "El nuevo código ya existe en el particular del destino.";
-											return resultado;
+											break;
 										}
 										this.getInstance().copiarUnitario(unitario, descompDestino.Obra, descompDestino.Presupuesto, descompDestino.Codigo, iDigsCant, iDigsPCosto, iDigsPVenta, sNuevoCodigo);
 									}
@@ -2554,7 +2554,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
 										if (sNuevoCodigo != string.Empty && this.getInstance().readParDesco(capitulo2.Obra, capitulo2.Presupuesto, sNuevoCodigo) != null)
 										{
 											resultado.Error = "El nuevo código ya existe en el particular del destino.";
-											return resultado;
+											break;
 										}
 
 										long iNroLineaDesco = this.getInstance().getMaxNroLineaDescompuesto(capitulo2);
@@ -2575,7 +2575,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
 										if (sNuevoCodigo != string.Empty && this.getInstance().readParDesco(capitulo3.Obra, capitulo3.Presupuesto, sNuevoCodigo) != null)
 										{
 											resultado.Error = "El nuevo código ya existe en el particular del destino.";
-											return resultado;
+											break;
 										}
 
 										long iNroLineaDesco2 = this.getInstance().getMaxNroLineaDescompuesto(capitulo3);
@@ -2596,7 +2596,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
 										if (sNuevoCodigo != string.Empty && (this.getInstance().readUnitario(descompDestino.Obra, descompDestino.Presupuesto, sNuevoCodigo)) != null)
 										{
 											resultado.Error = "El nuevo código ya existe en el particular del destino.";
-											return resultado;
+											break;
 										}
 
 										this.getInstance().copiarUnitario(unUnitarioRec, descompDestino.Obra, descompDestino.Presupuesto, descompDestino.Codigo,
