@@ -363,7 +363,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
                 DescompDataBaseContainer descompDataBaseContainer = new DescompDataBaseContainer(dataBaseAccess);
                 descompDataBaseContainer.delete(presupuesto.ObrCod, presupuesto.TPreCod);
 
-                Pardesc3DataBaseContainer pardescDataBaseContainer = new Pardesc3DataBaseContainer(dataBaseAccess);
+                PardescoDataBaseContainer pardescDataBaseContainer = new PardescoDataBaseContainer(dataBaseAccess);
                 pardescDataBaseContainer.delete(presupuesto.ObrCod, presupuesto.TPreCod);
 
                 CapituloDataBaseContainer capituloDataBaseContainer = new CapituloDataBaseContainer(dataBaseAccess);
@@ -392,6 +392,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             }
             catch (OrathorException oe)
             {
+                getInstance().rollbackTransaction();
                 throw oe;
             }
             catch (Exception e)
