@@ -454,11 +454,11 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             BusinessContainer<Capitulo> objCapitulos = this.readSubCapitulos(objCapOrg.Obra, objCapOrg.Presupuesto, objCapOrg.Codigo);
             foreach (Capitulo objSubCap in objCapitulos)
             {
-                // Without a new code, the child's prefix argument is the source chapter's code.
+                // Without a new code, the child's prefix argument is the computed destination code.
                 // With a new code, the child gets the computed destination as its prefix. For
                 // example, destination "0105" and child "030501" give "0105" + "01" = "010501".
                 if (String.IsNullOrEmpty(sNuevoCodigo))
-                    this.copiarCapitulo(objSubCap, sObrCod, sTPreCod, objCapOrg.Codigo, iDigsCant, iDigsPCosto, iDecimalesPVenta, copiaLinea, String.Empty);
+                    this.copiarCapitulo(objSubCap, sObrCod, sTPreCod, sCodigoDestino, iDigsCant, iDigsPCosto, iDecimalesPVenta, copiaLinea, String.Empty);
                 else
                     this.copiarCapitulo(objSubCap, sObrCod, sTPreCod, objCapOrg.Codigo, iDigsCant, iDigsPCosto, iDecimalesPVenta, copiaLinea, sCodigoDestino);
             }
