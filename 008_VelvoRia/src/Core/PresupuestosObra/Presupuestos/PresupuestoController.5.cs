@@ -296,7 +296,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             Pardesc1DataBaseContainer container = new Pardesc1DataBaseContainer(dataBaseAccess);
             // Target description lines are deleted before the copy, so a repeated copy does not
             // duplicate them.
-            container.delete(sObrCod, sTPreCod, descompuesto.Codigo);
+            container.delete(sObrCod, sTPreCod, (sNuevoCodigo != String.Empty) ? sNuevoCodigo : descompuesto.Codigo);
             container.read(descompuesto.Obra, descompuesto.Presupuesto, descompuesto.Codigo);
             // One record object is reused for every line; each write stores the values set just
             // before it.
