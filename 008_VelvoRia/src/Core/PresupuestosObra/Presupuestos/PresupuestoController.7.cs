@@ -212,6 +212,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
                     obrasDataBase.setOBRCOD(unitario.Obra);
                     if (!obrasDataBase.read())
                     {
+                        getInstance().commitTransaction();
                         return;
                     }
                     String sMaeUniBDat = obrasDataBase.getMaeUniBDat();
