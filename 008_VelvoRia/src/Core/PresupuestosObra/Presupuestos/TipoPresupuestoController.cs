@@ -459,10 +459,10 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
                     tipospresupuesto[tipospresupuesto.IndexOf(tipo)].Certificacion = true;
                 }
 
-                // Types ordered to delete keep that state. New types stay NOT_PERSISTENT so they
+                // Types ordered or marked to delete keep that state. New types stay NOT_PERSISTENT so they
                 // are written. Every other type becomes TO_BE_UPDATED, even if unchanged, because
                 // its flags may have just been reset.
-                if (iPersistenceState == PersistenceStateEnum.ORDERED_TO_DELETE)
+                if (iPersistenceState == PersistenceStateEnum.ORDERED_TO_DELETE || iPersistenceState == PersistenceStateEnum.TO_DELETE)
                 {
                     tipo.PersistenceState = iPersistenceState;
                 }
