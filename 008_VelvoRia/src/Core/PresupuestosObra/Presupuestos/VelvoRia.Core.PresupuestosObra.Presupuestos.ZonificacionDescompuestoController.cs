@@ -457,7 +457,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
         }
 
         /// <summary>
-        /// Get BusinessContainer with all ZonificacionDescuento in data base
+        /// Get BusinessContainer with the ZonificacionDescuento of one decomposition
         /// </summary>
         /// <param name="codObra">Construction Project Code</param>
         /// <param name="tPrecod">Price Type Code</param>
@@ -470,10 +470,16 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             try
             {
                 ZoniDescDataBaseContainer zoniDescDataBaseContainer = new ZoniDescDataBaseContainer(dataBaseAccess);
+                zoniDescDataBaseContainer.readByDesc(String.Empty, 0);
                 BusinessContainer<ZonificacionDescompuesto> zonificacionDescuentoList = new BusinessContainer<ZonificacionDescompuesto>();
                 foreach (ZoniDescDataBase zoniDescDataBase in zoniDescDataBaseContainer)
                 {
-                    zonificacionDescuentoList.Add(objectDataBaseToObject(zoniDescDataBase));
+                    if (zoniDescDataBase.getOBRCOD() == codObra && zoniDescDataBase.getTPRECOD() == tPrecod &&
+                        zoniDescDataBase.getCAPCOD() == codCapitulo && zoniDescDataBase.getPARDESCON() == descompuestoCon &&
+                        zoniDescDataBase.getPARDESCOD() == codDescompuesto)
+                    {
+                        zonificacionDescuentoList.Add(objectDataBaseToObject(zoniDescDataBase));
+                    }
                 }
 
                 return zonificacionDescuentoList;
