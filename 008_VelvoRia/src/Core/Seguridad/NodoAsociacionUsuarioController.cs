@@ -173,7 +173,6 @@ namespace VelvoRia.Core.Seguridad
                     switch(objNodo.TipoNodo)
                     {
                         case TipoAsociacionUser.EMPRESA:
-                            getInstance().beginTransaction ();
                             getInstance().updateAsociacionEmpresaUsuarioBCtl(objNodo.CodUsuario, objNodo.CodAsociado);
                             break;
 
