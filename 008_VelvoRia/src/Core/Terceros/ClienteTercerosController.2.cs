@@ -219,9 +219,9 @@ namespace VelvoRia.Core.Terceros
             try
             {
                 int code;
-                // If the code does not parse, code stays 0, and the existence check then runs for
-                // customer 0.
-                int.TryParse(crmCuenta.CodigoExterno, out code);
+                // If the code does not parse, the account was never linked locally and nothing is
+                // done.
+                if (!int.TryParse(crmCuenta.CodigoExterno, out code)) return;
                 if (existsClienteTercerosOrathor(code))
                 {
                     ClienteTercerosOrathor clienteTerceros = readClienteTercerosOrathor(code);
