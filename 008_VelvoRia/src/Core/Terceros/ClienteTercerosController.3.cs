@@ -162,7 +162,8 @@ namespace VelvoRia.Core.Terceros
 
         /// <summary>
         /// Updates the customer and its child collections inside one transaction. Any exception
-        /// rolls the transaction back and is rethrown wrapped as an OrathorException.
+        /// rolls the transaction back and is rethrown wrapped as an OrathorException, except a
+        /// failed validation, which is rethrown as InvalidObjectException with the broken rules.
         /// </summary>
         public ClienteTercerosBCtl updateClienteTercerosBCtl(ClienteTercerosBCtl clienteTercerosBCtl)
         {
@@ -204,8 +205,8 @@ namespace VelvoRia.Core.Terceros
                     }
                 }
 
-                // When validation fails, nothing is written and the broken rules stay on the
-                // object. The method still returns the customer as re-read from the database.
+                // When validation fails, nothing is written and InvalidObjectException is thrown
+                // with the broken rules.
                 if (this.isValidClienteTercerosBCtl(clienteTercerosBCtl))
                 {
                     //Update del objeto BCtl
@@ -253,6 +254,10 @@ namespace VelvoRia.Core.Terceros
                         }
                     }
                 }
+                else
+                {
+                    throw new InvalidObjectException(clienteTercerosBCtl.GetBrokenRules());
+                }
 
                 // The result is read back with its default image, so the caller gets the stored
                 // state rather than the object it passed in.
@@ -266,6 +271,10 @@ namespace VelvoRia.Core.Terceros
             catch (Exception e)
             {
                 this.getInstance().rollbackTransaction();
+                if (e is InvalidObjectException)
+                {
+                    throw;
+                }
                 throw new OrathorException(e.Message, e);
             }
 
@@ -318,8 +327,8 @@ namespace VelvoRia.Core.Terceros
         }
 
         /// <summary>
-        /// Inserts the customer and its child collections in one transaction. Unlike the update, a
-        /// failed validation throws InvalidObjectException with the broken rules.
+        /// Inserts the customer and its child collections in one transaction. A failed validation
+        /// raises InvalidObjectException, which the catch below wraps in an OrathorException.
         /// </summary>
         public ClienteTercerosBCtl writeClienteTercerosBCtl(ClienteTercerosBCtl clienteTercerosBCtl)
         {
