@@ -632,7 +632,7 @@ namespace VelvoRia.Core.Terceros
 			try
 			{
 				// A failure inside deleteClienteDelegacionInternal reaches the catch below as an
-				// OrathorException, and that catch does not roll back the transaction begun here.
+				// OrathorException, and that catch rolls back the transaction begun here.
 				getInstance().beginTransaction();
 				deleteClienteDelegacionInternal(clienteDelegacion.Codigo,
 					clienteDelegacion.Empresa, clienteDelegacion.CodDelegacion);
@@ -643,6 +643,7 @@ namespace VelvoRia.Core.Terceros
 			}
 			catch (OrathorException e)
 			{
+				getInstance().rollbackTransaction();
 				// Only errors the UI may show (Action None) are attached to CodDelegacion; the
 				// exception is rethrown either way.
 				if (e.Action == ActionOnCatch.None)
