@@ -69,6 +69,8 @@ namespace VelvoRia.Core.Terceros
             }
             catch (OrathorException orathorException)
             {
+                getInstance().rollbackTransaction();
+
                 // The PropagateToUI action set by the internal delete decides whether the message
                 // is shown on the CodRepres field.
                 if (orathorException.Action == ActionOnCatch.PropagateToUI)
@@ -1096,6 +1098,8 @@ namespace VelvoRia.Core.Terceros
             }
             catch (OrathorException orathorException)
             {
+                getInstance().rollbackTransaction();
+
                 // The PropagateToUI action set by the internal delete decides whether the message
                 // is shown on the CodTarifa field.
                 if (orathorException.Action == ActionOnCatch.PropagateToUI)
