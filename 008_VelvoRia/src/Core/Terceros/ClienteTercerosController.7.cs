@@ -296,7 +296,8 @@ namespace VelvoRia.Core.Terceros
             catch (OrathorException ex)
             {
                 // Only errors whose action is Throw are shown on the CodArticulo field. The
-                // exception is always rethrown either way. No rollback is made here.
+                // exception is always rethrown either way. The transaction is rolled back first.
+                getInstance().rollbackTransaction();
                 if (ex.Action == ActionOnCatch.Throw)
                 {
                     clienteOfertas.AddExternalError("CodArticulo", ex.Message);
@@ -674,7 +675,8 @@ namespace VelvoRia.Core.Terceros
             catch (OrathorException ex)
             {
                 // Only errors whose action is Throw are shown on the Codigo field. The exception
-                // is always rethrown either way. No rollback is made here.
+                // is always rethrown either way. The transaction is rolled back first.
+                getInstance().rollbackTransaction();
                 if (ex.Action == ActionOnCatch.Throw)
                 {
                     clienteCuenta.AddExternalError("Codigo", ex.Message);
@@ -788,7 +790,6 @@ namespace VelvoRia.Core.Terceros
         {
             string cta = string.Empty;
             int iNum = 0;
-            bool bFirstTime = false;
             BusinessContainer<ClienteCuenta> result = new BusinessContainer<ClienteCuenta>();
             try
             {
@@ -817,6 +818,34 @@ namespace VelvoRia.Core.Terceros
                     contadoresSerie.setCONEMPCLI(contadoresSerie.getCONEMPCLI() + 1);
                     contadoresSerie.update();
                     iNum = contadoresSerie.getCONEMPCLI();
+                }
+
+                // When the client had accounts before this call, the number is recovered from the
+                // first company that already has one, before any account is created, so every
+                // company created uses it.
+                if (bCantCuentas)
+                {
+                    foreach (EmpresasDataBase empresa in empresas)
+                    {
+                        TeCliCtaDataBase cuentaExistente = new TeCliCtaDataBase(dataBaseAccess);
+                        cuentaExistente.setcltCod(codCliente);
+                        cuentaExistente.setclrCiEm(empresa.getEMIBCOD());
+                        if (cuentaExistente.read())
+                        {
+                            string sNum = cuentaExistente.getclrCiCo().ToString();
+                            // An existing account counts as generated only if it has at least
+                            // CTACLIENTELENGTH digits and its characters 4 to 6 are "000".
+                            // Everything from character 7 on is then read back as the client's
+                            // counter, so the new accounts reuse the number already assigned to
+                            // this client.
+                            if (sNum.Length >= CTACLIENTELENGTH && sNum.Substring(4, 3).Equals("000"))
+                            {
+                                sNum = sNum.Substring(7, sNum.Length - 7);
+                                iNum = int.Parse(sNum);
+                            }
+                            break;
+                        }
+                    }
                 }
 
                 // Creamos las cuentas por empresa
@@ -848,27 +877,6 @@ namespace VelvoRia.Core.Terceros
                         teCliCtaDataBase.write();
 
                         result.Add(objectDataBaseToObject(teCliCtaDataBase));
-                    }
-                    else // miramo el numero para crear, en caso de que exista alguna ya creada
-                    {
-                        // Only the first company that already has an account is inspected, and
-                        // only when the client had accounts before this call. Companies handled
-                        // earlier in the loop were created with whatever iNum held at that moment.
-                        if (!bFirstTime && bCantCuentas)
-                        {
-                            string sNum = teCliCtaDataBase.getclrCiCo().ToString();
-                            // An existing account counts as generated only if it has at least
-                            // CTACLIENTELENGTH digits and its characters 4 to 6 are "000".
-                            // Everything from character 7 on is then read back as the client's
-                            // counter, so the new accounts reuse the number already assigned to
-                            // this client.
-                            if (sNum.Length >= CTACLIENTELENGTH && sNum.Substring(4, 3).Equals("000"))
-                            {
-                                sNum = sNum.Substring(7, sNum.Length - 7);
-                                iNum = int.Parse(sNum);
-                            }
-                            bFirstTime = true;
-                        }
                     }
                 }
 
