@@ -180,6 +180,7 @@ namespace VelvoRia.Core.Terceros
             }
             catch (OrathorException orathorExc)
             {
+                this.getInstance().rollbackTransaction();
                 // GOTO_Nothing marks an error whose message goes to the user interface, so it is
                 // attached to the Codigo field before the exception is rethrown unchanged.
                 if (orathorExc.Action == ActionOnCatch.GOTO_Nothing)
