@@ -173,12 +173,12 @@ namespace VelvoRia.Core.Terceros
                 try
                 {
                     updateClienteTercerosOrathorWithoutCRMCall(clienteTerceros);
-                    // The CRM push runs on a thread-pool thread through the delegate's
-                    // BeginInvoke, so this method returns before the CRM call ends. Errors inside
+                    // The CRM push runs on the caller's thread through the delegate, so this
+                    // method returns after the CRM call ends. Errors inside
                     // the push are caught and emailed there and never reach this catch or the
                     // caller. It starts only after the local save has committed.
                     ClienteTercerosController.DelegateApi delegateApiPorterSolicitudRetirada = new ClienteTercerosController.DelegateApi(ApiExecuteClientOrathorSave);
-                    delegateApiPorterSolicitudRetirada.BeginInvoke(clienteTerceros, null, null);
+                    delegateApiPorterSolicitudRetirada.Invoke(clienteTerceros);
                 }
                 catch (PersistenceException e)
                 {
@@ -399,10 +399,10 @@ namespace VelvoRia.Core.Terceros
             {
                 try
                 {
-                    // As with update, the push is started asynchronously and its errors are
+                    // As with update, the push runs on the caller's thread and its errors are
                     // handled inside the push.
                     ClienteTercerosController.DelegateApi delegateApiPorterSolicitudRetirada = new ClienteTercerosController.DelegateApi(ApiExecuteClientOrathorSave);
-                    delegateApiPorterSolicitudRetirada.BeginInvoke(clienteTerceros, null, null);
+                    delegateApiPorterSolicitudRetirada.Invoke(clienteTerceros);
                 }
                 catch (PersistenceException e)
                 {
@@ -643,7 +643,7 @@ namespace VelvoRia.Core.Terceros
             }
         }
         /// <summary>
-        /// Runs in the background after a save. It works on a separate instance filled by Copy and
+        /// Runs on the caller's thread after a save. It works on a separate instance filled by Copy and
         /// reloads its external attributes, so the caller's object is not the one being changed. If
         /// the CRM accepts the account, the returned key becomes CodigoExterno and the header row
         /// is updated on its own, outside any transaction. A result that is not a success changes
