@@ -823,9 +823,12 @@ namespace VelvoRia.Core.Terceros
 						// account finds the supplier through existsProveedorOrathor.
 						this.writeProveedorOrathorWithoutCRMCall(proveedorOrathor);
 
-						crmCuenta.CodigoExterno = Convert.ToString(proveedorOrathor.Codigo);
-						ApiObjectsController accessApi = new ApiObjectsController(this.dataBaseAccess, this.commonAttributes);
-						ServiceAccess.BrickControlService(accessApi.getUrlApiBrickControl()).AccountsSave(crmCuenta, accessApi.getApiKey());
+						if (this.isValidProveedorOrathor(proveedorOrathor))
+						{
+							crmCuenta.CodigoExterno = Convert.ToString(proveedorOrathor.Codigo);
+							ApiObjectsController accessApi = new ApiObjectsController(this.dataBaseAccess, this.commonAttributes);
+							ServiceAccess.BrickControlService(accessApi.getUrlApiBrickControl()).AccountsSave(crmCuenta, accessApi.getApiKey());
+						}
 					}
 				}
 			}
@@ -883,6 +886,7 @@ namespace VelvoRia.Core.Terceros
 				{
 
 					this.deleteProveedorOrathorWithoutCRMCall(proveedor);
+					this.getInstance().commitTransaction();
 
 					// Y lanzamos en segundo plano el envio a las api.
 					DelegateApi Delegate = new DelegateApi(this.ApiExecuteSupplierOrathorDelete);
@@ -890,6 +894,7 @@ namespace VelvoRia.Core.Terceros
 				}
 				else
 				{
+					this.getInstance().rollbackTransaction();
 					proveedor.AddExternalError("Codigo", "El proveedor existe en el plan de cuentas.\nNo se puede eliminar");
 				}
 			}
@@ -953,6 +958,7 @@ namespace VelvoRia.Core.Terceros
 				}
 				else
 				{
+					this.getInstance().rollbackTransaction();
 					proveedor.AddExternalError("Codigo", "El proveedor existe en el plan de cuentas.\nNo se puede eliminar");
 				}
 			}
@@ -1778,6 +1784,10 @@ namespace VelvoRia.Core.Terceros
 						}
 					}
 				}
+				else
+				{
+					this.getInstance().rollbackTransaction();
+				}
 
 				ProveedorBCtl proveedorBack = this.ReadProveedorBCtlConImagenPorDefecto(proveedor.Codigo);
 
@@ -2378,6 +2388,7 @@ namespace VelvoRia.Core.Terceros
 
                     // An existing supplier is looked up by tax id first, then by company name,
                     // then by full name. Only the first non-empty key is used.
+                    proveedorbck = null;
                     if (proveedor.Dni.Trim().Length > 0)
                         proveedorbck = this.readProveedorBCtlByFilter(proveedor.Dni, string.Empty, string.Empty);
                     else if (proveedor.Empresa.ToString().Trim().Length > 0)
@@ -2391,6 +2402,8 @@ namespace VelvoRia.Core.Terceros
                     }
                     else
                     {
+                        proveedor.Codigo = proveedorbck.Codigo;
+                        proveedor.PersistenceState = PersistenceStateEnum.Changed;
                         this.updateProveedorBCtlImport(proveedor);
                     }
                 }
