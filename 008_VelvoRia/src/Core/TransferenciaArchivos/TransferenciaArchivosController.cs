@@ -862,12 +862,13 @@ namespace VelvoRia.Core.TransferenciaArchivos
                     photoUri = new Uri(urlAlbum);
                     if (memberMetodo)
                     {
-                        FileStream fileToUpload = fileInfo.OpenRead();
-                        PicasaEntry photoEntry = (PicasaEntry)this.getPicasaService().Insert(photoUri, fileToUpload, "image/jpeg", fileInfo.Name);
-                        PhotoAccessor photoAccessor = new PhotoAccessor(photoEntry);
-                        fileToUpload.Close();
+                        using (FileStream fileToUpload = fileInfo.OpenRead())
+                        {
+                            PicasaEntry photoEntry = (PicasaEntry)this.getPicasaService().Insert(photoUri, fileToUpload, "image/jpeg", fileInfo.Name);
+                            PhotoAccessor photoAccessor = new PhotoAccessor(photoEntry);
 
-                        return photoAccessor.Id;
+                            return photoAccessor.Id;
+                        }
                     }
 
                 }
@@ -1001,12 +1002,15 @@ namespace VelvoRia.Core.TransferenciaArchivos
                     PhotoQuery query = new PhotoQuery(urlAlbum);
                     PicasaFeed userFeed = this.getPicasaService().Query(query);
 
-                    PicasaEntry photo = (PicasaEntry)this.getPicasaService().Get(urlAlbum);
-
-                    if (photo.Summary.Text != descripcion)
+                    foreach (PicasaEntry photo in userFeed.Entries)
                     {
-                        photo.Summary.Text = descripcion;
-                        PicasaEntry updatedPhotoEntry = (PicasaEntry)photo.Update();
+                        PhotoAccessor photoAccessor = new PhotoAccessor(photo);
+
+                        if (codImg == photoAccessor.Id && photo.Summary.Text != descripcion)
+                        {
+                            photo.Summary.Text = descripcion;
+                            PicasaEntry updatedPhotoEntry = (PicasaEntry)photo.Update();
+                        }
                     }
                 }
 
