@@ -755,6 +755,10 @@ namespace VelvoRia.Core.Util.Cartera
                     getInstance().commitTransaction();
                     exito= true;               
                 }
+                else
+                {
+                    getInstance().rollbackTransaction();
+                }
             }
             catch (PersistenceException ex)
             {
