@@ -473,7 +473,7 @@ namespace VelvoRia.Core.Util.Contabilidad
                     // Row layout for list display: 0 company, 1 fiscal-year code, 2 current entry
                     // counter, then 3 start, 4 end and 5 closing dates, each formatted by DateUtil
                     // with option 0.
-                    string[] rowStringArray = new string[7];
+                    string[] rowStringArray = new string[6];
                     
                     rowStringArray[0] = ejercicioDB.getEMIBCOD();
                     rowStringArray[1] = ejercicioDB.getEjCod();
