@@ -296,15 +296,18 @@ namespace VelvoRia.Core.Util.Gestion
                     linea.CodCliente = albaranVenta.CodCliente;
                     linea.Unidades = basculaAlbaran.PesoNeto;
                     linea.Descuento = 0;
-                    Articulo articulo = getInstance().readArticulo(albaranVenta.CodEmpresa, basculaAlbaran.CodArticulo);
+                    string codArticulo = basculaAlbaran.CodArticulo.Trim();
+                    if (codArticulo.Length > 15)
+                        codArticulo = codArticulo.Substring(0, 15);
+                    Articulo articulo = getInstance().readArticulo(albaranVenta.CodEmpresa, codArticulo);
 
                     // If the article is not found, the line is still added but has no article
                     // code, sales account or price.
                     if (!(articulo == null))
                     {
-                        linea.CodArticulo = basculaAlbaran.CodArticulo;
+                        linea.CodArticulo = codArticulo;
                         linea.CuentaVenta = articulo.CuentaVentas;
-                        linea.PrecioOrigen = PrecioVentaArticulo(articulo.CodEmpresa, basculaAlbaran.CodArticulo, albaranVenta.CodCliente, albaranVenta.CodDelegacion.ToString(), albaranVenta.Fecha);
+                        linea.PrecioOrigen = PrecioVentaArticulo(articulo.CodEmpresa, codArticulo, albaranVenta.CodCliente, albaranVenta.CodDelegacion.ToString(), albaranVenta.Fecha);
                     }
 
                     albaranVenta.Lineas.Add(linea);
@@ -429,7 +432,10 @@ namespace VelvoRia.Core.Util.Gestion
                 cabezal.DescCCostosOri = NULO_GX;
 
                 IntercambioArticulo intercambio = null;
-                Articulo articuloSurtidor = getInstance().readArticulo(basculaAlbaran.EmpresaBascula, basculaAlbaran.CodArticulo);
+                string codArtSurtidor = basculaAlbaran.CodArticulo.Trim();
+                if (codArtSurtidor.Length > 15)
+                    codArtSurtidor = codArtSurtidor.Substring(0, 15);
+                Articulo articuloSurtidor = getInstance().readArticulo(basculaAlbaran.EmpresaBascula, codArtSurtidor);
                 // An article that is missing or has no formula writes no lines, although a counter
                 // has already been read.
                 if ((!(articuloSurtidor == null)) && (articuloSurtidor.Formula.Count > 0))
@@ -512,9 +518,12 @@ namespace VelvoRia.Core.Util.Gestion
 
                 IntercambioArticulo intercambio = new IntercambioArticulo();
                 intercambio.Contador = contador;
-                intercambio.CodArticulo = basculaAlbaran.CodArticulo;
+                string codArticulo = basculaAlbaran.CodArticulo.Trim();
+                if (codArticulo.Length > 15)
+                    codArticulo = codArticulo.Substring(0, 15);
+                intercambio.CodArticulo = codArticulo;
                 intercambio.UniArticulo = basculaAlbaran.PesoNeto;
-                intercambio.PrecCostoIntercambio = getInstance().getPrecioCostoArticulo(basculaAlbaran.EmpresaBascula, basculaAlbaran.CodArticulo);
+                intercambio.PrecCostoIntercambio = getInstance().getPrecioCostoArticulo(basculaAlbaran.EmpresaBascula, codArticulo);
                 CompletarDatosIntercambio(intercambio, cabezal);
                 getInstance().writeInternalIntercambioArticulo(intercambio);
 
