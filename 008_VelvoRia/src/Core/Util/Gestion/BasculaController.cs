@@ -578,6 +578,7 @@ namespace VelvoRia.Core.Util.Gestion
         /// </summary>
         public bool isValidBasculaSub(Core.Gestion.BasculaSub basculaSub)
         {
+            basculaSub.CleanExternalErrors();
             if (basculaSub.TipoArchivo.Equals("AGL") || basculaSub.TipoArchivo.Equals("HOR"))
             {
                 if (basculaSub.CodigoOrigen.Equals(string.Empty))
