@@ -300,7 +300,7 @@ namespace VelvoRia.Core.Util.Gestion
 
                     // si alguno de los centros de costo es nuevo o está updatead lo salvo               
                     foreach (CentroCostosN2 child in centroCostos.CostosN2)
-                        if (child.PersistenceState != PersistenceStateEnum.New && child.PersistenceState != PersistenceStateEnum.Removed)
+                        if (child.PersistenceState != PersistenceStateEnum.Removed)
                             writeCentroCostosN2Internal(child);
 
                     getInstance().commitTransaction();
@@ -609,7 +609,7 @@ namespace VelvoRia.Core.Util.Gestion
 
             // si alguno de los centros de costo es nuevo o está updatead lo salvo               
             foreach (CentroCostosN3 child in centroCostosN2.CostosN3)
-                if (child.PersistenceState != PersistenceStateEnum.New && child.PersistenceState != PersistenceStateEnum.Removed)
+                if (child.PersistenceState != PersistenceStateEnum.Removed)
                     writeCentroCostosN3Internal(child);
 
         }
@@ -983,7 +983,7 @@ namespace VelvoRia.Core.Util.Gestion
 
             // si alguno de los centros de costo es nuevo o está updatead lo salvo               
             foreach (CentroCostosN4 child in centroCostosN3.CostosN4)
-                if (child.PersistenceState != PersistenceStateEnum.New && child.PersistenceState != PersistenceStateEnum.Removed)
+                if (child.PersistenceState != PersistenceStateEnum.Removed)
                     writeCentroCostosN4Internal(child);
 
         }
