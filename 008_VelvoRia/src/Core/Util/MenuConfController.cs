@@ -66,10 +66,12 @@ namespace VelvoRia.Core.Util
             }
             catch (PersistenceException pex)
             {
+                getInstance().rollbackTransaction();
                 throw new OrathorException(pex.Message, pex);
             }
             catch (Exception ex)
             {
+                getInstance().rollbackTransaction();
                 throw new OrathorException(ex.Message, ex);
             }
         }
