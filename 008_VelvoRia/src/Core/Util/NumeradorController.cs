@@ -360,12 +360,14 @@ namespace VelvoRia.Core.Util
             catch (PersistenceException pe)
             {
                 //si ha habido un error en la capa de persistencia
+                getInstance().rollbackTransaction();
                 action = pe.PropagateToUI ? ActionOnCatch.ShowMessageError : ActionOnCatch.None;
                 throw new OrathorException(pe.Message, pe, action);
             }
             catch (Exception e)
             {
                 //si ha habido un error en la capa de negocio
+                getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
         }
