@@ -313,13 +313,18 @@ namespace VelvoRia.Core.Util.Workflow
         }
 
         /// <summary>
-        /// Deletes the custom activities before the designer row, both inside one transaction.
+        /// Deletes the roles of the custom activities, then the activities, before the designer row,
+        /// all inside one transaction.
         /// </summary>
         public void deleteWfDesigner(String code)
         {
             try
             {
                 getInstance().beginTransaction();
+
+                WorkflowCustomActRolDataBaseContainer workflowCustomActRolDataBaseContainer =
+                    new WorkflowCustomActRolDataBaseContainer(dataBaseAccess);
+                workflowCustomActRolDataBaseContainer.deleteByWfCode(code);
 
                 WorkflowCustomActDataBaseContainer workflowCustomActDataBaseContainer =
                     new WorkflowCustomActDataBaseContainer(dataBaseAccess);
