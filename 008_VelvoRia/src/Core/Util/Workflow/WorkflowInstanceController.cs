@@ -99,6 +99,7 @@ namespace VelvoRia.Core.Util.Workflow
             try
             {
                 WorkflowInstancesDataBaseContainer workflowInstanceDataBaseContainer = new WorkflowInstancesDataBaseContainer( dataBaseAccess );
+                workflowInstanceDataBaseContainer.readByDesc( searchText, rows );
                 String[][] values = new String[ workflowInstanceDataBaseContainer.Count ][];
 
                 int i = 0;
