@@ -79,6 +79,33 @@ namespace ORATHOR.Tests
             Assert.Equal(dt.Rows[0][2], dt.Rows[1][2]);
         }
 
+        // The task report (menu 1500021) lists the signed-in user's tasks, those of activities of his roles: once the
+        // second activity loses the user's role, only the first one's task is listed.
+        [Fact]
+        public void ElInformeDeTareasListaLasDeLosRolesDelUsuario()
+        {
+            WorkflowDePruebas();
+            Assert.True(Iniciar(out string sMensajes), sMensajes);
+            Sesion.Ejecutar("DELETE FROM WORKFLOWCUSTOMACTROL WHERE WCR_CODIGOWF = 'WFPRU' AND WCR_CUSTOMACTNOM = 'Revision'");
+            Form informe = null;
+            string[] tareas = null;
+            try
+            {
+                Assert.Equal("", Sesion.Respondiendo(() =>
+                {
+                    informe = TercerosTests.Abrir("1500021", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_WORKFLOW);
+                    tareas = Sesion.Control<UltraGrid>(informe, "objZalvovexWinGrid_tareas").Rows
+                        .Where(fila => Convert.ToString(fila.Cells[1].Value) == "WFPRU")
+                        .Select(fila => Convert.ToString(fila.Cells[2].Value)).ToArray();
+                }, f => f.Close()));
+                Assert.Equal(new[] { "Alta del pedido" }, tareas);
+            }
+            finally
+            {
+                if (informe != null) TercerosTests.Cerrar(informe);
+            }
+        }
+
         // The inbox (menu 1500016) lists the task the started workflow gave the user to run, not the pending one; Ejecutar
         // carries it on: its activity's menu option opens (the banks screen) and the task is stored as run once, successfully.
         [Fact]

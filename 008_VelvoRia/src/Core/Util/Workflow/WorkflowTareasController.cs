@@ -595,9 +595,25 @@ namespace VelvoRia.Core.Util.Workflow
         ArrayList arrayList = new ArrayList();
         ArrayList roles = new ArrayList();
 
+        if (rol.Equals(string.Empty))
+        {
+          UserSgRolDataBaseContainer userSgRolDataBaseContainer =
+            new UserSgRolDataBaseContainer(dataBaseAccess);
+          userSgRolDataBaseContainer.readByUser(usuario);
+          foreach (UserSgRolDataBase userSgRolDataBase in
+            userSgRolDataBaseContainer)
+            roles.Add(userSgRolDataBase.getSG_RolCod());
+        }
+        else
+        {
+          roles.Add(rol);
+        }
+
         WfTareasAsignadasDataBaseContainer wfTareasAsignadasDataBaseContainer =
           new WfTareasAsignadasDataBaseContainer(dataBaseAccess);
-        wfTareasAsignadasDataBaseContainer.readTareasAsignadas();
+        if (roles.Count > 0)
+          wfTareasAsignadasDataBaseContainer.readTareasAsignadas(workflow,
+            roles, estado, dateIni, dateFin);
         
         for (int i = 0; i < wfTareasAsignadasDataBaseContainer.Count; i++)
         {
