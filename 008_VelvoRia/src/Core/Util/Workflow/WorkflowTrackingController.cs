@@ -321,9 +321,10 @@ namespace VelvoRia.Core.Util.Workflow
                 if (!commonAttributes.IsUserHandledTransaction) dataBaseAccess.beginTransaction();
                 Persistence.Workflow.Tareas.WfTareasAsignadasDataBaseContainer container;
                 Persistence.Workflow.Tareas.WfTareasAsignadasDataBase tarea = new Persistence.Workflow.Tareas.WfTareasAsignadasDataBase(dataBaseAccess);
-                // If no task matches the guid and execution order, this block is skipped and no
-                // task is closed.
-                if (tarea.readByOrdenEjecucion(guid, ordenEjecucion))
+                // If no task matches the guid and execution order, this block is skipped, no
+                // task is closed and the next level is not opened.
+                Boolean tareaLeida = tarea.readByOrdenEjecucion(guid, ordenEjecucion);
+                if (tareaLeida)
                 {
                     tarea.setWFT_IdPersona(usuario);
                     tarea.setWFT_Estado(Constants.TAREA_ASIGNADA_FINALIZADA);
@@ -358,8 +359,9 @@ namespace VelvoRia.Core.Util.Workflow
                         }
                     }
                 }
-                // The next level is opened only when no main-branch sibling is still executing.
-                if (!esFinRuta)
+                // The next level is opened only when the task was found and no main-branch sibling
+                // is still executing.
+                if (!esFinRuta && tareaLeida)
                 {
                     container = new Persistence.Workflow.Tareas.WfTareasAsignadasDataBaseContainer(dataBaseAccess);
                     // With the current task at level 2, this reads the tasks at level 3.
