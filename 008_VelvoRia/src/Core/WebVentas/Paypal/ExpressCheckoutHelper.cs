@@ -102,6 +102,8 @@ namespace VelvoRia.Core.WebVentas.Paypal
             // Passed through unchanged and returned with the transaction, so the caller can match
             // the payment to its own record.
             encoder["PAYMENTREQUEST_0_CUSTOM"] = custom ;
+            if (!String.IsNullOrEmpty(this.notifyUrl))
+                encoder["PAYMENTREQUEST_0_NOTIFYURL"] = this.notifyUrl;
 
             string pStrrequestforNvp = encoder.Encode();
             string pStresponsenvp = nvpCaller.Call(pStrrequestforNvp);
