@@ -20,7 +20,7 @@ namespace VelvoRia.Core.WebVentas.Utils
     /// </summary>
     public class GetResponseHelper
     {
-        private const string API_URL = "http://api2.getresponse.com";
+        private const string API_URL = "https://api2.getresponse.com";
 
         /// <summary>
         /// Obtiene el identificador de una campaña
@@ -166,10 +166,10 @@ namespace VelvoRia.Core.WebVentas.Utils
             if (!string.IsNullOrEmpty(name))
                 conParams[("name")] = name;
             conParams[("email")] = email;
-            // Any cycleDay of 0 or more sends day "0", not the value passed in; a negative value
+            // Any cycleDay of 0 or more is sent as given; a negative value
             // leaves cycle_day out.
             if (cycleDay >= 0)
-                conParams["cycle_day"] = "0";
+                conParams["cycle_day"] = cycleDay.ToString();
             // Compares the nullable result with false, so the ip is only sent when the lookup
             // succeeded and found a non-local address; a failed lookup (null) or a local one
             // leaves it out.
