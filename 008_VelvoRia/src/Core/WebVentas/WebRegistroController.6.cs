@@ -96,9 +96,9 @@ namespace VelvoRia.Core.WebVentas
                     if (string.IsNullOrEmpty(telDefinitivo) && !string.IsNullOrEmpty(principalContacto.TelMovil) && principalContacto.TelMovil.Replace(" ", string.Empty) != string.Empty)
                         telDefinitivo = principalContacto.TelMovil;
                 }
-                // A call is scheduled only for a known account with some usable phone. The
-                // contact's number may have qualified it, yet the activity below still stores only
-                // an account number, so it can end up with the account's blank second phone.
+                // A call is scheduled only for a known account with some usable phone, and the
+                // activity below stores that chosen phone, whether it came from the account or
+                // from the contact.
                 if (crmCuenta != null && !string.IsNullOrEmpty(telDefinitivo))
                 {
                     BusinessContainer<CRMActividad> actividades = crmActividadController.readCRMActividadByCuentaInternal(crmCuenta.Codigo);
@@ -128,7 +128,7 @@ namespace VelvoRia.Core.WebVentas
                         crmActividad.Usuario = Configuration.CrmUsuarioAccesoCRM;
                         crmActividad.Prioridad = Configuration.CrmActividadesNuevaPrioridad;
                         crmActividad.Estado = Configuration.CrmActividadesNuevaEstado;
-                        crmActividad.Telefono = !string.IsNullOrEmpty(crmCuenta.Telefono) && crmCuenta.Telefono.Replace(" ", string.Empty) != string.Empty ? crmCuenta.Telefono : crmCuenta.Telefono2;
+                        crmActividad.Telefono = telDefinitivo;
                         crmActividad.Notas = new BusinessContainer<CRMActividadNota>();
                         crmActividad.Notas.Add(new CRMActividadNota()
                         {
@@ -155,7 +155,7 @@ namespace VelvoRia.Core.WebVentas
                         // new one takes them from configuration.
                         crmActividad.Prioridad = "00";
                         crmActividad.Estado = "PROC";
-                        crmActividad.Telefono = !string.IsNullOrEmpty(crmCuenta.Telefono) && crmCuenta.Telefono.Replace(" ", string.Empty) != string.Empty ? crmCuenta.Telefono : crmCuenta.Telefono2;
+                        crmActividad.Telefono = telDefinitivo;
                         crmActividad.Notas.Add(new CRMActividadNota()
                         {
                             IdActividad = crmActividad.IdActividad,
