@@ -129,10 +129,11 @@ namespace VelvoRia.Core.Workflow.Tareas
                     WFFicherosTareaAdminDataBase wFFicherosTareaAdminDataBase = objectToObjectDataBase(ficheroTareasAdmin);
 
                     // The item number is taken inside the same transaction as the insert. Any
-                    // NroItem the caller set is replaced for the written row.
+                    // NroItem the caller set is replaced, on the written row and on the object.
                     wFFicherosTareaAdminDataBase.setWFD_NroItem(wFFicherosTareaAdminDataBase.getNextNroItem(ficheroTareasAdmin.Codigo, ficheroTareasAdmin.CodigoTarea));
                     wFFicherosTareaAdminDataBase.write();
                     getInstance().commitTransaction();
+                    ficheroTareasAdmin.NroItem = wFFicherosTareaAdminDataBase.getWFD_NroItem();
                     ficheroTareasAdmin.PersistenceState = PersistenceStateEnum.PersistentUnmodified;
                 }
                 catch (VelvoRia.Persistence.PersistenceException ex)
