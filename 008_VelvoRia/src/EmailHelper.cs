@@ -48,6 +48,10 @@ public static class EmailHelper
         {
             strValidEmail = false;
         }
+        catch (System.ArgumentException)
+        {
+            strValidEmail = false;
+        }
         return strValidEmail;
     }
 }
