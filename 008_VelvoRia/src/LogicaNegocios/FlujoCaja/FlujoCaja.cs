@@ -90,10 +90,9 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                 
                 #region manejo por quincenas
                 case "Quincenal":
-                    // Whole 15-day blocks in the span, rounded down. A 60-day span gives 4 and a
-                    // 44-day span gives 2. This count is not tied to the 1-15 / 16-end halves that
-                    // the headers use. Abs makes a reversed range give the same count.
-                    maxColumnas = Convert.ToInt32(Math.Floor(Math.Abs(div.TotalDays / 15)));
+                    // Counts half-months inclusive of both ends, using the 1-15 / 16-end halves
+                    // that the headers use. For example, 20 Mar to 10 Apr gives 7 - 6 + 1 = 2.
+                    maxColumnas = 24 * (fechaFin.Year - fechaIni.Year) + NumeroQuincena(fechaFin.Day, fechaFin.Month) - NumeroQuincena(fechaIni.Day, fechaIni.Month) + 1;
                     break;
                 #endregion
                 #region manejo por semanas
@@ -1055,13 +1054,13 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                     {
                         // The first period column starts at fechaIni itself rather than at the
                         // start of its month, so days before fechaIni are left to Anteriores. When
-                        // there is a single period column this branch is taken, so its range ends
-                        // at the month end.
+                        // there is a single period column this branch is taken, and its range then
+                        // ends at fechaFin.
                         if (i == 2)
                         {
                             dtFlujo.Rows[0][i] = Convert.ToDecimal(dtFlujo.Rows[4][i - 1]);
-                            dtFlujo.Rows[1][i] = FlujoCajaDataBase.getRangosNivel1(empresa, VISTA_COBROS, fechaIni, FechaFin(cadena), objBBDD);
-                            dtFlujo.Rows[2][i] = FlujoCajaDataBase.getRangosNivel1(empresa, VISTA_PAGOS, fechaIni, FechaFin(cadena), objBBDD);
+                            dtFlujo.Rows[1][i] = FlujoCajaDataBase.getRangosNivel1(empresa, VISTA_COBROS, fechaIni, (i == maxColumna - 2 ? fechaFin : FechaFin(cadena)), objBBDD);
+                            dtFlujo.Rows[2][i] = FlujoCajaDataBase.getRangosNivel1(empresa, VISTA_PAGOS, fechaIni, (i == maxColumna - 2 ? fechaFin : FechaFin(cadena)), objBBDD);
                             dtFlujo.Rows[3][i] = Convert.ToDecimal(dtFlujo.Rows[1][i]) - Convert.ToDecimal(dtFlujo.Rows[2][i]);
                             dtFlujo.Rows[4][i] = Convert.ToDecimal(dtFlujo.Rows[0][i]) + Convert.ToDecimal(dtFlujo.Rows[3][i]);
 
@@ -1109,9 +1108,10 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
 
                             dtFlujo.Rows[0][i] = Convert.ToDecimal(dtFlujo.Rows[4][i - 1]);
                             // The first column runs from fechaIni to the end of its half-month:
-                            // index 1 (the 15th) or index 3 (month end).
-                            dtFlujo.Rows[1][i] = FlujoCajaDataBase.getRangosNivel1(empresa, VISTA_COBROS, fechaIni, Quincenas(cadena[0], cadena[1])[b], objBBDD);
-                            dtFlujo.Rows[2][i] = FlujoCajaDataBase.getRangosNivel1(empresa, VISTA_PAGOS, fechaIni, Quincenas(cadena[0], cadena[1])[b], objBBDD);
+                            // index 1 (the 15th) or index 3 (month end), or to fechaFin when it is
+                            // also the last column.
+                            dtFlujo.Rows[1][i] = FlujoCajaDataBase.getRangosNivel1(empresa, VISTA_COBROS, fechaIni, (i == maxColumna - 2 ? fechaFin : Quincenas(cadena[0], cadena[1])[b]), objBBDD);
+                            dtFlujo.Rows[2][i] = FlujoCajaDataBase.getRangosNivel1(empresa, VISTA_PAGOS, fechaIni, (i == maxColumna - 2 ? fechaFin : Quincenas(cadena[0], cadena[1])[b]), objBBDD);
                             dtFlujo.Rows[3][i] = Convert.ToDecimal(dtFlujo.Rows[1][i]) - Convert.ToDecimal(dtFlujo.Rows[2][i]);
                             dtFlujo.Rows[4][i] = Convert.ToDecimal(dtFlujo.Rows[0][i]) + Convert.ToDecimal(dtFlujo.Rows[3][i]);
                         }
@@ -1185,8 +1185,8 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                             dtFlujo.Rows[0][i] = Convert.ToDecimal(dtFlujo.Rows[4][i - 1]);
                             // For a start on days 1-7, none of the branches above apply, so l
                             // keeps its initial 1 (the 7th).
-                            dtFlujo.Rows[1][i] = FlujoCajaDataBase.getRangosNivel1(empresa, VISTA_COBROS, fechaIni, Semanas(cadena[0], cadena[1])[l], objBBDD);
-                            dtFlujo.Rows[2][i] = FlujoCajaDataBase.getRangosNivel1(empresa, VISTA_PAGOS, fechaIni, Semanas(cadena[0], cadena[1])[l], objBBDD);
+                            dtFlujo.Rows[1][i] = FlujoCajaDataBase.getRangosNivel1(empresa, VISTA_COBROS, fechaIni, (i == maxColumna - 2 ? fechaFin : Semanas(cadena[0], cadena[1])[l]), objBBDD);
+                            dtFlujo.Rows[2][i] = FlujoCajaDataBase.getRangosNivel1(empresa, VISTA_PAGOS, fechaIni, (i == maxColumna - 2 ? fechaFin : Semanas(cadena[0], cadena[1])[l]), objBBDD);
                             dtFlujo.Rows[3][i] = Convert.ToDecimal(dtFlujo.Rows[1][i]) - Convert.ToDecimal(dtFlujo.Rows[2][i]);
                             dtFlujo.Rows[4][i] = Convert.ToDecimal(dtFlujo.Rows[0][i]) + Convert.ToDecimal(dtFlujo.Rows[3][i]);
                         }
@@ -1455,12 +1455,13 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                     #region modo Mensual
                     if (modo == MODO_MENSUAL)
                     {
-                        // The first period column starts at fechaIni and ends at its month end.
+                        // The first period column starts at fechaIni and ends at its month end, or at
+                        // fechaFin when it is also the last period column.
                         if (i == 2)
                         {
-                            dtCobros.Rows[0][i] = FlujoCajaDataBase.getRangoObras(empresa, VISTA_COBROS, fechaIni, FechaFin(cadena), objBBDD);
-                            dtCobros.Rows[1][i] = FlujoCajaDataBase.getRangoPromocion(empresa, VISTA_COBROS, fechaIni, FechaFin(cadena), objBBDD);
-                            dtCobros.Rows[2][i] = FlujoCajaDataBase.getRangoSinCentro(empresa, VISTA_COBROS, fechaIni, FechaFin(cadena), objBBDD);
+                            dtCobros.Rows[0][i] = FlujoCajaDataBase.getRangoObras(empresa, VISTA_COBROS, fechaIni, (i == maxColumna - 3 ? fechaFin : FechaFin(cadena)), objBBDD);
+                            dtCobros.Rows[1][i] = FlujoCajaDataBase.getRangoPromocion(empresa, VISTA_COBROS, fechaIni, (i == maxColumna - 3 ? fechaFin : FechaFin(cadena)), objBBDD);
+                            dtCobros.Rows[2][i] = FlujoCajaDataBase.getRangoSinCentro(empresa, VISTA_COBROS, fechaIni, (i == maxColumna - 3 ? fechaFin : FechaFin(cadena)), objBBDD);
 
                         }
                         else if (i == maxColumna - 3)
@@ -1498,9 +1499,9 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                                 }
                             }
 
-                            dtCobros.Rows[0][i] = FlujoCajaDataBase.getRangoObras(empresa, VISTA_COBROS, fechaIni, Quincenas(cadena[0], cadena[1])[b], objBBDD);
-                            dtCobros.Rows[1][i] = FlujoCajaDataBase.getRangoPromocion(empresa, VISTA_COBROS, fechaIni, Quincenas(cadena[0], cadena[1])[b], objBBDD);
-                            dtCobros.Rows[2][i] = FlujoCajaDataBase.getRangoSinCentro(empresa, VISTA_COBROS, fechaIni, Quincenas(cadena[0], cadena[1])[b], objBBDD);
+                            dtCobros.Rows[0][i] = FlujoCajaDataBase.getRangoObras(empresa, VISTA_COBROS, fechaIni, (i == maxColumna - 3 ? fechaFin : Quincenas(cadena[0], cadena[1])[b]), objBBDD);
+                            dtCobros.Rows[1][i] = FlujoCajaDataBase.getRangoPromocion(empresa, VISTA_COBROS, fechaIni, (i == maxColumna - 3 ? fechaFin : Quincenas(cadena[0], cadena[1])[b]), objBBDD);
+                            dtCobros.Rows[2][i] = FlujoCajaDataBase.getRangoSinCentro(empresa, VISTA_COBROS, fechaIni, (i == maxColumna - 3 ? fechaFin : Quincenas(cadena[0], cadena[1])[b]), objBBDD);
                         }
                         else if (i == maxColumna - 3)
                         {
@@ -1555,9 +1556,9 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                                 }
                             }
 
-                            dtCobros.Rows[0][i] = FlujoCajaDataBase.getRangoObras(empresa, VISTA_COBROS, fechaIni, Semanas(cadena[0], cadena[1])[l], objBBDD);
-                            dtCobros.Rows[1][i] = FlujoCajaDataBase.getRangoPromocion(empresa, VISTA_COBROS, fechaIni, Semanas(cadena[0], cadena[1])[l], objBBDD);
-                            dtCobros.Rows[2][i] = FlujoCajaDataBase.getRangoSinCentro(empresa, VISTA_COBROS, fechaIni, Semanas(cadena[0], cadena[1])[l], objBBDD);
+                            dtCobros.Rows[0][i] = FlujoCajaDataBase.getRangoObras(empresa, VISTA_COBROS, fechaIni, (i == maxColumna - 3 ? fechaFin : Semanas(cadena[0], cadena[1])[l]), objBBDD);
+                            dtCobros.Rows[1][i] = FlujoCajaDataBase.getRangoPromocion(empresa, VISTA_COBROS, fechaIni, (i == maxColumna - 3 ? fechaFin : Semanas(cadena[0], cadena[1])[l]), objBBDD);
+                            dtCobros.Rows[2][i] = FlujoCajaDataBase.getRangoSinCentro(empresa, VISTA_COBROS, fechaIni, (i == maxColumna - 3 ? fechaFin : Semanas(cadena[0], cadena[1])[l]), objBBDD);
                         }
                            else if (i == maxColumna - 3)
                         {
@@ -1807,9 +1808,9 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                         // The first period column starts at fechaIni.
                         if (i == 2)
                         {
-                            dtPagos.Rows[0][i] = FlujoCajaDataBase.getRangoObras(empresa, VISTA_PAGOS, fechaIni, FechaFin(cadena), objBBDD);
-                            dtPagos.Rows[1][i] = FlujoCajaDataBase.getRangoPromocion(empresa, VISTA_PAGOS, fechaIni, FechaFin(cadena), objBBDD);
-                            dtPagos.Rows[2][i] = FlujoCajaDataBase.getRangoSinCentro(empresa, VISTA_PAGOS, fechaIni, FechaFin(cadena), objBBDD);
+                            dtPagos.Rows[0][i] = FlujoCajaDataBase.getRangoObras(empresa, VISTA_PAGOS, fechaIni, (i == maxColumna - 3 ? fechaFin : FechaFin(cadena)), objBBDD);
+                            dtPagos.Rows[1][i] = FlujoCajaDataBase.getRangoPromocion(empresa, VISTA_PAGOS, fechaIni, (i == maxColumna - 3 ? fechaFin : FechaFin(cadena)), objBBDD);
+                            dtPagos.Rows[2][i] = FlujoCajaDataBase.getRangoSinCentro(empresa, VISTA_PAGOS, fechaIni, (i == maxColumna - 3 ? fechaFin : FechaFin(cadena)), objBBDD);
 
                         }
                         else if (i == maxColumna - 3)
@@ -1844,9 +1845,9 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                                 }
                             }
 
-                            dtPagos.Rows[0][i] = FlujoCajaDataBase.getRangoObras(empresa, VISTA_PAGOS, fechaIni, Quincenas(cadena[0], cadena[1])[b], objBBDD);
-                            dtPagos.Rows[1][i] = FlujoCajaDataBase.getRangoPromocion(empresa, VISTA_PAGOS, fechaIni, Quincenas(cadena[0], cadena[1])[b], objBBDD);
-                            dtPagos.Rows[2][i] = FlujoCajaDataBase.getRangoSinCentro(empresa, VISTA_PAGOS, fechaIni, Quincenas(cadena[0], cadena[1])[b], objBBDD);
+                            dtPagos.Rows[0][i] = FlujoCajaDataBase.getRangoObras(empresa, VISTA_PAGOS, fechaIni, (i == maxColumna - 3 ? fechaFin : Quincenas(cadena[0], cadena[1])[b]), objBBDD);
+                            dtPagos.Rows[1][i] = FlujoCajaDataBase.getRangoPromocion(empresa, VISTA_PAGOS, fechaIni, (i == maxColumna - 3 ? fechaFin : Quincenas(cadena[0], cadena[1])[b]), objBBDD);
+                            dtPagos.Rows[2][i] = FlujoCajaDataBase.getRangoSinCentro(empresa, VISTA_PAGOS, fechaIni, (i == maxColumna - 3 ? fechaFin : Quincenas(cadena[0], cadena[1])[b]), objBBDD);
                         }
                         else if (i == maxColumna - 3)
                         {
@@ -1898,9 +1899,9 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                                 }
                             }
                              
-                            dtPagos.Rows[0][i] = FlujoCajaDataBase.getRangoObras(empresa, VISTA_PAGOS, fechaIni, Semanas(cadena[0], cadena[1])[l], objBBDD);
-                            dtPagos.Rows[1][i] = FlujoCajaDataBase.getRangoPromocion(empresa, VISTA_PAGOS, fechaIni, Semanas(cadena[0], cadena[1])[l], objBBDD);
-                            dtPagos.Rows[2][i] = FlujoCajaDataBase.getRangoSinCentro(empresa, VISTA_PAGOS, fechaIni, Semanas(cadena[0], cadena[1])[l], objBBDD);
+                            dtPagos.Rows[0][i] = FlujoCajaDataBase.getRangoObras(empresa, VISTA_PAGOS, fechaIni, (i == maxColumna - 3 ? fechaFin : Semanas(cadena[0], cadena[1])[l]), objBBDD);
+                            dtPagos.Rows[1][i] = FlujoCajaDataBase.getRangoPromocion(empresa, VISTA_PAGOS, fechaIni, (i == maxColumna - 3 ? fechaFin : Semanas(cadena[0], cadena[1])[l]), objBBDD);
+                            dtPagos.Rows[2][i] = FlujoCajaDataBase.getRangoSinCentro(empresa, VISTA_PAGOS, fechaIni, (i == maxColumna - 3 ? fechaFin : Semanas(cadena[0], cadena[1])[l]), objBBDD);
                         }
                         else if (i == maxColumna - 3)
                         {
@@ -2214,7 +2215,7 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                         // Ordinal 2 is the first period column, whose range starts at fechaIni.
                         if (column.Ordinal == 2)
                         {
-                            dt = FlujoCajaDataBase.getObrasRangoNivel3(empresa, vista, fechaIni, FechaFin(cadena), objBBDD);
+                            dt = FlujoCajaDataBase.getObrasRangoNivel3(empresa, vista, fechaIni, (column.Ordinal == dtObras.Columns.Count - 4 ? fechaFin : FechaFin(cadena)), objBBDD);
                         }
                         else if (column.Ordinal == dtObras.Columns.Count - 4)
                         {
@@ -2258,7 +2259,7 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                                     esInicial = false;
                                 }
                             }
-                            dt = FlujoCajaDataBase.getObrasRangoNivel3(empresa, vista, fechaIni, Quincenas(cadena[0], cadena[1])[b], objBBDD);
+                            dt = FlujoCajaDataBase.getObrasRangoNivel3(empresa, vista, fechaIni, (column.Ordinal == dtObras.Columns.Count - 4 ? fechaFin : Quincenas(cadena[0], cadena[1])[b]), objBBDD);
                         }
                         else if (column.Ordinal == dtObras.Columns.Count - 4)
                         {
@@ -2319,7 +2320,7 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                                 }
                             }
 
-                            dt = FlujoCajaDataBase.getObrasRangoNivel3(empresa, vista, fechaIni, Semanas(cadena[0], cadena[1])[l], objBBDD);
+                            dt = FlujoCajaDataBase.getObrasRangoNivel3(empresa, vista, fechaIni, (column.Ordinal == dtObras.Columns.Count - 4 ? fechaFin : Semanas(cadena[0], cadena[1])[l]), objBBDD);
                         }
                         else if (column.Ordinal == dtObras.Columns.Count - 4)
                         {
@@ -2635,7 +2636,7 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                         // ends at fechaFin.
                         if (column.Ordinal == 2)
                         {
-                            dt = FlujoCajaDataBase.getPromocionRangoNivel3(empresa, vista, fechaIni, FechaFin(cadena), objBBDD);
+                            dt = FlujoCajaDataBase.getPromocionRangoNivel3(empresa, vista, fechaIni, (column.Ordinal == dtPromocion.Columns.Count - 4 ? fechaFin : FechaFin(cadena)), objBBDD);
                         }
                         else if (column.Ordinal == dtPromocion.Columns.Count - 4)
                         {
@@ -2678,7 +2679,7 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                                     esInicial = false;
                                 }
                             }
-                            dt = FlujoCajaDataBase.getPromocionRangoNivel3(empresa, vista, fechaIni, Quincenas(cadena[0], cadena[1])[b], objBBDD);
+                            dt = FlujoCajaDataBase.getPromocionRangoNivel3(empresa, vista, fechaIni, (column.Ordinal == dtPromocion.Columns.Count - 4 ? fechaFin : Quincenas(cadena[0], cadena[1])[b]), objBBDD);
                         }
                         else if (column.Ordinal == dtPromocion.Columns.Count - 4)
                         {
@@ -2738,7 +2739,7 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                                 }
                             }
 
-                            dt = FlujoCajaDataBase.getPromocionRangoNivel3(empresa, vista, fechaIni, Semanas(cadena[0], cadena[1])[l], objBBDD);
+                            dt = FlujoCajaDataBase.getPromocionRangoNivel3(empresa, vista, fechaIni, (column.Ordinal == dtPromocion.Columns.Count - 4 ? fechaFin : Semanas(cadena[0], cadena[1])[l]), objBBDD);
                         }
                         else if (column.Ordinal == dtPromocion.Columns.Count - 4)
                         {
@@ -3001,7 +3002,7 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                             // The first period column starts at fechaIni.
                             if (j == 2)
                             {
-                                dtSinCentro.Rows[i][j] = FlujoCajaDataBase.getRangoSinCentro(empresa, vista, fechaIni, FechaFin(cadena), objBBDD);
+                                dtSinCentro.Rows[i][j] = FlujoCajaDataBase.getRangoSinCentro(empresa, vista, fechaIni, (j == maxColumna - 3 ? fechaFin : FechaFin(cadena)), objBBDD);
                             }
                             else if (j == maxColumna - 3)
                             {
@@ -3032,7 +3033,7 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                                     }
                                 }
 
-                                dtSinCentro.Rows[i][j] = FlujoCajaDataBase.getRangoSinCentro(empresa, vista, fechaIni, Quincenas(cadena[0], cadena[1])[b], objBBDD);
+                                dtSinCentro.Rows[i][j] = FlujoCajaDataBase.getRangoSinCentro(empresa, vista, fechaIni, (j == maxColumna - 3 ? fechaFin : Quincenas(cadena[0], cadena[1])[b]), objBBDD);
                             }
                             else if (j == maxColumna - 3)
                             {
@@ -3081,7 +3082,7 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja
                                         esInicial2 = false;
                                     }
                                 }
-                                dtSinCentro.Rows[i][j] = FlujoCajaDataBase.getRangoSinCentro(empresa, vista, fechaIni, Semanas(cadena[0], cadena[1])[l], objBBDD);
+                                dtSinCentro.Rows[i][j] = FlujoCajaDataBase.getRangoSinCentro(empresa, vista, fechaIni, (j == maxColumna - 3 ? fechaFin : Semanas(cadena[0], cadena[1])[l]), objBBDD);
                             }
                              else if (j == maxColumna - 3)
                             {
