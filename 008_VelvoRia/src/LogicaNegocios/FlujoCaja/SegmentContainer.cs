@@ -55,37 +55,38 @@ namespace VelvoRia.LogicaNegocios.FlujoCaja {
 
             case MODO_SEMANAL:
                do {
-                  varDateTo = varDateTo.AddMonths(1);
-                  // Subtracting the day number gives the last day of the previous month, e.g. 10
-                  // Mar plus one month is 10 Apr, minus 10 days is 31 Mar.
-                  varDateTo = varDateTo.AddDays(varDateTo.Day * -1);
+                  varDateTo = varDateTo.AddDays(7);
 
                   Segment segment = new Segment();
-                  segment.setDateFrom(dateFrom);
+                  segment.setDateFrom(varMainDateFrom);
                   segment.setDateTo(varDateTo);
+                  Add(segment);
 
-                  if (DateTime.Compare(maxAccountingDate, varDateTo) >= 0) {
+                  if (DateTime.Compare(maxAccountingDate, varDateTo) <= 0) {
                      break;
                   }
 
-                  varMainDateFrom = varMainDateFrom.AddMonths(1);
+                  varMainDateFrom = varMainDateFrom.AddDays(7);
                } while (true);
                break;
 
             case MODO_MENSUAL:
                do {
-                  varDateTo = varDateTo.AddMonths(1);
+                  // The period's start plus one month, minus its day number, is the last day of
+                  // the start's month, e.g. 10 Mar gives 31 Mar, then 1 Apr gives 30 Apr.
+                  varDateTo = varMainDateFrom.AddMonths(1);
                   varDateTo = varDateTo.AddDays(varDateTo.Day * -1);
 
                   Segment segment = new Segment();
-                  segment.setDateFrom(dateFrom);
+                  segment.setDateFrom(varMainDateFrom);
                   segment.setDateTo(varDateTo);
+                  Add(segment);
 
-                  if (DateTime.Compare(maxAccountingDate, varDateTo) >= 0) {
+                  if (DateTime.Compare(maxAccountingDate, varDateTo) <= 0) {
                      break;
                   }
 
-                  varMainDateFrom = varMainDateFrom.AddMonths(1);
+                  varMainDateFrom = varDateTo.AddDays(1);
                } while (true);
                break;
          }
