@@ -424,8 +424,8 @@ namespace VelvoRia.Persistence.Access
 
 					IDbCommand command = this.connection.CreateCommand();
 
-					sqlQuery=parseSqlSentence(sqlQuery, parseSql);
-					command.CommandText = sqlQuery;
+					String parsedQuery = parseSqlSentence(sqlQuery, parseSql);
+					command.CommandText = parsedQuery;
 					addParameters(command, parameters);
 					command.CommandTimeout = 300;
 					if (transaction != null){
@@ -531,12 +531,17 @@ namespace VelvoRia.Persistence.Access
 		public void rollbackTransaction()
 		{
 			lock(this){
-				// Does nothing when no transaction exists or when its connection is no longer
-				// open; in that case the field is left as it is.
-				if (transaction != null && transaction.Connection.State.Equals(ConnectionState.Open))
+				// Does nothing when no transaction exists. When its connection is no longer open,
+				// the transaction is only released and the field is cleared.
+				if (transaction != null && transaction.Connection != null && transaction.Connection.State.Equals(ConnectionState.Open))
 				{
 					transaction.Rollback();
 					transaction.Dispose();
+					transaction = null;
+				}
+				else if (transaction != null)
+				{
+					try { transaction.Dispose(); } catch { }
 					transaction = null;
 				}
 			}
@@ -548,10 +553,15 @@ namespace VelvoRia.Persistence.Access
 		public void commitTransaction()
 		{
 			lock(this){
-				if (transaction != null && transaction.Connection.State.Equals(ConnectionState.Open))
+				if (transaction != null && transaction.Connection != null && transaction.Connection.State.Equals(ConnectionState.Open))
 				{
 					transaction.Commit();
 					transaction.Dispose();
+					transaction = null;
+				}
+				else if (transaction != null)
+				{
+					try { transaction.Dispose(); } catch { }
 					transaction = null;
 				}
 			}
