@@ -125,10 +125,10 @@ namespace VelvoRia.Persistence.Access
 			}
 			else
 			{
-				// For ODBC the value is cast to string and parsed with the current culture.
+				// For ODBC the value is converted to a string and parsed with the current culture.
 				if (this.dataReader.GetType().Name.Equals("OdbcDataReader"))
 				{
-					String number = (String)this.dataReader.GetValue(i);
+					String number = this.dataReader.GetValue(i).ToString();
 					return Double.Parse(number);
 				}
 				else
@@ -198,11 +198,11 @@ namespace VelvoRia.Persistence.Access
 			{
 				if (this.dataReader.GetType().Name.Equals("OdbcDataReader")){
 					Object number = this.dataReader.GetValue(i);
-					// Only digits and dots are kept before parsing: "1,234.50" gives 1234.50.
+					// Only digits, dots and the minus sign are kept before parsing: "1,234.50" gives 1234.50.
 					char[] chars = number.ToString().ToCharArray();
 					String pure="";
 					foreach (char c in chars){
-						if (Char.IsDigit(c) || c=='.'){
+						if (Char.IsDigit(c) || c=='.' || c=='-'){
 							pure+=c.ToString();
 						}
 					}
@@ -326,7 +326,7 @@ namespace VelvoRia.Persistence.Access
 		/// <returns>The field</returns>
 		public bool GetBit(int i)
 		{
-			if (this.dataReader != null)
+			if (this.dataReader != null && !this.dataReader.IsDBNull(i))
 			{
 				return this.dataReader.GetBoolean(i);
 			}
