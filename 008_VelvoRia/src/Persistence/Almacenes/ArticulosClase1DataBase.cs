@@ -62,6 +62,7 @@ namespace VelvoRia.Persistence.Almacenes
             int id = readMaxId() + 1;
             string sql = "insert into articulosclase1(IdArticuloClase1,Nombre,Activo) values (" + NumberUtil.toString(id) + ",'" + Converter.fixString(Nombre) + "','" + Converter.fixString(Activo) + "')";
             write(sql);
+            IdArticuloClase1 = id;
         }
 
         public override void update()
