@@ -76,6 +76,7 @@ namespace VelvoRia.Persistence.Almacenes {
                 ",'" + Converter.fixString(this.Activo) + "'" +
                 ")";
             this.write(sql);
+            this.IdArticuloClase1Sub = idMax;
         }
 
         // <summary>
