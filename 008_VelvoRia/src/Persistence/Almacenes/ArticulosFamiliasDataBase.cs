@@ -59,6 +59,7 @@ namespace VelvoRia.Persistence.Almacenes
             String query = "insert into articulosfamilias" + "(IdArticuloFamilia,Nombre,"
             + "Activo) values (" + NumberUtil.toString(nextId) + ",'" + Converter.fixString(Nombre) + "','" + Converter.fixString(Activo) + "')"; 
 			write(query);
+			IdArticuloFamilia = nextId;
 		}
 
 		public override void update()
