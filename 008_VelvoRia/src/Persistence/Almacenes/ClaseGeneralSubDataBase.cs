@@ -56,6 +56,7 @@ namespace VelvoRia.Persistence.Almacenes
                 Converter.fixString(Nombre) + "','" + 
                 Converter.fixString(Activo) + "')";
             write(storeProcedure);
+            IdClaseGeneralSub = id;
         }
 
 		public override void update()
