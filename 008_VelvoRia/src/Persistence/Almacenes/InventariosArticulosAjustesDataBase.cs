@@ -89,7 +89,7 @@ namespace VelvoRia.Persistence.Almacenes
             {
                 // Matches on the first six key fields, leaving out IdAjuste, so the maximum covers
                 // every adjustment already made to this item in this count.
-                String sql = "select max(IdAjuste) as MaxIdAjuste from INVENTARIOSARTICULOSAJUSTES where EMIBCOD = '" + Converter.fixString(codEmpresa) + "' and TIPOALMACEN = '" + Converter.fixString(tipoAlmacen) + "' and IDALMACEN = '" + Converter.fixString(codAlmacen) + "' and FECHA = " + DateUtil.getDateRepresentation(fecha) + " and IDINVENTARIO = " + NumberUtil.toString(idInventario) + " and IDARTICULO = " + NumberUtil.toString(idArticulo);
+                String sql = "select max(IdAjuste) as MaxIdAjuste from INVENTARIOSARTICULOSAJUSTES where EMIBCOD = '" + Converter.fixString(codEmpresa) + "' and TIPOALMACEN = '" + Converter.fixString(tipoAlmacen) + "' and IDALMACEN = '" + Converter.fixString(codAlmacen) + "' and FECHA = " + DateUtil.getCompleteDateRepresentation(fecha) + " and IDINVENTARIO = " + NumberUtil.toString(idInventario) + " and IDARTICULO = " + NumberUtil.toString(idArticulo);
                 reader = this.dataBaseAccess.executeQuery(sql, false);
                 // A max() query returns at most one row, so one Read is enough.
                 if (reader.Read())
