@@ -31,7 +31,7 @@ namespace VelvoRia.Persistence.Almacenes
         /// </summary>
         public Int32 countByFilters(String codEmpresa, String tipoAlmacen, String idAlmacen, DateTime fecha, long idInventario, long idArticulo)
         {
-            String sql = "select count(*) as cantidad from INVENTARIOSARTICULOSAJUSTES where EmibCod = '" + Converter.fixString(codEmpresa) + "' and TipoAlmacen = '" + Converter.fixString(tipoAlmacen) + "' and IdAlmacen = '" + Converter.fixString(idAlmacen) + "' and Fecha = " + DateUtil.getCompleteDateRepresentation(fecha) + " and IdInventario = " + NumberUtil.toString(idInventario) + " and IdArticulo = " + NumberUtil.toString(idArticulo) + " order by IdAjuste asc";
+            String sql = "select count(*) as cantidad from INVENTARIOSARTICULOSAJUSTES where EmibCod = '" + Converter.fixString(codEmpresa) + "' and TipoAlmacen = '" + Converter.fixString(tipoAlmacen) + "' and IdAlmacen = '" + Converter.fixString(idAlmacen) + "' and Fecha = " + DateUtil.getCompleteDateRepresentation(fecha) + " and IdInventario = " + NumberUtil.toString(idInventario) + " and IdArticulo = " + NumberUtil.toString(idArticulo);
             return this.readInt(sql, "cantidad", false);
         }
 
