@@ -66,7 +66,7 @@ namespace VelvoRia.Persistence.Almacenes
 
 
                 if (tipoTransaccion == "TODOS")
-                    sql += "UNION ";
+                    sql += "UNION ALL ";
 
 
                 // Consultamos los traspasos de entrada
@@ -176,7 +176,7 @@ namespace VelvoRia.Persistence.Almacenes
             if (tipoMovimiento == "tipo_movimiento_todos")
             {
                 if (tipoTransaccion == "TODOS" || tipoTransaccion == "TRA")
-                    sql += "UNION ";
+                    sql += "UNION ALL ";
             }
 
 
@@ -278,7 +278,7 @@ namespace VelvoRia.Persistence.Almacenes
             }
 
             if (tipoTransaccion == "TODOS")
-                sql += "UNION ";
+                sql += "UNION ALL ";
 
             
             // Consultamos los inventarios
@@ -308,6 +308,9 @@ namespace VelvoRia.Persistence.Almacenes
                     "AND STOCKREAL <> STOCKCALCULADO";
             }
 
+
+            if (sql.EndsWith("FROM ("))
+                return;
 
             // Ordenamos por fecha
             sql += ") LISTA_MOVIMIENTOS ORDER BY Fecha, Numero";
