@@ -62,16 +62,20 @@ namespace VelvoRia.Persistence.Almacenes
             KeyValuePair<string, string[]> origen, KeyValuePair<string, string[]> destino)
         {
             string sql = string.Empty;
-            if (idArticuloFamilia > 0)
+            if (idArticuloFamilia > 0 || idArticuloFamiliaSub > 0)
             {
                 // The family joins are added before any where text, because conditions are
                 // appended after them; the family and subfamily conditions below need these tables
                 // to be joined.
-                sql += " inner join ARTICULOS on (TRASPASOSMATERIALES.IdArticulo = ARTICULOS.IdArticulo) inner join ARTICULOSFAMILIAS on (ARTICULOS.IdArticuloFamilia = ARTICULOSFAMILIAS.IdArticuloFamilia)";
+                sql += " inner join ARTICULOS on (TRASPASOSMATERIALES.IdArticulo = ARTICULOS.IdArticulo)";
+                if (idArticuloFamilia > 0)
+                {
+                    sql += " inner join ARTICULOSFAMILIAS on (ARTICULOS.IdArticuloFamilia = ARTICULOSFAMILIAS.IdArticuloFamilia)";
+                }
                 if (idArticuloFamiliaSub > 0)
                 {
-                    // The subfamily join is only added when a family is also given; a subfamily id
-                    // with no family adds a condition on ARTICULOSFAMILIASSUB without its join.
+                    // The subfamily join is added whenever a subfamily id is given, with or
+                    // without a family.
                     sql += " inner join ARTICULOSFAMILIASSUB on (ARTICULOS.IdArticuloFamilia = ARTICULOSFAMILIASSUB.IdArticuloFamilia and ARTICULOS.IdArticuloFamiliaSub = ARTICULOSFAMILIASSUB.IdArticuloFamiliaSub)";
                 }
             }
