@@ -180,5 +180,27 @@ namespace ORATHOR.Tests
             }
             finally { Sesion.Ejecutar("DELETE FROM CRMACTIVIDADES WHERE IDACTIVIDAD = '990001'"); }
         }
+
+        // With a search text, the other filters still apply: a call (LLA) found by its description is not a task (TAR).
+        [Fact]
+        public void LasActividadesBuscadasPorTextoSeFiltranPorTipo()
+        {
+            Sesion.Abrir();
+            Sesion.Ejecutar("DELETE FROM CRMACTIVIDADES WHERE IDACTIVIDAD = '990001'",
+                "INSERT INTO CRMACTIVIDADES (IDACTIVIDAD, TIPOACTIVIDAD, DESCRIPCION, TIPORELACION, ESTADO) VALUES ('990001', 'LLA', 'ORTPRU revisión de cocina', 'CUE', 'NOIN')");
+            try
+            {
+                using (ICore core = CoreFactory.createCore()) // the facade's own members (ICore does not name them)
+                {
+                    Func<string, object[], object> fnLlamar = (sMetodo, aoArgumentos) => core.GetType().GetMethod(sMetodo).Invoke(core, aoArgumentos);
+                    Func<string, System.Collections.Generic.List<string>> fnFiltros = sTipo => new System.Collections.Generic.List<string> { "ORTPRU", "Todas", "", "", "", "", sTipo, "", "", "", "", "" };
+                    var objFechas = new System.Collections.Generic.List<DateTime> { DateTime.MinValue, DateTime.MinValue };
+                    Assert.Equal(new[] { 1, 0 }, new[] { "LLA", "TAR" }.Select(sTipo => (int)fnLlamar("countCRMActividadByFilters", new object[] { fnFiltros(sTipo), objFechas })));
+                    var objTareas = (System.Collections.Generic.IEnumerable<VelvoRia.Core.CRM.CRMActividad>)fnLlamar("readCRMActividadByFiltersPagination", new object[] { fnFiltros("TAR"), objFechas, 1, 10 });
+                    Assert.Empty(objTareas);
+                }
+            }
+            finally { Sesion.Ejecutar("DELETE FROM CRMACTIVIDADES WHERE IDACTIVIDAD = '990001'"); }
+        }
     }
 }

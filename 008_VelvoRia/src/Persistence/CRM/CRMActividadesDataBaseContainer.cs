@@ -169,7 +169,7 @@ namespace VelvoRia.Persistence.CRM
 
             if (!string.IsNullOrEmpty(lista[0]))
             {
-                sql += " and upper(Descripcion collate utf8_unicode_ci) like upper('%" + Converter.fixString(lista[0]) + "%') or upper(Comentario collate utf8_unicode_ci) like upper('%" + Converter.fixString(lista[0]) + "%')";
+                sql += " and (upper(Descripcion collate utf8_unicode_ci) like upper('%" + Converter.fixString(lista[0]) + "%') or upper(Comentario collate utf8_unicode_ci) like upper('%" + Converter.fixString(lista[0]) + "%'))";
             }
 
             switch (lista[1])
@@ -416,7 +416,7 @@ namespace VelvoRia.Persistence.CRM
 
             if (!string.IsNullOrEmpty(lista[0]))
             {
-                sql += " and upper(Descripcion collate utf8_unicode_ci) like upper('%" + Converter.fixString(lista[0]) + "%') or upper(Comentario collate utf8_unicode_ci) like upper('%" + Converter.fixString(lista[0]) + "%')";
+                sql += " and (upper(Descripcion collate utf8_unicode_ci) like upper('%" + Converter.fixString(lista[0]) + "%') or upper(Comentario collate utf8_unicode_ci) like upper('%" + Converter.fixString(lista[0]) + "%'))";
             }
 
             switch (lista[1])
