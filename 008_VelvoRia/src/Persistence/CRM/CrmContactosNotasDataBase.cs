@@ -89,7 +89,7 @@ namespace VelvoRia.Persistence.CRM
         /// </exception>
         public override void write()
         {
-            long idnota = readMaxId() + 1;
+            idnota = readMaxId() + 1;
             string sql = "insert into CRMCONTACTOSNOTAS(IDCONTACTO,IDNOTA,FECHA,USUARIO,NOTA) values (" +
               NumberUtil.toString(idcontacto) + "," +
               NumberUtil.toString(idnota) + "," +
