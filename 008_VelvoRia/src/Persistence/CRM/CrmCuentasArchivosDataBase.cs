@@ -119,9 +119,9 @@ namespace VelvoRia.Persistence.CRM
             sql += DateUtil.getCompleteDateRepresentation(System.DateTime.Today) + ",'" + Converter.fixString(PORDEFECTO) +"')";
             
             //Ahora Insertamos el Blob del Archivo
-            String sql2 = "update CRMCUENTASARCHIVOS set ARCHIVO=@ARCHIVO where " + getWhereCondition();
+            String sql2 = "update CRMCUENTASARCHIVOS set ARCHIVO=:ARCHIVO where " + getWhereCondition();
             Dictionary<string, Byte[]> blob = new Dictionary<string, Byte[]>();
-            blob.Add("@ARCHIVO", ARCHIVO);
+            blob.Add(":ARCHIVO", ARCHIVO);
             // The insert must run before the BLOB update, since that update finds the row by the
             // IDARCHIVO just assigned.
             base.write(sql);
