@@ -63,6 +63,7 @@ namespace VelvoRia.Persistence.CRM
 							",'" + Converter.fixString(usuario) +  
 							"','" + Converter.fixString(nota) + "')";
 			write(query);
+			idnota = idNota;
 		}
 		
 		public override void update()
