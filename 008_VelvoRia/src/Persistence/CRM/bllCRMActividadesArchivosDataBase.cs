@@ -207,9 +207,6 @@ namespace VelvoRia.Persistence.CRM {
                 sq += " or translate(upper(Nombre),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString( searchText )+ "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sq += " or translate(upper(Descripcion),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString( searchText )+ "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sq += " or translate(upper(PorDefecto),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString( searchText )+ "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-                // Archivo is the binary column, and it is also run through upper/translate/like
-                // like the text columns.
-                sq += " or translate(upper(Archivo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString( searchText )+ "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sq += " or translate(upper(Usuario),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString( searchText )+ "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
             }
             if(rows > 0) sq = DBFormatter.selectTopRows( sq, rows );
@@ -235,7 +232,6 @@ namespace VelvoRia.Persistence.CRM {
                 sq += " or translate(upper(Nombre),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString( searchText )+ "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sq += " or translate(upper(Descripcion),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString( searchText )+ "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sq += " or translate(upper(PorDefecto),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString( searchText )+ "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-                sq += " or translate(upper(Archivo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString( searchText )+ "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sq += " or translate(upper(Usuario),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString( searchText )+ "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
             }
             return readInt( sq, "cantidad" );
@@ -251,7 +247,6 @@ namespace VelvoRia.Persistence.CRM {
                 sq += " or translate(upper(Nombre),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString( searchText )+ "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sq += " or translate(upper(Descripcion),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString( searchText )+ "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sq += " or translate(upper(PorDefecto),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString( searchText )+ "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-                sq += " or translate(upper(Archivo),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString( searchText )+ "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sq += " or translate(upper(Usuario),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString( searchText )+ "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
             }            
             readPagination( sq, begin, end );
