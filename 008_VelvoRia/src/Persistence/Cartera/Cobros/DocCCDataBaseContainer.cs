@@ -65,7 +65,7 @@ namespace VelvoRia.Persistence.Cartera.Cobros
 
         public void readActualizarCtas(string codEmpresa)
         {
-            String sSQL = "select * from DOCCC where DCCEMP = '" + Converter.fixString(codEmpresa) + "' and (DCCFecPag = '01/01/0001') and (DCCNroRP = 0) and (DCCNroRD = 0) OR ((DCCNroRD <> 0) AND (DCCFecImp <> '01/01/0001'))";
+            String sSQL = "select * from DOCCC where DCCEMP = '" + Converter.fixString(codEmpresa) + "' and (((DCCFecPag = '01/01/0001') and (DCCNroRP = 0) and (DCCNroRD = 0)) OR ((DCCNroRD <> 0) AND (DCCFecImp <> '01/01/0001')))";
             read(sSQL);
         }
 
