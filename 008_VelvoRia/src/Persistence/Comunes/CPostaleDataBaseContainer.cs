@@ -519,6 +519,11 @@ namespace VelvoRia.Persistence.Comunes
           selectText += "translate(upper(PAIS.PAISNOM),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(pais) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') ";
         }
 
+        if (codPostal.Length == 0 && poblacion.Length == 0 && provincia.Length == 0 && pais.Length == 0)
+        {
+          selectText += "1=1 ";
+        }
+
         reader = dataBaseAccess.executeQuery(selectText, false);
 
         List<string[]> cpInfo = new List<string[]>();
