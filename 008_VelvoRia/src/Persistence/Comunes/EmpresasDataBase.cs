@@ -2130,10 +2130,7 @@ public int count(string searchText, List<string> codEmpresas, string estado)
 			// An empty search text adds no filter. A null search text throws here.
 			if (searchText.Length > 0)
 			{
-				if(estado.Length > 0)
-				{
-					sqlText += " and ";
-				}
+				sqlText += " and ";
 
 				// Both sides are upper-cased and have accented vowels and Ñ mapped to plain
 				// letters. A search for "avila" therefore matches "ÁVILA". The % signs make it a
@@ -2227,7 +2224,7 @@ public int count(string searchText, List<string> codEmpresas, string estado)
 				// The "for update" locks the row holding the highest EMIBCOD until the surrounding
 				// transaction ends. Another caller running the same statement waits here, so two
 				// callers cannot both read the same maximum while that transaction is open.
-				string sqlText = "select EMIBCOD from EMPRESAS where EMIBCOD = (select max(EMIBCOD) from EMPRESAS) for update";
+				string sqlText = "select EMIBCOD from EMPRESAS where to_number(EMIBCOD) = (select max(to_number(EMIBCOD)) from EMPRESAS) for update";
 				reader = dataBaseAccess.executeQuery(sqlText);
 				// If the table has no rows, nothing is locked or read and the method returns 0.
 				// Callers must handle that value themselves.
@@ -2235,13 +2232,14 @@ public int count(string searchText, List<string> codEmpresas, string estado)
 					// The first reader is closed before the variable is reused, because the
 					// finally block only closes whichever reader the variable holds last.
 					reader.Close();
-					sqlText = "select max(EMIBCOD) as MaxCod from EMPRESAS";
+					sqlText = "select max(to_number(EMIBCOD)) as MaxCod from EMPRESAS";
 					reader = dataBaseAccess.executeQuery(sqlText);
 					if (reader.Read()) {
-						// EMIBCOD is text, so the maximum is converted to a number before adding
-						// one. For example, "41" gives 42. A non-numeric maximum makes int.Parse
-						// throw, and that error comes back wrapped in a PersistenceException.
-						nextCode = int.Parse(reader.GetString("MaxCod")) + 1;	
+						// EMIBCOD is text, so each code is converted to a number before taking the
+						// maximum and adding one. For example, "9" and "10" give 11. A non-numeric
+						// code makes the query fail, and that error comes back wrapped in a
+						// PersistenceException.
+						nextCode = reader.GetInt32("MaxCod") + 1;	
 					}
 				}
 			} catch (Exception ex) {
