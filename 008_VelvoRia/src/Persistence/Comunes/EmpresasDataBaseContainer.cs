@@ -301,9 +301,7 @@ namespace VelvoRia.Persistence.Comunes {
 
             if (searchText.Length > 0)
             {
-            	if ( estado.Length > 0 ) {
-            		sql += " and ";
-            	}
+            	sql += " and ";
                 sql += "	(translate(upper(EMPCODM),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sql += "    or translate(upper(EMIBCIF),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sql += "    or translate(upper(EMIBDEN),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN'))";
