@@ -209,9 +209,14 @@ namespace VelvoRia.Persistence.Comunes
 			string query = "select decode(max(idarchivo), null, 1, (max(idarchivo) + 1)) as ID from NET04EMPRESASARCHIVOS " +
 					   "where EMIBCOD = '" + Converter.fixString(EMIBCOD) + "'";
 			
+			try{
 			   reader =  dataBaseAccess.executeQuery(query);
 			if(reader.Read())
 				IDARCHIVO = reader.GetInt64("ID");
+			}finally{
+				if(reader!=null)
+					reader.Close();
+			}
 		}
 
 		public override void update()
