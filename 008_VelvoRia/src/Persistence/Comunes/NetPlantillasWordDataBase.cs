@@ -69,8 +69,6 @@ namespace VelvoRia.Persistence.Comunes
 			{
 				query +=" AND translate(upper(DESCRIPCION ),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+ Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
 			}
-			
-			query +=" Order by TIPO";
 
 			return readInt(query, "total");
 		}
