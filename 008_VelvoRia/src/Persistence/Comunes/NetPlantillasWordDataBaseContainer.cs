@@ -35,8 +35,8 @@ namespace VelvoRia.Persistence.Comunes{
 			string sqlSentence = "select * from netplantillasword ";
 			sqlSentence += " Where tipo='" + Converter.fixString(tipo.Trim()) + "'";
 			if (searchText.Length > 0){
-					sqlSentence += " or translate(upper(Descripcion),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-					sqlSentence += " or translate(upper(NombreDocumento),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+					sqlSentence += " and (translate(upper(Descripcion),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+					sqlSentence += " or translate(upper(NombreDocumento),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN'))";
 				}
 			if (rows > 0){
 				sqlSentence = DBFormatter.selectTopRows(sqlSentence, rows);
