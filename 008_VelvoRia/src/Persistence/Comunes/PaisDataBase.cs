@@ -8,7 +8,7 @@ namespace VelvoRia.Persistence.Comunes{
     public class PaisDataBase : GenericDataBaseElement{
 
         public const string CONTABILIDAD_NEGATIVA_SI = "S";
-        public const string CONTABILIDAD_NEGATIVA_NO = "S";
+        public const string CONTABILIDAD_NEGATIVA_NO = "N";
         
 
         // Attributes and Constants
@@ -132,16 +132,20 @@ namespace VelvoRia.Persistence.Comunes{
             NotNullDataReader reader = null;
             string paisCod = "AU00000001";
             try{
-                string sqlSentence = "select max(PaisCod) as MaxPaisCod from pais where PaisCod like 'AU%'";
+                string sqlSentence = "select PaisCod as MaxPaisCod from pais where PaisCod like 'AU%'";
                 reader = dataBaseAccess.executeQuery(sqlSentence);
-                if (reader.Read()){
+                long maxPaisCodValue = 0;
+                while (reader.Read()){
                     if ((!String.IsNullOrEmpty(reader.GetString("MaxPaisCod"))) && !reader.GetString("MaxPaisCod").Equals(" ")){
-                        long maxPaisCodValue;
-                        long.TryParse(reader.GetString("MaxPaisCod").Substring(2), out maxPaisCodValue);
-
-                        maxPaisCodValue++;
-                        paisCod = "AU" + maxPaisCodValue.ToString().PadLeft(8, '0');
+                        long paisCodValue;
+                        if (long.TryParse(reader.GetString("MaxPaisCod").Substring(2), out paisCodValue) && paisCodValue > maxPaisCodValue){
+                            maxPaisCodValue = paisCodValue;
+                        }
                     }
+                }
+                if (maxPaisCodValue > 0){
+                    maxPaisCodValue++;
+                    paisCod = "AU" + maxPaisCodValue.ToString().PadLeft(8, '0');
                 }
             } catch (Exception e){
                 throw new PersistenceException("Error in class " + GetType().Name + "<getNextPaisCod> : " + e.Message, e);
