@@ -218,9 +218,9 @@ namespace VelvoRia.Persistence.Comunes {
             string query = "select * from PROVINCI where PaisCod = '" + Converter.fixString(paisCod) + "'";
             if (regiACodList.Count > 0)
             {
-                // Builds an IN list of quoted codes with commas between them; for example,
-                // ["A","B"] gives in ('A','B').
-                query += " and RegiACod in (";
+                // Builds a NOT IN list of quoted codes with commas between them; for example,
+                // ["A","B"] gives not in ('A','B'), so the listed provinces are left out.
+                query += " and RegiACod not in (";
                 for (int i = 0; i < regiACodList.Count; i++)
                 {
                     query += "'" + Converter.fixString(regiACodList[i]) + "'";
