@@ -105,7 +105,7 @@ namespace VelvoRia.Persistence.Contabilidad
 						"INNER JOIN AMORTIZA ON (INMCOMP.INMCOD = AMORTIZA.INMCOD AND INMCOMP.INMCOML = AMORTIZA.INMCOML) WHERE ";
 				if(codCentroCostos.Length > 0)
 				{
-					sql = sql + "INMOVILI.INMCOD in ('" + codCentroCostos + "') AND ";
+					sql = sql + "INMOVILI.INMCOD in ('" + Converter.fixString(codCentroCostos) + "') AND ";
 				}
 
 				if(!empresaCC.Equals(String.Empty))
