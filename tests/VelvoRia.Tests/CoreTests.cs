@@ -114,5 +114,29 @@ namespace VelvoRia.Tests
 				segunda.rollbackTransaction();
 			}
 		}
+
+		// With no company given, the search text of the exercise search is matched against the
+		// company code or the exercise's own columns, so an exercise is found by its code.
+		[Fact]
+		public void UnEjercicioSeBuscaPorSuCodigoSinEmpresa()
+		{
+			using (ICore core = AbrirConTablasBancos())
+			using (DataBaseAccess objAcceso = new DataBaseAccess())
+			{
+				objAcceso.executeUpdate("DELETE FROM EJERCICI WHERE EMIBCOD = 'ZE1'", false);
+				objAcceso.executeUpdate("INSERT INTO EJERCICI (EMIBCOD, EJCOD, EJFINI, EJFFIN) VALUES ('ZE1', '2031', TO_DATE('01/01/2031', 'DD/MM/YYYY'), TO_DATE('31/12/2031', 'DD/MM/YYYY'))", false);
+				try
+				{
+					string[][] ejercicios = core.getEjercicioByDesc("", "", "2031", 0);
+					Assert.Single(ejercicios);
+					Assert.Equal("ZE1", ejercicios[0][0].Trim());
+					Assert.Equal("2031", ejercicios[0][1].Trim());
+				}
+				finally
+				{
+					objAcceso.executeUpdate("DELETE FROM EJERCICI WHERE EMIBCOD = 'ZE1'", false);
+				}
+			}
+		}
 	}
 }

@@ -31,7 +31,7 @@ namespace VelvoRia.Persistence.Contabilidad
                     query += "(EMIBCOD = '"+Util.Converter.fixString(empresa)+"'";
                 }
                 else {
-                    query += "(EMIBCOD like '" + Util.Converter.fixString(searchText) + "%'";
+                    query += "(1 = 1";
                 }
                 if (!ejercicioActivo.Equals(string.Empty)) {
                     if (ejercicioActivo.Equals("Y")) {
@@ -49,7 +49,7 @@ namespace VelvoRia.Persistence.Contabilidad
                 }
 
                 if (!searchText.Equals(string.Empty)) {
-                    query += " and (translate(upper(EjCod),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Util.Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+                    query += " and (" + (empresa.Equals(string.Empty) ? "EMIBCOD like '" + Util.Converter.fixString(searchText) + "%' or " : "") + "translate(upper(EjCod),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Util.Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                     query += " or to_char(Ejn_Asi) like '%" + Util.Converter.fixString(searchText) + "%'";
                     query += " or to_char(EjFIni,'dd/mm/yyyy') like '%" + Util.Converter.fixString(searchText) + "%'";
                     query += " or to_char(EjFFin,'dd/mm/yyyy') like '%" + Util.Converter.fixString(searchText) + "%')";
