@@ -304,9 +304,7 @@ namespace VelvoRia.Persistence.Contabilidad.InformesContables.CuentasAnuales
       string sql = "select * from net04informesestructura";
       if (searchText.Length > 0)
       {
-        sql = sql + " where TipoInforme like '" + Converter.fixString(searchText) + "%'";
-        sql = sql + " or Descripcion like '" + Converter.fixString(searchText) + "%'";
-        sql = sql + " or MaestroCuentas like '" + Converter.fixString(searchText) + "%'";
+        sql = sql + " where Descripcion like '" + Converter.fixString(searchText) + "%'";
         sql = sql + " or TipoNodo like '" + Converter.fixString(searchText) + "%'";
         sql = sql + " or Codigo like '" + Converter.fixString(searchText) + "%'";
       }
