@@ -224,21 +224,20 @@ namespace VelvoRia.Persistence.Contabilidad
        */
         public int getLargoCta(string codEmpresa, string codEjercicio)
         {
-            // Returns 0 when the query finds no row; if several rows match, the last one read
-            // wins.
+            // Returns 0 when the company and year have no level.
             NotNullDataReader reader = null;
             int cuentaContable = 0;
 
             try
             {
-                // A year counts as active when EjAct is a single blank or null.
-                String sql1 = "Select EjCod From Ejercici Where EmibCod = '" + Converter.fixString(codEmpresa) + "' and (EjAct = ' ' " +
-                    "or EjAct is null)";
+                // Each level's EjNLon is the length of its prefix, so the account length is the
+                // largest of them for the company and year.
+                String sql1 = "Select Max(EjNLon) From nivelcta Where EMIBCOD = '" + Converter.fixString(codEmpresa) + "' and " +
+                    "EjCod = '" + Converter.fixString(codEjercicio) + "'";
                 reader = dataBaseAccess.executeQuery(sql1);
                 while (reader.Read())
                 {
-                    // The selected column is EjCod, read here as an integer, so the value returned
-                    // is that year code taken as a number.
+                    // The selected column is the largest EjNLon, read here as an integer.
                     cuentaContable = reader.GetInt32(0);
                 }
             }
