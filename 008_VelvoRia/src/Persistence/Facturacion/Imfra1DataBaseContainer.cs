@@ -325,7 +325,7 @@ namespace VelvoRia.Persistence.Facturacion
 
                     // Manual branch: 'M' invoices whose series is flagged 'I' in EMIBCFLI and
                     // whose lines are assigned to a promotion.
-                    query += " UNION " +
+                    query += " UNION ALL " +
                     "SELECT 'PR' TIPO, TRIM(IMFRA1.PFIM) CENTRO, IMFRA1.EMIBCOD EMPRESA, '' CUENTA, 'Ventas' DESCRIPCION, SUM(ROUND(IMFRA1.PREFIM * IMFRA1.CANFIM, 2)) SALDO " +
                     "FROM IMFRA1 " +
                     "INNER JOIN IMFRA ON (IMFRA1.EMIBCOD = IMFRA.EMIBCOD " +
@@ -380,7 +380,7 @@ namespace VelvoRia.Persistence.Facturacion
                     }
                     query += "GROUP BY IMFRA.IAD1FIM, IMFRA1.EMIBCOD";
 
-                    query += " UNION " +
+                    query += " UNION ALL " +
                     "SELECT 'CC' TIPO, TRIM(IMFRA1.AD1FIM) CENTRO, IMFRA1.EMIBCOD EMPRESA, '' CUENTA, 'Ventas' DESCRIPCION, SUM(ROUND(IMFRA1.PREFIM * IMFRA1.CANFIM, 2)) SALDO " +
                     "FROM IMFRA1 " +
                     "INNER JOIN IMFRA ON (IMFRA1.EMIBCOD = IMFRA.EMIBCOD " +
@@ -551,6 +551,8 @@ namespace VelvoRia.Persistence.Facturacion
             if (!query.Equals(""))
             {
                 myreader = dataBaseAccess.executeQuery(query);
+                try
+                {
                 while (myreader.Read())
                 {
                     elemento = new string[]{ myreader.GetString("TIPO"), myreader.GetString("CENTRO"), myreader.GetString("EMPRESA"),
@@ -560,6 +562,8 @@ namespace VelvoRia.Persistence.Facturacion
                     // parse them back need the same culture.
                     alSaldos.Add(elemento);
                 }
+                }
+                finally { myreader.Close(); }
             }
             return alSaldos;
         }
@@ -603,8 +607,10 @@ namespace VelvoRia.Persistence.Facturacion
             ArrayList alSaldosPdteContFinInmov = new ArrayList();
 
             decimal dbDebe = 0, dbHaber = 0;
-            // Readers are closed only after the whole loop. An exception thrown before that point
-            // leaves them open.
+            // Each reader is closed before it is reused, and any still open are closed in
+            // finally.
+            try
+            {
             myinmovDrfacReader = dataBaseAccess.executeQuery(query);
             while (myinmovDrfacReader.Read())
             {
@@ -628,24 +634,28 @@ namespace VelvoRia.Persistence.Facturacion
                     // total skips the journal search for this asset.
                     query += "AND IMFRA.FECFIM BETWEEN " + DateUtil.getCompleteDateRepresentation(fechaIni) + " AND " + DateUtil.getCompleteDateRepresentation(fechaFin) + " ";
                     query += "AND INMOVILI.INMCOD = '" + Converter.fixString(Element[1]) + "' ";
+                    query += "AND IMFRA1.EMIBCOD = '" + Converter.fixString(Element[2]) + "' ";
                     if (!empresaCC.Equals(string.Empty))
                     {
                         query += " AND IMFRA.EMIBCOD IN (" + empresaCC + ") ";
                     }
                     query += "GROUP BY INMOVILI.INMCOD, IMFRA1.EMIBCOD";
 
+                    if (myinmovFacturas != null) { myinmovFacturas.Close(); }
                     myinmovFacturas = dataBaseAccess.executeQuery(query);
                     while (myinmovFacturas.Read())
                     {
                         string[] elementfac = { myinmovFacturas.GetDecimal("SALDO").ToString() };
                         if (Convert.ToDecimal(elementfac[0]) != 0)
                         {
-                            string queryfac = "SELECT IMFRA.EMIBCOD EMPRESA,IMFRA.SERFIM SERIE,IMFRA.NROFIM NUMERO,IMFRA.FECFIM FECHA FROM IMFRA1 " +
+                            string queryfac = "SELECT DISTINCT IMFRA.EMIBCOD EMPRESA,IMFRA.SERFIM SERIE,IMFRA.NROFIM NUMERO,IMFRA.FECFIM FECHA FROM IMFRA1 " +
                             "INNER JOIN INMOVILI ON (IMFRA1.INMFIM = INMOVILI.INMCOD AND IMFRA1.EMIBCOD = INMOVILI.INMEMPCOD) " +
                             "INNER JOIN IMFRA ON (IMFRA1.EMIBCOD = IMFRA.EMIBCOD AND IMFRA1.SERFIM = IMFRA.SERFIM AND IMFRA1.NROFIM = IMFRA.NROFIM) " +
                             "WHERE IMFRA.TIPFIM = 'I' " +
                             "AND IMFRA.FECFIM BETWEEN " + DateUtil.getCompleteDateRepresentation(fechaIni) + " AND " + DateUtil.getCompleteDateRepresentation(fechaFin) + " " +
-                            "AND INMOVILI.INMCOD = '" + Converter.fixString(Element[1]) + "'";
+                            "AND INMOVILI.INMCOD = '" + Converter.fixString(Element[1]) + "' " +
+                            "AND IMFRA.EMIBCOD = '" + Converter.fixString(Element[2]) + "'";
+                            if (myinmovEjercicioReader != null) { myinmovEjercicioReader.Close(); }
                             myinmovEjercicioReader = dataBaseAccess.executeQuery(queryfac);
                             ArrayList resultado = new ArrayList();
                             string[] elementejer = new string[4];
@@ -659,7 +669,8 @@ namespace VelvoRia.Persistence.Facturacion
 
                                 // The asset's loss and gain accounts. Only journal movements
                                 // posted to these two accounts count towards the sale result.
-                                string queryctaperdida = "SELECT InmCtaRPos PERDIDA, InmCtaRCod GANANCIA FROM INMOVILI WHERE INMCOD = '" + Converter.fixString(Element[1]) + "'";
+                                string queryctaperdida = "SELECT InmCtaRPos PERDIDA, InmCtaRCod GANANCIA FROM INMOVILI WHERE INMCOD = '" + Converter.fixString(Element[1]) + "' AND INMEMPCOD = '" + Converter.fixString(Element[2]) + "'";
+                                if (myinmovCuentaReader != null) { myinmovCuentaReader.Close(); }
                                 myinmovCuentaReader = dataBaseAccess.executeQuery(queryctaperdida);
                                 ArrayList aCuentas = new ArrayList();
                                 string[] elementCuentas = new string[2];
@@ -681,6 +692,7 @@ namespace VelvoRia.Persistence.Facturacion
                                                         "AND TRIM(FACREP.FRNRO) = TRIM(TO_CHAR('" + elementejer[2] + "'))  " +
                                                         "AND FACREP.FRSER = '" + Converter.fixString(elementejer[1]) + "' " +
                                                         "AND FACREP.FRFEC = " + DateUtil.getCompleteDateRepresentation(Convert.ToDateTime(elementejer[3]));
+                                    if (myinmovAsientoReader != null) { myinmovAsientoReader.Close(); }
                                     myinmovAsientoReader = dataBaseAccess.executeQuery(queryAsientos);
                                     while (myinmovAsientoReader.Read())
                                     {
@@ -701,6 +713,7 @@ namespace VelvoRia.Persistence.Facturacion
                                                             "AND ASIEJE = '" + Converter.fixString(elementAsientos[1]) + "' " +
                                                             "AND ASINRO = " + Convert.ToInt64(elementAsientos[2]) + " " +
                                                             "AND MOVCTAC IN ('" + Converter.fixString(elementCuentas[0]) + "','" + Converter.fixString(elementCuentas[1]) + "') ";
+                                    if (myinmovResultadoReader != null) { myinmovResultadoReader.Close(); }
                                     myinmovResultadoReader = dataBaseAccess.executeQuery(querymovimientos);
                                     movimientos = new ArrayList();
                                     while (myinmovResultadoReader.Read())
@@ -734,11 +747,16 @@ namespace VelvoRia.Persistence.Facturacion
                     }
                 }
             }
+            }
+            finally
+            {
             if (myinmovDrfacReader != null) { myinmovDrfacReader.Close(); }
+            if (myinmovFacturas != null) { myinmovFacturas.Close(); }
             if (myinmovEjercicioReader != null) { myinmovEjercicioReader.Close(); }
             if (myinmovCuentaReader != null) { myinmovCuentaReader.Close(); }
             if (myinmovAsientoReader != null) { myinmovAsientoReader.Close(); }
             if (myinmovResultadoReader != null) { myinmovResultadoReader.Close(); }
+            }
             return alSaldosPdteContFinInmov;
         }
 
