@@ -223,11 +223,11 @@ namespace VelvoRia.Persistence.Facturacion
 		/// <param name="end"></param>
 		public void readByFilterInformeFacturas(string empresas, string clientes, string monedas, string serie, DateTime fechaDesde, DateTime fechaHasta, int begin, int end)
 		{
-			string sql = " select * from IMFRA where";
+			string sql = " select * from IMFRA where 1=1";
 
 			if(fechaDesde > DateUtil.NullValueGenexus)
 			{
-				sql += " FECFIM >= " + DateUtil.getDateRepresentation(fechaDesde);
+				sql += " AND FECFIM >= " + DateUtil.getDateRepresentation(fechaDesde);
 			}
 			if(fechaHasta > DateUtil.NullValueGenexus)
 			{
