@@ -23,7 +23,7 @@ namespace VelvoRia.Persistence.Gestion
             sqlText += " from ";
             sqlText += " ( ";
             sqlText += "       select rownum rnum, a.* ";
-            sqlText += "       from ";
+            sqlText += "       from ( ";
             sqlText += "       select ADCOD1, ADCOD2, AD2ULTTXT, ADDES2, ADCLI2, AD2NOM, AD2FPCOD, AD2FPDES, AD2ICOD  from Admon2 ";
             sqlText += "       where   (translate(upper(ADCOD1), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
             sqlText += "       (translate(upper(ADCOD2), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
@@ -33,13 +33,13 @@ namespace VelvoRia.Persistence.Gestion
             sqlText += "       (translate(upper(AD2NOM), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
             sqlText += "       (translate(upper(AD2FPCOD), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
             sqlText += "       (translate(upper(AD2FPDES), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
-            sqlText += "       (translate(upper(AD2ICOD), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+            sqlText += "       (translate(upper(AD2ICOD), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN'))))))))))";
 
             sqlText += "       order by 1 ";
             sqlText += "       ) a ";
             sqlText += " where rownum <= " + end;
             sqlText += " ) ";
-            sqlText += " where rownum >= " + begin;
+            sqlText += " where rnum >= " + begin;
             read(sqlText);
         }
 
