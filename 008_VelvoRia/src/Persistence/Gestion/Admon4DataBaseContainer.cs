@@ -33,7 +33,7 @@ namespace VelvoRia.Persistence.Gestion
             sql += " from ";
             sql += " ( ";
             sql += "       select rownum rnum, a.* ";
-            sql += "       from ";
+            sql += "       from ( ";
             sql += "       select ADCOD1, ADCOD2, ADCOD3, ADCOD4, AD4ULTTXT, ADDES4, ADCLI4, AD4NOM, AD4FPCOD, AD4FPDES, AD4ICOD  from Admon4 ";
             sql += "       where   (translate(upper(ADCOD1), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
             sql += "       (translate(upper(ADCOD2), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
@@ -45,12 +45,12 @@ namespace VelvoRia.Persistence.Gestion
             sql += "       (translate(upper(AD4NOM), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
             sql += "       (translate(upper(AD4FPCOD), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
             sql += "       (translate(upper(AD4FPDES), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
-            sql += "       (translate(upper(AD4ICOD), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+            sql += "       (translate(upper(AD4ICOD), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')))))))))))) ";
             sql += "       order by 1 ";
             sql += "       ) a ";
             sql += " where rownum <= " + end;
             sql += " ) ";
-            sql += " where rownum >= " + begin;
+            sql += " where rnum >= " + begin;
             read(sql);
         }
         
