@@ -17,7 +17,7 @@ namespace VelvoRia.Persistence.GestionComercial {
 			sql += " from ";
 			sql += " ( ";
 			sql += "       select rownum rnum, a.* ";
-			sql += "       from ";
+			sql += "       from ( ";
 			sql += "       select GAVEMP, GAVNRO, GLAVNROL, GLAVARTCOD, GLAVEMIBCO, GLAVFEC, GLAVCTAV, GLAVCLI, GLAVDTO, GLAVPCMO, GLAVPCPT, GLAVENV, GLAVUNI, GLAVULTD, GLAVULTDES  from GalbVent ";
 			sql += "       where   (translate(upper(GAVEMP), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
 			sql += "       (translate(upper(GAVNRO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
@@ -33,12 +33,12 @@ namespace VelvoRia.Persistence.GestionComercial {
 			sql += "       (translate(upper(GLAVENV), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
 			sql += "       (translate(upper(GLAVUNI), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
 			sql += "       (translate(upper(GLAVULTD), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
-			sql += "       (translate(upper(GLAVULTDES), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+			sql += "       (translate(upper(GLAVULTDES), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')))))))))))))))) ";
 			sql += "       order by 1 ";
 			sql += "       ) a ";
 			sql += " where rownum <= " + end;
 			sql += " ) ";
-			sql += " where rownum >= " + begin;
+			sql += " where rnum >= " + begin;
 			read(sql);
 		}
 
