@@ -48,6 +48,10 @@ namespace VelvoRia.Persistence.ImputacionCostos
             {
                 sSelectString = sSelectString + " and FCGNRO like '%" + Converter.fixString(nroFactura) + "%' ";
             }
+            if (!String.IsNullOrEmpty(codMoneda))
+            {
+                sSelectString = sSelectString + " and FCGMONCOD = '" + Converter.fixString(codMoneda) + "' ";
+            }
             // Dates not later than DateUtil.NullValueGenexus are treated as unset and add no
             // bound. Either end of the range may be left open.
             if (fechaDesde > DateUtil.NullValueGenexus )
