@@ -871,6 +871,8 @@ namespace VelvoRia.Persistence.ImputacionCostos
 					"INNER JOIN REPRO ON (ALBARANESSINPEDIDO.CODIGO = REPRO.PRRCOD) " +
 					"ORDER BY ALBARANESSINPEDIDO.TOTAL DESC";
 
+			try
+			{
 			reader = dataBaseAccess.executeQuery(query);
 
 			ArrayList albaranes = new ArrayList();
@@ -894,6 +896,12 @@ namespace VelvoRia.Persistence.ImputacionCostos
 			}
 
 			return albaranes;
+			}
+			finally
+			{
+				if (reader != null)
+					reader.Close();
+			}
 		}
 
         public void readCostoEstructuraN2(string codN1, string codN2, DateTime fechaIni, DateTime fechaFin)
