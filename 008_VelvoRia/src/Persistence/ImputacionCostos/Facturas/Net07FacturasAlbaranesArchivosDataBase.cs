@@ -113,10 +113,20 @@ namespace VelvoRia.Persistence.ImputacionCostos.Facturas
             // get the same number.
             string query = "select decode(max(FALBARCHNRO), null, 1, (max(FALBARCHNRO) + 1)) as ID from net07facturasalbaranesarchivos where " + getWhereCondition2();
             reader = (NotNullDataReader)dataBaseAccess.executeQuery(query);
-            // When no row is returned, FALBARCHNRO keeps the value it already had.
-            if (reader.Read())
+            try
             {
-                FALBARCHNRO = reader.GetInt64("ID");
+                // When no row is returned, FALBARCHNRO keeps the value it already had.
+                if (reader.Read())
+                {
+                    FALBARCHNRO = reader.GetInt64("ID");
+                }
+            }
+            finally
+            {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
             }
         }
 
