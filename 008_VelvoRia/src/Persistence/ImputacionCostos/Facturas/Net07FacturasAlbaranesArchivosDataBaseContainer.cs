@@ -49,10 +49,9 @@ namespace VelvoRia.Persistence.ImputacionCostos.Facturas
             sql +=              "       (translate(upper(TIPOFICHERO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";    
             sql +=              "       (translate(upper(FALBARCHNOM), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";    
             sql +=              "       (translate(upper(FALBARCHDES), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";    
-            sql +=              "       (translate(upper(FALBARCHIVO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";    
             sql +=              "       (translate(upper(IDTIPOARCHIVO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";    
             sql +=              "       (translate(upper(FECHAVENCIMIENTO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";    
-            sql +=              "       (translate(upper(PORDEFECTO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')))))))))))))) ";            
+            sql +=              "       (translate(upper(PORDEFECTO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN'))))))))))))) ";            
             sql += "       order by 1 ";
             sql += "       ) a ";
             sql += " where rownum <= " + end;
