@@ -20,7 +20,7 @@ namespace VelvoRia.Persistence.ImputacionCostos.Facturas
             sql += " from ";
             sql += " ( ";
             sql += "       select rownum rnum, a.* ";
-            sql += "       from ";
+            sql += "       from ( ";
             sql += "       select FACTURAARCHIVOCODIGO, EMIBCOD, FCGALBFAC, PRRCOD, FCGFEC, TIPOFICHERO, NOMBREFICHERO, DESCRIPCION, FICHERO, IDTIPOARCHIVO, FECHAVENCIMIENTO, PORDEFECTO  from Net07FacturasArchivos ";
             sql += "       where "+
 			 "       (translate(upper(FACTURAARCHIVOCODIGO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or "+
@@ -34,12 +34,12 @@ namespace VelvoRia.Persistence.ImputacionCostos.Facturas
 			 "       (translate(upper(FICHERO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or "+
 			 "       (translate(upper(IDTIPOARCHIVO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or "+
 			 "       (translate(upper(FECHAVENCIMIENTO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or "+
-			 "       (translate(upper(PORDEFECTO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')"+
+			 "       (translate(upper(PORDEFECTO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')))))))))))))"+
 			 "       order by 1 ";
             sql += "       ) a ";
             sql += " where rownum <= " + end;
             sql += " ) ";
-            sql += " where rownum >= " + begin;
+            sql += " where rnum >= " + begin;
             read(sql);
         }
 
