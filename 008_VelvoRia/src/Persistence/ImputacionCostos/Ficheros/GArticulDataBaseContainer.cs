@@ -57,8 +57,7 @@ namespace VelvoRia.Persistence.ImputacionCostos.Ficheros
 		{
 			string sql = "";
 			sql += "select * from GArticul ";
-			// With empty text the activos flag is ignored and no ORDER BY is added, so inactive
-			// rows come back unordered.
+			// With empty text only the activos filter and the ORDER BY are applied.
 			if (searchText.Length > 0)
 			{
 				sql += "where ";
@@ -73,6 +72,14 @@ namespace VelvoRia.Persistence.ImputacionCostos.Ficheros
 				sql += "(translate(upper(EmibCod),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
 			    sql += "translate(upper(artcod),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
 				sql += "translate(upper(artdes),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN'))";
+				sql += " ORDER BY ARTCOD";
+			}
+			else
+			{
+				if (activos)
+				{
+					sql += "where ARTEST = 'Activo'";
+				}
 				sql += " ORDER BY ARTCOD";
 			}
 			if (rows > 0)
