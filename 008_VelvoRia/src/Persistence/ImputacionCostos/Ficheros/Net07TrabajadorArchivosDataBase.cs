@@ -115,8 +115,15 @@ private void getSecuenceIdArchivo()
     string sqlQuery = "select decode(max(TRAARCHNRO), null, 1, (max(TRAARCHNRO) + 1)) as ID from net07trabajadorarchivos ";
 
     dataReader = dataBaseAccess.executeQuery(sqlQuery);
-    if (dataReader.Read())
-        this.TRAARCHNRO = dataReader.GetInt64("ID");
+    try
+    {
+        if (dataReader.Read())
+            this.TRAARCHNRO = dataReader.GetInt64("ID");
+    }
+    finally
+    {
+        dataReader.Close();
+    }
 }
 
 
@@ -136,9 +143,9 @@ public void writeBCtl()
 
 
     //Actualizacion de Blob
-    string sqlUpdate = "update NET07TRABAJADORARCHIVOS set TRAARCHIVO=@ARCHIVO where " + getWhereCondition();
+    string sqlUpdate = "update NET07TRABAJADORARCHIVOS set TRAARCHIVO=:ARCHIVO where " + getWhereCondition();
     Dictionary<string, byte[]> paramTraArchivoBlob = new Dictionary<string, byte[]>();
-    paramTraArchivoBlob.Add("@ARCHIVO", this.TRAARCHIVO);
+    paramTraArchivoBlob.Add(":ARCHIVO", this.TRAARCHIVO);
 
     // The FECHAVENCIMIENTO and PORDEFECTO values close the values list that was left open after
     // IDTIPOARCHIVO.
