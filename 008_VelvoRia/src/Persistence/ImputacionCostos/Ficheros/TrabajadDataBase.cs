@@ -128,7 +128,7 @@ public class TrabajadDataBase : GenericDataBaseElement
 		else if(sNroSS.Length>0)
 			sql = sql + "TRANROSS = '" + Converter.fixString(sNroSS) + "'";
 		else if(sNombre.Length>0)
-			sql = sql + "CONCAT_WS(' ', TRANOM, TRAAPE1, TRAAPE2) ='" + Converter.fixString(sNombre) + "'";
+			sql = sql + "CONCAT_WS(' ', TRANOM, TRAAP1, TRAAP2) ='" + Converter.fixString(sNombre) + "'";
 
 		return read(sql);
 	}
