@@ -138,5 +138,33 @@ namespace VelvoRia.Tests
 				}
 			}
 		}
+
+		// A worker hired by two companies has two TRABAJA1 rows; the count and the paged list by
+		// state both show him once.
+		[Fact]
+		public void UnTrabajadorDeDosEmpresasSeCuentaUnaVez()
+		{
+			using (ICore core = AbrirConTablasBancos())
+			using (DataBaseAccess objAcceso = new DataBaseAccess())
+			{
+				string[] asLimpiar = { "DELETE FROM TRABAJA1 WHERE TRAORDEN = 99140", "DELETE FROM TRABAJAD WHERE TRAORDEN = 99140" };
+				foreach (string sSql in asLimpiar)
+					objAcceso.executeUpdate(sSql, false);
+				try
+				{
+					objAcceso.executeUpdate("INSERT INTO TRABAJAD (TRAORDEN, TRAORDENM, TRANOM) VALUES (99140, '99140', 'Zacarias Dosempresas')", false);
+					objAcceso.executeUpdate("INSERT INTO TRABAJA1 (TRAORDEN, TRAFEAL, TRAEMP) VALUES (99140, TO_DATE('01/01/2020', 'DD/MM/YYYY'), 'ZTA')", false);
+					objAcceso.executeUpdate("INSERT INTO TRABAJA1 (TRAORDEN, TRAFEAL, TRAEMP) VALUES (99140, TO_DATE('01/02/2020', 'DD/MM/YYYY'), 'ZTB')", false);
+
+					Assert.Equal(1, core.CountTrabajadorBCtlByFiltroAndEstado("Dosempresas", "Activos", ""));
+					Assert.Single(core.ReadTrabajadorBCtlPaginationByFiltroAndEstado("Dosempresas", 1, 10, "", "Activos"));
+				}
+				finally
+				{
+					foreach (string sSql in asLimpiar)
+						objAcceso.executeUpdate(sSql, false);
+				}
+			}
+		}
 	}
 }

@@ -377,7 +377,7 @@ namespace VelvoRia.Persistence.ImputacionCostos.Ficheros
 		/// <param name="usuario"></param>
 		public int CountTrabajadorBCtlByFiltroAndEstado(string searchText, string Estado, string usuario)
 		{
-			String sqlString = " SELECT DISTINCT count(*) as total" + 
+			String sqlString = " SELECT count(DISTINCT TRABAJAD.TRAORDEN) as total" + 
 				" FROM TRABAJAD" +
 				" INNER JOIN TRABAJA1 ON (TRABAJAD.TRAORDEN = TRABAJA1.TRAORDEN) ";
 
@@ -499,7 +499,7 @@ namespace VelvoRia.Persistence.ImputacionCostos.Ficheros
 				}
 			}
 
-			sqlString += " ORDER BY TRABAJAD.TRAORDEN, TRABAJA1.TRAEMP ";
+			sqlString += " ORDER BY TRABAJAD.TRAORDEN ";
 
 
 			readPagination(sqlString, begin, end);
