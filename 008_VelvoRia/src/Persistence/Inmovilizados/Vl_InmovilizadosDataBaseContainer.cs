@@ -116,14 +116,15 @@ queryString += " or translate(upper(CUENTA_CONSUMOS),'ÁÉÍÓÚÜÑ','AEIOUUN')
                                     " CUENTA_RESULTADOS_HABER," +
                                     " CUENTA_REPARACIONES," +
                                     " CUENTA_CONSUMOS," +
-                                    " SUM(VENIMOUNID * VENIMOPUNI) COMPONENTE_TOTAL_VENTA," +
+                                    " MAX(VENTAIN1.VENIMOTOTAL) COMPONENTE_TOTAL_VENTA," +
                                     " SUM(AMORTIZA.INMCAIMP) COMPONENTE_TOTAL_AMORTIZACION," +
                                     " COMPONENTE_VALORADQUISICION - SUM(AMORTIZA.INMCAIMP) COMPONENTE_VAC" +
                                 " FROM" +
                                     " VL_INMOVILIZADOS LEFT JOIN AMORTIZA ON" +
                                     "   (INMOVILIZADO_CODIGO = AMORTIZA.INMCOD AND " +
                                     "    COMPONENTE_NUMERO = AMORTIZA.INMCOML) " +
-                                    " LEFT JOIN VENTAIN1 ON " +
+                                    " LEFT JOIN (SELECT VENIMOCOD, VENIMOCOM, VENIMOFVEN, SUM(VENIMOUNID * VENIMOPUNI) VENIMOTOTAL" +
+                                    "   FROM VENTAIN1 GROUP BY VENIMOCOD, VENIMOCOM, VENIMOFVEN) VENTAIN1 ON " +
                                     "   (INMOVILIZADO_CODIGO = VENTAIN1.VENIMOCOD AND " +
                                     "    COMPONENTE_NUMERO = VENTAIN1.VENIMOCOM AND " +
                                     "    COMPONENTE_FECHA_VENTA = VENTAIN1.VENIMOFVEN) ";
@@ -152,7 +153,7 @@ queryString += " or translate(upper(CUENTA_CONSUMOS),'ÁÉÍÓÚÜÑ','AEIOUUN')
                 }
             }
 
-            // The GROUP BY lists every selected column that is not a SUM, so there is one result
+            // The GROUP BY lists every selected column that is not an aggregate, so there is one result
             // row per component. Any column added to the SELECT must also be added here. The ORDER
             // BY gives company, then asset, then component.
             queryString +=  " GROUP BY" +
