@@ -223,12 +223,18 @@ namespace VelvoRia.Persistence.PresupuestosObra
                 "AND AcopNece.ANDesCon = "  + NumberUtil.toString(iCodigoContrato) + " " +
                 "AND AcopNece.ANUniCod = '" + Converter.fixString(sCodigoUnitario) + "'";
             reader = dataBaseAccess.executeQuery(query);
-            
-            // A COUNT query returns a single row, so this is true only when at least one row
-            // matched.
-            if (reader.Read() && reader.GetInt32(0) > 0)
+            try
             {
-                lExistsAcopeNece = true;
+                // A COUNT query returns a single row, so this is true only when at least one row
+                // matched.
+                if (reader.Read() && reader.GetInt32(0) > 0)
+                {
+                    lExistsAcopeNece = true;
+                }
+            }
+            finally
+            {
+                reader.Close();
             }
            
             return lExistsAcopeNece;
@@ -252,10 +258,16 @@ namespace VelvoRia.Persistence.PresupuestosObra
                 "WHERE " +                
                 "ANUniCod = '" + Converter.fixString(sCodigoUnitario) + "'";
             reader = dataBaseAccess.executeQuery(query);
-
-            if (reader.Read() && reader.GetInt32(0) > 0)
+            try
             {
-                lExistsAcopeNece = true;
+                if (reader.Read() && reader.GetInt32(0) > 0)
+                {
+                    lExistsAcopeNece = true;
+                }
+            }
+            finally
+            {
+                reader.Close();
             }
 
             return lExistsAcopeNece;
