@@ -351,7 +351,7 @@ namespace VelvoRia.Persistence.PresupuestosObra
             {
                 // The outer SELECT adds up the inner destination and origin rows. The constant
                 // CUENTA and DESCRIPCION columns only exist at this outer level.
-                sql = "SELECT TIPO, CENTRO, EMPRESA, '' CUENTA, 'Intercambios' DESCRIPCION, SUM(SALDO) SALDO FROM (";
+                sql = "SELECT " + (codCentroCostos.Equals(" ") ? "MAX(TIPO) TIPO, MAX(CENTRO) CENTRO" : "TIPO, CENTRO") + ", EMPRESA, '' CUENTA, 'Intercambios' DESCRIPCION, SUM(SALDO) SALDO FROM (";
 
                 //DESTINO
                 switch (tipoCentroCostos)
