@@ -188,9 +188,9 @@ namespace VelvoRia.Persistence.PresupuestosObra.Mediciones
                     sql += "SELECT FINCEREE EMPRESA, TRIM(CABCERTI.OBRCOD) CENTRO, SUM(FINCEIVABE) + SUM(FINCERETTE) IMPORTE ";
                 
                 sql += "FROM CABCERTI INNER JOIN OBRAS ON (CABCERTI.OBRCOD = OBRAS.OBRCOD) ";
-                // The E arm matches FACREP on the job company from OBRAS, but reports FINCEREE as
+                // The E arm matches FACREP on the E invoice company FINCEREE, and reports it as
                 // EMPRESA.
-                sql += "INNER JOIN FACREP ON (OBRAS.OBREMP = FACREP.EMIBCOD AND TRIM(TO_CHAR(CABCERTI.FINCERNE)) = TRIM(FACREP.FRNRO) AND CABCERTI.FINCERSE = FACREP.FRSER) ";
+                sql += "INNER JOIN FACREP ON (CABCERTI.FINCEREE = FACREP.EMIBCOD AND TRIM(TO_CHAR(CABCERTI.FINCERNE)) = TRIM(FACREP.FRNRO) AND CABCERTI.FINCERSE = FACREP.FRSER) ";
                 sql += "WHERE ";
                 if (!codCentroCostos.Equals(string.Empty))
                     sql += "CABCERTI.OBRCOD = '" + Converter.fixString(codCentroCostos) + "' AND ";
@@ -323,6 +323,8 @@ namespace VelvoRia.Persistence.PresupuestosObra.Mediciones
             {
                 reader = dataBaseAccess.executeQuery(sql);
 
+                try
+                {
                 while (reader.Read())
                 {
                     string[] cadena = new string[6];
@@ -336,6 +338,11 @@ namespace VelvoRia.Persistence.PresupuestosObra.Mediciones
                     // CUENTA, DESCRIPCION, SALDO.
                     cadena[5] = reader.GetDecimal("SALDO").ToString();//se le pasa una string a la posición 5
                     alCert.Add(cadena);
+                }
+                }
+                finally
+                {
+                    reader.Close();
                 }
             }
             return alCert;
