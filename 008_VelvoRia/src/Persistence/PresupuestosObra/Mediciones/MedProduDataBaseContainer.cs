@@ -85,14 +85,15 @@ namespace VelvoRia.Persistence.PresupuestosObra.Mediciones
                 SQL = SQL + " and MedDesCod = '" + Converter.fixString(codDescompuesto) + "'";
                 SQL = SQL + " and MedDesCon = '" + codContrato + "'";
                 SQL = SQL + " and MedMeter != '0'";
+                SQL = SQL + " having min(MedFecha) is not null";
                 reader = dataBaseAccess.executeQuery(SQL);
                 // When no measurement exists the result stays an empty string.
                 fechaReal = "";
 
                 while (reader.Read())
                 {
-                    // MIN always yields one row; a null there (no matching line) goes to
-                    // GetDateTime, and what happens then depends on NotNullDataReader.
+                    // The HAVING clause drops the single null row MIN gives when no line
+                    // matches, so only a real date reaches GetDateTime.
                     fechaReal = reader.GetDateTime(0).ToString();
                 }
                 return fechaReal;
