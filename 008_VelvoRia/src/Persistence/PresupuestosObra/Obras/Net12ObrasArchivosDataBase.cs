@@ -234,6 +234,7 @@ namespace VelvoRia.Persistence.PresupuestosObra.Obras
             {
                 IDARCHIVO = reader.GetInt64("ID");
             } 
+            reader.Close();
         }
 
 
@@ -336,6 +337,11 @@ namespace VelvoRia.Persistence.PresupuestosObra.Obras
                     }
                 }
                 sql += " )"; 
+
+                if (size == 0)
+                {
+                    sql = "delete from NET12OBRASARCHIVOS where OBRCOD = '" + Converter.fixString(codigo) + "'";
+                }
 
                 delete(sql);
             }
