@@ -220,6 +220,8 @@ namespace VelvoRia.Persistence.PresupuestosObra
             NotNullDataReader dataReader = null;
             ArrayList datos = new ArrayList();
             dataReader = dataBaseAccess.executeQuery(sql);
+            try
+            {
             while (dataReader.Read())
             {
                 string[] item = new string[6];
@@ -230,6 +232,14 @@ namespace VelvoRia.Persistence.PresupuestosObra
                 item[4] = dataReader.GetString("DESCRIPCION");
                 item[5] = dataReader.GetDecimal("SALDO").ToString();
                 datos.Add(item);
+            }
+            }
+            finally
+            {
+                if (dataReader != null)
+                {
+                    dataReader.Close();
+                }
             }
             return datos;
         }
