@@ -28,18 +28,18 @@ namespace VelvoRia.Persistence.PresupuestosObra
             query += " ( ";
             query += "       select rownum rnum, a.* ";
             query += "       from ";
-            query += "       select PIFECH, PIULLIN " +
+            query += "       ( select PIFECH, PIULLIN " +
                      " from PartesIn ";
             query +=
                     "       where " +
-                    "  (translate(upper(PIFECH), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
+                    "  (translate(upper(PIFECH), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')) or ";
             query +=
-                    "       (translate(upper(PIULLIN), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+                    "       (translate(upper(PIULLIN), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN'))";
             query += "       order by 1 ";
             query += "       ) a ";
             query += " where rownum <= " + end;
             query += " ) ";
-            query += " where rownum >= " + begin;
+            query += " where rnum >= " + begin;
 
             read(query);
         }
