@@ -128,12 +128,17 @@ namespace VelvoRia.Persistence.PresupuestosObra
 
             if (gpTrab > 0)
                 sql += " AND PGPT = " + NumberUtil.toString(gpTrab);
+            if (centroCostos.Equals("TD"))
+                sql += " AND trim(PCENCOS) IN ('OB', 'GP', ' ') ";
+            else if (!centroCostos.Trim().Equals(String.Empty))
+                sql += " AND trim(PCENCOS) = '" + Converter.fixString(centroCostos) + "' ";
             if (!tipoUnid.Trim().Equals(String.Empty))
                 sql += " AND PTIPUNI = '" + Converter.fixString(tipoUnid) + "' ";
             if (!tipoHora.Trim().Equals(String.Empty))
                 sql += " AND PTIPHOR = '" + Converter.fixString(tipoHora) + "' ";
 
             sql += " GROUP BY PFECH, TRAORDEN, PCENCOS, POBRA, PPRES, PCAP, PUNICOD ";
+            sql = "SELECT COALESCE(SUM(total), 0) as total FROM (" + sql + ") T";
             
             
             return readInt(sql, "total");
