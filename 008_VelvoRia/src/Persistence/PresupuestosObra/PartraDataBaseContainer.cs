@@ -130,7 +130,7 @@ namespace VelvoRia.Persistence.PresupuestosObra
 			String databaseQuerySelPU = "SELECT * FROM PARTRA JOIN (SELECT * FROM PARTRA " +
                 " WHERE PFECH BETWEEN " +
                 DateUtil.getCompleteDateRepresentation(fechaIni) + " AND " +
-                DateUtil.getCompleteDateRepresentation(fechaFin);
+                DateUtil.getCompleteDateRepresentation(fechaFin) + " AND trim(PCENCOS) IN ("+centroCostos + ") ";
 
 			// Filtro por Trabajador
 			if(codTrabajador > 0)
