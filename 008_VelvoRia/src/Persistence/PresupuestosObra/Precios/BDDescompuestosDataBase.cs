@@ -182,7 +182,6 @@ namespace VelvoRia.Persistence.PresupuestosObra.Precios {
 			sql += " and (upper(Codigo) like upper('%" + Converter.fixString(search) + "%')";
 			sql += " or upper(Descripcion) like upper('%" + Converter.fixString(search) + "%')";
 			sql += " or upper(UnidadMedida) like upper('%" + Converter.fixString(search) + "%'))";
-			sql += " order by IdBaseDatos, Codigo, Descripcion, UnidadMedida";
 			return readInt(sql, "CANTIDAD", false);
 		}
 		
