@@ -172,7 +172,7 @@ namespace VelvoRia.Persistence.PresupuestosObra.Precios
 		{
 			String sql = "select count(*) CANTIDAD from BDUNITARIOS where ";
 			sql += "upper(IdBaseDatos) = upper('" + Converter.fixString(sIdBaseDatos) + "') ";
-			sql += "and (upper(Codigo) = upper('%" + Converter.fixString(sSearch) + "%') ";
+			sql += "and (upper(Codigo) like upper('%" + Converter.fixString(sSearch) + "%') ";
 			sql += "or upper(Descripcion) like upper('%" + Converter.fixString(sSearch) + "%') ";
 			sql += "or upper(Naturaleza) like upper('%" + Converter.fixString(sSearch) + "%'))";
 			return readInt(sql, "CANTIDAD", false);
