@@ -147,7 +147,7 @@ namespace VelvoRia.Persistence.PresupuestosObra.Precios
 		{
 			String sql = "select * from bdunitarios where ";
 			sql += " upper(IdBaseDatos) = upper('" + Converter.fixString(sIdBaseDatos) + "')";
-			sql += " and ( upper(Codigo) = upper('%" + Converter.fixString(sCodigo) + "%')";
+			sql += " and ( upper(Codigo) like upper('%" + Converter.fixString(sCodigo) + "%')";
 			sql += " or upper(Descripcion) like upper('%" + Converter.fixString(sDescripcion) + "%')";
 			sql += " or upper(Naturaleza) like upper('%" + Converter.fixString(sTipo) + "%'))";
 			sql += " order by IdBaseDatos, Codigo, Descripcion, Naturaleza";
@@ -180,7 +180,7 @@ namespace VelvoRia.Persistence.PresupuestosObra.Precios
 		{
 			String sql = "select * from BDUNITARIOS where ";
 			sql += " upper(IdBaseDatos) = upper('" + Converter.fixString(sIdBaseDatos) + "')";
-			sql += " and (upper(Codigo) = upper('%" + Converter.fixString(sSearch) + "%')";
+			sql += " and (upper(Codigo) like upper('%" + Converter.fixString(sSearch) + "%')";
 			sql += " or upper(Descripcion) like upper('%" + Converter.fixString(sSearch) + "%')";
 			sql += " or upper(Naturaleza) like upper('%" + Converter.fixString(sSearch) + "%'))";
 			sql += " order by IdBaseDatos, Codigo, Descripcion, Naturaleza";
