@@ -265,6 +265,7 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
 
             sQuery = " select distinct descomp.* FROM descomp" +
                      " INNER JOIN pardesco ON descomp.ParDesCod = pardesco.ParDesCod " +
+                     " AND descomp.ObrCod = pardesco.ObrCod AND descomp.TPreCod = pardesco.TPreCod " +
                      " WHERE " +
                      " descomp.ObrCod = '" + Converter.fixString(sObrCod) + "'" +
                      " AND descomp.TPreCod = '" + Converter.fixString(sTPreCod) + "'" +
