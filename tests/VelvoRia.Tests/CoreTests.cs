@@ -166,5 +166,27 @@ namespace VelvoRia.Tests
 				}
 			}
 		}
+
+		// Deleting one closing line of a budget leaves its other lines; the overload without a line
+		// number deletes them all.
+		[Fact]
+		public void UnaLineaFinalDelPresupuestoSeBorraSola()
+		{
+			using (ICore core = AbrirConTablasBancos())
+			{
+				DataBaseAccess objAcceso = new DataBaseAccess();
+				objAcceso.executeUpdate("DELETE FROM FINALPRE WHERE OBRCOD = 'PRU01'", false);
+				objAcceso.executeUpdate("INSERT INTO FINALPRE (OBRCOD, TPRECOD, FINLNUM, FINLIT) VALUES ('PRU01', 'PROD', 1, 'Gastos generales')", false);
+				objAcceso.executeUpdate("INSERT INTO FINALPRE (OBRCOD, TPRECOD, FINLNUM, FINLIT) VALUES ('PRU01', 'PROD', 2, 'Beneficio industrial')", false);
+				objAcceso.Dispose();
+
+				core.deletePresupuestoFinal("PRU01", "PROD", 1);
+				Assert.False(core.existsPresupuestoFinal("PRU01", "PROD", 1));
+				Assert.True(core.existsPresupuestoFinal("PRU01", "PROD", 2));
+
+				core.deletePresupuestoFinal("PRU01", "PROD");
+				Assert.False(core.existsPresupuestoFinal("PRU01", "PROD"));
+			}
+		}
 	}
 }

@@ -342,18 +342,15 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
         }
 
         /// <summary>
-        /// Sets no line number, so the delete covers the record as identified by obra and budget
-        /// alone.
+        /// Takes no line number, so the delete covers every closing line of the obra and budget.
         /// </summary>
         public void deletePresupuestoFinal(String obrCod, String tPreCod)
         {
             try
             {
                 getInstance().beginTransaction();
-                FinalpreDataBase finalpreDataBase = new FinalpreDataBase(dataBaseAccess);
-                finalpreDataBase.setObrCod(obrCod);
-                finalpreDataBase.setTPreCod(tPreCod);
-                finalpreDataBase.delete();
+                FinalpreDataBaseContainer finalpreDataBaseContainer = new FinalpreDataBaseContainer(dataBaseAccess);
+                finalpreDataBaseContainer.deleteByPresupuesto(obrCod, tPreCod);
                 getInstance().commitTransaction();
             }
             catch (PersistenceException pe)

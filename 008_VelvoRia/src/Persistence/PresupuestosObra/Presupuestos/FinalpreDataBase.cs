@@ -78,7 +78,7 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
 
         public override void delete()
         {
-            string query = "delete from finalpre where " + getWhereCondition2();
+            string query = "delete from finalpre where " + getWhereCondition();
 
             delete(query);
         }
