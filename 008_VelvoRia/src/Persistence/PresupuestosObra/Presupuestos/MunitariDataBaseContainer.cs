@@ -100,9 +100,9 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
 		public void read(string sMaeUniBDat, string sMaeUniCod) 
 		{
 			// CONSTRUYO LA QUERY ====================
-			string searchQuery = "select * from muniaux where MaeUniBDat='" + Converter.fixString(sMaeUniBDat) + "' and MaeUniCod='" + Converter.fixString(sMaeUniCod) + "'";
+			string searchQuery = "select * from munitari where MaeUniBDat='" + Converter.fixString(sMaeUniBDat) + "' and MaeUniCod='" + Converter.fixString(sMaeUniCod) + "'";
 
-			// The query reads from muniaux, not munitari, and its rows are loaded as munitari
+			// The query reads from munitari, and its rows are loaded as munitari
 			// elements.
 			read(searchQuery);
 		}
