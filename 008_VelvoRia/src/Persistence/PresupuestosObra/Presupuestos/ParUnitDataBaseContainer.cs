@@ -378,7 +378,7 @@ namespace VelvoRia.Persistence.PresupuestosObra.Presupuestos
             try
             {
                 String query = "SELECT PARUNIT.PARUNICOD, PARUNIT.PARUNIDES, PARUNIT.PARUNIPC, PARDESC3.PARDUNIUNI " +
-                                " FROM PARDESC3 LEFT JOIN PARUNIT ON " +
+                                " FROM PARDESC3 INNER JOIN PARUNIT ON " +
                                 "   PARDESC3.OBRCOD=PARUNIT.OBRCOD AND " +
                                 "   PARDESC3.TPRECOD=PARUNIT.TPRECOD AND " +
                                 "   PARDESC3.PARUNICOD=PARUNIT.PARUNICOD AND ";
