@@ -23,7 +23,7 @@ namespace VelvoRia.Persistence.Promotora
             query += " from ";
             query += " ( ";
             query += "       select rownum rnum, a.* ";
-            query += "       from ";
+            query += "       from ( ";
             query += "       "+
 "select PromCod, PromNCli, PromDen, PromConNom, PromConDir, PromEPNom, PromEPCP, PromEPFec, PromEPNPro, PromPobJu, PromNLin, PromParc, PromSist, PromPer1, PromPer2, PromLog, PromEmIBC, PromDir, PromCPCod, PromTlf, ZonCod, FasCod, PromFec, PromBanCod, PromAgeCod, PromNPres, PromInt, PromSeg, PromPol, PromFecEn, PromTip, PromPveG, PromPveT, PromFLOb, PromFCPr, PromNExCP, PromFFinO, PromDRON, PromPluAn, PromMaes, PNotNom, PNotPer, PNotDir, PNotCPC, PNotTlf, PNotDomC, SCVPSot, SCLPSot, SCOPSot, SCGPSot, SCTPSot, SCVPBaj, SCLPBaj, SCOPBaj, SCGPBaj, SCTPBaj, SCVPEle, SCLPEle, SCOPEle, SCGPEle, SCTPEle, SCVPCub, SCLPCub, SCOPCub, SCGPCub, SCTPCub, UltCPSup, PromLL80, PromCL80, PromFecCRE, ComboDistritoCodigo, ComboBarrioCodigo, ComboPlusvaliaCodigo "+  
                " from promocio ";
@@ -99,12 +99,12 @@ namespace VelvoRia.Persistence.Promotora
 	        query +=       "(translate(upper(PromFecCRE), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or  ";
 	        query +=       "(translate(upper(ComboDistritoCodigo), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or  ";
 	        query +=       "(translate(upper(ComboBarrioCodigo), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or  ";
-	        query +=       "(translate(upper(ComboPlusvaliaCodigo), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') ";
+	        query +=       "(translate(upper(ComboPlusvaliaCodigo), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') " + new String(')', 73) + " ";
             query +=       "order by 1 ";
             query += "       ) a ";
             query +=        " where rownum <= "+end;
             query += " ) ";
-            query += " where rownum >= "+begin;
+            query += " where rnum >= "+begin;
 
             read(query);
         }
