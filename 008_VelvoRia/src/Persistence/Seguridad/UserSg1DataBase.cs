@@ -89,7 +89,7 @@ namespace VelvoRia.Persistence.Seguridad {
 
 	    public bool Lock() {
 	        string query = "select * from USERSG1 where " + getWhereCondition() + " for update nowait";
-	        return read(query);
+	        return base.read(query);
 	    }
 
 		public String getWhereCondition() {
