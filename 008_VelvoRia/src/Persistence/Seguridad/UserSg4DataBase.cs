@@ -88,7 +88,7 @@ namespace VelvoRia.Persistence.Seguridad {
 
         internal void deleteByObra(string p)
         {
-            string query = "delete from usersg4 where UsObraCod = '" + Converter.fixString(UsObraCod) + "'";
+            string query = "delete from usersg4 where UsObraCod = '" + Converter.fixString(p) + "'";
             delete(query);
         }
 
