@@ -175,6 +175,7 @@ namespace VelvoRia.Persistence.Seguridad
                 string sql = "update usersg set " +
                         "UserCod = '" + Converter.fixString(UserCod) + "'" +
                         ", UserNom = '" + Converter.fixString(UserNom) + "'" +
+                        ", GrupCod = '" + Converter.fixString(GrupCod) + "'" +
                         ", Version = '" + Converter.fixString(Version) + "'" +
                         ", UserLogin = '" + Converter.fixString(UserLogin) + "'" +
                         ", UserPwd = '" + Converter.fixString(UserPwd) + "'" +
