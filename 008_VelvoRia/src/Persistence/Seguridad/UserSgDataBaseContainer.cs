@@ -27,8 +27,6 @@ namespace VelvoRia.Persistence.Seguridad
                 sql += " or  translate(upper(GrupCod),'ÁÉÍÓÚÜÑ','AEIOUUN')  like  translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sql += " or  translate(upper(Version),'ÁÉÍÓÚÜÑ','AEIOUUN')  like  translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sql += " or  translate(upper(UserLogin),'ÁÉÍÓÚÜÑ','AEIOUUN')  like  translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-                sql += " or  translate(upper(UserPwd),'ÁÉÍÓÚÜÑ','AEIOUUN')  like  translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-                sql += " or  translate(upper(UserPwdSmt),'ÁÉÍÓÚÜÑ','AEIOUUN')  like  translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sql += " or  translate(upper(UserMail),'ÁÉÍÓÚÜÑ','AEIOUUN')  like  translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sql += " or  translate(upper(UserSmtp),'ÁÉÍÓÚÜÑ','AEIOUUN')  like  translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sql += " or  translate(upper(UserEstado),'ÁÉÍÓÚÜÑ','AEIOUUN')  like  translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
@@ -78,8 +76,6 @@ namespace VelvoRia.Persistence.Seguridad
             {
                 sql += " where(translate(upper(UserCod),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
 
-                sql += " or translate(upper(UserPwd),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-
                 sql += " or translate(upper(UserNom),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') )";
             }
 
@@ -114,7 +110,7 @@ namespace VelvoRia.Persistence.Seguridad
 
         public Int32 countByFiltro(String codEmpresas, String codObras, String codRol)
         {
-            String sql = "select count(*) as CANTIDAD from ( ";
+            String sql = "select count(*) as CANTIDAD from USERSG where USERSG.usercod in (select USERS.usercod from ( ";
 
             String sqlFields = "select USERSG.*  ";
             String sqlInnerJoin = "";
@@ -152,14 +148,14 @@ namespace VelvoRia.Persistence.Seguridad
                 }
             }
 
-            sql += sqlFields + " from USERSG " + sqlInnerJoin+" ) as USERS " + sqlWhere;
+            sql += sqlFields + " from USERSG " + sqlInnerJoin+" ) as USERS " + sqlWhere + ")";
 
             return readInt(sql, "CANTIDAD", false);
         }
 
         public void readByFiltroAndPagination(String codEmpresas, String codObras, String codRol, Int32 begin, Int32 end)
         {
-            String sql = "Select USERS.* from ( ";
+            String sql = "Select USERSG.* from USERSG where USERSG.usercod in (select USERS.usercod from ( ";
 
             String sqlFields = "select USERSG.*  ";
             String sqlInnerJoin = "";
@@ -197,7 +193,7 @@ namespace VelvoRia.Persistence.Seguridad
                 }
             }
 
-            sql += sqlFields + " from USERSG " + sqlInnerJoin + " ) as USERS "+sqlWhere+" order by USERS.usercod";
+            sql += sqlFields + " from USERSG " + sqlInnerJoin + " ) as USERS "+sqlWhere+") order by USERSG.usercod";
 
             readPagination(sql, begin, end, false);
         }
