@@ -79,7 +79,7 @@ namespace VelvoRia.Persistence.Seguridad
 
             sql += "    ORDER BY SG_RolCod ";
 
-            read(sql.ToUpper(), false);
+            read(sql, false);
         }
 
 
