@@ -58,11 +58,18 @@ namespace VelvoRia.Persistence.Terceros
 		
 		public void readByFilter(string codigo, string descripcion){
 			string sql = "select * from repro ";
-			sql += " where translate(upper(PRRCODM),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(codigo) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-			sql += " or translate(upper(PRRNOM),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(descripcion) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-			sql += " or translate(upper(PRRAPE1),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(descripcion) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-			sql += " or translate(upper(PRRAPE2),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(descripcion) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-			sql += " or translate(upper(PRREMPR),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(descripcion) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+			if(!String.IsNullOrEmpty(codigo) || !String.IsNullOrEmpty(descripcion)){
+				sql += " where 1=0";
+				if(!String.IsNullOrEmpty(codigo)){
+					sql += " or translate(upper(PRRCODM),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(codigo) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				}
+				if(!String.IsNullOrEmpty(descripcion)){
+					sql += " or translate(upper(PRRNOM),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(descripcion) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+					sql += " or translate(upper(PRRAPE1),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(descripcion) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+					sql += " or translate(upper(PRRAPE2),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(descripcion) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+					sql += " or translate(upper(PRREMPR),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(descripcion) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+				}
+			}
 			read(sql);
 
 		}
