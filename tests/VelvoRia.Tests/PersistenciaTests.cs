@@ -4,6 +4,7 @@ using Xunit;
 using VelvoRia.Config;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Comunes;
+using VelvoRia.Persistence.Terceros;
 using Zalvovex.BasesDatos;
 
 namespace VelvoRia.Tests
@@ -104,6 +105,30 @@ namespace VelvoRia.Tests
 			objAcceso.rollbackTransaction();
 
 			Assert.False(Banco(objAcceso, "0182").exists());
+		}
+
+		// A client's own currency is read from CLTMONCOD, not from MONCOD.
+		[Fact]
+		public void LaMonedaDelClienteSeLeeDeSuPropiaColumna()
+		{
+			DataBaseAccess objAcceso = Abrir();
+			int iCodigo = new TeCliDataBaseContainer(objAcceso).getClienteTerceroSec();
+			TeCliDataBase objNuevo = new TeCliDataBase(objAcceso);
+			objNuevo.setcltCod(iCodigo);
+			objNuevo.setmonCod("EUR");
+			objNuevo.setcltMonCod("USD");
+			objNuevo.write();
+			try
+			{
+				TeCliDataBase objLeido = new TeCliDataBase(objAcceso);
+				objLeido.setcltCod(iCodigo);
+				Assert.True(objLeido.read());
+				Assert.Equal("USD", objLeido.getcltMonCod().Trim());
+			}
+			finally
+			{
+				objNuevo.delete();
+			}
 		}
 
 		[Fact]

@@ -148,7 +148,7 @@ namespace VelvoRia.Persistence.Terceros
 			this.cltGDEnt = reader.GetString ("cltGDEnt");
 			this.cltActCod = reader.GetString ("cltActCod");
 			this.cltActDsc = reader.GetString ("cltActDsc");
-			this.cltMonCod = reader.GetString ("monCod");
+			this.cltMonCod = reader.GetString ("cltMonCod");
 			this.cltNomCom = reader.GetString ("cltnomcom");
 			this.cltGen = reader.GetString ("cltgen");
 			this.codigoExterno = reader.GetString ("CODIGOEXTERNO");
