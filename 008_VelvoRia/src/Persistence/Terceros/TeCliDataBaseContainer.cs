@@ -260,6 +260,10 @@ namespace VelvoRia.Persistence.Terceros{
 			read(strSQL);
 		}
 		public void readNotIncluded(System.Collections.Generic.List<string> accountNames) {
+			if (accountNames.Count == 0) {
+				read("select * from TECLI", false);
+				return;
+			}
 			String strSQL = "select * from TECLI where not CltEmpr in (";
 			for (int i = 0; i < accountNames.Count; i++) {
 				strSQL += "'" + Converter.fixString(accountNames[i]) + "'";
