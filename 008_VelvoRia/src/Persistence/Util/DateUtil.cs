@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace VelvoRia.Persistence.Util {
     public class DateUtil {
@@ -140,7 +141,7 @@ namespace VelvoRia.Persistence.Util {
             {
                 case "SQLServer":
                 case "Access":
-                    formattedDate = month + "/" + day + "/" + year + " " + hour + ":" + minute + ":" + second;
+                    formattedDate = "'" + month + "/" + day + "/" + year + " " + hour + ":" + minute + ":" + second + "'";
                     break;
                 case "Oracle":
                 case "OracleMS":
@@ -258,7 +259,7 @@ namespace VelvoRia.Persistence.Util {
             }
             else if ( Config.Configuration.SqlRepositoryType.Equals("Oracle") || Config.Configuration.SqlRepositoryType.Equals("OracleMS") )
             {
-                return "TO_TIMESTAMP('" + date + "', 'dd/mm/YYYY HH24:MI:SS')";
+                return "TO_TIMESTAMP('" + date.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "', 'dd/mm/YYYY HH24:MI:SS')";
             }
             else
             {
