@@ -88,7 +88,11 @@ namespace VelvoRia.Persistence.Util
 		internal static void crearEsquemaBCONTROL(DataBaseAccess dataBaseAccess, String nomEsquemaUsuario, String passEsquemaUsuario)
 		{
 			try {
-                string sqlCrearUsuario = "create user " + nomEsquemaUsuario + " identified by " + passEsquemaUsuario;
+                if (passEsquemaUsuario.Contains("\""))
+                {
+                    throw new ArgumentException("The password cannot contain double quotes");
+                }
+                string sqlCrearUsuario = "create user " + nomEsquemaUsuario + " identified by \"" + passEsquemaUsuario + "\"";
                 string sqlGrantUsuario = "grant DBA to " + nomEsquemaUsuario;
 				dataBaseAccess.beginTransaction();
 				dataBaseAccess.executeUpdate(sqlCrearUsuario);
