@@ -29,14 +29,14 @@ namespace VelvoRia.Persistence.WorkFlow.Designer {
         
         /// <summary>
         /// With rolesAsignados set, only workflows that have no custom activity with any role
-        /// assigned are kept. The text condition is an unparenthesised "a or b", so the appended
-        /// "and" binds only to the description test.
+        /// assigned are kept. The text condition is a parenthesised "a or b", so the appended
+        /// "and" applies to both the code and the description tests.
         /// </summary>
         public void readByFilter(string searchText, bool rolesAsignados, int rows) {
             string lc_Select = "select * from WfDesigner";
             if (searchText.Length > 0) {
-                lc_Select += " where translate(upper(WFD_Code),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-                lc_Select += " or translate(upper(WFD_Description),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+                lc_Select += " where (translate(upper(WFD_Code),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
+                lc_Select += " or translate(upper(WFD_Description),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN'))";
             }
             if (rolesAsignados) {
                 if (searchText.Length > 0) {
