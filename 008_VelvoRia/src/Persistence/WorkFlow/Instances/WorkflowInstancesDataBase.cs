@@ -39,7 +39,7 @@ namespace VelvoRia.Persistence.WorkFlow.Instances
 		
 		public override void update()
 		{
-			string sql = "update WorkflowInstances set WFI_Description = '" + Converter.fixString(WFI_Description) + "', WFI_Name = '" + Converter.fixString(WFI_Name) + "', WFI_Status = '" + Converter.fixString(WFI_Status) + "', WFI_Type = '" + Converter.fixString(WFI_Type) + "', WFI_Date = " + DateUtil.getDateRepresentation(WFI_Date) + " " + getWhereCondition();
+			string sql = "update WorkflowInstances set WFI_Description = '" + Converter.fixString(WFI_Description) + "', WFI_Name = '" + Converter.fixString(WFI_Name) + "', WFI_Status = '" + Converter.fixString(WFI_Status) + "', WFI_Type = '" + Converter.fixString(WFI_Type) + "', WFI_Date = " + DateUtil.getDateTimeStamp(WFI_Date) + " " + getWhereCondition();
 			update(sql);
 		}
 
@@ -57,7 +57,7 @@ namespace VelvoRia.Persistence.WorkFlow.Instances
 		
 		public void deleteLastState()
 		{
-			string sql = "delete from WorkflowInstances where WFI_Guid = '" + Converter.fixString(WFI_Guid) + "' and WFI_ContextId = '" + Converter.fixString(WFI_ContextId) + "' and WFI_Id = (select max(WFI_Id) from WorkflowInstances)";
+			string sql = "delete from WorkflowInstances where WFI_Guid = '" + Converter.fixString(WFI_Guid) + "' and WFI_ContextId = '" + Converter.fixString(WFI_ContextId) + "' and WFI_Id = (select max(WFI_Id) from WorkflowInstances where WFI_Guid = '" + Converter.fixString(WFI_Guid) + "' and WFI_ContextId = '" + Converter.fixString(WFI_ContextId) + "')";
 			delete(sql);
 		}
 		
