@@ -1,7 +1,6 @@
 using System;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Util;
-using System.IO;
 using NumberUtil = VelvoRia.Utils.NumberUtil;
 
 namespace VelvoRia.Persistence.WorkFlow.Instances
@@ -31,8 +30,6 @@ namespace VelvoRia.Persistence.WorkFlow.Instances
 		public void readByInstance(string guid, string contextId)
 		{
 			string sql = "select * from WorkflowInstancesData where WFI_Guid = '" + Converter.fixString(guid) + "' and WFI_ContextId = '" + Converter.fixString(contextId) + "' and WFI_Id = (select max(WFI_Id) from WorkflowInstancesData where WFI_Guid = '" + Converter.fixString(guid) + "') order by WFI_Id";
-			
-			File.AppendAllText(@"C:\temp\log.txt", sql + "\n");
 			
 			read(sql);
 		}
