@@ -234,9 +234,6 @@ namespace VelvoRia.Persistence.Workflow.Tareas
                 sql += " or translate(upper(WFT_NombrePlantilla),'ÁÉÍÓÚÜÑ','AEIOUUN') " +
                        "like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
 
-                sql += " or translate(upper(WFT_Plantilla),'ÁÉÍÓÚÜÑ','AEIOUUN') " +
-                       "like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-
                 sql += " or translate(upper(WFT_Comentario),'ÁÉÍÓÚÜÑ','AEIOUUN') " +
                        "like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
             }
