@@ -101,6 +101,13 @@ namespace VelvoRia.Persistence.WorkFlow.Tracking
             {
                 throw new PersistenceException("Error en clase" + GetType().Name + "<readByGuidForTracking> : " + e.Message, e);
             }
+            finally
+            {
+                if (dr != null)
+                {
+                    dr.Close();
+                }
+            }
         }
 
         public ArrayList readTrackingEvents()
@@ -135,6 +142,13 @@ namespace VelvoRia.Persistence.WorkFlow.Tracking
             {
                 throw new PersistenceException("Error en clase" + GetType().Name + " <readTrackingEvents> : " + e.Message, e);
             }
+            finally
+            {
+                if (dr != null)
+                {
+                    dr.Close();
+                }
+            }
         }
 
         public ArrayList readTrackingStatus()
@@ -168,6 +182,13 @@ namespace VelvoRia.Persistence.WorkFlow.Tracking
             catch (Exception e)
             {
                 throw new PersistenceException("Error en clase" + GetType().Name + " <readTrackingStatus> : " + e.Message, e);
+            }
+            finally
+            {
+                if (dr != null)
+                {
+                    dr.Close();
+                }
             }
         }
 
