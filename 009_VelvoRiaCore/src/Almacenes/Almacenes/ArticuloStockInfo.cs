@@ -191,8 +191,8 @@ namespace VelvoRia.Core.Almacenes.Almacenes // ArticuloStockInfo
         {
             // With "as", an object of another type gives null and the next line throws
             // NullReferenceException, not InvalidCastException. Only the item, quantity, value,
-            // currency and last-inventory fields are copied; the warehouse, company and inventory
-            // id fields keep their current values.
+            // currency and last-inventory fields are copied; the warehouse and company fields
+            // keep their current values.
             ArticuloStockInfo objectBO = objBO as ArticuloStockInfo;
             IdArticulo = objectBO.IdArticulo;
 	        DescrArticulo = objectBO.DescrArticulo;
@@ -201,6 +201,7 @@ namespace VelvoRia.Core.Almacenes.Almacenes // ArticuloStockInfo
             ValorEnStock = objectBO.ValorEnStock;
             Moneda = objectBO.Moneda;
             UltimoInventario = objectBO.UltimoInventario;
+            IdUltimoInventario = objectBO.IdUltimoInventario;
         }
 
         #region Propiedades para realizar el Binding con los componentes de las vistas
