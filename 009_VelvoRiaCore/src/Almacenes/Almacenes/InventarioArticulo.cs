@@ -27,8 +27,8 @@ namespace VelvoRia.Core.Almacenes.Almacenes
         string usuarioModificacion;
 
 		/// <summary>
-		/// This flag is outside the key. It is left untouched by both constructors and by Copy, so
-		/// it stays false until it is set through the property.
+		/// This flag is outside the key. It is left untouched by both constructors, so it stays
+		/// false until it is set through the property or by Copy.
 		/// </summary>
 		private bool contable;
 		[DataMember(Name = "AdjustCapability", Order = 130)]
@@ -358,6 +358,7 @@ namespace VelvoRia.Core.Almacenes.Almacenes
             UsuarioSistemaId = newObj.UsuarioSistemaId;
             FechaModificacion = newObj.FechaModificacion;
             UsuarioModificacion = newObj.UsuarioModificacion;
+            Contable = newObj.Contable;
         }
         #endregion Equals / GetHashCode
     }
