@@ -68,11 +68,13 @@ namespace VelvoRia.Core
                     if (boTemp != null)
                     {
                         // A duplicate is tolerated only when the stored item is Deleted or
-                        // MarkedForDeletion; in that case the new item is silently not added.
+                        // MarkedForDeletion; in that case the new item replaces it in the index and is added.
                         if (boTemp.PersistenceState != PersistenceStateEnum.Deleted && boTemp.PersistenceState != PersistenceStateEnum.MarkedForDeletion)
                         {
                             throw new Exception(OBJETO_DUPLICADO_MSG);
                         }
+                        objHashtableAdd[objItem.GetHashCode()] = objItem;
+                        base.Add(objItem);
                     }
                     else
                     {
@@ -165,7 +167,10 @@ namespace VelvoRia.Core
             {
                 if ((base[i].PersistenceState == PersistenceStateEnum.Deleted) || (base[i].PersistenceState == PersistenceStateEnum.MarkedForDeletion))
                 {
-                    objHashtableAdd.Remove(base[i].GetHashCode());
+                    // The index entry goes only if it is this item's, not a new item's that
+                    // replaced it in Add.
+                    if (objHashtableAdd[base[i].GetHashCode()] == (object)base[i])
+                        objHashtableAdd.Remove(base[i].GetHashCode());
                     base.Remove(base[i]);
                     // The loop restarts from 0 after each removal because the list shifts; this
                     // costs O(n²) when many items are removed.

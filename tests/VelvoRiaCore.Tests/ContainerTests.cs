@@ -81,11 +81,14 @@ namespace VelvoRiaCore.Tests
             Assert.Equal("Objeto Duplicado", ex.Message);
 
             espana.setMarkedForDeletion();
-            paises.Add(new Pais("ES", "Spain", "N"));
-            Assert.Equal(1, paises.getSize());
+            Pais spain = new Pais("ES", "Spain", "N");
+            paises.Add(spain);
+            Assert.Equal(2, paises.getSize());
 
             paises.UpdateObjectContainer();
-            Assert.Equal(0, paises.getSize());
+            Assert.Equal(1, paises.getSize());
+            Assert.Same(spain, paises.getAt(0));
+            Assert.Throws<Exception>(() => paises.Add(new Pais("ES", "Espagne", "N")));
         }
 
         [Fact]
