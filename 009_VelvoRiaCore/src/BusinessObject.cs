@@ -115,6 +115,7 @@ namespace VelvoRia.Core
             // Deserialization does not run the constructor, so the error lists and broken-rule
             // dictionary are rebuilt here before members are read.
             initializeBusinessObject();
+            this.stateStack = new Stack<byte[]>();
         }
 
         [OnDeserialized]
