@@ -49,8 +49,8 @@ namespace VelvoRia.Core
         {
 
             bool bEqual = true;
-            // Only direct subclasses pass this test; a null obj throws here.
-            if (obj.GetType().BaseType != typeof(BusinessObjectContainer))
+            // Any subclass passes this test; a null obj does not.
+            if (!(obj is BusinessObjectContainer))
                 bEqual = false;
             else
             {
@@ -71,9 +71,9 @@ namespace VelvoRia.Core
 
         public override int GetHashCode()
         {
-            // Hash comes from the list's reference, not its contents, so equal containers can hash
-            // differently.
-            return list.GetHashCode();
+            // Hash comes from the item count, which Equals requires to match, so equal containers
+            // hash alike.
+            return list.Count;
         }
 
         protected int IndexOf(object value, int startIndex, int count)
