@@ -82,7 +82,7 @@ namespace VelvoRia.Core.CRM
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (sCodProducto ?? string.Empty).GetHashCode();
         }
 
         public CrmProducto Clone()
