@@ -79,7 +79,7 @@ namespace VelvoRia.Core.CRM
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return codTipoContacto == null ? 0 : codTipoContacto.GetHashCode();
         }
 
         public CrmTipoContacto Clone()
