@@ -41,8 +41,8 @@ namespace VelvoRia.Core.Cartera.Pagos.ArchivoCajaMadrid
             }
 
             // Gives YYMMDD, for example 2024-03-05 becomes "240305". This depends on "/" being a
-            // literal separator under the current culture.
-            String[] sFechaTemp = fechaGeneracion.ToString("yy/MM/dd").Split('/');
+            // literal separator under the invariant culture.
+            String[] sFechaTemp = fechaGeneracion.ToString("yy/MM/dd", System.Globalization.CultureInfo.InvariantCulture).Split('/');
             this.sFechaGeneracion = sFechaTemp[0] + sFechaTemp[1] + sFechaTemp[2];
 
             this.sRazonSocialCliente = sRazonSocialCliente.PadRight(40, ' ');
@@ -191,10 +191,10 @@ namespace VelvoRia.Core.Cartera.Pagos.ArchivoCajaMadrid
                 this.sNroFactura = this.sNroFactura.Substring(0, 15);
             }
 
-            String[] sFechaTemp = carPago.getFacturaFecha().ToString("yy/MM/dd").Split('/');
+            String[] sFechaTemp = carPago.getFacturaFecha().ToString("yy/MM/dd", System.Globalization.CultureInfo.InvariantCulture).Split('/');
             this.sFechaEmision = sFechaTemp[0] + sFechaTemp[1] + sFechaTemp[2];
 
-            sFechaTemp = carPago.getFechaVto().ToString("yy/MM/dd").Split('/');
+            sFechaTemp = carPago.getFechaVto().ToString("yy/MM/dd", System.Globalization.CultureInfo.InvariantCulture).Split('/');
             this.sFechaVencimiento = sFechaTemp[0] + sFechaTemp[1] + sFechaTemp[2];
 
             decimal importe = carPago.getImporte();
