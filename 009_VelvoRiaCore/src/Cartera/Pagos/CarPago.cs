@@ -486,12 +486,21 @@ namespace VelvoRia.Core.Cartera.Pagos
         }
 
         /// <summary>
-        /// The hash code comes from the base class and not from the key fields used by Equals.
-        /// Hash-based collections may therefore not find logically equal instances.
+        /// The hash code comes from the same key fields used by Equals, so logically equal
+        /// instances share a hash code.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (this.emibcod == null ? 0 : this.emibcod.GetHashCode());
+                hash = hash * 31 + this.codProveedor.GetHashCode();
+                hash = hash * 31 + (this.facturaProveedor == null ? 0 : this.facturaProveedor.GetHashCode());
+                hash = hash * 31 + this.facturaFecha.GetHashCode();
+                hash = hash * 31 + this.nroRecibo.GetHashCode();
+                return hash;
+            }
         }
 
         public new CarPago Clone()
