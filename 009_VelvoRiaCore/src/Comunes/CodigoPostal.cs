@@ -280,13 +280,13 @@ namespace VelvoRia.Core.Comunes
         {
             // Throws InvalidCastException if objBO is not a CodigoPostal.
             CodigoPostal o_CPostal = (CodigoPostal)objBO;
-            // Id and CodPos go through their setters and mark the object modified. Poblacion,
-            // provincia and region are written to the fields directly and do not. Automatico and
-            // the aggregated province and country fields are not copied.
+            // Id, CodPos, Poblacion, Provincia and Region go through their setters and mark the
+            // object modified. Automatico and the aggregated province and country fields are not
+            // copied.
             this.Id = o_CPostal.Id;
-            this.poblacion = o_CPostal.Poblacion;
-            this.provincia = o_CPostal.Provincia;
-            this.region = o_CPostal.Region;
+            this.Poblacion = o_CPostal.Poblacion;
+            this.Provincia = o_CPostal.Provincia;
+            this.Region = o_CPostal.Region;
             this.CodPos = o_CPostal.CodPos;
 
         }
