@@ -310,12 +310,8 @@ namespace VelvoRia.Core.Comunes
         /// </summary>
         public override int GetHashCode()
         {
-            // The hash mixes in fields that Equals ignores. Two instances can therefore be equal
-            // yet hash differently, which matters when they are used as dictionary or set keys. A
-            // null codigoPostal or codPais throws here.
-            return this.codigoPostalId.ToString().GetHashCode() + this.codigoPostal.GetHashCode() +
-                this.codProvinciaId.ToString().GetHashCode() + 
-                this.codPais.GetHashCode();
+            // The hash uses only CodigoPostalId, the same field that Equals compares.
+            return this.codigoPostalId.GetHashCode();
         }
 
 
@@ -335,7 +331,7 @@ namespace VelvoRia.Core.Comunes
         /// <param name="objBO">Instancia del BO del que se copian los valores</param>
         public override void Copy(BusinessObject objBO)
         {
-            // Throws InvalidCastException for another type. CodProvinciaId, IsNew and Direccion
+            // Throws InvalidCastException for another type. IsNew and Direccion
             // are not copied.
             CodigoPostalInfo o_CPostal = (CodigoPostalInfo)objBO;
 
@@ -343,6 +339,7 @@ namespace VelvoRia.Core.Comunes
             this.codigoPostalId = o_CPostal.CodigoPostalId;
             this.codigoPostal = o_CPostal.CodigoPostal;
             this.poblacion = o_CPostal.Poblacion;
+            this.codProvinciaId = o_CPostal.CodProvinciaId;
             this.codProvincia = o_CPostal.CodProvincia;
             this.nomProvincia = o_CPostal.NomProvincia;
             this.codPais = o_CPostal.CodPais;
