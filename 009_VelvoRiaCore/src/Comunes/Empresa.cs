@@ -1325,10 +1325,9 @@ namespace VelvoRia.Core.Comunes
             this.IvaReducido = data.IvaReducido;
             this.CambioEuro = data.CambioEuro;
             this.PromocionVentas = data.PromocionVentas;
-            // This line writes the field directly rather than the property, so copying
-            // ApoderadoPorDefecto does not mark the object as Modified for that property, unlike
-            // every other scalar line in this method.
-            this.apoderadoPorDefecto = data.apoderadoPorDefecto;
+            // This line copies ApoderadoPorDefecto through the property, like every other scalar
+            // line in this method.
+            this.ApoderadoPorDefecto = data.ApoderadoPorDefecto;
             this.EmpresaApoderado = data.EmpresaApoderado;
             this.Rojo = data.Rojo;
             this.Verde = data.Verde;
