@@ -340,8 +340,7 @@ namespace VelvoRia.Core.Comunes
 
 
         /// <summary>
-        /// descripcionLarga is not set by either constructor, so it starts as null, and Copy does
-        /// not carry it over.
+        /// descripcionLarga is not set by either constructor, so it starts as null.
         /// </summary>
         [DataMember]
         [ValidateMaxLength(100, "El largo no puede superar 100 caracteres.")]
@@ -432,7 +431,7 @@ namespace VelvoRia.Core.Comunes
 
         /// <summary>
         /// Copying Tipo through its setter also refreshes DescripcionTipo when the code is a known
-        /// one; DescripcionLarga and DescripcionTipo are not copied directly.
+        /// one; DescripcionTipo is not copied directly.
         /// </summary>
         public override void Copy(BusinessObject objBO)
         {
@@ -447,6 +446,7 @@ namespace VelvoRia.Core.Comunes
             this.PtjeGtosFinancieros = objBOTrueno.PtjeGtosFinancieros;
             this.Tipo = objBOTrueno.Tipo;
             this.RecibosIguales = objBOTrueno.RecibosIguales;
+            this.DescripcionLarga = objBOTrueno.DescripcionLarga;
             this.IdTipoDocumento = objBOTrueno.IdTipoDocumento;
         }
         #endregion
