@@ -189,6 +189,7 @@ namespace VelvoRia.Core.Comunes
         this.ZTCOD = objBufBO.ZTCOD;
         this.REGIACOD = objBufBO.REGIACOD;
         this.PAISCOD = objBufBO.PAISCOD;
+        this.Automatico = objBufBO.Automatico;
     }
     #endregion
 
