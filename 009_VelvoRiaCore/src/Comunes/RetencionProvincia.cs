@@ -214,11 +214,10 @@ namespace VelvoRia.Core.Comunes
 	
 		public override int GetHashCode()
 		{			
-			// Hashing string forms of the key fields keeps equal keys hashing alike, because
-			// decimal 5.0 and 5.00 print differently. Values that are Equal but have a different
-			// scale may hash differently.
+			// Porcentaje is hashed with decimal's own hash, which ignores scale, so values that
+			// are Equal but print differently (5.0 and 5.00) hash alike.
 			return this.codRetencion.GetHashCode() + this.codProvincia.ToString().GetHashCode()
-				 + this.porcentaje.ToString().GetHashCode();
+				 + this.porcentaje.GetHashCode();
 		}
 	
 		public RetencionProvincia Clone()
