@@ -13,8 +13,11 @@ namespace VelvoRia.Core.Comunes
 	{
 		#region  Atributos de la Clase 
 
+		[DataMember(Name="Anio")]
 		private int anio;
+		[DataMember(Name="Mes")]
 		private int mes;
+		[DataMember(Name="Porcentaje")]
 		private decimal porcentaje;
 
 		#endregion  Atributos de la Clase
