@@ -11,7 +11,9 @@ namespace VelvoRia.Core.Comunes
 	public class TipoCualificacion : BusinessObject
 	{
 		#region  Atributos de la Clase 
+		[DataMember(Name="Codigo")]
 		private string codigo;
+		[DataMember(Name="Descripcion")]
 		private string descripcion;
 
 		#endregion  Atributos de la Clase
