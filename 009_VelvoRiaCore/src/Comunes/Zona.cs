@@ -8,8 +8,10 @@ namespace VelvoRia.Core.Comunes
   public class Zona : BusinessObject
   {
 
+    [DataMember]
     private string codigo = null;
 
+    [DataMember]
     private string denominacion = null;
     #region Constructores
 
