@@ -90,11 +90,11 @@ namespace VelvoRia.Core.Contabilidad
         }
 
         /// <summary>
-        /// Hashing is not derived from codigo, so it is not consistent with Equals.
+        /// Hashing is derived from codigo, so it is consistent with Equals.
         /// </summary>
         public override int GetHashCode()
         {
-                return base.GetHashCode();
+                return codigo == null ? 0 : codigo.GetHashCode();
         }
 
         public Cuenta Clone()
