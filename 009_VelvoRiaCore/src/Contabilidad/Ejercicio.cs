@@ -607,12 +607,11 @@ namespace VelvoRia.Core.Contabilidad
         }
 
         /// <summary>
-        /// The hash comes from the base class and ignores the key used by Equals, so lookups by key
-        /// in hashed collections will not find equal instances.
+        /// The hash comes from eMIBCOD and ejCod, the same key used by Equals.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return unchecked((eMIBCOD == null ? 0 : eMIBCOD.GetHashCode()) * 31 + (ejCod == null ? 0 : ejCod.GetHashCode()));
         }
 
         public Ejercicio Clone()
