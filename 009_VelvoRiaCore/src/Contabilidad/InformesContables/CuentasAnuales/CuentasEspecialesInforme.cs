@@ -13,13 +13,17 @@ namespace VelvoRia.Core.Contabilidad.InformesContables.CuentasAnuales
         /// <summary>
         /// Codigo and Cuenta form the key used by Equals and GetHashCode.
         /// </summary>
+        [DataMember]
         private Int64 codigo;
+        [DataMember]
         private String cuenta;
         /// <summary>
         /// IdNodoDeudor keeps its value in this field, and IdNodoAcreedor keeps its value in
         /// saldoAcreedor.
         /// </summary>
+        [DataMember]
         private Int64 saldoDeudor;
+        [DataMember]
         private Int64 saldoAcreedor;
         private String descripcionCuenta = String.Empty;
         private String descripcionNodoDeudor = String.Empty;
