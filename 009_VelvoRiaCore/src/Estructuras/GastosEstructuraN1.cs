@@ -193,7 +193,7 @@ namespace VelvoRia.Core.Estructuras
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return codPrimerNivel != null ? codPrimerNivel.GetHashCode() : 0;
         }
         
         /// <summary>
