@@ -204,7 +204,9 @@ namespace VelvoRia.Core.Estructuras
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            int h1 = codPrimerNivel == null ? 0 : codPrimerNivel.GetHashCode();
+            int h2 = codSegundoNivel == null ? 0 : codSegundoNivel.GetHashCode();
+            return unchecked((h1 * 397) ^ h2);
         }
 
         public override void Copy(BusinessObject objBO)
