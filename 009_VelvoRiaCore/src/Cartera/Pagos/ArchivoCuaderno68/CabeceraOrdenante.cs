@@ -41,8 +41,8 @@ namespace VelvoRia.Core.Cartera.Pagos.ArchivoCuaderno68
             this.libre1         = new String(' ', 12);
             this.nroDato        = "001";
             // "dd/MM/yy" gives a six-digit DDMMYY date. For example, 5 March 2024 becomes
-            // "050324". Splitting on '/' assumes the current culture keeps '/' as the separator.
-            String[] sFecha     = fechaEnvio.ToString("dd/MM/yy").Split('/');
+            // "050324". The invariant culture keeps '/' as the separator that the split needs.
+            String[] sFecha     = fechaEnvio.ToString("dd/MM/yy", System.Globalization.CultureInfo.InvariantCulture).Split('/');
             this.fechaEnvio     = sFecha[0]+sFecha[1]+sFecha[2];
             this.libre2         = new String(' ', 9);
             // The IBAN check digits are computed from the domestic CCC. CCC must hold at least 20
