@@ -48,7 +48,7 @@ namespace VelvoRia.Core.Cartera.Pagos.ArchivoCuaderno68
             // characters of sNroPago. sNroPago needs at least 7 digits.
             this.nroPago = sNroPago + digitosControlNroPago("0000", sNroPago);
             // This record uses an eight-digit DDMMYYYY date, unlike the header's six digits.
-            String[] sFecha = fechaPago.ToString("dd/MM/yyyy").Split('/');
+            String[] sFecha = fechaPago.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).Split('/');
             this.fechaPago = sFecha[0] + sFecha[1] + sFecha[2];
             String strImporte;
             // The amount is written in cents with no separator. For example, "123.5" becomes "123"
