@@ -137,7 +137,7 @@ namespace VelvoRia.Core.CRM
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return codCampana.GetHashCode();
         }
 
         public CrmCampana Clone()
