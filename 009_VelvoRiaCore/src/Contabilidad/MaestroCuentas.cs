@@ -66,9 +66,8 @@ namespace VelvoRia.Core.Contabilidad
 
 		public override int GetHashCode()
 		{
-			// This uses the base hash, not the code, so two instances that are equal here may
-			// still hash differently in hashed collections.
-			return base.GetHashCode();
+			// Hashing is derived from codigo, so it is consistent with Equals.
+			return codigo == null ? 0 : codigo.GetHashCode();
 		}
 
         public MaestroCuentas Clone()
