@@ -256,9 +256,11 @@ namespace VelvoRia.Core.PlanificacionObra
                 // Rows with MedMeter '0' are left out, so the date reflects the first measurement
                 // with a nonzero value.
                 sqlQuery += " and MedMeter != '0'";
+                sqlQuery += " having min(MedFecha) is not null";
                 dataReaderAux = dataBaseAccess.executeQuery(sqlQuery);
-                // This stays empty only if the reader yields no row. Otherwise it holds the date
-                // formatted by DateTime.ToString() in the current culture.
+                // This stays empty when no line matches, as the HAVING clause drops the null row
+                // MIN gives then. Otherwise it holds the date formatted by DateTime.ToString() in
+                // the current culture.
                 string fechaMedida = "";
 
                 while (dataReaderAux.Read())
