@@ -331,9 +331,9 @@ namespace VelvoRia.SQLOrathor.Tablas
             DateTime dFecha;
             DateTime dTemp;
 
-            // After this swap, dInicio always holds the later of the two dates and dFin the
-            // earlier.
-            if (dInicio < dFin)
+            // After this swap, dInicio always holds the earlier of the two dates and dFin the
+            // later.
+            if (dInicio > dFin)
             {
                 dTemp = dInicio;
                 dInicio = dFin;
@@ -361,7 +361,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                 {
                     return true;
                 }
-                return IsActivaTieneCostos(sObraIN, dFecha, dFin, objBBDD);
+                return IsActivaTieneCostos(sObraIN, dInicio, dFecha, objBBDD);
             }
         }
 
