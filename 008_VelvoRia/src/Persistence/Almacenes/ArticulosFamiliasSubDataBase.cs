@@ -52,6 +52,7 @@ namespace VelvoRia.Persistence.Almacenes
             String query = "insert into articulosfamiliassub" + "(IdArticuloFamilia,IdArticuloFamiliaSub,Nombre,"
             + "Activo) values (" + NumberUtil.toString(this.IdArticuloFamilia) + ","+ NumberUtil.toString(nextId) + ",'" + Converter.fixString(Nombre) + "','" + Converter.fixString(Activo) + "')"; 
 			write(query);
+			IdArticuloFamiliaSub = nextId;
 		}
 
 		public override void update()
