@@ -59,6 +59,7 @@ namespace VelvoRia.Persistence.Almacenes
             String query = "insert into clasegeneral" + "(IdClaseGeneral,Nombre,"
             + "Activo) values (" + NumberUtil.toString(nextId) + ",'" + Converter.fixString(Nombre) + "','" + Converter.fixString(Activo) + "')"; 
 			write(query);
+			IdClaseGeneral = nextId;
 		}
 
 		public override void update()
