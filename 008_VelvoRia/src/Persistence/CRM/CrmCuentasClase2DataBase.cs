@@ -196,6 +196,7 @@ namespace VelvoRia.Persistence.CRM
 				 Converter.fixString(activo) + "')";
 
 			write(sql);
+			idcuentaclase2 = id;
 		}
 
 
