@@ -192,6 +192,7 @@ namespace VelvoRia.Persistence.CRM
 				 Converter.fixString(activo) + "')";
 
 			write(sql);
+			idcuentaclase2sub = id;
 		}
 
 
