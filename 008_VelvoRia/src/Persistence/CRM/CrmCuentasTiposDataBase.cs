@@ -93,6 +93,7 @@ namespace VelvoRia.Persistence.CRM
 				 Converter.fixString(activo) + "')";
 
 			write(sql);
+			idcuentatipo = id;
 		}
 
 
