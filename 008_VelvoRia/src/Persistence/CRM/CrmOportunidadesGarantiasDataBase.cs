@@ -62,8 +62,8 @@ namespace VelvoRia.Persistence.CRM
 
 		/// <summary>
 		/// The IDGARANTIA set on this object is ignored; the inserted id is the version's maximum
-		/// plus one, for example 3 when ids 1 and 2 exist. The field is not updated afterwards, so
-		/// getWhereCondition still uses the old value until the row is read back.
+		/// plus one, for example 3 when ids 1 and 2 exist. The field takes the new id after the
+		/// insert, so getWhereCondition addresses the new row.
 		/// </summary>
 		public override void write() {
 			// The maximum is read without a lock, so two inserts running at the same time for the
@@ -84,6 +84,7 @@ namespace VelvoRia.Persistence.CRM
 			"'"+Converter.fixString(COMENTARIO)+"'" +
 			")";
 			write(sql);
+			IDGARANTIA = nextId;
 		}
 			
 		/// <summary>
