@@ -54,7 +54,7 @@ namespace VelvoRia.Persistence.CRM
 
 		/// <summary>
 		/// The IDNOTA field is ignored and replaced by the version's maximum plus one, read without
-		/// a lock, so concurrent inserts can collide. The field keeps its old value after the
+		/// a lock, so concurrent inserts can collide. The field takes the new id after the
 		/// insert.
 		/// </summary>
 		public override void write() {
@@ -70,6 +70,7 @@ namespace VelvoRia.Persistence.CRM
 			"'"+Converter.fixString(NOTA)+"'" +
 			")";
 			write(sql);
+			IDNOTA = nextId;
 		}
 			
 		/// <summary>
