@@ -120,9 +120,7 @@ namespace VelvoRia.Persistence.Terceros{
 				strSQL += "ACTIVO = 'N' ";
 			}
 			if (searchText.Length > 0) {
-				if (estado.Length > 0) {
-					strSQL += " and ";
-				}
+				strSQL += " and ";
 				strSQL += "    (translate(upper(cltDni),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
 				strSQL += "\tor translate(upper(cltCodM),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
 				strSQL += "    or translate(upper(cltNom),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
@@ -142,9 +140,7 @@ namespace VelvoRia.Persistence.Terceros{
 				strSQL += "ACTIVO = 'N' ";
 			}
 			if (searchText.Length > 0) {
-				if (estado.Length > 0) {
-					strSQL += " and ";
-				}
+				strSQL += " and ";
 				strSQL += " (translate(upper(cltDni),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
 				strSQL += " or translate(upper(cltCodM),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
 				strSQL += " or translate(upper(cltNom),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
