@@ -279,19 +279,23 @@ namespace VelvoRia.Persistence.Comunes {
                         try
                         {
                             // Formamos la consulta
-                            string selectMaxCod = "select max(RegiACod) as MaxRegiACod from provinci where RegiACod like 'AU%'";
+                            string selectMaxCod = "select RegiACod as MaxRegiACod from provinci where RegiACod like 'AU%'";
                             
                             // Obtenemos el datareader.
                             reader = this.dataBaseAccess.executeQuery(selectMaxCod);
 
                             // Obtenemos el máximo código alfanumérico automático
-                            if (reader.Read() && !string.IsNullOrEmpty(reader.GetString("MaxRegiACod")) && !reader.GetString("MaxRegiACod").Equals(" "))
+                            // A code whose suffix does not parse, such as one of letters, is
+                            // skipped; with no numeric suffix the result is AU00000001.
+                            long datoMaximo = 0;
+                            while (reader.Read())
                             {
-                                long datoMaximo;
-                                // If the suffix does not parse, datoMaximo stays 0 and the result
-                                // is AU00000001. Since MAX compares strings, the eight-digit
-                                // padding is what keeps the order numeric.
-                                long.TryParse(reader.GetString("MaxRegiACod").Substring(2), out datoMaximo);
+                                long datoCodigo;
+                                if (reader.GetString("MaxRegiACod").Length > 2 && long.TryParse(reader.GetString("MaxRegiACod").Substring(2), out datoCodigo) && datoCodigo > datoMaximo)
+                                    datoMaximo = datoCodigo;
+                            }
+                            if (datoMaximo > 0)
+                            {
                                 datoMaximo++;
                                 result = "AU" + datoMaximo.ToString().PadLeft(8,'0');
                             }                            
