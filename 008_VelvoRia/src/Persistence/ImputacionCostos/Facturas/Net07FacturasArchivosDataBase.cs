@@ -165,9 +165,16 @@ public class Net07FacturasArchivosDataBase: GenericDataBaseElement
 
         reader = dataBaseAccess.executeQuery(sqlCommand);
 
-        if (reader.Read())
+        try
         {
-            FACTURAARCHIVOCODIGO = reader.GetInt64("ID");
+            if (reader.Read())
+            {
+                FACTURAARCHIVOCODIGO = reader.GetInt64("ID");
+            }
+        }
+        finally
+        {
+            if (reader != null) reader.Close();
         }
     }
 
