@@ -31,10 +31,9 @@ namespace VelvoRia.Persistence.ImputacionCostos.Facturas
 			 "       (translate(upper(TIPOFICHERO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or "+
 			 "       (translate(upper(NOMBREFICHERO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or "+
 			 "       (translate(upper(DESCRIPCION), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or "+
-			 "       (translate(upper(FICHERO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or "+
 			 "       (translate(upper(IDTIPOARCHIVO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or "+
 			 "       (translate(upper(FECHAVENCIMIENTO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or "+
-			 "       (translate(upper(PORDEFECTO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')))))))))))))"+
+			 "       (translate(upper(PORDEFECTO), 'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN'))))))))))))"+
 			 "       order by 1 ";
             sql += "       ) a ";
             sql += " where rownum <= " + end;
