@@ -34,9 +34,6 @@ namespace VelvoRia.Persistence.ImputacionCostos.Ficheros
                 sqlStatement += " where translate(upper(TRAARCHTIP),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sqlStatement += " or translate(upper(TRAARCHNOM),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 sqlStatement += " or translate(upper(TRAARCHDES),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-                // TRAARCHIVO holds the content, which is also searched with the same accent-folded
-                // pattern.
-                sqlStatement += " or translate(upper(TRAARCHIVO),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
             }
             // A row limit is applied only when rows is positive.
             if (rows > 0)
