@@ -24,15 +24,14 @@ namespace VelvoRia.Persistence.Terceros
         public void readByDesc(String searchText, int rows)
         {
             string query = "select * from NET03CLIENTESARCHIVOS";
-            // An empty searchText skips filtering; zero or fewer rows means no limit. The search
-            // also applies translate to the binary ARCHIVO column.
+            // An empty searchText skips filtering; zero or fewer rows means no limit. The binary
+            // ARCHIVO column is not searched.
             if (searchText.Length > 0)
             {
                 query += " where translate(upper(TIPO),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 query += " or translate(upper(NOMBRE),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 query += " or translate(upper(DESCRIPCION),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
                 query += " or translate(upper(PORDEFECTO),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-                query += " or translate(upper(ARCHIVO),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
             }
             if (rows > 0)
             {
