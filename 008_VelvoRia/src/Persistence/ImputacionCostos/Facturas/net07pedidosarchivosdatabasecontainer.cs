@@ -32,7 +32,6 @@ namespace VelvoRia.Persistence.ImputacionCostos.Facturas
 				sqlSentence = sqlSentence + " or translate(upper(TIPOFICHERO),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
 				sqlSentence = sqlSentence + " or translate(upper(PEARCHNOM),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
 				sqlSentence = sqlSentence + " or translate(upper(PEARCHDES),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
-				sqlSentence = sqlSentence + " or translate(upper(PEARCHIVO),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
 			}
 			if(rows > 0)
 			{
