@@ -9,8 +9,8 @@ namespace VelvoRia.Persistence.ImputacionCostos.Facturas
 {
 /// <summary>
 /// One row of net07facturasarchivos: an attachment tied to an invoice or delivery note, with its
-/// file contents, type, expiry date and default flag. Methods ending in BCtl are the variants for
-/// the second database dialect.
+/// file contents, type, expiry date and default flag. Methods ending in BCtl are the variants
+/// used by the BCtl controllers.
 /// </summary>
 public class Net07FacturasArchivosDataBase: GenericDataBaseElement
 {
@@ -201,12 +201,11 @@ public class Net07FacturasArchivosDataBase: GenericDataBaseElement
 
 
 
-        // Same steps as write(), but this dialect marks the bound parameter with "@" instead of
-        // ":".
-        String sqlUpdate = "update NET07FACTURASARCHIVOS set FICHERO=@FICHERO where " +getWhereCondition();
+        // Same steps as write(), with the same ":" parameter marker.
+        String sqlUpdate = "update NET07FACTURASARCHIVOS set FICHERO=:FICHERO where " +getWhereCondition();
 
         Dictionary<String, byte[]> parameters = new Dictionary<String, byte[]>();
-        parameters.Add("@FICHERO", FICHERO);
+        parameters.Add(":FICHERO", FICHERO);
 
         write(sqlInsert);
         if (FICHERO != null)
@@ -216,7 +215,7 @@ public class Net07FacturasArchivosDataBase: GenericDataBaseElement
     }
 
     /// <summary>
-    /// Sets FACTURAARCHIVOCODIGO for the other dialect. The first query locks the row holding the
+    /// Sets FACTURAARCHIVOCODIGO for writeBCtl. The first query locks the row holding the
     /// current highest code with "for update". Only if that row exists is the max read again and
     /// incremented, so an empty table gives 1 and a highest code of 41 gives 42. Any failure is
     /// rethrown as PersistenceException, and the reader is closed in every case.
