@@ -144,9 +144,8 @@ namespace VelvoRia.Persistence.Terceros
         /// </summary>
         public void writeBCtl()
         {
-            // Same as write, except that the blob parameter is named with "@" rather than ":". The
-            // name must match the placeholder the database access layer expects for that
-            // connection.
+            // Same as write, with the blob parameter named with ":" as there. The name must match
+            // the placeholder the database access layer expects for that connection.
             getSecuenceIdArchivo();
             string query = "insert into NET03CLIENTESARCHIVOS(CLTCOD,IDARCHIVO,TIPO,NOMBRE,SIZE_KB,DESCRIPCION,IDTIPOARCHIVO,FECHAVENCIMIENTO,PORDEFECTO ) values ("
                  + NumberUtil.toString(CLTCOD)
@@ -164,9 +163,9 @@ namespace VelvoRia.Persistence.Terceros
                  + ",'" + Converter.fixString(PORDEFECTO) + "'"
                  + ")";
 
-            string queryArchivo = "update NET03CLIENTESARCHIVOS set ARCHIVO=@ARCHIVO where " + getWhereCondition();
+            string queryArchivo = "update NET03CLIENTESARCHIVOS set ARCHIVO=:ARCHIVO where " + getWhereCondition();
             Dictionary<string, byte[]> blobs = new Dictionary<string, byte[]>();
-            blobs.Add("@ARCHIVO", ARCHIVO);
+            blobs.Add(":ARCHIVO", ARCHIVO);
 
             write(query);
             if (ARCHIVO != null)
