@@ -127,12 +127,11 @@ namespace VelvoRia.Persistence.Terceros {
 			sql += DateUtil.getCompleteDateRepresentation(FECHAVENCIMIENTO) + ",'" +
 				Converter.fixString(PORDEFECTO) + "') ";
 
-			// Same sequence as write but with the "@" parameter style used by the other database
-			// engine.
-			String sql2 = "update NET03PROVEEDORESARCHIVOS set ARCHIVO=@ARCHIVO where " + getWhereCondition();
+			// Same sequence as write, with the same ":" parameter style.
+			String sql2 = "update NET03PROVEEDORESARCHIVOS set ARCHIVO=:ARCHIVO where " + getWhereCondition();
 
 			Dictionary<string, byte[]> paramsLOB2 = new Dictionary<string, byte[]>();
-			paramsLOB2.Add("@ARCHIVO", ARCHIVO);
+			paramsLOB2.Add(":ARCHIVO", ARCHIVO);
 
 			write(sql);
 			if (ARCHIVO!=null) {
