@@ -160,11 +160,11 @@ namespace VelvoRia.Persistence.Comunes
 
 			String queryUpdateBlob = 
 				  "update NET04EMPRESASARCHIVOS set " +
-				  "ARCHIVO=@ARCHIVO" +
+				  "ARCHIVO=:ARCHIVO" +
 				  " where " + getWhereCondition();
 
 			Dictionary<string,byte[]> blobs = new Dictionary<string,byte[]>();
-			blobs.Add("@ARCHIVO",ARCHIVO);
+			blobs.Add(":ARCHIVO",ARCHIVO);
 			
 		    write(query);
 			
