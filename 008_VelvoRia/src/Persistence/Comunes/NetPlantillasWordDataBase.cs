@@ -159,12 +159,12 @@ namespace VelvoRia.Persistence.Comunes
 
 			String queryUpdateBlob = 
 				  "update NETPLANTILLASWORD set " +
-				  "DOCUMENTO=@DOCUMENTO" +
+				  "DOCUMENTO=:DOCUMENTO" +
 				  " where " + getWhereCondition();
 			
 
 			Dictionary<string,byte[]> blobs = new Dictionary<string,byte[]>();
-			blobs.Add("@DOCUMENTO", Documento);
+			blobs.Add(":DOCUMENTO", Documento);
 			
 		    write(query);
 			
