@@ -159,11 +159,11 @@ namespace VelvoRia.Persistence.PresupuestosObra.Obras
                 Converter.fixString(PORDEFECTO) + "', '" +
                 Converter.fixString(IDEXTERNO) + "') ";
 
-            // This variant binds the blob with '@' and numbers ids across the whole table instead
-            // of per work. Otherwise it matches write().
-            string sqlUpdate = "update NET12OBRASARCHIVOS set ARCHIVO=@ARCHIVO where " + getWhereCondition();
+            // This variant numbers ids across the whole table instead of per work. Otherwise it
+            // matches write().
+            string sqlUpdate = "update NET12OBRASARCHIVOS set ARCHIVO=:ARCHIVO where " + getWhereCondition();
             Dictionary<string, byte[]> dictionary = new Dictionary<string, byte[]>();
-            dictionary.Add("@ARCHIVO", ARCHIVO);
+            dictionary.Add(":ARCHIVO", ARCHIVO);
 
             write(sqlInsert);
 
