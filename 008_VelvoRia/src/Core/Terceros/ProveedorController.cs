@@ -1728,9 +1728,9 @@ namespace VelvoRia.Core.Terceros
 		/// <summary>
 		/// PrrCodM defaults to the numeric code; code 125 with an empty PrrCodM stores "125".
 		/// Children receive the supplier code before validation so that their checks and writes use
-		/// it. When validation fails nothing is written. Either way the return value is the
-		/// supplier as re-read from the database, with its default image, not the object passed in;
-		/// validation errors stay on the argument.
+		/// it. When validation fails nothing is written and InvalidObjectException is thrown with
+		/// the broken rules. Otherwise the return value is the supplier as re-read from the database,
+		/// with its default image, not the object passed in.
 		/// </summary>
 		public ProveedorBCtl updateProveedorBCtl(ProveedorBCtl proveedor)
 		{
@@ -1786,7 +1786,7 @@ namespace VelvoRia.Core.Terceros
 				}
 				else
 				{
-					this.getInstance().rollbackTransaction();
+					throw new InvalidObjectException(proveedor.GetBrokenRules());
 				}
 
 				ProveedorBCtl proveedorBack = this.ReadProveedorBCtlConImagenPorDefecto(proveedor.Codigo);
@@ -1801,6 +1801,10 @@ namespace VelvoRia.Core.Terceros
 			catch (Exception ex)
 			{
 				this.getInstance().rollbackTransaction();
+				if (ex is InvalidObjectException)
+				{
+					throw;
+				}
 				throw new OrathorException(ex.Message, ex);
 			}
 		}
