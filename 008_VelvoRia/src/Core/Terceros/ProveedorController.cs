@@ -843,15 +843,15 @@ namespace VelvoRia.Core.Terceros
 		}
 
 		/// <summary>
-		/// A CodigoExterno that is not a number leaves codigoProveedor at 0, so only a supplier
-		/// with code 0 can be matched.
+		/// A CodigoExterno that is not a number means the account was never linked locally, and
+		/// nothing is done.
 		/// </summary>
 		public void deleteProveedorOrathorFromAccount(CrmCuentas crmCuenta)
 		{
 			try
 			{
 				int codigoProveedor;
-				Int32.TryParse(crmCuenta.CodigoExterno, out codigoProveedor);
+				if (!Int32.TryParse(crmCuenta.CodigoExterno, out codigoProveedor)) return;
 
 				if (this.existsProveedorOrathor(codigoProveedor))
 				{
