@@ -873,6 +873,7 @@ namespace VelvoRia.Core.Terceros
 
                     // Matching an existing customer tries DNI first, then Empresa, then the built
                     // name. Only the first non-empty key is used.
+                    oTercero = null;
                     if (tercero.DNI.Trim().Length > 0)
                     {
                         oTercero = this.readClienteTercerosBCtlByFilter(tercero.DNI, string.Empty, string.Empty);
@@ -894,6 +895,8 @@ namespace VelvoRia.Core.Terceros
                     }
                     else
                     {
+                        tercero.Codigo = oTercero.Codigo;
+                        tercero.PersistenceState = PersistenceStateEnum.Modify;
                         this.updateClienteTercerosBCtlImport(tercero);
                     }
                 }
