@@ -415,6 +415,7 @@ namespace VelvoRia.Core.Terceros
             }
             catch (OrathorException oe)
             {
+                getInstance().rollbackTransaction();
                 // Only errors marked PropagateArrow are attached to the object's Codigo field. All
                 // errors are rethrown either way.
                 if (oe.Action == ActionOnCatch.PropagateArrow)
@@ -977,6 +978,7 @@ namespace VelvoRia.Core.Terceros
             }
             catch (OrathorException oe)
             {
+                getInstance().rollbackTransaction();
                 // Only PropagateArrow errors are attached to the Codigo field. The exception is
                 // rethrown in every case.
                 if (oe.Action == ActionOnCatch.PropagateArrow)
