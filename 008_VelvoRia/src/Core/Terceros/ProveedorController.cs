@@ -3553,6 +3553,7 @@ namespace VelvoRia.Core.Terceros
             }
             catch (OrathorException oex)
             {
+                this.getInstance().rollbackTransaction();
                 if (oex.Action == ActionOnCatch.SHOW_MESSAGE)
                     proveedorContacto.AddExternalError("CodProveedor", oex.Message);
                 throw oex;
@@ -4018,6 +4019,7 @@ namespace VelvoRia.Core.Terceros
             }
             catch (OrathorException oex)
             {
+                this.getInstance().rollbackTransaction();
                 if (oex.Action == ActionOnCatch.SHOW_MESSAGE)
                     proveedorCuenta.AddExternalError("CodProveedor", oex.Message);
                 throw oex;
@@ -4434,6 +4436,7 @@ namespace VelvoRia.Core.Terceros
             }
             catch (OrathorException oex)
             {
+                this.getInstance().rollbackTransaction();
                 if (oex.Action == ActionOnCatch.SHOW_MESSAGE)
                     proveedorFinanciero.AddExternalError("CodProveedor", oex.Message);
                 throw oex;
@@ -4822,6 +4825,7 @@ namespace VelvoRia.Core.Terceros
             }
             catch (OrathorException oex)
             {
+                this.getInstance().rollbackTransaction();
                 if (oex.Action == ActionOnCatch.SHOW_MESSAGE)
                     proveedorDireccion.AddExternalError("CodProveedor", oex.Message);
                 throw oex;
@@ -5226,6 +5230,7 @@ namespace VelvoRia.Core.Terceros
             }
             catch (OrathorException oex)
             {
+                this.getInstance().rollbackTransaction();
                 if (oex.Action == ActionOnCatch.SHOW_MESSAGE)
                     proveedorSRI.AddExternalError("SriCodigo", oex.Message);
                 throw oex;
