@@ -201,9 +201,12 @@ namespace VelvoRia.Core.Terceros
                         writeClienteTercerosOrathorWithoutCRMCall(clienteTerceros);
                         // Only after the insert is the new local Codigo known. It is written back
                         // into the account so the CRM holds the link to the new customer.
-                        crmCuenta.CodigoExterno = Convert.ToString(clienteTerceros.Codigo);
-                        ApiObjectsController apiObjControl = new ApiObjectsController(dataBaseAccess, commonAttributes);
-                        ServiceAccess.BrickControlService(apiObjControl.getUrlApiBrickControl()).AccountsSave(crmCuenta, apiObjControl.getApiKey());
+                        if (isValidClienteTercerosOrathor(clienteTerceros))
+                        {
+                            crmCuenta.CodigoExterno = Convert.ToString(clienteTerceros.Codigo);
+                            ApiObjectsController apiObjControl = new ApiObjectsController(dataBaseAccess, commonAttributes);
+                            ServiceAccess.BrickControlService(apiObjControl.getUrlApiBrickControl()).AccountsSave(crmCuenta, apiObjControl.getApiKey());
+                        }
                     }
                 }
             }
