@@ -161,8 +161,8 @@ namespace VelvoRia.Core.Terceros
 		#region Update
 
         /// <summary>
-        /// Validates, saves through updateProveedorOrathorWithoutCRMCall and then starts the CRM
-        /// send in the background, so the caller does not wait for the CRM. An invalid supplier is
+        /// Validates, saves through updateProveedorOrathorWithoutCRMCall and then sends to the CRM
+        /// on the caller's thread, so the caller waits for the CRM. An invalid supplier is
         /// neither saved nor sent, and no exception is raised; the errors stay on the object.
         /// </summary>
         public void updateProveedorOrathor(ProveedorOrathor proveedor)
@@ -175,11 +175,11 @@ namespace VelvoRia.Core.Terceros
 
                     // Elegemos en que momento nos salimos deviendo a si tenemos la api on o off, sin que el cliente se de cuenta.
                     // Asi de esta forma, que no tiene por que utilizar la api, el cliente no se entera.
-                    // Y lanzamos en segundo plano el envio a las api.
-                    DelegateApi Delegate = new DelegateApi(this.ApiExecuteSupplierOrathorSave);
-                    // The caller's object is handed to the background call, which copies it before
+                    // The CRM push runs on the caller's thread, so this method returns after it
+                    // ends. The caller's object is handed to the push, which copies it before
                     // using it.
-                    Delegate.BeginInvoke(proveedor, null, null);
+                    DelegateApi Delegate = new DelegateApi(this.ApiExecuteSupplierOrathorSave);
+                    Delegate.Invoke(proveedor);
                 }
                 catch (PersistenceException persEx)
                 {
@@ -359,9 +359,9 @@ namespace VelvoRia.Core.Terceros
 			{
 				try
 				{
-					// Y lanzamos en segundo plano el envio a las api.
+					// The CRM push runs on the caller's thread, as with update.
 					DelegateApi Delegate = new DelegateApi(this.ApiExecuteSupplierOrathorSave);
-					Delegate.BeginInvoke(proveedor, null, null);
+					Delegate.Invoke(proveedor);
 				}
 				catch (PersistenceException persEx)
 				{
@@ -562,10 +562,10 @@ namespace VelvoRia.Core.Terceros
 		}
 
 		/// <summary>
-		/// Runs on a background thread started by BeginInvoke, after the caller has already
-		/// returned. It works on a new ProveedorOrathor filled by Copy, not on the caller's object.
-		/// Nothing is sent unless the API object SupplierOrathor/Save is enabled. Any failure goes
-		/// to EnviarEmailErrorApi and is never rethrown, because no caller is waiting for it.
+		/// Runs on the caller's thread after a save. It works on a new ProveedorOrathor filled by
+		/// Copy, not on the caller's object. Nothing is sent unless the API object
+		/// SupplierOrathor/Save is enabled. Any failure goes to EnviarEmailErrorApi and is never
+		/// rethrown, so the save that called it is not failed by the CRM.
 		/// </summary>
 		private void ApiExecuteSupplierOrathorSave(ProveedorOrathor proveedorTemp)
 		{
@@ -5417,10 +5417,10 @@ namespace VelvoRia.Core.Terceros
         #region Delegates
 
         /// <summary>
-        /// Target of the BeginInvoke calls that send supplier changes to the CRM on a thread-pool
-        /// thread. EndInvoke is never called, so nothing observes an exception that escapes the
-        /// target. ApiExecuteSupplierOrathorSave and ApiExecuteSupplierOrathorDelete therefore
-        /// catch every exception themselves and report it through EnviarEmailErrorApi.
+        /// Target of the calls that send supplier changes to the CRM. Saves invoke it on the
+        /// caller's thread; the delete starts it with BeginInvoke on a thread-pool thread and never
+        /// calls EndInvoke. ApiExecuteSupplierOrathorSave and ApiExecuteSupplierOrathorDelete
+        /// therefore catch every exception themselves and report it through EnviarEmailErrorApi.
         /// </summary>
         private delegate void DelegateApi(ProveedorOrathor proveedorOrathor);
 
