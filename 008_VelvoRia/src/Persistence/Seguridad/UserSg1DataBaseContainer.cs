@@ -82,7 +82,7 @@ namespace VelvoRia.Persistence.Seguridad {
                 query += "    or upper(EMIBDEN) like upper('%" + Converter.fixString(searchText) + "%') )";
             }
 
-            read(query.ToUpper(), false); 
+            read(query, false); 
         }
 
         public void readPaginationByUser(string usuario, string searchText, int begin, int end)
