@@ -26,20 +26,14 @@ namespace VelvoRia.Persistence.Contabilidad.InformesContables.CuentasAnuales
     }
  
     /// <summary>
-    /// The searched columns include TipoInforme, Descripcion, MaestroCuentas, TipoNodo and Codigo,
-    /// which this row's load never maps. The query only works if the table has these columns.
+    /// The search is a prefix match on the account code, CuentaContable.
     /// </summary>
     public void readByDesc(string searchText,int rows)
     {
       string sqlStatement="select * from net04informescuentas";
       if (searchText.Length>0)
       {
-        sqlStatement = sqlStatement + " where TipoInforme like '" + Converter.fixString(searchText)   +"%'";    
-        sqlStatement = sqlStatement + " or Descripcion like '" + Converter.fixString(searchText)   +"%'";    
-        sqlStatement = sqlStatement + " or MaestroCuentas like '" + Converter.fixString(searchText)   +"%'";    
-        sqlStatement = sqlStatement + " or TipoNodo like '" + Converter.fixString(searchText)   +"%'";    
-        sqlStatement = sqlStatement + " or Codigo like '" + Converter.fixString(searchText)   +"%'";    
-        sqlStatement = sqlStatement + " or CuentaContable like '" + Converter.fixString(searchText)   +"%'";    
+        sqlStatement = sqlStatement + " where CuentaContable like '" + Converter.fixString(searchText)   +"%'";    
       }  
       if (rows>0)
       {
