@@ -180,12 +180,20 @@ namespace VelvoRia.Tests
 				objAcceso.executeUpdate("INSERT INTO FINALPRE (OBRCOD, TPRECOD, FINLNUM, FINLIT) VALUES ('PRU01', 'PROD', 2, 'Beneficio industrial')", false);
 				objAcceso.Dispose();
 
-				core.deletePresupuestoFinal("PRU01", "PROD", 1);
-				Assert.False(core.existsPresupuestoFinal("PRU01", "PROD", 1));
-				Assert.True(core.existsPresupuestoFinal("PRU01", "PROD", 2));
+				try
+				{
+					core.deletePresupuestoFinal("PRU01", "PROD", 1);
+					Assert.False(core.existsPresupuestoFinal("PRU01", "PROD", 1));
+					Assert.True(core.existsPresupuestoFinal("PRU01", "PROD", 2));
 
-				core.deletePresupuestoFinal("PRU01", "PROD");
-				Assert.False(core.existsPresupuestoFinal("PRU01", "PROD"));
+					core.deletePresupuestoFinal("PRU01", "PROD");
+					Assert.False(core.existsPresupuestoFinal("PRU01", "PROD"));
+				}
+				finally
+				{
+					using (DataBaseAccess objLimpieza = new DataBaseAccess())
+						objLimpieza.executeUpdate("DELETE FROM FINALPRE WHERE OBRCOD = 'PRU01'", false);
+				}
 			}
 		}
 	}
