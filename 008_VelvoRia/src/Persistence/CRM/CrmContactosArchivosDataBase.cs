@@ -112,9 +112,9 @@ namespace VelvoRia.Persistence.CRM
             // writes FECHAALTA as set.
             sql +=  DateUtil.getCompleteDateRepresentation(System.DateTime.Today) + ",'" +
                                                             Converter.fixString(PORDEFECTO) + "')";
-            String sqlwithBlob = "update CRMCONTACTOSARCHIVOS set ARCHIVO=@ARCHIVO where " + getWhereCondition();
+            String sqlwithBlob = "update CRMCONTACTOSARCHIVOS set ARCHIVO=:ARCHIVO where " + getWhereCondition();
             Dictionary<string, byte[]> customParams = new Dictionary<string, byte[]>();
-            customParams.Add("@ARCHIVO", ARCHIVO);
+            customParams.Add(":ARCHIVO", ARCHIVO);
             // The row is inserted without the file, then the bytes go in by parameter, so a file
             // that was not given (null) leaves ARCHIVO empty.
             write(sql);
@@ -175,8 +175,8 @@ namespace VelvoRia.Persistence.CRM
             }
             sql += "FECHAALTA = " + DateUtil.getCompleteDateRepresentation(FECHAALTA) + ", PORDEFECTO = '" + Converter.fixString(PORDEFECTO) + "' where " + getWhereCondition();
             Dictionary<string, byte[]> customParams = new Dictionary<string, byte[]>();
-            // This statement marks its parameter with ':' while write marks it with '@'; the
-            // dictionary key matches each statement's own marker.
+            // This statement marks its parameter with ':', as write does; the dictionary key
+            // matches that marker.
             string sqlwithBlob = "update CRMCONTACTOSARCHIVOS set ARCHIVO=:ARCHIVO where " + getWhereCondition();
 
             customParams.Add(":ARCHIVO", ARCHIVO);
