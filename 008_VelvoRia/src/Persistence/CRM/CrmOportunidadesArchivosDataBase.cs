@@ -103,9 +103,9 @@ namespace VelvoRia.Persistence.CRM
             // The creation date is always today, whatever FECHAALTA holds.
             sql += DateUtil.getCompleteDateRepresentation(System.DateTime.Today) + ",'" +
                                                             Converter.fixString(PORDEFECTO) + "')";
-            String sqlwithBlob = "update CRMOPORTUNIDADESARCHIVOS set ARCHIVO=@ARCHIVO where " + getWhereCondition();
+            String sqlwithBlob = "update CRMOPORTUNIDADESARCHIVOS set ARCHIVO=:ARCHIVO where " + getWhereCondition();
             Dictionary<string, byte[]> customParams = new Dictionary<string, byte[]>();
-            customParams.Add("@ARCHIVO", ARCHIVO);
+            customParams.Add(":ARCHIVO", ARCHIVO);
             // The row is inserted without the file, then the bytes go in by parameter; a null file
             // leaves ARCHIVO empty.
             write(sql);
@@ -170,8 +170,7 @@ namespace VelvoRia.Persistence.CRM
             }
             sql += "FECHAALTA = " + DateUtil.getCompleteDateRepresentation(FECHAALTA) + ", PORDEFECTO = '" + Converter.fixString(PORDEFECTO) + "' where " + getWhereCondition();
             Dictionary<string, byte[]> customParams = new Dictionary<string, byte[]>();
-            // The parameter marker here is ':' while write uses '@'; each dictionary key matches
-            // its own statement.
+            // The parameter marker here is ':', as in write; the dictionary key matches it.
             string sqlwithBlob = "update CRMOPORTUNIDADESARCHIVOS set ARCHIVO=:ARCHIVO where " + getWhereCondition();
 
             customParams.Add(":ARCHIVO", ARCHIVO);
