@@ -87,7 +87,7 @@ namespace VelvoRia.Core.Cartera.Pagos.ArchivoCuaderno68
 
             // DateTime.MinValue ("01/01/0001") marks a missing invoice date. In that case today's
             // date is written instead.
-            String  strFechaEmision         = carPago.getFacturaFecha().ToString("dd/MM/yyyy") == "01/01/0001" ? DateTime.Now.ToString("dd/MM/yyyy") : carPago.getFacturaFecha().ToString("dd/MM/yyyy");
+            String  strFechaEmision         = carPago.getFacturaFecha().ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) == "01/01/0001" ? DateTime.Now.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) : carPago.getFacturaFecha().ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
             String[] sFecha = strFechaEmision.Split('/');
             this.fechaEmision = sFecha[0] + sFecha[1] + sFecha[2];
 
