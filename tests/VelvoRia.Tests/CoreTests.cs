@@ -61,6 +61,35 @@ namespace VelvoRia.Tests
 			}
 		}
 
+		// Work ZPA1 with a pending cost on 10 March 2026 is active over March given in its plain order (start before
+		// end): with no end date, and with an end date (20 March) inside the interval, the cost falling before it.
+		[Fact]
+		public void UnaObraConUnCostoEnElIntervaloEstaActiva()
+		{
+			string sBase = AppDomain.CurrentDomain.BaseDirectory;
+			Conexion.OnExternalApplicationStart(Path.Combine(sBase, "Conexiones", "ORATHOR"));
+			Configuration.OnExternalApplicationStart(Path.Combine(sBase, "Config"));
+			using (ICore core = CoreFactory.createCore())
+			{
+				DataBaseAccess objAcceso = new DataBaseAccess();
+				string[] aBorrar = { "DELETE FROM COSPTES WHERE COSOBR = 'ZPA1'", "DELETE FROM OBRAS WHERE OBRCOD = 'ZPA1'" };
+				foreach (string sBorrar in aBorrar) objAcceso.executeUpdate(sBorrar, false);
+				try
+				{
+					objAcceso.executeUpdate("INSERT INTO OBRAS (OBRCOD, OBRDES) VALUES ('ZPA1', 'Obra activa')", false);
+					objAcceso.executeUpdate("INSERT INTO COSPTES (COSOBR, COSFECH) VALUES ('ZPA1', TO_DATE('2026-03-10', 'YYYY-MM-DD'))", false);
+					Assert.True(core.getObraOrathorIsActiva("ZPA1", new DateTime(2026, 3, 1), new DateTime(2026, 3, 31)));
+					objAcceso.executeUpdate("UPDATE OBRAS SET OBRFECFO = TO_DATE('2026-03-20', 'YYYY-MM-DD') WHERE OBRCOD = 'ZPA1'", false);
+					Assert.True(core.getObraOrathorIsActiva("ZPA1", new DateTime(2026, 3, 1), new DateTime(2026, 3, 31)));
+				}
+				finally
+				{
+					foreach (string sBorrar in aBorrar) objAcceso.executeUpdate(sBorrar, false);
+					objAcceso.Dispose();
+				}
+			}
+		}
+
 		// lockBanco keeps its transaction open on success; from another facade (another
 		// connection) the row reads as modified outside, and a missing one as no longer existing.
 		[Fact]
@@ -83,6 +112,88 @@ namespace VelvoRia.Tests
 				}
 				Assert.Equal(LockingResult.SUCCESSFUL, segunda.lockBanco(objBanco, true));
 				segunda.rollbackTransaction();
+			}
+		}
+
+		// With no company given, the search text of the exercise search is matched against the
+		// company code or the exercise's own columns, so an exercise is found by its code.
+		[Fact]
+		public void UnEjercicioSeBuscaPorSuCodigoSinEmpresa()
+		{
+			using (ICore core = AbrirConTablasBancos())
+			using (DataBaseAccess objAcceso = new DataBaseAccess())
+			{
+				objAcceso.executeUpdate("DELETE FROM EJERCICI WHERE EMIBCOD = 'ZE1'", false);
+				objAcceso.executeUpdate("INSERT INTO EJERCICI (EMIBCOD, EJCOD, EJFINI, EJFFIN) VALUES ('ZE1', '2031', TO_DATE('01/01/2031', 'DD/MM/YYYY'), TO_DATE('31/12/2031', 'DD/MM/YYYY'))", false);
+				try
+				{
+					string[][] ejercicios = core.getEjercicioByDesc("", "", "2031", 0);
+					Assert.Single(ejercicios);
+					Assert.Equal("ZE1", ejercicios[0][0].Trim());
+					Assert.Equal("2031", ejercicios[0][1].Trim());
+				}
+				finally
+				{
+					objAcceso.executeUpdate("DELETE FROM EJERCICI WHERE EMIBCOD = 'ZE1'", false);
+				}
+			}
+		}
+
+		// A worker hired by two companies has two TRABAJA1 rows; the count and the paged list by
+		// state both show him once.
+		[Fact]
+		public void UnTrabajadorDeDosEmpresasSeCuentaUnaVez()
+		{
+			using (ICore core = AbrirConTablasBancos())
+			using (DataBaseAccess objAcceso = new DataBaseAccess())
+			{
+				string[] asLimpiar = { "DELETE FROM TRABAJA1 WHERE TRAORDEN = 99140", "DELETE FROM TRABAJAD WHERE TRAORDEN = 99140" };
+				foreach (string sSql in asLimpiar)
+					objAcceso.executeUpdate(sSql, false);
+				try
+				{
+					objAcceso.executeUpdate("INSERT INTO TRABAJAD (TRAORDEN, TRAORDENM, TRANOM) VALUES (99140, '99140', 'Zacarias Dosempresas')", false);
+					objAcceso.executeUpdate("INSERT INTO TRABAJA1 (TRAORDEN, TRAFEAL, TRAEMP) VALUES (99140, TO_DATE('01/01/2020', 'DD/MM/YYYY'), 'ZTA')", false);
+					objAcceso.executeUpdate("INSERT INTO TRABAJA1 (TRAORDEN, TRAFEAL, TRAEMP) VALUES (99140, TO_DATE('01/02/2020', 'DD/MM/YYYY'), 'ZTB')", false);
+
+					Assert.Equal(1, core.CountTrabajadorBCtlByFiltroAndEstado("Dosempresas", "Activos", ""));
+					Assert.Single(core.ReadTrabajadorBCtlPaginationByFiltroAndEstado("Dosempresas", 1, 10, "", "Activos"));
+				}
+				finally
+				{
+					foreach (string sSql in asLimpiar)
+						objAcceso.executeUpdate(sSql, false);
+				}
+			}
+		}
+
+		// Deleting one closing line of a budget leaves its other lines; the overload without a line
+		// number deletes them all.
+		[Fact]
+		public void UnaLineaFinalDelPresupuestoSeBorraSola()
+		{
+			using (ICore core = AbrirConTablasBancos())
+			{
+				DataBaseAccess objAcceso = new DataBaseAccess();
+				objAcceso.executeUpdate("DELETE FROM FINALPRE WHERE OBRCOD = 'PRU01'", false);
+				objAcceso.executeUpdate("INSERT INTO FINALPRE (OBRCOD, TPRECOD, FINLNUM, FINLIT) VALUES ('PRU01', 'PROD', 1, 'Gastos generales')", false);
+				objAcceso.executeUpdate("INSERT INTO FINALPRE (OBRCOD, TPRECOD, FINLNUM, FINLIT) VALUES ('PRU01', 'PROD', 2, 'Beneficio industrial')", false);
+				objAcceso.Dispose();
+
+				try
+				{
+					core.deletePresupuestoFinal("PRU01", "PROD", 1);
+					Assert.False(core.existsPresupuestoFinal("PRU01", "PROD", 1));
+					Assert.True(core.existsPresupuestoFinal("PRU01", "PROD", 2));
+
+					core.deletePresupuestoFinal("PRU01", "PROD");
+					Assert.False(core.existsPresupuestoFinal("PRU01", "PROD"));
+				}
+				finally
+				{
+					using (DataBaseAccess objLimpieza = new DataBaseAccess())
+						objLimpieza.executeUpdate("DELETE FROM FINALPRE WHERE OBRCOD = 'PRU01'", false);
+				}
 			}
 		}
 	}

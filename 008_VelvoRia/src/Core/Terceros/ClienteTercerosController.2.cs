@@ -201,9 +201,12 @@ namespace VelvoRia.Core.Terceros
                         writeClienteTercerosOrathorWithoutCRMCall(clienteTerceros);
                         // Only after the insert is the new local Codigo known. It is written back
                         // into the account so the CRM holds the link to the new customer.
-                        crmCuenta.CodigoExterno = Convert.ToString(clienteTerceros.Codigo);
-                        ApiObjectsController apiObjControl = new ApiObjectsController(dataBaseAccess, commonAttributes);
-                        ServiceAccess.BrickControlService(apiObjControl.getUrlApiBrickControl()).AccountsSave(crmCuenta, apiObjControl.getApiKey());
+                        if (isValidClienteTercerosOrathor(clienteTerceros))
+                        {
+                            crmCuenta.CodigoExterno = Convert.ToString(clienteTerceros.Codigo);
+                            ApiObjectsController apiObjControl = new ApiObjectsController(dataBaseAccess, commonAttributes);
+                            ServiceAccess.BrickControlService(apiObjControl.getUrlApiBrickControl()).AccountsSave(crmCuenta, apiObjControl.getApiKey());
+                        }
                     }
                 }
             }
@@ -219,9 +222,9 @@ namespace VelvoRia.Core.Terceros
             try
             {
                 int code;
-                // If the code does not parse, code stays 0, and the existence check then runs for
-                // customer 0.
-                int.TryParse(crmCuenta.CodigoExterno, out code);
+                // If the code does not parse, the account was never linked locally and nothing is
+                // done.
+                if (!int.TryParse(crmCuenta.CodigoExterno, out code)) return;
                 if (existsClienteTercerosOrathor(code))
                 {
                     ClienteTercerosOrathor clienteTerceros = readClienteTercerosOrathor(code);

@@ -161,8 +161,8 @@ namespace VelvoRia.Core.Terceros
 		#region Update
 
         /// <summary>
-        /// Validates, saves through updateProveedorOrathorWithoutCRMCall and then starts the CRM
-        /// send in the background, so the caller does not wait for the CRM. An invalid supplier is
+        /// Validates, saves through updateProveedorOrathorWithoutCRMCall and then sends to the CRM
+        /// on the caller's thread, so the caller waits for the CRM. An invalid supplier is
         /// neither saved nor sent, and no exception is raised; the errors stay on the object.
         /// </summary>
         public void updateProveedorOrathor(ProveedorOrathor proveedor)
@@ -175,11 +175,11 @@ namespace VelvoRia.Core.Terceros
 
                     // Elegemos en que momento nos salimos deviendo a si tenemos la api on o off, sin que el cliente se de cuenta.
                     // Asi de esta forma, que no tiene por que utilizar la api, el cliente no se entera.
-                    // Y lanzamos en segundo plano el envio a las api.
-                    DelegateApi Delegate = new DelegateApi(this.ApiExecuteSupplierOrathorSave);
-                    // The caller's object is handed to the background call, which copies it before
+                    // The CRM push runs on the caller's thread, so this method returns after it
+                    // ends. The caller's object is handed to the push, which copies it before
                     // using it.
-                    Delegate.BeginInvoke(proveedor, null, null);
+                    DelegateApi Delegate = new DelegateApi(this.ApiExecuteSupplierOrathorSave);
+                    Delegate.Invoke(proveedor);
                 }
                 catch (PersistenceException persEx)
                 {
@@ -359,9 +359,9 @@ namespace VelvoRia.Core.Terceros
 			{
 				try
 				{
-					// Y lanzamos en segundo plano el envio a las api.
+					// The CRM push runs on the caller's thread, as with update.
 					DelegateApi Delegate = new DelegateApi(this.ApiExecuteSupplierOrathorSave);
-					Delegate.BeginInvoke(proveedor, null, null);
+					Delegate.Invoke(proveedor);
 				}
 				catch (PersistenceException persEx)
 				{
@@ -562,10 +562,10 @@ namespace VelvoRia.Core.Terceros
 		}
 
 		/// <summary>
-		/// Runs on a background thread started by BeginInvoke, after the caller has already
-		/// returned. It works on a new ProveedorOrathor filled by Copy, not on the caller's object.
-		/// Nothing is sent unless the API object SupplierOrathor/Save is enabled. Any failure goes
-		/// to EnviarEmailErrorApi and is never rethrown, because no caller is waiting for it.
+		/// Runs on the caller's thread after a save. It works on a new ProveedorOrathor filled by
+		/// Copy, not on the caller's object. Nothing is sent unless the API object
+		/// SupplierOrathor/Save is enabled. Any failure goes to EnviarEmailErrorApi and is never
+		/// rethrown, so the save that called it is not failed by the CRM.
 		/// </summary>
 		private void ApiExecuteSupplierOrathorSave(ProveedorOrathor proveedorTemp)
 		{
@@ -823,9 +823,12 @@ namespace VelvoRia.Core.Terceros
 						// account finds the supplier through existsProveedorOrathor.
 						this.writeProveedorOrathorWithoutCRMCall(proveedorOrathor);
 
-						crmCuenta.CodigoExterno = Convert.ToString(proveedorOrathor.Codigo);
-						ApiObjectsController accessApi = new ApiObjectsController(this.dataBaseAccess, this.commonAttributes);
-						ServiceAccess.BrickControlService(accessApi.getUrlApiBrickControl()).AccountsSave(crmCuenta, accessApi.getApiKey());
+						if (this.isValidProveedorOrathor(proveedorOrathor))
+						{
+							crmCuenta.CodigoExterno = Convert.ToString(proveedorOrathor.Codigo);
+							ApiObjectsController accessApi = new ApiObjectsController(this.dataBaseAccess, this.commonAttributes);
+							ServiceAccess.BrickControlService(accessApi.getUrlApiBrickControl()).AccountsSave(crmCuenta, accessApi.getApiKey());
+						}
 					}
 				}
 			}
@@ -840,15 +843,15 @@ namespace VelvoRia.Core.Terceros
 		}
 
 		/// <summary>
-		/// A CodigoExterno that is not a number leaves codigoProveedor at 0, so only a supplier
-		/// with code 0 can be matched.
+		/// A CodigoExterno that is not a number means the account was never linked locally, and
+		/// nothing is done.
 		/// </summary>
 		public void deleteProveedorOrathorFromAccount(CrmCuentas crmCuenta)
 		{
 			try
 			{
 				int codigoProveedor;
-				Int32.TryParse(crmCuenta.CodigoExterno, out codigoProveedor);
+				if (!Int32.TryParse(crmCuenta.CodigoExterno, out codigoProveedor)) return;
 
 				if (this.existsProveedorOrathor(codigoProveedor))
 				{
@@ -883,6 +886,7 @@ namespace VelvoRia.Core.Terceros
 				{
 
 					this.deleteProveedorOrathorWithoutCRMCall(proveedor);
+					this.getInstance().commitTransaction();
 
 					// Y lanzamos en segundo plano el envio a las api.
 					DelegateApi Delegate = new DelegateApi(this.ApiExecuteSupplierOrathorDelete);
@@ -890,6 +894,7 @@ namespace VelvoRia.Core.Terceros
 				}
 				else
 				{
+					this.getInstance().rollbackTransaction();
 					proveedor.AddExternalError("Codigo", "El proveedor existe en el plan de cuentas.\nNo se puede eliminar");
 				}
 			}
@@ -953,6 +958,7 @@ namespace VelvoRia.Core.Terceros
 				}
 				else
 				{
+					this.getInstance().rollbackTransaction();
 					proveedor.AddExternalError("Codigo", "El proveedor existe en el plan de cuentas.\nNo se puede eliminar");
 				}
 			}
@@ -1722,9 +1728,9 @@ namespace VelvoRia.Core.Terceros
 		/// <summary>
 		/// PrrCodM defaults to the numeric code; code 125 with an empty PrrCodM stores "125".
 		/// Children receive the supplier code before validation so that their checks and writes use
-		/// it. When validation fails nothing is written. Either way the return value is the
-		/// supplier as re-read from the database, with its default image, not the object passed in;
-		/// validation errors stay on the argument.
+		/// it. When validation fails nothing is written and InvalidObjectException is thrown with
+		/// the broken rules. Otherwise the return value is the supplier as re-read from the database,
+		/// with its default image, not the object passed in.
 		/// </summary>
 		public ProveedorBCtl updateProveedorBCtl(ProveedorBCtl proveedor)
 		{
@@ -1778,6 +1784,10 @@ namespace VelvoRia.Core.Terceros
 						}
 					}
 				}
+				else
+				{
+					throw new InvalidObjectException(proveedor.GetBrokenRules());
+				}
 
 				ProveedorBCtl proveedorBack = this.ReadProveedorBCtlConImagenPorDefecto(proveedor.Codigo);
 
@@ -1791,6 +1801,10 @@ namespace VelvoRia.Core.Terceros
 			catch (Exception ex)
 			{
 				this.getInstance().rollbackTransaction();
+				if (ex is InvalidObjectException)
+				{
+					throw;
+				}
 				throw new OrathorException(ex.Message, ex);
 			}
 		}
@@ -2378,6 +2392,7 @@ namespace VelvoRia.Core.Terceros
 
                     // An existing supplier is looked up by tax id first, then by company name,
                     // then by full name. Only the first non-empty key is used.
+                    proveedorbck = null;
                     if (proveedor.Dni.Trim().Length > 0)
                         proveedorbck = this.readProveedorBCtlByFilter(proveedor.Dni, string.Empty, string.Empty);
                     else if (proveedor.Empresa.ToString().Trim().Length > 0)
@@ -2391,6 +2406,8 @@ namespace VelvoRia.Core.Terceros
                     }
                     else
                     {
+                        proveedor.Codigo = proveedorbck.Codigo;
+                        proveedor.PersistenceState = PersistenceStateEnum.Changed;
                         this.updateProveedorBCtlImport(proveedor);
                     }
                 }
@@ -3536,6 +3553,7 @@ namespace VelvoRia.Core.Terceros
             }
             catch (OrathorException oex)
             {
+                this.getInstance().rollbackTransaction();
                 if (oex.Action == ActionOnCatch.SHOW_MESSAGE)
                     proveedorContacto.AddExternalError("CodProveedor", oex.Message);
                 throw oex;
@@ -4001,6 +4019,7 @@ namespace VelvoRia.Core.Terceros
             }
             catch (OrathorException oex)
             {
+                this.getInstance().rollbackTransaction();
                 if (oex.Action == ActionOnCatch.SHOW_MESSAGE)
                     proveedorCuenta.AddExternalError("CodProveedor", oex.Message);
                 throw oex;
@@ -4417,6 +4436,7 @@ namespace VelvoRia.Core.Terceros
             }
             catch (OrathorException oex)
             {
+                this.getInstance().rollbackTransaction();
                 if (oex.Action == ActionOnCatch.SHOW_MESSAGE)
                     proveedorFinanciero.AddExternalError("CodProveedor", oex.Message);
                 throw oex;
@@ -4805,6 +4825,7 @@ namespace VelvoRia.Core.Terceros
             }
             catch (OrathorException oex)
             {
+                this.getInstance().rollbackTransaction();
                 if (oex.Action == ActionOnCatch.SHOW_MESSAGE)
                     proveedorDireccion.AddExternalError("CodProveedor", oex.Message);
                 throw oex;
@@ -5209,6 +5230,7 @@ namespace VelvoRia.Core.Terceros
             }
             catch (OrathorException oex)
             {
+                this.getInstance().rollbackTransaction();
                 if (oex.Action == ActionOnCatch.SHOW_MESSAGE)
                     proveedorSRI.AddExternalError("SriCodigo", oex.Message);
                 throw oex;
@@ -5395,10 +5417,10 @@ namespace VelvoRia.Core.Terceros
         #region Delegates
 
         /// <summary>
-        /// Target of the BeginInvoke calls that send supplier changes to the CRM on a thread-pool
-        /// thread. EndInvoke is never called, so nothing observes an exception that escapes the
-        /// target. ApiExecuteSupplierOrathorSave and ApiExecuteSupplierOrathorDelete therefore
-        /// catch every exception themselves and report it through EnviarEmailErrorApi.
+        /// Target of the calls that send supplier changes to the CRM. Saves invoke it on the
+        /// caller's thread; the delete starts it with BeginInvoke on a thread-pool thread and never
+        /// calls EndInvoke. ApiExecuteSupplierOrathorSave and ApiExecuteSupplierOrathorDelete
+        /// therefore catch every exception themselves and report it through EnviarEmailErrorApi.
         /// </summary>
         private delegate void DelegateApi(ProveedorOrathor proveedorOrathor);
 

@@ -69,8 +69,6 @@ namespace VelvoRia.Persistence.Comunes
 			{
 				query +=" AND translate(upper(DESCRIPCION ),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+ Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
 			}
-			
-			query +=" Order by TIPO";
 
 			return readInt(query, "total");
 		}
@@ -161,12 +159,12 @@ namespace VelvoRia.Persistence.Comunes
 
 			String queryUpdateBlob = 
 				  "update NETPLANTILLASWORD set " +
-				  "DOCUMENTO=@DOCUMENTO" +
+				  "DOCUMENTO=:DOCUMENTO" +
 				  " where " + getWhereCondition();
 			
 
 			Dictionary<string,byte[]> blobs = new Dictionary<string,byte[]>();
-			blobs.Add("@DOCUMENTO", Documento);
+			blobs.Add(":DOCUMENTO", Documento);
 			
 		    write(query);
 			
