@@ -69,7 +69,7 @@ namespace VelvoRia.Persistence.WebVentas
 
 		public bool existsByEMail()
 		{
-			string expressionSQL = "select * from webregistro where RegEMail = '" + Converter.fixString(RegEMail) + "' and (RegIPServidorBBDD <> '' and RegIPServidorBBDD <> ' ' and RegIPServidorBBDD <> '  ' and RegIPServidorBBDD  is not null) and (RegInstanciaBBDD <> '' and RegInstanciaBBDD <> ' ' and RegInstanciaBBDD <> '  ' and RegInstanciaBBDD  is not null) and (RegEsquemaNombre <> '' and RegEsquemaNombre <> ' ' and RegEsquemaNombre <> '  ' and RegEsquemaNombre  is not null)";
+			string expressionSQL = "select * from webregistro where RegEMail = '" + Converter.fixString(RegEMail) + "' and (RegIPServidorBBDD <> ' ' and RegIPServidorBBDD <> '  ' and RegIPServidorBBDD  is not null) and (RegInstanciaBBDD <> ' ' and RegInstanciaBBDD <> '  ' and RegInstanciaBBDD  is not null) and (RegEsquemaNombre <> ' ' and RegEsquemaNombre <> '  ' and RegEsquemaNombre  is not null)";
 			return exists(expressionSQL);			
 		}
 		
