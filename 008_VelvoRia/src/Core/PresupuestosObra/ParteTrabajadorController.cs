@@ -2289,10 +2289,10 @@ namespace VelvoRia.Core.PresupuestosObra
                         newNodo.HsFestivas += parte.TipoUnidad.Equals(TIPO_HORA) && parte.TipoHora.Equals(HORA_FESTIVA) ? parte.Horas : 0;
                         newNodo.HsNocturnas += parte.TipoUnidad.Equals(TIPO_HORA) && parte.TipoHora.Equals(HORA_NOCTURNA) ? parte.Horas : 0;
                         newNodo.Kilometros += parte.TipoUnidad.Equals(TIPO_KILOMETROS) && parte.TipoHora.Equals(VACIO) ? parte.Horas : 0;
-                        newNodo.Dieta |= parte.TipoUnidad.Equals(TIPO_DIETA) && parte.TipoHora.Equals(VACIO) ? true : newNodo.Dieta;
-                        newNodo.MediaDieta |= parte.TipoUnidad.Equals(TIPO_MEDIA_DIETA) && parte.TipoHora.Equals(VACIO) ? true : newNodo.MediaDieta;
-                        newNodo.DietaExt |= parte.TipoUnidad.Equals(TIPO_DIETA_EXT) && parte.TipoHora.Equals(VACIO) ? true : newNodo.DietaExt;
-                        newNodo.Gastos |= parte.TipoUnidad.Equals(TIPO_OTROS_GASTOS) && parte.TipoHora.Equals(VACIO) ? true : newNodo.Gastos;
+                        newNodo.Dieta |= parte.TipoUnidad.Equals(TIPO_DIETA) && parte.TipoHora.Equals(VACIO);
+                        newNodo.MediaDieta |= parte.TipoUnidad.Equals(TIPO_MEDIA_DIETA) && parte.TipoHora.Equals(VACIO);
+                        newNodo.DietaExt |= parte.TipoUnidad.Equals(TIPO_DIETA_EXT) && parte.TipoHora.Equals(VACIO);
+                        newNodo.Gastos |= parte.TipoUnidad.Equals(TIPO_OTROS_GASTOS) && parte.TipoHora.Equals(VACIO);
                     }
                 }
                 return newNodo;

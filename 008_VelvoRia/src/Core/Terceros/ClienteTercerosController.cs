@@ -173,12 +173,11 @@ namespace VelvoRia.Core.Terceros
                 try
                 {
                     updateClienteTercerosOrathorWithoutCRMCall(clienteTerceros);
-                    // The CRM push runs on the caller's thread through the delegate, so this
-                    // method returns after the CRM call ends. Errors inside
-                    // the push are caught and emailed there and never reach this catch or the
-                    // caller. It starts only after the local save has committed.
-                    ClienteTercerosController.DelegateApi delegateApiPorterSolicitudRetirada = new ClienteTercerosController.DelegateApi(ApiExecuteClientOrathorSave);
-                    delegateApiPorterSolicitudRetirada.Invoke(clienteTerceros);
+                    // The CRM push runs on the caller's thread, so this method returns after the
+                    // CRM call ends. Errors inside the push are caught and emailed there and never
+                    // reach this catch or the caller. It starts only after the local save has
+                    // committed.
+                    ApiExecuteClientOrathorSave(clienteTerceros);
                 }
                 catch (PersistenceException e)
                 {
@@ -401,8 +400,7 @@ namespace VelvoRia.Core.Terceros
                 {
                     // As with update, the push runs on the caller's thread and its errors are
                     // handled inside the push.
-                    ClienteTercerosController.DelegateApi delegateApiPorterSolicitudRetirada = new ClienteTercerosController.DelegateApi(ApiExecuteClientOrathorSave);
-                    delegateApiPorterSolicitudRetirada.Invoke(clienteTerceros);
+                    ApiExecuteClientOrathorSave(clienteTerceros);
                 }
                 catch (PersistenceException e)
                 {

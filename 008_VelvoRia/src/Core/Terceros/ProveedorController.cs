@@ -178,8 +178,7 @@ namespace VelvoRia.Core.Terceros
                     // The CRM push runs on the caller's thread, so this method returns after it
                     // ends. The caller's object is handed to the push, which copies it before
                     // using it.
-                    DelegateApi Delegate = new DelegateApi(this.ApiExecuteSupplierOrathorSave);
-                    Delegate.Invoke(proveedor);
+                    this.ApiExecuteSupplierOrathorSave(proveedor);
                 }
                 catch (PersistenceException persEx)
                 {
@@ -360,8 +359,7 @@ namespace VelvoRia.Core.Terceros
 				try
 				{
 					// The CRM push runs on the caller's thread, as with update.
-					DelegateApi Delegate = new DelegateApi(this.ApiExecuteSupplierOrathorSave);
-					Delegate.Invoke(proveedor);
+					this.ApiExecuteSupplierOrathorSave(proveedor);
 				}
 				catch (PersistenceException persEx)
 				{
@@ -5417,10 +5415,10 @@ namespace VelvoRia.Core.Terceros
         #region Delegates
 
         /// <summary>
-        /// Target of the calls that send supplier changes to the CRM. Saves invoke it on the
-        /// caller's thread; the delete starts it with BeginInvoke on a thread-pool thread and never
-        /// calls EndInvoke. ApiExecuteSupplierOrathorSave and ApiExecuteSupplierOrathorDelete
-        /// therefore catch every exception themselves and report it through EnviarEmailErrorApi.
+        /// Target of the BeginInvoke call that sends a supplier delete to the CRM on a thread-pool
+        /// thread. EndInvoke is never called, so nothing observes an exception that escapes the
+        /// target. ApiExecuteSupplierOrathorSave and ApiExecuteSupplierOrathorDelete therefore
+        /// catch every exception themselves and report it through EnviarEmailErrorApi.
         /// </summary>
         private delegate void DelegateApi(ProveedorOrathor proveedorOrathor);
 

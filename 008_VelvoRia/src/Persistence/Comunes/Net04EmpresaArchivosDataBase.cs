@@ -205,18 +205,10 @@ namespace VelvoRia.Persistence.Comunes
 		
 		private void getSecuenceIdArchivo()
 		{
-			NotNullDataReader reader = null;
 			string query = "select decode(max(idarchivo), null, 1, (max(idarchivo) + 1)) as ID from NET04EMPRESASARCHIVOS " +
 					   "where EMIBCOD = '" + Converter.fixString(EMIBCOD) + "'";
 			
-			try{
-			   reader =  dataBaseAccess.executeQuery(query);
-			if(reader.Read())
-				IDARCHIVO = reader.GetInt64("ID");
-			}finally{
-				if(reader!=null)
-					reader.Close();
-			}
+			IDARCHIVO = readLong(query, "ID");
 		}
 
 		public override void update()

@@ -224,46 +224,8 @@ namespace VelvoRia.Persistence.Contabilidad
        */
         public int getLargoCta(string codEmpresa, string codEjercicio)
         {
-            // Returns 0 when the company and year have no level.
-            NotNullDataReader reader = null;
-            int cuentaContable = 0;
-
-            try
-            {
-                // Each level's EjNLon is the length of its prefix, so the account length is the
-                // largest of them for the company and year.
-                String sql1 = "Select Max(EjNLon) From nivelcta Where EMIBCOD = '" + Converter.fixString(codEmpresa) + "' and " +
-                    "EjCod = '" + Converter.fixString(codEjercicio) + "'";
-                reader = dataBaseAccess.executeQuery(sql1);
-                while (reader.Read())
-                {
-                    // The selected column is the largest EjNLon, read here as an integer.
-                    cuentaContable = reader.GetInt32(0);
-                }
-            }
-            catch (System.Data.SqlClient.SqlException ex)
-            {
-                // Every failure is rethrown as PersistenceException with the original as inner
-                // exception, so callers only need to catch that one type.
-                throw new PersistenceException("Error en clase" + GetType().Name + " <getLargoCta> : " + ex.Message, ex);
-            }
-            catch (System.Data.DataException ex)
-            {
-                throw new PersistenceException("Error en clase" + GetType().Name + " <getLargoCta> : " + ex.Message, ex);
-            }
-            catch (Exception ex)
-            {
-                throw new PersistenceException("Error en clase" + GetType().Name + "<getLargoCta> : " + ex.Message, ex);
-            }
-            finally
-            {
-                // The reader is closed on both success and failure paths, and stays null if
-                // executeQuery threw.
-                if(reader != null){
-                    reader.Close();
-                }
-            }
-            return cuentaContable;
+            // The length is the EjNLon of the year's own level, as the year container reads it.
+            return new EjerciciDataBaseContainer(dataBaseAccess).getLargoCta(codEmpresa, codEjercicio);
         }
     }
 }

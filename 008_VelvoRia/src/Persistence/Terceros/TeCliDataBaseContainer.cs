@@ -257,7 +257,7 @@ namespace VelvoRia.Persistence.Terceros{
 		}
 		public void readNotIncluded(System.Collections.Generic.List<string> accountNames) {
 			if (accountNames.Count == 0) {
-				read("select * from TECLI", false);
+				read();
 				return;
 			}
 			String strSQL = "select * from TECLI where not CltEmpr in (";

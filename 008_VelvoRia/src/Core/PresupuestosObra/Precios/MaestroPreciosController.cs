@@ -2139,8 +2139,8 @@ namespace VelvoRia.Core.PresupuestosObra.Precios
                 }
                 else
                 {
-                    BDDescompuestosDataBase target = new BDDescompuestosDataBase(dataBaseAccess);
-                    if (!target.readByCodigo(sIdBaseDatosDst, descomp.Codigo))
+                    BDDescompuestosDataBase target = existente;
+                    if (!bExiste)
                     {
                         target = objectToObjectDataBase(descomp);
                         target.setIdBaseDatos(sIdBaseDatosDst);

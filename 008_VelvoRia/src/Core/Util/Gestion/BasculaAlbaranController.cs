@@ -296,9 +296,7 @@ namespace VelvoRia.Core.Util.Gestion
                     linea.CodCliente = albaranVenta.CodCliente;
                     linea.Unidades = basculaAlbaran.PesoNeto;
                     linea.Descuento = 0;
-                    string codArticulo = basculaAlbaran.CodArticulo.Trim();
-                    if (codArticulo.Length > 15)
-                        codArticulo = codArticulo.Substring(0, 15);
+                    string codArticulo = CodArticuloBuscado(basculaAlbaran);
                     Articulo articulo = getInstance().readArticulo(albaranVenta.CodEmpresa, codArticulo);
 
                     // If the article is not found, the line is still added but has no article
@@ -432,9 +430,7 @@ namespace VelvoRia.Core.Util.Gestion
                 cabezal.DescCCostosOri = NULO_GX;
 
                 IntercambioArticulo intercambio = null;
-                string codArtSurtidor = basculaAlbaran.CodArticulo.Trim();
-                if (codArtSurtidor.Length > 15)
-                    codArtSurtidor = codArtSurtidor.Substring(0, 15);
+                string codArtSurtidor = CodArticuloBuscado(basculaAlbaran);
                 Articulo articuloSurtidor = getInstance().readArticulo(basculaAlbaran.EmpresaBascula, codArtSurtidor);
                 // An article that is missing or has no formula writes no lines, although a counter
                 // has already been read.
@@ -518,9 +514,7 @@ namespace VelvoRia.Core.Util.Gestion
 
                 IntercambioArticulo intercambio = new IntercambioArticulo();
                 intercambio.Contador = contador;
-                string codArticulo = basculaAlbaran.CodArticulo.Trim();
-                if (codArticulo.Length > 15)
-                    codArticulo = codArticulo.Substring(0, 15);
+                string codArticulo = CodArticuloBuscado(basculaAlbaran);
                 intercambio.CodArticulo = codArticulo;
                 intercambio.UniArticulo = basculaAlbaran.PesoNeto;
                 intercambio.PrecCostoIntercambio = getInstance().getPrecioCostoArticulo(basculaAlbaran.EmpresaBascula, codArticulo);
@@ -535,6 +529,16 @@ namespace VelvoRia.Core.Util.Gestion
             {
                 throw generalException;
             }
+        }
+
+        /// <summary>
+        /// The article lookup uses the trimmed code cut to 15 characters. For example, a
+        /// 17-character code is looked up by its first 15.
+        /// </summary>
+        private static string CodArticuloBuscado(BasculaAlbaran basculaAlbaran)
+        {
+            string codArticulo = basculaAlbaran.CodArticulo.Trim();
+            return codArticulo.Length > 15 ? codArticulo.Substring(0, 15) : codArticulo;
         }
 
         /// <summary>
@@ -672,11 +676,7 @@ namespace VelvoRia.Core.Util.Gestion
                 }
                 if (isValid)
                 {
-                    // The article lookup uses the trimmed code cut to 15 characters. For example,
-                    // a 17-character code is looked up by its first 15.
-                    string codArtSurtidor = basculaAlbaran.CodArticulo.Trim();
-                    if (basculaAlbaran.CodArticulo.Trim().Length > 15)
-                        codArtSurtidor = basculaAlbaran.CodArticulo.Trim().Substring(0, 15);
+                    string codArtSurtidor = CodArticuloBuscado(basculaAlbaran);
                     Articulo articuloSurtidor = getInstance().readArticulo(basculaAlbaran.EmpresaBascula, codArtSurtidor);
 
                     if (!(articuloSurtidor == null))

@@ -525,24 +525,7 @@ namespace VelvoRia.Core.Util.Workflow
       try
       {
         ArrayList arrayList = new ArrayList();
-        // With an empty rol, the search covers every role the user holds. Otherwise only the given
-        // rol is used, whether or not the user holds it.
-        ArrayList roles = new ArrayList();
-
-        // Busca todos los roles que tiene el usuario
-        if (rol.Equals(string.Empty))
-        {
-          UserSgRolDataBaseContainer userSgRolDataBaseContainer =
-                                new UserSgRolDataBaseContainer(dataBaseAccess);
-          userSgRolDataBaseContainer.readByUser(usuario);
-          foreach (UserSgRolDataBase userSgRolDataBase in 
-                                                       userSgRolDataBaseContainer)
-            roles.Add(userSgRolDataBase.getSG_RolCod());
-        }
-        else
-        {
-          roles.Add(rol);
-        }
+        ArrayList roles = getRolesUsuario(usuario, rol);
         
         // Busca todas las tareas asignadas que coincidan con el rol y workflow
         // dados
@@ -586,6 +569,31 @@ namespace VelvoRia.Core.Util.Workflow
       }
     }
 
+    /// <summary>
+    /// With an empty rol, every role the user holds. Otherwise only the given rol, whether or not
+    /// the user holds it.
+    /// </summary>
+    private ArrayList getRolesUsuario(string usuario, string rol)
+    {
+      ArrayList roles = new ArrayList();
+
+      // Busca todos los roles que tiene el usuario
+      if (rol.Equals(string.Empty))
+      {
+        UserSgRolDataBaseContainer userSgRolDataBaseContainer =
+                              new UserSgRolDataBaseContainer(dataBaseAccess);
+        userSgRolDataBaseContainer.readByUser(usuario);
+        foreach (UserSgRolDataBase userSgRolDataBase in 
+                                                     userSgRolDataBaseContainer)
+          roles.Add(userSgRolDataBase.getSG_RolCod());
+      }
+      else
+      {
+        roles.Add(rol);
+      }
+      return roles;
+    }
+
    public ArrayList readTareasAsignadasInforme(string usuario, 
      string workflow, string rol, string estado, DateTime dateIni, 
      DateTime dateFin)
@@ -593,21 +601,7 @@ namespace VelvoRia.Core.Util.Workflow
       try
       {
         ArrayList arrayList = new ArrayList();
-        ArrayList roles = new ArrayList();
-
-        if (rol.Equals(string.Empty))
-        {
-          UserSgRolDataBaseContainer userSgRolDataBaseContainer =
-            new UserSgRolDataBaseContainer(dataBaseAccess);
-          userSgRolDataBaseContainer.readByUser(usuario);
-          foreach (UserSgRolDataBase userSgRolDataBase in
-            userSgRolDataBaseContainer)
-            roles.Add(userSgRolDataBase.getSG_RolCod());
-        }
-        else
-        {
-          roles.Add(rol);
-        }
+        ArrayList roles = getRolesUsuario(usuario, rol);
 
         WfTareasAsignadasDataBaseContainer wfTareasAsignadasDataBaseContainer =
           new WfTareasAsignadasDataBaseContainer(dataBaseAccess);

@@ -106,28 +106,12 @@ namespace VelvoRia.Persistence.ImputacionCostos.Facturas
 
         private void getSecuenceIdArchivo()
         {
-            NotNullDataReader reader = null;
             // The number is one more than the highest FALBARCHNRO among rows that share the five
             // document columns of getWhereCondition2, or 1 when there are none. With rows numbered
             // 1 and 3 the next is 4. Two writers that read the same maximum before either inserts
             // get the same number.
             string query = "select decode(max(FALBARCHNRO), null, 1, (max(FALBARCHNRO) + 1)) as ID from net07facturasalbaranesarchivos where " + getWhereCondition2();
-            reader = (NotNullDataReader)dataBaseAccess.executeQuery(query);
-            try
-            {
-                // When no row is returned, FALBARCHNRO keeps the value it already had.
-                if (reader.Read())
-                {
-                    FALBARCHNRO = reader.GetInt64("ID");
-                }
-            }
-            finally
-            {
-                if (reader != null)
-                {
-                    reader.Close();
-                }
-            }
+            FALBARCHNRO = readLong(query, "ID");
         }
 
 

@@ -155,27 +155,13 @@ public class Net07FacturasArchivosDataBase: GenericDataBaseElement
     /// <summary>
     /// Sets FACTURAARCHIVOCODIGO to one more than the highest code in the table. Decode turns the
     /// null max of an empty table into 1, so an empty table gives 1 and a highest code of 41 gives
-    /// 42. If the query returns no row, the code keeps its previous value.
+    /// 42.
     /// </summary>
     private void getSecuenceIdArchivo()
     {
-        NotNullDataReader reader = null;
-
         String sqlCommand = "select decode(max(FACTURAARCHIVOCODIGO), null, 1, (max(FACTURAARCHIVOCODIGO) + 1)) as ID from net07facturasarchivos ";
 
-        reader = dataBaseAccess.executeQuery(sqlCommand);
-
-        try
-        {
-            if (reader.Read())
-            {
-                FACTURAARCHIVOCODIGO = reader.GetInt64("ID");
-            }
-        }
-        finally
-        {
-            if (reader != null) reader.Close();
-        }
+        FACTURAARCHIVOCODIGO = readLong(sqlCommand, "ID");
     }
 
     public void writeBCtl()

@@ -72,16 +72,12 @@ namespace VelvoRia.Persistence.ImputacionCostos.Ficheros
 				sql += "(translate(upper(EmibCod),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
 			    sql += "translate(upper(artcod),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN') or ";
 				sql += "translate(upper(artdes),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN'))";
-				sql += " ORDER BY ARTCOD";
 			}
-			else
+			else if (activos)
 			{
-				if (activos)
-				{
-					sql += "where ARTEST = 'Activo'";
-				}
-				sql += " ORDER BY ARTCOD";
+				sql += "where ARTEST = 'Activo'";
 			}
+			sql += " ORDER BY ARTCOD";
 			if (rows > 0)
 			{
 				sql = DBFormatter.selectTopRows(sql, rows);

@@ -109,21 +109,11 @@ public override void write()
 
 private void getSecuenceIdArchivo()
 {
-    NotNullDataReader dataReader = null;
     // Number is global, not per employee: max(TRAARCHNRO) + 1 over the whole table, or 1 when it
     // is empty. This path takes no lock.
     string sqlQuery = "select decode(max(TRAARCHNRO), null, 1, (max(TRAARCHNRO) + 1)) as ID from net07trabajadorarchivos ";
 
-    dataReader = dataBaseAccess.executeQuery(sqlQuery);
-    try
-    {
-        if (dataReader.Read())
-            this.TRAARCHNRO = dataReader.GetInt64("ID");
-    }
-    finally
-    {
-        dataReader.Close();
-    }
+    this.TRAARCHNRO = readLong(sqlQuery, "ID");
 }
 
 

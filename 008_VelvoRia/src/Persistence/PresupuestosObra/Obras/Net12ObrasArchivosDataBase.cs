@@ -340,7 +340,8 @@ namespace VelvoRia.Persistence.PresupuestosObra.Obras
 
                 if (size == 0)
                 {
-                    sql = "delete from NET12OBRASARCHIVOS where OBRCOD = '" + Converter.fixString(codigo) + "'";
+                    deleteByObra(codigo);
+                    return;
                 }
 
                 delete(sql);
