@@ -141,6 +141,8 @@ namespace VelvoRia.Core.Facturacion
 			this.serie = serie;
 			this.nroFactura = numero;
             this.contabilizado = "N";
+		    this.lineas = new BusinessContainer<FacturaDeVentaLinea>();
+		    this.vencimientos = new BusinessContainer<FacturaDeVentaVencimiento>();
 		}
         #endregion
         #region Propiedades
