@@ -375,7 +375,8 @@ namespace VelvoRia.Core.Gestion
             this.CodCentroCostos = objGasto.CodCentroCostos;
             this.CodCliente = objGasto.CodCliente;
             this.FacturaEnB = objGasto.FacturaEnB;
-            // Empresas, NombreBascula, DesTipoArchivo, DesCentroCostos and CodAnulTraspaso are not
+            this.Empresas = objGasto.Empresas;
+            // NombreBascula, DesTipoArchivo, DesCentroCostos and CodAnulTraspaso are not
             // copied, so the target keeps its own values for these.
             this.CodigoOrigen = objGasto.CodigoOrigen;
             this.SDCodigoOrigen = objGasto.SDCodigoOrigen; 
