@@ -160,11 +160,12 @@ namespace VelvoRia.Core.Gestion
             get { return codNivel3; }
             set
             {
-                // Unlike the first two codes, this setter only marks the entity as modified. It
-                // does not raise IsKeyChanged, even though Equals and GetHashCode use this code.
+                // Like the first two codes, a real change marks the key as changed as well as the
+                // entity as modified, since Equals and GetHashCode use this code.
                 if (this.codNivel3 != value)
                 {
                     this.codNivel3 = value;
+                    IsKeyChanged = true;
                     ChangePersistenceState(PersistenceStateEnum.Modified, "CodNivel3");
                 }
             }

@@ -158,7 +158,7 @@ namespace VelvoRia.Core.Gestion
                 if (this.codNivel3 != value)
                 {
                     this.codNivel3 = value;
-                    // Here, unlike in CentroCostosN3, the third level also raises IsKeyChanged,
+                    // Here, as in CentroCostosN3, the third level also raises IsKeyChanged,
                     // because it is part of this entity's key.
                     IsKeyChanged = true;
                     ChangePersistenceState(PersistenceStateEnum.Modified, "CodNivel3");
