@@ -148,11 +148,12 @@ namespace VelvoRia.Core.GestionComercial
             get { return nroLinea; }
             set
             {
-                // Unlike CodEmpresa, NroAlbaran, Fecha and Empresa, this setter does not set
+                // Like CodEmpresa, NroAlbaran, Fecha and Empresa, this setter sets
                 // IsKeyChanged.
                 if (nroLinea != value)
                 {
                     nroLinea = value;
+                    IsKeyChanged = true;
                     ChangePersistenceState(PersistenceStateEnum.Modified, "NroLinea");
                 }
             }
@@ -373,6 +374,7 @@ namespace VelvoRia.Core.GestionComercial
             this.Unidades = objAlbaranVL.Unidades;
             this.UltLineaDescrip = objAlbaranVL.UltLineaDescrip;
             this.UltLineaDesglose = objAlbaranVL.UltLineaDesglose;
+            this.Empresa = objAlbaranVL.Empresa;
 		}
 
         #endregion Metodos
