@@ -190,8 +190,8 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
 
         /// <summary>
         /// Text-editable view of ProxCursoRealizar. An empty or null value resets the course to 0
-        /// through the property. Any other value must parse as an int, or int.Parse throws after
-        /// the string has already been stored.
+        /// through the property. Any other value must parse as an int, or int.Parse throws before
+        /// the string is stored.
         /// </summary>
         public string AuxiliarProxCursoRealizar
         {
@@ -204,6 +204,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                 if (_AuxiliarProxCursoRealizar != value)
                 {
 
+                    int parsed = string.IsNullOrEmpty(value) ? 0 : int.Parse(value);
                     _AuxiliarProxCursoRealizar = value;
                     if (string.IsNullOrEmpty(value))
                     {
@@ -215,7 +216,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                     {
                         // Writes the field directly, so this branch does not call back into this
                         // setter.
-                        proxCursoRealizar = int.Parse(value);
+                        proxCursoRealizar = parsed;
                     }
                     ChangePersistenceState(PersistenceStateEnum.Modified, "AuxiliarProxCursoRealizar");
                 }
