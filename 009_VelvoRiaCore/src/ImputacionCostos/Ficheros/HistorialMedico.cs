@@ -87,9 +87,9 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
             get { return fechaReconocimiento; }
             set
             {
-                // The check compares the stored value with the date part of the new value, but the
-                // full value, including its time, is what gets stored.
-                if (fechaReconocimiento != value.Date)
+                // The check compares the stored value with the full new value, including its time,
+                // which is what gets stored.
+                if (fechaReconocimiento != value)
                 {
                     fechaReconocimiento = value;
                     ChangePersistenceState(PersistenceStateEnum.Modified, "FechaReconocimiento");
