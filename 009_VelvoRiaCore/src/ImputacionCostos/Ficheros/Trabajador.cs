@@ -946,6 +946,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
 			this.FechaNacimiento = objSource.FechaNacimiento;
 			this.DNI = objSource.DNI;
 			this.NroSeguridadSocial = objSource.NroSeguridadSocial;
+			this.Email = objSource.Email;
 			this.Situacion = objSource.Situacion;
 			this.CodCategoria = objSource.CodCategoria;
 			this.DescCategoria = objSource.DescCategoria;
@@ -960,6 +961,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
 			this.SituacionFamiliar = objSource.SituacionFamiliar;
 			this.Formacion = objSource.Formacion;
 			this.Moneda = objSource.moneda;
+			this.ImagenPorDefecto = objSource.ImagenPorDefecto;
 		}
 		
 
