@@ -201,7 +201,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
             get
             {
                 // Trailing spaces are removed from each part before joining.
-                string manual = traOrdenM.TrimEnd();
+                string manual = (traOrdenM ?? string.Empty).TrimEnd();
                 string nombre = this.nombre.TrimEnd();
                 string apellido1 = this.apellido1.TrimEnd();
                 string apellido2 = this.apellido2.TrimEnd();
