@@ -837,21 +837,21 @@ public PedidoLinea()
 		}
  		
 		/// <summary>
-		/// Equality uses only the company code and the order number, so any two lines of the same
-		/// order compare equal whatever their line number or amounts. A null company code on this
+		/// Equality uses the company code, the order number and the line number, so two lines of the
+		/// same order compare equal only when their line numbers match. A null company code on this
 		/// instance throws here, so callers must set CodEmpresa before comparing.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
-			return obj is PedidoLinea && codEmpresa.Equals(((PedidoLinea)obj).CodEmpresa)  && nroPedido.Equals(((PedidoLinea)obj).NroPedido);
+			return obj is PedidoLinea && codEmpresa.Equals(((PedidoLinea)obj).CodEmpresa)  && nroPedido.Equals(((PedidoLinea)obj).NroPedido) && nroLinea.Equals(((PedidoLinea)obj).NroLinea);
 		}
 
 		public override int GetHashCode()
 		{
-			// The hash combines the same two fields that Equals uses, so equal objects always hash
-			// alike. The order number is hashed through its string form. For example, 42 hashes as
-			// "42". A null company code throws, as it does in Equals.
-			return codEmpresa.GetHashCode()+nroPedido.ToString().GetHashCode();
+			// The hash combines the same three fields that Equals uses, so equal objects always
+			// hash alike. The order and line numbers are hashed through their string form. For
+			// example, 42 hashes as "42". A null company code throws, as it does in Equals.
+			return codEmpresa.GetHashCode()+nroPedido.ToString().GetHashCode()+nroLinea.ToString().GetHashCode();
 		}
 
 		public  PedidoLinea Clone()
