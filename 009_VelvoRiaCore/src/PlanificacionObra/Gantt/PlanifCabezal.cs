@@ -16,13 +16,21 @@ namespace VelvoRia.Core.PlanificacionObra.Gantt
   {
 	#region Attributes
 
+	  [DataMember]
 	  private string codObra;
+	  [DataMember]
 	  private string codPres;
+	  [DataMember]
 	  private int idVersion;
+	  [DataMember]
 	  private string descObra;
+	  [DataMember]
 	  private DateTime fecha;
+	  [DataMember]
 	  private DateTime fechaIni;
+	  [DataMember]
 	  private DateTime fechaFin;
+	  [DataMember]
 	  private int esLineaBase;
 
 	#endregion
