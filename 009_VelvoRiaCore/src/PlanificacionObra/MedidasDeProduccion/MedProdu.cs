@@ -10,8 +10,8 @@ namespace VelvoRia.Core.PlanificacionObra.MedidasDeProduccion
     #region Proxy
 
     /// <summary>
-    /// No DataMember attributes, so under DataContract serialization none of these properties are
-    /// sent.
+    /// The backing fields carry DataMember attributes, so under DataContract serialization the
+    /// values are sent without going through the property setters.
     /// </summary>
     [DataContract(IsReference = true)]
     public class MedProdu : BusinessObject
@@ -211,14 +211,23 @@ namespace VelvoRia.Core.PlanificacionObra.MedidasDeProduccion
 
         #region Members
 
+        [DataMember]
         private string obrCod;
+        [DataMember]
         private string tPreCod;
+        [DataMember]
         private DateTime medFecha;
+        [DataMember]
         private int medProlNum;
+        [DataMember]
         private string medCapCod;
+        [DataMember]
         private int medDesCon;
+        [DataMember]
         private string medDesCod;
+        [DataMember]
         private decimal medMeter;
+        [DataMember]
         private int medPNuml;
         #endregion
     }
