@@ -311,7 +311,7 @@ namespace VelvoRia.Core.PresupuestosObra
 
         /// <summary>
         /// Unidades is a decimal yet counts toward equality and the key, so 5 and 5.0 compare equal
-        /// through Equals but their ToString forms differ in the hash.
+        /// through Equals and also hash alike.
         /// </summary>
         [ValidateRequired("Campo obligatorio.")]
         [ValidateMaxLength(17, "El largo no puede superar 17 dígitos.")]
@@ -480,12 +480,11 @@ namespace VelvoRia.Core.PresupuestosObra
         /// <summary>
         /// Uses the same five fields as Equals. Summing int hashes may overflow, which wraps in the
         /// default unchecked context rather than throwing. Decimals that are equal but differently
-        /// scaled, such as 5 and 5.0, produce different ToString hashes, so equal objects can hash
-        /// differently.
+        /// scaled, such as 5 and 5.0, produce the same decimal hash, so equal objects hash alike.
         /// </summary>
         public override int GetHashCode()
         {
-            return this.ObrCod.GetHashCode() + this.PrrCod.ToString().GetHashCode() + this.EmibCod.GetHashCode() + this.ArtCod.GetHashCode() + this.Unidades.ToString().GetHashCode();
+            return this.ObrCod.GetHashCode() + this.PrrCod.ToString().GetHashCode() + this.EmibCod.GetHashCode() + this.ArtCod.GetHashCode() + this.Unidades.GetHashCode();
         }
 
         /// <summary>
