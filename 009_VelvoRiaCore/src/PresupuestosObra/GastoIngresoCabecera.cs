@@ -58,14 +58,23 @@ namespace VelvoRia.Core.PresupuestosObra
 
 	#region Attributes
 
+		[DataMember(Name = "CodEmpresa")]
 		private string codEmpresa;
+		[DataMember(Name = "Contador")]
 		private int contador;
+		[DataMember(Name = "Fecha")]
 		private DateTime fecha;
+		[DataMember(Name = "CostoA")]
 		private string costoA;
+		[DataMember(Name = "Ejercicio")]
 		private string ejercicio;
+		[DataMember(Name = "NroAsiento")]
 		private long nroAsiento;
+		[DataMember(Name = "FechaContabilizacion")]
 		private DateTime fechaContabilizacion;
+		[DataMember(Name = "UltimoContador")]
 		private int ultimoContador;
+		[DataMember(Name = "FechaComunicado")]
 		private DateTime fechaComunicado;
 
 	#endregion
