@@ -465,6 +465,7 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
 			// The fields are copied directly, not through the setters, so the source's deviations
 			// come over as stored and are not recomputed.
 			obra				= objData.obra;
+			obraM				= objData.obraM;
 			presupuesto			= objData.presupuesto;
 			capitulo			= objData.capitulo;
 			descompuesto		= objData.descompuesto;
@@ -482,8 +483,7 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
 			desviacionOri		= objData.desviacionOri;
 			calcularCP			= objData.calcularCP;
 			monedaLegal			= objData.monedaLegal;
-			// obraM and the detail container are not copied here, so the target keeps its own
-			// values for both.
+			// The detail container is not copied here, so the target keeps its own.
 			monedaDescripcion	= objData.monedaDescripcion;
 		}
 
