@@ -401,6 +401,10 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
 			descompuesto		= objData.Descompuesto;
 			unitario			= objData.Unitario;
 			descUnitario		= objData.DescUnitario;
+			descDescompuesto	= objData.DescDescompuesto;
+			articulo			= objData.Articulo;
+			descArticulo		= objData.DescArticulo;
+			idArticulo			= objData.IdArticulo;
 			// Direct field assignment skips the setters, so the copied deviations are taken from
 			// the source and ImporteReal does not re-derive PrecioReal.
 			unidadesPrev		= objData.UnidadesPrev;
@@ -413,8 +417,6 @@ namespace VelvoRia.Core.PresupuestosObra.Informes
 
 			desvConsumo			= objData.DesvConsumo;
 			desvPrecio			= objData.DesvPrecio;
-			// descDescompuesto and the articulo fields are not copied, so the target keeps its own
-			// values for them.
 			desvImporte			= objData.DesvImporte;
 		}
 
