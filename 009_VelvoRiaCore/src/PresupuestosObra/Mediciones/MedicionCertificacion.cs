@@ -795,8 +795,8 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
                 if (linea != value)
                 {
                     linea = value;
-                    // Linea is flagged as a key change here as well, although it takes no part in
-                    // Equals or GetHashCode.
+                    // Linea is flagged as a key change here as well, and it takes part in Equals
+                    // and GetHashCode.
                     IsKeyChanged = true;                    
                     ChangePersistenceState(PersistenceStateEnum.Modified, "Linea");
                 }
@@ -1193,23 +1193,23 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
         /// <returns></returns>
         public override bool Equals(object obj)
         {
-            // Equality uses only the three header keys Obra, Presupuesto and Codigo. Linea is not
-            // compared, so two lines of the same certificate compare equal, and a set or
-            // dictionary keyed on this type keeps only one of them. Obra must not be null or this
-            // call throws NullReferenceException. A null Presupuesto on this side throws the same
-            // way.
+            // Equality uses the header keys Obra, Presupuesto and Codigo together with Linea, so
+            // two lines of the same certificate compare unequal and a set or dictionary keyed on
+            // this type keeps each of them. Obra must not be null or this call throws
+            // NullReferenceException. A null Presupuesto on this side throws the same way.
             return (obj is MedicionCertificacion) && (this.obra.Equals(((MedicionCertificacion)obj).Obra))
                 && (this.presupuesto.Equals(((MedicionCertificacion)obj).Presupuesto))
-                && (this.codigo.Equals(((MedicionCertificacion)obj).Codigo));
+                && (this.codigo.Equals(((MedicionCertificacion)obj).Codigo))
+                && (this.linea.Equals(((MedicionCertificacion)obj).Linea));
         }
 
         public override int GetHashCode()
         {
-            // Must stay consistent with Equals: it hashes the same three keys and nothing else, so
-            // objects that are equal always share a hash. The three hashes are summed, so the
-            // order of the keys does not matter. Codigo goes through its string form. Obra and
-            // Presupuesto must be non-null here as well.
-            return this.obra.GetHashCode() + this.presupuesto.GetHashCode() + this.codigo.ToString().GetHashCode();
+            // Must stay consistent with Equals: it hashes the same four keys and nothing else, so
+            // objects that are equal always share a hash. The four hashes are summed, so the
+            // order of the keys does not matter. Codigo and Linea go through their string forms.
+            // Obra and Presupuesto must be non-null here as well.
+            return this.obra.GetHashCode() + this.presupuesto.GetHashCode() + this.codigo.ToString().GetHashCode() + this.linea.ToString().GetHashCode();
         }
 
         /// <summary>
