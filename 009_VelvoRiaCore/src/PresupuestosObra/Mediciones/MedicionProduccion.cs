@@ -302,24 +302,24 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
 
 		#region Protected Methods
 		/// <summary>
-		/// Equality uses only Obra, Presupuesto and Fecha; a null obra or presupuesto throws here.
+		/// Equality uses Obra, Presupuesto, Fecha and LineaNumero, the table's key; a null obra or
+		/// presupuesto throws here.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
 			return (obj is MedicionProduccion)
 				&& this.obra.Equals(((MedicionProduccion)obj).Obra)
 				&& this.presupuesto.Equals(((MedicionProduccion)obj).Presupuesto)
-				&& this.fecha.Equals(((MedicionProduccion)obj).Fecha);
+				&& this.fecha.Equals(((MedicionProduccion)obj).Fecha)
+				&& this.lineaNumero.Equals(((MedicionProduccion)obj).LineaNumero);
 		}
 		public override int GetHashCode()
 		{
-			// The hash also adds LineaNumero and UltimaLinea, which Equals ignores, so two equal
-			// objects can hash differently when those differ.
+			// The hash uses only the key fields that Equals compares.
 			return this.obra.GetHashCode()
 				+ this.presupuesto.GetHashCode()
 				+ this.fecha.ToString().GetHashCode()
-				+ this.LineaNumero.GetHashCode()
-				+ this.UltimaLinea.GetHashCode();
+				+ this.LineaNumero.GetHashCode();
 		}
 		#endregion
 
