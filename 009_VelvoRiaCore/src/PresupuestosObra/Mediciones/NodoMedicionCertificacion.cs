@@ -479,9 +479,8 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
 			this.ElementoPresupuesto.Copy(objetoClonado.ElementoPresupuesto);
 
 			#region Medición Certificación
-			// The certification is copied only when both sides already have one; a null one on
-			// this side stays null.
-			if (this.medicionCertificacion != null && objetoClonado.medicionCertificacion != null)
+			// The certification is copied only when the source has one.
+			if (objetoClonado.medicionCertificacion != null)
 			{
 				this.ElementoMedicionCertificacion = new MedicionCertificacion();
 				this.ElementoMedicionCertificacion.Copy(objetoClonado.ElementoMedicionCertificacion);
