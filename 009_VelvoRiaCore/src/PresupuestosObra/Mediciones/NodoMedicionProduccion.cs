@@ -158,7 +158,10 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
                 {
                     case TipoNodoPres.Descompuesto:
                         medidasProyectadas = ((Descompuesto)(this.nodoPresupuesto.Elemento)).UnidadesUnidadObra;
-                        ElementoMedicionProduccion.MedidasProyectadas = medidasProyectadas;
+                        if (ElementoMedicionProduccion != null)
+                        {
+                            ElementoMedicionProduccion.MedidasProyectadas = medidasProyectadas;
+                        }
                         break;
                 }
                 return medidasProyectadas;
@@ -492,8 +495,7 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
             }
             this.ElementoPresupuesto.Copy(nodo.ElementoPresupuesto);
             //Medición Produccion
-            if (this.medicionProduccion != null
-                && nodo.medicionProduccion != null)
+            if (nodo.medicionProduccion != null)
             {
                 this.ElementoMedicionProduccion = new MedicionProduccion();
                 this.ElementoMedicionProduccion.Copy(nodo.ElementoMedicionProduccion);
