@@ -591,13 +591,17 @@ namespace VelvoRia.Core.PresupuestosObra
 
         /// <summary>
         /// The hash key uses only the date part, formatted in the current culture, plus worker,
-        /// cost centre and job codes. Null strings concatenate as empty. For example, a date of
+        /// cost centre and, for job-charged entries only, the trimmed job codes. Null strings
+        /// concatenate as empty. For example, a date of
         /// 3/2/2015 with worker 42, centre "OB", job "A1" and nulls elsewhere gives the key
         /// "3/2/201542OBA1". The SHA1 result's own hash is returned.
         /// </summary>
         public override int GetHashCode()
         {
-            string key = Fecha.ToShortDateString() + CodTrabajador.ToString() + CentroCostos + CodObra + CodUnitario + CodDescompuesto + CodCapitulo;
+            string key = Fecha.ToShortDateString() + CodTrabajador.ToString() + CentroCostos;
+            if (this.CentroCostos == IMPUTACION_OBRA)
+                key += (CodObra ?? string.Empty).Trim() + (CodUnitario ?? string.Empty).Trim()
+                    + (CodDescompuesto ?? string.Empty).Trim() + (CodCapitulo ?? string.Empty).Trim();
             return this.getSHA1(key).GetHashCode();
         }
 
