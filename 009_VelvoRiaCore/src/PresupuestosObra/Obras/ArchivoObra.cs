@@ -377,6 +377,8 @@ namespace VelvoRia.Core.PresupuestosObra.Obras
 			PorDefecto = o.porDefecto;
 			Archivo = o.archivo;
 			Size_KB = o.Size_KB;
+			IdExterno = o.idExterno;
+			TipoDocumento = o.tipoDocumento;
 
 		}
 
