@@ -43,6 +43,7 @@ namespace VelvoRia.Core.PresupuestosObra.Obras
 		[ValidateRequired("Campo obligatorio.")]
 		[ValidateNotBlankString("El Código no puede quedar en blanco.")]
 		[ValidateMaxLength(5, "El largo no puede superar 5 caracteres.")]
+		[DataMember]
 		public string CodObra
 		{
 		    get { return this.codObra; }
@@ -61,6 +62,7 @@ namespace VelvoRia.Core.PresupuestosObra.Obras
 
 		[ValidateMaxLength(9, "El largo no puede superar 9 dígitos.")]
 		[ValidateRequired("Campo obligatorio.")]
+		[DataMember]
 		public int NroLinea
 		{
 		    get { return this.nroLinea; }
@@ -80,6 +82,7 @@ namespace VelvoRia.Core.PresupuestosObra.Obras
 		/// NroLinea values.
 		/// </summary>
 		[ValidateMaxLength(60, "El largo no puede superar 60 caracteres.")]
+		[DataMember]
 		public string Linea
 		{
 		    get { return this.linea; }
