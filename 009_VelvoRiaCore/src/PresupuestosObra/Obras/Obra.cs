@@ -1434,7 +1434,7 @@ namespace VelvoRia.Core.PresupuestosObra.Obras
         /// <summary>
         /// The constructor with every field takes its values as given, with no validation or null
         /// replacement, so a null string passed in stays null. It does not take sitioweb or
-        /// comentario, and it ignores the googleId argument, so those fields stay null.
+        /// comentario, so those fields stay null.
         /// </summary>
         public Obra(string codigo, string codigoBD, string empresa, string descripcion, string direccion, int codigoPostal, string telefono, string fax, string eMail, bool costoBC3Pasado, bool ventaBC3Pasado, int numeroLineas, DateTime fechaAlta, DateTime finPrevisto, DateTime finReal, int numeroNiveles, int lineasNumeroNiveles, string tipoParteTrabajo, int codigoClientes, int codigoDelegacion, string codigoFormaPago, decimal porcentGtosGrales, decimal porcentGtosFinanc, string nivelCosto, bool capitulosCreados, string tipoIVA, string obrEnt, string numeroContrato, string jefeObra, string ayudante, string jefeProduccion, string administrativo, bool segurosSociales, bool certificadoSeguroSocial, bool certificadoHacienda, bool relMensualTrabajador, bool certHaberesONominas, int cierreMedicionAlDia, int entregaFacturasAntesDia, int ultimaLineaDocumentos, bool entradaMedicCertific, DateTime fechaAdjudicacion, DateTime finObra, DateTime fechaRechazo, string tecnico, string delegacionCliente, string modelosInformes, string relacionPtos, int obrUniNL, int obrUNL, string serieFacturaExceso, string serieFacturaReformado, string tipoCertificacion, string empresaFacturaReformado, string numeracionFacturas, string googleId)
         {
@@ -1494,6 +1494,7 @@ namespace VelvoRia.Core.PresupuestosObra.Obras
             this.tipoCertificacion = tipoCertificacion;
             this.empresaFacturaReformado = empresaFacturaReformado;
             this.numeracionFacturas = numeracionFacturas;
+            this.googleId = googleId;
 
             // Presupuestos is assigned through its field, while the other collections go through
             // their property setters. The setters only store the value, so both ways have the same
