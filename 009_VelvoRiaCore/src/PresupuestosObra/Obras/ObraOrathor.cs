@@ -166,7 +166,8 @@ namespace VelvoRia.Core.PresupuestosObra.Obras
             this.FormaPagoRetencion = eprin.FormaPagoRetencion;
             this.CodigoCuentaVenta = eprin.CodigoCuentaVenta;
             this.DevolucionRetenciones = eprin.DevolucionRetenciones;
-            
+            this.PorcIncrMediciones = eprin.PorcIncrMediciones;
+            this.MinimoUnidadesCertificar = eprin.MinimoUnidadesCertificar;
             this.DesgloceMediciones = eprin.DesgloceMediciones;
             // This reads the private field of the source rather than its property, which returns
             // the same value.
