@@ -52,6 +52,7 @@ namespace VelvoRia.Core.PresupuestosObra
         [ValidateRequired("Campo obligatorio.")]
         [ValidateNotBlankString("El Código no puede quedar en blanco.")]
         [ValidateMaxLength(5, "El largo no puede superar 5 caracteres.")]
+        [DataMember]
         public string ObrCod
         {
             get { return obrCod; }
@@ -74,6 +75,7 @@ namespace VelvoRia.Core.PresupuestosObra
         [ValidateRequired("Campo obligatorio.")]
         [ValidateNotBlankString("El Código no puede quedar en blanco.")]
         [ValidateMaxLength(10, "El largo no puede superar 10 caracteres.")]
+        [DataMember]
         public string TPreCod
         {
             get { return tPreCod; }
@@ -92,6 +94,7 @@ namespace VelvoRia.Core.PresupuestosObra
         [ValidateRequired("Campo obligatorio.")]
         [ValidateNotBlankString("El Código no puede quedar en blanco.")]
         [ValidateMaxLength(15, "El largo no puede superar 15 caracteres.")]
+        [DataMember]
         public string ParDesCod
         {
             get { return parDesCod; }
@@ -110,6 +113,7 @@ namespace VelvoRia.Core.PresupuestosObra
         [ValidateRequired("Campo obligatorio.")]
         [ValidateNotBlankString("El Código no puede quedar en blanco.")]
         [ValidateMaxLength(15, "El largo no puede superar 15 caracteres.")]
+        [DataMember]
         public string ParUniCod
         {
             get { return parUniCod; }
@@ -125,6 +129,7 @@ namespace VelvoRia.Core.PresupuestosObra
         }
 
         [ValidateMaxLength(14, "El largo no puede superar 14 dígitos.")]
+        [DataMember]
         public decimal Unidades
         {
             get { return unidades; }
