@@ -561,8 +561,8 @@ namespace VelvoRia.Core.PresupuestosObra
         /// <summary>
         /// Copies through setters, so changes mark the object Modified and key changes raise
         /// IsKeyChanged. PrecioHoraEmp is set before Horas, and after the Horas assignment
-        /// ImpCentroCosto reflects both copied values. The currency fields and the post-query
-        /// fields are not copied, so ImpTrabajador uses this object's own ImpMonedaOrigen.
+        /// ImpCentroCosto reflects both copied values. The currency fields are copied, so
+        /// ImpTrabajador uses the copied ImpMonedaOrigen. The post-query fields are not copied.
         /// </summary>
         public override void Copy(BusinessObject objBO)
         {
@@ -584,6 +584,11 @@ namespace VelvoRia.Core.PresupuestosObra
             this.TipoUnidad = objetoCopia.TipoUnidad;
             this.CodUnitario = objetoCopia.CodUnitario;
             this.GPTrabajador = objetoCopia.GPTrabajador;
+            this.CodMonedaOrigen = objetoCopia.CodMonedaOrigen;
+            this.CodMonedaDestino = objetoCopia.CodMonedaDestino;
+            this.ImpTipoCambio = objetoCopia.ImpTipoCambio;
+            this.FechaTipoCambio = objetoCopia.FechaTipoCambio;
+            this.ImpMonedaOrigen = objetoCopia.ImpMonedaOrigen;
         }
 
 
