@@ -368,12 +368,12 @@ namespace VelvoRia.Core.PresupuestosObra.Precios
 		}
 
 		/// <summary>
-		/// The hash is taken over the concatenated text, so IdBaseDatos "BD", IdDescompuesto 42 and
-		/// Codigo "A1" hash "BD42A1". A null IdBaseDatos concatenates as empty.
+		/// The hash is taken over the concatenated text, so IdBaseDatos "BD" and IdDescompuesto 42
+		/// hash "BD42". A null IdBaseDatos concatenates as empty.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return this.getSHA1(this.idBaseDatos + this.idDescompuesto.ToString() + this.Codigo).GetHashCode();
+			return this.getSHA1(this.idBaseDatos + this.idDescompuesto.ToString()).GetHashCode();
 		}
 
 		/// <summary>
@@ -386,7 +386,7 @@ namespace VelvoRia.Core.PresupuestosObra.Precios
 		}
 
 		/// <summary>
-		/// Assigns through the setters, so every field that differs marks this object Modified and
+		/// Assigns through the setters, so every field that differs, except Tipo, marks this object Modified and
 		/// key fields set IsKeyChanged. Any argument that is not a DescompuestoPrecios throws
 		/// InvalidCastException.
 		/// </summary>
@@ -408,6 +408,7 @@ namespace VelvoRia.Core.PresupuestosObra.Precios
 			this.IdNivel = source.IdNivel;
 			this.IdDescompuestoPadre = source.IdDescompuestoPadre;
 			this.Unidades = source.Unidades;
+			this.Tipo = source.Tipo;
 		}
 
 		#endregion
