@@ -329,12 +329,12 @@ namespace VelvoRia.Core.PresupuestosObra.Precios
 		}
 
 		/// <summary>
-		/// The hash is taken over the concatenated text, so "BD" with IdUnitario 7 and Codigo "M01"
-		/// hashes "BD7M01".
+		/// The hash is taken over the concatenated text, so "BD" with IdUnitario 7
+		/// hashes "BD7".
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return this.getSHA1(this.idBaseDatos + this.idUnitario.ToString() + this.Codigo).GetHashCode();
+			return this.getSHA1(this.idBaseDatos + this.idUnitario.ToString()).GetHashCode();
 		}
 
 		public UnitarioPrecios Clone()
@@ -361,6 +361,7 @@ namespace VelvoRia.Core.PresupuestosObra.Precios
 			this.Familia = source.Familia;
 			this.SubFamilia = source.SubFamilia;
 			this.DescripcionLarga = source.DescripcionLarga;
+			this.IdNivel = source.IdNivel;
 			this.IdDescompuesto = source.IdDescompuesto;
 			this.Unidades = source.Unidades;
 			this.UnidadMedida = source.UnidadMedida;
