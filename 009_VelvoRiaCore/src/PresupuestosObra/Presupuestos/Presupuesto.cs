@@ -136,6 +136,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
 			this.ObrCanDec = objC.ObrCanDec;
 			this.ObrPCosDe = objC.ObrPCosDe;
 			this.ObrPVenDe = objC.ObrPVenDe;
+			this.FinIvaCod = objC.FinIvaCod;
 			// Setting ObrMonPC also overwrites EmMonCod with the same value.
 			this.ObrMonPC = objC.ObrMonPC;
 			this.TPreDes = objC.TPreDes;
