@@ -5,16 +5,19 @@ using System.Runtime.Serialization;
 namespace VelvoRia.Core.PresupuestosObra.Presupuestos
 {
     /// <summary>
-    /// Subfamily of decomposed items, keyed by family code plus subfamily code. Its members carry
-    /// no DataMember, so the data contract serializes none of them.
+    /// Subfamily of decomposed items, keyed by family code plus subfamily code. Its fields carry
+    /// DataMember, so the data contract serializes the codes and the description.
     /// </summary>
     [DataContract(IsReference = true)]
     public class SubFamiliaDescompuesto: BusinessObject
     {
         #region Variables de Instancia
 
+        [DataMember]
         private string famDesCod;
+        [DataMember]
         private string famSDesCod;
+        [DataMember]
         private string famSDesDes;
 
         #endregion
