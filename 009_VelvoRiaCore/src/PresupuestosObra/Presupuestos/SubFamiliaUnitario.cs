@@ -5,16 +5,19 @@ using System.Runtime.Serialization;
 namespace VelvoRia.Core.PresupuestosObra.Presupuestos
 {
     /// <summary>
-    /// Subfamily of unit items, keyed by family code plus subfamily code. No member is marked
-    /// DataMember, so none is serialized by the contract.
+    /// Subfamily of unit items, keyed by family code plus subfamily code. The three fields are marked
+    /// DataMember, so they are serialized by the contract.
     /// </summary>
     [DataContract(IsReference = true)]
     public class SubFamiliaUnitario : BusinessObject
     {
         #region Variables de Instancia
 
+        [DataMember]
         private string famUniCod;
+        [DataMember]
         private string famSUniCod;
+        [DataMember]
         private string famSUniDes;
 
         #endregion
