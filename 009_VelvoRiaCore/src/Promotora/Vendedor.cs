@@ -229,9 +229,9 @@ namespace VelvoRia.Core.Promotora
 			this.CodPostal = source.CodPostal;
 			this.Telefono = source.Telefono;
 			this.Comision = source.Comision;
-			// This line writes the codUsuario field directly, so unlike the other lines it never
-			// marks the object Modified for CodUsuario.
-			this.codUsuario = source.codUsuario;
+			// This line goes through the CodUsuario setter like the other lines, so a differing
+			// value marks the object Modified for CodUsuario.
+			this.CodUsuario = source.CodUsuario;
 			this.Email = source.Email;
 		}
 		#endregion
