@@ -146,6 +146,16 @@ namespace VelvoRia.Core.Seguridad
         {
             NodoAsociacionUsuarioBCtl tmpBaseAyudas = ((NodoAsociacionUsuarioBCtl)objBO);
             eTipoAsociacion = tmpBaseAyudas.TipoNodo;
+            usuario = new UsuarioBCtl();
+            usuario.Copy(tmpBaseAyudas.UsuarioBCtl);
+            codigoUsuario = tmpBaseAyudas.codigoUsuario;
+            codigoEmpresa = tmpBaseAyudas.codigoEmpresa;
+            codigoObra = tmpBaseAyudas.codigoObra;
+            codigoRol = tmpBaseAyudas.codigoRol;
+            descripcionEmpresa = tmpBaseAyudas.descripcionEmpresa;
+            descripcionObra = tmpBaseAyudas.descripcionObra;
+            descripcionRol = tmpBaseAyudas.descripcionRol;
+            rolPredeterminado = tmpBaseAyudas.rolPredeterminado;
             switch (eTipoAsociacion)
             {
                 case TipoAsociacionUser.Rol:
