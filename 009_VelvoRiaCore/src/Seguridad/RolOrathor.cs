@@ -73,6 +73,7 @@ namespace VelvoRia.Core.Seguridad
         /// <summary>
         /// Permite modificar los informes
         /// </summary>
+        [DataMember]
         [ValidateMaxLength(1, "El largo no puede superar 1 caracteres.")]
         public string EditarInforme
         {
@@ -90,6 +91,7 @@ namespace VelvoRia.Core.Seguridad
         /// <summary>
         /// Permite crear informes
         /// </summary>
+        [DataMember]
         [ValidateMaxLength(1, "El largo no puede superar 1 caracteres.")]
         public string CrearInforme
         {
@@ -107,6 +109,7 @@ namespace VelvoRia.Core.Seguridad
         /// <summary>
         /// Permite eliminar informes
         /// </summary>
+        [DataMember]
         [ValidateMaxLength(1, "El largo no puede superar 1 caracteres.")]
         public string EliminarInforme
         {
@@ -124,6 +127,7 @@ namespace VelvoRia.Core.Seguridad
         /// <summary>
         /// Permite renombrar informes
         /// </summary>
+        [DataMember]
         [ValidateMaxLength(1, "El largo no puede superar 1 caracteres.")]
         public string RenombrarInforme
         {
@@ -141,6 +145,7 @@ namespace VelvoRia.Core.Seguridad
         /// <summary>
         /// Permite abrir informes
         /// </summary>
+        [DataMember]
         [ValidateMaxLength(1, "El largo no puede superar 1 caracteres.")]
         public string AbrirInforme
         {
@@ -158,6 +163,7 @@ namespace VelvoRia.Core.Seguridad
         /// <summary>
         /// Permite crear carpetas
         /// </summary>
+        [DataMember]
         [ValidateMaxLength(1, "El largo no puede superar 1 caracteres.")]
         public string CrearCarpeta
         {
@@ -175,6 +181,7 @@ namespace VelvoRia.Core.Seguridad
         /// <summary>
         /// Permite renombrar carpetas
         /// </summary>
+        [DataMember]
         [ValidateMaxLength(1, "El largo no puede superar 1 caracteres.")]
         public string RenombrarCarpeta
         {
@@ -192,6 +199,7 @@ namespace VelvoRia.Core.Seguridad
         /// <summary>
         /// Permite eliminar carpetas
         /// </summary>
+        [DataMember]
         [ValidateMaxLength(1, "El largo no puede superar 1 caracteres.")]
         public string EliminarCarpeta
         {
@@ -209,6 +217,7 @@ namespace VelvoRia.Core.Seguridad
         /// <summary>
         /// Permite copiar informes
         /// </summary>
+        [DataMember]
         [ValidateMaxLength(1, "El largo no puede superar 1 caracteres.")]
         public string CopiarInforme
         {
@@ -226,6 +235,7 @@ namespace VelvoRia.Core.Seguridad
         /// <summary>
         /// Permite clonar informes
         /// </summary>
+        [DataMember]
         [ValidateMaxLength(1, "El largo no puede superar 1 caracteres.")]
         public string ClonarInforme
         {
@@ -243,6 +253,7 @@ namespace VelvoRia.Core.Seguridad
         /// <summary>
         /// Permite configurar el menu
         /// </summary>
+        [DataMember]
         [ValidateMaxLength(1, "El largo no puede superar 1 caracteres.")]
         public string ConfigMenu
         {
@@ -260,6 +271,7 @@ namespace VelvoRia.Core.Seguridad
         /// <summary>
         /// Permite modificar los filtros de los informes
         /// </summary>
+        [DataMember]
         [ValidateMaxLength(1, "El largo no puede superar 1 caracteres.")]
         public string ModificarFiltro
         {
