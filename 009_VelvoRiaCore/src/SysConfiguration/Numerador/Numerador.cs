@@ -111,12 +111,11 @@ namespace VelvoRia.Core.SysConfiguration.Numerador
 		}
 		
 		/// <summary>
-		/// Uses the base hash rather than CodEmpresa and Codigo, so two Numeradores that are Equal
-		/// may still hash differently.
+		/// Hashes CodEmpresa and Codigo, the same fields compared by Equals.
 		/// </summary>
 		public override Int32 GetHashCode() {
 			// << start get_hash_code
-			return( base.GetHashCode() );
+			return( unchecked( ( codEmpresa ?? "" ).GetHashCode() * 31 + ( codigo ?? "" ).GetHashCode() ) );
 			// >> end get_hash_code
 		}
 		
