@@ -117,12 +117,11 @@ namespace VelvoRia.Core.Terceros
 		}
 
 		/// <summary>
-		/// Uses the base hash rather than codBanco, so two BancoTerceros that are Equal may hash
-		/// differently.
+		/// Hashes codBanco alone, so two BancoTerceros that are Equal hash the same.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return codBanco.GetHashCode();
 		}
 
 		// redefinicion de Clone del padre
