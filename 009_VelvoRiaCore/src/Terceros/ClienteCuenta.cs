@@ -10,38 +10,62 @@ namespace VelvoRia.Core.Terceros
     [DataContract(IsReference = true)]
     public class ClienteCuenta : BusinessObject
     {
+        [DataMember]
         private int codigo;
+        [DataMember]
         private string empresa;
+        [DataMember]
         private long inicio;
+        [DataMember]
         private string iVA;
+        [DataMember]
         private decimal retencion;
+        [DataMember]
         private string banco;
+        [DataMember]
         private string agencia;
+        [DataMember]
         private string dC;
+        [DataMember]
         private string cuenta;
+        [DataMember]
         private string aceptaEftos;
+        [DataMember]
         private string ibanPais;
+        [DataMember]
         private string ibanDC;
+        [DataMember]
         private string bic;
+        [DataMember]
         private string mandatoReferncia;
+        [DataMember]
         private string mandatoSecuencia;
+        [DataMember]
         private DateTime mandatoFecha;
+        [DataMember]
         private string pagadorNombre;
+        [DataMember]
         private string pagadorIdentificador;
+        [DataMember]
         private string pagadorDireccion;
+        [DataMember]
         private long pagadorCP;
         /// <summary>
         /// Description, currency and postal code fields are display data only: their setters never
         /// touch the persistence state, and Copy does not carry them over.
         /// </summary>
+        [DataMember]
         private string descripcionEmpresa = string.Empty;
+        [DataMember]
         private string descripcionIva = string.Empty;
         /// <summary>
         /// Currency defaults to "EUR" for every new instance, including those built with the full
         /// constructor.
         /// </summary>
+        [DataMember]
         private string moneda = "EUR";
         private string iban = string.Empty;
+        [DataMember]
         private string codPostal = string.Empty;
         public ClienteCuenta()
         {
