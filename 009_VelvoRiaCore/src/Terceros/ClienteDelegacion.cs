@@ -24,13 +24,18 @@ namespace VelvoRia.Core.Terceros
         /// </summary>
         public const string DELEGACION_SECUNDARIA = " ";
         public const string DELEGACION_SECUNDARIA_DESC = "Secundaria";
+        [DataMember(Name = "Codigo")]
         private int codigo;
+        [DataMember(Name = "Empresa")]
         private string empresaDeleg;
+        [DataMember(Name = "CodDelegacion")]
         private int codDelegacion;
         /// <summary>
         /// Description fields are display data and never mark the record Modified.
         /// </summary>
+        [DataMember(Name = "DescDelegacion")]
         private string descDelegacion = string.Empty;
+        [DataMember(Name = "DescripcionEmpresa")]
         private string descripcionEmpresa = string.Empty;
         public ClienteDelegacion()
         {
