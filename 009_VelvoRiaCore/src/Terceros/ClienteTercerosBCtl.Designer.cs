@@ -167,6 +167,12 @@ namespace VelvoRia.Core.Terceros
     public override void Copy(BusinessObject objBO)
     {
       base.Copy(objBO);
+      ClienteTercerosBCtl objClonado = objBO as ClienteTercerosBCtl;
+      if (objClonado != null)
+      {
+        this.CltCodM = objClonado.CltCodM;
+        this.Activo = objClonado.Activo;
+      }
     }
 
     #endregion
@@ -189,6 +195,7 @@ namespace VelvoRia.Core.Terceros
     public string getNextDelegacCod()
     {
       int _ndel = 1;
+      if (ClienteDireccionesEntrega != null)
       foreach (ClienteDireccionEntrega c in ClienteDireccionesEntrega)
       {
         if (int.Parse(c.CodDireccion) >= _ndel) _ndel = int.Parse(c.CodDireccion) + 1;
@@ -209,6 +216,7 @@ namespace VelvoRia.Core.Terceros
     public int getNextContactCod()
     {
       int _ndel = 1;
+      if (ClienteContactos != null)
       foreach (ClienteContacto c in ClienteContactos)
       {
         if (c.Linea >= _ndel) _ndel = c.Linea + 1;
