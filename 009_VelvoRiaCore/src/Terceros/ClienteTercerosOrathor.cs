@@ -504,9 +504,9 @@ namespace VelvoRia.Core.Terceros
       this.GAceptacion =objClonado.GAceptacion;
       this.Riesgo = objClonado.Riesgo;
       this.SeguroVenta = objClonado.SeguroVenta;
-      // CodClienteExterno and the child containers are not copied. The target keeps its own values
-      // and collections.
+      // The child containers are not copied. The target keeps its own collections.
       this.FactSinDirec = objClonado.FactSinDirec;
+      this.CodClienteExterno = objClonado.CodClienteExterno;
     }
     #endregion
     #region Contenedores Hijos
