@@ -1316,10 +1316,10 @@ namespace VelvoRia.Core.Terceros
             DescrActividad = objProveedor.DescrActividad;
             FechaAlta = objProveedor.FechaAlta;
             MonedaLegal = objProveedor.MonedaLegal;
-            // This field is assigned directly, so a different external code alone does not mark
-            // the record Modified. NombreComercial, Generico, ImagenPorDefecto, the lookup texts
-            // and the child collections are not copied here.
-            codigoExterno = objProveedor.codigoExterno;
+            // The external code goes through its tracked setter like the fields above.
+            // NombreComercial, Generico, ImagenPorDefecto, the lookup texts and the child
+            // collections are not copied here.
+            CodigoExterno = objProveedor.CodigoExterno;
         }
     }
 }
