@@ -127,6 +127,13 @@ namespace VelvoRia.Core.Terceros
 		public override void Copy(BusinessObject objBO)
 		{
 			base.Copy(objBO);
+			ProveedorBCtl origen = objBO as ProveedorBCtl;
+			if (origen != null)
+			{
+				PrrCodM = origen.PrrCodM;
+				Activo = origen.Activo;
+				GenericoEditable = origen.GenericoEditable;
+			}
 		}
 
         /// <summary>
