@@ -365,15 +365,19 @@ namespace VelvoRia.Core.Terceros
         {
             // Throws InvalidCastException if the object passed is not a ProveedorContacto.
             ProveedorContacto from = (ProveedorContacto)objBO;
-            // Only the key, name, position, phone and mail are copied. Mobile, fax and the
-            // assistant fields keep their current values. Each assignment goes through its setter,
-            // so copying differing values marks the object as modified.
+            // Every field is copied through its setter, so copying differing values marks the
+            // object as modified.
             this.CodProveedor = from.CodProveedor;
             this.Linea = from.Linea;
             this.Nombre = from.Nombre;
             this.Cargo = from.Cargo;
             this.Telefono = from.Telefono;
             this.Mail = from.Mail;
+            this.TelMovil = from.TelMovil;
+            this.Fax = from.Fax;
+            this.Secretaria = from.Secretaria;
+            this.TelSecretaria = from.TelSecretaria;
+            this.EMailSecretaria = from.EMailSecretaria;
         }
 
         /// <summary>
