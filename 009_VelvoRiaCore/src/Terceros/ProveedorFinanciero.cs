@@ -14,9 +14,13 @@ namespace VelvoRia.Core.Terceros
         /// Key fields: CodProveedor and CodEmpresa together drive Equals and GetHashCode, and their
         /// setters flag IsKeyChanged.
         /// </summary>
+        [DataMember]
         int codProveedor;
+        [DataMember]
         string codEmpresa;
+        [DataMember]
         string formaPago;
+        [DataMember]
         string domiciliacion;
 
         /// <summary>
