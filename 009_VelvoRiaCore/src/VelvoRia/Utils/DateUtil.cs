@@ -180,7 +180,7 @@ namespace VelvoRia.Utils
             {
                 return "NULL";
             }
-            string hours = Math.Min(time.Hours, 99).ToString("00");
+            string hours = Math.Min((int)time.TotalHours, 99).ToString("00");
             return hours + ":" + time.Minutes.ToString("00");
         }
 
@@ -217,7 +217,10 @@ namespace VelvoRia.Utils
                 systemTime.wMinute = (short)dateTime.Minute;
                 systemTime.wSecond = (short)dateTime.Second;
                 systemTime.wMilliseconds = 0;
-                SetLocalTime(ref systemTime);
+                if (SetLocalTime(ref systemTime) == 0)
+                {
+                    return false;
+                }
             }
             catch (Exception)
             {
