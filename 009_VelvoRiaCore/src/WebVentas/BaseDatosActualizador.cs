@@ -72,6 +72,7 @@ namespace VelvoRia.Core.WebVentas
         // ---------------------------------------------------------------------
         [ValidateMaxLength(10, "El largo no puede superar 10 dígitos.")]
         [ValidateRequired("Campo obligatorio.")]
+        [DataMember]
         public Int64 RegId
         {
             get { return regId; }
@@ -87,6 +88,7 @@ namespace VelvoRia.Core.WebVentas
             }
         }
 
+        [DataMember]
         public DateTime Fecha
         {
             get { return fecha; }
@@ -101,6 +103,7 @@ namespace VelvoRia.Core.WebVentas
         }
 
         [ValidateMaxLength(10, "El largo no puede superar 10 dígitos.")]
+        [DataMember]
         public Int64 IdVersionInicial
         {
             get { return idVersionInicial; }
@@ -115,6 +118,7 @@ namespace VelvoRia.Core.WebVentas
         }
 
         [ValidateMaxLength(10, "El largo no puede superar 10 dígitos.")]
+        [DataMember]
         public Int64 IdSecuenciaInicial
         {
             get { return idSecuenciaInicial; }
@@ -129,6 +133,7 @@ namespace VelvoRia.Core.WebVentas
         }
 
         [ValidateMaxLength(10, "El largo no puede superar 10 dígitos.")]
+        [DataMember]
         public Int64 IdParcialInicial
         {
             get { return idParcialInicial; }
@@ -143,6 +148,7 @@ namespace VelvoRia.Core.WebVentas
         }
 
         [ValidateMaxLength(10, "El largo no puede superar 10 dígitos.")]
+        [DataMember]
         public Int64 IdVersionFinal
         {
             get { return idVersionFinal; }
@@ -157,6 +163,7 @@ namespace VelvoRia.Core.WebVentas
         }
 
         [ValidateMaxLength(10, "El largo no puede superar 10 dígitos.")]
+        [DataMember]
         public Int64 IdSecuenciaFinal
         {
             get { return idSecuenciaFinal; }
@@ -171,6 +178,7 @@ namespace VelvoRia.Core.WebVentas
         }
 
         [ValidateMaxLength(10, "El largo no puede superar 10 dígitos.")]
+        [DataMember]
         public Int64 IdParcialFinal
         {
             get { return idParcialFinal; }
@@ -189,6 +197,7 @@ namespace VelvoRia.Core.WebVentas
         /// value.
         /// </summary>
         [ValidateMaxLength(5, "El largo no puede superar 5 caracteres.")]
+        [DataMember]
         public String Estado
         {
             get { return estado; }
@@ -206,6 +215,7 @@ namespace VelvoRia.Core.WebVentas
         /// The 4000-character limit matches BaseDatosEstructura.Sentencia.
         /// </summary>
         [ValidateMaxLength(4000, "El largo no puede superar 4000 caracteres.")]
+        [DataMember]
         public String ErrorLog
         {
             get { return errorLog; }
