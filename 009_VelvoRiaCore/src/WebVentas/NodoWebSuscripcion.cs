@@ -1103,10 +1103,9 @@ namespace VelvoRia.Core.WebVentas
 
         public override int GetHashCode()
         {
-            // The hash uses only the transaction id, which Equals does not compare. Two invoices
-            // that are equal by series and number can therefore hash differently, so hashed
-            // collections may not find them as equal. A null pagoTransaccionId throws.
-            return (pagoTransaccionId).GetHashCode();  
+            // The hash uses the series and number, the same fields that Equals compares, so
+            // invoices that are equal always hash the same.
+            return ((facturaSerie == null ? 0 : facturaSerie.GetHashCode()) ^ facturaNumero.GetHashCode());
         }
 
         public NodoWebSuscripcionFactura Clone()
