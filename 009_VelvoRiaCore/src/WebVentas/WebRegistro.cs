@@ -410,9 +410,9 @@ namespace VelvoRia.Core.WebVentas
     }
 
     /// <summary>
-    /// Carries no DataMember, so FechaBaja is left out of data-contract serialization and arrives
-    /// at its default after a round trip.
+    /// Cancellation date, carried through data-contract serialization like the other dates.
     /// </summary>
+    [DataMember ()]
     public DateTime FechaBaja
     {
       get
