@@ -155,9 +155,8 @@ namespace VelvoRia.Core.WebVentas
             this.susTracking = susTracking;
             this.licenciasAsignadas = licenciasAsignadas;
 			this.susProductoCantidad = susProductoCantidad;
-			// The copy-style constructor does not set susHisActual, so it keeps the int default of
-			// 0. The *Actual properties will then read history entry 0 even though the container
-			// is empty.
+			// -1 marks that no current history entry is chosen, as in the default constructor.
+			this.susHisActual = -1;
 			this.susHistoricos = new BusinessContainer<WebSuscripcionesHistorico>();
 			this.susPagos = new BusinessContainer<WebSuscripcionesPagos>();
 		}
@@ -818,11 +817,9 @@ namespace VelvoRia.Core.WebVentas
 			this.SusTelefonoNumero = objIns.SusTelefonoNumero;
 			this.SusPaisIp = objIns.SusPaisIp;
 			this.SusAceptaCondiciones = objIns.SusAceptaCondiciones;
-			// These three fields are set directly rather than through their properties, so changes
-			// to them are not recorded in the persistence state.
-			this.susPaisCodigo = objIns.SusPaisCodigo;
-			this.susIvaImporte = objIns.SusIvaImporte;
-			this.susIvaPorcentaje = objIns.SusIvaPorcentaje;
+			this.SusPaisCodigo = objIns.SusPaisCodigo;
+			this.SusIvaImporte = objIns.SusIvaImporte;
+			this.SusIvaPorcentaje = objIns.SusIvaPorcentaje;
             // SusTracking, SusProductoCantidad, SusHisActual and the historic and payment
             // containers are not copied.
             this.LicenciasAsignadas = objIns.LicenciasAsignadas;
@@ -856,12 +853,16 @@ namespace VelvoRia.Core.WebVentas
 			get
 			{
 				int ret = 0;
-				// SusPeriodoRegular must hold "<count> <unit>", such as "3 M". A value with no
-				// space, including the empty default from the constructor, makes the [1] index
-				// throw IndexOutOfRangeException. A non-numeric count makes int.Parse throw
+				// SusPeriodoRegular holds "<count> <unit>", such as "3 M". A lone count is read as
+				// days, and the empty default returns 0. A non-numeric count makes int.Parse throw
 				// FormatException.
-				int cant = int.Parse(this.susPeriodoRegular.Split(' ')[0]);
-				string periodo = this.susPeriodoRegular.Split(' ')[1];
+				string[] partes = this.susPeriodoRegular.Split(' ');
+				if (string.IsNullOrEmpty(partes[0]))
+				{
+					return ret;
+				}
+				int cant = int.Parse(partes[0]);
+				string periodo = (partes.Length > 1) ? partes[1] : "D";
 				// Months count as 30 days and years as 365, so "3 M" gives 90 and "1 Y" gives 365.
 				// A unit other than D, W, M or Y returns 0.
 				switch (periodo)
