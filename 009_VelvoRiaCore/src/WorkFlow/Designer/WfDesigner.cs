@@ -315,9 +315,8 @@ namespace VelvoRia.Core.WorkFlow.Designer
 
         public override Int32 GetHashCode()
         {
-            // The hash comes from the base class rather than from the code, so designers that are
-            // equal by code may hash differently and do not group together in hashed collections.
-            return base.GetHashCode();
+            // The hash comes from the code, so designers that are equal by code hash alike.
+            return code == null ? 0 : code.GetHashCode();
         }
 
         public WfDesigner Clone()
