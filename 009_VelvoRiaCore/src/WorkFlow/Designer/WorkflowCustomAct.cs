@@ -383,7 +383,7 @@ namespace VelvoRia.Core.WorkFlow.Designer
 
         public override Int32 GetHashCode()
         {
-            return base.GetHashCode();
+            return ((this.codigoWf == null ? 0 : this.codigoWf.GetHashCode()) * 397) ^ (this.customActNom == null ? 0 : this.customActNom.GetHashCode());
         }
 
         public WorkflowCustomAct Clone()
