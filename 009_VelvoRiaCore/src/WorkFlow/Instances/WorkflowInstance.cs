@@ -241,9 +241,8 @@ namespace VelvoRia.Core.WorkFlow.Instances
 
         public override Int32 GetHashCode()
         {
-            // The base hash is not derived from contextId or guid, so equal instances may hash
-            // differently.
-            return base.GetHashCode();
+            // The hash is derived from contextId and guid, matching Equals.
+            return ((this.contextId == null ? 0 : this.contextId.GetHashCode()) * 397) ^ (this.guid == null ? 0 : this.guid.GetHashCode());
         }
 
         public WorkflowInstance Clone()
