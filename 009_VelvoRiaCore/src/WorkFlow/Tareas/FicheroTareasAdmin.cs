@@ -209,7 +209,7 @@ namespace VelvoRia.Core.Workflow.Tareas
 
         /// <summary>
         /// Copying through the setters raises Modified and IsKeyChanged for every field that
-        /// differs. NombreFichero is written straight to the field, so a change there does not mark
+        /// differs. NombreFichero is copied through its setter too, so a change there also marks
         /// the object as Modified.
         /// </summary>
         public override void Copy(BusinessObject objBO)
@@ -221,7 +221,7 @@ namespace VelvoRia.Core.Workflow.Tareas
             Fichero = objCopy.Fichero;
             Publico = objCopy.Publico;
             Comentario = objCopy.Comentario;
-            this.nombreFichero = objCopy.nombreFichero;
+            NombreFichero = objCopy.NombreFichero;
         }
     }
 }
