@@ -226,8 +226,8 @@ namespace VelvoRia.Core.WorkFlow.Tracking
         /// </summary>
         public override int GetHashCode()
         {
-            // The base hash does not depend on id, unlike Equals.
-            return base.GetHashCode();
+            // The hash depends on id, like Equals.
+            return this.id.GetHashCode();
         }
 
         /// <summary>
