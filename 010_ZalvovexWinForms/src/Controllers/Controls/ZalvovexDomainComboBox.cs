@@ -155,19 +155,18 @@ namespace Zalvovex.WinForms.Controllers.Controls
         private ICore getCoreFactory() {
             // The static core is shared by every instance, but it is only filled by the fallback
             // below; a core obtained from a NormalWindow is returned without being cached.
-            if (coreFactory != null)
-                return coreFactory;
             Form parent = getParentForm();
             if (parent != null) {
                 try
                 {
                     // Any failure asking the window for its core is swallowed, and the shared
-                    // fallback core is created instead.
+                    // fallback core is used instead.
                     return ((NormalWindow)parent).getCore();
                 }
                 catch (Exception) { }
             }
-            coreFactory = CoreFactory.createCore();
+            if (coreFactory == null)
+                coreFactory = CoreFactory.createCore();
             return coreFactory;
         }
 
