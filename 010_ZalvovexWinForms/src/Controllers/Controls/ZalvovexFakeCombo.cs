@@ -370,6 +370,7 @@ namespace Zalvovex.WinForms.Controllers.Controls
 		/// </summary>
 		protected override void OnEnter(EventArgs e)
 		{
+			base.OnEnter(e);
 			codeTextBox.Focus();
 		}
 		#endregion //Enter
