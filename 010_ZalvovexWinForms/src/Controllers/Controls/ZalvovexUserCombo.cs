@@ -173,8 +173,8 @@ namespace Zalvovex.WinForms.Controllers.Controls {
 
         delegate void DoDropDown();
         /// <summary>
-        /// Opens the list by posting a left-button press and release to this control's own window
-        /// procedure, 4 pixels in from the right edge and 4 down from the top. The parent's cursor
+        /// Posts a left-button press and release to this control's own window procedure, 4 pixels
+        /// in from the right edge and 4 down from the top, then opens the combo's list. The parent's cursor
         /// is saved first and put back afterwards.
         /// </summary>
         public void doDropDown() {
@@ -191,6 +191,7 @@ namespace Zalvovex.WinForms.Controllers.Controls {
                 WndProc(ref m);
                 m.Msg = WM_LBUTTONUP;
                 WndProc(ref m);
+                combo.DroppedDown = true;
                 combo.Parent.Cursor = csr;
             }
         }
