@@ -65,14 +65,14 @@ namespace Zalvovex.WinForms.Controllers.Implementations
                 Ejercicio ejercicio = coreFactory.readEjercicio(empresa,fakeCombo.Code);
                 if (ejercicioActivo.Equals("Y"))
                 {
-                    if (ejercicio.getEjAct().Equals("N"))
+                    if ((object)ejercicio != null && ejercicio.getEjAct().Equals("N"))
                     {
                         ejercicio = null;
                     }
                 }
                 else if (ejercicioActivo.Equals("N"))
                 {
-                    if (!(ejercicio.getEjAct().Equals("N")))
+                    if ((object)ejercicio != null && !(ejercicio.getEjAct().Equals("N")))
                     {
                         ejercicio = null;
                     }
