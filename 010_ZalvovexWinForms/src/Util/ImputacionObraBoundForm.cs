@@ -284,8 +284,8 @@ namespace Zalvovex.WinForms.Util
             this.objZalvovexTextEditorCodigoObra.Text = obraSeleccionada.Codigo;
             this.objZalvovexTextEditorDescripcionObra.Text = obraSeleccionada.Descripcion;
 
-            // Maps the job's work-sheet type to the levels it requires. A type not listed leaves
-            // niveles as it was, including the value from a previously loaded job.
+            // Maps the job's work-sheet type to the levels it requires. A type not listed requires
+            // only the job.
             switch (obraSeleccionada.TipoParteTrabajo)
             {
                 case "Z": niveles = "OU";
@@ -299,6 +299,8 @@ namespace Zalvovex.WinForms.Util
                 case "X": niveles = "OCUD";
                     break;
                 case "W": niveles = "OU";
+                    break;
+                default: niveles = "O";
                     break;
             }
 
