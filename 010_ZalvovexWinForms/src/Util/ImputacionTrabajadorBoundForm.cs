@@ -106,6 +106,7 @@ namespace Zalvovex.WinForms.Util
 					else
 					{
 						this.objErrorProviderTrabajador.SetError(this.objZalvovexTextEditorCodigoTrabajador, "");
+						this.Nombre = objExisteTra.NombreCompleto;
 					}
 				}
 				catch (FormatException)
@@ -203,20 +204,27 @@ namespace Zalvovex.WinForms.Util
 
 		private void objZalvovexTextEditorCodigoTrabajador_Leave(object sender, System.EventArgs e)
 		{
-			if (!this.objZalvovexTextEditorCodigoTrabajador.Text.Trim().Equals(String.Empty))
+			try
 			{
-				// dataOK already confirmed the code parses and the employee is active, so this
-				// second read is expected to return a non-null employee.
-				if (this.dataOK())
+				if (!this.objZalvovexTextEditorCodigoTrabajador.Text.Trim().Equals(String.Empty))
 				{
-					TrabajadorOrathor objTrabajador = this.getCore().readTrabajadorOrathorAlta(Convert.ToInt32(this.objZalvovexTextEditorCodigoTrabajador.Text));
-					this.objZalvovexTextEditorDescripcionTrabajador.Text = objTrabajador.NombreCompleto;
-					// Leaving the field is what fills CodigoTrabajador and Nombre for a typed
-					// code; the Aceptar path sets only iCodigoTrabajador, so Nombre keeps whatever
-					// the last lookup or search stored.
-					this.CodigoTrabajador = objTrabajador.Orden;
-					this.Nombre = objTrabajador.NombreCompleto;
+					// dataOK already confirmed the code parses and the employee is active, so this
+					// second read is expected to return a non-null employee.
+					if (this.dataOK())
+					{
+						TrabajadorOrathor objTrabajador = this.getCore().readTrabajadorOrathorAlta(Convert.ToInt32(this.objZalvovexTextEditorCodigoTrabajador.Text));
+						this.objZalvovexTextEditorDescripcionTrabajador.Text = objTrabajador.NombreCompleto;
+						// Leaving the field fills CodigoTrabajador and Nombre for a typed code; the
+						// Aceptar path fills both through dataOK as well.
+						this.CodigoTrabajador = objTrabajador.Orden;
+						this.Nombre = objTrabajador.NombreCompleto;
+					}
 				}
+			}
+			catch (Exception exp)
+			{
+				FormException objFormExc = new FormException(exp);
+				objFormExc.Show();
 			}
 		}
 
