@@ -64,7 +64,7 @@ namespace Zalvovex.WinForms.Util
 		}
 
 		/// <summary>
-		/// Called from FormClosing, so the session is held from construction until the window
+		/// Called from FormClosed, so the session is held from construction until the window
 		/// closes.
 		/// </summary>
 		private void releaseCore()
@@ -110,10 +110,10 @@ namespace Zalvovex.WinForms.Util
 			F3();
 		}
 	
-		private void InitialBoundBaseForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+		private void InitialBoundBaseForm_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
 			releaseCore();
-		}		
+		}
 
 		private void objZalvovexButtonSearch_Click(object sender, System.EventArgs e)
 		{
@@ -357,7 +357,7 @@ namespace Zalvovex.WinForms.Util
 			this.Controls.Add(this.zalvovexGroupBox2);
 			this.Controls.Add(this.zalvovexGroupBox1);
 			this.Name = "InitialBoundBaseForm";
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.InitialBoundBaseForm_FormClosing);
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.InitialBoundBaseForm_FormClosed);
 			this.zalvovexGroupBox1.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.objZalvovexWinGrid)).EndInit();
 			this.zalvovexGroupBox2.ResumeLayout(false);
