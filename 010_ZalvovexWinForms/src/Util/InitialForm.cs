@@ -342,8 +342,7 @@ namespace Zalvovex.WinForms.Util
 							searchListView.BeginInvoke(new System.Windows.Forms.MethodInvoker(showInListView));
 						else 
 							showInListView();
-						// EndLoad restores the cursors and clears dontClose. It is raised only on
-						// this success path.
+						// EndLoad restores the cursors and clears dontClose.
 						EndLoad();
 					}
 					finally
@@ -361,6 +360,7 @@ namespace Zalvovex.WinForms.Util
 					else
 						showInListView();
 					showError(ex);
+					EndLoad();
 				}
 			}
 			finally
@@ -713,6 +713,7 @@ namespace Zalvovex.WinForms.Util
 			// default returns None.
 			if(this.deleteRecord() == DialogResult.OK)
 			{
+				this.dropPages();
 				doSearch();
 			}
 			return true;
@@ -745,6 +746,7 @@ namespace Zalvovex.WinForms.Util
 			}
 			if(this.updateRecord() == DialogResult.OK)
 			{
+				this.dropPages();
 				doSearch();
 			}
 			return true;
@@ -771,6 +773,7 @@ namespace Zalvovex.WinForms.Util
 			// Only OK from newRecord triggers a new search. The default returns None.
 			if(this.newRecord() == DialogResult.OK)
 			{
+				this.dropPages();
 				this.doSearch();
 			}
 			this.Refresh();
@@ -823,6 +826,7 @@ namespace Zalvovex.WinForms.Util
 		{
 			if(e.KeyCode.Equals(Keys.Return))
 			{
+				this.dropPages();
 				doSearch();
 			}
 		}		
@@ -1386,7 +1390,7 @@ namespace Zalvovex.WinForms.Util
 									// A full page is cut while more than one page of rows remains
 									// after recordCount. Otherwise the remainder becomes the last
 									// page and the loop ends.
-									if(this.foundedObj.getSize() - recordCount > (int)this.recordsNumericEditor.Value)
+									if((int)this.recordsNumericEditor.Value != 0 && this.foundedObj.getSize() - recordCount > (int)this.recordsNumericEditor.Value)
 									{
 										clone = (BusinessObjectContainer)Cloner.Clone(this.foundedObj);
 										clone.Clear();
@@ -1438,7 +1442,7 @@ namespace Zalvovex.WinForms.Util
 								while(ii<founded.Length)
 								{
 									int recordCount = this.pages.Count*(int)this.recordsNumericEditor.Value;
-									if(founded.Length - recordCount > (int)this.recordsNumericEditor.Value)
+									if((int)this.recordsNumericEditor.Value != 0 && founded.Length - recordCount > (int)this.recordsNumericEditor.Value)
 									{
 										cont2 = new string[(int)this.recordsNumericEditor.Value][];
 										int j=0;
@@ -1634,8 +1638,8 @@ namespace Zalvovex.WinForms.Util
 			{
 				if(m.Name.StartsWith("get") && m.GetParameters().Length==0)
 				{
-					// If the getter returns null, ToString throws here.
-					if (c==position) return m.Invoke(businessObject, null).ToString();
+					// If the getter returns null, the result is an empty string.
+					if (c==position) return Convert.ToString(m.Invoke(businessObject, null));
 					c++;
 				}
 			}
