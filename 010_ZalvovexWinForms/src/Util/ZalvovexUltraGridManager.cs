@@ -550,6 +550,10 @@ namespace Zalvovex.WinForms.Util
 
             if (HasCustomFormat)
             {
+                if (objAuxInfo == null)
+                {
+                    objAuxInfo = new Dictionary<string, StructColumnInfo>();
+                }
                 List<String> structBandsProccessed = new List<string>();
 
                 foreach (UltraGridBand objBand in objZalvovexWinGrid.DisplayLayout.Bands)
@@ -594,7 +598,7 @@ namespace Zalvovex.WinForms.Util
                 if (ColumnInfo != null)
                 {
 
-                    foreach (KeyValuePair<String, StructColumnInfo> objKeyValuePair in ColumnInfo)
+                    foreach (KeyValuePair<String, StructColumnInfo> objKeyValuePair in objAuxInfo)
                     {
                         StructColumnInfo objSciStructColumnInfo = objKeyValuePair.Value;
                         try
@@ -616,7 +620,7 @@ namespace Zalvovex.WinForms.Util
                     }
                 }
                 // From here on, keys are concrete band keys and no "$" entries remain. A second
-                // call finds objAuxInfo null and collects nothing new.
+                // call collects the resolved entries again.
                 ColumnInfo = objAuxInfo;
                 this.objAuxInfo = null;
             }
@@ -1291,7 +1295,7 @@ namespace Zalvovex.WinForms.Util
                 }
 
                 // Without a lock, the user-handled transaction is committed. With a lock, the lock
-                // is released without commit.
+                // is released with commit.
                 if (this.bReleaseOnSave)
                 {
                     if (!this.HasActiveTransaction && CoreAccess.isUserHandledTransaction())
@@ -1300,7 +1304,7 @@ namespace Zalvovex.WinForms.Util
                     }
                     else
                     {
-                        this.ReleaseObject(false, true);
+                        this.ReleaseObject(true, true);
                     }
                 }
             }
@@ -1828,6 +1832,7 @@ namespace Zalvovex.WinForms.Util
                 objZalvovexWinGrid.AfterEnterEditMode += new EventHandler(objZalvovexWinGrid_AfterEnterEditMode);
                 objZalvovexWinGrid.CellChange += new CellEventHandler(objZalvovexWinGrid_CellChange);
                 objZalvovexWinGrid.BeforeCellUpdate += new BeforeCellUpdateEventHandler(objZalvovexWinGrid_BeforeCellUpdate);
+                objZalvovexWinGrid.AfterCellUpdate += new CellEventHandler(objZalvovexWinGrid_AfterCellUpdate);
                 objZalvovexWinGrid.Disposed += new EventHandler(Grid_Disposed);
                 objZalvovexWinGrid.BeforeRowsDeleted += new BeforeRowsDeletedEventHandler(Grid_BeforeRowsDeleted);
                 objZalvovexWinGrid.AfterRowActivate += new EventHandler(Grid_AfterRowActivate);
@@ -1850,6 +1855,7 @@ namespace Zalvovex.WinForms.Util
                 objZalvovexWinGrid.AfterEnterEditMode -= new EventHandler(objZalvovexWinGrid_AfterEnterEditMode);
                 objZalvovexWinGrid.CellChange -= new CellEventHandler(objZalvovexWinGrid_CellChange);
                 objZalvovexWinGrid.BeforeCellUpdate -= new BeforeCellUpdateEventHandler(objZalvovexWinGrid_BeforeCellUpdate);
+                objZalvovexWinGrid.AfterCellUpdate -= new CellEventHandler(objZalvovexWinGrid_AfterCellUpdate);
                 objZalvovexWinGrid.Disposed -= new EventHandler(Grid_Disposed);
                 objZalvovexWinGrid.BeforeRowsDeleted -= new BeforeRowsDeletedEventHandler(Grid_BeforeRowsDeleted);
                 objZalvovexWinGrid.AfterRowActivate -= new EventHandler(Grid_AfterRowActivate);
@@ -1969,7 +1975,7 @@ namespace Zalvovex.WinForms.Util
                         SetColumnFormat(objColInfo);
                     }
                 }
-                else
+                else if (sBand != "$")
                 {
                     //Si se produjese algún error por no exisitir la banda
                     //muestro un error para  corregir errores en programación.
@@ -2172,12 +2178,11 @@ namespace Zalvovex.WinForms.Util
         ///          False Si el objeto no es enlazado.
         private bool IsBoundColumnCell(UltraGridCell objCell)
         {
-            // Once definitions exist, every edited cell needs an entry, or the indexer throws
-            // KeyNotFoundException. External columns count as unbound.
+            // Cells without an entry count as bound. External columns count as unbound.
             if (ColumnInfo.Count > 0)
             {
                 String sKeyString = objCell.Band.Key + objCell.Column.Key;
-                return !ColumnInfo[sKeyString].ExternalColumn;
+                return !ColumnInfo.ContainsKey(sKeyString) || !ColumnInfo[sKeyString].ExternalColumn;
             }
             return true;
         }
