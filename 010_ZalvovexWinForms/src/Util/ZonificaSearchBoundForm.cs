@@ -71,7 +71,7 @@ namespace Zalvovex.WinForms.Util
             infoColumn = new ZalvovexUltraGridManager.StructColumnInfo();
             // The band name must match the band the grid builds from the source, or these column
             // settings do not reach the visible rows.
-            infoColumn.BandName = "Descompuesto";
+            infoColumn.BandName = "ZonificacionDescompuesto";
             infoColumn.ColHAlignment = ColHAlignment.Left;
             infoColumn.AllowFiltering = true;
             infoColumn.AllowGrouping = false;
