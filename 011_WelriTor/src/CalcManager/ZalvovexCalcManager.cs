@@ -86,10 +86,9 @@ namespace WelriTor.CalcManager
         /// <param name="container">Contenedor de componentes de tipo IContainer</param>
         public ZalvovexCalcManager(System.ComponentModel.IContainer container)
         {
-            // Skips Inicializar: ValoresGlobales and the cell list stay null, so
-            // AgredraroDorGlobal returns false and ConfirmarFormula throws until they are set.
+            // Inicializar creates ValoresGlobales, the cell list and the calc settings.
             container.Add(this);
-            InitializeComponent();
+            this.Inicializar();
         }
 
         /// <summary>
@@ -482,11 +481,11 @@ namespace WelriTor.CalcManager
             String sValorCelda = String.Empty;
             foreach (UltraGridColumn objUltraGridColumn in this.ZalvovexWinGridConFormulas.DisplayLayout.Bands[0].Columns)
             {
-                // Value.GetType below throws on a null cell value, so every column of the row
-                // needs a value.
+                // A null cell value becomes the empty string.
                 sValorCelda = Convert.ToString(objParamUltraGridRow.Cells[objUltraGridColumn].Value);
-                if (objParamUltraGridRow.Cells[objUltraGridColumn].Value.GetType().ToString().Equals("System.Decimal") ||
-                    objParamUltraGridRow.Cells[objUltraGridColumn].Value.GetType().ToString().Equals("System.Double"))
+                if (objParamUltraGridRow.Cells[objUltraGridColumn].Value != null &&
+                    (objParamUltraGridRow.Cells[objUltraGridColumn].Value.GetType().ToString().Equals("System.Decimal") ||
+                    objParamUltraGridRow.Cells[objUltraGridColumn].Value.GetType().ToString().Equals("System.Double")))
                 {
                     // Decimal commas from culture formatting become points; for example 3,5
                     // becomes 3.5.
