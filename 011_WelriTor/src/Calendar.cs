@@ -73,10 +73,10 @@ namespace WelriTor
             Pintar(SpecialDays);
             Pintar(WorkerDays);
 
-            iDiaActual = iDia;
             // Selects the first cell written in the last grid row, not the day passed in;
             // iDiaActual is set directly instead.
             objDataGridCalendar[iColInicial, 0].Selected = true;
+            iDiaActual = iDia;
         }
 
         public void Pintar(int iDia, Color color)
@@ -514,7 +514,7 @@ namespace WelriTor
         {
             // Empty cells outside the month keep the previous day; CellChange is still raised
             // either way.
-            if (!Convert.ToString(objDataGridCalendar.SelectedCells[0].Value).Equals(string.Empty))
+            if (objDataGridCalendar.SelectedCells.Count > 0 && !Convert.ToString(objDataGridCalendar.SelectedCells[0].Value).Equals(string.Empty))
             {
                 iDiaActual = Convert.ToInt32(objDataGridCalendar.SelectedCells[0].Value);
 
