@@ -249,8 +249,8 @@ namespace WelriTor
             set
             {
                 objZalvovexNumeric_nroreg.Enabled = value;
-                objZalvovexNumeric_nroreg.ReadOnly = value;
-                objZalvovexNumeric_nroreg.SoloLectura = value;
+                objZalvovexNumeric_nroreg.ReadOnly = !value;
+                objZalvovexNumeric_nroreg.SoloLectura = !value;
             }
             get
             {
