@@ -280,11 +280,8 @@ namespace WelriTor
                 string newStyle = (string)e.Item.Tag;
                 this.objZalvovexUltraFormattedTextEditor.EditInfo.ApplyStyle(newStyle, false);
 
-                // The recorded style is dropped only when it equals the clicked preset.
-                if (this.sStyle == (string)e.Item.Tag)
-                {
-                    this.sStyle = null;
-                }
+                // The recorded style is dropped once a preset is clicked.
+                this.sStyle = null;
 
                 // The sender is the toolbars manager itself.
                 UltraToolbarsManager form = sender as UltraToolbarsManager;
