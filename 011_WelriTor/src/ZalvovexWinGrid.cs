@@ -480,7 +480,7 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 				// one, so the text keeps its column alignment.
 				if (iColumnaActual < objCells[k].columna)
 				{
-					for (int j = 1; j <= (objCells[k].columna - iColumnaActual); j++)
+					for (int j = iColumnaActual; j < objCells[k].columna; j++)
 					{
 						iColumnaActual++;
 						objRenglon.Append("\t");
@@ -544,7 +544,7 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 
 				if (iColumnaActual < objCells[k].columna)
 				{
-					for (int j = 1; j <= (objCells[k].columna - iColumnaActual); j++)
+					for (int j = iColumnaActual; j < objCells[k].columna; j++)
 					{
 						iColumnaActual++;
 						objRenglon.Append(",");
