@@ -22,8 +22,8 @@ namespace BrariTor
 				// The relative part of each file is cut by the origin's length, so both must be
 				// written the same way. E.g. origin "C:\a" and file "C:\a\sub\f.txt" give
 				// "\sub\f.txt", joined to destination "D:\b" as "D:\b\sub\f.txt". A trailing
-				// separator on either side changes this join.
-				sPathDirectorioOrigen = objDirectoryInfo.FullName; //para concatenar sera siempre con full.
+				// separator on the origin is removed; one on the destination changes this join.
+				sPathDirectorioOrigen = objDirectoryInfo.FullName.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar); //para concatenar sera siempre con full.
 			
 				//recorro todos los ficheros del directorio y de los subdirectorios.
 				ArrayList objListaFicheros = BuscarFicheros(sPathDirectorioOrigen);
