@@ -262,14 +262,14 @@ namespace BrariTor
         /// <returns>Devuelve el número de columnas que que ha leído el DataTable origen</returns>
         public static int TraspasoDataTable(DataTable objDataTableOrigen, DataTable objDataTableDestino, int iColumnaInicial)
         {
-            // Copies every source column, starting at iColumnaInicial, into the same column index
-            // in the destination. The destination needs at least iColumnaInicial plus the source
-            // column count columns, or TraspasoColumna throws.
+            // Copies every source column from iColumnaInicial onward into the same column index
+            // in the destination. The destination needs at least the source column count
+            // columns, or TraspasoColumna throws.
             int iContador = 0, j = 0;
 
             try
             {
-                for (j = 0; j < objDataTableOrigen.Columns.Count; j++)
+                for (j = 0; j < objDataTableOrigen.Columns.Count - iColumnaInicial; j++)
                 {
                     iContador = General.TraspasoColumna(objDataTableOrigen, objDataTableDestino, iColumnaInicial + j, iColumnaInicial + j);
                 }
@@ -497,9 +497,13 @@ namespace BrariTor
                         {
                             sRetornoParcial += Decenas(((int)(decNumero / 10000000)) * 10);
                             decNumero -= ((int)(decNumero / 10000000) * 10000000);
-                            if (decNumero > 1000000)
+                            if (decNumero >= 1000000)
                             {
                                 sRetornoParcial += " y ";
+                            }
+                            else
+                            {
+                                sRetornoParcial += " millones ";
                             }
                         }
                     }
@@ -549,7 +553,7 @@ namespace BrariTor
                         {
                             sRetornoParcial += Decenas(((int)(decNumero / 10000)) * 10);
                             decNumero -= ((int)(decNumero / 10000) * 10000);
-                            if (decNumero > 1000)
+                            if (decNumero >= 1000)
                             {
                                 sRetornoParcial += " y ";
                             }
@@ -1085,8 +1089,8 @@ namespace BrariTor
                                 case 2: return TipoSO.WindowsServer2003;
                             }
                             break;
-                        // Every 6.x version is reported as Vista.
-                        case 6: return TipoSO.WindowsVista;
+                        // Version 6.1 is Windows 7. Other 6.x versions are reported as Vista.
+                        case 6: return objSO.Version.Minor == 1 ? TipoSO.Windows7 : TipoSO.WindowsVista;
                         case 7: return TipoSO.Windows7;
                     }
                     break;
@@ -1528,7 +1532,7 @@ namespace BrariTor
                     {
                         int iPosicionUltimoEspacio = sSubcadenaDescripcion.LastIndexOf(' ');
 
-                        if (iPosicionUltimoEspacio != 0)
+                        if (iPosicionUltimoEspacio > 0)
                         {
                             sSubcadenaDescripcion = sSubcadenaDescripcion.Substring(iPosicion, iPosicionUltimoEspacio);
                             sDescripcion = sDescripcion.Substring(iPosicionUltimoEspacio);

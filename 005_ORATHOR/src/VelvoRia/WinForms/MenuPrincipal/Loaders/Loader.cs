@@ -923,7 +923,7 @@ namespace VelvoRia.WinForms.MenuPrincipal.Loaders
                             //Si el sistema operativo es uno de vista, seteamos la resolucion de pantalla
                             //para cada uno de los winexec, de forma tal que la aplicacion pueda abrir su
                             //ventana a 1024x768, y no sea en windows mode 640x480.
-                            if (BrariTor.General.GetSistemaOperativo().Equals(TipoSO.WindowsVista))
+                            if (BrariTor.General.GetSistemaOperativo().Equals(TipoSO.WindowsVista) || BrariTor.General.GetSistemaOperativo().Equals(TipoSO.Windows7))
                             {
                                 //Al cadena debe estar en formato doble ///, ; pero como la clase Esta escapeando cada caracter ya que es un reemplazo
                                 //Hace que sea necesario escribir ///// para un error de 2/ (string interpretado por C#, escapeo, y registro)
