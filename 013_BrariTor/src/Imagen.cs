@@ -79,7 +79,9 @@ namespace BrariTor
 			MemoryStream objMemoryStream=new MemoryStream(abImagen);
 			try
 			{
-				objImage=System.Drawing.Image.FromStream(objMemoryStream);
+				System.Drawing.Image objImagenStream=System.Drawing.Image.FromStream(objMemoryStream);
+				objImage=new Bitmap(objImagenStream);
+				objImagenStream.Dispose();
 				objMemoryStream.Close(); //Si este cierre no se realiza, imposibilita la posterior modificación de la imagen (TpaImagenBD.Set)
 				sNombre=sNombreYExtension;
 				// The extension is whatever follows the last dot, without the dot:
@@ -161,7 +163,7 @@ namespace BrariTor
 
 			// Throws if the source file was removed after construction. Convert.ToInt32 throws
 			// OverflowException for files over 2 GB.
-			FileStream objFileStream=new FileStream(sRutaOriginal, FileMode.Open);
+			FileStream objFileStream=new FileStream(sRutaOriginal, FileMode.Open, FileAccess.Read, FileShare.Read);
 			//Se aloja memoria suficiente para contener toda la imagen
 			int iNumBytes=Convert.ToInt32(objFileStream.Length);
 			abContenido=new byte[iNumBytes];
