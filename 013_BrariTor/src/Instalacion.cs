@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Diagnostics;  
+using System.Text;
 
 namespace BrariTor
 {
@@ -143,11 +144,10 @@ namespace BrariTor
             try
             {
 
-                // The file is rewritten into a .bak copy that then replaces it. CreateNew makes
-                // the copy fail if a .bak is left from an earlier run, and the original then stays
-                // unchanged.
+                // The file is rewritten into a .bak copy that then replaces it. Create overwrites
+                // a .bak left from an earlier run.
                 FileStream objFileStreamFrom = new FileStream(Ouput, FileMode.Open, FileAccess.ReadWrite);
-                FileStream objFileStreamTo = new FileStream(Outputfinal, FileMode.CreateNew, FileAccess.Write);
+                FileStream objFileStreamTo = new FileStream(Outputfinal, FileMode.Create, FileAccess.Write);
                 StreamWriter objStreamWritterTo = new StreamWriter(objFileStreamTo);
                 StreamReader objStreamReaderFrom = new StreamReader(objFileStreamFrom);
                 while (objStreamReaderFrom.Peek() > -1)
@@ -173,6 +173,7 @@ namespace BrariTor
             catch (Exception e)
             {
                 Console.WriteLine(e.ToString());
+                throw;
             }            
         }
 
@@ -180,15 +181,25 @@ namespace BrariTor
         {
             // Arguments are section, key, default, buffer, buffer size and file. The default is
             // used when the key is absent.
-            GetPrivateProfileString(sIniFile, "oracle", "c:\\oracle", sPathOracle, sPathOracle.Length, Application.StartupPath + "\\\\shminstall.ini");
-            GetPrivateProfileString(sIniFile, "oraclexe", "c:\\oraclexe", sPathOracleXe, sPathOracleXe.Length, Application.StartupPath + "\\\\shminstall.ini");
-            GetPrivateProfileString(sIniFile, "driverOracle", "Oracle in OraHome", sDriverOracle, sDriverOracle.Length, Application.StartupPath + "\\\\shminstall.ini");
-            GetPrivateProfileString(sIniFile, "driverOracleXE", "Oracle in XE", sDriverOracleXE, sDriverOracleXE.Length, Application.StartupPath + "\\\\shminstall.ini");
+            sPathOracle = LeerIni(sIniFile, "oracle", "c:\\oracle", sPathOracle.Length);
+            sPathOracleXe = LeerIni(sIniFile, "oraclexe", "c:\\oraclexe", sPathOracleXe.Length);
+            sDriverOracle = LeerIni(sIniFile, "driverOracle", "Oracle in OraHome", sDriverOracle.Length);
+            sDriverOracleXE = LeerIni(sIniFile, "driverOracleXE", "Oracle in XE", sDriverOracleXE.Length);
             sPathOracle = sPathOracle.Trim();
             sPathOracleXe = sPathOracleXe.Trim();
             sDriverOracle = sDriverOracle.Trim();
             sDriverOracleXE = sDriverOracleXE.Trim();
         }
+
+        private static string LeerIni(string sSection, string sKey, string sDefault, int iSize)
+        {
+            StringBuilder sbValor = new StringBuilder(iSize);
+            GetPrivateProfileString(sSection, sKey, sDefault, sbValor, iSize, Application.StartupPath + "\\\\shminstall.ini");
+            return sbValor.ToString();
+        }
+
+        [DllImport("Kernel32.dll", CharSet = CharSet.Auto)]
+        private static extern int GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, int nSize, string lpFileName);
 
         [DllImport("Kernel32.dll", CharSet = CharSet.Auto)]
         public static extern int GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, string lpReturnedString, int nSize, string lpFileName);
