@@ -204,6 +204,8 @@ namespace QuameTia
             float scaleY = height / currentPage.Height;
             // SaveState and RestoreState keep any changes the page makes to the graphics from
             // carrying over to the next page.
+            graphics.Translate(left, top);
+            graphics.Scale(scaleX, scaleY);
             currentPage.Draw(graphics);
             graphics.RestoreState();
             currentPrintPageNumber++;

@@ -35,6 +35,8 @@ namespace Infragistics.Documents.Graphics
         internal System.Drawing.Graphics Target { get; }
         public void SaveState() => states.Push(Target.Save());
         public void RestoreState() { if (states.Count > 0) Target.Restore(states.Pop()); }
+        public void Translate(float x, float y) => Target.TranslateTransform(x * Target.DpiX / 72, y * Target.DpiY / 72);
+        public void Scale(float x, float y) => Target.ScaleTransform(x, y);
     }
 }
 
