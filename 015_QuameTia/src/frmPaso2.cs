@@ -32,7 +32,7 @@ namespace QuameTia
             ObjZalvovexWinGrid = objZalvovexWinGrid.CopiaSinDataSet();
             this.Controls.Add(this.ObjZalvovexWinGrid);
             // Hacemos la herencia de ZalvovexGridBaseClass
-            objZalvovexGridBaseClass = new ZalvovexGridBaseClass(ref objZalvovexWinGrid, null);
+            objZalvovexGridBaseClass = new ZalvovexGridBaseClass(ref this.objZalvovexWinGrid, null);
 
             #region Propiedades ZalvovexWinGrid
 
