@@ -383,15 +383,22 @@ namespace QuameTia
 		}
 
 		/// <summary>
-		/// Works on a copy so the data from frmPaso2 keeps all its columns. Every caption left in
-		/// the available list is removed by name from the copy's first table.
+		/// Works on a copy so the data from frmPaso2 keeps all its columns. The column matching each
+		/// caption left in the available list is removed from the copy's first table.
 		/// </summary>
 		private void GenerarDataset()
 		{
 			ObjDataSet = DataSetGrafico.Copy();
 			foreach (string col in objListViewOrigen.Items)
 			{
-				ObjDataSet.Tables[0].Columns.Remove(col);
+				foreach (System.Data.DataColumn Columna in ObjDataSet.Tables[0].Columns)
+				{
+					if (Columna.Caption.Equals(col))
+					{
+						ObjDataSet.Tables[0].Columns.Remove(Columna);
+						break;
+					}
+				}
 			}
 		}
 	}
