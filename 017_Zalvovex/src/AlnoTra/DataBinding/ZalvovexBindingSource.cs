@@ -100,9 +100,8 @@ namespace AlnoTra.DataBinding
                 // They are rethrown here so the caller sees the failure.
                 if (!(nuevoObjeto is Exception))
                 {
-                    Add(nuevoObjeto);
-                    // The position is set to -1 right after the new object is added.
-                    Position = -1;
+                    // The position is moved to the new object as it is added.
+                    Position = Add(nuevoObjeto);
                     return nuevoObjeto;
                 }
                 else
