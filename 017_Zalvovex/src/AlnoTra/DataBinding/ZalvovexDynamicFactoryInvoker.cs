@@ -20,6 +20,7 @@ namespace AlnoTra.DataBinding
         private static CompilerResults objCompilerResults;
         private static Boolean bInvalidCache;
         private static String sMetodo;
+        private static Type tipoCacheado;
 
         /// <summary>
         /// Método de creación de objetos. Permite obtener un objeto del
@@ -32,10 +33,9 @@ namespace AlnoTra.DataBinding
         {
             if (objDynamicFactoryCaller != null)
             {
-                // sMetodo still holds the name from the previous request, such as "createCliente".
-                // If the name does not end with the new type's Name, the cached caller was built
-                // for another type.
-                if (!sMetodo.EndsWith(tipoObjeto.Name))
+                // tipoCacheado holds the type of the previous request. If it is not the new type,
+                // the cached caller was built for another type.
+                if (tipoCacheado != tipoObjeto)
                 {
                     // Se almacena en la caché la llamada al método de otro tipo,
                     // por lo que es necesario volver a invalidar la caché.
@@ -51,8 +51,9 @@ namespace AlnoTra.DataBinding
                 bInvalidCache = true;
             }
 
-            // GetCodigo runs before Execute and overwrites sMetodo, so sMetodo always describes
-            // the most recent request.
+            // tipoCacheado is set before Execute, so it always holds the type of the most recent
+            // request.
+            tipoCacheado = tipoObjeto;
             return ZalvovexDynamicFactoryInvoker.Execute(GetCodigo(tipoObjeto));
         }
 
@@ -94,6 +95,7 @@ namespace AlnoTra.DataBinding
             // another type. Otherwise the cached method is invoked again.
             if (objDynamicFactoryCaller == null || bInvalidCache)
             {
+                objDynamicFactoryCaller = null;
                 CSharpCodeProvider CodeProvider = new CSharpCodeProvider();
                 //CSharpCodeProvider Represents a CSharp code generator whose source language is csharp
                 CompilerParameters Params = new CompilerParameters();
