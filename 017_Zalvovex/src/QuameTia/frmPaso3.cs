@@ -199,6 +199,7 @@ namespace QuameTia
 		private void frmPaso3_ShowStep(object sender, ShowStepEventArgs e)
 		{
              frmPaso2 paso2 = ((object)Wizard.GetStep("frmPaso2")) as frmPaso2;
+             bool cambioDatos = !Object.ReferenceEquals(this.objDataSetGrafico, paso2.objDataSetGrafico);
              this.objDataSetGrafico = paso2.objDataSetGrafico;
 
              // Without chart data the step shows a notice and leaves both lists as they were.
@@ -208,8 +209,12 @@ namespace QuameTia
                  return;
              }
             
-            // The lists are rebuilt only while the destination is empty. When the user comes back
-            // to this step, the choice made earlier is kept.
+            // The lists are rebuilt only while the destination is empty or the chart data changed.
+            // When the user comes back to this step with the same data, the choice made earlier is kept.
+            if (cambioDatos)
+            {
+                this.objListViewDestino.Items.Clear();
+            }
             if (this.objListViewDestino.Items.Count == 0) 
             {
                 this.objListViewOrigen.Items.Clear();
@@ -284,11 +289,18 @@ namespace QuameTia
             // changes the choice.
             this.objDataSetDatos = this.objDataSetGrafico.Copy();
 
-            // Every column left in the available list is dropped. The item text is used as the
-            // name for Remove, so the table keeps only the chosen columns.
+            // Every column left in the available list is dropped. The item text is matched
+            // against the column caption, so the table keeps only the chosen columns.
             foreach (string columna in this.objListViewOrigen.Items)
             {
-                this.objDataSetDatos.Tables[0].Columns.Remove(columna);
+                foreach (DataColumn objColumna in this.objDataSetDatos.Tables[0].Columns)
+                {
+                    if (objColumna.Caption.Equals(columna))
+                    {
+                        this.objDataSetDatos.Tables[0].Columns.Remove(objColumna);
+                        break;
+                    }
+                }
             }
 		}
 
