@@ -208,8 +208,8 @@ public class StructTextEditor
         {
             DateTime dtFecha = objZalvovexDateTimeEditor.DateTime;
             // Only the calendar day is compared, so any time on that day maps to DBNull. The
-            // comparison runs on a string formatted with the current culture's date separator.
-            if (dtFecha.ToString("dd/MM/yyyy") == "01/01/1753") return DBNull.Value;
+            // comparison runs on a string formatted with the invariant culture's date separator.
+            if (dtFecha.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) == "01/01/1753") return DBNull.Value;
             return dtFecha;
         }
         if (sTipo == "CheckEditor")
