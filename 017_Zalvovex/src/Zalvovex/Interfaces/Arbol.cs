@@ -432,8 +432,8 @@ namespace Zalvovex.Interfaces
         private static UltraTreeNode BuscarNodo(string sRuta, UltraTreeNode objUltraTreeNode)
         {
             // The node-level search takes over the rest of the path, which still starts with the
-            // current node's text. A split into three parts, as in "A@B@" or "A@B", ends the
-            // search at the current node.
+            // current node's text. A split into three parts, as in "B@@", or a single name, as in "B",
+            // ends the search at the current node.
             if (sRuta == "" || sRuta == "@")
             {
                 return objUltraTreeNode;
@@ -441,7 +441,7 @@ namespace Zalvovex.Interfaces
 
             //separo la primera rama del resto
             string[] sRutaPartida = sRuta.Split('@');
-            if (sRutaPartida.Length == 3)
+            if (sRutaPartida.Length == 3 || sRutaPartida.Length == 1)
             {
                 return objUltraTreeNode;
             }
