@@ -332,7 +332,12 @@ namespace Zalvovex.Interfaces
 
         public void RefrescarPorNum()
         {
-            iRegistroActual = Convert.ToInt32(objZalvovexTextEditorControl.Text);
+            int iNumReg;
+            if (!int.TryParse(objZalvovexTextEditorControl.Text, out iNumReg) || iNumReg < 1 || iNumReg > objArrayClavesNumeros.NumRegistros)
+            {
+                return;
+            }
+            iRegistroActual = iNumReg;
             PonerClaveNumero(iRegistroActual);
             CargarDataSetCab();
             if (bCabeceraYGrid)
@@ -659,7 +664,6 @@ namespace Zalvovex.Interfaces
         {
             try
             {
-                objBBDD.beginTransaction();
                 #region Permisos
                 if (!DatosUserGeneral.PermisoBorrado)
                 {
@@ -677,6 +681,7 @@ namespace Zalvovex.Interfaces
 
                     if (resultadoMensajeBox == DialogResult.Yes)
                     {
+                        objBBDD.beginTransaction();
                         string sSelectCabeza;
                         string sSelectLineas = "";
 
@@ -767,6 +772,12 @@ namespace Zalvovex.Interfaces
             {
                 objBBDD.rollbackTransaction();
                 throw objBrariTorException;
+            }
+            catch (Exception)
+            {
+                if (objBBDD.getTransaction() != null)
+                    objBBDD.rollbackTransaction();
+                throw;
             }
 
         }
