@@ -726,7 +726,7 @@ namespace Zalvovex.Interfaces
 			
 			// Only a double click, and only where the grid helper reports a click on a cell,
 			// selects a row.
-			if (e.Clicks == 2 && objZalvovexGridBaseClass.getDobleClickEnCelda())
+			if (e.Clicks == 2 && objZalvovexGridBaseClass != null && objZalvovexGridBaseClass.getDobleClickEnCelda())
 			{
 				if (bSeleccionRestrictiva)
 				{
@@ -815,7 +815,7 @@ namespace Zalvovex.Interfaces
 						tipo.Equals(typeof(double)))
 					{
 						sSQLWhere += " AND " + objGridCell.Column.Key + "=" + 
-							Convert.ToString(objGridCell.Value);
+							Convert.ToString(objGridCell.Value, System.Globalization.CultureInfo.InvariantCulture);
 					}
 				}
 				// Strips the leading " AND " (five characters) from the first condition. For
@@ -1112,11 +1112,11 @@ namespace Zalvovex.Interfaces
 					iParNumeroCriterios = iParNumeroCriterios + 1;
 					if (iParNumeroCriterios == 1)
 					{
-						sSelect += " WHERE";
+						sSelect += " WHERE (";
 					}
 					else
 					{
-						sSelect += " AND";
+						sSelect += " ) AND (";
 					}
 					
 					//Realiza una comprobación del tipo del campo de datos por el que queremos buscar
@@ -1151,6 +1151,8 @@ namespace Zalvovex.Interfaces
 					}
 				}
 			}
+			if (sSelect.Length > 0)
+				sSelect += " )";
 			return sSelect;
 		}
 		#endregion
