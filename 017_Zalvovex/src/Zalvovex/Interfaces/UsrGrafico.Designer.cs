@@ -434,15 +434,15 @@ namespace Zalvovex.Interfaces
                 objZalvovexChart.Effects.Effects.Add(miEfectoDegradado);//Pendiente
 
                 objZalvovexChart.TitleTop.Text = Titulo;
-                objZalvovexChart.TitleTop.Visible = (Titulo.Trim().Equals(String.Empty)) ? false : true;
+                objZalvovexChart.TitleTop.Visible = ((Titulo ?? String.Empty).Trim().Equals(String.Empty)) ? false : true;
                 objZalvovexChart.TitleTop.HorizontalAlign = StringAlignment.Center;
 
                 objZalvovexChart.TitleLeft.Text = TituloIzquierda;
-                objZalvovexChart.TitleLeft.Visible = (TituloIzquierda.Trim().Equals(String.Empty)) ? false : true;
+                objZalvovexChart.TitleLeft.Visible = ((TituloIzquierda ?? String.Empty).Trim().Equals(String.Empty)) ? false : true;
                 objZalvovexChart.TitleLeft.HorizontalAlign = StringAlignment.Center;
 
                 objZalvovexChart.TitleBottom.Text = TituloInferior;
-                objZalvovexChart.TitleBottom.Visible = (TituloInferior.Trim().Equals(String.Empty)) ? false : true;
+                objZalvovexChart.TitleBottom.Visible = ((TituloInferior ?? String.Empty).Trim().Equals(String.Empty)) ? false : true;
                 objZalvovexChart.TitleBottom.HorizontalAlign = StringAlignment.Center;
 
                 objZalvovexChart.Tooltips.HighlightFillColor = System.Drawing.Color.DimGray;
