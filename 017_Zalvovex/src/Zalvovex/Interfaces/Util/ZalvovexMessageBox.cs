@@ -161,6 +161,9 @@ namespace Zalvovex.Interfaces.Util
             // Estilo por defecto
             style = ZalvovexStyle.Defecto;
 
+            // Sin boton pulsado todavia
+            ZalvovexReturnButton = DialogResult.None;
+
             // Botones
             flpButtons = new FlowLayoutPanel();
             // With a right-to-left flow, the first-added button sits at the right edge, 5 px in
@@ -227,6 +230,7 @@ namespace Zalvovex.Interfaces.Util
                 // Each half fades between the edge colour and the centre colour, so the title bar
                 // is lightest in the middle and mirrored, with 164,189,255 at both edges and
                 // 210,223,255 at the centre.
+                case ZalvovexStyle.Informacion:
                 case ZalvovexStyle.Defecto:
                     // Aplicar background al titulo
                     frmLGBL = new LinearGradientBrush(frmTitleL, Color.FromArgb(164, 189, 255),
