@@ -76,6 +76,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
         public GridLinesAppearance MinorGridLines { get; } = new GridLinesAppearance();
         public ScrollScaleAppearance ScrollScale { get; } = new ScrollScaleAppearance();
         public double TickmarkInterval { get; set; }
+        public double TickmarkPercentage { get; set; }
         public AxisTickStyle TickmarkStyle { get; set; }
         public bool Visible { get; set; } = true;
     }

@@ -531,7 +531,7 @@ namespace Zalvovex.Interfaces
                     // range. An answer of 25 puts ticks at 0, 25, 50, 75 and 100 percent of the
                     // range.
                     objZalvovexWinChart.Axis.Y.TickmarkStyle = Infragistics.UltraChart.Shared.Styles.AxisTickStyle.Percentage;
-                    objZalvovexWinChart.Axis.Y.TickmarkInterval = Convert.ToDouble(sIntervalo);
+                    objZalvovexWinChart.Axis.Y.TickmarkPercentage = Convert.ToDouble(sIntervalo);
                     objZalvovexWinChart.Axis.Y.Labels.ItemFormat = Infragistics.UltraChart.Shared.Styles.AxisItemLabelFormat.Custom;
                     // The format shows thousands separators, at least two integer digits and up to
                     // two decimals. For example, 1234.5 shows as "1,234.5" and 5 shows as "05".
@@ -648,7 +648,7 @@ namespace Zalvovex.Interfaces
             }
             if (sTipoGrafico.Equals(sConstFunnelChart))
             {
-                objZalvovexWinChart.ChartType = Infragistics.UltraChart.Shared.Styles.ChartType.AreaChart;
+                objZalvovexWinChart.ChartType = Infragistics.UltraChart.Shared.Styles.ChartType.FunnelChart;
                 return;
             }
             if (sTipoGrafico.Equals(sConstFunnelChart3D))
