@@ -109,6 +109,7 @@ namespace Zalvovex.Interfaces
         protected FormContenedor objFormContenedor;
         protected bool bSePuedeMover;
         private bool bFilaEliminadaUtomaticamente;
+        private bool bBorrandoFilaEnBlanco;
         
         private String idRol = "ADM";
         private String idFormulario = string.Empty;
@@ -659,10 +660,10 @@ namespace Zalvovex.Interfaces
 		public void RefrescarColumnasExternas(){
 			int iContFilas;
 			
-			// Reads Rows[0], so the grid must have at least one row. If the first row is a
+			// An empty grid takes the first path, whose loop then visits no rows. If the first row is a
 			// group-by row, the grouped path is taken and the data rows are reached through the
 			// group's child bands.
-			if(!objZalvovexWinGrid.Rows[0].IsGroupByRow){
+			if(objZalvovexWinGrid.Rows.Count==0 || !objZalvovexWinGrid.Rows[0].IsGroupByRow){
                 foreach (StructColumnaGrid objStructColumnaGrid in objArrayListColumnasGrid){
                     if (objStructColumnaGrid.getColumnaExterna()){
 						if(!objStructColumnaGrid.getQuery().Equals("")){
@@ -1190,7 +1191,7 @@ namespace Zalvovex.Interfaces
 			String sTexto="¿Desea eliminar las filas seleccionadas?";
 			String sCaption="Eliminar Filas";
 
-			// Only the listed results cancel. Yes, OK, Retry and Cancel let the deletion go ahead.
+			// Only the listed results cancel. Yes, OK and Retry let the deletion go ahead.
 			e.DisplayPromptMsg = false;
 			foreach (object obj in objObjectMensaje){
 				if(obj.GetType()==typeof(MessageBoxButtons))
@@ -1216,7 +1217,7 @@ namespace Zalvovex.Interfaces
 			DialogResult dr;
 			dr=System.Windows.Forms.MessageBox.Show(sTexto, sCaption, mb, mi);
 			
-			if (dr==DialogResult.No || dr==DialogResult.Abort || dr==DialogResult.Ignore){
+			if (dr==DialogResult.No || dr==DialogResult.Abort || dr==DialogResult.Ignore || dr==DialogResult.Cancel){
 				e.Cancel=true;
 			}
 		}
@@ -1235,10 +1236,15 @@ namespace Zalvovex.Interfaces
 			{
 				// 13 is Enter. Outside edit mode it adds and activates a new empty row. With no
 				// active row or cell, it first activates row 0 and its second cell, so the grid
-				// needs at least one row and two cells.
+				// needs two cells. An empty grid gets its first row instead.
 				if(e.KeyValue==13)//la tecla de Intro
 				{
 					if(objZalvovexWinGrid.ActiveRow==null){
+						if(objZalvovexWinGrid.Rows.Count==0){
+							if(bPermitirInsercionFilas)
+								CrearFilaVacia();
+							return;
+						}
 						objZalvovexWinGrid.Rows[0].Activate();
 					}
 					if(objZalvovexWinGrid.ActiveCell==null){
@@ -1250,10 +1256,15 @@ namespace Zalvovex.Interfaces
 					}
 				}
 				// 32 is the space bar. It re-enters edit mode on the active cell, with the same
-				// fallback to row 0 and cell 1.
+				// fallback to row 0 and cell 1, and the same first row for an empty grid.
 				if(e.KeyValue==32)//la barra espaciadora
 				{
 					if(objZalvovexWinGrid.ActiveRow==null){
+						if(objZalvovexWinGrid.Rows.Count==0){
+							if(bPermitirInsercionFilas)
+								CrearFilaVacia();
+							return;
+						}
 						objZalvovexWinGrid.Rows[0].Activate();
 					}
 					if(objZalvovexWinGrid.ActiveCell==null){
@@ -1390,8 +1401,9 @@ namespace Zalvovex.Interfaces
                 {
                     foreach (UltraGridRow objUltraGridRow in this.objZalvovexWinGrid.Rows)
                     {
-                        // The cast needs a non-null DateTime in every row of every date column. A
-                        // DBNull cell throws here.
+                        // Cells without a DateTime value, such as DBNull, are left as they are.
+                        if (!(objUltraGridRow.Cells[objColumnaGrid.getCampoBBDD()].Value is DateTime))
+                            continue;
                         DateTime valor = (DateTime)objUltraGridRow.Cells[objColumnaGrid.getCampoBBDD()].Value;
                         // Subtracting TimeOfDay keeps the date at midnight; 14:35 on a day becomes
                         // 00:00 of the same day.
@@ -2482,6 +2494,7 @@ namespace Zalvovex.Interfaces
 				bReturn = true;
             }catch{
                 bReturn = false;
+                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Existe problema al actualizar el gráfico", "Aviso", Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.OK, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Information);
             }
 			return bReturn;
         }
@@ -2709,6 +2722,8 @@ namespace Zalvovex.Interfaces
 				bReturn = true;
             }catch{
                 bReturn = false;
+                objListGraficos.Remove(objUsrGrafico);
+                Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("Existe problema al guardar el gráfico", "Aviso", Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.OK, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Information);
             }
             return bReturn;
         }
@@ -2979,6 +2994,8 @@ namespace Zalvovex.Interfaces
                 int contador = 0;
                 foreach (UltraGridColumn oUltraGridColumn in oUltraGridBand.Columns)
                 {
+                    if (!IsColumnaVisible(oUltraGridColumn.Key))
+                        continue;
                     if (oUltraGridColumn.Hidden == true)
                     {
                         oContextMenu.MenuItems[0].MenuItems[oUltraGridBand.Index].MenuItems[contador].Checked = false;
@@ -3101,7 +3118,7 @@ namespace Zalvovex.Interfaces
 			// Rows removed by EliminarUltimaFilaEnBlanco skip the checks below. Other deletions
 			// are refused when row deletion is off, and otherwise go through the confirmation
 			// message.
-			if (!bFilaEliminadaUtomaticamente)
+			if (!bBorrandoFilaEnBlanco)
 			{
 				if (!bPermitirBorradoFilas)
 				{
@@ -3251,9 +3268,10 @@ namespace Zalvovex.Interfaces
         }
 
         /// <summary>
-        /// The flag is set before Delete so BeforeRowsDeleted skips both the permission check and
-        /// the confirmation prompt. It stays true until the next call resets it, and
-        /// FilaEliminadaUtomaticamente exposes it in the meantime.
+        /// A separate flag is held only while Delete runs so BeforeRowsDeleted skips both the
+        /// permission check and the confirmation prompt for that row. bFilaEliminadaUtomaticamente
+        /// stays true until the next call resets it, and FilaEliminadaUtomaticamente exposes it in
+        /// the meantime.
         /// </summary>
         internal void EliminarUltimaFilaEnBlanco()
         {
@@ -3263,7 +3281,15 @@ namespace Zalvovex.Interfaces
             {
                 bFilaEliminadaUtomaticamente = true;
                 UltraGridRow lastRow = this.objZalvovexWinGrid.Rows[objZalvovexWinGrid.Rows.Count - 1];
-                lastRow.Delete();
+                bBorrandoFilaEnBlanco = true;
+                try
+                {
+                    lastRow.Delete();
+                }
+                finally
+                {
+                    bBorrandoFilaEnBlanco = false;
+                }
             }
         }
         #region Campos de control de la logica de filas en blanco
@@ -3288,7 +3314,7 @@ namespace Zalvovex.Interfaces
                 if (!objColumna.getAutoNumerico()){
                     sCampo = objColumna.getCampoBBDD();
                     foreach (Infragistics.Win.UltraWinGrid.UltraGridBand band in this.objZalvovexWinGrid.DisplayLayout.Bands){
-                        foreach (UltraGridRow row in band.Layout.Rows){
+                        foreach (UltraGridRow row in this.objZalvovexWinGrid.Rows.GetRowEnumerator(GridRowType.DataRow, band, null)){
                             if (row.Cells != null && row.Cells.Exists(sCampo) && row.Cells[sCampo].Value == System.DBNull.Value){
                                 Type dataType = row.Cells[sCampo].Column.DataType;
                                 if (dataType == typeof(string)){
