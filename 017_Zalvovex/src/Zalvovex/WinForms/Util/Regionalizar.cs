@@ -34,6 +34,8 @@ namespace Zalvovex.WinForms.Util
 
 			diccionario = coreFactory.getRegionalizacionPorLenguaje(idioma);
 			((IDisposable)coreFactory).Dispose();
+			coreFactory = null;
+			bDiccionarioCargado = diccionario != null;
 
 		}
 	    private static void regionalizarControl(Control objControl)
@@ -150,6 +152,8 @@ namespace Zalvovex.WinForms.Util
 					diccionario = coreFactory.getRegionalizacionPorLenguaje(Regionalizar.idioma);
 				if(diccionario!=null)
 					bDiccionarioCargado=true;
+				else
+					diccionario = new Hashtable();
 				
 				Regionalizar.screenId = screenid;
 				Regionalizar.recorrerControlesInternal(objParControl);
