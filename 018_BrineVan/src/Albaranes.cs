@@ -77,10 +77,25 @@ namespace BrineVan
 			BaseDatos.BBDD.CargarDataTable(objDataTable, sSqlSentencia);
 
 			// One pass of the unfiltered-by-invoice load runs per distinct payment method,
-			// customer and branch found on the invoices, so the same table receives several loads
-			// and rows accumulate rather than replace.
+			// customer and branch found on the invoices, except that a payment method and customer
+			// with an empty branch get a single pass without the branch filter, so the same table
+			// receives several loads and rows accumulate rather than replace.
+			System.Collections.Hashtable objSinDelegacion = new System.Collections.Hashtable();
 			foreach (DataRow objDataRow in objDataTable.Rows)
-				dsAlbaranesNoFacturados(objDataSet, objDateTimeDesdeFechaAlbaran, objDateTimeHastaFechaAlbaran, System.Convert.ToString(objDataRow["GAVFPC"]), System.Convert.ToString(objDataRow["GAVCliC"]), System.Convert.ToString(objDataRow["GAVDelE"]));
+				if (BaseDatos.BBDD.IsNulo(System.Convert.ToString(objDataRow["GAVDelE"]), typeof(string)))
+					objSinDelegacion[System.Convert.ToString(objDataRow["GAVFPC"]) + "|" + System.Convert.ToString(objDataRow["GAVCliC"])] = false;
+
+			foreach (DataRow objDataRow in objDataTable.Rows)
+			{
+				string sClave = System.Convert.ToString(objDataRow["GAVFPC"]) + "|" + System.Convert.ToString(objDataRow["GAVCliC"]);
+				if (objSinDelegacion.ContainsKey(sClave))
+				{
+					if ((bool)objSinDelegacion[sClave])
+						continue;
+					objSinDelegacion[sClave] = true;
+				}
+				dsAlbaranesNoFacturados(objDataSet, objDateTimeDesdeFechaAlbaran, objDateTimeHastaFechaAlbaran, System.Convert.ToString(objDataRow["GAVFPC"]), System.Convert.ToString(objDataRow["GAVCliC"]), objSinDelegacion.ContainsKey(sClave) ? "" : System.Convert.ToString(objDataRow["GAVDelE"]));
+			}
 		}
 
 
@@ -94,7 +109,7 @@ namespace BrineVan
 				// and whose invoice number is zero; all three levels use the same base filter so
 				// headers, lines and groupings stay consistent.
 				string sSqlSentenciaNivel1 = "SELECT GAVNro, GAVFec, GAVDelE, GAVDelC, CltDiDes, GAVClic, '' AS CltNom, CltGRec, GAVFPC, FPDes, GAVDirC, GAVDto, 'N' AS Facturado, " +
-					"GAVNroFIM FROM ((GAVCab INNER JOIN TeCli ON GAVCab.GAVCliC = TeCli.CltCod) INNER JOIN FPago ON FPago.FPCod = GAVCab.GAVFPC) " +
+					"GAVNroFIM FROM ((GAVCab INNER JOIN TeCli ON GAVCab.GAVCliC = TeCli.CltCod) LEFT JOIN FPago ON FPago.FPCod = GAVCab.GAVFPC) " +
 					"LEFT JOIN TeCliDir ON GAVCab.GAVDelE = TeCliDir.CltDiCod AND GAVCab.GAVCliC = TeCliDir.CltCod " +
                     "WHERE GAVEmpFIM = ' ' AND GAVNroFIM = 0 AND GAVSerFIM = ' ' AND GAVCab.GAVEmp = '" + General.DatosUserGeneral.Empresa + "'";
 
@@ -176,7 +191,7 @@ namespace BrineVan
 				string sSqlSentenciaNivel1 = "SELECT GAVCab.GAVNro, GAVFec, GAVCab.GAVDelE AS GAVDelE, GAVCab.GAVDelC AS GAVDelC, CltDiDes, GAVClic, '' AS CltNom, CltGRec, GAVFPC, FPDes, " +
                     "GAVDirC, GAVDto, 'S' AS Facturado, GAVNroFIM FROM ((((GAVCab INNER JOIN TeCli ON GAVCab.GAVCliC = TeCli.CltCod) " +
 					"INNER JOIN GFacVen2 ON GAVCab.GAVEmp = GFacVen2.GEmpFIm AND GAVCab.GAVNro = GFacVen2.GAVNro) INNER JOIN GFACVen1 ON GFACVen1.GEmpFIm = GFacVen2.GEmpFIm AND " +
-                    "GFACVen1.GSerFIm = GFacVen2.GSerFIm AND GFACVen1.GNroFIm = GFacVen2.GNroFIm) INNER JOIN FPago ON FPago.FPCod = GAVCab.GAVFPC) LEFT JOIN TeCliDir ON GAVCab.GAVCliC = TeCliDir.CltCod " +
+                    "GFACVen1.GSerFIm = GFacVen2.GSerFIm AND GFACVen1.GNroFIm = GFacVen2.GNroFIm) LEFT JOIN FPago ON FPago.FPCod = GAVCab.GAVFPC) LEFT JOIN TeCliDir ON GAVCab.GAVCliC = TeCliDir.CltCod " +
 					"AND GAVCab.GAVDelE = TeCliDir.CltDiCod WHERE GFACVen1.GEmpFIm = '" + General.DatosUserGeneral.Empresa + "' AND GFACVen1.GSerFIm = '" + TextoSql(sSerie) + "' AND GFACVen1.GNroFIm >= " +
                     "" + System.Convert.ToString(iDesdeNumeroFactura) + " AND GFACVen1.GNroFIm <= " + System.Convert.ToString(iHastaNumeroFactura) + " AND (GFACVen1.GEstFIm <> 'S' OR GFACVen1.GEstFIm IS NULL)";
 
