@@ -60,7 +60,7 @@ namespace BrineVan
 			
 					" (SELECT CodUnitario, DesUnitario, SUM(Numero) AS NumUnitario, PrecioUnitario "+
 					" FROM ( "+
-					" SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParAuxil.ParAuxDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, "+
+					" SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParUnit.ParUniDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, "+
 					" IIF(MedProdu.MedFecha ="+Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin)+", (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU "+
 					"), (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU * -1)) AS Numero, ParUnit.ParUniPc "+
 					" AS PrecioUnitario "+
@@ -105,7 +105,7 @@ namespace BrineVan
 
 					" (SELECT CodUnitario, DesUnitario, SUM(Numero) AS NumUnitario, PrecioUnitario "+
 					" FROM ( "+
-					" SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParAuxil.ParAuxDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, "+
+					" SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParUnit.ParUniDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, "+
 					" IIF(MedProdu.MedFecha ="+Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin)+", (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU "+
 					"), (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU * -1)) AS Numero, ParUnit.ParUniPc "+
 					" AS PrecioUnitario "+
@@ -152,7 +152,7 @@ namespace BrineVan
 			
 					" (SELECT CodUnitario, DesUnitario, SUM(Numero) AS NumUnitario, PrecioUnitario "+
 					" FROM ( "+
-					" SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParAuxil.ParAuxDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, "+
+					" SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParUnit.ParUniDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, "+
 					" DECODE(MedProdu.MedFecha, "+Zalvovex.BaseDatos.SQL.TratarFecha2(objDateTimeFin)+", (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU "+
 					"),"+Zalvovex.BaseDatos.SQL.TratarFecha2(objDateTimeInicio)+", (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU * -1)) AS Numero, ParUnit.ParUniPc "+
 					" AS PrecioUnitario "+
