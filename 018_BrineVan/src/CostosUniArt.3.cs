@@ -180,13 +180,13 @@ namespace BrineVan
             {
                 // Materials and overheads draw codes from four sources into one table: material
                 // cost lines, other expenses, and both the destination and origin sides of IntArt1
-                // movements. Each query selects a single column, so objRow[0] reads the code
-                // whichever query produced the row.
+                // movements. Each query selects a single column named FCGLCodUni, so objRow[0]
+                // reads the code whichever query produced the row.
                 string sSQLMat, sSQLOtrosGastos, sSQLMatAux, sSQLMatMovil;
                 sSQLMat = " SELECT DISTINCT FCGLCodUni FROM CosFaol WHERE FCGLObr = '" + EscaparSql(sObraIN) + "' AND FCGLCodUni <> ' ' AND FCGLCodUni IS NOT NULL AND TRIM(FCGLCosto) = 'OB' AND FCGLCap NOT LIKE '#%' AND FCGFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
-                sSQLOtrosGastos = " SELECT DISTINCT GILUcod  FROM CosGiol WHERE GILObr = '" + EscaparSql(sObraIN) + "' AND GILUcod <> ' ' AND GILUcod IS NOT NULL AND TRIM(GILCosto) = 'OB' AND GILCap NOT LIKE '#%' AND GILFech BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
-                sSQLMatAux = " SELECT DISTINCT LIDUCod  FROM IntArt1 WHERE LIIDObr = '" + EscaparSql(sObraIN) + "' AND LIDUCod <> ' ' AND LIDUCod IS NOT NULL AND TRIM(LIIDCost) = 'OB' AND LIIDCap NOT LIKE '#%' AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
-                sSQLMatMovil = " SELECT DISTINCT LIOUCod FROM IntArt1 WHERE LIIOObr = '" + EscaparSql(sObraIN) + "' AND LIOUCod <> ' ' AND LIOUCod IS NOT NULL AND TRIM(LIIOCost) = 'OB' AND LIIOCap NOT LIKE '#%' AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
+                sSQLOtrosGastos = " SELECT DISTINCT GILUcod AS FCGLCodUni FROM CosGiol WHERE GILObr = '" + EscaparSql(sObraIN) + "' AND GILUcod <> ' ' AND GILUcod IS NOT NULL AND TRIM(GILCosto) = 'OB' AND GILCap NOT LIKE '#%' AND GILFech BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
+                sSQLMatAux = " SELECT DISTINCT LIDUCod AS FCGLCodUni FROM IntArt1 WHERE LIIDObr = '" + EscaparSql(sObraIN) + "' AND LIDUCod <> ' ' AND LIDUCod IS NOT NULL AND TRIM(LIIDCost) = 'OB' AND LIIDCap NOT LIKE '#%' AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
+                sSQLMatMovil = " SELECT DISTINCT LIOUCod AS FCGLCodUni FROM IntArt1 WHERE LIIOObr = '" + EscaparSql(sObraIN) + "' AND LIOUCod <> ' ' AND LIOUCod IS NOT NULL AND TRIM(LIIOCost) = 'OB' AND LIIOCap NOT LIKE '#%' AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
 
 
                 Zalvovex.BaseDatos.BBDD.CargarDataTable(dtSQL, sSQLMat);
@@ -254,9 +254,9 @@ namespace BrineVan
                 // objDataTable each time, after earlier rows may already have been added there.
                 string sSQLMat, sSQLOtrosGastos, sSQLMatAux, sSQLMatMovil;
                 sSQLMat = " SELECT DISTINCT FCGLCodUni FROM CosFaol WHERE FCGLObr = '" + EscaparSql(sObraIN) + "' AND FCGLCodUni <> ' ' AND FCGLCodUni IS NOT NULL AND TRIM(FCGLCosto) = 'OB' AND FCGLCap = '" + EscaparSql(sCapituloIN) + "' AND FCGFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
-                sSQLOtrosGastos = " SELECT DISTINCT GILUcod  FROM CosGiol WHERE GILObr = '" + EscaparSql(sObraIN) + "' AND GILUcod <> ' ' AND GILUcod IS NOT NULL AND TRIM(GILCosto) = 'OB' AND GILCap = '" + EscaparSql(sCapituloIN) + "' AND GILFech BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
-                sSQLMatAux = " SELECT DISTINCT LIDUCod  FROM IntArt1 WHERE LIIDObr = '" + EscaparSql(sObraIN) + "' AND LIDUCod <> ' ' AND LIDUCod IS NOT NULL AND TRIM(LIIDCost) = 'OB' AND LIIDCap = '" + EscaparSql(sCapituloIN) + "' AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
-                sSQLMatMovil = " SELECT DISTINCT LIOUCod FROM IntArt1 WHERE LIIOObr = '" + EscaparSql(sObraIN) + "' AND LIOUCod <> ' ' AND LIOUCod IS NOT NULL AND TRIM(LIIOCost) = 'OB' AND LIIOCap = '" + EscaparSql(sCapituloIN) + "' AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
+                sSQLOtrosGastos = " SELECT DISTINCT GILUcod AS FCGLCodUni FROM CosGiol WHERE GILObr = '" + EscaparSql(sObraIN) + "' AND GILUcod <> ' ' AND GILUcod IS NOT NULL AND TRIM(GILCosto) = 'OB' AND GILCap = '" + EscaparSql(sCapituloIN) + "' AND GILFech BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
+                sSQLMatAux = " SELECT DISTINCT LIDUCod AS FCGLCodUni FROM IntArt1 WHERE LIIDObr = '" + EscaparSql(sObraIN) + "' AND LIDUCod <> ' ' AND LIDUCod IS NOT NULL AND TRIM(LIIDCost) = 'OB' AND LIIDCap = '" + EscaparSql(sCapituloIN) + "' AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
+                sSQLMatMovil = " SELECT DISTINCT LIOUCod AS FCGLCodUni FROM IntArt1 WHERE LIIOObr = '" + EscaparSql(sObraIN) + "' AND LIOUCod <> ' ' AND LIOUCod IS NOT NULL AND TRIM(LIIOCost) = 'OB' AND LIIOCap = '" + EscaparSql(sCapituloIN) + "' AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
 
 
                 Zalvovex.BaseDatos.BBDD.CargarDataTable(dtSQL, sSQLMat);
