@@ -692,7 +692,7 @@ namespace BrineVan
                 "FPDes AS DescripcionFPago, '' AS NombreCli, CltDir AS DireccionCli, CltCP AS CPostalCli, '' AS PoblacionCli, '' AS ProvinciaCli, " +
                 "ClTDNI AS DNICli, " +
                 Zalvovex.BaseDatos.SQL.Redondear("SUM((GLAVUni * GLAVPCMo) - (((GLAVUni * GLAVPCMo)/100) * GLAVDto))",2) + " AS Importe, GDtoFim AS DtoFinanciero, " +
-                Zalvovex.BaseDatos.SQL.Redondear("SUM(GLAVUni * GLAVPCMo)",2) + " AS BaseImponible, " +
+                Zalvovex.BaseDatos.SQL.Redondear("SUM((GLAVUni * GLAVPCMo) - (((GLAVUni * GLAVPCMo)/100) * GLAVDto)) - GDtoFim",2) + " AS BaseImponible, " +
                 "'' AS DelegacionCliente, '' AS DireccionDelegacion, '' AS CPDelegacion, '' AS PoblacionDelegacion, '' AS ProvinciaDelegacion, 'TRUE' AS IVAoIGIC " +
                 "FROM (((GFacVen1 INNER JOIN TeCli ON GFacVen1.GCliFIm = TeCli.CltCod) INNER JOIN GFacVen2 ON GFacVen2.GEmpFIm = GFacVen1.GEmpFIm AND GFacVen2.GSerFIm = GFacVen1.GSerFIm AND GFacVen2.GNroFIm = GFacVen1.GNroFIm) INNER JOIN " +
                 "GALBVent ON GALBVent.GAVEmp = GFacVen2.GEmpFIm AND GALBVent.GAVNro = GFacVen2.GAVNro) INNER JOIN FPago ON FPago.FPCod = GFacVen1.GCFPFIm " +
@@ -801,16 +801,17 @@ namespace BrineVan
                 {
                     objDataRow["PorcentajeIVA"] = objDataRow["GIgiIIm"];
                     objDataRow["ValorIVA"] = objDataRow["GImIIIm"];
+                    objDataRow["Importe"] = Convert.ToDecimal(objDataRow["BaseImponible"]) + Convert.ToDecimal(objDataRow["GImIIIm"]) + Convert.ToDecimal(objDataRow["ValorRecargo"]);
                 }
 
-            // TotalIVA is the sum of ValorIVA over this invoice's tax rows, and TotalFactura is
-            // BaseImponible plus TotalIVA.
+            // TotalIVA is the sum of ValorIVA and ValorRecargo over this invoice's tax rows, and
+            // TotalFactura is BaseImponible plus TotalIVA.
             foreach (DataRow objDataRow in objDataTableFacturaCab.Rows)
             {
                 sNroFactura = Convert.ToString(objDataRow["NroFactura"]);
                 foreach (DataRow objDataRowIVA in objDataTableDesgloseIVA.Rows)
                     if (Convert.ToString(objDataRowIVA["NroFactura"]).Equals(sNroFactura))
-                        objDataRow["TotalIVA"] = Convert.ToDecimal(objDataRow["TotalIVA"]) + Convert.ToDecimal(objDataRowIVA["ValorIVA"]);
+                        objDataRow["TotalIVA"] = Convert.ToDecimal(objDataRow["TotalIVA"]) + Convert.ToDecimal(objDataRowIVA["ValorIVA"]) + Convert.ToDecimal(objDataRowIVA["ValorRecargo"]);
 
                 objDataRow["TotalFactura"] = Convert.ToDecimal(objDataRow["BaseImponible"]) + Convert.ToDecimal(objDataRow["TotalIVA"]);
  
