@@ -256,7 +256,7 @@ namespace BrineVan
 					dr[ "ImporteFactura" ] = dValorFactura;
 					dRetenPorc += System.Convert.ToDecimal( dr[ "RetePor" ] );
 				}
-				dTotal += System.Convert.ToDecimal( dr[ "ImporteFactura" ] );
+				dTotal += dValorFactura;
 			}
 			// The totals row is added only after the loop, so it is never counted in its own sums.
 			// It has no key values, so no line links to it.
@@ -272,7 +272,8 @@ namespace BrineVan
 
 			// A line's amount is quantity times price. For example, 3 × 12.50 gives 37.50.
 			foreach( DataRow dr in objDataSet.Tables[ "Lineas" ].Rows )
-				dr[ "Importe" ] = System.Convert.ToDecimal( dr[ "CanFIm" ] ) * System.Convert.ToDecimal( dr[ "PreFIm" ] );
+				if( dr[ "CanFIm" ] != DBNull.Value && dr[ "PreFIm" ] != DBNull.Value )
+					dr[ "Importe" ] = System.Convert.ToDecimal( dr[ "CanFIm" ] ) * System.Convert.ToDecimal( dr[ "PreFIm" ] );
 		}
 
 	}
