@@ -43,7 +43,7 @@ namespace BrineVan
                 "t.PTraCod," +
                 "t.PTraCat " +
                 "FROM Empresas e, Trabajad t, Trabaja1 t1 " +
-                "WHERE t1.TraEmp=e.EmIBCod " +
+                "WHERE t1.TraEmp=e.EmIBCod AND t1.TraOrden=t.TraOrden " +
                 "ORDER BY e.EmIBDen";
             return Funciones.GenerarListado(sSelect);
         }
