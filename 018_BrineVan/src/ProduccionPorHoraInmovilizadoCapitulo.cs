@@ -235,7 +235,8 @@ namespace BrineVan
 
 					foreach (DataRow objDataRowCapituloMedicion in objDataTableHorasMediciones.Rows)
 					{
-						objDataRowCapituloMedicion["FechaInicioPartes"] = objDateTimeActual;
+						if (objDataRowCapituloMedicion["FechaInicioPartes"] == DBNull.Value)
+							objDataRowCapituloMedicion["FechaInicioPartes"] = objDataRowEquipoObra["FechaInicioPartes"];
 					}
 				}
 
@@ -264,8 +265,10 @@ namespace BrineVan
 					objDataRowCapituloMedicion["Produccion"] = Decimal.Round(decTiempo, iPrecision);
 					
 					// Guarda la producción por hora en el datatable.
-					Decimal decProdHora = Convert.ToDecimal(objDataRowCapituloMedicion["Produccion"]) / Convert.ToDecimal(
-					    objDataRowCapituloMedicion["Horas"]);
+					Decimal decProdHora = 0;
+					if (Convert.ToDecimal(objDataRowCapituloMedicion["Horas"]) != 0)
+						decProdHora = Convert.ToDecimal(objDataRowCapituloMedicion["Produccion"]) / Convert.ToDecimal(
+						    objDataRowCapituloMedicion["Horas"]);
 					objDataRowCapituloMedicion["ProdHora"] = Decimal.Round(decProdHora, iPrecision);
 
 					// The individual work parts behind each chapter row feed the most detailed
@@ -508,7 +511,7 @@ namespace BrineVan
 				SQL.TratarCadena(ObraPres.PresuCertifica(Convert.ToString(objDataRowCapitulo["Obra"])))
 				+ " AND CAPITULO.CapCod = " +
 				SQL.TratarCadena(objDataRowCapitulo["Capitulo"]) 
-				+ " AND PARTESI1.PIFECH BETWEEN " + SQL.TratarFecha(objDataRowCapitulo["FechaInicio"]) 
+				+ " AND PARTESI1.PIFECH BETWEEN " + SQL.TratarFecha(objDataRowCapitulo["FechaInicioPartes"]) 
 				+ " AND " + SQL.TratarFecha(objDataRowCapitulo["FechaFin"]);
 
 			return BBDD.ExecuteDecimal(sSql);
