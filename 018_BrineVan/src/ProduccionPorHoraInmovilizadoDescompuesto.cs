@@ -144,7 +144,8 @@ namespace BrineVan
 						"ORDER BY PartesI1.PIDes";
 					Zalvovex.BaseDatos.BBDD.CargarDataTable(objDataTableHorasMediciones,objString);		
 					foreach(System.Data.DataRow objDataRowReg in objDataTableHorasMediciones.Rows)
-						objDataRowReg["FechaInicioPartes"]=objDateTipFechaInicio;
+						if(objDataRowReg.IsNull("FechaInicioPartes"))
+							objDataRowReg["FechaInicioPartes"]=objDataRow["FechaInicioPartes"];
 				}
 				foreach(System.Data.DataRow objDataRowReg in objDataTableHorasMediciones.Rows)
 				{
@@ -310,7 +311,7 @@ namespace BrineVan
 				"INNER JOIN INMOVILI ON PARTESI1.InmCod=INMOVILI.InmCod WHERE PARDESCO.ObrCod = "+Zalvovex.BaseDatos.SQL.TratarCadena(objDataRowReg["Obra"])+
 				" AND PARDESCO.TPRECod = "+Zalvovex.BaseDatos.SQL.TratarCadena(Zalvovex.FuncionesOrathor.Tablas.ObraPres.PresuCertifica(Convert.ToString(objDataRowReg["Obra"])))+
 				" AND PARDESCO.ParDesCod = "+Zalvovex.BaseDatos.SQL.TratarCadena(objDataRowReg["Descompuesto"])+
-				" AND PARTESI1.PIFECH BETWEEN "+Zalvovex.BaseDatos.SQL.TratarFecha(objDataRowReg["FechaInicio"])+" AND "+Zalvovex.BaseDatos.SQL.TratarFecha(objDataRowReg["FechaFin"]);
+				" AND PARTESI1.PIFECH BETWEEN "+Zalvovex.BaseDatos.SQL.TratarFecha(objDataRowReg["FechaInicioPartes"])+" AND "+Zalvovex.BaseDatos.SQL.TratarFecha(objDataRowReg["FechaFin"]);
 			decimal decHorasTotales=Zalvovex.BaseDatos.BBDD.ExecuteDecimal(strSql);
 
 			// With no hours on the item there is nothing to share out, so the machine gets no
