@@ -169,15 +169,14 @@ namespace BrineVan
                                       " AND PARTESI1.PIOBRA = " + SQL.TratarCadena(objDataRowReg["Obra"]) +
                                       " AND PARTESI1.PIFECH BETWEEN " + SQL.TratarFecha(objDataRowReg["FechaInicioPartes"]) + " AND " + SQL.TratarFecha(objDataRowReg["FechaFin"]) +
                                       " GROUP BY PARTESI1.INMCOD, PARTESI1.PIOBRA, PARTESI1.PICAP, CAPITULO.CAPDES,CAPITULO.CSPV3, INMOVILI.INFAMIMOCO" +
-                                      " ORDER BY PartesI1.PIDes";
+                                      " ORDER BY PARTESI1.PICAP";
 
                     // Ejecutamos la SQL
                     BBDD.CargarDataTable(objDataTableHorasMediciones, strSelectSqlHoras);
-                    // This overwrites FechaInicioPartes on every row loaded so far, not just the
-                    // rows from this site, because the table accumulates across the loop. Each row
-                    // therefore ends up with the value from the last site processed.
+                    // This sets FechaInicioPartes only on the rows just loaded for this site, which
+                    // are the ones still empty, because the table accumulates across the loop.
                     // ObtenerMedicion reads FechaInicio, not this column.
-                    foreach (DataRow objDataRowRegCap in objDataTableHorasMediciones.Rows) objDataRowRegCap["FechaInicioPartes"] = FechaInicioCertificacionAnterior;
+                    foreach (DataRow objDataRowRegCap in objDataTableHorasMediciones.Rows) if (objDataRowRegCap["FechaInicioPartes"] == DBNull.Value) objDataRowRegCap["FechaInicioPartes"] = objDataRowReg["FechaInicioPartes"];
                 }
 
                 //3.- Obtener Mediciones para Horas y Capitulo
@@ -190,10 +189,9 @@ namespace BrineVan
                     decimal dProduccion = Convert.ToDecimal(objDataRowReg["Medicion"]) * Convert.ToDecimal(objDataRowReg["PrecioVenta"]);
                     objDataRowReg["Produccion"] = decimal.Round(dProduccion, iPrecision);
 
-                    // Horas comes from SUM over the grouped part lines and is not checked for
-                    // zero. A row whose hours sum to zero throws DivideByZeroException here,
-                    // unlike the totals in 6.1 and 6.2, which guard against it.
-                    decimal dProdHora = Convert.ToDecimal(objDataRowReg["Produccion"]) / Convert.ToDecimal(objDataRowReg["Horas"]);
+                    // Horas comes from SUM over the grouped part lines. A row whose hours sum to
+                    // zero gets ProdHora 0, like the totals in 6.1 and 6.2.
+                    decimal dProdHora = (Convert.ToDecimal(objDataRowReg["Horas"]) == 0) ? 0 : Convert.ToDecimal(objDataRowReg["Produccion"]) / Convert.ToDecimal(objDataRowReg["Horas"]);
                     objDataRowReg["ProdHora"] = decimal.Round(dProdHora, iPrecision);
 
                     //5.1- Obtener las horas de cada día
