@@ -124,16 +124,21 @@ namespace MetodosDinamicos.DynamicExecution
                     }
                     else
                     {
+                        bool bMatch = true;
                         for (int nCont = 0; nCont < paramsInfo.Length; nCont++)
                         {
-                            // GetType is called on each argument, so a null argument throws here.
-                            // The comparison is exact: a subclass instance does not match a
-                            // base-class parameter.
-                            if (paramsInfo[nCont].ParameterType == ParameterList[nCont].GetType())
+                            // Every argument must be an instance of its parameter's type; a subclass
+                            // instance matches a base-class parameter, a null argument matches none.
+                            if (!paramsInfo[nCont].ParameterType.IsInstanceOfType(ParameterList[nCont]))
                             {
-                                // Se ha encontrado el método que tiene la misma firma 
-                                return objMethodInfo;
+                                bMatch = false;
+                                break;
                             }
+                        }
+                        if (bMatch)
+                        {
+                            // Se ha encontrado el método que tiene la misma firma 
+                            return objMethodInfo;
                         }
                     }
                 }
@@ -266,6 +271,10 @@ namespace MetodosDinamicos.DynamicExecution
                 // The instance must be on the stack before the arguments, as the call expects the
                 // target first.
                 objILGenerator.Emit(OpCodes.Ldarg_0);
+                if (methodInfo.DeclaringType.IsValueType)
+                {
+                    objILGenerator.Emit(OpCodes.Unbox, methodInfo.DeclaringType);
+                }
             }
 
             // Pasar los valores de los parámetros al apilador
@@ -283,9 +292,9 @@ namespace MetodosDinamicos.DynamicExecution
                 }
             }
 
-            // Static methods use call. Instance methods use callvirt, which also throws
-            // NullReferenceException on a null target.
-            if (methodInfo.IsStatic)
+            // Static methods and methods declared on value types use call. Other instance methods
+            // use callvirt, which also throws NullReferenceException on a null target.
+            if (methodInfo.IsStatic || methodInfo.DeclaringType.IsValueType)
             {
                 // Ejecutar el método, llamando al apilador de código MSIL con los parámetros y el método estático
                 objILGenerator.EmitCall(OpCodes.Call, methodInfo, null);
