@@ -288,10 +288,14 @@ namespace WordProject1
 
                 object oPalabraCompleta = false;
 
-                objFind.Execute(ref oObjetoNulo, ref oObjetoNulo, ref oPalabraCompleta, ref oObjetoNulo,
+                bool bEncontrado = objFind.Execute(ref oObjetoNulo, ref oObjetoNulo, ref oPalabraCompleta, ref oObjetoNulo,
                     ref oObjetoNulo, ref oObjetoNulo, ref oObjetoNulo, ref oObjetoNulo,
                     ref oObjetoNulo, ref oObjetoNulo, ref oObjetoNulo,
                     ref oObjetoNulo, ref oObjetoNulo, ref oObjetoNulo, ref oObjetoNulo);
+                if (bEncontrado == false)
+                {
+                    return "DESCONOCIDA";
+                }
 
                 // Extends the found range by one sentence so the text holds the whole identifier
                 // after "##IDTBL". LimpiarEtiquetaTabla later strips "##" and "IDTBL_".
