@@ -196,9 +196,9 @@ namespace BrariTor.GeneracionDeDocumentos
                             else
                             {
                                 GenerarPDF();
-                                // The ".pdf" path is built by appending to the full ".rtf" name,
-                                // for example "Factura.rtf.pdf".
-                                System.Diagnostics.Process.Start(RutaCompletaYNombreArchivoRTFGenerado() + ".pdf");
+                                // GenerarPDF writes its result to the output path, so that file
+                                // is the one opened.
+                                System.Diagnostics.Process.Start(RutaCompletaYNombreArchivoRTFGenerado());
                             }
                         }
                         else
@@ -214,9 +214,10 @@ namespace BrariTor.GeneracionDeDocumentos
                         }
 
                         objEkRtf.FreeTemplate();
-                        // The extracted template copy is always deleted after generation; the
-                        // generated output is kept unless the deletion rule below applies.
-                        BorrarArchivo(sNombreArchivoRTF);
+                        // The extracted template copy is deleted after generation unless it shares
+                        // the output path; the generated output is kept unless the deletion rule
+                        // below applies.
+                        if (!string.Equals(sNombreArchivoRTF, RutaCompletaYNombreArchivoRTFGenerado(), StringComparison.OrdinalIgnoreCase)) BorrarArchivo(sNombreArchivoRTF);
 
                         if (ImprimirAutomaticamente)
                         {
