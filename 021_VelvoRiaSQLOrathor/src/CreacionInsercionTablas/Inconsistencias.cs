@@ -168,15 +168,15 @@ namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
                 objBBDD.CargarDataTable(dtbCosFaol, strSQL);               
                 foreach (DataRow drwCosFaol in dtbCosFaol.Rows)
                 {
-                    // The delete repeats the five-column key but not the FcgLast or Facalb1
-                    // conditions. It removes every line with that key, and those are the lines
-                    // that had no header.
+                    // The delete repeats the five-column key and the FcgLast condition but not the
+                    // Facalb1 condition. It removes every unflagged line with that key, and those
+                    // are the lines that had no header.
                     strSQLEjecutar = "DELETE FROM Cosfaol WHERE" +
                                            objBBDD.SQL.TratarCadena("Emibcod", drwCosFaol["Empresa"]) + "AND" +
                                          objBBDD.SQL.TratarCadena("FCGAlbFac", drwCosFaol["FCGAlbFac"]) + "AND" +
                                          objBBDD.SQL.TratarNumero("PrRCod", drwCosFaol["Proveedor"]) + "AND" +
                                          objBBDD.SQL.TratarCadena("FCGNro", drwCosFaol["NumeroFactura"]) + "AND" +
-                                         objBBDD.SQL.TratarFecha("FCGFec", drwCosFaol["FechaFactura"]);
+                                         objBBDD.SQL.TratarFecha("FCGFec", drwCosFaol["FechaFactura"]) + " AND (FcgLast = 0 OR FcgLast IS NULL)";
                     lngRegistrosEliminados = lngRegistrosEliminados + objBBDD.ExecuteNonQuery( strSQLEjecutar);
                 }
                 objBBDD.commitTransaction();                
@@ -619,7 +619,7 @@ namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
         public static void anularFechaDeclaracion(string sEmpresa, string sEjercicio, string sTipo, string sPeriodo, BBDD objBBDD)
         {
             // All four key values are escaped before being placed inside quoted literals.
-            string strSQL = "UPDATE DeIVAIRP SET DeFec = '" + objBBDD.SQL.TratarFecha(null) + "' WHERE DeEmp = '" + EscaparCadena(sEmpresa) + "' AND DeEje = '" + EscaparCadena(sEjercicio) + "' AND DeTip = '" + EscaparCadena(sTipo) + "'" +
+            string strSQL = "UPDATE DeIVAIRP SET DeFec = " + objBBDD.SQL.TratarFecha(null) + " WHERE DeEmp = '" + EscaparCadena(sEmpresa) + "' AND DeEje = '" + EscaparCadena(sEjercicio) + "' AND DeTip = '" + EscaparCadena(sTipo) + "'" +
                                               " AND DePer = '" + EscaparCadena(sPeriodo) + "'";
            // Runs outside any transaction started here.
            objBBDD.ExecuteNonQuery(strSQL);
