@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Collections;
 using System.Data;
+using System.Globalization;
 using BrariTor;
 using GarlaVan;
 using Zalvovex.BasesDatos;
@@ -428,7 +429,7 @@ public class BasePrecio {
                     GuardarDatosIniciales(sCadenaPartida[1]);
                 }
             } catch {
-                Log.LogFormateado("Especificación inválida en la medición con código '" + sCadenaPartida[0] + "|" + sCadenaPartida[1] + "' ya que existe otra medición con dicho código");
+                Log.LogFormateado("Especificación inválida en la medición con código '" + sLineaFichero + "' ya que existe otra medición con dicho código");
             }
         }
     }
@@ -1220,10 +1221,7 @@ public class BasePrecio {
             sUnidad = GetUnidad(lUnidad);
             sBaseElemento = Convert.ToString(objDataRow["Base_Elemento"]);
             sPrecio = Convert.ToDecimal(objDataRow["Precio"]).ToString();
-            sFechaPrecio = Convert.ToDateTime(objDataRow["Fecha_Precio"]).ToString();
-            // This drops the last eight characters of the culture-formatted DateTime, meant to
-            // strip the time. The result depends on regional settings.
-            sFechaPrecio = sFechaPrecio.Substring(0,sFechaPrecio.Length - 8);
+            sFechaPrecio = Convert.ToDateTime(objDataRow["Fecha_Precio"]).ToString("ddMMyyyy", CultureInfo.InvariantCulture);
             // The column is read as "Tipo_Concepto" because the export query reads it by that
             // database column name.
             sTipoConcepto = Convert.ToInt32(objDataRow["Tipo_Concepto"]).ToString();
