@@ -743,10 +743,11 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica.BC3
                     string sCategoria = System.Convert.ToString(dtPadreByTag.Rows[0]["Categoria"]);
                     string sCodigo = System.Convert.ToString(dtPadreByTag.Rows[0]["Codigo"]);
 
-                    // At the INICIO level nothing is deleted, yet the transaction that was opened
-                    // is neither committed nor rolled back on this path.
+                    // At the INICIO level nothing is deleted, and the transaction that was opened
+                    // is rolled back on this path.
                     if (sNivel.Equals(sCodigoINICIO))
                     {
+                        objBBDD.rollbackTransaction();
                         MessageBox.Show("BORRAR: Funcionalidad NO Desarrollada en este Nivel");
                     }
                     else if (sNivel.Equals(sConceptoMAESTRA))
@@ -782,6 +783,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica.BC3
                     }
                     else
                     {
+                        objBBDD.rollbackTransaction();
                         MessageBox.Show("BORRAR: NIVEL NO con Funcionalidad NO Definida AUN");
                     }
                 }
