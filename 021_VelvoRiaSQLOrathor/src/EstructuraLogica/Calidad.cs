@@ -218,7 +218,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 						   "ObrFinPreV, ObrFecAd, ObrFecRo " +
 					   "FROM Obras " +
 					   "WHERE ObrEmp = '" + sEmpresa + "'" +
-					   " AND ( ObrFinPreV BETWEEN " +
+					   " AND (( ObrFinPreV BETWEEN " +
 					   objBBDD.SQL.TratarFecha(objDateTimeInicio) +
 					   "AND" +
 					   objBBDD.SQL.TratarFecha(objDateTimeFinal) +
@@ -226,7 +226,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 					   objBBDD.SQL.TratarFecha(objDateTimeInicio) +
 					   "AND" +
 					   objBBDD.SQL.TratarFecha(objDateTimeFinal) +
-					   ")";
+					   "))";
 
 			// Clearing keeps the table's schema while dropping rows from an earlier load, so
 			// CalcularCampo4 can call this again without duplicating rows.
@@ -345,7 +345,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 				else if (objDateTimeInicio.Equals(null) && !objDateTimeFinal.Equals(null))
 					sSQL = "SELECT DCCEmp, DCCCont, DCCImp, DCCFecVto, DCCFReclPe, DCCFecImp, DCCFecPag " + "FROM DocCC " + "WHERE DCCEmp = '" + sEmpresa + "' AND DCCFecVto <= " + objBBDD.SQL.TratarFecha(objDateTimeFinal);
 				else //ObjDateTimeInicio != null Y ObjDateTimeFinal != Null
-					sSQL = "SELECT DCCEmp, DCCCont, DCCImp, DCCFecVto, DCCFReclPe, DCCFecImp, DCCFecPag " + "FROM DocCC INNER JOIN CarCobro ON DocCC.DCCEmp = CarCobro.EmIBCod AND DocCC.DCCCont = CarCobro.CCNroDCC " + "WHERE DocCC.DCCEmp = '" + sEmpresa + "' " + "AND CarCobro.CCFacFec BETWEEN" + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFinal);
+					sSQL = "SELECT DISTINCT DCCEmp, DCCCont, DCCImp, DCCFecVto, DCCFReclPe, DCCFecImp, DCCFecPag " + "FROM DocCC INNER JOIN CarCobro ON DocCC.DCCEmp = CarCobro.EmIBCod AND DocCC.DCCCont = CarCobro.CCNroDCC " + "WHERE DocCC.DCCEmp = '" + sEmpresa + "' " + "AND CarCobro.CCFacFec BETWEEN" + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFinal);
 
 				if (objDataSet.Tables.Contains("DocCC"))
 					objDataSet.Tables["DocCC"].Clear();
@@ -385,7 +385,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 				else if (objDateTimeInicio.Equals(null) && !objDateTimeFinal.Equals(null))
 					sSQL = "SELECT DCPEmp, DCPCont, DCPFecVto, DCPImp " + "FROM DocCP " + "WHERE DCPEmp = '" + sEmpresa + "' AND DCPFecVto <= " + objBBDD.SQL.TratarFecha(objDateTimeFinal);
 				else //objDateTimeInicio != null Y objDateTimeFinal != null
-					sSQL = "SELECT DCPEmp, DCPCont, DCPFecVto, DCPImp " + "FROM DocCP INNER JOIN CarPago ON DocCP.DCPEmp = CarPago.EmIBCod AND DocCP.DCPCont = CarPago.CPNroDCP " + "WHERE DCPEmp = '" + sEmpresa + "' " + "AND CarPago.CPFacFec BETWEEN" + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFinal);
+					sSQL = "SELECT DISTINCT DCPEmp, DCPCont, DCPFecVto, DCPImp " + "FROM DocCP INNER JOIN CarPago ON DocCP.DCPEmp = CarPago.EmIBCod AND DocCP.DCPCont = CarPago.CPNroDCP " + "WHERE DCPEmp = '" + sEmpresa + "' " + "AND CarPago.CPFacFec BETWEEN" + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFinal);
 
 				if (objDataSet.Tables.Contains("DocCP"))
 					objDataSet.Tables["DocCP"].Clear();
@@ -426,7 +426,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 				sCtaCod = TratarTexto(sCtaCod);
 
 				// Se forma la consulta
-				if (dFechaDesde.ToString().Substring(0,10) == "01/01/1753" ||
+				if (dFechaDesde.ToString().Substring(0,10) == "01/01/1753" &&
 					dFechaHasta.ToString().Substring(0,10) == "01/01/1753")
 				{
 					sConsulta = "SELECT SUM(MovDeb),SUM(MovHab),(SUM(MovDeb)-SUM(MovHab)) " +
@@ -526,7 +526,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 				sCtaCod = TratarTexto(sCtaCod);
 
 				// Se forma la consulta
-				if (dFechaDesde.ToString().Substring(0,10) == "01/01/1753" ||
+				if (dFechaDesde.ToString().Substring(0,10) == "01/01/1753" &&
 					dFechaHasta.ToString().Substring(0,10) == "01/01/1753")
 				{
 					sConsulta = "SELECT SUM(MovDeb),SUM(MovHab),(SUM(MovDeb)-SUM(MovHab)) " +
