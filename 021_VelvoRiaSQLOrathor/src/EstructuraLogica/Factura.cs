@@ -844,7 +844,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 				instruccion2  += objBBDD.SQL.TratarFecha(objdrFactura["Fecha"]) + ", ' ', ";
 				instruccion2  += objBBDD.SQL.TratarNumeroNonQuery(CodigoCliente) + ", ";
 				instruccion2  += objBBDD.SQL.TratarNumeroNonQuery(objdrFactura["DtoFinanciero"]) + ", ";
-				instruccion2  += objBBDD.SQL.TratarCadena(objdrFactura["DireccionDelegacion"]) + ", ' ', ";
+				instruccion2  += objBBDD.SQL.TratarCadena(objdrFactura["DireccionDelegacion"], 10) + ", ' ', ";
 				instruccion2  += objBBDD.SQL.TratarCadena(objdrFactura["FPago"]) + ", ";
 				instruccion2  += objBBDD.SQL.TratarCadena(TeCli.Moneda(CodigoCliente, objBBDD)) + ", '0')";
 	
