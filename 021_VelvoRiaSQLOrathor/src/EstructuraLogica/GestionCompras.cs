@@ -963,9 +963,9 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
             objDataSet.Tables.Add(objDatTableArticulosConfirmadosNoContratados);
             // The relation needs PrRCod in both tables. The article query selects G7ProCon.PrRCod
             // under that alias for this reason. Any article whose supplier is missing from the
-            // supplier table makes Relations.Add throw, because it creates a foreign-key
-            // constraint by default.
-            objDataSet.Relations.Add(objDataTableProveedores.Columns["PrRCod"], objDatTableArticulosConfirmadosNoContratados.Columns["PrRCod"]);
+            // supplier table is left without a parent row, because the relation is created
+            // without constraints.
+            objDataSet.Relations.Add(null, objDataTableProveedores.Columns["PrRCod"], objDatTableArticulosConfirmadosNoContratados.Columns["PrRCod"], false);
 
             return objDataSet;
         }
@@ -1093,8 +1093,8 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 
             // Each article has to belong to a contract in the Contratos table. The article query
             // does not filter by supplier, so if a supplier filter is given, articles of other
-            // suppliers' contracts have no parent and Relations.Add throws.
-            objDataSet.Relations.Add(objDataTableContratos.Columns["ContrCod"], objDatTableArticulosConfirmadosNoContratados.Columns["ContrCod"]);
+            // suppliers' contracts have no parent; the relation is created without constraints.
+            objDataSet.Relations.Add(null, objDataTableContratos.Columns["ContrCod"], objDatTableArticulosConfirmadosNoContratados.Columns["ContrCod"], false);
 
             return objDataSet;
             
