@@ -58,7 +58,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
             string sSQL = "SELECT PECont AS NumeroPedido, PEPrRCod, '' AS NombreProveedor, " +
                             "PEFP, PEFecEnt, 1 AS CheckRegeneracion FROM PediCab WHERE" +
                             objSQL.TratarCadena("PEEmp", sCodigoEmpresa) +
-                            "AND PEFec BETWEEN " + objSQL.TratarFecha(dtPedido) + "AND" + 
+                            "AND PEFec >= " + objSQL.TratarFecha(dtPedido) + " AND PEFec < " + 
                                 objSQL.TratarFecha(dtPedido.AddDays(1));
             objBBDD.CargarDataTable(dtRetornoPadre, sSQL);
 
@@ -66,8 +66,10 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
             sSQL =  "SELECT PECont AS NumeroPedidoPadre, PELCont, PELCodArt, '' AS DescripcionArticulo, " +
                         "PELPrecio, PELDto, PELIVAC, PELUni, PELImporte FROM PediLin WHERE" +
                         objSQL.TratarCadena("PEEmp", sCodigoEmpresa) +
-                        "AND PELFec BETWEEN " + objSQL.TratarFecha(dtPedido) + "AND" +
-                            objSQL.TratarFecha(dtPedido.AddDays(1));
+                        "AND PECont IN (SELECT PECont FROM PediCab WHERE" +
+                            objSQL.TratarCadena("PEEmp", sCodigoEmpresa) +
+                            "AND PEFec >= " + objSQL.TratarFecha(dtPedido) + " AND PEFec < " +
+                            objSQL.TratarFecha(dtPedido.AddDays(1)) + ")";
             objBBDD.CargarDataTable(dtRetornoHijo, sSQL);
 
 
@@ -86,8 +88,8 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
             dtRetornoHijo.PrimaryKey = new DataColumn[] {   dtRetornoHijo.Columns["NumeroPedidoPadre"],
                                                             dtRetornoHijo.Columns["PELCont"] };
 
-            // Adding the relation requires every line's order to be among the day's headers. A
-            // line dated on another day than its header makes it throw.
+            // Adding the relation requires every line's order to be among the day's headers,
+            // which holds because the lines are selected through those headers.
             dsRetorno.Relations.Add(new DataRelation( "Nivel1conNivel2",
                                                     new DataColumn[] { dtRetornoPadre.Columns["NumeroPedido"] },//CAMPOS NIVEL 1
                                                     new DataColumn[] { dtRetornoHijo.Columns["NumeroPedidoPadre"] }));//CAMPOS NIVEL 2
