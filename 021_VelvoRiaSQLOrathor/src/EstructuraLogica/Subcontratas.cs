@@ -1586,9 +1586,9 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 		{
 			DataTable dtLectura = new DataTable();
 
-			// The time of day is dropped so the BETWEEN below starts at midnight. For a call at
-			// 15:40 on day D, the range runs from D 00:00 to D+1 00:00. Both ends are inclusive,
-			// so a request stamped exactly at midnight of D+1 is also returned.
+			// The time of day is dropped so the range below starts at midnight. For a call at
+			// 15:40 on day D, the range runs from D 00:00 to D+1 00:00. The upper end is
+			// exclusive, so a request stamped exactly at midnight of D+1 is not returned.
 			DateTime dtPeticion = new DateTime(objDateTimePeticion.Year, objDateTimePeticion.Month, objDateTimePeticion.Day);
 
 			SQL objSQL;
@@ -1597,7 +1597,7 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 
 			// The name, description and type text columns start empty and are filled in by the
 			// loop below. CheckRegeneracion starts at 1 for every row.
-			sConsulta = "SELECT DISTINCT 1 AS CheckRegeneracion, G12ProSu.PrRCod, '' AS NombreProveedor, G12ProSu.ParDesCod, '' AS DescripcionDescompuesto, G12ProSu.TipoSubc, '' AS DescripcionTipoSubc, Unidades, Aval, PreObser FROM G12ProSu WHERE" + objSQL.TratarCadena("G12ProSu.ObrCod", sCodigoObra) + "AND" + objSQL.TratarCadena("G12ProSu.CapCod", sCodigoCapitulo) + "AND G12ProSu.FePetici BETWEEN " + objSQL.TratarFecha(dtPeticion) + "AND" + objSQL.TratarFecha(dtPeticion.AddDays(1));
+			sConsulta = "SELECT DISTINCT 1 AS CheckRegeneracion, G12ProSu.PrRCod, '' AS NombreProveedor, G12ProSu.ParDesCod, '' AS DescripcionDescompuesto, G12ProSu.TipoSubc, '' AS DescripcionTipoSubc, Unidades, Aval, PreObser FROM G12ProSu WHERE" + objSQL.TratarCadena("G12ProSu.ObrCod", sCodigoObra) + "AND" + objSQL.TratarCadena("G12ProSu.CapCod", sCodigoCapitulo) + "AND G12ProSu.FePetici >= " + objSQL.TratarFecha(dtPeticion) + " AND G12ProSu.FePetici < " + objSQL.TratarFecha(dtPeticion.AddDays(1));
 
 			objBBDD.CargarDataTable(dtLectura, sConsulta);
 
