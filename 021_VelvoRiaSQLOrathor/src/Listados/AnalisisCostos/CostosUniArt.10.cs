@@ -245,7 +245,7 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
             DataTable dtInterEntrada = new DataTable();
             string sSQL = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIIDDesC as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC) as Importe, ' ' as FAR, IntCod as Contador, 0 as Lineas, LIOEFIm, LIIntEmp ";
             sSQL += " FROM IntArt1 " +
-                    " WHERE LIIDObr = '" + EscaparTexto(sObraIN) + "' AND LIIDCap = '" + EscaparTexto(sCapituloIN) + "' AND LIIDCap = '" + EscaparTexto(sDescompIN) + "' AND LIDUCod = ' ' " +
+                    " WHERE LIIDObr = '" + EscaparTexto(sObraIN) + "' AND LIIDCap = '" + EscaparTexto(sCapituloIN) + "' AND LIIDDCod = '" + EscaparTexto(sDescompIN) + "' AND LIDUCod = ' ' " +
                     " AND LiArtCod = '" + EscaparTexto(LiArtCodIN) + "' " +
                     " AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                     " AND LIIDCost = 'OB'";
