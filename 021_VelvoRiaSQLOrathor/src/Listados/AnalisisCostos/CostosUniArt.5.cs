@@ -134,7 +134,8 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                          " FROM CosFaol WHERE FCGLObr = '" + EscaparSQL(sObraIN) + "' AND (FCGLCodUni = ' ' OR FCGLCodUni IS NULL)" +
                          " AND FCGFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                          "  AND (FCGLCodArt = ' ' OR FCGLCodArt IS NULL) AND FCGLCosto = 'OB'" +
-                         " AND FCGLCap = '" + EscaparSQL(sCapituloIN) + "' AND FCGLDes = '" + EscaparSQL(sDescompIN) + "'";
+                         " AND FCGLCap = '" + EscaparSQL(sCapituloIN) + "' AND FCGLDes = '" + EscaparSQL(sDescompIN) + "'" +
+                         " HAVING COUNT(*) > 0 ";
                 #endregion
                 #region Gasto
                 string strSQLGasto;
@@ -150,7 +151,8 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                          " FROM CosGiol WHERE GILObr = '" + EscaparSQL(sObraIN) + "' AND (GILUCod = ' ' OR GILUCod IS NULL) " +
                          " AND GILFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                          " AND GILTip = 'G' AND GILCosto = 'OB'" +
-                         " AND GILCap = '" + EscaparSQL(sCapituloIN) + "' AND GILDes = '" + EscaparSQL(sDescompIN) + "'";
+                         " AND GILCap = '" + EscaparSQL(sCapituloIN) + "' AND GILDes = '" + EscaparSQL(sDescompIN) + "'" +
+                         " HAVING COUNT(*) > 0 ";
                 #endregion
                 #region Ingreso
                 string strSQLIngreso;
@@ -166,7 +168,8 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                                 " FROM CosGiol WHERE GILObr = '" + EscaparSQL(sObraIN) + "' AND (GILUCod = ' ' OR GILUCod IS NULL) " +
                                 " AND GILFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                                 " AND GILTip = 'I' AND GILCosto = 'OB'" +
-                                " AND GILCap = '" + EscaparSQL(sCapituloIN) + "' AND GILDes = '" + EscaparSQL(sDescompIN) + "'";
+                                " AND GILCap = '" + EscaparSQL(sCapituloIN) + "' AND GILDes = '" + EscaparSQL(sDescompIN) + "'" +
+                                " HAVING COUNT(*) > 0 ";
                 #endregion
                 #region Interior Descomposición
                 string strSQLInteriorDesc;
