@@ -78,7 +78,7 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                                       "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
                     // Indirect cost lines carry their own unit code, so they are queried
                     // separately from the invoice lines.
-                    string sCadena2 = " SELECT DISTINCT GILUcod " +
+                    string sCadena2 = " SELECT DISTINCT GILUcod AS FCGLCodUni " +
                         " FROM CosGiol WHERE GILObr = '" + sObraIN + "'" +
                                       " AND GILUcod <> ' ' AND GILUcod IS NOT NULL" +
                                       " AND TRIM(GILCosto) = 'OB' AND GILCap = '" + sCapituloIN + "'" +
@@ -88,7 +88,7 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                                       "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
                     // IntArt1 is read twice. Each query uses its own group of columns (LIID* here,
                     // LIIO* below), so a unit can come from either side of the same record.
-                    string sCadena3 = " SELECT DISTINCT LIDUCod " +
+                    string sCadena3 = " SELECT DISTINCT LIDUCod AS FCGLCodUni " +
                         " FROM IntArt1 WHERE LIIDObr = '" + sObraIN + "'" +
                                       " AND LIDUCod <> ' ' AND LIDUCod IS NOT NULL" +
                                       " AND TRIM(LIIDCost) = 'OB' AND LIIDCap = '" + sCapituloIN + "'" +
@@ -96,7 +96,7 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                         //Filtramos por fecha
                                       " AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) +
                                       "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
-                    string sCadena4 = " SELECT DISTINCT LIOUCod" +
+                    string sCadena4 = " SELECT DISTINCT LIOUCod AS FCGLCodUni" +
                         " FROM IntArt1 WHERE LIIOObr = '" + sObraIN + "'" +
                                       " AND LIOUCod <> ' ' AND LIOUCod IS NOT NULL" +
                                       " AND TRIM(LIIOCost) = 'OB' AND LIIOCap = '" + sCapituloIN + "'" +
@@ -107,7 +107,8 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                     //Cargamos los datatable
                     objBBDD.CargarDataTable(objDataTableTemp, sCadena);
                     // All four results go into one temporary table. The loop below only reads
-                    // column 0, so each query must select the unit code as its only column.
+                    // column 0, so each query must select the unit code as its only column, named
+                    // FCGLCodUni.
                     objBBDD.CargarDataTable(objDataTableTemp, sCadena2);
                     objBBDD.CargarDataTable(objDataTableTemp, sCadena3);
                     objBBDD.CargarDataTable(objDataTableTemp, sCadena4);
