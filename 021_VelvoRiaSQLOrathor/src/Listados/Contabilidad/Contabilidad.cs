@@ -180,9 +180,8 @@ namespace VelvoRia.SQLOrathor.Listados.Contabilidad
 				if(sCuenta != objDataRow["Cuenta"].ToString())
 					dSaldo = 0;
 
-				// Debe and Haber are parsed from text, so both must hold a value that
-				// decimal.Parse accepts.
-				dSaldo += decimal.Parse(objDataRow["debe"].ToString()) - decimal.Parse(objDataRow["haber"].ToString());
+				// Debe and Haber are parsed from text, and a null in either counts as 0.
+				dSaldo += (objDataRow["debe"] == DBNull.Value ? 0 : decimal.Parse(objDataRow["debe"].ToString())) - (objDataRow["haber"] == DBNull.Value ? 0 : decimal.Parse(objDataRow["haber"].ToString()));
 				objDataRow["saldo"] = dSaldo;
 
 				sCuenta = objDataRow["Cuenta"].ToString();
