@@ -133,9 +133,10 @@ namespace VelvoRia.SQLOrathor.Listados.PresupuestosObra.ModuloSubcontratas.Asign
                 strSQL = "SELECT G12ProSu.ObrCod as ObrCod, G12ProSu.CapCod as CapCod,G12ProSu.ParDesCod as ParDesCod,G12ProSu.TipoSubc,G12ProSu.PrRCod as PrRCod, (" + sConcatNombre + ") as PrRDes, G12ProSu.Unidades as Unidades, " +
                             "G12ProSu.Importe as Importe, G12ProSu.Propuest as Propuest, G12ProSu.Autoriza as Autoriza, G12ProSu.FPCod as FPCod, G12ProSu.Iva, G12ProSu.Retencio as Retencio, G12ProSu.Anticipo as Anticipo, " +
                             "G12ProSu.PosObser as PosObser " +
-                            "FROM (G12ProSu INNER JOIN REPRO ON G12ProSu.PrRCod = REPRO.PrRCod) " +
-                            "WHERE" + objBBDD.SQL.TratarCadena("ObrCod", sCodigoObra) + "AND" + objBBDD.SQL.TratarCadena("CapCod", sCodigoCapitulo) +
-                            "AND" + objBBDD.SQL.TratarCadena("TipoSubc", sTipoSubc) + "AND" + objBBDD.SQL.NoNuloFecha("FePetici") + "AND" + objBBDD.SQL.NoNuloFecha("FeRecepc");
+                            "FROM ((G12ProSu INNER JOIN REPRO ON G12ProSu.PrRCod = REPRO.PrRCod) INNER JOIN ParDesCo ON G12ProSu.ObrCod = ParDesCo.ObrCod and G12ProSu.ParDesCod = ParDesCo.ParDesCod) " +
+                            "WHERE" + objBBDD.SQL.TratarCadena("G12ProSu.ObrCod", sCodigoObra) + "AND" + objBBDD.SQL.TratarCadena("CapCod", sCodigoCapitulo) +
+                            "AND" + objBBDD.SQL.TratarCadena("TipoSubc", sTipoSubc) + "AND" + objBBDD.SQL.TratarCadena("TPreCod", ObraPres.PresuProduccion(sCodigoObra, objBBDD)) +
+                            "AND" + objBBDD.SQL.NoNuloFecha("FePetici") + "AND" + objBBDD.SQL.NoNuloFecha("FeRecepc");
                 objBBDD.CargarDataTable(dtbProveedoresSubcontratas, strSQL);   
 
                 dsReport.Tables.Add(dtbDescompuestosSubcontratas);
