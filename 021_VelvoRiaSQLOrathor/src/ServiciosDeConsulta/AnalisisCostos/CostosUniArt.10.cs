@@ -45,14 +45,14 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 + " FROM CosFaol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosFaol.FCGLObr AND ParUnit.ParUniCod = CosFaol.FCGLCodUni " + " AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = '" + dtPresu + "') WHERE FCGLObr = '" + sObraIN + "'" + " AND FCGLCap = '" + sCapituloIN + "' AND FCGLCodUni = '" + sUnitario + "' AND FCGLCosto = 'OB' AND FCGFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND"
                 + objBBDD.SQL.TratarFecha(objDateTimeFin)
                 + " AND FCGLCodArt <> ' ' AND FCGLCodArt IS NOT NULL AND FCGLPrec IS NOT NULL AND FCGLUni IS NOT NULL "
-                + " AND (FCGLDES IS NULL OR FCGLDES = ' ' " + " OR FCGLDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosfaol.FCGLCap AND Descomp.TPreCod = '" + dtPresu + "')) HAVING SUM(FCGLUni) <> 0) " + " UNION " + "(SELECT SUM(FCGLUni) AS Numero, SUM((FCGLUni * FCGLPrec) - ((FCGLUni * FCGLPrec * FCGLDto)/100)) AS Precio " + " FROM CosFaol " + " WHERE FCGLObr = '" + sObraIN + "' AND FCGLCodUni = '" + sUnitario + "' AND FCGLCosto = 'OB' AND FCGLCap = '" + sCapituloIN + "' AND FCGFec BETWEEN "
+                + " AND (FCGLDES IS NULL OR FCGLDES = ' ' " + " OR FCGLDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosfaol.FCGLCap AND Descomp.TPreCod = '" + dtPresu + "')) HAVING SUM(FCGLUni) <> 0) " + " UNION ALL " + "(SELECT SUM(FCGLUni) AS Numero, SUM((FCGLUni * FCGLPrec) - ((FCGLUni * FCGLPrec * FCGLDto)/100)) AS Precio " + " FROM CosFaol " + " WHERE FCGLObr = '" + sObraIN + "' AND FCGLCodUni = '" + sUnitario + "' AND FCGLCosto = 'OB' AND FCGLCap = '" + sCapituloIN + "' AND FCGFec BETWEEN "
                 + objBBDD.SQL.TratarFecha(objDateTimeInicio)
                 + "AND"
                 + objBBDD.SQL.TratarFecha(objDateTimeFin)
                 + " AND FCGLCodArt <> ' ' AND FCGLCodArt IS NOT NULL AND FCGLPrec IS NOT NULL AND FCGLUni IS NOT NULL "
                 + " AND FCGLCodUni NOT IN (Select ParUniCod from ParUnit where ParUnit.ObrCod = CosFaol.FCGLObr and ParUnit.TPreCod = '" + dtPresu + "') AND (FCGLDES IS NULL OR FCGLDES = ' ' "
                 + " OR FCGLDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosfaol.FCGLCap AND Descomp.TPreCod = '" + dtPresu + "')) HAVING SUM(FCGLUni) <> 0 )"
-                + " UNION "
+                + " UNION ALL "
                 + "(SELECT 1 AS Numero, SUM(FCGLBasI) AS Precio "
                 + " FROM CosFaol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosFaol.FCGLObr AND ParUnit.ParUniCod = CosFaol.FCGLCodUni " + " AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = '" + dtPresu + "') WHERE FCGLObr = '" + sObraIN + "' AND FCGLCap = '" + sCapituloIN + "' AND FCGLCodUni = '" + sUnitario + "' AND FCGFec BETWEEN "
                 + objBBDD.SQL.TratarFecha(objDateTimeInicio)
@@ -60,7 +60,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 + objBBDD.SQL.TratarFecha(objDateTimeFin)
                 + " AND (FCGLCodArt = ' ' OR FCGLCodArt IS NULL) " + " AND FCGLCosto = 'OB' AND FCGLPrec IS NOT NULL AND FCGLUni IS NOT NULL "
                 + " AND (FCGLDES IS NULL OR FCGLDES = ' ' OR FCGLDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosfaol.FCGLCap AND Descomp.TPreCod = '" + dtPresu + "')) HAVING SUM(FCGLBasI) <> 0) "
-                + " UNION "
+                + " UNION ALL "
                 + "(SELECT 1 AS Numero, SUM(FCGLBasI) AS Precio "
                 + " FROM CosFaol " + " WHERE FCGLObr = '" + sObraIN + "' AND FCGLCosto = 'OB' AND FCGLPrec IS NOT NULL AND FCGLUni IS NOT NULL "
                 + " AND FCGLCap = '" + sCapituloIN + "' AND FCGLCodUni = '" + sUnitario + "' AND (FCGLCodArt = ' ' OR FCGLCodArt IS NULL)" + " AND FCGFec BETWEEN "
@@ -68,21 +68,21 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 + "AND"
                 + objBBDD.SQL.TratarFecha(objDateTimeFin)
                 + " AND FCGLCodUni NOT IN (Select ParUniCod from ParUnit where ParUnit.ObrCod = CosFaol.FCGLObr and ParUnit.TPreCod = '" + dtPresu + "') AND (FCGLDES IS NULL OR FCGLDES = ' ' OR FCGLDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosfaol.FCGLCap AND Descomp.TPreCod = '" + dtPresu + "')) HAVING SUM(FCGLBasI) <> 0) "
-                + "UNION"
+                + "UNION ALL"
                 + "(SELECT 1 AS Numero, SUM(GILImp) AS Precio "
                 + " FROM CosGiol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosGiol.GilObr AND ParUnit.ParUniCod = CosGiol.GilUCod " + " AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = '" + dtPresu + "') WHERE GILObr = '" + sObraIN + "' AND GILTip = 'G' AND GILCosto = 'OB' AND GILCap = '" + sCapituloIN + "' AND GILFech BETWEEN "
                 + objBBDD.SQL.TratarFecha(objDateTimeInicio)
                 + "AND"
                 + objBBDD.SQL.TratarFecha(objDateTimeFin)
                 + " AND GILUCod = '" + sUnitario + "' AND GILImp IS NOT NULL AND (GILDES IS NULL OR GILDES = ' ' OR GILDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + dtPresu + "')) HAVING SUM(GILImp) <> 0)"
-                + " UNION "
+                + " UNION ALL "
                 + "(SELECT 1 AS Numero, SUM(GILImp) AS Precio "
                 + " FROM CosGiol " + " WHERE GILObr = '" + sObraIN + "' AND GILCap = '" + sCapituloIN + "' AND GILTip = 'G' AND GILCosto = 'OB' AND GILFech BETWEEN "
                 + objBBDD.SQL.TratarFecha(objDateTimeInicio)
                 + "AND"
                 + objBBDD.SQL.TratarFecha(objDateTimeFin)
                 + " AND GILImp IS NOT NULL" + " AND GILUCod = '" + sUnitario + "' AND GILUCod NOT IN (Select ParUniCod from ParUnit where ParUnit.ObrCod = CosGiol.GilObr and ParUnit.TPreCod = '" + dtPresu + "') AND (GILDES IS NULL OR GILDES = ' ' OR GILDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + dtPresu + "')) HAVING SUM(GILImp) <> 0) "
-                + " UNION" + "("
+                + " UNION ALL" + "("
                 + "SELECT 1 AS Numero, SUM(GILImp * -1) AS Precio "
                 + " FROM CosGiol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosGiol.GilObr AND ParUnit.ParUniCod = CosGiol.GilUCod " + " AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = '" + dtPresu + "') WHERE GILObr = '" + sObraIN + "' AND GILCap = '" + sCapituloIN + "' AND GILTip = 'I' AND GILCosto = 'OB' AND GILFech BETWEEN "
                 + objBBDD.SQL.TratarFecha(objDateTimeInicio)
@@ -90,21 +90,21 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 + objBBDD.SQL.TratarFecha(objDateTimeFin)
                 + " AND GILUCod = '" + sUnitario + "' AND GILImp IS NOT NULL "
                 + " AND (GILDES IS NULL OR GILDES = ' ' OR GILDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + dtPresu + "')) HAVING SUM(GILImp) <> 0)"
-                + " UNION "
+                + " UNION ALL "
                 + "(SELECT 1 AS Numero, SUM(GILImp * -1) AS Precio "
                 + " FROM CosGiol " + " WHERE GILObr = '" + sObraIN + "' AND GILCap = '" + sCapituloIN + "' AND GILTip = 'I' AND GILCosto = 'OB' AND GILFech BETWEEN "
                 + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND"
                 + objBBDD.SQL.TratarFecha(objDateTimeFin)
                 + " AND GILUCod = '" + sUnitario + "' AND GILImp IS NOT NULL "
                 + " AND GILUCod NOT IN (Select ParUniCod from ParUnit where ParUnit.ObrCod = CosGiol.GilObr and ParUnit.TPreCod = '" + dtPresu + "') AND (GILDES IS NULL OR GILDES = ' ' OR GILDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + dtPresu + "')) HAVING SUM(GILImp) <> 0) "
-                + "UNION" + "("
+                + "UNION ALL" + "("
                 + "SELECT SUM(LIArtUni) AS Numero, SUM(LIArtUni * LIArtPC)  AS Precio "
                 + " FROM IntArt1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIDObr AND ParUnit.ParUniCod = Intart1.LIDUCod " + " AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = '" + dtPresu + "') WHERE LIIDObr = '" + sObraIN + "' AND LIIDTPre = '" + dtPresu + "' AND LIIDCap = '" + sCapituloIN + "' AND LIIntFec BETWEEN "
                 + objBBDD.SQL.TratarFecha(objDateTimeInicio)
                 + "AND"
                 + objBBDD.SQL.TratarFecha(objDateTimeFin)
                 + " AND LIDUCod = '" + sUnitario + "' AND LIArtPc IS NOT NULL "
-                + " AND LIArtUni IS NOT NULL AND LIIDCost = 'OB' AND (LIIDDCod IS NULL OR LIIDDCod = ' ' OR LIIDDCod in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Intart1.LIIDCap AND Descomp.TPreCod = '" + dtPresu + "')) HAVING SUM(LIArtUni) <> 0) UNION"
+                + " AND LIArtUni IS NOT NULL AND LIIDCost = 'OB' AND (LIIDDCod IS NULL OR LIIDDCod = ' ' OR LIIDDCod in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Intart1.LIIDCap AND Descomp.TPreCod = '" + dtPresu + "')) HAVING SUM(LIArtUni) <> 0) UNION ALL"
                 + "("
                 + " SELECT SUM(LIArtUni) AS Numero, SUM(LIArtUni * LIArtPC) AS Precio "
                 + " FROM IntArt1 WHERE LIIDObr = '" + sObraIN + "' AND LIIDTPre = '" + dtPresu + "' AND LIIDCap = '" + sCapituloIN + "' AND LIIntFec BETWEEN "
@@ -113,14 +113,14 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 + objBBDD.SQL.TratarFecha(objDateTimeFin)
                 + " AND LIDUCod = '" + sUnitario + "' AND LIIDCost = 'OB'"
                 + " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL" + " AND LIDUCod NOT IN (Select ParUniCod from ParUnit where ParUnit.ObrCod = Intart1.LIIDObr and ParUnit.TPreCod = '" + dtPresu + "') AND (LIIDDCod IS NULL OR LIIDDCod = ' ' OR LIIDDCod in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Intart1.LIIDCap AND Descomp.TPreCod = '" + dtPresu + "')) HAVING SUM(LIArtUni) <> 0) "
-                + " UNION "
+                + " UNION ALL "
                 + "(SELECT SUM(LIArtUni * -1) AS Numero, SUM(LIArtUni * LIArtPC * (-1)) AS Precio "
                 + " FROM IntArt1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod " + " AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = '" + dtPresu + "') WHERE LIIOObr = '" + sObraIN + "' AND LIIOTPre = '" + dtPresu + "' AND LIIOCap = '" + sCapituloIN + "' AND LIIntFec BETWEEN "
                 + objBBDD.SQL.TratarFecha(objDateTimeInicio)
                 + "AND"
                 + objBBDD.SQL.TratarFecha(objDateTimeFin)
                 + " AND LIOUCod = '" + sUnitario + "' AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND LIIOCost = 'OB' "
-                + " AND (LIIODCod IS NULL OR LIIODCod = ' ' OR LIIODCod in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Intart1.LIIOCap AND Descomp.TPreCod = '" + dtPresu + "')) HAVING SUM(LIArtUni) <> 0) " + " UNION" + "( " + "SELECT SUM(LIArtUni * -1) AS Numero, SUM(LIArtUni * LIArtPC * (-1)) AS Precio "
+                + " AND (LIIODCod IS NULL OR LIIODCod = ' ' OR LIIODCod in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Intart1.LIIOCap AND Descomp.TPreCod = '" + dtPresu + "')) HAVING SUM(LIArtUni) <> 0) " + " UNION ALL" + "( " + "SELECT SUM(LIArtUni * -1) AS Numero, SUM(LIArtUni * LIArtPC * (-1)) AS Precio "
                 + " FROM IntArt1 " + " WHERE LIIOObr = '" + sObraIN + "'" + " AND LIIOTPre = '" + dtPresu + "' AND LIIOCap = '" + sCapituloIN + "' AND LIIntFec BETWEEN "
                 + objBBDD.SQL.TratarFecha(objDateTimeInicio)
                 + "AND"
