@@ -25,7 +25,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             sDescompIN = EscaparSQL(sDescompIN);
 
             string sql = " SELECT SUM(Numero) as NumArticulos, round(SUM(Precio)/SUM(Numero),2) as PrecioArticulo FROM(" +//Entradas por primavera con materiales
-                "(SELECT SUM(FCGLUni) AS Numero, SUM((FCGLUni * FCGLPrec) - (FCGLUni * FCGLPrec * FCGLDto)) AS Precio " +
+                "(SELECT SUM(FCGLUni) AS Numero, SUM((FCGLUni * FCGLPrec) - ((FCGLUni * FCGLPrec * FCGLDto)/100)) AS Precio " +
                 "FROM CosFaol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosFaol.FCGLObr AND ParUnit.ParUniCod = CosFaol.FCGLCodUni) WHERE FCGLObr = '" +
                 sObraIN + "' AND FCGLCap = '" + sCapituloIN + "' AND FCGLDes = '" + sDescompIN + "' AND FCGFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                 " AND FCGLCodArt <> ' ' AND FCGLCodArt IS NOT NULL AND FCGLCodUni = '" + sUnitario + "' AND FCGLUni IS NOT NULL AND FCGLPrec IS NOT NULL AND FCGLCosto = 'OB' AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = " + sProduccion + //Data
@@ -92,7 +92,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 " HAVING SUM(LIArtUni) <> 0) " +
                 //Prod Salida sin materiales
                 "UNION " +
-                "(SELECT SUM(LIArtUni * -1) AS Numero, SUM(LIArtUni * LIArtPC * -1)/SUM(LIArtUni) AS Precio FROM IntArt1 WHERE LIIOObr = '" +
+                "(SELECT SUM(LIArtUni * -1) AS Numero, SUM(LIArtUni * LIArtPC * -1) AS Precio FROM IntArt1 WHERE LIIOObr = '" +
                 sObraIN + "' AND LIIOTPre = '" + sProduccion + "' AND LIIOCap = '" + sCapituloIN + "' AND LIIODCod = '" + sDescompIN + "' AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                 " AND LIOUCod = '" + sUnitario + "' AND LIIOCost = 'OB' AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND LIOUCod NOT IN (Select ParUniCod from ParUnit where ParUnit.ObrCod = Intart1.LIIOObr" +
                 " and ParUnit.TPreCod = '" + sProduccion + "') " +//Data
