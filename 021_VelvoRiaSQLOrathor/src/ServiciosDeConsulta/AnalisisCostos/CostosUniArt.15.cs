@@ -163,7 +163,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             // The origin side of a transfer negates the units, so material sent away lowers this
             // unit's cost. For example, 5 units at 12 gives -60. Each side filters on its own
             // site, chapter, breakdown and budget columns (LIIO* here, LIID* for the destination).
-            string sSQLIntArtOrigen = "SELECT LIIntFec as PIfech, LIArtCod as Inmcod, LIIODesc as InmDes, 'Origen' as PIComen, LIArtPc as ImporteHora, (LIArtUni * -1) as PIHoras, 0 as Descuento, (LIArtPc * LIArtUni * -1) as Importe, IntCod as PIConLin" +
+            string sSQLIntArtOrigen = "SELECT LIIntFec as PIfech, LIArtCod as Inmcod, LIIODesc as InmDes, 'Origen' as PIComen, LIArtPc as PIHorPrec, (LIArtUni * -1) as PIHoras, 0 as Descuento, (LIArtPc * LIArtUni * -1) as Importe, IntCod as PIConLin" +
                 " FROM Intart1" +
                 " INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod "+
                 " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = Intart1.LIIOTPre AND ParUnit.TPreCod = '" + sPresu + "')" +
@@ -311,7 +311,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 
             // Origin transfers negate the units, so 5 units at 12 gives -60. The breakdown code is
             // checked on the origin side (LIIODCod).
-            string sSQLIntArtOrigen = "SELECT LIIntFec as PIfech, LIArtCod as Inmcod, LIIODesc as InmDes, 'Origen' as PIComen, LIArtPc as ImporteHora, (LIArtUni * -1) as PIHoras, 0 as Descuento, (LIArtPc * LIArtUni * -1) as Importe, IntCod as PIConLin" +
+            string sSQLIntArtOrigen = "SELECT LIIntFec as PIfech, LIArtCod as Inmcod, LIIODesc as InmDes, 'Origen' as PIComen, LIArtPc as PIHorPrec, (LIArtUni * -1) as PIHoras, 0 as Descuento, (LIArtPc * LIArtUni * -1) as Importe, IntCod as PIConLin" +
                 " FROM Intart1" +
                 " INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod "+
                 " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = Intart1.LIIOTPre AND ParUnit.TPreCod = '" + sPresu + "')" +
