@@ -196,9 +196,9 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             string sSQLPUTiraTO = sSELECTO + sWHERETirO + sWHEREParUnitTiraO + sWHEREParUnitetTiraO +
                 sWHEREParUnitTitraCapO + sWHEREParUnitTiraDesO;
 
-            // The join here matches only project and unit. Budget and unit type are checked only
+            // Without the join to the units table, the origin budget and unit are checked only
             // in the WHERE clause below.
-            string sSELECTO2 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, LiArtCod as Articulo, LIIODesC as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, 0 as Descuento, (LIArtUni * LIArtPC * -1) as Importe, ' ' as FAR, IntCod as Contador, 0 as Lineas, LIOEFIm, LIIntEmp  FROM IntArt1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod)";
+            string sSELECTO2 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, LiArtCod as Articulo, LIIODesC as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, 0 as Descuento, (LIArtUni * LIArtPC * -1) as Importe, ' ' as FAR, IntCod as Contador, 0 as Lineas, LIOEFIm, LIIntEmp  FROM IntArt1";
             string sWHERETirO2 = " WHERE LIIOObr = '" + sObraIN + "' AND LIIOTPre = '" + sTPre + "' ";
             string sWHEREParUnitTiraO2 = " AND LIIOCost = 'OB' AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) + " ";
             string sWHEREParUnitetTiraO2 = " AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL AND LIIOCap NOT LIKE '#%' ";
