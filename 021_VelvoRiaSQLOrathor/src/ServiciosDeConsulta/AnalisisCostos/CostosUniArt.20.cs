@@ -88,7 +88,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                                  " LIArtUni as NumArt, LIArtPC as PrecioArt, 0 as Descuento, (LIArtUni * LIArtPC) as Importe, " +
                                  " ' ' as FAR, IntCod as Contador, 0 as Lineas " +
                                  " FROM IntArt1  WHERE LIIDObr = '" + TextoSQL(sObraIN) + "' AND LIIDCap = '" +
-                                 TextoSQL(sCapituloIN) + "' AND LIIDCap = '" + TextoSQL(sDescompIN) + "' " + 
+                                 TextoSQL(sCapituloIN) + "' AND LIIDDCod = '" + TextoSQL(sDescompIN) + "' " + 
                                  "AND LIDUCod = ' ' AND LIIDTPre = '" + sTPre + "' AND LiArtCod = '" + TextoSQL(LiArtCodIN) + "' " +
                                  "AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " +
                                  objBBDD.SQL.TratarFecha(objDateTimeFin) + " AND LIIDCost = 'OB'";
@@ -225,7 +225,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                                  " (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, 0 as Descuento, (LIArtUni * LIArtPC * -1) as Importe, " +
                                  " ' ' as FAR, IntCod as Contador, 0 as Lineas " +
                                  " FROM IntArt1 WHERE LIIOObr = '" + TextoSQL(sObraIN) + "' AND LIIOCap = '" + TextoSQL(sCapituloIN) + "' " +
-                                 " AND LIIODesC = '" + TextoSQL(sDescompIN) + "' " +
+                                 " AND LIIODCod = '" + TextoSQL(sDescompIN) + "' " +
                                  " AND LIOUCod = ' ' AND LIIOTPre = '" + sTPre + "' AND LiArtCod = '" + TextoSQL(LiArtCodIN) + "' " +
                                  "AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " +
                                  objBBDD.SQL.TratarFecha(objDateTimeFin) + " AND LIIOCost = 'OB'";
