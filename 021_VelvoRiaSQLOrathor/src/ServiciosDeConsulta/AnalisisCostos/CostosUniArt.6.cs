@@ -257,19 +257,19 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                           + " AND PPres = '" + strCodigoPresu + "' "
                           + " AND TRIM(Partra.PCenCos) = 'OB' "
                           + " AND PUniCod = '" + strUnitario + "' AND PHoras IS NOT NULL AND PHorPrec IS NOT NULL "
-                          + " AND PCap NOT LIKE '#%'  "
+                          + " AND (PCap IS NULL OR PCap NOT LIKE '#%')  "
                           + " AND (PCap IS NULL OR PCap = ' ' OR PCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + strObra + "' AND Capitulo.TPreCod = '" + strCodigoPresu + "')) "
                           + " AND (PDES IS NULL OR PDES = ' ' OR PDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + strObra + "' AND Descomp.CapCod = Partra.PCap AND Descomp.TPreCod = '" + strCodigoPresu + "')) "
                           + " AND PFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin)
                           + " HAVING SUM(PHoras) <> 0 ) "
           
             //FACTURAS LENGUAJE
-                          + " UNION "
+                          + " UNION ALL "
                           + " (SELECT SUM(FCGLUni) AS Numero, round(SUM((FCGLUni * FCGLPrec) - ((FCGLUni * FCGLPrec * FCGLDto)/100)),2) AS Precio "
                           + " FROM CosFaol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosFaol.FCGLObr AND ParUnit.ParUniCod = CosFaol.FCGLCodUni) "
                           + " WHERE FCGLObr = '" + strObra + "' AND FCGLCosto = 'OB' AND ParUniCod = '" + strUnitario + "' "
                           + " AND FCGFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin)
-                          + " AND FCGLCap NOT LIKE '#%' "
+                          + " AND (FCGLCap IS NULL OR FCGLCap NOT LIKE '#%') "
                           + " AND FCGLCodArt <> ' ' "
                           + " AND FCGLCodArt IS NOT NULL "
                           + " AND (FCGLCap IS NULL OR FCGLCap = ' ' OR FCGLCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + strObra + "' AND Capitulo.TPreCod = '" + strCodigoPresu + "')) "
@@ -278,12 +278,12 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                           + " AND ParUnit.TPreCod = '" + strCodigoPresu + "' HAVING SUM(FCGLUni) <> 0 ) "
 
             //FACTURAS GLOBALES
-                          + " UNION "
+                          + " UNION ALL "
                           + " (SELECT 1 AS Numero, round(SUM(FCGLBasI),2) AS Precio "
                           + " FROM CosFaol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosFaol.FCGLObr AND ParUnit.ParUniCod = CosFaol.FCGLCodUni) "
                           + " WHERE FCGLObr = '" + strObra + "' AND FCGLCosto = 'OB' AND ParUniCod = '" + strUnitario + "' "
                           + " AND FCGFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin)
-                          + " AND FCGLCap NOT LIKE '#%' "
+                          + " AND (FCGLCap IS NULL OR FCGLCap NOT LIKE '#%') "
                           + " AND (FCGLCodArt = ' ' OR FCGLCodArt IS NULL) "
 
                           + " AND FCGLUni IS NOT NULL AND FCGLPrec IS NOT NULL "
@@ -292,37 +292,37 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                           + " AND ParUnit.ParUniTip = 'MAO' AND ParUnit.TPreCod = '" + strCodigoPresu + "' HAVING SUM(FCGLBasI) <> 0 ) "
 
             //GASTOS
-                          + " UNION "
+                          + " UNION ALL "
                           + " (SELECT 1 AS Numero, round(SUM(GILImp),2) AS Precio "
                           + " FROM CosGiol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosGiol.GilObr AND ParUnit.ParUniCod = CosGiol.GilUCod) "
                           + " WHERE GILObr = '" + strObra + "' AND GILTip = 'G' AND GILCosto = 'OB' AND GilUCod = '" + strUnitario + "' "
                           + " AND GILFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin)
                           + " AND GILImp IS NOT NULL "
-                          + " AND GILCap NOT LIKE '#%' "
+                          + " AND (GILCap IS NULL OR GILCap NOT LIKE '#%') "
                           + " AND ParUnit.ParUniTip = 'MAO' AND ParUnit.TPreCod = '" + strCodigoPresu + "' "
                           + " AND (GILCap IS NULL OR GILCap = ' ' OR GILCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + strObra + "' AND Capitulo.TPreCod = '" + strCodigoPresu + "')) "
                           + " AND (GILDES IS NULL OR GILDES = ' ' OR GILDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + strObra + "' AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + strCodigoPresu + "')) "
                           + " HAVING SUM(GILImp) <> 0 ) "
                
              //INGRESOS
-                          + " UNION "
+                          + " UNION ALL "
                           + " (SELECT 1 AS Numero, round(SUM(GILImp * -1),2) AS Precio "
                           + " FROM CosGiol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosGiol.GilObr AND ParUnit.ParUniCod = CosGiol.GilUCod) "
                           + " WHERE GILObr = '" + strObra + "' AND GILTip = 'I' AND GILCosto = 'OB' AND GilUCod = '" + strUnitario + "' "
                           + " AND GILFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin)
-                          + " AND GILImp IS NOT NULL AND GILCap NOT LIKE '#%' "
+                          + " AND GILImp IS NOT NULL AND (GILCap IS NULL OR GILCap NOT LIKE '#%') "
                           + " AND ParUnit.ParUniTip = 'MAO' "
                           + " AND (GILCap IS NULL OR GILCap = ' ' OR GILCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + strObra + "' AND Capitulo.TPreCod = '" + strCodigoPresu + "')) "
                           + " AND (GILDES IS NULL OR GILDES = ' ' OR GILDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + strObra + "' AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + strCodigoPresu + "')) "
                           + " AND ParUnit.TPreCod = '" + strCodigoPresu + "' HAVING SUM(GILImp) <> 0 ) "              
                           
               //INTERMEDIOS DESTINO
-                          + " UNION "
+                          + " UNION ALL "
                           + " (SELECT SUM(LIArtUni) AS Numero, round(SUM(LIArtPc * LIArtUni),2) AS Precio "
                           + " FROM Intart1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIDObr AND ParUnit.ParUniCod = Intart1.LIDUCod) "
                           + " WHERE LIIDObr = '" + strObra + "' AND LIIDTPre = '" + strCodigoPresu + "' AND LIIDCost = 'OB' AND LIDUCod = '" + strUnitario + "' "
                           + " AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin)
-                          + " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND LIIDCap NOT LIKE '#%' "
+                          + " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND (LIIDCap IS NULL OR LIIDCap NOT LIKE '#%') "
                           + " AND (LIIDCap IS NULL OR LIIDCap = ' ' OR LIIDCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + strObra 
                           + "' AND Capitulo.TPreCod = '" + strCodigoPresu + "')) "
                           + " AND (LIIDDCod IS NULL OR LIIDDCod = ' ' OR LIIDDCod in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" 
@@ -330,12 +330,12 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                           + strCodigoPresu + "')) AND ParUnit.ParUniTip = 'MAO' AND ParUnit.TPreCod = '" + strCodigoPresu + "' HAVING SUM(LIArtUni) <> 0 ) "
                         
               //INTERMEDIOS ORIGEN
-                          + " UNION "
+                          + " UNION ALL "
                           + " (SELECT SUM(LIArtUni * -1) AS Numero, round(SUM(LIArtPc * LIArtUni * -1),2) AS Precio "
                           + " FROM Intart1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod) "
                           + " WHERE LIIOObr = '" + strObra + "' AND LIIOTPre = '" + strCodigoPresu + "' AND LIIOCost = 'OB' AND LIOUCod = '" + strUnitario + "' "
                           + " AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin)
-                          + " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND LIIOCap NOT LIKE '#%' "
+                          + " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND (LIIOCap IS NULL OR LIIOCap NOT LIKE '#%') "
                           + " AND (LIIOCap IS NULL OR LIIOCap = ' ' OR LIIOCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + strObra
                           + "' AND Capitulo.TPreCod = '" + strCodigoPresu + "')) "
                           + " AND (LIIODCod IS NULL OR LIIODCod = ' ' OR LIIODCod in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='"
