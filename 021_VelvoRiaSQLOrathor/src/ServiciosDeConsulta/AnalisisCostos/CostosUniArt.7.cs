@@ -52,7 +52,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                         + $@"AND PFech BETWEEN {objBBDD.SQL.TratarFecha(objDateTimeInicio)}AND{objBBDD.SQL.TratarFecha(objDateTimeFin)}"
                         + $@" AND (PDES IS NULL OR PDES = ' ' OR PDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='{sObraIN}' " // 30/11/2023 . Se vacían de Capítulo y Descompuesto en el Budget
                         + $@"AND Descomp.CapCod = Partra.PCap AND Descomp.TPreCod = '{sPresu}'))"
-                        + $@"HAVING SUM(PHoras) <> 0) UNION " // 03/04/2024 Se añade condición para no obtener 0 . 
+                        + $@"HAVING SUM(PHoras) <> 0) UNION ALL " // 03/04/2024 Se añade condición para no obtener 0 . 
                 + $@" (SELECT SUM(FCGLUni) AS Numero, SUM((FCGLUni * FCGLPrec) - ((FCGLUni * FCGLPrec * FCGLDto)/100)) AS Precio "
                         + $@" FROM CosFaol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosFaol.FCGLObr AND ParUnit.ParUniCod = CosFaol.FCGLCodUni "
                         + $@" AND ParUnit.ParUniTip = 'MAO' AND ParUnit.TPreCod = '{sPresu}') WHERE FCGLObr = '{sObraIN}' AND FCGLCap ='{sCapituloIN}' "
@@ -61,7 +61,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                         + $@" AND FCGLUni IS NOT NULL AND FCGLPrec IS NOT NULL " // 30/11/2023 . Se vacían de Capítulo y Descompuesto en el Budget
                         + $@" AND (FCGLDES IS NULL OR FCGLDES = ' ' OR FCGLDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='{sObraIN}' "
                         + $@" AND Descomp.CapCod = Cosfaol.FCGLCap AND Descomp.TPreCod = '{sPresu}'))"
-                        + $@"HAVING SUM(FCGLUni) <> 0 ) UNION "     // 03/04/2024 Se añade condición para no obtener 0 . 
+                        + $@"HAVING SUM(FCGLUni) <> 0 ) UNION ALL "     // 03/04/2024 Se añade condición para no obtener 0 . 
                 + $@" (SELECT 1 AS Numero, SUM(FCGLBasI) AS Precio "
                         + $@" FROM CosFaol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosFaol.FCGLObr AND ParUnit.ParUniCod = CosFaol.FCGLCodUni "
                         + $@" AND ParUnit.ParUniTip = 'MAO' AND ParUnit.TPreCod = '{sPresu}') WHERE FCGLObr = '{sObraIN}' AND FCGLCap ='{sCapituloIN}' "
@@ -70,14 +70,14 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                         + $@"  AND FCGLUni IS NOT NULL AND FCGLPrec IS NOT NULL "          // 30/11/2023 . Se vacían de Capítulo y Descompuesto en el Budget
                         + $@" AND (FCGLDES IS NULL OR FCGLDES = ' ' OR FCGLDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='{sObraIN}' "
                         + $@" AND Descomp.CapCod = Cosfaol.FCGLCap AND Descomp.TPreCod = '{sPresu}'))"
-                        + $@"HAVING SUM(FCGLBasI) <> 0) UNION " // 03/04/2024 Se añade condición para no obtener 0 . 
+                        + $@"HAVING SUM(FCGLBasI) <> 0) UNION ALL " // 03/04/2024 Se añade condición para no obtener 0 . 
                 + $@" (SELECT 1 AS Numero, SUM(GILImp) AS Precio "
                         + $@" FROM CosGiol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosGiol.GilObr AND ParUnit.ParUniCod = CosGiol.GilUCod "
                         + $@" AND ParUnit.ParUniTip = 'MAO' AND ParUnit.TPreCod = '{sPresu}') WHERE GILObr = '{sObraIN}' AND GILCap ='{sCapituloIN}' AND GILTip = 'G' AND GILCosto = 'OB' "
                         + $@" AND GILFech BETWEEN {objBBDD.SQL.TratarFecha(objDateTimeInicio)} AND {objBBDD.SQL.TratarFecha(objDateTimeFin)} AND GILImp IS NOT NULL AND GilUCod = '{sUnitario}'"
                         + $@" AND (GILDES IS NULL OR GILDES = ' ' OR GILDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='{sObraIN}' "
                         + $@" AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '{sPresu}'))"
-                        + $@"HAVING SUM(GILImp) <> 0) UNION " // 03/04/2024 Se añade condición para no obtener 0 . 
+                        + $@"HAVING SUM(GILImp) <> 0) UNION ALL " // 03/04/2024 Se añade condición para no obtener 0 . 
                 + $@" (SELECT 1 AS Numero, SUM(GILImp * -1) AS Precio "
                         + $@" FROM CosGiol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosGiol.GilObr AND ParUnit.ParUniCod = CosGiol.GilUCod "
                         + $@" AND ParUnit.ParUniTip = 'MAO' AND ParUnit.TPreCod = '{sPresu}') WHERE GILObr = '{sObraIN}' AND GILCap ='{sCapituloIN}' AND GILTip = 'I' AND GILCosto = 'OB' "
@@ -86,7 +86,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                         + $@" AND (GILDES IS NULL OR GILDES = ' ' OR GILDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='{sObraIN}' "
                         + $@" AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '{sPresu}'))"
                         + $@"HAVING SUM(GILImp) <> 0) " // 03/04/2024 Se añade condición para no obtener 0 . 
-                + $@" UNION  (SELECT SUM(LIArtUni) AS Numero, SUM(LIArtPc * LIArtUni) AS Precio "
+                + $@" UNION ALL (SELECT SUM(LIArtUni) AS Numero, SUM(LIArtPc * LIArtUni) AS Precio "
                         + $@" FROM Intart1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIDObr AND ParUnit.ParUniCod = Intart1.LIDUCod "
                         + $@" AND ParUnit.ParUniTip = 'MAO' AND ParUnit.TPreCod = '{sPresu}') "
                         + $@" WHERE LIIDObr = '{sObraIN}' AND LIIDTPre = '{sPresu}' AND LIIDCost = 'OB' AND LIDUCod = '{sUnitario}'  AND LIIntFec "
@@ -94,7 +94,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                         + $@" AND LIArtUni IS NOT NULL AND LIIDCap ='{sCapituloIN}' " // 30/11/2023 . Se vacían de Capítulo y Descompuesto en el Budget
                         + $@" AND (LIIDDCod IS NULL OR LIIDDCod = ' ' OR LIIDDCod in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='{sObraIN}' "
                         + $@" AND Descomp.CapCod = Intart1.LIIDCap AND Descomp.TPreCod = '{sPresu}'))"
-                        + $@"HAVING SUM(LIArtUni) <> 0) UNION " // 03/04/2024 Se añade condición para no obtener 0 . 
+                        + $@"HAVING SUM(LIArtUni) <> 0) UNION ALL " // 03/04/2024 Se añade condición para no obtener 0 . 
                 + $@" (SELECT SUM(LIArtUni * -1) AS Numero, SUM(LIArtPc * LIArtUni * -1) AS Precio "
                         + $@" FROM Intart1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod "
                         + $@" AND ParUnit.ParUniTip = 'MAO' AND ParUnit.TPreCod = '{sPresu}') "
@@ -151,40 +151,40 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             + $@"(SELECT SUM(PHoras) AS Numero, SUM(PHoras * PHorPrec) AS Precio FROM ParTra WHERE PObra = '{sObraIN}' AND PPres = '{sPresu}' "
                         + $@" AND TRIM(Partra.PCenCos) = 'OB' AND PUniCod = '{sUnitario}' AND PHoras IS NOT NULL AND PHorPrec IS NOT NULL AND PCap = '{sCapituloIN}' "
                         + $@" AND PDes = '{sDescompIN}' AND PFech BETWEEN {objBBDD.SQL.TratarFecha(objDateTimeInicio)}AND{objBBDD.SQL.TratarFecha(objDateTimeFin)}"
-                        + $@" HAVING SUM(PHoras) <> 0 ) UNION " // 03/04/2024 Se añade condición para no obtener 0 . 
+                        + $@" HAVING SUM(PHoras) <> 0 ) UNION ALL " // 03/04/2024 Se añade condición para no obtener 0 . 
                 + $@" (SELECT SUM(FCGLUni) AS Numero, SUM((FCGLUni * FCGLPrec) - ((FCGLUni * FCGLPrec * FCGLDto)/100)) AS Precio "
                         + $@" FROM CosFaol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosFaol.FCGLObr AND ParUnit.ParUniCod = CosFaol.FCGLCodUni) "
                         + $@" WHERE FCGLObr = '{sObraIN}' AND FCGLCosto = 'OB' AND ParUniCod = '{sUnitario}' AND FCGFec BETWEEN {objBBDD.SQL.TratarFecha(objDateTimeInicio)} "
                         + $@" AND {objBBDD.SQL.TratarFecha(objDateTimeFin)} AND FCGLCap ='{sCapituloIN}' AND FCGLDes = '{sDescompIN}' "
                         + $@"AND FCGLCodArt <> ' '  AND FCGLCodArt IS NOT NULL "
                         + $@"AND FCGLUni IS NOT NULL AND FCGLPrec IS NOT NULL  AND ParUnit.ParUniTip = 'MAO' "
-                        + $@"AND ParUnit.TPreCod = '{sPresu}' HAVING SUM(FCGLUni) <> 0 ) UNION " // 03/04/2024 Se añade condición para no obtener 0 . 
+                        + $@"AND ParUnit.TPreCod = '{sPresu}' HAVING SUM(FCGLUni) <> 0 ) UNION ALL " // 03/04/2024 Se añade condición para no obtener 0 . 
                 + $@" (SELECT 1 AS Numero, SUM(FCGLBasI) AS Precio "
                         + $@" FROM CosFaol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosFaol.FCGLObr AND ParUnit.ParUniCod = CosFaol.FCGLCodUni) "
                         + $@" WHERE FCGLObr = '{sObraIN}' AND FCGLCosto = 'OB' AND ParUniCod = '{sUnitario}' AND FCGFec BETWEEN {objBBDD.SQL.TratarFecha(objDateTimeInicio)} "
                         + $@" AND {objBBDD.SQL.TratarFecha(objDateTimeFin)} AND FCGLCap ='{sCapituloIN}' AND FCGLDes = '{sDescompIN}' "
                         + $@" AND (FCGLCodArt = ' '  OR FCGLCodArt IS NULL) "
                         + $@"AND FCGLUni IS NOT NULL AND FCGLPrec IS NOT NULL  AND ParUnit.ParUniTip = 'MAO' "
-                        + $@"AND ParUnit.TPreCod = '{sPresu}' HAVING SUM(FCGLBasI) <> 0 ) UNION " // 03/04/2024 Se añade condición para no obtener 0 . 
+                        + $@"AND ParUnit.TPreCod = '{sPresu}' HAVING SUM(FCGLBasI) <> 0 ) UNION ALL " // 03/04/2024 Se añade condición para no obtener 0 . 
                 + $@" (SELECT 1 AS Numero, SUM(GILImp) AS Precio "
                         + $@" FROM CosGiol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosGiol.GilObr AND ParUnit.ParUniCod = CosGiol.GilUCod) "
                         + $@" WHERE GILObr = '{sObraIN}' AND GilDes = '{sDescompIN}' AND GILTip = 'G'  "
                         + $@" AND GILCosto = 'OB' AND GilUCod = '{sUnitario}' AND GILFech BETWEEN {objBBDD.SQL.TratarFecha(objDateTimeInicio)} AND {objBBDD.SQL.TratarFecha(objDateTimeFin)} "
                         + $@"AND GILImp IS NOT NULL AND GILCap ='{sCapituloIN}' AND ParUnit.ParUniTip = 'MAO' "
-                        + $@"AND ParUnit.TPreCod = '{sPresu}' HAVING SUM(GILImp) <> 0 ) UNION " // 03/04/2024 Se añade condición para no obtener 0 . 
+                        + $@"AND ParUnit.TPreCod = '{sPresu}' HAVING SUM(GILImp) <> 0 ) UNION ALL " // 03/04/2024 Se añade condición para no obtener 0 . 
                 + $@" (SELECT 1 AS Numero, SUM(GILImp * -1) AS Precio "
                         + $@" FROM CosGiol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosGiol.GilObr AND ParUnit.ParUniCod = CosGiol.GilUCod) "
                         + $@" WHERE GILObr = '{sObraIN}' AND GilDes = '{sDescompIN}' AND GILTip = 'I'  "
                         + $@" AND GILCosto = 'OB' AND GilUCod = '{sUnitario}' AND GILFech BETWEEN {objBBDD.SQL.TratarFecha(objDateTimeInicio)} AND {objBBDD.SQL.TratarFecha(objDateTimeFin)} "
                         + $@"AND GILImp IS NOT NULL AND GILCap ='{sCapituloIN}' AND ParUnit.ParUniTip = 'MAO' "
-                        + $@"AND ParUnit.TPreCod = '{sPresu}' HAVING SUM(GILImp) <> 0 ) UNION " // 03/04/2024 Se añade condición para no obtener 0 . 
+                        + $@"AND ParUnit.TPreCod = '{sPresu}' HAVING SUM(GILImp) <> 0 ) UNION ALL " // 03/04/2024 Se añade condición para no obtener 0 . 
                 + $@" (SELECT SUM(LIArtUni) AS Numero, SUM(LIArtPc * LIArtUni) AS Precio "
                         + $@" FROM Intart1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIDObr AND ParUnit.ParUniCod = Intart1.LIDUCod) "
                         + $@" WHERE LIIDObr = '{sObraIN}' AND LIIDTPre = '{sPresu}' AND LIIDDCod = '{sDescompIN}' AND LIIDCost = 'OB' "
                         + $@"AND LIDUCod = '{sUnitario}'  AND LIIntFec "
                         + $@"BETWEEN {objBBDD.SQL.TratarFecha(objDateTimeInicio)} AND {objBBDD.SQL.TratarFecha(objDateTimeFin)} AND LIArtPc IS NOT NULL "
                         + $@"AND LIArtUni IS NOT NULL AND LIIDCap ='{sCapituloIN}'  AND ParUnit.ParUniTip = 'MAO' "
-                        + $@"AND ParUnit.TPreCod = '{sPresu}' HAVING SUM(LIArtUni) <> 0 ) UNION " // 03/04/2024 Se añade condición para no obtener 0 . 
+                        + $@"AND ParUnit.TPreCod = '{sPresu}' HAVING SUM(LIArtUni) <> 0 ) UNION ALL " // 03/04/2024 Se añade condición para no obtener 0 . 
                 + $@" (SELECT SUM(LIArtUni * -1) AS Numero, SUM(LIArtPc * LIArtUni * -1) AS Precio "
                         + $@" FROM Intart1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod) "
                         + $@" WHERE LIIOObr = '{sObraIN}' AND LIIOTPre = '{sPresu}' AND LIIODCod = '{sDescompIN}' AND LIIOCost = 'OB' "
