@@ -169,17 +169,18 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.PresupuestosObra.ModuloSubcont
                     "RTRIM(" + objBBDD.SQL.ConvertirNuloA("RePro.PrRApe2", "") + ")" + objBBDD.SQL.SimboloConcat() +
                     "', '" + objBBDD.SQL.SimboloConcat() +
                     "RTRIM(" + objBBDD.SQL.ConvertirNuloA("RePro.PrRNom", "") + ")";
-                // Supplier rows per breakdown item, with no grouping. The budget filter by TPreCod
-                // is not applied here, unlike the parent query.
+                // Supplier rows per breakdown item, with no grouping, limited to the production
+                // budget like the parent query, so each row finds its parent.
                 sSQL =
                     "SELECT G12ProSu.ObrCod as ObrCod, G12ProSu.CapCod as CapCod,G12ProSu.ParDesCod as ParDesCod,G12ProSu.TipoSubc,G12ProSu.PrRCod as PrRCod, (" + sProveedorr + ") as PrRDes, " +
                         "G12ProSu.Unidades as Unidades, G12ProSu.Importe as Precio, decode(G12ProSu.Descuento,null,0,G12ProSu.Descuento) as Descuento, " +
                         "(G12ProSu.Unidades *  G12ProSu.Importe ) * (1 - decode(G12ProSu.Descuento,null,0,G12ProSu.Descuento) / 100) as Importe,  G12ProSu.Propuest as Propuest, " +
                         "G12ProSu.Autoriza as Autoriza, G12ProSu.FPCod as FPCod, G12ProSu.Iva, " +
                         "G12ProSu.Retencio as Retencio, G12ProSu.Anticipo as Anticipo, G12ProSu.PosObser as PosObser " +
-                        "FROM (G12ProSu INNER JOIN REPRO ON G12ProSu.PrRCod = REPRO.PrRCod) " +
-                    "WHERE" + objBBDD.SQL.TratarCadena("ObrCod", sCodigoObra) + "AND" + objBBDD.SQL.TratarCadena("CapCod", sCodigoCapitulo) + "AND" +
-                        objBBDD.SQL.TratarCadena("TipoSubc", sTipoSubc) + "AND" + objBBDD.SQL.NoNuloFecha("FePetici") + "AND" + objBBDD.SQL.NoNuloFecha("FeRecepc");
+                        "FROM ((G12ProSu INNER JOIN REPRO ON G12ProSu.PrRCod = REPRO.PrRCod) INNER JOIN ParDesCo ON G12ProSu.ObrCod = ParDesCo.ObrCod and G12ProSu.ParDesCod = ParDesCo.ParDesCod) " +
+                    "WHERE" + objBBDD.SQL.TratarCadena("G12ProSu.ObrCod", sCodigoObra) + "AND" + objBBDD.SQL.TratarCadena("CapCod", sCodigoCapitulo) + "AND" +
+                        objBBDD.SQL.TratarCadena("TipoSubc", sTipoSubc) + "AND" + objBBDD.SQL.TratarCadena("TPreCod", ObraPres.PresuProduccion(sCodigoObra, objBBDD)) + "AND" +
+                        objBBDD.SQL.NoNuloFecha("FePetici") + "AND" + objBBDD.SQL.NoNuloFecha("FeRecepc");
                 objBBDD.CargarDataTable(dtsProveedoress, sSQL);
 
 
