@@ -31,67 +31,67 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 " AND FCGLCodArt <> ' ' AND FCGLCodArt IS NOT NULL AND FCGLCodUni = '" + sUnitario + "' AND FCGLUni IS NOT NULL AND FCGLPrec IS NOT NULL AND FCGLCosto = 'OB' AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = " + sProduccion + //Data
                 " HAVING SUM(FCGLUni) <> 0) " +
                 //Sin Materiales
-                "UNION "  +
+                "UNION ALL "  +
                 "(SELECT SUM(FCGLUni) AS Numero, SUM((FCGLUni * FCGLPrec) - ((FCGLUni * FCGLPrec * FCGLDto)/100)) AS Precio FROM CosFaol WHERE FCGLObr = '" +
                 sObraIN + "' AND FCGLCap = '" + sCapituloIN + "' AND FCGLDes = '" + sDescompIN + "' AND FCGFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                 " AND FCGLCodArt <> ' ' AND FCGLCodArt IS NOT NULL AND FCGLUni IS NOT NULL AND FCGLPrec IS NOT NULL AND FCGLCodUni = '" + sUnitario + "' AND FCGLCodUni NOT IN (Select ParUniCod from ParUnit " +
                 "where ParUnit.ObrCod = CosFaol.FCGLObr and ParUnit.TPreCod = '" + sProduccion + "') AND FCGLCosto = 'OB' HAVING SUM(FCGLUni) <> 0) " +
                 //Entradas por primavera sin materiales
-                "UNION " +
+                "UNION ALL " +
                 "(SELECT 1 AS Numero, SUM(FCGLBasI) AS Precio FROM CosFaol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosFaol.FCGLObr AND ParUnit.ParUniCod = CosFaol.FCGLCodUni) WHERE FCGLObr = '" +
                 sObraIN + "' AND FCGLCap = '" + sCapituloIN + "' AND FCGLDes = '" + sDescompIN + "' AND FCGFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                 " AND (FCGLCodArt = ' ' OR FCGLCodArt IS NULL) AND FCGLCodUni = '" + sUnitario + "' AND FCGLUni IS NOT NULL AND FCGLPrec IS NOT NULL AND FCGLCosto = 'OB' AND ParUnit.ParUniTip = 'MAT' " +
                 "AND ParUnit.TPreCod = " + sProduccion + " HAVING SUM(FCGLBasI) <> 0) " +
                 //Sin materiales
-                "UNION " +
+                "UNION ALL " +
                 "(SELECT 1 AS Numero, SUM(FCGLBasI) AS Precio FROM CosFaol WHERE FCGLObr = '" +
                 sObraIN + "' AND FCGLCap = '" + sCapituloIN + "' AND FCGLDes = '" + sDescompIN + "' AND FCGFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                 " AND (FCGLCodArt = ' ' OR FCGLCodArt IS NULL) AND FCGLCodUni = '" + sUnitario + "' AND FCGLUni IS NOT NULL AND FCGLPrec IS NOT NULL AND FCGLCodUni NOT IN (Select ParUniCod from ParUnit " +
                 "where ParUnit.ObrCod = CosFaol.FCGLObr and ParUnit.TPreCod = '" + sProduccion +
                 "') AND FCGLCosto = 'OB' HAVING SUM(FCGLBasI) <> 0) " +
                 //Intervenciones del material en obra
-                "UNION " +
+                "UNION ALL " +
                 "(SELECT 1 AS Numero, SUM(GILImp) AS Precio FROM CosGiol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosGiol.GilObr AND ParUnit.ParUniCod = CosGiol.GilUCod) " +
                 " WHERE GILObr = '" + sObraIN + "' AND GILTip = 'G' AND GILCosto = 'OB' AND GILCap = '" + sCapituloIN + "' AND GILDes = '" + sDescompIN + "' AND GILFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                 " AND GILUCod = '" + sUnitario + "' AND GILImp IS NOT NULL AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = " + sProduccion +
                 " HAVING SUM(GILImp) <> 0) " +
                 //Intervenciones sin materiales
-                "UNION " +
+                "UNION ALL " +
                 "(SELECT 1 AS Numero, SUM(GILImp) AS Precio FROM CosGiol WHERE GILObr = '" +
                 sObraIN + "' AND GILCap = '" + sCapituloIN + "' AND GILDes = '" + sDescompIN + "' AND GILFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                 " AND GILUCod = '" + sUnitario + "' AND GILUCod NOT IN (Select ParUniCod from ParUnit where ParUnit.ObrCod = CosGiol.GilObr and ParUnit.TPreCod = '" + sProduccion +
                 "') AND GILTip = 'G' AND GILImp IS NOT NULL AND GILCosto = 'OB' HAVING SUM(GILImp) <> 0) " +
                 //Intervenciones de devolución con materiales
-                "UNION " +
+                "UNION ALL " +
                 "(SELECT 1 AS Numero, SUM(GILImp * -1) AS Precio FROM CosGiol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosGiol.GilObr AND ParUnit.ParUniCod = CosGiol.GilUCod) " +
                 " WHERE GILObr = '" + sObraIN + "' AND GILCap = '" + sCapituloIN + "' AND GILDes = '" + sDescompIN + "' AND GILFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                 " AND GILUCod = '" + sUnitario + "' AND GILTip = 'I' AND GILImp IS NOT NULL AND GILCosto = 'OB' AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = " + sProduccion +
                 " HAVING SUM(GILImp) <> 0) " +
-                "UNION " +//Intervenciones de devolucion sin materiales
+                "UNION ALL " +//Intervenciones de devolucion sin materiales
                 "(SELECT 1 AS Numero, SUM(GILImp * -1) AS Precio FROM CosGiol WHERE GILObr = '" +
                 sObraIN + "' AND GILCap = '" + sCapituloIN + "' AND GILDes = '" + sDescompIN + "' AND GILFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                 " AND GILUCod = '" + sUnitario + "' AND GILUCod NOT IN (Select ParUniCod from ParUnit where ParUnit.ObrCod = CosGiol.GilObr and ParUnit.TPreCod = '" + sProduccion +
                 "') AND GILTip = 'I' AND GILImp IS NOT NULL AND GILCosto = 'OB' HAVING SUM(GILImp) <> 0) " +
                 //Prod entrada con materiales
-                "UNION " +
+                "UNION ALL " +
                 "(SELECT SUM(LIArtUni) AS Numero, SUM(LIArtUni * LIArtPC) AS Precio FROM IntArt1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIDObr AND ParUnit.ParUniCod = Intart1.LIDUCod) " +
                 "WHERE LIIDObr = '" + sObraIN + "' AND LIIDTPre = '" + sProduccion + "' AND LIIDCap = '" + sCapituloIN + "' AND LIIDDCod = '" + sDescompIN + "' AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                 " AND LIDUCod = '" + sUnitario + "' AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND LIIDCost = 'OB' AND ParUnit.ParUniTip = 'MAT' " +
                 "AND ParUnit.TPreCod = " + sProduccion +
                 " HAVING SUM(LIArtUni) <> 0) " +
-                "UNION " +//prod entrada sin materiales
+                "UNION ALL " +//prod entrada sin materiales
                 "(SELECT SUM(LIArtUni) AS Numero, SUM(LIArtUni * LIArtPC) AS Precio FROM IntArt1 WHERE LIIDObr = '" +
                 sObraIN + "' AND LIIDTPre = '" + sProduccion + "' AND LIIDCap = '" + sCapituloIN + "' AND LIIDDCod = '" + sDescompIN + "' AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                 " AND LIDUCod = '" + sUnitario + "' AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND LIDUCod NOT IN (Select ParUniCod from ParUnit where ParUnit.ObrCod = Intart1.LIIDObr and ParUnit.TPreCod = '" + sProduccion +
                 "') AND LIIDCost = 'OB' HAVING SUM(LIArtUni) <> 0) " +
                 //Prod Salida con materiales
-                "UNION " +
+                "UNION ALL " +
                 "(SELECT SUM(LIArtUni * -1) AS Numero, SUM(LIArtUni * LIArtPC * (-1)) AS Precio FROM IntArt1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod) WHERE LIIOObr = '" +
                 sObraIN + "' AND LIIOTPre = '" + sProduccion + "' AND LIIOCap = '" + sCapituloIN + "' AND LIIODCod = '" + sDescompIN + "' AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                 " AND LIOUCod = '" + sUnitario + "' AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND LIIOCost = 'OB' AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = " + sProduccion +
                 " HAVING SUM(LIArtUni) <> 0) " +
                 //Prod Salida sin materiales
-                "UNION " +
+                "UNION ALL " +
                 "(SELECT SUM(LIArtUni * -1) AS Numero, SUM(LIArtUni * LIArtPC * -1) AS Precio FROM IntArt1 WHERE LIIOObr = '" +
                 sObraIN + "' AND LIIOTPre = '" + sProduccion + "' AND LIIOCap = '" + sCapituloIN + "' AND LIIODCod = '" + sDescompIN + "' AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                 " AND LIOUCod = '" + sUnitario + "' AND LIIOCost = 'OB' AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND LIOUCod NOT IN (Select ParUniCod from ParUnit where ParUnit.ObrCod = Intart1.LIIOObr" +
