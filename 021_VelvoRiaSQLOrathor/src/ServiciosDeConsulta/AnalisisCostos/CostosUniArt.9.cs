@@ -149,7 +149,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 " (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosfaol.FCGLCap AND Descomp.TPreCod = '" + sTPreID + "')) "+
 	            " AND FCGLPrec IS NOT NULL " +
 	            " HAVING SUM(FCGLUni)<> 0 ) " +
-	            " UNION " +
+	            " UNION ALL " +
 	            //Todos los artículos que son en CosFaol con artículo y cuya unidad no está en ParUnit
 	            " (SELECT SUM(FCGLUni) AS Numero, SUM((FCGLUni * FCGLPrec) - ((FCGLUni * FCGLPrec * FCGLDto)/100)) AS Precio " +
 	            " FROM CosFaol  " +
@@ -166,7 +166,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 	            " AND FCGLCodUni = '" + sUnitario + "' " +
                 " AND FCGLCodUni NOT IN (Select ParUniCod from ParUnit where ParUnit.ObrCod = CosFaol.FCGLObr and ParUnit.TPreCod = '"+  sTPreID + "') "+
 		        " HAVING SUM(FCGLUni)<> 0 ) " +
-	            " UNION " +
+	            " UNION ALL " +
 	            //Todos los importes que son en CosFaol sin artículo y con unidad de tipo MAT
 	            " (SELECT 1 AS Numero, SUM(FCGLBasI) AS Precio " +
 	            " FROM CosFaol " +
@@ -184,7 +184,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 " AND (FCGLDES IS NULL OR FCGLDES = ' ' OR FCGLDES in " +
                 " (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosfaol.FCGLCap AND Descomp.TPreCod = '" + sTPreID + "')) " +
 		        " HAVING SUM(FCGLBasI)<> 0) " +
-	            " UNION " +
+	            " UNION ALL " +
 	            //Todos los importes que son en CosFaol sin artículo y cuya unidad no está en ParUnit
 	            " (SELECT 1 AS Numero, SUM(FCGLBasI) AS Precio " +
 	            " FROM CosFaol  " +
@@ -201,7 +201,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 	            " AND FCGLCodUni = '" + sUnitario + "' " +
                 " AND FCGLCodUni NOT IN ( Select ParUniCod from ParUnit where ParUnit.ObrCod = CosFaol.FCGLObr and ParUnit.TPreCod = '"+  sTPreID + "') "+
 		        " HAVING SUM(FCGLBasI)<> 0) " +
-	            " UNION " +
+	            " UNION ALL " +
 	            //Todos los importes que son en CosGiol con GILTip G y unidad de tipo MAT
 	            " (SELECT 1 AS Numero, SUM(GILImp) AS Precio  " +
 	            " FROM CosGiol " +
@@ -216,7 +216,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 " (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + sTPreID + "'))" +
                 " AND GILImp IS NOT NULL AND GILCap NOT LIKE '#%' " +
 	            " HAVING SUM(GILImp)<> 0) " +
-	            " UNION " +
+	            " UNION ALL " +
 	            //Todos los importes que son en CosGiol con GILTip G y cuya unidad no está en ParUnit
 	            " (SELECT 1 AS Numero, SUM(GILImp) AS Precio " +
 	            " FROM CosGiol " +
@@ -230,7 +230,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 " (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + sTPreID + "'))" +
                 " AND GilUCod NOT IN (Select ParUniCod from ParUnit where ParUnit.ObrCod = CosGiol.GilObr and ParUnit.TPreCod = '" + sTPreID + "') " +
 		        " HAVING SUM(GILImp)<> 0) " +
-	            " UNION " +
+	            " UNION ALL " +
 	            //Todos los importes que son en CosGiol con GILTip I y unidad de tipo MAT. Son negativos.
 	            " (SELECT 1 AS Numero, SUM(GILImp) * -1 AS Precio " +
 	            " FROM CosGiol " +
@@ -245,7 +245,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 " (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + sTPreID + "')) " +
 	            " AND GILImp IS NOT NULL AND GILCap NOT LIKE '#%' " +
 		        " HAVING SUM(GILImp)<> 0 ) " +
-	            " UNION " +
+	            " UNION ALL " +
 	            //Todos los importes que son en CosGiol con GILTip I y cuya unidad no está en ParUnit. Son negativos.
 	            " (SELECT 1 AS Numero, SUM(GILImp) * -1 AS Precio " +
 	            " FROM CosGiol " +
@@ -259,7 +259,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 " (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + sTPreID + "')) " +
                 " AND GilUCod NOT IN (Select ParUniCod from ParUnit where ParUnit.ObrCod = CosGiol.GilObr and ParUnit.TPreCod = '" + sTPreID + "') " +
 		        " HAVING SUM(GILImp)<> 0) " +
-	            " UNION " +
+	            " UNION ALL " +
 	            //Todos los artículos que son en IntArt1 con la obra como destino y unidad de tipo MAT
 	            " (SELECT SUM(LIArtUni) AS Numero, SUM(LIArtUni * LIArtPC) AS Precio " +
 	            " FROM IntArt1 " +
@@ -278,7 +278,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 	            " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL " +
 	            " AND LIIDCap NOT LIKE '#%' " +
 	            " HAVING SUM(LIArtUni)<> 0) " +
-	            " UNION " +
+	            " UNION ALL " +
 	            //Todos los artículos que son en IntArt1 con la obra como destino y cuya unidad no está en ParUnit
 	            " (SELECT SUM(LIArtUni) AS Numero, SUM(LIArtUni * LIArtPC) AS Precio " +
 	            " FROM IntArt1 " +
@@ -294,7 +294,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 " (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Intart1.LIIDCap AND Descomp.TPreCod = '" + sTPreID + "')) " +
                 " AND LIDUCod NOT IN (Select ParUniCod from ParUnit where ParUnit.ObrCod = Intart1.LIIDObr and ParUnit.TPreCod = '" + sTPreID + "') " +
                 " HAVING SUM(LIArtUni)<> 0) " +
-	            " UNION " +
+	            " UNION ALL " +
 	            //Todos los artículos que son en IntArt1 con la obra como origen y unidad de tipo MAT. Son negativos.
 	            " (SELECT SUM(LIArtUni * -1) AS Numero, SUM(LIArtUni * LIArtPC * (-1)) AS Precio " +
 	            " FROM IntArt1 " +
@@ -313,7 +313,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 	            " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL " +
 	            " AND LIIOCap NOT LIKE '#%' " +
 		        " HAVING SUM(LIArtUni)<> 0) " +
-	            " UNION " +
+	            " UNION ALL " +
 	            //Todos los artículos que son en IntArt1 con la obra como origen y cuya unidad no está en ParUnit. Son negativos.
 	            " (SELECT SUM(LIArtUni * -1) AS Numero, SUM(LIArtUni * LIArtPC * (-1)) AS Precio " +
 	            " FROM IntArt1  " +
