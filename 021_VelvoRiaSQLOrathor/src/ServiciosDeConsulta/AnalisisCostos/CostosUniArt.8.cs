@@ -50,7 +50,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             " AND Descomp.CapCod = PartesI1.PICap AND Descomp.TPreCod = '" + odbPres + "'" +
             "))" +
             " HAVING SUM(PIHoras) <> 0 ) " +
-            "UNION " +
+            "UNION ALL " +
             " (SELECT SUM(FCGLUni) AS Numero, SUM((FCGLUni * FCGLPrec) - ((FCGLUni * FCGLPrec * FCGLDto)/100)) AS Precio  FROM CosFaol" +
             " INNER JOIN ParUnit ON (ParUnit.ObrCod = CosFaol.FCGLObr AND ParUnit.ParUniCod = CosFaol.FCGLCodUni " +
             " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = '" + odbPres + "')" +
@@ -67,7 +67,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             "))" +
             " AND FCGLUni IS NOT NULL AND FCGLPrec IS NOT NULL" +
             " HAVING SUM(FCGLUni) <> 0 ) " +
-            "UNION " +
+            "UNION ALL " +
             " (SELECT 1 AS Numero, SUM(FCGLBasI) AS Precio  FROM CosFaol" +
             " INNER JOIN ParUnit ON (ParUnit.ObrCod = CosFaol.FCGLObr AND ParUnit.ParUniCod = CosFaol.FCGLCodUni " +
             " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = '" + odbPres + "')" +
@@ -82,7 +82,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             " AND Descomp.CapCod = Cosfaol.FCGLCap AND Descomp.TPreCod = '" + odbPres + "'" +
             "))" +
             " HAVING SUM(FCGLBasI) <> 0 ) " +
-            "UNION " +
+            "UNION ALL " +
             " (SELECT 1 AS Numero, SUM(GILImp) AS Precio  FROM CosGiol" +
             " INNER JOIN ParUnit ON (ParUnit.ObrCod = CosGiol.GilObr AND ParUnit.ParUniCod = CosGiol.GilUCod " +
             " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = '" + odbPres + "')" +
@@ -96,7 +96,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             " AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + odbPres + "'" +
             "))" +
             " HAVING SUM(GILImp) <> 0 ) " +
-            "UNION " +
+            "UNION ALL " +
             " (SELECT 1 AS Numero, SUM(GILImp * -1) AS Precio  FROM CosGiol" +
             " INNER JOIN ParUnit ON (ParUnit.ObrCod = CosGiol.GilObr AND ParUnit.ParUniCod = CosGiol.GilUCod " +
             " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = '" + odbPres + "')" +
@@ -111,7 +111,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             "))" +
             " HAVING SUM(GILImp) <> 0)  " +
            
-             "UNION " +
+             "UNION ALL " +
             " (SELECT SUM(LIArtUni) AS Numero, SUM(LIArtPc * LIArtUni) AS Precio  FROM Intart1" +
             " INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIDObr AND ParUnit.ParUniCod = Intart1.LIDUCod " +
             " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = '" + odbPres + "')" +
@@ -125,7 +125,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             " AND Descomp.CapCod = Intart1.LIIDCap AND Descomp.TPreCod = '" + odbPres + "'" +
             "))" +
             " HAVING SUM(LIArtUni) <> 0 ) " +
-            "UNION " +
+            "UNION ALL " +
             " (SELECT SUM(LIArtUni * -1) AS Numero, SUM(LIArtPc * LIArtUni * -1) AS Precio  FROM Intart1" +
             " INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod " +
             " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = '" + odbPres + "')" +
@@ -180,7 +180,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             " AND Descomp.CapCod = PartesI1.PICap AND Descomp.TPreCod = '" + odbPres + "'" +
             "))" +
             " HAVING SUM(PIHoras) <> 0 ) " +
-            "UNION " +
+            "UNION ALL " +
             " (SELECT SUM(FCGLUni) AS Numero, SUM((FCGLUni * FCGLPrec) - ((FCGLUni * FCGLPrec * FCGLDto)/100)) AS Precio  FROM CosFaol" +
             " INNER JOIN ParUnit ON (ParUnit.ObrCod = CosFaol.FCGLObr AND ParUnit.ParUniCod = CosFaol.FCGLCodUni " +
             " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = '" + odbPres + "')" +
@@ -195,7 +195,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             "))" +
             " AND FCGLUni IS NOT NULL AND FCGLPrec IS NOT NULL " +
             " HAVING SUM(FCGLUni) <> 0)  " +
-            "UNION " +
+            "UNION ALL " +
             " (SELECT 1 AS Numero, SUM(FCGLBasI) AS Precio  FROM CosFaol" +
             " INNER JOIN ParUnit ON (ParUnit.ObrCod = CosFaol.FCGLObr AND ParUnit.ParUniCod = CosFaol.FCGLCodUni " +
             " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = '" + odbPres + "')" +
@@ -209,7 +209,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             " AND Descomp.CapCod = Cosfaol.FCGLCap AND Descomp.TPreCod = '" + odbPres + "'" +
             "))" +
             " HAVING SUM(FCGLBasI) <> 0) " +
-            "UNION " +
+            "UNION ALL " +
             " (SELECT 1 AS Numero, SUM(GILImp) AS Precio  FROM CosGiol" +
             " INNER JOIN ParUnit ON (ParUnit.ObrCod = CosGiol.GilObr AND ParUnit.ParUniCod = CosGiol.GilUCod " +
             " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = '" + odbPres + "')" +
@@ -222,7 +222,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             "))" +
             " HAVING SUM(GILImp) <> 0) " +
             " " +
-            "UNION " +
+            "UNION ALL " +
             " (SELECT 1 AS Numero, SUM(GILImp * -1) AS Precio  FROM CosGiol" +
             " INNER JOIN ParUnit ON (ParUnit.ObrCod = CosGiol.GilObr AND ParUnit.ParUniCod = CosGiol.GilUCod " +
             " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = '" + odbPres + "')" +
@@ -234,7 +234,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             " AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + odbPres + "'" +
             "))" +
             " HAVING SUM(GILImp) <> 0) " +
-             "UNION " +
+             "UNION ALL " +
             " (SELECT SUM(LIArtUni) AS Numero, SUM(LIArtPc * LIArtUni) AS Precio  FROM Intart1" +
             " INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIDObr AND ParUnit.ParUniCod = Intart1.LIDUCod " +
             " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = '" + odbPres + "')" +
@@ -246,7 +246,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             " AND Descomp.CapCod = Intart1.LIIDCap AND Descomp.TPreCod = '" + odbPres + "'" +
             "))" +
             " HAVING SUM(LIArtUni) <> 0) " +
-            "UNION " +
+            "UNION ALL " +
             " (SELECT SUM(LIArtUni * -1) AS Numero, SUM(LIArtPc * LIArtUni * -1) AS Precio  FROM Intart1" +
             " INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod " +
             " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = '" + odbPres + "')" +
