@@ -42,7 +42,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 " AND TRIM(PICenCos) = 'OB' AND PICap ='" + sCapituloIN + "' AND PIDes = '" + sDescompIN + "' AND PIHoras IS NOT NULL AND PIHorPrec IS NOT NULL " +
                 " AND PIFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                 " HAVING SUM(PIHoras) <> 0 ) " +
-                " UNION " +
+                " UNION ALL " +
                 //Todos los artículos que son en CosFaol con artículo
                 " (SELECT SUM(FCGLUni) AS Numero, SUM((FCGLUni * FCGLPrec) - ((FCGLUni * FCGLPrec * FCGLDto)/100)) AS Precio " +
                 " FROM CosFaol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosFaol.FCGLObr AND ParUnit.ParUniCod = CosFaol.FCGLCodUni) " +
@@ -54,7 +54,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 " AND ParUnit.ParUniTip = 'MAQ' " +
                 " AND ParUnit.TPreCod = '" + sTPreID + "' " +
                 " HAVING SUM(FCGLUni) <> 0 ) " +
-                " UNION " +
+                " UNION ALL " +
                 //Todos los importes que son en CosFaol sin artículo
                 " (SELECT 1 AS Numero, SUM(FCGLBasI) AS Precio " +
                 " FROM CosFaol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosFaol.FCGLObr AND ParUnit.ParUniCod = CosFaol.FCGLCodUni) " +
@@ -64,7 +64,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 " AND (FCGLCodArt = ' ' OR FCGLCodArt IS NULL) AND FCGLUni IS NOT NULL AND FCGLPrec IS NOT NULL " +
                 " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = '" + sTPreID + "' " +
                 " HAVING SUM(FCGLBasI) <> 0 ) " +
-                " UNION " +
+                " UNION ALL " +
                 //Todos los importes que son en CosGiol, donde el tipo es G.
                 " (SELECT 1 AS Numero, SUM(GILImp) AS Precio " +
                 " FROM CosGiol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosGiol.GilObr AND ParUnit.ParUniCod = CosGiol.GilUCod) " +
@@ -73,7 +73,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 " AND GILImp IS NOT NULL AND GILCap ='" + sCapituloIN + "' " +
                 " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = '" + sTPreID + "' " +
                 " HAVING SUM(GILImp) <> 0 ) " +
-                " UNION " +
+                " UNION ALL " +
                 //Todos los importes que son en CosGiol, donde el tipo es I. Son negativos.
                 " (SELECT 1 AS Numero, SUM(GILImp * -1) AS Precio " +
                 " FROM CosGiol INNER JOIN ParUnit ON (ParUnit.ObrCod = CosGiol.GilObr AND ParUnit.ParUniCod = CosGiol.GilUCod) " +
@@ -82,7 +82,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 " AND GILImp IS NOT NULL AND GILCap ='" + sCapituloIN + "' " +
                 " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = '" + sTPreID + "' " +
                 " HAVING SUM(GILImp) <> 0 ) " +
-                " UNION " +
+                " UNION ALL " +
                 //Todos los articulos que son en IntArt1 con la obra como destino
                 " (SELECT SUM(LIArtUni) AS Numero, SUM(LIArtPc * LIArtUni) AS Precio " +
                 " FROM Intart1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIDObr AND ParUnit.ParUniCod = Intart1.LIDUCod) " +
@@ -91,7 +91,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND LIIDCap ='" + sCapituloIN + "' " +
                 " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = '" + sTPreID + "' " +
                 " HAVING SUM(LIArtUni) <> 0 ) " +
-                " UNION " +
+                " UNION ALL " +
                 //Todos los articulos que son en IntArt1 con la obra como origen. Son negativos.
                 " (SELECT SUM(LIArtUni * -1) AS Numero, SUM(LIArtPc * LIArtUni * -1) AS Precio " +
                 " FROM Intart1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod) " +
