@@ -277,7 +277,6 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 " LiArtCod as Articulo, LIIODesC as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, " +
                 " 0 as Descuento, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador, LIIDObr AS ObraDestino " +
                 " FROM IntArt1 " +
-                " INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod) " +
                 " WHERE LIIOObr = '" + sObraSQL + "' AND LIIOTPre = '" + sTPreCod + "' AND LIIOCost = 'OB' AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                 " AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL " +
                 " AND LIIOCap NOT LIKE '#%' AND LIOUCod <> ' ' AND LIOUCod IS NOT NULL " + 
