@@ -175,7 +175,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             sConsulta16 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, LiArtCod as Articulo, " +
                           " LIODesG as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, 0 as Descuento, " +
                           " (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp " +
-                          " FROM IntArt1 WHERE LIIOObr = '" + sObraSQL + "' AND LIIOCap = '" + sCapituloSQL + "' AND (LIDUCod = ' ' OR LIDUCod IS NULL) AND LIIntFec BETWEEN " +
+                          " FROM IntArt1 WHERE LIIOObr = '" + sObraSQL + "' AND LIIOCap = '" + sCapituloSQL + "' AND (LIOUCod = ' ' OR LIOUCod IS NULL) AND LIIntFec BETWEEN " +
                           objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) + " AND LIIOCost = 'OB' AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL " +
                           " AND LIIOTPre = '" + sPresuSQL + "'" +
                           " AND (LIIODCod IS NULL OR LIIODCod = ' ' OR LIIODCod in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraSQL + "' AND Descomp.CapCod = Intart1.LIIOCap AND Descomp.TPreCod = '" + sPresuSQL + "'))";
@@ -183,7 +183,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             sConsulta17 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, LiArtCod as Articulo, " +
                           " LIODesG as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, 0 as Descuento, " +
                           " (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp " +
-                          " FROM IntArt1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIDObr AND ParUnit.ParUniCod = Intart1.LIDUCod AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = Intart1.LIIOTPre AND ParUnit.TPreCod = '" + sPresuSQL + "')  WHERE LIIOObr = '" + sObraSQL + "' AND LIIOCap = '" + sCapituloSQL + "' " +
+                          " FROM IntArt1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = Intart1.LIIOTPre AND ParUnit.TPreCod = '" + sPresuSQL + "')  WHERE LIIOObr = '" + sObraSQL + "' AND LIIOCap = '" + sCapituloSQL + "' " +
                           " AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                           " AND LIIOCost = 'OB' AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL AND" +
                           " LIOUCod <> ' ' AND LIOUCod IS NOT NULL AND (LIIODCod IS NULL OR LIIODCod = ' ' OR LIIODCod in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraSQL + "' AND Descomp.CapCod = Intart1.LIIOCap AND Descomp.TPreCod = '" + sPresuSQL + "'))";
