@@ -323,7 +323,7 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
             string sSQL = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIIODesC as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC * -1) as Importe, ' ' as FAR, IntCod as Contador, 0 as Lineas, LIOEFIm, LIIntEmp ";
             sSQL += " FROM IntArt1 " +
                     " WHERE LIIOObr = '" + EscaparTexto(sObraIN) + "' AND LIIOCap = '" + EscaparTexto(sCapituloIN) + "' " +
-                    " AND LIIODesC = '" + EscaparTexto(sDescompIN) + "' " +    
+                    " AND LIIODCod = '" + EscaparTexto(sDescompIN) + "' " +    
                     " AND LIOUCod = ' ' " +
                     " AND LiArtCod = '" + EscaparTexto(LiArtCodIN) + "' " +
                     " AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin) +
