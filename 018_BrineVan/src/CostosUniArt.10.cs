@@ -336,8 +336,8 @@ namespace BrineVan
 		}
 
 		/// <summary>
-		/// Incoming movements filtered by breakdown. LIIDDesC is both compared against here and
-		/// selected as the initial Concepto, which the loop then overwrites.
+		/// Incoming movements filtered by breakdown through LIIDDCod. LIIDDesC is selected as the
+		/// initial Concepto, which the loop then overwrites.
 		/// </summary>
 		public static DataTable dtInterDestinoSueltosMAT(string LiArtCodIN, string sObraIN, string sCapituloIN, string sDescompIN, DateTime objDateTimeInicio, DateTime objDateTimeFin)
 		{
@@ -351,7 +351,7 @@ namespace BrineVan
 				" FROM IntArt1 " +
 				" WHERE LIIDObr = '" + TextoSQL(sObraIN) + "' " +
 				" AND LIIDCap = '" + TextoSQL(sCapituloIN) + "' " +
-				" AND LIIDDesC = '" + TextoSQL(sDescompIN) + "' " +
+				" AND LIIDDCod = '" + TextoSQL(sDescompIN) + "' " +
 				" AND LIDUCod = ' ' " +
 				" AND LiArtCod = '" + TextoSQL(LiArtCodIN) + "' " +
 				" AND LIIntFec BETWEEN " + SQL.TratarFecha(objDateTimeInicio) + " AND " + SQL.TratarFecha(objDateTimeFin) +
@@ -436,7 +436,7 @@ namespace BrineVan
 		}
 
 		/// <summary>
-		/// Outgoing movements filtered by chapter and by breakdown through LIIODesC.
+		/// Outgoing movements filtered by chapter and by breakdown through LIIODCod.
 		/// </summary>
 		public static DataTable dtInterOrigenSueltosMAT(string LiArtCodIN, string sObraIN, string sCapituloIN, string sDescompIN, DateTime objDateTimeInicio, DateTime objDateTimeFin)
 		{
@@ -450,7 +450,7 @@ namespace BrineVan
 				" FROM IntArt1 " +
 				" WHERE LIIOObr = '" + TextoSQL(sObraIN) + "' " +
 				" AND LIIOCap = '" + TextoSQL(sCapituloIN) + "' " +
-				" AND LIIODesC = '" + TextoSQL(sDescompIN) + "' " +
+				" AND LIIODCod = '" + TextoSQL(sDescompIN) + "' " +
 				" AND LIOUCod = ' ' " +
 				" AND LiArtCod = '" + TextoSQL(LiArtCodIN) + "' " +
 				" AND LIIntFec BETWEEN " + SQL.TratarFecha(objDateTimeInicio) + " AND " + SQL.TratarFecha(objDateTimeFin) +
