@@ -291,11 +291,14 @@ namespace EvvaLix
                 findIdSustitucion.Text = "##IDTBL";
 
                 // The third argument is MatchWholeWord set to false. If the tag is found, the
-                // range shrinks to the match. If not, it keeps covering everything before the
-                // table, and the StartsWith check below rejects it.
-                findIdSustitucion.Execute(oObjetoNulo, oObjetoNulo, false, oObjetoNulo, oObjetoNulo, oObjetoNulo,
+                // range shrinks to the match. If not, the table has no tag.
+                bool bEncontrado = findIdSustitucion.Execute(oObjetoNulo, oObjetoNulo, false, oObjetoNulo, oObjetoNulo, oObjetoNulo,
                     oObjetoNulo, oObjetoNulo, oObjetoNulo, oObjetoNulo, oObjetoNulo, oObjetoNulo, oObjetoNulo,
                     oObjetoNulo, oObjetoNulo);
+                if (!bEncontrado)
+                {
+                    return "DESCONOCIDA";
+                }
 
                 object unit = Word.WdUnits.wdSentence;
                 object count = 1;
