@@ -57,5 +57,44 @@ namespace EvvaLix.Tests
                 Directory.Delete(perfil, true);
             }
         }
+
+        /// <summary>
+        /// A table with no ##IDTBL_ tag before it is left alone, and so is the text before it, even
+        /// when that text starts with "##".
+        /// </summary>
+        [Fact]
+        public void UnaTablaSinEtiquetaNoBorraElTextoQueLaPrecede()
+        {
+            string perfil = Path.Combine(Path.GetTempPath(), "EvvaLixTests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(perfil, "ZALVOVEX", "temp"));
+            string configAnterior = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(perfil, ".config"));
+            try
+            {
+                DataSet datos = new DataSet();
+                datos.Tables.Add("ParametrosGenerales").Columns.Add("AplicarCambios", typeof(bool));
+                datos.Tables["ParametrosGenerales"].Rows.Add(true);
+                DataTable etiquetas = datos.Tables.Add("EtiquetasSustitucion");
+                etiquetas.Columns.Add("Etiqueta");
+                etiquetas.Columns.Add("Valor");
+                datos.WriteXml(Path.Combine(perfil, "ZALVOVEX", "temp", "ParametrosWord.xml"), XmlWriteMode.WriteSchema);
+
+                Word.Application word = new Word.Application();
+                Word.Document documento = new Word.Document(word, "##Resumen de obra\r");
+                object fin = documento.Characters.Count, omitido = Type.Missing;
+                Word.Table tabla = documento.Tables.Add(documento.Range(ref fin, ref fin), 1, 1, ref omitido, ref omitido);
+                tabla.Cell(1, 1).Range.Text = "Importe";
+
+                new OfficeCodeBehind()._Startup(word, documento);
+                documento.RaiseOpen();
+
+                Assert.StartsWith("##Resumen de obra\rImporte", documento.Content.Text);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configAnterior);
+                Directory.Delete(perfil, true);
+            }
+        }
     }
 }
