@@ -62,5 +62,34 @@ namespace Zalvovex.Tests
 			Assert.Equal(new object[] { "2", "Puente Norte" }, objResultado.Rows[0].ItemArray);
 			Assert.False(objBusqueda.Visible);
 		}
+
+		// A double click on the result grid before any search leaves the window open.
+		[Fact]
+		public void UnDobleClicAntesDeBuscarNoFalla()
+		{
+			BBDD objBBDD = ZalvovexTests.Abrir();
+			objBBDD.ExecuteNonQuery("DROP TABLE IF EXISTS T017OBRAS");
+			objBBDD.ExecuteNonQuery("CREATE TABLE T017OBRAS (CODIGO NUMBER(5), NOMBRE VARCHAR2(30), CIUDAD VARCHAR2(30))");
+			Conexion.OnExternalApplicationStart(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Conexiones", "ORATHOR"));
+			VelvoRia.Config.Configuration.OnExternalApplicationStart(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config"));
+			objBBDD.ExecuteNonQuery("DROP TABLE IF EXISTS SISREGIONALIZACION");
+			VelvoRia.SQLOrathor.Tablas.SisRegionalizacion.Construir(objBBDD);
+			FormBusqueda objBusqueda = new FormBusqueda(objBBDD);
+			objBusqueda.InsertarColumnaClave("CODIGO", "Código", "T017OBRAS");
+			objBusqueda.InsertarColumna("NOMBRE", "Nombre", "T017OBRAS");
+			objBusqueda.InsertarEncabezado("NOMBRE", "Nombre", "T017OBRAS");
+			objBusqueda.Inicializar("Obras", "objZalvovexWinGridObras", "T017OBRAS", new DataTable());
+
+			bool bVisible = false;
+			ZalvovexTests.AlAbrir<FormBusqueda, DialogResult>(objBusqueda.ShowDialog, objVentana =>
+			{
+				ZalvovexWinGrid objGrid = ZalvovexTests.Todos(objVentana).OfType<ZalvovexWinGrid>().First();
+				Evento(objGrid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+				bVisible = objVentana.Visible;
+				objVentana.Close();
+			});
+
+			Assert.True(bVisible);
+		}
 	}
 }
