@@ -105,9 +105,9 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
             get { return fechaEntrega; }
             set
             {
-                // Compares against the date part of the new value but stores the full value with
-                // its time.
-                if (fechaEntrega != value.Date)
+                // Compares against the full new value, including its time, which is what gets
+                // stored.
+                if (fechaEntrega != value)
                 {
                     fechaEntrega = value;
                     ChangePersistenceState(PersistenceStateEnum.Modified, "FechaEntrega");
