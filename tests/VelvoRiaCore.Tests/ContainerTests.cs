@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
+using VelvoRia.Core.PresupuestosObra.Mediciones;
 using Xunit;
 
 namespace VelvoRiaCore.Tests
@@ -104,6 +105,16 @@ namespace VelvoRiaCore.Tests
             Assert.False(repetido.LastValidationResult);
             Assert.Equal("Objeto Duplicado", repetido.Error);
             Assert.True(primero.IsValid());
+        }
+
+        [Fact]
+        public void LinesOfOneCertificateAreNotDuplicates()
+        {
+            BusinessContainer<MedicionCertificacion> lineas = new BusinessContainer<MedicionCertificacion>();
+            lineas.Add(new MedicionCertificacion { Obra = "OB1", Presupuesto = "P1", Codigo = 1, Linea = 1 });
+            lineas.Add(new MedicionCertificacion { Obra = "OB1", Presupuesto = "P1", Codigo = 1, Linea = 2 });
+
+            Assert.False(lineas.HasDuplicatedObjects());
         }
     }
 }
