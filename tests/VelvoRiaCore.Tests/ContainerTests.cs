@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
+using VelvoRia.Core.ImputacionCostos.GestionDeCompras;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
 using Xunit;
 
@@ -115,6 +116,20 @@ namespace VelvoRiaCore.Tests
             lineas.Add(new MedicionCertificacion { Obra = "OB1", Presupuesto = "P1", Codigo = 1, Linea = 2 });
 
             Assert.False(lineas.HasDuplicatedObjects());
+        }
+
+        [Fact]
+        public void RemovingALineOfAnOrderRemovesThatLine()
+        {
+            BusinessContainer<PedidoLinea> lineas = new BusinessContainer<PedidoLinea>();
+            PedidoLinea primera = new PedidoLinea { CodEmpresa = "E1", NroPedido = 7, NroLinea = 1 };
+            PedidoLinea segunda = new PedidoLinea { CodEmpresa = "E1", NroPedido = 7, NroLinea = 2 };
+            lineas.Add(primera);
+            lineas.Add(segunda);
+
+            lineas.Remove(segunda);
+
+            Assert.Same(primera, Assert.Single(lineas));
         }
     }
 }
