@@ -5,90 +5,107 @@ namespace VelvoRia.Core.Terceros
 {
     /// <summary>
     /// Per-company bank and tax settings of a supplier, keyed by supplier code and company code.
-    /// This type has no DataMember attributes, so under this contract none of its properties are
-    /// serialized.
+    /// Its fields carry DataMember, except the IBAN that the Iban property builds, so the contract
+    /// serializes them.
     /// </summary>
     [DataContract(IsReference = true)]
     public class ProveedorCuenta : BusinessObject
     {
         #region Private members
 
+        [DataMember]
         private string descripcionEmpresa = string.Empty;
+        [DataMember]
         private string descripcionIva = string.Empty;
         /// <summary>
         /// The currency defaults to "EUR". It is not persisted state: its setter does not mark the
         /// object as modified.
         /// </summary>
+        [DataMember]
         private string moneda = "EUR";
         private string iban = string.Empty;
         /// <summary>
         /// Código del proveedor al que pertenece la cuenta.
         /// </summary>
+        [DataMember]
         private int codProveedor;
 
         /// <summary>
         /// Código de la empresa en la que se dará de alta la cuenta.
         /// </summary>
+        [DataMember]
         private string codEmpresa;
 
         /// <summary>
         /// Número de la primera factura en la empresa.
         /// </summary>
+        [DataMember]
         private long inicio;
 
         /// <summary>
         /// Tipo de IVA aplicado a las operaciones con este proveedor y empresa.
         /// </summary>
+        [DataMember]
         private string iVAEmpresa;
 
         /// <summary>
         /// Porcentaje de retención aplicado a las operaciones con este proveedor y empresa.
         /// </summary>
+        [DataMember]
         private decimal retencion;
             
         /// <summary>
         /// Porcentaje de retención que figurará en las facturas.
         /// </summary>
+        [DataMember]
         private decimal retencionFactura;        
 
         /// <summary>
         /// Forma de pago aplicada a las operaciones con este proveedor y empresa.
         /// </summary>
+        [DataMember]
         private string fPEmpresa;
         
         /// <summary>
         /// Código del banco a utilizar para las operaciones con este proveedor y empresa.
         /// </summary>
+        [DataMember]
         private string banco;
 
         /// <summary>
         /// Código de la agencia a utilizar para las operaciones con este proveedor y empresa.
         /// </summary>
+        [DataMember]
         private string agencia;
 
         /// <summary>
         /// Dígito de control de la cuenta de banco del proveedor.
         /// </summary>
+        [DataMember]
         private string digitoControl;
 
         /// <summary>
         /// Cuenta de banco del proveedor a utilizar para las operaciones con este proveedor y empresa.
         /// </summary>
+        [DataMember]
         private string ctaBancaria;
 
         /// <summary>
         /// IBAN reglamentario de transferencia europea (País).
         /// </summary>
+        [DataMember]
         private string ibanPais;
 
         /// <summary>
         /// IBAN reglamentario de transferencia europea (DC).
         /// </summary>
+        [DataMember]
         private string ibanDC;
 
         /// <summary>
         /// BIC coorporativo del SWIFT.
         /// </summary>
+        [DataMember]
         private string bic;
 
         #endregion
