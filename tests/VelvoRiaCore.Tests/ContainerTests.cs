@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.ImputacionCostos.GestionDeCompras;
+using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
 using Xunit;
 
@@ -130,6 +131,27 @@ namespace VelvoRiaCore.Tests
             lineas.Remove(segunda);
 
             Assert.Same(primera, Assert.Single(lineas));
+        }
+
+        [Fact]
+        public void HasDuplicatedObjectsFindsJobEntriesWhoseCodesDifferOnlyBySpaces()
+        {
+            BusinessContainer<NodoParteTrabajador> partes = new BusinessContainer<NodoParteTrabajador>();
+            foreach (string sObra in new[] { "A1", "A1   " })
+            {
+                NodoParteTrabajador parte = new NodoParteTrabajador();
+                parte.Fecha = new DateTime(2015, 2, 3);
+                parte.CodTrabajador = 42;
+                parte.CentroCostos = "OB";
+                parte.CodObra = sObra;
+                parte.PresupObra = "P1";
+                parte.CodCapitulo = "C1";
+                parte.CodDescompuesto = "D1";
+                parte.CodUnitario = "U1";
+                partes.Add(parte);
+            }
+
+            Assert.True(partes.HasDuplicatedObjects());
         }
     }
 }
