@@ -239,8 +239,8 @@ namespace VelvoRia.Core.WorkFlow.Instances
 
         public override Int32 GetHashCode()
         {
-            // The base hash is not derived from id, so equal entries may hash differently.
-            return base.GetHashCode();
+            // The hash is derived from id, matching Equals.
+            return this.id.GetHashCode();
         }
 
         public WorkflowInstancesLog Clone()
