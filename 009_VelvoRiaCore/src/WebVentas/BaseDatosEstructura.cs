@@ -7,7 +7,7 @@ namespace VelvoRia.Core.WebVentas
 {
     /// <summary>
     /// One statement of a schema update, identified by the triple IdVersion, IdSecuencia,
-    /// IdParcial. As in BaseDatosActualizador, no property carries [DataMember].
+    /// IdParcial.
     /// </summary>
     [DataContract(IsReference = true)]
     public class BaseDatosEstructura : BusinessObject
@@ -47,6 +47,7 @@ namespace VelvoRia.Core.WebVentas
         // ---------------------------------------------------------------------
         [ValidateRequired("Campo obligatorio.")]
         [ValidateMaxLength(10, "El largo no puede superar 10 dígitos.")]
+        [DataMember]
         public long IdVersion
         {
             get { return idVersion; }
@@ -65,6 +66,7 @@ namespace VelvoRia.Core.WebVentas
 
         [ValidateRequired("Campo obligatorio.")]
         [ValidateMaxLength(10, "El largo no puede superar 10 dígitos.")]
+        [DataMember]
         public long IdSecuencia
         {
             get { return idSecuencia; }
@@ -81,6 +83,7 @@ namespace VelvoRia.Core.WebVentas
 
         [ValidateRequired("Campo obligatorio.")]
         [ValidateMaxLength(2, "El largo no puede superar 2 dígitos.")]
+        [DataMember]
         public Int32 IdParcial
         {
             get { return idParcial; }
@@ -100,6 +103,7 @@ namespace VelvoRia.Core.WebVentas
         /// validates.
         /// </summary>
         [ValidateMaxLength(4000, "El largo no puede superar 4000 caracteres.")]
+        [DataMember]
         public string Sentencia
         {
             get { return sentencia; }
