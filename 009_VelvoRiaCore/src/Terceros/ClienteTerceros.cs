@@ -1293,8 +1293,8 @@ namespace VelvoRia.Core.Terceros
         /// <summary>
         /// The argument must be a ClienteTerceros or the cast throws. Most fields go through the
         /// public setters, so only real differences mark this record modified, and a different
-        /// Codigo also runs the key-change hook. Poblacion, Provincia, Pais, NombreComercial,
-        /// Generico and CodigoExterno are written straight to their fields and never change the
+        /// Codigo also runs the key-change hook. Poblacion, Provincia, Pais, NombreComercial and
+        /// Generico are written straight to their fields and never change the
         /// persistence state. The postal-code text, the province and country codes, the
         /// descriptions, the image and the child containers are not copied.
         /// </summary>
@@ -1342,7 +1342,7 @@ namespace VelvoRia.Core.Terceros
             this.CodFP          = c.CodFP        ;
             this.nombrecomercial= c.nombrecomercial;
             this.generico       = c.generico     ;
-            this.codigoExterno  = c.codigoExterno;
+            this.CodigoExterno  = c.CodigoExterno;
         }
 
         #endregion
