@@ -168,6 +168,7 @@ namespace VelvoRia.Core.Terceros
         public string getNextDelegacCod()
         {
             int q = 1;
+            if (ProveedorDirecciones != null)
             foreach (ProveedorDireccion pd in ProveedorDirecciones)
             {
                 if (Int32.Parse(pd.CodDireccion) >= q)
@@ -185,6 +186,7 @@ namespace VelvoRia.Core.Terceros
         public int getNextContactCod()
         {
             int q = 1;
+            if (ProveedorContactos != null)
             foreach (ProveedorContacto pc in ProveedorContactos)
             {
                 if (pc.Linea >= q)
