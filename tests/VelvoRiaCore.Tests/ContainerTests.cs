@@ -6,6 +6,7 @@ using VelvoRia.Core.Comunes;
 using VelvoRia.Core.ImputacionCostos.GestionDeCompras;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
+using VelvoRia.Core.WorkFlow.Designer;
 using Xunit;
 
 namespace VelvoRiaCore.Tests
@@ -152,6 +153,16 @@ namespace VelvoRiaCore.Tests
             }
 
             Assert.True(partes.HasDuplicatedObjects());
+        }
+
+        [Fact]
+        public void HasDuplicatedObjectsFindsTwoWorkflowsOfTheSameCode()
+        {
+            BusinessContainer<WfDesigner> workflows = new BusinessContainer<WfDesigner>();
+            workflows.Add(new WfDesigner { Codigo = "WFPRU" });
+            workflows.Add(new WfDesigner { Codigo = "WFPRU" });
+
+            Assert.True(workflows.HasDuplicatedObjects());
         }
     }
 }
