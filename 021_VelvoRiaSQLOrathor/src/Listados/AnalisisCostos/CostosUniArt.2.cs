@@ -60,7 +60,7 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
 					"MedProdu.MedFecha = "+objBBDD.SQL.TratarFecha(objDateTimeFin)+"))" +
 					@" GROUP BY CodUnitario, DesUnitario, Tipo, PrecioUnitario) Tabla1 LEFT JOIN " + 
 					@" (SELECT CodUnitario, DesUnitario, SUM(Numero) AS NumUnitario, PrecioUnitario  FROM (" +
-					@"SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParAuxil.ParAuxDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
+					@"SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParUnit.ParUniDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
 					@"IIF(MedProdu.MedFecha = "+objBBDD.SQL.TratarFecha(objDateTimeFin)+", (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU ), (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU * -1)) AS Numero, ParUnit.ParUniPc "+
 					@" AS PrecioUnitario " +
 					@" FROM ((((MedProdu INNER JOIN ParDesco ON MedProdu.ObrCod = ParDesco.ObrCod AND MedProdu.TPreCod = ParDesco.TPreCod AND MedProdu.MedDesCod = ParDesco.ParDesCod) " +
@@ -93,7 +93,7 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
 					"MedProdu.MedFecha = "+objBBDD.SQL.TratarFecha(objDateTimeFin)+"))" +
 					@" GROUP BY CodUnitario, DesUnitario, Tipo, PrecioUnitario) Tabla1 RIGHT JOIN " + 
 					@" (SELECT CodUnitario, DesUnitario, SUM(Numero) AS NumUnitario, PrecioUnitario  FROM (" +
-					@"SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParAuxil.ParAuxDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
+					@"SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParUnit.ParUniDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
 					@"IIF(MedProdu.MedFecha = "+objBBDD.SQL.TratarFecha(objDateTimeFin)+", (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU ), (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU * -1)) AS Numero, ParUnit.ParUniPc "+
 					@" AS PrecioUnitario " +
 					@" FROM ((((MedProdu INNER JOIN ParDesco ON MedProdu.ObrCod = ParDesco.ObrCod AND MedProdu.TPreCod = ParDesco.TPreCod AND MedProdu.MedDesCod = ParDesco.ParDesCod) " +
@@ -121,7 +121,7 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
 					"MedProdu.MedFecha = "+objBBDD.SQL.TratarFecha(objDateTimeFin)+"))" +
 					@" GROUP BY CodUnitario, DesUnitario, Tipo, PrecioUnitario) Tabla1 FULL OUTER JOIN " + 
 					@" (SELECT CodUnitario, DesUnitario, SUM(Numero) AS NumUnitario, PrecioUnitario  FROM ( " +
-					@"SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParAuxil.ParAuxDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
+					@"SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParUnit.ParUniDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
 					@" DECODE(MedProdu.MedFecha, "+objBBDD.SQL.TratarFecha2(objDateTimeFin)+", (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU ), "+ objBBDD.SQL.TratarFecha2(objDateTimeInicio)+", (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU * -1)) AS Numero, ParUnit.ParUniPc "+
 					@" AS PrecioUnitario " +
 					@" FROM ((((MedProdu INNER JOIN ParDesco ON MedProdu.ObrCod = ParDesco.ObrCod AND MedProdu.TPreCod = ParDesco.TPreCod AND MedProdu.MedDesCod = ParDesco.ParDesCod) " +
