@@ -65,18 +65,18 @@ namespace BrineVan
                    "AND TRIM(FCGLCosto) = 'OB' AND FCGLCap = '" + sCapituloIN + "' AND FCGLDes = '" + sDescompIN + "' " +
                    "AND FCGFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
                 //2.- Gastos
-                string sGasSQL = " SELECT DISTINCT GILUcod  FROM CosGiol WHERE GILObr = '" + sObraIN +
+                string sGasSQL = " SELECT DISTINCT GILUcod AS FCGLCodUni FROM CosGiol WHERE GILObr = '" + sObraIN +
                     "' AND GILUcod <> ' ' AND GILUcod IS NOT NULL " + //Que tenga codigo de unitario
                     "AND TRIM(GILCosto) = 'OB' AND GILCap = '" + sCapituloIN + "' AND GILDes = '" + sDescompIN + "' " +
                     "AND GILFech BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
 
                 //3.- Material que no ha visto coste		
-                string sIntODSQL = " SELECT DISTINCT LIDUCod  FROM IntArt1 WHERE LIIDObr = '" + sObraIN +
+                string sIntODSQL = " SELECT DISTINCT LIDUCod AS FCGLCodUni FROM IntArt1 WHERE LIIDObr = '" + sObraIN +
                     "' AND LIDUCod <> ' ' AND LIDUCod IS NOT NULL " + //Que tenga codigo de unitario
                     "AND TRIM(LIIDCost) = 'OB' AND LIIDCap = '" + sCapituloIN + "' AND LIIDDCod = '" + sDescompIN + "' " +
                     "AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
                 //4.- Material que no ha visto ingreso					
-                string sIntOSQL = " SELECT DISTINCT LIOUCod FROM IntArt1 WHERE LIIOObr = '" + sObraIN +
+                string sIntOSQL = " SELECT DISTINCT LIOUCod AS FCGLCodUni FROM IntArt1 WHERE LIIOObr = '" + sObraIN +
                     "' AND LIOUCod <> ' ' AND LIOUCod IS NOT NULL " + //Que tenga codigo de unitario
                     "AND TRIM(LIIOCost) = 'OB' AND LIIOCap = '" + sCapituloIN + "' AND LIIODCod = '" + sDescompIN + "' " +
                     "AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
