@@ -138,12 +138,24 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.Albaranes
 			
 			dataTableNroFacturas = new DataTable();
 			objBBDD.CargarDataTable(dataTableNroFacturas, sentenciaSQLNroFacturas);
+			System.Collections.Hashtable objSinDireccion = new System.Collections.Hashtable();
+			foreach(DataRow row in dataTableNroFacturas.Rows)
+				if (objBBDD.IsNulo(Convert.ToString(row["GavDirC"]), typeof(string)))
+					objSinDireccion[Convert.ToString(row["GAVFPC"]) + "|" + Convert.ToString(row["GAVCliC"])] = false;
 			foreach(DataRow row in dataTableNroFacturas.Rows){
 				// One full not-invoiced load runs for each distinct payment method, customer and
-				// address found on the series. Each load uses the caller's date range and writes
-				// into the same three tables as the invoiced load.
+				// address found on the series, except that a payment method and customer with an
+				// empty address get a single load without the address filter. Each load uses the
+				// caller's date range and writes into the same three tables as the invoiced load.
+				string sClave = Convert.ToString(row["GAVFPC"]) + "|" + Convert.ToString(row["GAVCliC"]);
+				if (objSinDireccion.ContainsKey(sClave))
+				{
+					if ((bool)objSinDireccion[sClave])
+						continue;
+					objSinDireccion[sClave] = true;
+				}
 				Albaranes.dsAlbaranesNoFacturados(objDataSet, objDateTimeDesdeFechaAlbaran, objDateTimeHastaFechaAlbaran,
-					Convert.ToString(row["GAVFPC"]), Convert.ToString(row["GAVCliC"]), Convert.ToString(row["GavDirC"]), objBBDD);
+					Convert.ToString(row["GAVFPC"]), Convert.ToString(row["GAVCliC"]), objSinDireccion.ContainsKey(sClave) ? "" : Convert.ToString(row["GavDirC"]), objBBDD);
 			}
 		}
 
@@ -163,7 +175,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.Albaranes
 				sQueryAlbaranCB =
 					 "SELECT GAVCab.GAVNro, GAVFec, GAVCab.GavDirC AS GavDirC, "+
 					 "GAVCab.GAVDelC AS GAVDelC, CltDiDes, GAVClic, '' AS CltNom, CltGRec, GAVFPC, FPDes, "+
-					 "GAVDirC, GAVDto, 'S' AS Facturado, GAVNroFIM FROM ((((GAVCab INNER JOIN TeCli ON GAVCab.GAVCliC = TeCli.CltCod) INNER JOIN GFacVen2 ON GAVCab.GAVEmp = GFacVen2.GEmpFIm AND GAVCab.GAVNro = GFacVen2.GAVNro) INNER JOIN GFACVen1 ON GFACVen1.GEmpFIm = GFacVen2.GEmpFIm AND GFACVen1.GSerFIm = GFacVen2.GSerFIm AND GFACVen1.GNroFIm = GFacVen2.GNroFIm) INNER JOIN FPago ON FPago.FPCod = GAVCab.GAVFPC) LEFT JOIN TeCliDir ON GAVCab.GAVCliC = TeCliDir.CltCod AND GAVCab.GavDirC = TeCliDir.CltDiCod "+
+					 "GAVDirC, GAVDto, 'S' AS Facturado, GAVNroFIM FROM ((((GAVCab INNER JOIN TeCli ON GAVCab.GAVCliC = TeCli.CltCod) INNER JOIN GFacVen2 ON GAVCab.GAVEmp = GFacVen2.GEmpFIm AND GAVCab.GAVNro = GFacVen2.GAVNro) INNER JOIN GFACVen1 ON GFACVen1.GEmpFIm = GFacVen2.GEmpFIm AND GFACVen1.GSerFIm = GFacVen2.GSerFIm AND GFACVen1.GNroFIm = GFacVen2.GNroFIm) LEFT JOIN FPago ON FPago.FPCod = GAVCab.GAVFPC) LEFT JOIN TeCliDir ON GAVCab.GAVCliC = TeCliDir.CltCod AND GAVCab.GavDirC = TeCliDir.CltDiCod "+
 					 "WHERE GFACVen1.GEmpFIm = '" +  TextoSQL(BrariTor.DatosUserGeneral.Empresa) + "' AND GFACVen1.GSerFIm = '" + TextoSQL(sSerie) +"' AND GFACVen1.GNroFIm >= " + Convert.ToString(iDesdeNumeroFactura) +
 					 " AND GFACVen1.GNroFIm <= " + Convert.ToString(iHastaNumeroFactura) + " AND (GFACVen1.GEstFIm <> 'S' OR GFACVen1.GEstFIm IS NULL)";
 
@@ -241,7 +253,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.Albaranes
 					"SELECT GAVNro, GAVFec, GavDirC, GAVDelC, CltDiDes, GAVClic, '' AS CltNom, CltGRec, GAVFPC, FPDes, "+
 					"GAVDirC, GAVDto, 'N' AS Facturado, GAVNroFIM "+
 					"FROM ((GAVCab INNER JOIN TeCli "+
-					"ON GAVCab.GAVCliC = TeCli.CltCod) INNER JOIN FPago "+
+					"ON GAVCab.GAVCliC = TeCli.CltCod) LEFT JOIN FPago "+
 					"ON FPago.FPCod = GAVCab.GAVFPC) LEFT JOIN TeCliDir "+
 					"ON GAVCab.GavDirC = TeCliDir.CltDiCod AND GAVCab.GAVCliC = TeCliDir.CltCod "+
 					"WHERE GAVEmpFIM = ' ' AND GAVNroFIM = 0 AND GAVSerFIM = ' ' "+
