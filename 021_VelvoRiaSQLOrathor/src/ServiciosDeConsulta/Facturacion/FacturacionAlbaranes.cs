@@ -534,8 +534,8 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.Facturacion
                objBBDD.SQL.TratarCadena(BrariTor.DatosUserGeneral.Empresa) + " AND GFACVen2.GSerFIm = " + objBBDD.SQL.TratarCadena(sSerie) + " AND GFACVen2.GNroFIm >= " + Convert.ToString(iDesdeNumeroFactura) + " AND GFACVen2.GNroFIm <= " + Convert.ToString(iHastaNumeroFactura);
 
             // Both the IVA and the IGIC rate and amount are loaded. PorcentajeIVA starts at 0 and
-            // the loop below fills in one pair or the other. Importe here includes GImpIIm even
-            // when the invoice is IGIC.
+            // the loop below fills in one pair or the other. Importe here includes GImpIIm, and
+            // the loop recomputes it with GImIIIm when the invoice is IGIC.
             string sSqlIVA = "SELECT (GSerFIm " + objBBDD.SQL.SimboloConcat() + " '/' " + objBBDD.SQL.SimboloConcat() + objBBDD.SQL.ToChar("GNroFIm") + ") AS NroFactura, GIvaIim AS TipoIVA, GBasIim AS BaseImponible, GPorIIm, GImpIIm, GIgiIIm, GImIIIm, 0 AS PorcentajeIVA, GRecIIm AS PorcentajeRecargo, GImRIIm AS ValorRecargo, (GBasIim + GImpIIm + GImRIIm) AS Importe FROM GFaVe11 WHERE GEmpFIm = " +
                objBBDD.SQL.TratarCadena(BrariTor.DatosUserGeneral.Empresa) + " AND GSerFIm = " + objBBDD.SQL.TratarCadena(sSerie) + " AND GNroFIm >= " + Convert.ToString(iDesdeNumeroFactura) + " AND GNroFIm <= " + Convert.ToString(iHastaNumeroFactura);
 
@@ -609,10 +609,11 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.Facturacion
                 {
                     drIVA["PorcentajeIVA"] = drIVA["GIgiIIm"];
                     drIVA["ValorIVA"] = drIVA["GImIIIm"];
+                    drIVA["Importe"] = Convert.ToDecimal(drIVA["BaseImponible"]) + Convert.ToDecimal(drIVA["GImIIIm"]) + Convert.ToDecimal(drIVA["ValorRecargo"]);
                 }
             }
-            // TotalIVA adds up only ValorIVA. Stored surcharge is not included, and TotalFactura
-            // is BaseImponible plus TotalIVA.
+            // TotalIVA adds up ValorIVA and the stored surcharge, and TotalFactura is
+            // BaseImponible plus TotalIVA.
             foreach (DataRow drCab in dtCab.Rows)
             {
                 string sNroFac = Convert.ToString(drCab["NroFactura"]);
@@ -621,7 +622,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.Facturacion
                     // Every tax row is compared with every header, so this pass grows with headers
                     // times tax rows.
                     if (Convert.ToString(drIVA["NroFactura"]).Equals(sNroFac))
-                        drCab["TotalIVA"] = Convert.ToDecimal(drCab["TotalIVA"]) + Convert.ToDecimal(drIVA["ValorIVA"]);
+                        drCab["TotalIVA"] = Convert.ToDecimal(drCab["TotalIVA"]) + Convert.ToDecimal(drIVA["ValorIVA"]) + Convert.ToDecimal(drIVA["ValorRecargo"]);
                 }
                 drCab["TotalFactura"] = Convert.ToDecimal(drCab["BaseImponible"]) + Convert.ToDecimal(drCab["TotalIVA"]);
             }
