@@ -145,10 +145,11 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.PresupuestosObra.InformesObra
                     objBBDD.CargarDataTable(objDataTableHorasMediciones, strSQL);
                     foreach (DataRow objDataRowHorasMediciones in objDataTableHorasMediciones.Rows)
                     {
-                        // FechaInicioPartes on the chapter rows is set to the certification date
-                        // itself, not the day after. The detail query further down filters on this
-                        // value.
-                        objDataRowHorasMediciones["FechaInicioPartes"] = objDateTimeFechaInicio;
+                        // FechaInicioPartes is set only on the chapter rows just loaded for this
+                        // equipment and site, to the same start the hours were summed from. The
+                        // detail query further down filters on this value.
+                        if (objDataRowHorasMediciones["FechaInicioPartes"] == DBNull.Value)
+                            objDataRowHorasMediciones["FechaInicioPartes"] = objDataRowEquipoObra["FechaInicioPartes"];
                     }
                 }
                 // Each chapter row is valued only after every site has been loaded, because the
@@ -176,7 +177,9 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.PresupuestosObra.InformesObra
                     objDataRowHorasMediciones["Produccion"] = Decimal.Round(decProduccionHoraCapitulo, iPrecision);
                     // Production per hour is taken from the already rounded production. For
                     // example, 2000 / 40 = 50.
-                    decimal decProdHora = Convert.ToDecimal(objDataRowHorasMediciones["Produccion"]) / Convert.ToDecimal(objDataRowHorasMediciones["Horas"]);
+                    decimal decProdHora = 0;
+                    if (Convert.ToDecimal(objDataRowHorasMediciones["Horas"]) != 0)
+                        decProdHora = Convert.ToDecimal(objDataRowHorasMediciones["Produccion"]) / Convert.ToDecimal(objDataRowHorasMediciones["Horas"]);
                     objDataRowHorasMediciones["ProdHora"] = Decimal.Round(decProdHora, iPrecision);
                     strSQL = "SELECT PartesI1.InmCod AS Inmovilizado," + "Inmovili.InFamIMoCo AS Familia," + "PartesI1.PIObra AS Obra, " + "PartesI1.PICap AS Capitulo, " + "PartesI1.PIConLin AS CodLin, " + "PartesI1.PIFech AS Fecha, " + "PartesI1.PIHoras AS Horas" + " FROM (PARTESI1 INNER JOIN CAPITULO ON PARTESI1.PIOBRA = CAPITULO.OBRCOD AND PARTESI1.PIPRES = CAPITULO.TPRECOD AND PARTESI1.PICAP = CAPITULO.CAPCOD) INNER JOIN INMOVILI ON PARTESI1.INMCOD = INMOVILI.INMCOD" + " WHERE (";
                     foreach (object objFamilia in objArrayListFamilias)
@@ -354,7 +357,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.PresupuestosObra.InformesObra
             " WHERE CAPITULO.ObrCod = " + objBBDD.SQL.TratarCadena(objDataRowCapitulo["Obra"]) +
             " AND CAPITULO.TPRECod = " + objBBDD.SQL.TratarCadena(VelvoRia.SQLOrathor.Tablas.ObraPres.PresuCertifica(Convert.ToString(objDataRowCapitulo["Obra"]), objBBDD)) +
             " AND CAPITULO.CapCod = " + objBBDD.SQL.TratarCadena(objDataRowCapitulo["Capitulo"]) +
-            " AND PARTESI1.PIFECH BETWEEN " + objBBDD.SQL.TratarFecha(objDataRowCapitulo["FechaInicio"]) + " AND " + objBBDD.SQL.TratarFecha(objDataRowCapitulo["FechaFin"]);
+            " AND PARTESI1.PIFECH BETWEEN " + objBBDD.SQL.TratarFecha(objDataRowCapitulo["FechaInicioPartes"]) + " AND " + objBBDD.SQL.TratarFecha(objDataRowCapitulo["FechaFin"]);
             return objBBDD.ExecuteDecimal(strSQL);
         }
 
