@@ -177,7 +177,8 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.PresupuestosObra.InformesObra
 					objBBDD.CargarDataTable(objDataTableHorasMediciones,sSQL);
 					foreach(System.Data.DataRow objDataRowHorasMediciones in objDataTableHorasMediciones.Rows)
 					{
-						objDataRowHorasMediciones["FechaInicioPartes"]=dFechaAnterior;
+						if(objDataRowHorasMediciones.IsNull("FechaInicioPartes"))
+							objDataRowHorasMediciones["FechaInicioPartes"]=objDataRowEquiposObras["FechaInicioPartes"];
 					}
 				}
 				// Runs only after every work has been loaded, so each row's period dates are
@@ -354,7 +355,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.PresupuestosObra.InformesObra
 				" AND PARDESCO.ParDesCod = "+
 				objBBDD.SQL.TratarCadena(objDataRowReg["Descompuesto"])+
 				" AND PARTESI1.PIFECH BETWEEN "+
-				objBBDD.SQL.TratarFecha(objDataRowReg["FechaInicio"])+" AND "+
+				objBBDD.SQL.TratarFecha(objDataRowReg["FechaInicioPartes"])+" AND "+
 				objBBDD.SQL.TratarFecha(objDataRowReg["FechaFin"]);
 			dTotalHoras = objBBDD.ExecuteDecimal(sSQL2);
 			// With no hours booked there is nothing to share out, so the measurement for the
