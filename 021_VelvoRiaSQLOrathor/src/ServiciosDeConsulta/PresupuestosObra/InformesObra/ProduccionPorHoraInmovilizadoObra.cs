@@ -183,7 +183,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.PresupuestosObra.InformesObra
 						" AND PARTESI1.PIOBRA = " + objBBDD.SQL.TratarCadena(objDataRowEquipo2["Obra"]) +
                         " AND PARTESI1.PIFECH BETWEEN " + objBBDD.SQL.TratarFecha(objDataRowEquipo2["FechaInicioPartes"]) + " AND " +
 						objBBDD.SQL.TratarFecha(objDataRowEquipo2["FechaFin"]) +
-						" GROUP BY PARTESI1.INMCOD, PARTESI1.PIOBRA, PARTESI1.PICAP, CAPITULO.CAPDES,CAPITULO.CSPV3, INMOVILI.INFAMIMOCO ORDER BY PartesI1.PIDes";
+						" GROUP BY PARTESI1.INMCOD, PARTESI1.PIOBRA, PARTESI1.PICAP, CAPITULO.CAPDES,CAPITULO.CSPV3, INMOVILI.INFAMIMOCO ORDER BY PARTESI1.PICAP";
 
 					// Repeated calls append into the same table, so level 3 gathers the chapter
 					// rows for every machine/site pair.
@@ -192,7 +192,8 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.PresupuestosObra.InformesObra
 					// Añadimos la fecha de inicio para utilizarla en los niveles 3 y 4
 					foreach (DataRow objDataRowEquipo4 in objDataTableHorasMediciones.Rows)
 					{
-						objDataRowEquipo4["FechaInicioPartes"] = dtFechaInicio;
+						if (objDataRowEquipo4["FechaInicioPartes"] == DBNull.Value)
+							objDataRowEquipo4["FechaInicioPartes"] = objDataRowEquipo2["FechaInicioPartes"];
 					}
 
 				}
