@@ -117,6 +117,20 @@ namespace ORATHOR.Tests
             Assert.Equal(22.932m, Convert.ToDecimal(Sesion.Valor("SELECT GIMPIIM + GIMRIIM FROM GFAVE11 WHERE GEMPFIM = 'ZPRU' AND GSERFIM = 'T2' AND GNROFIM = 1")));
         }
 
+        // The delivery note invoiced as T2/1 with its 1.80 financial discount, 21% tax and 5% surcharge is reprinted
+        // with the total it was issued with: 88.20 + 18.52 + 4.41 = 111.13.
+        [Fact]
+        public void LaFacturaReimpresaSumaSuRecargoDeEquivalencia()
+        {
+            BBDD objBBDD = Datos();
+            Sesion.Ejecutar(
+                "INSERT INTO GFACVEN1 (GEMPFIM, GSERFIM, GNROFIM, GFECFIM, GCLIFIM, GDTOFIM, GCFPFIM) VALUES ('ZPRU', 'T2', 1, SYSDATE, 99001, 1.8, 'ZP')",
+                "INSERT INTO GFACVEN2 (GAVEMP, GAVNRO, GEMPFIM, GSERFIM, GNROFIM) VALUES ('ZPRU', 1, 'ZPRU', 'T2', 1)",
+                "INSERT INTO GFAVE11 (GEMPFIM, GSERFIM, GNROFIM, GIVAIIM, GBASIIM, GPORIIM, GIMPIIM, GRECIIM, GIMRIIM, GIGIIIM, GIMIIIM) VALUES ('ZPRU', 'T2', 1, 'T2', 88.2, 21, 18.52, 5, 4.41, 0, 0)");
+            DataRow objFactura = VelvoRia.SQLOrathor.ServiciosDeConsulta.Facturacion.FacturacionAlbaranes.dsReimprimirFacturas("T2", 1, 1, objBBDD).Tables["FacturaCab"].Rows.Cast<DataRow>().Single();
+            Assert.Equal(new[] { 88.2m, 22.93m, 111.13m }, new[] { "BaseImponible", "TotalIVA", "TotalFactura" }.Select(c => Convert.ToDecimal(objFactura[c])));
+        }
+
         // A quarry plate is refused without its vehicle plate number and saved with it and its tare.
         [Fact]
         public void LasMatriculasDeCanteraSeGuardanSoloConSuMatricula()
