@@ -234,20 +234,17 @@ namespace Zalvovex.WinForms.Controllers.Controls
 
         /// <summary>
         /// A core from the enclosing NormalWindow is returned without being cached. Only the
-        /// fallback core is kept in the static field and shared by every instance from then on.
+        /// fallback core is kept in the static field and shared by every instance that falls back.
         /// </summary>
         private ICore getCoreFactory()
         {
-            if(coreFactory != null)
-                return coreFactory;
-
             Form parent = this.getParentForm();
             if (parent != null)
             {
                 try
                 {
                     // If the cast or the call fails, the error is ignored and the shared fallback
-                    // core is created below.
+                    // core is used below.
                     return ((NormalWindow)parent).getCore();
                 }
                 catch (Exception)
@@ -255,7 +252,8 @@ namespace Zalvovex.WinForms.Controllers.Controls
                     //Puede ser chequeado pero en realidad no queremos hacer nada si falla
                 }
             }
-            coreFactory = CoreFactory.createCore();
+            if(coreFactory == null)
+                coreFactory = CoreFactory.createCore();
             return coreFactory;
         }
 
