@@ -25,7 +25,7 @@ namespace BrariTor
 			{
 				// Both paths are made absolute first, so the Substring offsets taken from the
 				// source length line up with the FullName values returned for each file.
-				sPathDirectorioFuente=new DirectoryInfo(sPathDirectorioFuente).FullName;
+				sPathDirectorioFuente=new DirectoryInfo(sPathDirectorioFuente).FullName.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
 				sPathDirectorioDestino=new DirectoryInfo(sPathDirectorioDestino).FullName;
 			}
 			catch(System.Exception ex)
@@ -56,7 +56,7 @@ namespace BrariTor
 			{
 				// The folder paths must be absolute so the relative subfolder can be cut from each
 				// FileInfo.FullName by length.
-				sPathDirectorioFuente=new DirectoryInfo(sPathDirectorioFuente).FullName;
+				sPathDirectorioFuente=new DirectoryInfo(sPathDirectorioFuente).FullName.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
 				sPathDirectorioDestino=new DirectoryInfo(sPathDirectorioDestino).FullName;
 			}
 			catch(System.Exception ex)
