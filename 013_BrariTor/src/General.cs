@@ -320,7 +320,7 @@ namespace BrariTor
 
             try
             {
-                for (j = 0; j < objDataTableOrigen.Columns.Count; j++)
+                for (j = 0; j < objDataTableOrigen.Columns.Count - iColumnaInicialOrigen; j++)
                 {
                     iContador = General.TraspasoColumna(objDataTableOrigen, objDataTableDestino,
                         iColumnaInicialOrigen + j, iColumnaInicialDestino + j);
