@@ -57,6 +57,18 @@ namespace BrariTor.Tests
         }
 
         [Fact]
+        public void DirectoriosCopiaDentroDelDestinoConElOrigenAcabadoEnSeparador()
+        {
+            string origen = NuevoDirectorio();
+            File.WriteAllText(Path.Combine(origen, "a.txt"), "a");
+            string destino = NuevoDirectorio();
+
+            Directorios.CopiarDirectorio(origen + Path.DirectorySeparatorChar, destino);
+
+            Assert.Equal("a", File.ReadAllText(Path.Combine(destino, "a.txt")));
+        }
+
+        [Fact]
         public void LogEscribeLaExcepcionYSusLineas()
         {
             Log.LogException(new InvalidOperationException("fallo de prueba"), "Parámetros actuales: (x)");
