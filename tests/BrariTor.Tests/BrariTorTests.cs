@@ -69,6 +69,12 @@ namespace BrariTor.Tests
         }
 
         [Fact]
+        public void ImporteEnLetraDeVeinteMillones()
+        {
+            Assert.Equal("veinte millones ", General.ConvertirImporteALetra(20000000m, true));
+        }
+
+        [Fact]
         public void LogEscribeLaExcepcionYSusLineas()
         {
             Log.LogException(new InvalidOperationException("fallo de prueba"), "Parámetros actuales: (x)");
