@@ -1113,16 +1113,16 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
         {
             DataTable objDataTable = new DataTable();
             // The time part is removed so that the range runs from midnight of the request day to
-            // midnight of the next day. BETWEEN includes both ends, so requests dated exactly at
-            // the next midnight are also returned.
+            // midnight of the next day. The upper end is exclusive, so requests dated exactly at
+            // the next midnight are not returned.
             DateTime objDateTimePeticionTemp = new DateTime(objDateTimePeticion.Year, objDateTimePeticion.Month, 
                                                             objDateTimePeticion.Day);
 
             // CheckRegeneracion starts as 1, so every returned row comes back already marked.
             string strSQL = "SELECT 1 AS CheckRegeneracion, PrRCod, '' AS NombreProveedor, ArtCod, '' AS DescripcionArticulo, " +
                             "Unidades, PreObser FROM G7ProCon WHERE" + objBBDD.SQL.TratarCadena("ObrCod", sCodigoObra) + "AND" +
-                            objBBDD.SQL.TratarCadena("EmIBCod", DatosUserGeneral.Empresa) + "AND FePetici BETWEEN " + 
-                            objBBDD.SQL.TratarFecha(objDateTimePeticionTemp) + "AND" +
+                            objBBDD.SQL.TratarCadena("EmIBCod", DatosUserGeneral.Empresa) + "AND FePetici >= " + 
+                            objBBDD.SQL.TratarFecha(objDateTimePeticionTemp) + " AND FePetici < " +
                             objBBDD.SQL.TratarFecha(objDateTimePeticionTemp.AddDays(1)) + " ORDER BY PrRCod, ArtCod";
 
             objBBDD.CargarDataTable(objDataTable, strSQL);
