@@ -97,8 +97,7 @@ namespace BrineVan
                 // Global invoice lines have no article code, so they collapse into one row. SUM(1)
                 // counts the lines and AVG gives the mean base amount, so count * average equals
                 // the total. Three lines of 100, 200 and 300 give 3 * 200 = 600. There is no GROUP
-                // BY or HAVING, so a period with no lines still yields one aggregate row, with a
-                // null average.
+                // BY, and HAVING drops the aggregate row of a period with no lines.
                 sSQL = " SELECT 'F.Global' AS CodUnitario, ' ' AS DesUnitario, 0 AS NumUnitario, 0 AS PrecioUnitario, 0 AS ImporteUnitario, " +
                        " 'F.Global' AS CodArticulo, 'Factura Global' AS DesArticulo, SUM(1) AS NumArticulos, " +
                        Zalvovex.BaseDatos.SQL.BugDecimal("AVG(FCGLBasI)") + " AS PrecioArticulo, " +
@@ -107,7 +106,7 @@ namespace BrineVan
                        Zalvovex.BaseDatos.SQL.BugDecimal("AVG(FCGLBasI)") + " AS DesvPrecios , " +
                        Zalvovex.BaseDatos.SQL.BugDecimal("SUM(1) * AVG(FCGLBasI)") + " AS Desviacion " +
                       " FROM CosFaol WHERE FCGLObr = '" + EscaparTexto(sObraIN) + "' AND (FCGLCodUni = ' ' OR FCGLCodUni IS NULL) AND FCGFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin) + "" +
-                      "  AND (FCGLCodArt = ' ' OR FCGLCodArt IS NULL) AND FCGLCosto = 'OB' AND FCGLCap = '" + EscaparTexto(sCapituloIN) + "' AND FCGLDes = '" + EscaparTexto(sDescompIN) + "'";
+                      "  AND (FCGLCodArt = ' ' OR FCGLCodArt IS NULL) AND FCGLCosto = 'OB' AND FCGLCap = '" + EscaparTexto(sCapituloIN) + "' AND FCGLDes = '" + EscaparTexto(sDescompIN) + "' HAVING COUNT(*) > 0 ";
 
                 Zalvovex.BaseDatos.BBDD.CargarDataTable(objDataTableIN, sSQL);
 
@@ -122,7 +121,7 @@ namespace BrineVan
                        Zalvovex.BaseDatos.SQL.BugDecimal("SUM(1) * AVG(GILImp)") + " AS Desviacion " +
                       " FROM CosGiol WHERE GILObr = '" + EscaparTexto(sObraIN) + "' AND (GILUCod = ' ' OR GILUCod IS NULL) " +
                       " AND GILFech BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin) + "" +
-                      " AND GILTip = 'G' AND GILCosto = 'OB' AND GILCap = '" + EscaparTexto(sCapituloIN) + "' AND GILDes = '" + EscaparTexto(sDescompIN) + "'";
+                      " AND GILTip = 'G' AND GILCosto = 'OB' AND GILCap = '" + EscaparTexto(sCapituloIN) + "' AND GILDes = '" + EscaparTexto(sDescompIN) + "' HAVING COUNT(*) > 0 ";
 
                 Zalvovex.BaseDatos.BBDD.CargarDataTable(objDataTableIN, sSQL);
 
@@ -138,7 +137,7 @@ namespace BrineVan
                        Zalvovex.BaseDatos.SQL.BugDecimal("SUM(1) * AVG(GILImp) * -1") + " AS Desviacion " +
                       " FROM CosGiol WHERE GILObr = '" + EscaparTexto(sObraIN) + "' AND (GILUCod = ' ' OR GILUCod IS NULL) " +
                       " AND GILFech BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin) + "" +
-                      " AND GILTip = 'I' AND GILCosto = 'OB' AND GILCap = '" + EscaparTexto(sCapituloIN) + "' AND GILDes = '" + EscaparTexto(sDescompIN) + "'";
+                      " AND GILTip = 'I' AND GILCosto = 'OB' AND GILCap = '" + EscaparTexto(sCapituloIN) + "' AND GILDes = '" + EscaparTexto(sDescompIN) + "' HAVING COUNT(*) > 0 ";
 
                 Zalvovex.BaseDatos.BBDD.CargarDataTable(objDataTableIN, sSQL);
 
