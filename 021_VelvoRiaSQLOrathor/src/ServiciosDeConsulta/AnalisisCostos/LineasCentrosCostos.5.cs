@@ -258,13 +258,13 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 "' AND LIIOCap = '" + sCapituloIN +
                 "' AND LIIODCod = '" + sDescompIN +
                 "'  AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
-                " AND LIIOCost = 'OB' AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL AND LIIOTPre = '" + sParametroTipoPres + "' AND (LIDUCod = ' ' OR LIDUCod IS NULL)";
+                " AND LIIOCost = 'OB' AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL AND LIIOTPre = '" + sParametroTipoPres + "' AND (LIOUCod = ' ' OR LIOUCod IS NULL)";
 
             // These are origin transfers whose unit code is a 'MAT' unit of the budget type.
             String sConsultaInterORUni = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, LiArtCod as Articulo, " +
                 " LIIODesC as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, 0 as Descuento, (LIArtUni * LIArtPC * -1) as Importe, " +
                 " LIOEFIm, LIIntEmp " +
-                " FROM IntArt1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIDObr AND ParUnit.ParUniCod = Intart1.LIDUCod " +
+                " FROM IntArt1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod " +
                 " AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = Intart1.LIIOTPre " +
                 " AND ParUnit.TPreCod = '" + sParametroTipoPres + "') " +
                 " WHERE LIIOObr = '" + sObraSQL +
