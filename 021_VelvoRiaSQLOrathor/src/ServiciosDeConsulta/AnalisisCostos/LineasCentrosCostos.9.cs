@@ -313,8 +313,8 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                         + " AND (LIOUCod = ' ' OR LIOUCod IS NULL)";
 
 
-            // Sent transfers tied to a 'MAT' unit. This join matches on the destination job and
-            // destination unit columns, while the WHERE clause uses the origin columns.
+            // Sent transfers tied to a 'MAT' unit. Like the WHERE clause, this join matches on the
+            // origin job and origin unit columns.
             string sql24 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, "
                         + " ' ' as Descripcion, "
                         + " LIIntFec as Fecha,"
@@ -323,7 +323,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                         + " ' ' as Factura, "
                         + " (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, 0 as Descuento, "
                         + " (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp "
-                        + " FROM IntArt1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIDObr AND ParUnit.ParUniCod = Intart1.LIDUCod "
+                        + " FROM IntArt1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod "
                         + " AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = Intart1.LIIOTPre "
                         + " AND ParUnit.TPreCod = '"+ sTPre + "') "
                         + " WHERE LIIOObr = '" + sObraSQL +
