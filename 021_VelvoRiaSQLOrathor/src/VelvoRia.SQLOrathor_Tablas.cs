@@ -368,7 +368,7 @@ namespace VelvoRia.SQLOrathor
 							" LiArtCod as Articulo, LIODesG as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, " +
 							" 0 as Descuento, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp " +
 							" FROM IntArt1 " +
-							" INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIDObr AND ParUnit.ParUniCod = Intart1.LIDUCod " +
+							" INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod " +
 							" AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = Intart1.LIIOTPre " +
 							" AND ParUnit.TPreCod = '" + sTPreCod + "') " +
 							" WHERE LIIOObr = '" + sObraSQL + "' AND LIIOCost = 'OB' AND " +
@@ -379,9 +379,8 @@ namespace VelvoRia.SQLOrathor
 							" LIIOCap NOT IN (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObraSQL + "' AND Capitulo.TPreCod = '" + sTPreCod + "')) " +
 							" AND (LIIODCod IS NULL OR LIIODCod = ' ' OR " +
 							" LIIODCod NOT IN (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraSQL;
-				// This is the origin variant for 'MAT' items. The join reads the destination
-				// columns LIIDObr and LIDUCod, while the WHERE clause filters on the origin
-				// columns.
+				// This is the origin variant for 'MAT' items. Like the WHERE clause, the join reads
+				// the origin columns LIIOObr and LIOUCod.
 				sConsulta16 = sConsulta16 + "' AND Descomp.CapCod = Intart1.LIIOCap AND Descomp.TPreCod = '" + sTPreCod + "'))";
 
 				//Seleccionamos los InterObraOrigen
