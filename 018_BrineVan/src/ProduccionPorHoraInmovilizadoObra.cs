@@ -175,7 +175,7 @@ namespace BrineVan
                     BBDD.CargarDataTable(objDataTableHorasMediciones, strSelectSqlHoras);
                     // This sets FechaInicioPartes only on the rows just loaded for this site, which
                     // are the ones still empty, because the table accumulates across the loop.
-                    // ObtenerMedicion reads FechaInicio, not this column.
+                    // ObtenerMedicion also counts its hour divisor from this column.
                     foreach (DataRow objDataRowRegCap in objDataTableHorasMediciones.Rows) if (objDataRowRegCap["FechaInicioPartes"] == DBNull.Value) objDataRowRegCap["FechaInicioPartes"] = objDataRowReg["FechaInicioPartes"];
                 }
 
@@ -364,7 +364,7 @@ namespace BrineVan
 				" AND PARTESI1.PIDES = PARDESCO.PARDESCOD) INNER JOIN INMOVILI ON PARTESI1.InmCod=INMOVILI.InmCod WHERE PARDESCO.ObrCod = " + SQL.TratarCadena(objDataRowReg["Obra"]) +
 				" AND PARDESCO.TPRECod = " + SQL.TratarCadena(ObraPres.PresuCertifica(Convert.ToString(objDataRowReg["Obra"]))) +
 				" AND PARDESCO.ParDesCod = " + SQL.TratarCadena(objDataRowReg["Descompuesto"]) +
-				" AND PARTESI1.PIFECH BETWEEN " + SQL.TratarFecha(objDataRowReg["FechaInicio"]) + " AND " + SQL.TratarFecha(objDataRowReg["FechaFin"]);
+				" AND PARTESI1.PIFECH BETWEEN " + SQL.TratarFecha(objDataRowReg["FechaInicioPartes"]) + " AND " + SQL.TratarFecha(objDataRowReg["FechaFin"]);
 
 			decimal dHorasTotales=BBDD.ExecuteDecimal(strSelectSqlMedicionTotal);
 

@@ -405,7 +405,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.PresupuestosObra.InformesObra
 				objBBDD.SQL.TratarCadena(ObraPres.PresuCertifica(System.Convert.ToString(objDataRowReg["Obra"]), objBBDD)) +
 				" AND PARDESCO.ParDesCod = " + objBBDD.SQL.TratarCadena(objDataRowReg["Descompuesto"]) +
 				" AND PARTESI1.PIFECH BETWEEN " +
-				objBBDD.SQL.TratarFecha(objDataRowReg["FechaInicio"]) + " AND " +
+				objBBDD.SQL.TratarFecha(objDataRowReg["FechaInicioPartes"]) + " AND " +
 				objBBDD.SQL.TratarFecha(objDataRowReg["FechaFin"]);
 
 			decDivisor = objBBDD.ExecuteDecimal(sqlConexionAux);
