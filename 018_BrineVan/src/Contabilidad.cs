@@ -29,13 +29,13 @@ namespace BrineVan
                     // The first row starts from the balance carried up to dFechaDesde; each later
                     // row adds its debit and subtracts its credit from the previous row's balance,
                     // so rows must stay in the order extracto returns them. Example: opening 100,
-                    // debit 50, credit 20 gives 130.
+                    // debit 50, credit 20 gives 130. A null debit or credit counts as 0.
                     if (i == 0)
-                        row["Saldo"] = (saldo + Convert.ToDecimal(row["MovDeb"]) - Convert.ToDecimal(row["MovHab"]));
+                        row["Saldo"] = (saldo + (row["MovDeb"] == DBNull.Value ? 0 : Convert.ToDecimal(row["MovDeb"])) - (row["MovHab"] == DBNull.Value ? 0 : Convert.ToDecimal(row["MovHab"])));
                     else
                         row["Saldo"] = (Convert.ToDecimal(dtExtracto.Tables[0].Rows[i - 1]["Saldo"]) +
-                            Convert.ToDecimal(dtExtracto.Tables[0].Rows[i]["MovDeb"]) -
-                            Convert.ToDecimal(dtExtracto.Tables[0].Rows[i]["MovHab"]));
+                            (dtExtracto.Tables[0].Rows[i]["MovDeb"] == DBNull.Value ? 0 : Convert.ToDecimal(dtExtracto.Tables[0].Rows[i]["MovDeb"])) -
+                            (dtExtracto.Tables[0].Rows[i]["MovHab"] == DBNull.Value ? 0 : Convert.ToDecimal(dtExtracto.Tables[0].Rows[i]["MovHab"])));
                     i++;
                 }
             }
