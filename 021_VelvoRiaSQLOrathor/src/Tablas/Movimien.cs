@@ -59,12 +59,12 @@ namespace VelvoRia.SQLOrathor.Tablas
                 {
                     // The first row starts from the opening balance; each later row adds its debit
                     // minus credit to the previous row's balance, so the rows must stay in the
-                    // loaded order.
+                    // loaded order. A null debit or credit counts as 0.
                     if (iContador == 0)
-                        objRow["Saldo"] = dSaldo + Convert.ToDecimal(objRow["MovDeb"]) - Convert.ToDecimal(objRow["MovHab"]);
+                        objRow["Saldo"] = dSaldo + (objRow["MovDeb"] == DBNull.Value ? 0 : Convert.ToDecimal(objRow["MovDeb"])) - (objRow["MovHab"] == DBNull.Value ? 0 : Convert.ToDecimal(objRow["MovHab"]));
                     else
                         objRow["Saldo"] = Convert.ToDecimal(objDataTable.Rows[iContador - 1]["Saldo"]) + 
-                            Convert.ToDecimal(objDataTable.Rows[iContador]["MovDeb"]) - Convert.ToDecimal(objDataTable.Rows[iContador]["MovHab"]);
+                            (objRow["MovDeb"] == DBNull.Value ? 0 : Convert.ToDecimal(objRow["MovDeb"])) - (objRow["MovHab"] == DBNull.Value ? 0 : Convert.ToDecimal(objRow["MovHab"]));
                     iContador++;
                 }
             }
