@@ -56,7 +56,7 @@ namespace BrineVan
 
                     " (SELECT CodUnitario, DesUnitario, SUM(Numero) AS NumUnitario, PrecioUnitario " +
                     " FROM (" +
-                    " SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParAuxil.ParAuxDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
+                    " SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParUnit.ParUniDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
                         " IIF(MedProdu.MedFecha =" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin) + ", (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU ), (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU * -1)) AS Numero, ParUnit.ParUniPc  AS PrecioUnitario " +
                         " FROM ((((MedProdu INNER JOIN ParDesco ON MedProdu.ObrCod = ParDesco.ObrCod AND MedProdu.TPreCod = ParDesco.TPreCod AND MedProdu.MedDesCod = ParDesco.ParDesCod) " +
                         " INNER JOIN ParDesc2 ON MedProdu.ObrCod = ParDesc2.ObrCod AND MedProdu.TPreCod = ParDesc2.TPreCod AND MedProdu.MedDesCod = ParDesc2.ParDesCod) " +
@@ -93,7 +93,7 @@ namespace BrineVan
 
                     " (SELECT CodUnitario, DesUnitario, SUM(Numero) AS NumUnitario, PrecioUnitario " +
                     " FROM (" +
-                    " SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParAuxil.ParAuxDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
+                    " SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParUnit.ParUniDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
                         " IIF(MedProdu.MedFecha =" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin) + ", (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU ), (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU * -1)) AS Numero, ParUnit.ParUniPc  AS PrecioUnitario " +
                         " FROM ((((MedProdu INNER JOIN ParDesco ON MedProdu.ObrCod = ParDesco.ObrCod AND MedProdu.TPreCod = ParDesco.TPreCod AND MedProdu.MedDesCod = ParDesco.ParDesCod) " +
                         " INNER JOIN ParDesc2 ON MedProdu.ObrCod = ParDesc2.ObrCod AND MedProdu.TPreCod = ParDesc2.TPreCod AND MedProdu.MedDesCod = ParDesc2.ParDesCod) " +
@@ -135,7 +135,7 @@ namespace BrineVan
 
                 " (SELECT CodUnitario, DesUnitario, SUM(Numero) AS NumUnitario, PrecioUnitario " +
                 " FROM (" +
-                " SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParAuxil.ParAuxDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
+                " SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParUnit.ParUniDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
                     " DECODE(MedProdu.MedFecha, " + Zalvovex.BaseDatos.SQL.TratarFecha2(objDateTimeFin) + ", (MedProdu.MedMeter * ParDesc2.ParDAuxUni  * ParAuxi3.ParAuxUniU), " + Zalvovex.BaseDatos.SQL.TratarFecha2(objDateTimeInicio) + ", (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU * -1)) AS Numero, ParUnit.ParUniPc  AS PrecioUnitario " +
                     " FROM ((((MedProdu INNER JOIN ParDesco ON MedProdu.ObrCod = ParDesco.ObrCod AND MedProdu.TPreCod = ParDesco.TPreCod AND MedProdu.MedDesCod = ParDesco.ParDesCod) " +
                     " INNER JOIN ParDesc2 ON MedProdu.ObrCod = ParDesc2.ObrCod AND MedProdu.TPreCod = ParDesc2.TPreCod AND MedProdu.MedDesCod = ParDesc2.ParDesCod) " +
@@ -180,13 +180,13 @@ namespace BrineVan
             {
                 // Materials and overheads draw codes from four sources into one table: material
                 // cost lines, other expenses, and both the destination and origin sides of IntArt1
-                // movements. Each query selects a single column, so objRow[0] reads the code
-                // whichever query produced the row.
+                // movements. Each query selects a single column named FCGLCodUni, so objRow[0]
+                // reads the code whichever query produced the row.
                 string sSQLMat, sSQLOtrosGastos, sSQLMatAux, sSQLMatMovil;
                 sSQLMat = " SELECT DISTINCT FCGLCodUni FROM CosFaol WHERE FCGLObr = '" + EscaparSql(sObraIN) + "' AND FCGLCodUni <> ' ' AND FCGLCodUni IS NOT NULL AND TRIM(FCGLCosto) = 'OB' AND FCGLCap NOT LIKE '#%' AND FCGFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
-                sSQLOtrosGastos = " SELECT DISTINCT GILUcod  FROM CosGiol WHERE GILObr = '" + EscaparSql(sObraIN) + "' AND GILUcod <> ' ' AND GILUcod IS NOT NULL AND TRIM(GILCosto) = 'OB' AND GILCap NOT LIKE '#%' AND GILFech BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
-                sSQLMatAux = " SELECT DISTINCT LIDUCod  FROM IntArt1 WHERE LIIDObr = '" + EscaparSql(sObraIN) + "' AND LIDUCod <> ' ' AND LIDUCod IS NOT NULL AND TRIM(LIIDCost) = 'OB' AND LIIDCap NOT LIKE '#%' AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
-                sSQLMatMovil = " SELECT DISTINCT LIOUCod FROM IntArt1 WHERE LIIOObr = '" + EscaparSql(sObraIN) + "' AND LIOUCod <> ' ' AND LIOUCod IS NOT NULL AND TRIM(LIIOCost) = 'OB' AND LIIOCap NOT LIKE '#%' AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
+                sSQLOtrosGastos = " SELECT DISTINCT GILUcod AS FCGLCodUni FROM CosGiol WHERE GILObr = '" + EscaparSql(sObraIN) + "' AND GILUcod <> ' ' AND GILUcod IS NOT NULL AND TRIM(GILCosto) = 'OB' AND GILCap NOT LIKE '#%' AND GILFech BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
+                sSQLMatAux = " SELECT DISTINCT LIDUCod AS FCGLCodUni FROM IntArt1 WHERE LIIDObr = '" + EscaparSql(sObraIN) + "' AND LIDUCod <> ' ' AND LIDUCod IS NOT NULL AND TRIM(LIIDCost) = 'OB' AND LIIDCap NOT LIKE '#%' AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
+                sSQLMatMovil = " SELECT DISTINCT LIOUCod AS FCGLCodUni FROM IntArt1 WHERE LIIOObr = '" + EscaparSql(sObraIN) + "' AND LIOUCod <> ' ' AND LIOUCod IS NOT NULL AND TRIM(LIIOCost) = 'OB' AND LIIOCap NOT LIKE '#%' AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
 
 
                 Zalvovex.BaseDatos.BBDD.CargarDataTable(dtSQL, sSQLMat);
@@ -254,9 +254,9 @@ namespace BrineVan
                 // objDataTable each time, after earlier rows may already have been added there.
                 string sSQLMat, sSQLOtrosGastos, sSQLMatAux, sSQLMatMovil;
                 sSQLMat = " SELECT DISTINCT FCGLCodUni FROM CosFaol WHERE FCGLObr = '" + EscaparSql(sObraIN) + "' AND FCGLCodUni <> ' ' AND FCGLCodUni IS NOT NULL AND TRIM(FCGLCosto) = 'OB' AND FCGLCap = '" + EscaparSql(sCapituloIN) + "' AND FCGFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
-                sSQLOtrosGastos = " SELECT DISTINCT GILUcod  FROM CosGiol WHERE GILObr = '" + EscaparSql(sObraIN) + "' AND GILUcod <> ' ' AND GILUcod IS NOT NULL AND TRIM(GILCosto) = 'OB' AND GILCap = '" + EscaparSql(sCapituloIN) + "' AND GILFech BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
-                sSQLMatAux = " SELECT DISTINCT LIDUCod  FROM IntArt1 WHERE LIIDObr = '" + EscaparSql(sObraIN) + "' AND LIDUCod <> ' ' AND LIDUCod IS NOT NULL AND TRIM(LIIDCost) = 'OB' AND LIIDCap = '" + EscaparSql(sCapituloIN) + "' AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
-                sSQLMatMovil = " SELECT DISTINCT LIOUCod FROM IntArt1 WHERE LIIOObr = '" + EscaparSql(sObraIN) + "' AND LIOUCod <> ' ' AND LIOUCod IS NOT NULL AND TRIM(LIIOCost) = 'OB' AND LIIOCap = '" + EscaparSql(sCapituloIN) + "' AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
+                sSQLOtrosGastos = " SELECT DISTINCT GILUcod AS FCGLCodUni FROM CosGiol WHERE GILObr = '" + EscaparSql(sObraIN) + "' AND GILUcod <> ' ' AND GILUcod IS NOT NULL AND TRIM(GILCosto) = 'OB' AND GILCap = '" + EscaparSql(sCapituloIN) + "' AND GILFech BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
+                sSQLMatAux = " SELECT DISTINCT LIDUCod AS FCGLCodUni FROM IntArt1 WHERE LIIDObr = '" + EscaparSql(sObraIN) + "' AND LIDUCod <> ' ' AND LIDUCod IS NOT NULL AND TRIM(LIIDCost) = 'OB' AND LIIDCap = '" + EscaparSql(sCapituloIN) + "' AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
+                sSQLMatMovil = " SELECT DISTINCT LIOUCod AS FCGLCodUni FROM IntArt1 WHERE LIIOObr = '" + EscaparSql(sObraIN) + "' AND LIOUCod <> ' ' AND LIOUCod IS NOT NULL AND TRIM(LIIOCost) = 'OB' AND LIIOCap = '" + EscaparSql(sCapituloIN) + "' AND LIIntFec BETWEEN " + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeInicio) + "AND" + Zalvovex.BaseDatos.SQL.TratarFecha(objDateTimeFin);
 
 
                 Zalvovex.BaseDatos.BBDD.CargarDataTable(dtSQL, sSQLMat);

@@ -3,6 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using VelvoRia.Core;
 using VelvoRia.Core.Comunes;
+using VelvoRia.Core.ImputacionCostos.GestionDeCompras;
+using VelvoRia.Core.PresupuestosObra;
+using VelvoRia.Core.PresupuestosObra.Mediciones;
+using VelvoRia.Core.WorkFlow.Designer;
 using Xunit;
 
 namespace VelvoRiaCore.Tests
@@ -104,6 +108,61 @@ namespace VelvoRiaCore.Tests
             Assert.False(repetido.LastValidationResult);
             Assert.Equal("Objeto Duplicado", repetido.Error);
             Assert.True(primero.IsValid());
+        }
+
+        [Fact]
+        public void LinesOfOneCertificateAreNotDuplicates()
+        {
+            BusinessContainer<MedicionCertificacion> lineas = new BusinessContainer<MedicionCertificacion>();
+            lineas.Add(new MedicionCertificacion { Obra = "OB1", Presupuesto = "P1", Codigo = 1, Linea = 1 });
+            lineas.Add(new MedicionCertificacion { Obra = "OB1", Presupuesto = "P1", Codigo = 1, Linea = 2 });
+
+            Assert.False(lineas.HasDuplicatedObjects());
+        }
+
+        [Fact]
+        public void RemovingALineOfAnOrderRemovesThatLine()
+        {
+            BusinessContainer<PedidoLinea> lineas = new BusinessContainer<PedidoLinea>();
+            PedidoLinea primera = new PedidoLinea { CodEmpresa = "E1", NroPedido = 7, NroLinea = 1 };
+            PedidoLinea segunda = new PedidoLinea { CodEmpresa = "E1", NroPedido = 7, NroLinea = 2 };
+            lineas.Add(primera);
+            lineas.Add(segunda);
+
+            lineas.Remove(segunda);
+
+            Assert.Same(primera, Assert.Single(lineas));
+        }
+
+        [Fact]
+        public void HasDuplicatedObjectsFindsJobEntriesWhoseCodesDifferOnlyBySpaces()
+        {
+            BusinessContainer<NodoParteTrabajador> partes = new BusinessContainer<NodoParteTrabajador>();
+            foreach (string sObra in new[] { "A1", "A1   " })
+            {
+                NodoParteTrabajador parte = new NodoParteTrabajador();
+                parte.Fecha = new DateTime(2015, 2, 3);
+                parte.CodTrabajador = 42;
+                parte.CentroCostos = "OB";
+                parte.CodObra = sObra;
+                parte.PresupObra = "P1";
+                parte.CodCapitulo = "C1";
+                parte.CodDescompuesto = "D1";
+                parte.CodUnitario = "U1";
+                partes.Add(parte);
+            }
+
+            Assert.True(partes.HasDuplicatedObjects());
+        }
+
+        [Fact]
+        public void HasDuplicatedObjectsFindsTwoWorkflowsOfTheSameCode()
+        {
+            BusinessContainer<WfDesigner> workflows = new BusinessContainer<WfDesigner>();
+            workflows.Add(new WfDesigner { Codigo = "WFPRU" });
+            workflows.Add(new WfDesigner { Codigo = "WFPRU" });
+
+            Assert.True(workflows.HasDuplicatedObjects());
         }
     }
 }

@@ -127,6 +127,13 @@ namespace VelvoRia.Core.Terceros
 		public override void Copy(BusinessObject objBO)
 		{
 			base.Copy(objBO);
+			ProveedorBCtl origen = objBO as ProveedorBCtl;
+			if (origen != null)
+			{
+				PrrCodM = origen.PrrCodM;
+				Activo = origen.Activo;
+				GenericoEditable = origen.GenericoEditable;
+			}
 		}
 
         /// <summary>
@@ -161,6 +168,7 @@ namespace VelvoRia.Core.Terceros
         public string getNextDelegacCod()
         {
             int q = 1;
+            if (ProveedorDirecciones != null)
             foreach (ProveedorDireccion pd in ProveedorDirecciones)
             {
                 if (Int32.Parse(pd.CodDireccion) >= q)
@@ -178,6 +186,7 @@ namespace VelvoRia.Core.Terceros
         public int getNextContactCod()
         {
             int q = 1;
+            if (ProveedorContactos != null)
             foreach (ProveedorContacto pc in ProveedorContactos)
             {
                 if (pc.Linea >= q)

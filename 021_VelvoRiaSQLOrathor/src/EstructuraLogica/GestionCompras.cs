@@ -963,9 +963,9 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
             objDataSet.Tables.Add(objDatTableArticulosConfirmadosNoContratados);
             // The relation needs PrRCod in both tables. The article query selects G7ProCon.PrRCod
             // under that alias for this reason. Any article whose supplier is missing from the
-            // supplier table makes Relations.Add throw, because it creates a foreign-key
-            // constraint by default.
-            objDataSet.Relations.Add(objDataTableProveedores.Columns["PrRCod"], objDatTableArticulosConfirmadosNoContratados.Columns["PrRCod"]);
+            // supplier table is left without a parent row, because the relation is created
+            // without constraints.
+            objDataSet.Relations.Add(null, objDataTableProveedores.Columns["PrRCod"], objDatTableArticulosConfirmadosNoContratados.Columns["PrRCod"], false);
 
             return objDataSet;
         }
@@ -1093,8 +1093,8 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
 
             // Each article has to belong to a contract in the Contratos table. The article query
             // does not filter by supplier, so if a supplier filter is given, articles of other
-            // suppliers' contracts have no parent and Relations.Add throws.
-            objDataSet.Relations.Add(objDataTableContratos.Columns["ContrCod"], objDatTableArticulosConfirmadosNoContratados.Columns["ContrCod"]);
+            // suppliers' contracts have no parent; the relation is created without constraints.
+            objDataSet.Relations.Add(null, objDataTableContratos.Columns["ContrCod"], objDatTableArticulosConfirmadosNoContratados.Columns["ContrCod"], false);
 
             return objDataSet;
             
@@ -1113,16 +1113,16 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
         {
             DataTable objDataTable = new DataTable();
             // The time part is removed so that the range runs from midnight of the request day to
-            // midnight of the next day. BETWEEN includes both ends, so requests dated exactly at
-            // the next midnight are also returned.
+            // midnight of the next day. The upper end is exclusive, so requests dated exactly at
+            // the next midnight are not returned.
             DateTime objDateTimePeticionTemp = new DateTime(objDateTimePeticion.Year, objDateTimePeticion.Month, 
                                                             objDateTimePeticion.Day);
 
             // CheckRegeneracion starts as 1, so every returned row comes back already marked.
             string strSQL = "SELECT 1 AS CheckRegeneracion, PrRCod, '' AS NombreProveedor, ArtCod, '' AS DescripcionArticulo, " +
                             "Unidades, PreObser FROM G7ProCon WHERE" + objBBDD.SQL.TratarCadena("ObrCod", sCodigoObra) + "AND" +
-                            objBBDD.SQL.TratarCadena("EmIBCod", DatosUserGeneral.Empresa) + "AND FePetici BETWEEN " + 
-                            objBBDD.SQL.TratarFecha(objDateTimePeticionTemp) + "AND" +
+                            objBBDD.SQL.TratarCadena("EmIBCod", DatosUserGeneral.Empresa) + "AND FePetici >= " + 
+                            objBBDD.SQL.TratarFecha(objDateTimePeticionTemp) + " AND FePetici < " +
                             objBBDD.SQL.TratarFecha(objDateTimePeticionTemp.AddDays(1)) + " ORDER BY PrRCod, ArtCod";
 
             objBBDD.CargarDataTable(objDataTable, strSQL);

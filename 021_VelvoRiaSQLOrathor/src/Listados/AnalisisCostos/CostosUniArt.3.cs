@@ -60,7 +60,7 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
 
                          " (SELECT CodUnitario, DesUnitario, SUM(Numero) AS NumUnitario, PrecioUnitario " +
                          " FROM (" +
-                         " SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParAuxil.ParAuxDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
+                         " SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParUnit.ParUniDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
                          " IIF(MedProdu.MedFecha = " + objBBDD.SQL.TratarFecha(objDateTimeFin) + ", (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU ), (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU * -1)) AS Numero, ParUnit.ParUniPc  AS PrecioUnitario " +
                          " FROM ((((MedProdu INNER JOIN ParDesco ON MedProdu.ObrCod = ParDesco.ObrCod AND MedProdu.TPreCod = ParDesco.TPreCod AND MedProdu.MedDesCod = ParDesco.ParDesCod) " +
                          " INNER JOIN ParDesc2 ON MedProdu.ObrCod = ParDesc2.ObrCod AND MedProdu.TPreCod = ParDesc2.TPreCod AND MedProdu.MedDesCod = ParDesc2.ParDesCod) " +
@@ -93,7 +93,7 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
 
                          " (SELECT CodUnitario, DesUnitario, SUM(Numero) AS NumUnitario, PrecioUnitario " +
                          " FROM (" +
-                         " SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParAuxil.ParAuxDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
+                         " SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParUnit.ParUniDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
                          " IIF(MedProdu.MedFecha = " + objBBDD.SQL.TratarFecha(objDateTimeFin) + ", (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU ), (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU * -1)) AS Numero, ParUnit.ParUniPc  AS PrecioUnitario " +
                          " FROM ((((MedProdu INNER JOIN ParDesco ON MedProdu.ObrCod = ParDesco.ObrCod AND MedProdu.TPreCod = ParDesco.TPreCod AND MedProdu.MedDesCod = ParDesco.ParDesCod) " +
                          " INNER JOIN ParDesc2 ON MedProdu.ObrCod = ParDesc2.ObrCod AND MedProdu.TPreCod = ParDesc2.TPreCod AND MedProdu.MedDesCod = ParDesc2.ParDesCod) " +
@@ -124,7 +124,7 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
 
                          " (SELECT CodUnitario, DesUnitario, SUM(Numero) AS NumUnitario, PrecioUnitario " +
                          " FROM (" +
-                         " SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParAuxil.ParAuxDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
+                         " SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParUnit.ParUniDes AS DesUnitario, ParUnit.ParUniTip AS Tipo, " +
                          " DECODE(MedProdu.MedFecha, " + objBBDD.SQL.TratarFecha2(objDateTimeFin) + ", (MedProdu.MedMeter * ParDesc2.ParDAuxUni  * ParAuxi3.ParAuxUniU)," + objBBDD.SQL.TratarFecha2(objDateTimeInicio) + ", (MedProdu.MedMeter * ParDesc2.ParDAuxUni * ParAuxi3.ParAuxUniU * -1)) AS Numero, ParUnit.ParUniPc  AS PrecioUnitario " +
                          " FROM ((((MedProdu INNER JOIN ParDesco ON MedProdu.ObrCod = ParDesco.ObrCod AND MedProdu.TPreCod = ParDesco.TPreCod AND MedProdu.MedDesCod = ParDesco.ParDesCod) " +
                          " INNER JOIN ParDesc2 ON MedProdu.ObrCod = ParDesc2.ObrCod AND MedProdu.TPreCod = ParDesc2.TPreCod AND MedProdu.MedDesCod = ParDesc2.ParDesCod) " +
@@ -167,9 +167,9 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
             string Partes = " SELECT DISTINCT PUniCod FROM ParTra WHERE PObra = '" + EscaparComillas(sObraIN) + "' AND PUniCod <> ' ' AND PUniCod IS NOT NULL AND TRIM(Partra.PCenCos) = 'OB' AND PCap NOT LIKE '#%' AND PFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
             string PartesI1 = " SELECT DISTINCT PIUniCod FROM PartesI1 WHERE PIObra = '" + EscaparComillas(sObraIN) + "' AND PIUniCod <> ' ' AND PIUniCod IS NOT NULL AND TRIM(PICenCos) = 'OB' AND PICap NOT LIKE '#%' AND PIFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
             string CosFaol = " SELECT DISTINCT FCGLCodUni FROM CosFaol WHERE FCGLObr = '" + EscaparComillas(sObraIN) + "' AND FCGLCodUni <> ' ' AND FCGLCodUni IS NOT NULL AND TRIM(FCGLCosto) = 'OB' AND FCGLCap NOT LIKE '#%' AND FCGFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
-            string CosGiol = " SELECT DISTINCT GILUcod  FROM CosGiol WHERE GILObr = '" + EscaparComillas(sObraIN) + "' AND GILUcod <> ' ' AND GILUcod IS NOT NULL AND TRIM(GILCosto) = 'OB' AND GILCap NOT LIKE '#%' AND GILFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
-            string IntArt1_1 = " SELECT DISTINCT LIDUCod  FROM IntArt1 WHERE LIIDObr = '" + EscaparComillas(sObraIN) + "' AND LIDUCod <> ' ' AND LIDUCod IS NOT NULL AND TRIM(LIIDCost) = 'OB' AND LIIDCap NOT LIKE '#%' AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
-            string IntArt1_2 = " SELECT DISTINCT LIOUCod FROM IntArt1 WHERE LIIOObr = '" + EscaparComillas(sObraIN) + "' AND LIOUCod <> ' ' AND LIOUCod IS NOT NULL AND TRIM(LIIOCost) = 'OB' AND LIIOCap NOT LIKE '#%' AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
+            string CosGiol = " SELECT DISTINCT GILUcod AS FCGLCodUni FROM CosGiol WHERE GILObr = '" + EscaparComillas(sObraIN) + "' AND GILUcod <> ' ' AND GILUcod IS NOT NULL AND TRIM(GILCosto) = 'OB' AND GILCap NOT LIKE '#%' AND GILFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
+            string IntArt1_1 = " SELECT DISTINCT LIDUCod AS FCGLCodUni FROM IntArt1 WHERE LIIDObr = '" + EscaparComillas(sObraIN) + "' AND LIDUCod <> ' ' AND LIDUCod IS NOT NULL AND TRIM(LIIDCost) = 'OB' AND LIIDCap NOT LIKE '#%' AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
+            string IntArt1_2 = " SELECT DISTINCT LIOUCod AS FCGLCodUni FROM IntArt1 WHERE LIIOObr = '" + EscaparComillas(sObraIN) + "' AND LIOUCod <> ' ' AND LIOUCod IS NOT NULL AND TRIM(LIIOCost) = 'OB' AND LIIOCap NOT LIKE '#%' AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
 
             //Sacar los posibles unitarios que falten grabar por algun error con los parametros
             if (sTipo.Trim() == "MAO")
@@ -243,9 +243,9 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
             string Partes = " SELECT DISTINCT PUniCod FROM ParTra WHERE PObra = '" + EscaparComillas(sObraIN) + "' AND PUniCod <> ' ' AND PUniCod IS NOT NULL AND TRIM(Partra.PCenCos) = 'OB' AND PCap = '" + EscaparComillas(sCapituloIN) + "' AND PFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
             string PartesI1 = " SELECT DISTINCT PIUniCod FROM PartesI1 WHERE PIObra = '" + EscaparComillas(sObraIN) + "' AND PIUniCod <> ' ' AND PIUniCod IS NOT NULL AND TRIM(PICenCos) = 'OB' AND PICap = '" + EscaparComillas(sCapituloIN) + "' AND PIFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
             string CosFaol = " SELECT DISTINCT FCGLCodUni FROM CosFaol WHERE FCGLObr = '" + EscaparComillas(sObraIN) + "' AND FCGLCodUni <> ' ' AND FCGLCodUni IS NOT NULL AND TRIM(FCGLCosto) = 'OB' AND FCGLCap = '" + EscaparComillas(sCapituloIN) + "' AND FCGFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
-            string CosGiol = " SELECT DISTINCT GILUcod  FROM CosGiol WHERE GILObr = '" + EscaparComillas(sObraIN) + "' AND GILUcod <> ' ' AND GILUcod IS NOT NULL AND TRIM(GILCosto) = 'OB' AND GILCap = '" + EscaparComillas(sCapituloIN) + "' AND GILFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
-            string IntArt1_1 = " SELECT DISTINCT LIDUCod  FROM IntArt1 WHERE LIIDObr = '" + EscaparComillas(sObraIN) + "' AND LIDUCod <> ' ' AND LIDUCod IS NOT NULL AND TRIM(LIIDCost) = 'OB' AND LIIDCap = '" + EscaparComillas(sCapituloIN) + "' AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
-            string IntArt1_2 = " SELECT DISTINCT LIOUCod FROM IntArt1 WHERE LIIOObr = '" + EscaparComillas(sObraIN) + "' AND LIOUCod <> ' ' AND LIOUCod IS NOT NULL AND TRIM(LIIOCost) = 'OB' AND LIIOCap = '" + EscaparComillas(sCapituloIN) + "' AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
+            string CosGiol = " SELECT DISTINCT GILUcod AS FCGLCodUni FROM CosGiol WHERE GILObr = '" + EscaparComillas(sObraIN) + "' AND GILUcod <> ' ' AND GILUcod IS NOT NULL AND TRIM(GILCosto) = 'OB' AND GILCap = '" + EscaparComillas(sCapituloIN) + "' AND GILFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
+            string IntArt1_1 = " SELECT DISTINCT LIDUCod AS FCGLCodUni FROM IntArt1 WHERE LIIDObr = '" + EscaparComillas(sObraIN) + "' AND LIDUCod <> ' ' AND LIDUCod IS NOT NULL AND TRIM(LIIDCost) = 'OB' AND LIIDCap = '" + EscaparComillas(sCapituloIN) + "' AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
+            string IntArt1_2 = " SELECT DISTINCT LIOUCod AS FCGLCodUni FROM IntArt1 WHERE LIIOObr = '" + EscaparComillas(sObraIN) + "' AND LIOUCod <> ' ' AND LIOUCod IS NOT NULL AND TRIM(LIIOCost) = 'OB' AND LIIOCap = '" + EscaparComillas(sCapituloIN) + "' AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin);
 
             //Sacar los posibles unitarios que falten grabar por algun error con los parametros
             if (sTipo.Trim() == "MAO")
