@@ -21,15 +21,17 @@ namespace System.Data.OracleClient
 		private static readonly string[] asPreparacionBase =
 		{
 			// A year of one or two digits under YYYY is that year, as in Oracle (Genexus writes its empty date as
-			// 01/01/1), where STR_TO_DATE's %Y would read 2001. Replaced, so a database keeps no older definition.
+			// 01/01/1), where STR_TO_DATE's %Y would read 2001; a year of more than two digits under YY or RR is whole, as
+			// Oracle tries YYYY when YY does not match. Replaced, so a database keeps no older definition.
 			"CREATE OR REPLACE FUNCTION TO_DATE(s VARCHAR2, f VARCHAR2) RETURN DATE DETERMINISTIC AS" +
 			" fm VARCHAR2(100) := TRIM(REGEXP_REPLACE(UPPER(f), '[^0-9A-Z]+', ' ')); sv VARCHAR2(100) := TRIM(REGEXP_REPLACE(s, '[^0-9A-Za-z]+', ' '));" +
 			" p INT; yt VARCHAR2(100); d DATE; BEGIN" +
 			" fm := REPLACE(REPLACE(REPLACE(REPLACE(fm, 'HH24', '%H'), 'YYYY', '%Y'), 'RRRR', '%Y'), 'YY', '%y');" +
 			" fm := REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(fm, 'RR', '%y'), 'HH', '%h'), 'MI', '%i'), 'MM', '%m'), 'DD', '%d'), 'SS', '%s');" +
-			" d := STR_TO_DATE(sv, fm); p := INSTR(BINARY fm, BINARY '%Y');" +
-			" IF p > 0 THEN yt := SUBSTRING_INDEX(SUBSTRING_INDEX(sv, ' ', p - CHAR_LENGTH(REPLACE(SUBSTR(fm, 1, p), ' ', '')) + 1), ' ', -1);" +
-			" IF CHAR_LENGTH(yt) <= 2 THEN d := DATE_ADD(d, INTERVAL (CAST(yt AS INT) - YEAR(d)) YEAR); END IF; END IF;" +
+			" p := GREATEST(INSTR(BINARY fm, BINARY '%Y'), INSTR(BINARY fm, BINARY '%y'));" +
+			" IF p > 0 THEN yt := SUBSTRING_INDEX(SUBSTRING_INDEX(sv, ' ', p - CHAR_LENGTH(REPLACE(SUBSTR(fm, 1, p), ' ', '')) + 1), ' ', -1); END IF;" +
+			" IF CHAR_LENGTH(yt) > 2 THEN fm := REPLACE(fm, '%y', '%Y'); END IF; d := STR_TO_DATE(sv, fm);" +
+			" IF INSTR(BINARY fm, BINARY '%Y') > 0 AND CHAR_LENGTH(yt) <= 2 THEN d := DATE_ADD(d, INTERVAL (CAST(yt AS INT) - YEAR(d)) YEAR); END IF;" +
 			" RETURN d; END",
 			// Oracle's NUMBER is exact: a DECIMAL as wide as MariaDB's; text that is no number is ORA-01722.
 			"CREATE FUNCTION IF NOT EXISTS TO_NUMBER(s VARCHAR2) RETURN DECIMAL(65,30) DETERMINISTIC AS BEGIN" +
