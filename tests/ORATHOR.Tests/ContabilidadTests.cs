@@ -375,6 +375,48 @@ namespace ORATHOR.Tests
             }
         }
 
+        // The ledger extract (report 8, opened as the report tree opens it) of March 2026 lists a movement with no credit:
+        // debit 250, the credit read as 0 and the balance 250.
+        [Fact]
+        public void ElExtractoDeUnRangoDe2026ListaUnMovimientoSinHaber()
+        {
+            global::ORATHOR.Tests.Sesion.Abrir();
+            string[] asLimpiar = { "DELETE FROM MOVIMIEN WHERE ASIEMP = 'B2E'", "DELETE FROM PLANCTAS WHERE EMIBCOD = 'B2E'" };
+            global::ORATHOR.Tests.Sesion.Ejecutar(asLimpiar);
+            global::ORATHOR.Tests.Sesion.Ejecutar("INSERT INTO PLANCTAS (EMIBCOD, EJCOD, CTACOD, CTADES) VALUES ('B2E', '2026', '5720001', 'Banco')",
+                "INSERT INTO MOVIMIEN (ASIEJE, ASIEMP, ASINRO, MOVNRO, MOVCTAC, MOVDEB, MOVHAB, MOVFASI) VALUES ('2026', 'B2E', 1, 1, '5720001', 250, NULL, TO_DATE('15/03/2026', 'DD/MM/YYYY'))");
+            // The report reads its connection in Conexiones beside the program, as installed: here the runner.
+            DirectoryInfo objConexiones = new DirectoryInfo(Path.Combine(Application.StartupPath, "Conexiones"));
+            bool bCopiadas = !objConexiones.Exists;
+            Configuration.CopyDirectory(new DirectoryInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Conexiones")), objConexiones);
+            var menu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
+            menu.Enabled = true;
+            menu.Show();
+            Form extracto = null;
+            try
+            {
+                extracto = Orathor.Reports.Interfaz.ReportCaller.getReportScreen((int)VelvoRia.Data.ContabilidadDsExtractoMovimientos.CODINFORME,
+                    VelvoRia.LogicaNegocio.Enumerados.DominioInformeBIR.Orathor, new GeneradorInformes.AccesoDatos.BDInterna(global::ORATHOR.Tests.Sesion.Abrir()));
+                menu.addFormMDI(extracto);
+                global::ORATHOR.Tests.Sesion.Control<Control>(extracto, "objZalvovexTextEditorCodEmp").Text = "B2E";
+                global::ORATHOR.Tests.Sesion.Control<Control>(extracto, "zalvovexTextEditorCuentaDesde").Text = "5720001";
+                global::ORATHOR.Tests.Sesion.Control<Control>(extracto, "zalvovexTextEditorCuentaHasta").Text = "5720001";
+                global::ORATHOR.Tests.Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(extracto, "objZalvovexDateTimeEditorFechaDesde").Value = new DateTime(2026, 3, 1);
+                global::ORATHOR.Tests.Sesion.Control<WelriTor.ZalvovexDateTimeEditor>(extracto, "objZalvovexDateTimeEditorFechaHasta").Value = new DateTime(2026, 3, 31);
+                string sDialogos = global::ORATHOR.Tests.Sesion.Respondiendo(global::ORATHOR.Tests.Sesion.Control<Button>(extracto, "refreshButton").PerformClick, f => f.Close());
+                var objFila = global::ORATHOR.Tests.Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(extracto, "objZalvovexWinGrid").Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
+                    .SingleOrDefault(r => Convert.ToString(r.Cells["Cuenta"].Value).Trim() == "5720001");
+                Assert.True(objFila != null, "The extract does not list the movement. " + sDialogos);
+                Assert.Equal(new[] { 250m, 0m, 250m }, new[] { "Debe", "Haber", "Saldo" }.Select(c => objFila.Cells[c].Value is DBNull ? 0m : Convert.ToDecimal(objFila.Cells[c].Value)));
+            }
+            finally
+            {
+                if (extracto != null) TercerosTests.Cerrar(extracto); else menu.Hide();
+                if (bCopiadas) objConexiones.Delete(true);
+                global::ORATHOR.Tests.Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
         // Answers a question with its button, and closes the screen's other dialogs.
         private static void Contestar(Form f, string sBoton)
         {
