@@ -179,8 +179,8 @@ namespace BrariTor
 
         private void loadProperties(string sIniFile)
         {
-            // Arguments are section, key, default, buffer, buffer size and file. The default is
-            // used when the key is absent.
+            // LeerIni takes section, key, default and buffer size; the default is used when the
+            // key is absent.
             sPathOracle = LeerIni(sIniFile, "oracle", "c:\\oracle", sPathOracle.Length);
             sPathOracleXe = LeerIni(sIniFile, "oraclexe", "c:\\oraclexe", sPathOracleXe.Length);
             sDriverOracle = LeerIni(sIniFile, "driverOracle", "Oracle in OraHome", sDriverOracle.Length);

@@ -962,9 +962,9 @@ namespace VelvoRia.SQLOrathor.EstructuraLogica
             objDataSet.Tables.Add(objDataTableProveedores);
             objDataSet.Tables.Add(objDatTableArticulosConfirmadosNoContratados);
             // The relation needs PrRCod in both tables. The article query selects G7ProCon.PrRCod
-            // under that alias for this reason. Any article whose supplier is missing from the
-            // supplier table is left without a parent row, because the relation is created
-            // without constraints.
+            // under that alias for this reason. A supplier whose articles differ in payment terms,
+            // retention, advance or guarantee comes back once per combination, so PrRCod is not
+            // unique; the relation is created without constraints, so adding it does not throw.
             objDataSet.Relations.Add(null, objDataTableProveedores.Columns["PrRCod"], objDatTableArticulosConfirmadosNoContratados.Columns["PrRCod"], false);
 
             return objDataSet;

@@ -219,9 +219,9 @@ public PedidoLinea()
 			 {
 				 if (nroLinea !=value)
 				 {
-					 // Unlike the company code and order number, a new line number does not set
-					 // IsKeyChanged. It only marks the record Modified.
+					 // Like the company code and order number, a new line number sets IsKeyChanged.
 					 nroLinea =value;
+					 IsKeyChanged = true;
    					 this.ChangePersistenceState(PersistenceStateEnum.Modified, "NroLinea");
 				 }
 			 }

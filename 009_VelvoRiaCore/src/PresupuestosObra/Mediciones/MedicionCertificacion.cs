@@ -1237,10 +1237,11 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
             // raise IsKeyChanged. Copying identical values leaves the target's state untouched.
             this.Obra = medicionCertificacion.Obra;
             this.Presupuesto = medicionCertificacion.Presupuesto;
-            // Only the members listed here are copied. Linea, Capitulo, Contrato, Descompuesto,
-            // the measure fields, PCDescompuesto, UltimaLineaUnidades, Descripcion and
-            // UnidadMedida keep whatever the target already held.
+            // Only the members listed here are copied. Capitulo, Contrato, Descompuesto, the
+            // measure fields, PCDescompuesto, UltimaLineaUnidades, Descripcion and UnidadMedida
+            // keep whatever the target already held.
             this.Codigo = medicionCertificacion.Codigo;
+            this.Linea = medicionCertificacion.Linea;
             this.UltimaLineaSubfile = medicionCertificacion.UltimaLineaSubfile;
             this.IVA = medicionCertificacion.IVA;
             this.PorcentajeIVA = medicionCertificacion.PorcentajeIVA;

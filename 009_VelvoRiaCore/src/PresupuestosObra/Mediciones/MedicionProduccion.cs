@@ -32,8 +32,8 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
 				if (this.obra != value)
 				{
 					this.obra = value;
-					// Obra, Presupuesto and Fecha form the key used by Equals, so changing any of
-					// them also raises IsKeyChanged.
+					// Obra, Presupuesto and Fecha form, with LineaNumero, the key used by Equals, so
+					// changing any of them also raises IsKeyChanged.
 					IsKeyChanged = true;
 					ChangePersistenceState(PersistenceStateEnum.Modified, "Obra");
 				}
@@ -329,8 +329,8 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
 			return (MedicionProduccion)this.GetClone();
 		}
 		/// <summary>
-		/// Copies only the key fields and UltimaLinea, through the setters, so each change marks
-		/// this object modified and sets IsKeyChanged.
+		/// Copies only the key fields and UltimaLinea, through the setters, so each change of Obra,
+		/// Presupuesto or Fecha marks this object modified and sets IsKeyChanged.
 		/// </summary>
 		public override void Copy(BusinessObject objBO)
 		{
@@ -339,6 +339,7 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
 			this.Obra = objetoClonado.Obra;
 			this.Presupuesto = objetoClonado.Presupuesto;
 			this.Fecha = objetoClonado.Fecha;
+			this.LineaNumero = objetoClonado.LineaNumero;
 			this.UltimaLinea = objetoClonado.UltimaLinea;
 		}
 		#endregion
