@@ -223,7 +223,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                         + objBBDD.SQL.TratarFecha(objHastaPrevisto) + ")"
                         + " AND MedProdu.MedCapCod NOT LIKE '#%' "
                         + "GROUP BY MedProdu.MedDesCod, ParUnit.ParUniCod, ParUnit.ParUniDes, ParUnit.ParUniTip,ParUnit.ParUniPc ) "
-                        + "UNION "
+                        + "UNION ALL "
                         + "SELECT CodUnitario, DesUnitario, Numero, PrecioUnitario FROM ("
                         + "SELECT MedProdu.MedDesCod AS Descomp, ParUnit.ParUniCod AS CodUnitario, ParUnit.ParUniDes AS DesUnitario, "
                         + "ParUnit.ParUniTip AS Tipo, "
@@ -258,7 +258,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             {
                 //Descompuestos PA definidos directamente de recurso, cunado materiales
                 strConsulta = strConsulta
-                        + "UNION "
+                        + "UNION ALL "
                         + "(SELECT  ParDesco.pardescod as CodUnitario, ParDesco.pardesdes as DesUnitario, MedProdu.MedMeter as Numero, ParDesco.ParDesPc2 as PrecioUnitario "
                         + "FROM ((MedProdu INNER JOIN ParDesco ON MedProdu.ObrCod = ParDesco.ObrCod AND MedProdu.TPreCod = ParDesco.TPreCod "
                         + "AND MedProdu.MedDesCod = ParDesco.ParDesCod)"
