@@ -398,7 +398,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                                  + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND "
                                  + objBBDD.SQL.TratarFecha(objDateTimeFin)
                                  + " AND GILImp IS NOT NULL "
-                                 + " AND (GILCap IS NULL OR GILCap = ' ' OR GILCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" +sObraIN + "' AND Capitulo.TPreCod = '" + sPresupuesto + "')) AND (GILDES IS NULL OR GILDES = ' ' OR GILDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + sPresupuesto + "'))";
+                                 + " AND (GILCap IS NULL OR GILCap = ' ' OR GILCap NOT IN (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" +sObraIN + "' AND Capitulo.TPreCod = '" + sPresupuesto + "')) AND (GILDES IS NULL OR GILDES = ' ' OR GILDES NOT IN (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + sPresupuesto + "'))";
 
             //********************************** INTERNOS **********************************
             string sSQLInternosD = "SELECT "
@@ -422,7 +422,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                                  + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND "
                                  + objBBDD.SQL.TratarFecha(objDateTimeFin)
                                  + " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL "
-                                 + " AND (LIIDCap IS NULL OR LIIDCap = ' ' OR LIIDCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObraIN + "' AND Capitulo.TPreCod = '" + sPresupuesto + "')) AND (LIIDDCod IS NULL OR LIIDDCod = ' ' OR LIIDDCod in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Intart1.LIIDCap AND Descomp.TPreCod = '" + sPresupuesto + "'))";
+                                 + " AND (LIIDCap IS NULL OR LIIDCap = ' ' OR LIIDCap NOT IN (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObraIN + "' AND Capitulo.TPreCod = '" + sPresupuesto + "')) AND (LIIDDCod IS NULL OR LIIDDCod = ' ' OR LIIDDCod NOT IN (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Intart1.LIIDCap AND Descomp.TPreCod = '" + sPresupuesto + "'))";
 
             string sSQLInternosO = "SELECT "
                                  + "LIIntFec as Fecha, "
@@ -445,7 +445,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                                  + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND "
                                  + objBBDD.SQL.TratarFecha(objDateTimeFin)
                                  + " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL "
-                                 + " AND (LIIOCap IS NULL OR LIIOCap = ' ' OR LIIOCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObraIN + "' AND Capitulo.TPreCod = '" + sPresupuesto + "')) AND (LIIODCod IS NULL OR LIIODCod = ' ' OR LIIODCod in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Intart1.LIIOCap AND Descomp.TPreCod = '" + sPresupuesto + "'))";
+                                 + " AND (LIIOCap IS NULL OR LIIOCap = ' ' OR LIIOCap NOT IN (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObraIN + "' AND Capitulo.TPreCod = '" + sPresupuesto + "')) AND (LIIODCod IS NULL OR LIIODCod = ' ' OR LIIODCod NOT IN (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Intart1.LIIOCap AND Descomp.TPreCod = '" + sPresupuesto + "'))";
 
             // The loading order sets the column order and the row order. Machinery uses its own
             // aliases (Inmovilizado, Descripcion, Nombre), so the two methods return tables with
