@@ -165,7 +165,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                                      " 0 as Descuento, (PIHorPrec * PIHoras) AS ImporteTotal " +
                                      " FROM PartesI1 " +
                                      " INNER JOIN Inmovili ON PartesI1.InmCod = Inmovili.InmCod" +
-                                     " WHERE PIObra = '" + sObraIN + "' AND TRIM(PartesI1.PICenCos) = 'OB' AND PICap NOT LIKE '#%' " +
+                                     " WHERE PIObra = '" + sObraIN + "' AND TRIM(PartesI1.PICenCos) = 'OB' AND (PICap IS NULL OR PICap NOT LIKE '#%') " +
                                      " AND PIFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) +
                                      "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) + " AND PIHoras IS NOT NULL AND PIHorPrec IS NOT NULL AND PIPres = '" + sPresupuesto + "'" +
                                        " AND (PICap IS NULL OR PICap = ' ' OR PICap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObraIN + "' AND Capitulo.TPreCod = '" + sPresupuesto + "')) " +
@@ -182,7 +182,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                                  " WHERE FCGLObr = '" + sObraIN + "' AND FCGLCosto = 'OB'" +
                                  " AND FCGLCodUni != ' ' AND FCGLCodUni is not null" +
                                  " AND FCGFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin) +
-                                 " AND FCGLCap NOT LIKE '#%' AND FCGLCodArt <> ' ' AND FCGLCodArt IS NOT NULL " +
+                                 " AND (FCGLCap IS NULL OR FCGLCap NOT LIKE '#%') AND FCGLCodArt <> ' ' AND FCGLCodArt IS NOT NULL " +
                                  " AND FCGLUni IS NOT NULL AND FCGLPrec IS NOT NULL " +
                                  " AND (FCGLCap IS NULL OR FCGLCap = ' ' OR FCGLCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObraIN + "' AND Capitulo.TPreCod = '" + sPresupuesto + "')) " +
                                  " AND (FCGLDES IS NULL OR FCGLDES = ' ' OR FCGLDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosfaol.FCGLCap AND Descomp.TPreCod = '" + sPresupuesto + "'))";
@@ -200,7 +200,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                                     " WHERE FCGLObr = '" + sObraIN + "' AND FCGLCosto = 'OB' " +
                                     " AND FCGLCodUni != ' ' AND FCGLCodUni is not null" +
                                     " AND FCGFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin) +
-                                    " AND FCGLCap NOT LIKE '#%' AND (FCGLCodArt = ' ' OR FCGLCodArt IS NULL)" +
+                                    " AND (FCGLCap IS NULL OR FCGLCap NOT LIKE '#%') AND (FCGLCodArt = ' ' OR FCGLCodArt IS NULL)" +
                                     " AND FCGLUni IS NOT NULL AND FCGLPrec IS NOT NULL" +
                                     " AND (FCGLCap IS NULL OR FCGLCap = ' ' OR FCGLCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObraIN + "' AND Capitulo.TPreCod = '" + sPresupuesto + "')) " +
                                     " AND (FCGLDES IS NULL OR FCGLDES = ' ' OR FCGLDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosfaol.FCGLCap AND Descomp.TPreCod = '" + sPresupuesto + "'))";
@@ -212,7 +212,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                                         " WHERE GILObr = '" + sObraIN + "' AND GILTip = 'G' AND GILCosto = 'OB' " +
                                         " AND GilUCod != ' ' AND GilUCod is not null " +
                                         " AND GILFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin) +
-                                        " AND GILImp IS NOT NULL AND GILCap NOT LIKE '#%' AND (GILCap IS NULL OR GILCap = ' ' OR GILCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObraIN + "' AND Capitulo.TPreCod = '" + sPresupuesto + "')) " +
+                                        " AND GILImp IS NOT NULL AND (GILCap IS NULL OR GILCap NOT LIKE '#%') AND (GILCap IS NULL OR GILCap = ' ' OR GILCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObraIN + "' AND Capitulo.TPreCod = '" + sPresupuesto + "')) " +
                                         " AND (GILDES IS NULL OR GILDES = ' ' OR GILDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + sPresupuesto + "'))";
 
             // Income lines are negated in price and total so that, summed together with the
@@ -224,7 +224,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                                             " WHERE GILObr = '" + sObraIN + "' AND GILTip = 'I' AND GILCosto = 'OB' " +
                                             " AND GilUCod != ' ' AND GilUCod is not null " +
                                             " AND GILFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin) +
-                                            " AND GILImp IS NOT NULL AND GILCap NOT LIKE '#%' AND (GILCap IS NULL OR GILCap = ' ' OR GILCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObraIN + "' AND Capitulo.TPreCod = '" + sPresupuesto + "')) " +
+                                            " AND GILImp IS NOT NULL AND (GILCap IS NULL OR GILCap NOT LIKE '#%') AND (GILCap IS NULL OR GILCap = ' ' OR GILCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObraIN + "' AND Capitulo.TPreCod = '" + sPresupuesto + "')) " +
                                             " AND (GILDES IS NULL OR GILDES = ' ' OR GILDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + sPresupuesto + "'))";
 
             string sConsultaIntart1 = "SELECT LIIntFec as Fecha, LIArtCod as Inmovilizado, 'Destino' as Descripcion, LIDUCod as Comentario, " +
@@ -233,7 +233,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                                       " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = Intart1.LIIDTPre AND ParUnit.TPreCod = '" + sPresupuesto + "') " +
                                       " WHERE LIIDObr = '" + sObraIN + "' AND LIIDCost = 'OB' AND LIDUCod != ' ' AND LIDUCod is not null " +
                                       " AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin) +
-                                      " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND LIIDCap NOT LIKE '#%' AND (LIIDCap IS NULL OR LIIDCap = ' ' OR LIIDCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObraIN + "' AND Capitulo.TPreCod = '" + sPresupuesto + "')) " +
+                                      " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND (LIIDCap IS NULL OR LIIDCap NOT LIKE '#%') AND (LIIDCap IS NULL OR LIIDCap = ' ' OR LIIDCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObraIN + "' AND Capitulo.TPreCod = '" + sPresupuesto + "')) " +
                                       " AND (LIIDDCod IS NULL OR LIIDDCod = ' ' OR LIIDDCod in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Intart1.LIIDCap AND Descomp.TPreCod = '" + sPresupuesto + "'))";
 
             // Origin side of an internal transfer, mirroring sConsultaIntart1: units and total are
@@ -245,7 +245,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                                      " AND ParUnit.ParUniTip = 'MAQ' AND ParUnit.TPreCod = Intart1.LIIOTPre AND ParUnit.TPreCod = '" + sPresupuesto + "') " +
                                      " WHERE LIIOObr = '" + sObraIN + "' AND LIIOCost = 'OB' AND LIOUCod != ' ' AND LIOUCod is not null " +
                                      " AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin) +
-                                     " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND LIIOCap NOT LIKE '#%' " +
+                                     " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND (LIIOCap IS NULL OR LIIOCap NOT LIKE '#%') " +
                                      " AND (LIIOCap IS NULL OR LIIOCap = ' ' OR LIIOCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObraIN + "' AND Capitulo.TPreCod = '" + sPresupuesto + "')) " +
                                      " AND (LIIODCod IS NULL OR LIIODCod = ' ' OR LIIODCod in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraIN + "' AND Descomp.CapCod = Intart1.LIIOCap AND Descomp.TPreCod = '" + sPresupuesto + "'))";
 
