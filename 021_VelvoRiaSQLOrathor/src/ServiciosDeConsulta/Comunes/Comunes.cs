@@ -144,7 +144,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.Comunes
 
             if (!empresa.Equals(""))
             {
-                s += " where CLTCOD in (select CTATCLI from PLANCTAS where EMIBCOD = " + objBBDD.SQL.TratarCadena(empresa) + ")";
+                s += (objBBDD.IsAccess() ? " and " : " where ") + "CLTCOD in (select CTATCLI from PLANCTAS where EMIBCOD = " + objBBDD.SQL.TratarCadena(empresa) + ")";
             }
 
             return GenerarListado(s, objBBDD);
@@ -184,7 +184,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.Comunes
 
             if (!empresa.Equals(""))
             {
-                s += " where PRRCOD in (select CTATPRO from PLANCTAS where EMIBCOD = " + objBBDD.SQL.TratarCadena(empresa) + ")";
+                s += (objBBDD.IsAccess() ? " and " : " where ") + "PRRCOD in (select CTATPRO from PLANCTAS where EMIBCOD = " + objBBDD.SQL.TratarCadena(empresa) + ")";
             }
             return GenerarListado(s, objBBDD);
         }
