@@ -49,7 +49,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 
 		/// <summary>
 		/// Returns the stored hours for one worker day as a whole number. Month and day are read
-		/// from objFecha, but the filter uses company, delegation, worker and year.
+		/// from objFecha, and the filter uses company, delegation, worker, year, month and date.
 		/// </summary>
 		public static long JornadaLaborable(string sCodigoEmpresa, long iDelegacion, long iAnio, long iTrabajador, DateTime objFecha, global::Zalvovex.BasesDatos.BBDD objBBDD)
 		{
@@ -62,7 +62,9 @@ namespace VelvoRia.SQLOrathor.Tablas
 			objBBDD.SQL.TratarCadena("CALTRAEMP", sCodigoEmpresa) + 
 			"AND" + objBBDD.SQL.TratarNumero("CALTRADELCOD", iDelegacion) + 
 			"AND" + objBBDD.SQL.TratarNumero("CALTRAORDEN", iTrabajador) +
-			"AND" + objBBDD.SQL.TratarCadena("CALTRAANIO", iAnio);
+			"AND" + objBBDD.SQL.TratarCadena("CALTRAANIO", iAnio) +
+			"AND" + objBBDD.SQL.TratarNumero("CALTRAMES", iMes) +
+			"AND" + objBBDD.SQL.TratarFecha("CALTRAFECHA", objFecha);
 			
 			return objBBDD.ExecuteInt64(sSQL);
 		}
