@@ -54,7 +54,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                                     "WHERE Obra = '" + sObraIN +"' AND Presu = '"+sPresuPro+"' AND (Tipo = 'MAT' OR Tipo = 'GGE') AND Fecha = "+objBBDD.SQL.TratarFecha(objDateTimeMed);
             // This is the path through auxiliary items: measured quantity × auxiliary units per
             // decomposition × units per auxiliary × unit price. For example, 10 × 2 × 0.5 × 4 =
-            // 40. This query keeps only 'MAT', while the direct-path query above also accepts
+            // 40. Like the direct-path query above, this query accepts both 'MAT' and
             // 'GGE'.
             string sSQLSubt2MAT =   "SELECT SUM(Importe) FROM " +
                                     "(SELECT MedProdu.ObrCod AS Obra, MedProdu.MedCapCod AS Capitulo, MedProdu.TPreCod AS Presu,  MedProdu.MedFecha AS Fecha, ParUnit.ParUniTip AS Tipo, " +
@@ -71,7 +71,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                                     "WHERE ParDesOPar <> 1 and (DsSubtMT <> 0 OR CsSubtMT <> 0 OR DsSubtTot <> 0 OR CsSubtTot <> 0) " +
                                     "AND (CapCod IS NULL OR CapCod NOT IN (SELECT CapCod FROM CAPITULO WHERE ObrCod ='" + sObraIN + "' AND TPreCod = '" + sPresuPro + "')) " +
                                     "GROUP BY MedProdu.ObrCod, MedProdu.MedCapCod, MedProdu.TPreCod, MedProdu.MedFecha, ParUnit.ParUniTip)" +
-                                    "WHERE Obra = '" + sObraIN + "' AND Presu = '" + sPresuPro + "' AND Tipo = 'MAT' AND " +
+                                    "WHERE Obra = '" + sObraIN + "' AND Presu = '" + sPresuPro + "' AND (Tipo = 'MAT' OR Tipo = 'GGE') AND " +
                                     " Fecha = " + objBBDD.SQL.TratarFecha(objDateTimeMed);
 
             //Sacamos los Subtotales de Porcentajes
