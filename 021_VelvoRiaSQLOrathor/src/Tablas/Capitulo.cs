@@ -189,7 +189,7 @@ namespace VelvoRia.SQLOrathor.Tablas
             " INNER JOIN Capitulo ON MedProdu.ObrCod = Capitulo.ObrCod AND MedProdu.TPreCod = Capitulo.TPreCod AND MedProdu.MedCapCod = Capitulo.CapCod " +
             " WHERE ParDesOPar <> 1 AND ((DsSubtMT <> 0 and DsSubtMT is not null) OR (CsSubtMT <> 0 and CsSubtMT is not null) OR (DsSubtTot <> 0 and DsSubtTot is not null) OR (CsSubtTot <> 0 and CsSubtTot is not null)) " +
             " AND MedProdu.ObrCod = '" + sCodigoObra + "' " +
-            " AND MedProdu.TPreCod = '" + sCodigoTipoPresupuesto + "' AND ParUnit.ParUniTip = 'MAT' AND MedProdu.MedFecha = " + objBBDD.SQL.TratarFecha(objDateTimeMed) +
+            " AND MedProdu.TPreCod = '" + sCodigoTipoPresupuesto + "' AND (ParUnit.ParUniTip = 'MAT' OR ParUnit.ParUniTip = 'GGE') AND MedProdu.MedFecha = " + objBBDD.SQL.TratarFecha(objDateTimeMed) +
             " GROUP BY MedProdu.MedCapCod " +
             " UNION ALL " +
             " SELECT MedProdu.MedCapCod AS Capitulo, 'SUB' AS Tipo, SUM(MedProdu.MedMeter * ParDesPc2) AS Importe " +
