@@ -29,9 +29,9 @@ namespace VelvoRia.SQLOrathor.Tablas
             {
                 if (objTransaccion.IsAccess())
                 {
-                    sQuery = "ALTER TABLE CAPITULO ADD CSSubtPA DOUBLE";
+                    sQuery = "ALTER TABLE CAPITULO ADD CSSubtPA BYTE";
                     sQuery1 = "ALTER TABLE CAPITULO ADD CSSImpPA DOUBLE";
-                    sQuery2 = "ALTER TABLE CAPITULO ADD CSSUniPA BYTE";
+                    sQuery2 = "ALTER TABLE CAPITULO ADD CSSUniPA DOUBLE";
 
                     sQuery3 = "UPDATE CAPITULO SET CSSubtPA = 0";
                     sQuery4 = "UPDATE CAPITULO SET CSSImpPA = 0";
@@ -39,9 +39,9 @@ namespace VelvoRia.SQLOrathor.Tablas
                 }
                 else if (objTransaccion.IsOracle() || objTransaccion.IsOracleMS() || objTransaccion.IsOracleOleDB())
                 {
-                    sQuery = "ALTER TABLE CAPITULO ADD CSSubtPA NUMBER(11,3)";
+                    sQuery = "ALTER TABLE CAPITULO ADD CSSubtPA NUMBER(1,0)";
                     sQuery1 = "ALTER TABLE CAPITULO ADD CSSImpPA NUMBER(17,2)";
-                    sQuery2 = "ALTER TABLE CAPITULO ADD CSSUniPA NUMBER(1,0)";
+                    sQuery2 = "ALTER TABLE CAPITULO ADD CSSUniPA NUMBER(11,3)";
 
                     sQuery3 = "UPDATE CAPITULO SET CSSubtPA = 0";
                     sQuery4 = "UPDATE CAPITULO SET CSSImpPA = 0";
@@ -49,9 +49,9 @@ namespace VelvoRia.SQLOrathor.Tablas
                 }
                 else if (objTransaccion.IsSqlServer())
                 {
-                    sQuery = "ALTER TABLE CAPITULO ADD CSSubtPA NUMBER(11,3)";
-                    sQuery1 = "ALTER TABLE CAPITULO ADD CSSImpPA NUMBER(17,2)";
-                    sQuery2 = "ALTER TABLE CAPITULO ADD CSSUniPA NUMBER(1,0)";
+                    sQuery = "ALTER TABLE CAPITULO ADD CSSubtPA NUMERIC(1,0)";
+                    sQuery1 = "ALTER TABLE CAPITULO ADD CSSImpPA NUMERIC(17,2)";
+                    sQuery2 = "ALTER TABLE CAPITULO ADD CSSUniPA NUMERIC(11,3)";
 
                     sQuery3 = "UPDATE CAPITULO SET CSSubtPA = 0";
                     sQuery4 = "UPDATE CAPITULO SET CSSImpPA = 0";
