@@ -33,6 +33,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                           " AND ccfacser = " + objTransaccion.SQL.TratarCadena(sSerie) + " AND ccfacnro = "  + objTransaccion.SQL.TratarCadena(sNroFactura) + 
                           " AND ccfacfec = " + objTransaccion.SQL.TratarFecha(dtFechaFac) + " AND " +  objTransaccion.SQL.NuloFecha("CcFPag") +
                           "AND" + objTransaccion.SQL.NuloNumerico("CcRecAgru") + "AND" + objTransaccion.SQL.NuloCaracter("CcReten") + "AND" + objTransaccion.SQL.NuloNumerico("CcNRemPig") +
+                          "AND" + objTransaccion.SQL.NuloCaracter("CcSerAgru") +
                           "AND" + objTransaccion.SQL.NuloFecha("CcFecImp") + "AND" + objTransaccion.SQL.NuloCaracter("CcBloqueo") + "AND" + objTransaccion.SQL.NuloCaracter("CCAnuSN") +
                           "AND" + objTransaccion.SQL.NuloNumerico("CCNroDCC") + "AND" + objTransaccion.SQL.NuloCaracter("CCEmpDCC") + " ORDER BY ccrec" ;
             objTransaccion.CargarDataTable(dtDatos, sSql);
