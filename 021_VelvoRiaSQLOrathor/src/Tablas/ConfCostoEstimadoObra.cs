@@ -315,11 +315,13 @@ namespace VelvoRia.SQLOrathor.Tablas
                 ", " + oSQL.TratarNumero("COSTOESTIMADO", CE) +
                 " WHERE " + oSQL.TratarCadena("ObrCod", sObra) + " AND " + oSQL.TratarNumero("IDVERSION", iVersion);
             objBBDD.ExecuteNonQuery(sSQL);
-            // This runs even when bActiva is false. In that case it also clears other active
-            // versions, which can leave the job with no active version.
-            sSQL = "UPDATE ConfCostoEstimadoObra SET Activa = 'N' WHERE " + oSQL.TratarCadena("ObrCod", sObra) +
-                " AND " + oSQL.TratarCadena("Activa", "S") + " AND IdVersion <> " + oSQL.TratarNumero(iVersion);
-            objBBDD.ExecuteNonQuery(sSQL);
+            // Other active versions are cleared only when this version is saved as active.
+            if (bActiva)
+            {
+                sSQL = "UPDATE ConfCostoEstimadoObra SET Activa = 'N' WHERE " + oSQL.TratarCadena("ObrCod", sObra) +
+                    " AND " + oSQL.TratarCadena("Activa", "S") + " AND IdVersion <> " + oSQL.TratarNumero(iVersion);
+                objBBDD.ExecuteNonQuery(sSQL);
+            }
             objBBDD.commitTransaction();
         }
 
