@@ -114,6 +114,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                 sDNIEmpleado = sDNIEmpleado.Substring(0, 29);
 
             StringBuilder sb = new StringBuilder();
+            ArrayList comandos = new ArrayList();
             sb.Append("INSERT INTO COSGIOL ");
             sb.Append("(");
             sb.Append("GIEmp,GICont,GILCont,GILFech,GILCta,GILEmp,GILConce,GILImp,GILTip,");
@@ -142,7 +143,7 @@ namespace VelvoRia.SQLOrathor.Tablas
             sb.Append(objTransaccion.SQL.TratarNumero(0) + ",");
             sb.Append(objTransaccion.SQL.TratarNumero(0) + ",");
             sb.Append(objTransaccion.SQL.TratarNumero(lOrden));
-            sb.Append(");");
+            CerrarComando(sb, comandos);
 
             sb.Append("INSERT INTO COSGIOL ");
             sb.Append("(");
@@ -170,12 +171,12 @@ namespace VelvoRia.SQLOrathor.Tablas
             sb.Append(objTransaccion.SQL.TratarNumero(lOrden));
 
             // The second insert ends the batch only when neither extra-pay amount is present;
-            // otherwise a ';' is appended so the next insert becomes its own command after the
-            // split.
+            // otherwise it is closed and stored as its own command before the next insert is
+            // built.
             if (dTotNominaExtra == 0 && dTotIRPFExtra == 0)
                 sb.Append(")");
             else
-                sb.Append(");");
+                CerrarComando(sb, comandos);
 
             // Extra pay and its withholding lines are written only for positive amounts; salary
             // and social security lines are always written, even at zero.
@@ -211,7 +212,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                 if (dTotIRPFExtra == 0)
                     sb.Append(")");
                 else
-                    sb.Append(");");
+                    CerrarComando(sb, comandos);
             }
 
             if (dTotIRPFExtra > 0)
@@ -251,15 +252,22 @@ namespace VelvoRia.SQLOrathor.Tablas
                 sb.Append(")");
 
             }
-            // The batch is split on ';' and each piece run separately, so no value in it may
-            // contain ';' (the period text and names are embedded as literals); the closing ")"
-            // without ';' on the last insert avoids an empty trailing command.
+            // Each insert is kept as its own command and run separately, so the period text and
+            // names embedded as literals are never cut apart; the last insert is added here.
             string Sqls = sb.ToString();
-            string[] sqlComandos = Sqls.Split(';');
+            comandos.Add(Sqls);
+            string[] sqlComandos = (string[]) comandos.ToArray(typeof (string));
             foreach (string sql in sqlComandos)
             {
                 objTransaccion.ExecuteNonQuery(sql);
             }
+        }
+
+        private static void CerrarComando(StringBuilder sb, ArrayList comandos)
+        {
+            sb.Append(")");
+            comandos.Add(sb.ToString());
+            sb.Length = 0;
         }
         #endregion
 
