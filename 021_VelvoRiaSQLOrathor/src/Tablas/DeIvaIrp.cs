@@ -87,14 +87,13 @@ namespace VelvoRia.SQLOrathor.Tablas
         }
 
         /// <summary>
-        /// Despite the name, the condition only removes periods after sPeriodo; the period itself
-        /// stays.
+        /// Removes sPeriodo together with all later periods of the same year and all later years.
         /// </summary>
         public static long BorrarPeriodoYPosteriores(string sEjercicio, string sPeriodo,BBDD objTransaccion) {
             string sql = "DELETE FROM DeIvaIrp WHERE" + objTransaccion.SQL.TratarCadena("DeEmp", DatosUserGeneral.Empresa) +
                 "AND DeTip = 'I' AND ((DeEje >" + objTransaccion.SQL.TratarCadena(sEjercicio) +
                 ") OR (" + objTransaccion.SQL.TratarCadena("DeEje",sEjercicio) +
-                "AND DePer >" + objTransaccion.SQL.TratarCadena(sPeriodo) + "))";
+                "AND DePer >=" + objTransaccion.SQL.TratarCadena(sPeriodo) + "))";
             return objTransaccion.ExecuteNonQuery (sql);
         }
 
