@@ -224,7 +224,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                     " MedProdu.MedDesCon = Descomp.ParDesCon AND MedProdu.MedDesCod = Descomp.ParDesCod)" +
                     "                                INNER JOIN Capitulo ON MedProdu.ObrCod = Capitulo.ObrCod AND MedProdu.TPreCod = Capitulo.TPreCod AND MedProdu.MedCapCod = Capitulo.CapCod" +
                     " WHERE ParDesOPar <> 1 and ((DsSubtMT <> 0 and DsSubtMT is not null) OR (CsSubtMT <> 0 and CsSubtMT is not null) OR (DsSubtTot <> 0 and DsSubtTot is not null) OR (CsSubtTot <> 0 and CsSubtTot is not null)) AND MedProdu.ObrCod = '" + sCodigoObra + "'" +
-                    " AND MedProdu.TPreCod = '" + sWCPresuProduccion + "' AND ParUnit.ParUniTip = 'MAT' AND MedProdu.MedFecha = " + objBBDD.SQL.TratarFecha(objDateTimeMed) + " AND MedProdu.MedCapCod ='" + sCapituloIN + "' " + 
+                    " AND MedProdu.TPreCod = '" + sWCPresuProduccion + "' AND (ParUnit.ParUniTip = 'MAT' OR ParUnit.ParUniTip = 'GGE') AND MedProdu.MedFecha = " + objBBDD.SQL.TratarFecha(objDateTimeMed) + " AND MedProdu.MedCapCod ='" + sCapituloIN + "' " + 
                     "GROUP BY MedProdu.MedDesCod " +
                 "UNION ALL" +
 		                // PARTIDAS ALZADAS
