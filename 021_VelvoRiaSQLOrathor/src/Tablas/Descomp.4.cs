@@ -441,7 +441,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                             " AND MedProdu.TPreCod = Capitulo.TPreCod" +
                             " AND MedProdu.MedCapCod = Capitulo.CapCod" +
                             " WHERE " +
-                            " ParDesOPar <> 1 AND (DsSubtMO <> 0 OR CsSubtMO <> 0 OR DsSubtTot <> 0 AND CsSubtTot <> 0) " +
+                            " ParDesOPar <> 1 AND (DsSubtMO <> 0 OR CsSubtMO <> 0 OR DsSubtTot <> 0 OR CsSubtTot <> 0) " +
                             " GROUP BY" +
                             " MedProdu.ObrCod," +
                             " MedProdu.MedCapCod," +
