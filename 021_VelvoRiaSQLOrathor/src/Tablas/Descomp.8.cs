@@ -631,9 +631,9 @@ namespace VelvoRia.SQLOrathor.Tablas
                         + @" AND " + objBBDD.SQL.TratarNumero("G12ProSu.Autoriza", GEnumerados.ToInt(GEnumerados.Booleano.True)) + ") TablaTemp"
                         + " INNER JOIN ParDesco ON ParDesco.ObrCod = TablaTemp.ObrCod "
                         + @" AND " + objBBDD.SQL.TratarCadena("ParDesco.TPreCod", sPresuProduccion) + @" AND ParDesco.ParDesCod = TablaTemp.ParDesCod"
-                        + @" INNER JOIN G12Subco ON TablaTemp.SubcoCod=G12Subco.SubcoCod"
-                        + @" WHERE " + objBBDD.SQL.NuloNumerico("G12Subco.SubcoCod")
-                        + @" OR " + objBBDD.SQL.TratarCadena("G12Subco.Estado", eEstadoSubcontrata.ToString())
+                        + @" LEFT JOIN G12Subco ON TablaTemp.SubcoCod=G12Subco.SubcoCod"
+                        + @" WHERE (" + objBBDD.SQL.NuloNumerico("G12Subco.SubcoCod")
+                        + @" OR " + objBBDD.SQL.TratarCadena("G12Subco.Estado", eEstadoSubcontrata.ToString()) + ")"
                         + @" AND " + objBBDD.SQL.TratarNumero("TablaTemp.PrRCod", iProveedor)
                         + @"ORDER BY CodDescompuesto, TipoSubc";
             objBBDD.CargarDataTable(dtbDescompoRetorn, sSQLSELECT);
