@@ -26,9 +26,9 @@ namespace VelvoRia.SQLOrathor.Tablas
 				// the same text in every branch.
 				if ( objTransaccion.IsAccess() )
 				{
-					strCadenaEjecucion	= "ALTER TABLE DESCOMP ADD DSSubtPA DOUBLE";
+					strCadenaEjecucion	= "ALTER TABLE DESCOMP ADD DSSUniPA DOUBLE";
 					strCadena1			= "ALTER TABLE DESCOMP ADD DSSImpPA DOUBLE";
-					strCadena2			= "ALTER TABLE DESCOMP ADD DSSUniPA BYTE";
+					strCadena2			= "ALTER TABLE DESCOMP ADD DSSubtPA BYTE";
 					strCadena3			= "UPDATE DESCOMP SET DSSubtPA = 0" ;
 					strCadena4			= "UPDATE DESCOMP SET DSSImpPA = 0" ;
 					strCadena5			= "UPDATE DESCOMP SET DSSUniPA = 0" ;
@@ -37,22 +37,22 @@ namespace VelvoRia.SQLOrathor.Tablas
 				{
 					// NUMBER(11,3) holds up to 8 digits before the point and 3 after, e.g.
 					// 12345678.123.
-					strCadenaEjecucion  = "ALTER TABLE DESCOMP ADD DSSubtPA NUMBER(11,3)";   
+					strCadenaEjecucion  = "ALTER TABLE DESCOMP ADD DSSUniPA NUMBER(11,3)";   
 					// NUMBER(17,6) holds up to 11 digits before the point and 6 after, so amounts
 					// up to 99999999999.999999 fit.
 					strCadena1 			= "ALTER TABLE DESCOMP ADD DSSImpPA NUMBER(17,6)";   
 					// NUMBER(1,0) is a single whole digit, 0 to 9, which is enough for a 0/1
 					// marker.
-					strCadena2			= "ALTER TABLE DESCOMP ADD DSSUniPA NUMBER(1,0)";   
+					strCadena2			= "ALTER TABLE DESCOMP ADD DSSubtPA NUMBER(1,0)";   
 					strCadena3			= "UPDATE DESCOMP SET DSSubtPA = 0" ;
 					strCadena4 			= "UPDATE DESCOMP SET DSSImpPA = 0" ;
 					strCadena5			= "UPDATE DESCOMP SET DSSUniPA = 0" ;
 				}
 				else if ( objTransaccion.IsSqlServer() )
 				{
-					strCadenaEjecucion	= "ALTER TABLE DESCOMP ADD DSSubtPA NUMBER(11,3)";
-					strCadena1 			= "ALTER TABLE DESCOMP ADD DSSImpPA NUMBER(17,6)";
-					strCadena2 			= "ALTER TABLE DESCOMP ADD DSSUniPA NUMBER(1,0)" ;
+					strCadenaEjecucion	= "ALTER TABLE DESCOMP ADD DSSUniPA NUMERIC(11,3)";
+					strCadena1 			= "ALTER TABLE DESCOMP ADD DSSImpPA NUMERIC(17,6)";
+					strCadena2 			= "ALTER TABLE DESCOMP ADD DSSubtPA NUMERIC(1,0)" ;
 					strCadena3 			= "UPDATE DESCOMP SET DSSubtPA = 0" ;
 					strCadena4 			= "UPDATE DESCOMP SET DSSImpPA = 0" ;       
 					strCadena5			= "UPDATE DESCOMP SET DSSUniPA = 0" ;
