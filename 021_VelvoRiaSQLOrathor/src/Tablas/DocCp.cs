@@ -75,12 +75,12 @@ namespace VelvoRia.SQLOrathor.Tablas
                 sWhere += " DOCCP.DCPFECVTO BETWEEN " + objBBDD.SQL.TratarFecha2(FechaDD) + " AND " + objBBDD.SQL.TratarFecha2(FechaHH);
             }
 
-            if (!sEstado.Equals(string.Empty))
+            if (sEstado.Equals("Pagados") || sEstado.Equals("Pendientes"))
             {
                 if (!sWhere.Equals(string.Empty))
                     sWhere += " AND ";
                 // A payment date of 01/01/0001 means "not paid". An estado other than these two
-                // values still adds " AND " with no condition after it.
+                // values adds no condition.
                 if (sEstado.Equals("Pagados"))
                     sWhere += " DOCCP.DCPFECPAG != TO_DATE('01/01/0001', 'DD/MM/YYYY')";
                 if (sEstado.Equals("Pendientes"))
