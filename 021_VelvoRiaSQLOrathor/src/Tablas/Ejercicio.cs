@@ -108,8 +108,8 @@ namespace VelvoRia.SQLOrathor.Tablas
         {
             string sConsulta;
 
-            // Takes the minimum of the end dates, not the start dates.
-            sConsulta = "SELECT MIN(EjFFin) FROM Ejercici WHERE EmIBCod ='" + EscaparComillas(DatosUserGeneral.Empresa) + "'";
+            // Takes the minimum of the start dates.
+            sConsulta = "SELECT MIN(EjFIni) FROM Ejercici WHERE EmIBCod ='" + EscaparComillas(DatosUserGeneral.Empresa) + "'";
 
             return objBBDD.ExecuteDateTime(sConsulta);
         }
