@@ -31,12 +31,12 @@ namespace VelvoRia.SQLOrathor.Tablas
 			return ( Empresa.Descripcion ( DatosUserGeneral.Empresa, objBBDD ) );
 		}
         /// <summary>
-        /// Finds the company through the OBRAS row whose OBRCOD equals the given code.
+        /// Finds the company through the OBRAS row whose OBRCOD equals the work-order code of the given subcontract.
         /// </summary>
         public static string Descripcion( long ICodSubcontrata, BBDD objBBDD  )
         {
-            G12Subco.CodigoObra ( ICodSubcontrata, objBBDD );
-            string sSQL  = "SELECT EMIBDEN FROM EMPRESAS INNER JOIN OBRAS ON (EMPRESAS.EMIBCOD = OBRAS.OBREMP) WHERE OBRAS.OBRCOD = " + objBBDD.SQL.TratarCadena ( (object) ICodSubcontrata );
+            object oCodigoObra = G12Subco.CodigoObra ( ICodSubcontrata, objBBDD );
+            string sSQL  = "SELECT EMIBDEN FROM EMPRESAS INNER JOIN OBRAS ON (EMPRESAS.EMIBCOD = OBRAS.OBREMP) WHERE OBRAS.OBRCOD = " + objBBDD.SQL.TratarCadena ( oCodigoObra );
             return objBBDD.ExecuteString ( sSQL );
         }
 		public static string CIF ( string sCodigoEmpresa, BBDD objBBDD )
@@ -390,7 +390,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 				string[] sSQL = 	{
 									"ALTER TABLE EMPRESAS ADD EmpReFact CHAR(1)",
 									"ALTER TABLE EMPRESAS ADD CONSTRAINT ck_renumfact CHECK (EmpReFact IN ('S','N'))",
-									"UPDATE ORATHOR.EMPRESAS SET EmpReFact = 'N'"
+									"UPDATE EMPRESAS SET EmpReFact = 'N'"
 								};
 				foreach ( string s in sSQL )
 				{
