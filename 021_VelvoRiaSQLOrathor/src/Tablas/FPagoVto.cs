@@ -38,9 +38,10 @@ namespace VelvoRia.SQLOrathor.Tablas
         public static DataTable getFPagoVto(String sCodigo, BBDD objBBDD)
         {
             DataTable oDataTable = new DataTable();
-            // The query reads every row of FPagoVto, whatever sCodigo is passed.
+            // The query reads the rows of FPagoVto for the payment method sCodigo.
             String sInstruccion = "SELECT FPCOD,FPNLIN,FPPOR " +
-                                  "FROM FPagoVto ";
+                                  "FROM FPagoVto " +
+                                  "WHERE" + objBBDD.SQL.TratarCadena("FPCod", sCodigo);
 
             objBBDD.CargarDataTable(oDataTable, sInstruccion);
 
