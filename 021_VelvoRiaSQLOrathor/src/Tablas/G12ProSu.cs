@@ -1409,8 +1409,8 @@ namespace VelvoRia.SQLOrathor.Tablas
 		}
 
 		/// <summary>
-		/// This overload counts rows whose Autoriza is null and returns true when at least one
-		/// exists. It has no contract-line check.
+		/// This overload counts rows whose Autoriza is filled and returns true when at least one
+		/// exists and the work item has no contract lines.
 		/// </summary>
 		public static bool IsAutorizado(string sCodigoObra, string sCodigoCapitulo, string sCodigoDescompuesto, BBDD objBBDD)
 		{
@@ -1421,10 +1421,10 @@ namespace VelvoRia.SQLOrathor.Tablas
 				objBBDD.SQL.TratarCadena("ObrCod", sCodigoObra) + "AND" +
 				objBBDD.SQL.TratarCadena("CapCod", sCodigoCapitulo) + "AND" +
 				objBBDD.SQL.TratarCadena("ParDesCod", sCodigoDescompuesto) + "AND" +
-				objBBDD.SQL.NuloNumerico("Autoriza");
+				objBBDD.SQL.NoNuloNumerico("Autoriza");
 			lAutorizado = objBBDD.ExecuteInt64(strSQL);
 
-			return lAutorizado != 0;
+			return lAutorizado != 0 && !G12SubPr.Existe(sCodigoObra, sCodigoCapitulo, sCodigoDescompuesto, objBBDD);
 		}
 
 		/// <summary>
@@ -1825,7 +1825,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 			string strSQL;
 			// The join conditions go through the full key (job, supplier, chapter, work item,
 			// type). Rows of other work items cannot match.
-			strSQL = "SELECT * FROM G12PROSU INNER JOIN G12SUBPR " +
+			strSQL = "SELECT COUNT(*) FROM G12PROSU INNER JOIN G12SUBPR " +
 					"ON (G12PROSU.OBRCOD = G12SUBPR.OBRCOD AND G12PROSU.PRRCOD = G12SUBPR.PRRCOD AND " +
 					"G12PROSU.CAPCOD = G12SUBPR.CAPCOD AND G12PROSU.PARDESCOD = G12SUBPR.PARDESCOD AND " +
 					"G12PROSU.TIPOSUBC = G12SUBPR.TIPOSUBC) INNER JOIN G12SUBCO " +
