@@ -140,7 +140,7 @@ namespace VelvoRia.SQLOrathor.Tablas
             // there.
             string sQuery = "SELECT G7CerUC.Codigo AS Codigo,G7CerUC.MaeUniBDat AS MaeUniBDat,G7CerUC.MaeUniCod AS MaeUniCod,G7CerUC.NomFichero AS NomFichero "+
                                 "FROM  G7CerUC INNER JOIN MUnitari ON G7CerUC.MaeUniBDat=MUnitari.MaeUniBDat AND G7CerUC.MaeUniCod=MUnitari.MaeUniCod "+
-                                "WHERE "+objSQL.TratarCadena("MaeUniBDat",sCodBaseDatos) + " AND "+objSQL.TratarNumero("ContrCod",iCodContrato);
+                                "WHERE "+objSQL.TratarCadena("G7CerUC.MaeUniBDat",sCodBaseDatos) + " AND "+objSQL.TratarNumero("ContrCod",iCodContrato);
 
             DataTable dtDatos = new DataTable();
             objBBDD.CargarDataTable(dtDatos, sQuery);
