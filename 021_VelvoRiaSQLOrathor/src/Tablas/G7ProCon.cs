@@ -108,13 +108,13 @@ namespace VelvoRia.SQLOrathor.Tablas
                                          +  ", FeRecepc DATETIME"
                                          +  ", DiasEntr INT"
                                          +  ", FPCod CHAR(5)"
-                                         +  ", Descuent DOUBLE"
-                                         +  ", Iva DOUBLE"
-                                         +  ", Retencio DOUBLE"
-                                         +  ", Anticipo DOUBLE"
-                                         +  ", Unidades DOUBLE CONSTRAINT NNUnidadesG7ProCon NOT NULL"
-                                         +  ", Precio DOUBLE"
-                                         +  ", Aval DOUBLE"
+                                         +  ", Descuent FLOAT"
+                                         +  ", Iva FLOAT"
+                                         +  ", Retencio FLOAT"
+                                         +  ", Anticipo FLOAT"
+                                         +  ", Unidades FLOAT CONSTRAINT NNUnidadesG7ProCon NOT NULL"
+                                         +  ", Precio FLOAT"
+                                         +  ", Aval FLOAT"
                                          +  ", AvalAcep INT"
                                          +  ", Propuest INT"
                                          +  ", Autoriza INT"
@@ -174,7 +174,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                         if (objTransaccion.IsSqlServer())
                         {
                             sQuery = "UPDATE G7PROCON SET IVA = NULL";
-                            sQuery1 = "ALTER TABLE G7PROCON MODIFY IVA CHAR(2)";
+                            sQuery1 = "ALTER TABLE G7PROCON ALTER COLUMN IVA CHAR(2)";
                             sQuery2 = "UPDATE G7PROCON SET IVA = ' '";
                         }
 
