@@ -187,13 +187,13 @@
 		        long lFilasAfectadas = 0;
 		        try
 		        {
-			        // GAVEmp and GAVDelE both take DatosUserGeneral.Empresa; the
-			        // sEmpresaDelegacion argument is not used.
+			        // GAVEmp takes DatosUserGeneral.Empresa and GAVDelE takes the
+			        // sEmpresaDelegacion argument.
 			        sQuery = "INSERT INTO GAVCab (GAVEmp, GAVNro, GAVFec, GAVDelE, GAVDelC, GAVCliC, GAVFPC, GAVDto, GAVMonC, GAVUltLi, GAVEmpFIM, GAVNroFIM, GAVSerFIM, GAVEstFac, GAVDirC, GAVRep, GAVAD1, GAVAD2, GAVAD3, GAVAD4) VALUES (" + 
 									objBBDD.SQL.TratarCadena(DatosUserGeneral.Empresa) + ", " + 
 									objBBDD.SQL.TratarNumeroNonQuery(iNumeroAlbaran) + ", " +
 									objBBDD.SQL.TratarFecha(objDateTimeFechaAlbaran) + ", " +
-									objBBDD.SQL.TratarCadena(DatosUserGeneral.Empresa) + ", " +
+									objBBDD.SQL.TratarCadena(sEmpresaDelegacion) + ", " +
 									objBBDD.SQL.TratarNumeroNonQuery(iDelegacionEmpresa) + ", " +
 									objBBDD.SQL.TratarNumeroNonQuery(iCodigoCliente) + ", " +
 									objBBDD.SQL.TratarCadena(sFormaPago) + ", " +
@@ -260,7 +260,7 @@
 			        // GAVEmp and GAVNro are only used in the WHERE clause and are never changed by
 			        // this update.
 			        sQuery = "UPDATE GAVCab SET GAVFec = " + objBBDD.SQL.TratarFecha(objDateTimeFechaAlbaran) +
-				             ", GAVDelE = " + objBBDD.SQL.TratarCadena(DatosUserGeneral.Empresa) +
+				             ", GAVDelE = " + objBBDD.SQL.TratarCadena(sEmpresaDelegacion) +
                              ", GAVDelC = " + objBBDD.SQL.TratarNumeroNonQuery(iDelegacionEmpresa) +
 				             ", GAVCliC = " + objBBDD.SQL.TratarNumeroNonQuery(iCodigoCliente) +
 				             ", GAVFPC = " + objBBDD.SQL.TratarCadena(sFormaPago) +
@@ -395,7 +395,7 @@
 	        }
 	        public static string DelegacionCliente(long iNumeroAlbaran, Zalvovex.BasesDatos.BBDD objBBDD)
 	        {
-		        // GAVDelE is written from DatosUserGeneral.Empresa in Insert and Update, yet it is
+		        // GAVDelE is written from sEmpresaDelegacion in Insert and Update, and it is
 		        // read here as the client delegation that picks the client address.
 		        string sQuery = "SELECT GAVDelE FROM GAVCab WHERE" + 
                             objBBDD.SQL.TratarCadena("GAVEmp", DatosUserGeneral.Empresa) +
