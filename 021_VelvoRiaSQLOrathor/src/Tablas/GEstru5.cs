@@ -48,9 +48,9 @@ namespace VelvoRia.SQLOrathor.Tablas
         public static string CuentaContable( string sCodigoNivel1, string sCodigoNivel2, string sCodigoNivel3, string sCodigoNivel4,
                string sCodigoNivel5, Zalvovex.BasesDatos.BBDD objTransaccion)
         {
-            // This reads GE5Cta from Gestru1, not Gestru5, while filtering on all five level
+            // This reads GE5Cta from Gestru5, filtering on all five level
             // codes.
-            string sSQL = "SELECT GE5Cta FROM Gestru1 WHERE" + objTransaccion.SQL.TratarCadena("GeCod1", sCodigoNivel1) + "AND" + objTransaccion.SQL.TratarCadena("GeCod2", sCodigoNivel2)
+            string sSQL = "SELECT GE5Cta FROM Gestru5 WHERE" + objTransaccion.SQL.TratarCadena("GeCod1", sCodigoNivel1) + "AND" + objTransaccion.SQL.TratarCadena("GeCod2", sCodigoNivel2)
             + "AND" + objTransaccion.SQL.TratarCadena("GeCod3", sCodigoNivel3) + "AND" + objTransaccion.SQL.TratarCadena("GeCod4", sCodigoNivel4)
  + "AND" + objTransaccion.SQL.TratarCadena("GeCod5", sCodigoNivel5);
             return objTransaccion.ExecuteString(sSQL);
