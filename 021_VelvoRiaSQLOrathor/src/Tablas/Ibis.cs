@@ -73,13 +73,17 @@ namespace VelvoRia.SQLOrathor.Tablas
 					if (dtRegistroIbis.Rows.Count > 0) 
 					{
 						// Por cada registro del datatable de IBIS1
+						bool blnExiste = false;
 						foreach (DataRow drRegistroIbis in dtRegistroIbis.Rows) 
 						{
+							if (Convert.ToString(drRegistroIbis["IBIPROM"]).TrimEnd(null) == Convert.ToString(iCIbisPromocion).TrimEnd(null) 
+								&& Convert.ToString(drRegistroIbis["IBICOM"]).TrimEnd(null) == Convert.ToString(sTipoGasto).TrimEnd(null)
+								&& Convert.ToString(drRegistroIbis["IBITIPPROD"]).TrimEnd(null) == Convert.ToString(IbisTipoProducto).TrimEnd(null) 
+								&& Convert.ToString(drRegistroIbis["IBIPROD"]).TrimEnd(null) == Convert.ToString(IbisProducto).TrimEnd(null)) 
+								blnExiste = true;
+						}
 							// Condición para que no modifique los registros existentes con anterioridad
-							if (Convert.ToString(drRegistroIbis["IBIPROM"]).TrimEnd(null) != Convert.ToString(iCIbisPromocion).TrimEnd(null) 
-								&& Convert.ToString(drRegistroIbis["IBICOM"]).TrimEnd(null) != Convert.ToString(sTipoGasto).TrimEnd(null)
-								&& Convert.ToString(drRegistroIbis["IBITIPPROD"]).TrimEnd(null) != Convert.ToString(IbisTipoProducto).TrimEnd(null) 
-								&& Convert.ToString(drRegistroIbis["IBIPROD"]).TrimEnd(null) != Convert.ToString(IbisProducto).TrimEnd(null)) 
+							if (!blnExiste) 
 							{
 								sInsertQuery = "INSERT INTO IBIS1 (IBIPROM, IBICOM, IBITIPPROD, IBIPROD, IBIFECCAM, IBIPREANT, IBIPREACT, " +
 									"IBIPERCOB, IBIPRE, IBIPAR, IBISUBP, IBIFECIP) VALUES ( " + conn.TratarCadena(iCIbisPromocion) +
@@ -91,7 +95,6 @@ namespace VelvoRia.SQLOrathor.Tablas
 									", " + conn.TratarFecha(dtIbisFechaPrecio) + " )";								
 									objTransaccion.ExecuteNonQuery(sInsertQuery);
 							}
-						}
 					}
 					else 
 					{
@@ -122,9 +125,9 @@ namespace VelvoRia.SQLOrathor.Tablas
 						objTransaccion.rollbackTransaction();
 				}
 				catch(Exception ex2){Log.LogException(ex2);}
+				return false;
 			}
-			// Success and failure both return true; the caller cannot tell from the value whether
-			// the inserts were committed.
+			// Only a committed transaction reaches this point and returns true.
 			blnReturn = true;
 			return blnReturn;
 		}
