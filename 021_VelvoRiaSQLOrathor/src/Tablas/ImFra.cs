@@ -218,13 +218,12 @@ namespace VelvoRia.SQLOrathor.Tablas
             var sConcepto = "Importe Señal " + Convert.ToString(iNumSenal);
             try
             {
-                // The deletes run before the inserts so that the key is free again. The header
-                // delete filters by sCodPromocion and the line delete by sSerieFact, so the two
-                // remove the same invoice only when these are equal.
+                // The deletes run before the inserts so that the key is free again. Both deletes
+                // filter by sSerieFact, so the two remove the same invoice.
                 string[] sConsulta =
                 {
                     #region Borrar antigua factura
-                    "DELETE FROM IMFRA WHERE EMIBCOD = " + objIAccesorSQL.SQL.TratarCadena(sCodEmpresa) + " AND SERFIM = " + objIAccesorSQL.SQL.TratarCadena(sCodPromocion) + " AND NROFIM = " + objIAccesorSQL.SQL.TratarNumero(iNumFac),
+                    "DELETE FROM IMFRA WHERE EMIBCOD = " + objIAccesorSQL.SQL.TratarCadena(sCodEmpresa) + " AND SERFIM = " + objIAccesorSQL.SQL.TratarCadena(sSerieFact) + " AND NROFIM = " + objIAccesorSQL.SQL.TratarNumero(iNumFac),
                     "DELETE from IMFRA1 WHERE EMIBCOD = " + objIAccesorSQL.SQL.TratarCadena(sCodEmpresa) + " AND SERFIM = " + objIAccesorSQL.SQL.TratarCadena(sSerieFact) + " AND NROFIM = " + objIAccesorSQL.SQL.TratarNumero(iNumFac),
                     #endregion
                     #region Cabecera
@@ -233,7 +232,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                     #endregion
                     #region Líneas
                     //Instrucción para hará la integridad en la tabla de líneas de facturas del tercero. Tiene los campos obligatorios.
-                    "INSERT INTO Imfra1 (EmibCod,SerFim,NroFim,NLinFIm,CanFIm,ConFim,IVCFim,PreFim) VALUES(" + objIAccesorSQL.SQL.TratarCadena(sCodEmpresa) + "," + objIAccesorSQL.SQL.TratarCadena(sCodPromocion) + "," + objIAccesorSQL.SQL.TratarNumero(iNumFac) + "," + objIAccesorSQL.SQL.TratarNumero(1) + "," + objIAccesorSQL.SQL.TratarNumero(1) + "," + objIAccesorSQL.SQL.TratarCadena(sConcepto) + "," + objIAccesorSQL.SQL.TratarCadena(sCodIva) + "," + objIAccesorSQL.SQL.TratarCadena(dImporte) + ")"
+                    "INSERT INTO Imfra1 (EmibCod,SerFim,NroFim,NLinFIm,CanFIm,ConFim,IVCFim,PreFim) VALUES(" + objIAccesorSQL.SQL.TratarCadena(sCodEmpresa) + "," + objIAccesorSQL.SQL.TratarCadena(sSerieFact) + "," + objIAccesorSQL.SQL.TratarNumero(iNumFac) + "," + objIAccesorSQL.SQL.TratarNumero(1) + "," + objIAccesorSQL.SQL.TratarNumero(1) + "," + objIAccesorSQL.SQL.TratarCadena(sConcepto) + "," + objIAccesorSQL.SQL.TratarCadena(sCodIva) + "," + objIAccesorSQL.SQL.TratarCadena(dImporte) + ")"
                     #endregion
                 };
 
