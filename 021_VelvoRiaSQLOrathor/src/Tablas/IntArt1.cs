@@ -1288,7 +1288,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                         + "from Intart inner join Intart1 on (Intart.IntCod = Intart1.IntCod) left join GArticul on (GArticul.ArtCod = Intart1.LiArtCod and GArticul.EmibCod = Intart.IntEmp)  "
                         + "where Intart.IntFec >= " + objBBDD.SQL.TratarFecha(dFechaFiltro)
                         + " AND (Intart.IOCosto = 'GP' AND Intart1.LIOGPT = " + objBBDD.SQL.TratarNumero(iCodTrabajador) + ") "
-                        + "UNION "
+                        + "UNION ALL "
                         + "select " 
                         + "   IntFec as IntercambioFecha, "
                         + "   LIArtCod as IntercambioCodigo, "
