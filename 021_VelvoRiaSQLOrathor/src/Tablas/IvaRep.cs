@@ -109,7 +109,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 			DateTime objDateTimeFechaFactura, BBDD objBBDD)
 		{
 			string sSql;
-			sSql = "SELECT Decode(IVAREP.IRIVA,0,null,IVAREP.IRIVA) as Monto FROM IVAREP INNER JOIN IVAS " +
+			sSql = "SELECT Decode(SUM(IVAREP.IRIVA),0,null,SUM(IVAREP.IRIVA)) as Monto FROM IVAREP INNER JOIN IVAS " +
 				"ON (IVAREP.IRTIP = IVAS.IVASCOD) " +
 				"WHERE " + objBBDD.SQL.TratarCadena("IVAREP.EMIBCOD", sEmpresa) +
 				"AND" + objBBDD.SQL.TratarCadena("IVAREP.FRNRO",sNumero) +
