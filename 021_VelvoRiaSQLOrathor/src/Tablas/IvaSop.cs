@@ -108,7 +108,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 			DateTime objDateTimeFechaFactura, BBDD objBBDD)
 		{
 			string sSql;
-			sSql = "SELECT Decode(IVASOP.ISBase,0,null,IVASOP.ISBase) as ISBase FROM IVASOP INNER JOIN IVAS " +
+			sSql = "SELECT Decode(Sum(IVASOP.ISBase),0,null,Sum(IVASOP.ISBase)) as ISBase FROM IVASOP INNER JOIN IVAS " +
 				"ON (IVASOP.ISTIP = IVAS.IVASCOD) AND IVAS.IVASPOR > 0 " +
 				"WHERE " + objBBDD.SQL.TratarCadena("IVASOP.EMIBCOD", sEmpresa) +
 				"AND" + objBBDD.SQL.TratarNumero("IVASOP.FSORDEN", sOrden) +
@@ -128,7 +128,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 			DateTime objDateTimeFechaFactura, BBDD objBBDD)
 		{
 			string sSql;
-			sSql = "SELECT Decode(IVASOP.ISIVA,0,null,IVASOP.ISIVA) as Monto FROM IVASOP INNER JOIN IVAS " +
+			sSql = "SELECT Decode(Sum(IVASOP.ISIVA),0,null,Sum(IVASOP.ISIVA)) as Monto FROM IVASOP INNER JOIN IVAS " +
 				"ON (IVASOP.ISTIP = IVAS.IVASCOD) " +
 				"WHERE " + objBBDD.SQL.TratarCadena("IVASOP.EMIBCOD", sEmpresa) +
 				"AND" + objBBDD.SQL.TratarCadena("IVASOP.FSORDEN",sOrden) +
