@@ -44,7 +44,8 @@ namespace VelvoRia.SQLOrathor.Tablas
                    "WHERE" + objBBDD.SQL.TratarCadena("AsiEmp", DatosUserGeneral.Empresa) +
                    "AND"   + objBBDD.SQL.TratarCadena("MovCtaC", sCodigoCuenta) +
                    "AND MovFAsi BETWEEN" + objBBDD.SQL.TratarFecha(objDateTimeFechaDesde) +
-                   "AND"                 + objBBDD.SQL.TratarFecha(objDateTimeFechaHasta);
+                   "AND"                 + objBBDD.SQL.TratarFecha(objDateTimeFechaHasta) +
+                   " ORDER BY MovFAsi, AsiNro, MovNro";
             // With no lines in the range the table is returned empty and no opening balance is
             // read.
             objDataTable = new DataTable();
@@ -52,8 +53,13 @@ namespace VelvoRia.SQLOrathor.Tablas
             if (objDataTable.Rows.Count > 0)
             {
                 // Opening balance is the balance from the start of the fiscal year of the start
-                // date up to that date, so the running balance continues from it.
+                // date up to the day before it, so the running balance continues from it.
                 dSaldo = Movimien.SaldoHasta(sCodigoCuenta, objDateTimeFechaDesde, objBBDD);
+                foreach (DataRow objRow in objDataTable.Rows)
+                {
+                    if (Convert.ToDateTime(objRow["MovFAsi"]).Date == objDateTimeFechaDesde.Date)
+                        dSaldo -= (objRow["MovDeb"] == DBNull.Value ? 0 : Convert.ToDecimal(objRow["MovDeb"])) - (objRow["MovHab"] == DBNull.Value ? 0 : Convert.ToDecimal(objRow["MovHab"]));
+                }
                 iContador = 0;
                 foreach (DataRow objRow in objDataTable.Rows)
                 {
