@@ -54,13 +54,13 @@ namespace VelvoRia.SQLOrathor.Tablas
 
             System.Collections.ArrayList collWhere = new System.Collections.ArrayList();
 
-            if (objDTFechaDesde.Equals(null))
+            if (!string.IsNullOrEmpty(objDTFechaDesde))
             {
                 // The day bounds are stretched to 00:00:00 and 23:59:59, so the whole day counts.
                 strFechaDesde = objDTFechaDesde.Substring(0, 10) + " 00:00:00";
                 collWhere.Add("FECHATAREA >= " + objBBDD.SQL.TratarFecha(Convert.ToDateTime(strFechaDesde)));
             }
-            if (objDTFechaHasta.Equals(null))
+            if (!string.IsNullOrEmpty(objDTFechaHasta))
             {
                 strFechaHasta = objDTFechaHasta.Substring(0, 10) + " 23:59:59";
                 collWhere.Add("FECHATAREA <= " + objBBDD.SQL.TratarFecha(Convert.ToDateTime(strFechaHasta)));
