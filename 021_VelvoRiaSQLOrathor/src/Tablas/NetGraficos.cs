@@ -224,13 +224,15 @@ namespace VelvoRia.SQLOrathor.Tablas
                 objBBDD.ExecuteNonQuery(sql);
                 GuardarLayoutsGrafico(objBBDD, iIdGrafico, abLayoutGrid, abLayoutGrafico, abDatatable, abDataTableOrigen);
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                Log.LogException(ex, "Error al guardar el grafico en NETGRAFICOS");
+                throw;
             }
         }
         /// <summary>
         /// Rewrites the scalar columns of one chart, found by its full key, and then its BLOBs.
-        /// Errors are swallowed, so a failed update leaves no trace.
+        /// Errors are logged and thrown again to the caller.
         /// </summary>
         public static void ActualizarGrafico(BBDD objBBDD, string sIdRol,
                                           string sIdFormulario,
@@ -288,11 +290,13 @@ namespace VelvoRia.SQLOrathor.Tablas
                              " AND IDGRAFICO=" + objBBDD.SQL.TratarNumero(IdGrafico); 
                 objBBDD.ExecuteNonQuery(sql);
                 // IdGrafico must be an integer string; if it is not, int.Parse throws and the
-                // catch below absorbs it after the scalar update has already been done.
+                // catch below logs it and throws it again after the scalar update has already been done.
                 GuardarLayoutsGrafico(objBBDD, int.Parse(IdGrafico), abLayoutGrid, abLayoutGrafico, abDatatable, abDataTableOrigen);
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                Log.LogException(ex, "Error al actualizar el grafico en NETGRAFICOS");
+                throw;
             }
         }
 
@@ -350,9 +354,10 @@ namespace VelvoRia.SQLOrathor.Tablas
                     Log.LogFormateado("Se intentaron guardar layouts en un informe inexistente");
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                //No Log
+                Log.LogException(ex, "Error al guardar los layouts del grafico en NETGRAFICOS");
+                throw;
             }
         }
         #endregion
