@@ -49,7 +49,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 							"Codigo			INT					CONSTRAINT PKNetPlantillasWordCodigo PRIMARY KEY, " +
 							"Tipo			VARCHAR(100)		CONSTRAINT NNNetPlantillasWordTipo NOT NULL," +
 							"Descripcion	VARCHAR(255)		CONSTRAINT NNNetPlantillasWordDescripcion NOT NULL," +
-							"Documento		BLOB," +
+							"Documento		IMAGE," +
 							"NombreDocumento VARCHAR(255) )";
 			}
 
@@ -182,9 +182,9 @@ namespace VelvoRia.SQLOrathor.Tablas
 			DataTable dtPlantilla = new DataTable();
 			objBBDD.CargarDataTable(dtPlantilla, sQuery);
 
-			// Returns null when the code does not exist. The cast below assumes Documento is not
-			// DBNull; a row created by InsertaNuevaPlantilla has no document yet.
-			if(dtPlantilla.Rows.Count == 0)
+			// Returns null when the code does not exist or Documento is DBNull, as in a row
+			// created by InsertaNuevaPlantilla that has no document yet.
+			if(dtPlantilla.Rows.Count == 0 || dtPlantilla.Rows[0]["Documento"] == DBNull.Value)
 				return null;
 
 			return (byte[])dtPlantilla.Rows[0]["Documento"];
