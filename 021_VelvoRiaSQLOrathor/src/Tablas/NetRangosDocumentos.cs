@@ -149,15 +149,22 @@ namespace VelvoRia.SQLOrathor.Tablas
 		{
 			string sQuery;
 
-			// Only ranges that have started (UltimoNumero < NumeroHasta) are counted, and
-			// TipoDocumento is not filtered. Unused ranges with a null UltimoNumero are excluded.
+			// Only promissory note ranges are counted: started ranges (UltimoNumero < NumeroHasta)
+			// and unused ranges with a null or zero UltimoNumero, which count whole.
 			// For example, ranges 100/80 and 50/50 give 20.
 			sQuery = "SELECT (SUM(numerohasta) - SUM(ultimonumero)) AS total_disponibles " +
 						"FROM netrangosdocumentos " +
 						"WHERE CODIGODOMICILIACION = " + objBBDD.SQL.TratarCadena(sDomiciliacion) +
-							" AND ultimonumero < numerohasta";
+							" AND TipoDocumento = 'P'" +
+							" AND ultimonumero <> 0 AND ultimonumero < numerohasta";
 
-			return objBBDD.ExecuteInt64(sQuery);
+			string sQuerySinUsar = "SELECT SUM(numerohasta - numerodesde + 1) AS total_disponibles " +
+						"FROM netrangosdocumentos " +
+						"WHERE CODIGODOMICILIACION = " + objBBDD.SQL.TratarCadena(sDomiciliacion) +
+							" AND TipoDocumento = 'P'" +
+							" AND" + objBBDD.SQL.NuloNumerico("UltimoNumero");
+
+			return objBBDD.ExecuteInt64(sQuery) + objBBDD.ExecuteInt64(sQuerySinUsar);
 		}
 
 		#endregion
