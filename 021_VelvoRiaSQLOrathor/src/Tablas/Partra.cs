@@ -256,47 +256,47 @@ namespace VelvoRia.SQLOrathor.Tablas
                 { sQuery = sQuery + "WLADIETAS = " + objBBDD.SQL.TratarNumeroNonQuery(iWLADIETAS); }
                 if (sDIEFORM != null && !sDIEFORM.Trim().Equals(String.Empty))
                 { sQuery = sQuery + ", DIEFORM = " + objBBDD.SQL.TratarCadena(sDIEFORM).Trim(); }
-                if (iWLAKILMS != 0)
+                if (iWLAKILMS != null)
                 { sQuery = sQuery + ",WLAKILMS = " + objBBDD.SQL.TratarNumeroNonQuery(iWLAKILMS); }
                 if (sKMFORM != null && !sKMFORM.Trim().Equals(String.Empty))
                 { sQuery = sQuery + ", KMFORM = " + objBBDD.SQL.TratarCadena(sKMFORM).Trim(); }
-                if (iWLACONC1 != 0)
+                if (iWLACONC1 != null)
                 { sQuery = sQuery + ",WLACONC1 = " + objBBDD.SQL.TratarNumeroNonQuery(iWLACONC1); }
                 if (sCON1FORM != null && !sCON1FORM.Trim().Equals(String.Empty))
                 { sQuery = sQuery + ", CON1FORM = " + objBBDD.SQL.TratarCadena(sCON1FORM).Trim(); }
-                if (iWLACONC2 != 0)
+                if (iWLACONC2 != null)
                 { sQuery = sQuery + ", WLACONC2 = " + objBBDD.SQL.TratarNumeroNonQuery(iWLACONC2); }
                 if (sCON2FORM != null && !sCON2FORM.Trim().Equals(String.Empty))
                 { sQuery = sQuery + ", CON2FORM = " + objBBDD.SQL.TratarCadena(sCON2FORM).Trim(); }
-                if (iWLACONC3 != 0)
+                if (iWLACONC3 != null)
                 { sQuery = sQuery + ", WLACONC3 = " + objBBDD.SQL.TratarNumeroNonQuery(iWLACONC3); }
                 if (sCON3FORM != null && !sCON3FORM.Trim().Equals(String.Empty))
                 { sQuery = sQuery + ", CON3FORM = " + objBBDD.SQL.TratarCadena(sCON3FORM).Trim(); }
-                if (iWLACONC4 != 0)
+                if (iWLACONC4 != null)
                 { sQuery = sQuery + ", WLACONC4 = " + objBBDD.SQL.TratarNumeroNonQuery(iWLACONC4); }
                 if (sCON4FORM != null && !sCON4FORM.Trim().Equals(String.Empty))
                 { sQuery = sQuery + ", CON4FORM = " + objBBDD.SQL.TratarCadena(sCON4FORM).Trim(); }
-                if (iWLACONC5 != 0)
+                if (iWLACONC5 != null)
                 { sQuery = sQuery + ", WLACONC5 = " + objBBDD.SQL.TratarNumeroNonQuery(iWLACONC5); }
                 if (sCON5FORM != null && !sCON5FORM.Trim().Equals(String.Empty))
                 { sQuery = sQuery + ", CON5FORM = " + objBBDD.SQL.TratarCadena(sCON5FORM).Trim(); }
-                if (iWLACONC6 != 0)
+                if (iWLACONC6 != null)
                 { sQuery = sQuery + ",WLACONC6 = " + objBBDD.SQL.TratarNumeroNonQuery(iWLACONC6); }
                 if (sCON6FORM != null && !sCON6FORM.Trim().Equals(String.Empty))
                 { sQuery = sQuery + ",CON6FORM = " + objBBDD.SQL.TratarCadena(sCON6FORM).Trim(); }
-                if (iWLACONC7 != 0)
+                if (iWLACONC7 != null)
                 { sQuery = sQuery + ", WLACONC7 = " + objBBDD.SQL.TratarNumeroNonQuery(iWLACONC7); }
                 if (sCON7FORM != null && !sCON7FORM.Trim().Equals(String.Empty))
                 { sQuery = sQuery + ", CON7FORM = " + objBBDD.SQL.TratarCadena(sCON7FORM).Trim(); }
-                if (iWLACONC8 != 0)
+                if (iWLACONC8 != null)
                 { sQuery = sQuery + ", WLACONC8 = " + objBBDD.SQL.TratarNumeroNonQuery(iWLACONC8); }
                 if (sCON8FORM != null && !sCON8FORM.Trim().Equals(String.Empty))
                 { sQuery = sQuery + ", CON8FORM = " + objBBDD.SQL.TratarCadena(sCON8FORM).Trim(); }
-                if (iWLACONC9 != 0)
+                if (iWLACONC9 != null)
                 { sQuery = sQuery + ", WLACONC9 = " + objBBDD.SQL.TratarNumeroNonQuery(iWLACONC9); }
                 if (sCON9FORM != null && !sCON9FORM.Trim().Equals(String.Empty))
                 { sQuery = sQuery + ", CON9FORM = " + objBBDD.SQL.TratarCadena(sCON9FORM).Trim(); }
-                if (iWLACONC10 != 0)
+                if (iWLACONC10 != null)
                 { sQuery = sQuery + ", WLACONC10 = " + objBBDD.SQL.TratarNumeroNonQuery(iWLACONC10); }
                 if (sCON10FORM != null && !sCON10FORM.Trim().Equals(String.Empty))
                 { sQuery = sQuery + ", CON10FORM = " + objBBDD.SQL.TratarCadena(sCON10FORM).Trim(); }
