@@ -205,11 +205,11 @@ namespace VelvoRia.SQLOrathor.Tablas
                 else if (objBBDD.IsSqlServer())
                 {
                     sQuery = "ALTER TABLE ";
-                    sQuery += "Producto ADD (ZonCod						CHAR(5)		CONSTRAINT NLProductoZonCod NULL REFERENCES Zonas (ZonCod), ";
-                    sQuery += "SuperficieTechoMetroCuadrado	DOUBLE, ";
+                    sQuery += "Producto ADD ZonCod						CHAR(5)		CONSTRAINT NLProductoZonCod NULL REFERENCES Zonas (ZonCod), ";
+                    sQuery += "SuperficieTechoMetroCuadrado	FLOAT, ";
                     sQuery += "NumeroGarajes				INT, ";
                     sQuery += "NumeroTrasteros				INT, ";
-                    sQuery += "SuperficieGarajeM2			DOUBLE, ";
+                    sQuery += "SuperficieGarajeM2			FLOAT, ";
                     sQuery += "ComboPaisajeCodigo			INT				CONSTRAINT NLProdUctoComboPaisajeCodigo NULL REFERENCES Net08ComboPaisajes (Codigo), ";
                     sQuery += "ComboTiposSueloCodigo		INT				CONSTRAINT NLProductoComboTiposSueloCodigo NULL REFERENCES Net08ComboTiposSuelo (Codigo), ";
                     sQuery += "ComboTiposPiscinaCodigo		CHAR(50), ";
@@ -228,11 +228,11 @@ namespace VelvoRia.SQLOrathor.Tablas
                     sQuery += "Exclusiva					CHAR(50), ";
                     sQuery += "Estado						CHAR(50), ";
                     sQuery += "FechaCartelVentaColocado		DATETIME, ";
-                    sQuery += "PrecioNetoPropietario		DOUBLE, ";
-                    sQuery += "ImporteComision				DOUBLE, ";
-                    sQuery += "PorcentajeComision			DOUBLE, ";
-                    sQuery += "GastosIBI					DOUBLE, ";
-                    sQuery += "GastosComunidadPorMes		DOUBLE, ";
+                    sQuery += "PrecioNetoPropietario		FLOAT, ";
+                    sQuery += "ImporteComision				FLOAT, ";
+                    sQuery += "PorcentajeComision			FLOAT, ";
+                    sQuery += "GastosIBI					FLOAT, ";
+                    sQuery += "GastosComunidadPorMes		FLOAT, ";
                     sQuery += "AñosFinca					INT, ";
                     sQuery += "AñoRehabilitacion			INT, ";
                     sQuery += "CargasPropiedad				CHAR(255), ";
@@ -244,7 +244,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                     sQuery += "CONSTRAINT ProductoAscensor CHECK (Ascensor in (0,1)), ";
                     sQuery += "CONSTRAINT ProductoVentaAlquiler CHECK (VentaAlquiler in ('Venta', 'Alquiler', 'AlquilerConOpcionACompra', 'VentaOAlquiler')), ";
                     sQuery += "CONSTRAINT ProductoExclusiva CHECK (Exclusiva in ('Si', 'No', 'AgenciaColaboradora')), ";
-                    sQuery += "CONSTRAINT ProductoEstado CHECK (Estado in ('EnVenta', 'Reservado', 'Vendido', 'FueraDeMercado')))";
+                    sQuery += "CONSTRAINT ProductoEstado CHECK (Estado in ('EnVenta', 'Reservado', 'Vendido', 'FueraDeMercado'))";
                     objBBDD.ExecuteNonQuery(sQuery);
                 }
 
@@ -795,8 +795,8 @@ namespace VelvoRia.SQLOrathor.Tablas
 				"FECHATASACION, PRECIOBASE, 0 AS PRODRES FROM PRODUCTO WHERE " + objSQL.TratarCadena("ProdCod", sCodigoProductoOrigen),
 
 				"INSERT INTO NET08PRODUCTOSARCHIVOS(PRODUCTOARCHIVOCODIGO, PRODCOD, TIPOFICHERO, NOMBREFICHERO, DESCRIPCION, " +
-				"FICHERO)SELECT A.SIGUIENTE, '" + sCodigoNuevo + "' AS PRODCOD, TIPOFICHERO,NOMBREFICHERO,DESCRIPCION," +
-				"FICHERO FROM (SELECT MAX(PRODUCTOARCHIVOCODIGO) + 1 AS SIGUIENTE FROM NET08PRODUCTOSARCHIVOS) A, " +
+				"FICHERO)SELECT A.SIGUIENTE + B.PRODUCTOARCHIVOCODIGO, '" + sCodigoNuevo + "' AS PRODCOD, TIPOFICHERO,NOMBREFICHERO,DESCRIPCION," +
+				"FICHERO FROM (SELECT MAX(PRODUCTOARCHIVOCODIGO) AS SIGUIENTE FROM NET08PRODUCTOSARCHIVOS) A, " +
 				"NET08PRODUCTOSARCHIVOS B WHERE " + objSQL.TratarCadena("ProdCod", sCodigoProductoOrigen),
 
 				"INSERT INTO NET08PRODUCTOSCOMENTARIOS (PRODUCTOCOMENTARIOCODIGO, PRODCOD, COAGECOD, FECHA, COMENTARIO) " +
@@ -847,9 +847,10 @@ namespace VelvoRia.SQLOrathor.Tablas
             {
                 objBBDD.beginTransaction();
 
-                // Only the links where this unit is the principal are removed; links where it is
-                // an annex (ASOCODPRO) are kept.
+                // Both the links where this unit is the principal and the links where it is an
+                // annex (ASOCODPRO) are removed.
                 string[] consultas = new string[]{	"DELETE FROM ProAso_L WHERE " + objBBDD.SQL.TratarCadena("ASOCODPRI", sCodProducto),
+						"DELETE FROM ProAso_L WHERE " + objBBDD.SQL.TratarCadena("ASOCODPRO", sCodProducto),
 						"DELETE FROM ProAso_C WHERE " + objBBDD.SQL.TratarCadena("ASOCODPRI", sCodProducto),
 						"DELETE FROM ProductoCaracteristicas WHERE " + objBBDD.SQL.TratarCadena("PRODCOD", sCodProducto),
 						"DELETE FROM Net08ProductosArchivos WHERE " + objBBDD.SQL.TratarCadena("PRODCOD", sCodProducto),
@@ -1011,8 +1012,8 @@ namespace VelvoRia.SQLOrathor.Tablas
         }
 
         /// <summary>
-        /// Sets ProdPvp to PrecioBase plus the sum of Importe over the whole
-        /// Net08ProductoImportesLibres table, not filtered by unit. When that table is empty the
+        /// Sets ProdPvp to PrecioBase plus the sum of Importe over this unit's rows in
+        /// Net08ProductoImportesLibres. When the unit has no such rows the
         /// sum is null, and so is the price.
         /// </summary>
         public static void ActualizarPrecioVenta(string sCodigoProducto, BBDD objBBDD)
@@ -1020,7 +1021,7 @@ namespace VelvoRia.SQLOrathor.Tablas
             try
             {
                 string sQuery = "UPDATE Producto SET ProdPvp = ( " +
-                                    "SELECT (PrecioBase + (SELECT SUM(Importe) as Total FROM Net08ProductoImportesLibres)) AS Total FROM Producto " +
+                                    "SELECT (PrecioBase + (SELECT SUM(Importe) as Total FROM Net08ProductoImportesLibres WHERE " + objBBDD.SQL.TratarCadena("ProdCod", sCodigoProducto) + ")) AS Total FROM Producto " +
                                     "WHERE " + objBBDD.SQL.TratarCadena("ProdCod", sCodigoProducto) + ") " +
                                 "WHERE " + objBBDD.SQL.TratarCadena("ProdCod", sCodigoProducto);
 
@@ -1323,6 +1324,10 @@ namespace VelvoRia.SQLOrathor.Tablas
                 if (sUser == "")
                 {
                     sQuery = sQuery + "WHERE ";
+                }
+                else
+                {
+                    sQuery = sQuery + " AND ";
                 }
 
                 if (!sProducto.Equals(""))
