@@ -113,6 +113,9 @@ namespace VelvoRia.SQLOrathor.Tablas
             catch (Exception ex)
             {
                 Log.LogException(ex);
+                // Only a failure on a percentage group is rethrown, as the value would otherwise
+                // be the raw percentage; other failures still give what was read so far.
+                if (sPromGruReT.Trim() == "%") throw ex;
             }
             return decPromGruReS;
         }
