@@ -342,26 +342,26 @@ namespace VelvoRia.SQLOrathor.Tablas
 		public static int RenumerarReservasHipoteca(string sCodigoEmpresa,string sSerieDoc,string sNumDoc, string sNuevaSerie,string sNuevoNum, Zalvovex.BasesDatos.BBDD objTransaccion) 
 		{
 			string sQuery = "UPDATE RESERVAS SET ReSerFHi = "+ objTransaccion.SQL.TratarCadena(sNuevaSerie) +", ReNroFHi = "+ objTransaccion.SQL.TratarCadena(sNuevoNum)+ 
-				" WHERE EmibCod = " + objTransaccion.SQL.TratarCadena(sCodigoEmpresa)+" and ReSerFCon = "+ objTransaccion.SQL.TratarCadena(sSerieDoc)+ " and ReNroFCon = " + objTransaccion.SQL.TratarCadena(sNumDoc);
+				" WHERE EmibCod = " + objTransaccion.SQL.TratarCadena(sCodigoEmpresa)+" and ReSerFHi = "+ objTransaccion.SQL.TratarCadena(sSerieDoc)+ " and ReNroFHi = " + objTransaccion.SQL.TratarCadena(sNumDoc);
 			return (objTransaccion.ExecuteNonQuery(sQuery));
 		}
 
 		public static int AnularReservasHipoteca(string sCodigoEmpresa,string sSerieDoc,string sNumDoc, Zalvovex.BasesDatos.BBDD objTransaccion) 
 		{
-			string sQuery = "UPDATE RESERVAS SET ReSerFHi = ' ', ReNroFHi = "+"0 "+" WHERE EmibCod = " + objTransaccion.SQL.TratarCadena(sCodigoEmpresa)+" and ReSerFCon = "+ objTransaccion.SQL.TratarCadena(sSerieDoc)+ " and ReNroFCon  = " + objTransaccion.SQL.TratarCadena(sNumDoc);
+			string sQuery = "UPDATE RESERVAS SET ReSerFHi = ' ', ReNroFHi = "+"0 "+" WHERE EmibCod = " + objTransaccion.SQL.TratarCadena(sCodigoEmpresa)+" and ReSerFHi = "+ objTransaccion.SQL.TratarCadena(sSerieDoc)+ " and ReNroFHi  = " + objTransaccion.SQL.TratarCadena(sNumDoc);
 			return (objTransaccion.ExecuteNonQuery(sQuery));
 		}
 
 		public static int RenumerarReservasFase4(string sCodigoEmpresa,string sSerieDoc,string sNumDoc, string sNuevaSerie,string sNuevoNum, Zalvovex.BasesDatos.BBDD objTransaccion) 
 		{
 			string sQuery = "UPDATE RESERVAS SET ReSerFF4 = "+ objTransaccion.SQL.TratarCadena(sNuevaSerie) +", ReNroFF4 = "+ objTransaccion.SQL.TratarCadena(sNuevoNum)+ 
-				" WHERE EmibCod = " + objTransaccion.SQL.TratarCadena(sCodigoEmpresa)+" and ReSerFCon = "+ objTransaccion.SQL.TratarCadena(sSerieDoc)+ " and ReNroFCon = " + objTransaccion.SQL.TratarCadena(sNumDoc);
+				" WHERE EmibCod = " + objTransaccion.SQL.TratarCadena(sCodigoEmpresa)+" and ReSerFF4 = "+ objTransaccion.SQL.TratarCadena(sSerieDoc)+ " and ReNroFF4 = " + objTransaccion.SQL.TratarCadena(sNumDoc);
 			return (objTransaccion.ExecuteNonQuery(sQuery));
 		}
 
 		public static int AnularReservasFase4(string sCodigoEmpresa,string sSerieDoc,string sNumDoc, Zalvovex.BasesDatos.BBDD objTransaccion) 
 		{
-			string sQuery = "UPDATE RESERVAS SET ReSerFF4 = ' ', ReNroFF4 = "+"0 "+" WHERE EmibCod = " + objTransaccion.SQL.TratarCadena(sCodigoEmpresa)+" and ReSerFCon = "+ objTransaccion.SQL.TratarCadena(sSerieDoc)+ " and ReNroFCon  = " + objTransaccion.SQL.TratarCadena(sNumDoc);
+			string sQuery = "UPDATE RESERVAS SET ReSerFF4 = ' ', ReNroFF4 = "+"0 "+" WHERE EmibCod = " + objTransaccion.SQL.TratarCadena(sCodigoEmpresa)+" and ReSerFF4 = "+ objTransaccion.SQL.TratarCadena(sSerieDoc)+ " and ReNroFF4  = " + objTransaccion.SQL.TratarCadena(sNumDoc);
 			return (objTransaccion.ExecuteNonQuery(sQuery));
 		}
 
@@ -595,10 +595,9 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// </summary>
 		public static void UpdateReservasNulos(string sCodEmpresa, long iCodReserva, long iNumReservaRenovacion, Zalvovex.BasesDatos.BBDD objTransaccion)
 		{
-			// A two-digit year is expanded by the current calendar's two-digit-year rule. Under
-			// default settings this gives 1 January 2001, not the year-1 date used in
-			// InsertReservas and CancelarReserva.
-			DateTime dNulo = DateTime.Parse("01/01/01");
+			// Gives 1 January of year 1, the same date used in InsertReservas and
+			// CancelarReserva.
+			DateTime dNulo = DateTime.Parse("01/01/0001");
 
 			try
 			{			
