@@ -357,7 +357,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 				objBBDD.SQL.TratarCadena("SUBCOFAC.FSGTIP","F") + "AND" +
 				objBBDD.SQL.TratarCadena("SUBCOFAC.OBRCOD",sCodigoObra) + "AND" +
 				objBBDD.SQL.TratarNumero("SUBCOFAC.SUBCOCOD",iCodigoContrato) + 
-				" ORDER BY SUBCOFAL.FSPARDESCOD ";
+				" ORDER BY MONTO_FACTURADO ";
 			// Carga de SUBCOFAC en el DataSet con el Where.
 			objBBDD.CargarDataTable(objTabla ,sSql);
 			return objTabla;
