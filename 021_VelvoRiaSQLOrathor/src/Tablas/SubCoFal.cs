@@ -69,16 +69,17 @@ namespace VelvoRia.SQLOrathor.Tablas
         {
             try
             {
-                // The drop runs before the add, so any values stored in SGLBasI are lost rather
-                // than copied into FSGLBasI.
-                string strQuery1 = "ALTER TABLE SUBCOFAL DROP COLUMN SGLBasI";
-                string strQuery2 = "ALTER TABLE SUBCOFAL ADD FSGLBasI Number(17,2)";
-                string[] arConstruir = { strQuery1, strQuery2 };
+                // The add and the copy run before the drop, so the values stored in SGLBasI are
+                // kept in FSGLBasI.
+                string strQuery1 = "ALTER TABLE SUBCOFAL ADD FSGLBasI Number(17,2)";
+                string strQuery2 = "UPDATE SUBCOFAL SET FSGLBasI = SGLBasI";
+                string strQuery3 = "ALTER TABLE SUBCOFAL DROP COLUMN SGLBasI";
+                string[] arConstruir = { strQuery1, strQuery2, strQuery3 };
 
                 foreach (string sentencia in arConstruir)
                 {
-                    // The two statements run one at a time; if the add fails after the drop
-                    // succeeds, the table is left with neither column.
+                    // The statements run one at a time; if a later one fails, the table may be
+                    // left with both columns.
                     objBBDD.ExecuteNonQuery(sentencia);
                 }
             }
@@ -234,7 +235,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                 // values as Existe, so at most one row changes and 0 means no such line.
                 sSQL = "UPDATE SUBCOFAL SET OBRCOD =" + objTransaccion.SQL.TratarCadena(sCodigoObra) +
                     ",SUBCOCOD =" + objTransaccion.SQL.TratarNumero(iNumContrato) +
-                    ", FSGLUNI =" + objTransaccion.SQL.TratarCadena(dUniActual) +
+                    ", FSGLUNI =" + VelvoRia.Utils.NumberUtil.toString(dUniActual) +
                     ", FSGLDTO =" + VelvoRia.Utils.NumberUtil.toString(dDescuento) +
                     ", FSGLIVAC =" + objTransaccion.SQL.TratarCadena(sTipoIva) +
                     ", FSGLBASI =" + VelvoRia.Utils.NumberUtil.toString(dBaseImponible) +
