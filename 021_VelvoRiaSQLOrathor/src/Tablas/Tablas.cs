@@ -334,7 +334,9 @@ namespace VelvoRia.SQLOrathor.Tablas
 						  "GLAVUltDes = "+objTransaccion.SQL.TratarNumeroNonQuery(iUltimaLineaDesglose)+" WHERE"+
 						  objTransaccion.SQL.TratarCadena("GAVEmp", DatosUserGeneral.Empresa) +
 						  "AND"+
-					      objTransaccion.SQL.TratarNumero("GAVNro", iNumeroAlbaran);
+					      objTransaccion.SQL.TratarNumero("GAVNro", iNumeroAlbaran)+
+						  "AND"+
+						  objTransaccion.SQL.TratarNumero("GLAVNroL", iNumeroLinea);
 				iRegistrosAfectados = objTransaccion.ExecuteNonQuery(sQuery);
 			}
 			catch(System.Exception ex)
