@@ -460,17 +460,16 @@ namespace VelvoRia.SQLOrathor.Tablas
         {
             SQL objSQL = objTransaccion.SQL;
 
-            // The new CLTCOD is MAX(CLTCOD) + 1 taken inside the insert; on an empty TECLI the MAX
-            // is null and so is the code. If several CLIENTES rows share the DNI, every one of
-            // them gets the same code.
+            // The new CLTCOD is MAX(CLTCOD) + 1 taken inside the insert, starting at 1 on an empty
+            // TECLI. Only one CLIENTES row for the DNI is copied.
             string[] strQuerys ={"INSERT INTO TECLI ( CLTCOD, CLTDNI, CLTNOM, CLTAPE1, "+
                 "CLTAPE2, CLTEMPR, CLTDIR , CLTCP, CLTTELPAR1, CLTTELFAX, CLTANO, CLTAA1, " +
                 "CLTAA2, CLTADI, CLTACP, CLTACA, CLTANOT, CLTAFPOD, CLTANESC ) SELECT " +
-                "(SELECT MAX(CLTCOD) + 1  AS CODIGO FROM TECLI) CODIGO, CLRDNI, CLRNOM, " +
+                "(SELECT COALESCE(MAX(CLTCOD), 0) + 1  AS CODIGO FROM TECLI) CODIGO, CLRDNI, CLRNOM, " +
                 "CLRAPE1, CLRAPE2, CLREMPR, CLRDIR, CLRCP, CLRTELPAR1, CLRTELFAX, CLRANO, " +
                 "CLRAA1, CLRAA2, CLRADI, CLRACP, CLRACA, CLRANOT, CLRAFPOD, CLRESTC FROM CLIENTES WHERE " + 
-                objSQL.TratarCadena("CLRDNI", sDniNif),
-                "UPDATE CLIENTES SET CLRCODTER = (SELECT CLTCOD FROM TECLI WHERE " + 
+                objSQL.TratarCadena("CLRDNI", sDniNif) + " AND ROWNUM = 1",
+                "UPDATE CLIENTES SET CLRCODTER = (SELECT MAX(CLTCOD) FROM TECLI WHERE " + 
                 objSQL.TratarCadena("CLTDNI", sDniNif) + 
                 ") WHERE" + objSQL.TratarCadena("CLRDNI", sDniNif),
                 "DELETE FROM CLIPOTEN WHERE " + 
@@ -512,8 +511,8 @@ namespace VelvoRia.SQLOrathor.Tablas
                 objSQL.TratarCadena("CLTDNI", sDniNif);
 
             long lCltCod = objTransaccion.ExecuteInt64(sQuery);
-            // Values are spliced in by hand with quotes doubled; CLTCP and CLTACP go through
-            // Convert.ToInt64, which throws on a DBNull postal code.
+            // Values are spliced in by hand with quotes doubled; CLTCP and CLTACP are written as
+            // NULL when the postal code is null.
             string[] strQuerys = {"UPDATE TECLI SET CLTDNI = '" + 
                 System.Convert.ToString(objTable.Rows[0][0]).Trim().Replace("'", "''") +
                                   "',CLTNOM = '" + 
@@ -527,7 +526,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                 "',CLTDIR  = '" + 
                 System.Convert.ToString(objTable.Rows[0][5]).Trim().Replace("'", "''") +
                 "',CLTCP = " + 
-                System.Convert.ToInt64(objTable.Rows[0][6]) + ",CLTTELPAR1 = '" + 
+                NumeroONulo(objTable.Rows[0][6]) + ",CLTTELPAR1 = '" + 
                 System.Convert.ToString(objTable.Rows[0][7]).Trim().Replace("'", "''") +
                 "',CLTTELFAX = '" + 
                 System.Convert.ToString(objTable.Rows[0][8]).Trim().Replace("'", "''") +
@@ -540,7 +539,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                 "',CLTADI = '" + 
                 System.Convert.ToString(objTable.Rows[0][12]).Trim().Replace("'", "''") +
                 "',CLTACP = " + 
-                System.Convert.ToInt64(objTable.Rows[0][13]) + ",CLTACA = '" + 
+                NumeroONulo(objTable.Rows[0][13]) + ",CLTACA = '" + 
                 System.Convert.ToString(objTable.Rows[0][14]).Trim().Replace("'", "''") +
                 "',CLTANOT = '" + 
                 System.Convert.ToString(objTable.Rows[0][15]).Trim().Replace("'", "''") +
@@ -557,6 +556,13 @@ namespace VelvoRia.SQLOrathor.Tablas
             {
                 objTransaccion.ExecuteNonQuery(strQuery);
             }
+        }
+
+        private static string NumeroONulo(object objValor)
+        {
+            if (objValor == System.DBNull.Value)
+                return "NULL";
+            return System.Convert.ToString(System.Convert.ToInt64(objValor));
         }
 
         #endregion
