@@ -380,10 +380,9 @@ namespace VelvoRia.SQLOrathor.Tablas
             }
 
             // después miramos si existe el usuario admin
-            sSQL = "SELECT * FROM UserSG WHERE " + objBBDD.SQL.Mayusculas("UserCod") + " = " + objBBDD.SQL.TratarCadena("ADMIN");
+            sSQL = "SELECT COUNT(*) FROM UserSG WHERE " + objBBDD.SQL.Mayusculas("UserCod") + " = " + objBBDD.SQL.TratarCadena("ADMIN");
 
-            // The query is SELECT *, so the result depends on how ExecuteInt64 reads the first
-            // column of a row; only zero leads to the insert.
+            // Only a count of zero leads to the insert.
             if (objBBDD.ExecuteInt64(sSQL) == 0)
             {       // No existe el usuario-admin lo añadimos
                 sSQL = "INSERT INTO UserSg(UserCod,UserNom,UserPwd,GrupCod) VALUES (" + objBBDD.SQL.TratarCadena("ADMIN") + "," +
