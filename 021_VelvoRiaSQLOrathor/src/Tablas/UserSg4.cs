@@ -27,10 +27,12 @@ namespace VelvoRia.SQLOrathor.Tablas
             {
                 if (!bObraPermitida(Convert.ToString(objDataTableObras.Rows[i]["ObrCod"]), objDataTableObrasPermitidas))
                 {
-                    // The row stays in the collection until AcceptChanges, so i-- makes the loop
-                    // check the same deleted row again; bObraPermitida runs on it a second time.
-                    objDataTableObras.Rows[i].Delete();
-                    i--;
+                    // A loaded row stays in the collection until AcceptChanges; only a row that
+                    // Delete removes at once makes the loop step the index back.
+                    DataRow objFilaObra = objDataTableObras.Rows[i];
+                    objFilaObra.Delete();
+                    if (objFilaObra.RowState == DataRowState.Detached)
+                        i--;
                 }
             }
             
