@@ -181,8 +181,8 @@ namespace VelvoRia.Config
 
         /// <summary>
         /// Reads each estilo element with its child palettes. Tag and visible_name are required and
-        /// each child must carry a tag attribute; a comment or text child has no attributes and
-        /// throws.
+        /// each child must carry a tag attribute; comment children are skipped, but a text child has
+        /// no attributes and throws.
         /// </summary>
         private static void loadEstilos(string path)
         {
@@ -202,6 +202,7 @@ namespace VelvoRia.Config
                 {
                     foreach (XmlNode childNode in node.ChildNodes)
                     {
+                        if (childNode.NodeType == XmlNodeType.Comment) continue;
                         RecursoEstiloBCtl paleta = new RecursoEstiloBCtl();
                         paleta.Tag = childNode.Attributes[TAG].Value;
                         paleta.Name = paleta.Tag;
