@@ -34,9 +34,9 @@ namespace VelvoRia.Config
                 for (int i = 0; (i < xDocUp.DocumentElement.ChildNodes.Count) && (nodeUp == null); i++)
                 {
                     XmlNode node = xDocUp.DocumentElement.ChildNodes[i];
-                    // Every direct child of the update root must have a value attribute, or this
+                    // Every direct child element of the update root must have a value attribute, or this
                     // throws before the version is found. The first match wins.
-                    if (node.Attributes["value"].Value.Equals(version))
+                    if (node.Attributes != null && node.Attributes["value"].Value.Equals(version))
                     {
                         nodeUp = node;
                     }
