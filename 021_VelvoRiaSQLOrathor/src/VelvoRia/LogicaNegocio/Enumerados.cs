@@ -805,20 +805,22 @@ namespace VelvoRia.LogicaNegocio
             if (sCadena.Equals(Enumerados.TipoPlantilla.RetencionDeIVA.ToString())
                 || sCadena.Equals("retención de iva"))
                 return (Enumerados.TipoPlantilla.RetencionDeIVA);
-            // This accepts "facturas de venta facturas" without parentheses, while ToString
-            // produces "facturas de venta (facturas)". Parsing that display text therefore throws,
-            // and only the enum name round-trips.
+            // This accepts "facturas de venta facturas" without parentheses, and also the text
+            // ToString produces, "facturas de venta (facturas)", so that display text round-trips.
+            // The albaranes template accepts both forms in the same way.
             if (sCadena.Equals(Enumerados.TipoPlantilla.FacturasDeVentaFacturas.ToString())
-                || sCadena.Equals("facturas de venta facturas"))
+                || sCadena.Equals("facturas de venta facturas")
+                || sCadena.Equals("facturas de venta (facturas)"))
                 return (Enumerados.TipoPlantilla.FacturasDeVentaFacturas);
             if (sCadena.Equals(Enumerados.TipoPlantilla.FacturasDeVentaAlbaranes.ToString())
-                || sCadena.Equals("facturas de venta albaranes"))
+                || sCadena.Equals("facturas de venta albaranes")
+                || sCadena.Equals("facturas de venta (albaranes)"))
                 return (Enumerados.TipoPlantilla.FacturasDeVentaAlbaranes);
             if (sCadena.Equals(Enumerados.TipoPlantilla.DocumentoDeReserva.ToString())
                 || sCadena.Equals("documento de reserva"))
                 return (Enumerados.TipoPlantilla.DocumentoDeReserva);
             // This accepts "pagares" without the accent, while ToString produces "pagarés". The
-            // same applies to the two invoice texts above.
+            // two invoice texts above, by contrast, accept their displayed form.
             if (sCadena.Equals(Enumerados.TipoPlantilla.Pagares.ToString())
                 || sCadena.Equals("pagares"))
                 return (Enumerados.TipoPlantilla.Pagares);
