@@ -27,7 +27,7 @@ namespace VelvoRia.LogicaNegocio
                     //Nos solo nos interesa la fecha del servidor, no la hora!
                     dFechaHora = objBBDD.ExecuteDateTime(sql);
 
-                    dFechaHora = Convert.ToDateTime(Convert.ToString(dFechaHora) + " " + hora);
+                    dFechaHora = Convert.ToDateTime(dFechaHora.ToShortDateString() + " " + hora);
                 }
                 catch (Exception e)
                 {
@@ -200,6 +200,8 @@ namespace VelvoRia.LogicaNegocio
             Boolean bolReturn = true;
             mensaje = ""; string sAux;
             valor = valor.ToUpper();
+            if (valor.Length == 0)
+                return false;
             string valoraux = valor.Substring(0, (valor.Length - 1));
             if ((valoraux.Length >= 7) && EsNumerico(valoraux))
             {
