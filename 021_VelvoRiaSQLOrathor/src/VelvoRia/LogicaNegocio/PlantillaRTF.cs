@@ -248,6 +248,7 @@ namespace VelvoRia.LogicaNegocio
             long iCodCliente;
             long iClientesCPostale;
             string sFormaPago;
+            decimal dPorcRetencionFac = 0;
 
             // When a header row exists, the header variables are loaded from the first row only.
             if (objDatosFactura.Rows.Count>0)
@@ -284,6 +285,7 @@ namespace VelvoRia.LogicaNegocio
                 // conversion.
                 objGenerador.OrigenDatos.AgregarVariable("TipoFactura", Convert.ToString(objDatosFactura.Rows[0]["TipFIm"]));
                 objGenerador.OrigenDatos.AgregarVariable("RetencionFacPorc", Convert.ToString(objDatosFactura.Rows[0]["PRetFIm"]));
+                dPorcRetencionFac = objDatosFactura.Rows[0]["PRetFIm"] == DBNull.Value ? 0 : Convert.ToDecimal(objDatosFactura.Rows[0]["PRetFIm"]);
                 objGenerador.OrigenDatos.AgregarVariable("RetencionBI", Convert.ToString(objDatosFactura.Rows[0]["RetSFIm"]));
                 // The payment form for the retention is trimmed; the other codes here are not.
                 objGenerador.OrigenDatos.AgregarVariable("FPRetencion", Convert.ToString(objDatosFactura.Rows[0]["FPRetFIm"]).Trim());
@@ -372,7 +374,7 @@ namespace VelvoRia.LogicaNegocio
 
             // RetBIimporte is computed from dBaseImponible; the next two variables publish it as
             // is and with its sign reversed.
-            decimal dRetBIimporte = dBaseImponible / 100 * dBaseImponible;
+            decimal dRetBIimporte = dBaseImponible / 100 * dPorcRetencionFac;
 
             // Published as the retention amount.
             objGenerador.OrigenDatos.AgregarVariable("RetBIimporte", Convert.ToString (dRetBIimporte));
