@@ -63,7 +63,7 @@ namespace VelvoRia.SQLOrathor.Vistas
                          "      LIOGP Origen_Trabajador_Categoria,  " +
                          "      LIOGPT Origen_Trabajador,  " +
                          "      LIIDObr Destino_Obra,  " +
-                         "      LIIDTPre Destino_Presupuesto,  " +
+                         "      LIIDTPre Destino_Presupuest,  " +
                          "      LIIDCap Destino_Capitulo,  " +
                          "      LIIDDCon Destino_Contrato,  " +
                          "      LIIDDCod Destino_Descompuesto,  " +
@@ -75,7 +75,7 @@ namespace VelvoRia.SQLOrathor.Vistas
                          "      LIIDInmo Destino_Inmovilizado, " +
                          "      LIIDReCo Destino_Rep_Con,  " +
                          "      LIIDProm Destino_Promocion, " +
-                         "      LIIDPre Destino_Presupuest,  " +
+                         "      LIIDPre Destino_Presupuesto,  " +
                          "      LIIDPar Destino_Partida,  " +
                          "      LIIDSub Destino_SubPartida,  " +
                          "      LIIDAlqP Destino_Producto,  " +
