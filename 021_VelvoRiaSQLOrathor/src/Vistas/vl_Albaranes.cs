@@ -64,9 +64,9 @@ namespace VelvoRia.SQLOrathor.Vistas
             try
             {
                 // Every non-aggregated select expression must be repeated exactly in GROUP BY,
-                // including the name concatenation and decode. If a note is linked to more than
-                // one FACALB1 row with different posting dates or flags, its lines split across
-                // several groups.
+                // including the name concatenation and decode. FACALB1 rows are first collapsed
+                // to one per note, with the latest invoice posting date, so its lines are counted
+                // once in a single group.
                 strVista =
 "CREATE OR REPLACE FORCE VIEW VL_ALBARANES " +
 "AS " +
@@ -75,20 +75,22 @@ namespace VelvoRia.SQLOrathor.Vistas
 "  select COSFAOC.EMIBCOD as Empresa, COSFAOC.PRRCOD as Proveedor, COSFAOC.FCGNro as NroAlbaran, COSFAOC.FCGFec as FechaAlbaran, " +
                 " SUM(FCGLBASI) as ImporteAlbaran, " +
                 " TRIM(PRREMPR) || TRIM(PRRAPE1) || TRIM(PRRAPE2) || TRIM(',' || PRRNOM) as NombreProveedor, " +
-                " COSFAOC.FCGFAlbCon as FechaContAlbaran, FACALB.FFecC as FechaContFactura, decode(FACALB1.FNro,'','N','S') as ConFactura " +
+                " COSFAOC.FCGFAlbCon as FechaContAlbaran, FACALB1.FFecC as FechaContFactura, decode(FACALB1.FNro,'','N','S') as ConFactura " +
                 "from COSFAOC " +
                 "INNER JOIN COSFAOL ON (COSFAOC.EMIBCOD  = COSFAOL.EMIBCOD " +
                 "AND COSFAOC.FCGALBFAC = COSFAOL.FCGALBFAC " +
                 "AND COSFAOC.PRRCOD = COSFAOL.PRRCOD " +
                 "AND COSFAOC.FCGNRO = COSFAOL.FCGNRO " +
                 "AND COSFAOC.FCGFEC = COSFAOL.FCGFEC) " +
-                "LEFT JOIN FACALB1 ON (COSFAOC.EMIBCOD = FACALB1.EMIBCOD) and (COSFAOC.PRRCOD =FACALB1.PRRCOD) and (COSFAOC.FCGNro = FACALB1.FLNro) and (COSFAOC.FCGFec = FACALB1.FLFec) " +
-                "LEFT JOIN FACALB ON (FACALB.EMIBCOD = FACALB1.EMIBCOD) and (FACALB.FCAlbFac = FACALB1.FCAlbFac) and (FACALB.PRRCOD = FACALB1.PRRCOD) and (FACALB.FNro = FACALB1.FNro) and (FACALB.FFec = FACALB1.FFec), rePro  " +
+                "LEFT JOIN (SELECT FACALB1.EMIBCOD, FACALB1.PRRCOD, FACALB1.FLNro, FACALB1.FLFec, MAX(FACALB.FFecC) as FFecC, MAX(FACALB1.FNro) as FNro " +
+                "FROM FACALB1 LEFT JOIN FACALB ON (FACALB.EMIBCOD = FACALB1.EMIBCOD) and (FACALB.FCAlbFac = FACALB1.FCAlbFac) and (FACALB.PRRCOD = FACALB1.PRRCOD) and (FACALB.FNro = FACALB1.FNro) and (FACALB.FFec = FACALB1.FFec) " +
+                "GROUP BY FACALB1.EMIBCOD, FACALB1.PRRCOD, FACALB1.FLNro, FACALB1.FLFec) FACALB1 " +
+                "ON (COSFAOC.EMIBCOD = FACALB1.EMIBCOD) and (COSFAOC.PRRCOD =FACALB1.PRRCOD) and (COSFAOC.FCGNro = FACALB1.FLNro) and (COSFAOC.FCGFec = FACALB1.FLFec), rePro  " +
                 "where COSFAOC.PRRCOD = rePro.PRRCOD " +
                 "and COSFAOC.FCGALBFAC = 'A' "+
                 "    GROUP BY COSFAOC.EMIBCOD, COSFAOC.PRRCOD, COSFAOC.FCGNro, COSFAOC.FCGFec, " +
                 " TRIM(PRREMPR) || TRIM(PRRAPE1) || TRIM(PRRAPE2) || TRIM(',' || PRRNOM), " +
-                " COSFAOC.FCGFAlbCon, FACALB.FFecC, decode(FACALB1.FNro,'','N','S') " +
+                " COSFAOC.FCGFAlbCon, FACALB1.FFecC, decode(FACALB1.FNro,'','N','S') " +
                 ") " 
 
                 ;
