@@ -57,7 +57,7 @@ namespace VelvoRia.SQLOrathor.Vistas
                                     "AND (R1.CCRecAgru is null OR R1.CCRecAgru = 0) AND (R1.CCSerAgru is null OR R1.CCSerAgru = ' ') " +
                                     "AND (R1.CCNRemPig is null OR R1.CCNRemPig = 0) " +
                                     "AND ((R1.CCNRemDto is null OR CCNRemDto = 0) OR ((R1.CCNRemDto is not null AND R1.CCNRemDto <> 0) AND (R1.CCCtaImp is not null AND R1.CCCtaImp <> ' '))) " +
-                                    "AND ((R1.CCFECIMP = '01/01/0001') OR (R1.CCFECIMP <> '01/01/0001' AND CCRECNEW = 0 AND CCSERNEW = ' ')) " +
+                                    "AND ((R1.CCFECIMP is null OR R1.CCFECIMP = '01/01/0001') OR (R1.CCFECIMP <> '01/01/0001' AND CCRECNEW = 0 AND CCSERNEW = ' ')) " +
                                     "UNION ALL " +
                                     "SELECT 'Documentos' as Tipo, R1.DCCEmp as Empresa, R1.DCCCli as Cliente, " +
                                     "TRIM(R2.CLTEMPR) || TRIM(R2.CLTAPE1) || TRIM(R2.CLTAPE2) || TRIM(',' || R2.CLTNOM) as Nombre_Cliente, " +
@@ -78,7 +78,7 @@ namespace VelvoRia.SQLOrathor.Vistas
                                     "AND (R1.DCCEst <> 'A') " +
                                     "AND (R1.DCCNroRP is null OR R1.DCCNroRP = 0) " +
                                     "AND ((R1.DCCNroRD is null OR R1.DCCNroRD = 0) OR ((R1.DCCNroRD is not null AND R1.DCCNroRD <> 0) AND (R1.DCCFecImp is not null AND R1.DCCFecImp <> '01/01/0001'))) " +
-                                    "AND ((R1.DCCFECIMP = '01/01/0001') OR (R1.DCCFECIMP <> '01/01/0001' AND DCCRECNEW = 0 AND DCCSERNEW = ' '))" };
+                                    "AND ((R1.DCCFECIMP is null OR R1.DCCFECIMP = '01/01/0001') OR (R1.DCCFECIMP <> '01/01/0001' AND DCCRECNEW = 0 AND DCCSERNEW = ' '))" };
 
                 foreach (string sSQL in sSentencias)
                 {
@@ -132,7 +132,7 @@ namespace VelvoRia.SQLOrathor.Vistas
                                     "AND (R1.CCRecAgru is null OR R1.CCRecAgru = 0) AND (R1.CCSerAgru is null OR R1.CCSerAgru = ' ') " +
                                     "AND (R1.CCNRemPig is null OR R1.CCNRemPig = 0) " +
                                     "AND ((R1.CCNRemDto is null OR CCNRemDto = 0) OR ((R1.CCNRemDto is not null AND R1.CCNRemDto <> 0) AND (R1.CCCtaImp is not null AND R1.CCCtaImp <> ' '))) " +
-                                    "AND  ((R1.CCFECIMP = '01/01/0001') OR (R1.CCFECIMP <> '01/01/0001' AND CCRECNEW = 0 AND CCSERNEW = ' ')) " +
+                                    "AND  ((R1.CCFECIMP is null OR R1.CCFECIMP = '01/01/0001') OR (R1.CCFECIMP <> '01/01/0001' AND CCRECNEW = 0 AND CCSERNEW = ' ')) " +
                                     "UNION ALL " +
                                     "SELECT 'Documentos' as Tipo, R1.DCCEmp as Empresa, R1.DCCCli as Cliente, " +
                                     "TRIM(R2.CLTEMPR) || TRIM(R2.CLTAPE1) || TRIM(R2.CLTAPE2) || TRIM(',' || R2.CLTNOM) as Nombre_Cliente, " +
@@ -152,7 +152,7 @@ namespace VelvoRia.SQLOrathor.Vistas
                                     "AND (R1.DCCEst <> 'A') " +
                                     "AND (R1.DCCNroRP is null OR R1.DCCNroRP = 0) " +
                                     "AND ((R1.DCCNroRD is null OR R1.DCCNroRD = 0) OR ((R1.DCCNroRD is not null AND R1.DCCNroRD <> 0) AND (R1.DCCFecImp is not null AND R1.DCCFecImp <> '01/01/0001'))) " +
-                                    "AND  ((R1.DCCFECIMP = '01/01/0001') OR (R1.DCCFECIMP <> '01/01/0001' AND DCCRECNEW = 0 AND DCCSERNEW = ' '))"
+                                    "AND  ((R1.DCCFECIMP is null OR R1.DCCFECIMP = '01/01/0001') OR (R1.DCCFECIMP <> '01/01/0001' AND DCCRECNEW = 0 AND DCCSERNEW = ' '))"
                                     };
 
                 foreach (string sSQL in sSentencias)
