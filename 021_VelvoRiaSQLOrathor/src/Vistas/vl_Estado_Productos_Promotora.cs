@@ -350,7 +350,7 @@ SELECT Producto.ProdCod as CODIGO, 'Entregado' as Estado, Producto.ProdTip as TI
   FROM Sennales 
   WHERE Sennales.EmibCod = Reservas.EmibCod and Sennales.ReNro = Reservas.ReNro and Sennales.ReRen = Reservas.ReRen
   ) as SEÑALES,
-  Reservas.ReF1Imp - Reservas.ReF1Imp - 
+  Reservas.ReF1Imp - 
   (
   SELECT DECODE(SUM(Sennales.ResImp),null,0,SUM(Sennales.ResImp)) 
   FROM Sennales 
@@ -751,7 +751,7 @@ SELECT Producto.ProdCod as CODIGO, 'Entregado' as Estado, Producto.ProdTip as TI
   FROM Sennales 
   WHERE Sennales.EmibCod = Reservas.EmibCod and Sennales.ReNro = Reservas.ReNro and Sennales.ReRen = Reservas.ReRen
   ) as SEÑALES,
-  Reservas.ReF1Imp - Reservas.ReF1Imp - 
+  Reservas.ReF1Imp - 
   (
   SELECT DECODE(SUM(Sennales.ResImp),null,0,SUM(Sennales.ResImp)) 
   FROM Sennales 
@@ -1176,7 +1176,7 @@ SELECT Producto.ProdCod as CODIGO, 'Entregado' as Estado, Producto.ProdTip as TI
   FROM Sennales 
   WHERE Sennales.EmibCod = Reservas.EmibCod and Sennales.ReNro = Reservas.ReNro and Sennales.ReRen = Reservas.ReRen
   ) as SEÑALES,
-  Reservas.ReF1Imp - Reservas.ReF1Imp - 
+  Reservas.ReF1Imp - 
   (
   SELECT DECODE(SUM(Sennales.ResImp),null,0,SUM(Sennales.ResImp)) 
   FROM Sennales 
@@ -1639,7 +1639,7 @@ Producto.CltCod Propietario_Codigo,
   FROM Sennales 
   WHERE Sennales.EmibCod = Reservas.EmibCod and Sennales.ReNro = Reservas.ReNro and Sennales.ReRen = Reservas.ReRen
   ) as SEÑALES,
-  Reservas.ReF1Imp - Reservas.ReF1Imp - 
+  Reservas.ReF1Imp - 
   (
   SELECT DECODE(SUM(Sennales.ResImp),null,0,SUM(Sennales.ResImp)) 
   FROM Sennales 
