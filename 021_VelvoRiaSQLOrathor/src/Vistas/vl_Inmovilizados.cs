@@ -13,10 +13,10 @@ namespace VelvoRia.SQLOrathor.Vistas
 	public class vl_Inmovilizados
 	{
 		/// <summary>
-		/// Joins components, depreciation entries and sales, then groups by every non-aggregated
-		/// column. Depreciation rows and sale rows for one component multiply each other before
-		/// SUM. For example, 3 depreciation rows and 2 sale lines give 6 joined rows, so each sum
-		/// counts its values 2 or 3 times over.
+		/// Joins components, depreciation totals grouped per component, and sales, then groups by
+		/// every non-aggregated column. Depreciation is summed once per component before the join,
+		/// so sale rows are not multiplied by depreciation rows. For example, 3 depreciation rows
+		/// and 2 sale lines give 2 joined rows, and each total counts its values once.
 		/// </summary>
 		public static void Construir(BBDD objTransaccion)
 		{
@@ -46,9 +46,9 @@ namespace VelvoRia.SQLOrathor.Vistas
 				"	INMCOMP.INMCOMAPOR COMPONENTE_PORC_AMORTIZACION, "+
 				"	INMCOMP.INMCOMFVEN COMPONENTE_FECHA_VENTA, "+
 				"	SUM(VENIMOUNID * VENIMOPUNI) COMPONENTE_TOTAL_VENTA, "+
-				"	SUM(AMORTIZA.INMCAIMP) COMPONENTE_TOTAL_AMORTIZACION, "+
+				"	MAX(AMORTIZA.INMCAIMP) COMPONENTE_TOTAL_AMORTIZACION, "+
 				"	MAX(AMORTIZA.INMCAHFEC) COMPONENTE_ULTIMA_AMORTIZACION, "+
-				"	INMCOMP.INMCOMIMP - SUM(AMORTIZA.INMCAIMP) COMPONENTE_VAC, "+
+				"	INMCOMP.INMCOMIMP - MAX(AMORTIZA.INMCAIMP) COMPONENTE_VAC, "+
 				"	INMOVILI.INMCTACOD  CUENTA_INMOVILIZADO, "+
 				"	INMOVILI.INMCTAACOD CUENTA_AMORTIZACION_ACUMULADA, "+
 				"	INMOVILI.INMCTADCOD CUENTA_DOTACION_AMORTIZACION, "+
@@ -61,7 +61,8 @@ namespace VelvoRia.SQLOrathor.Vistas
 				"  FROM "+
 				"	INMOVILI LEFT JOIN INMCOMP ON "+
 				"	  (INMOVILI.INMCOD = INMCOMP.INMCOD) "+
-				"	LEFT JOIN AMORTIZA ON "+
+				"	LEFT JOIN (SELECT INMCOD, INMCOML, SUM(INMCAIMP) INMCAIMP, MAX(INMCAHFEC) INMCAHFEC "+
+				"	  FROM AMORTIZA GROUP BY INMCOD, INMCOML) AMORTIZA ON "+
 				"	  (INMCOMP.INMCOD = AMORTIZA.INMCOD AND "+
 				"	   INMCOMP.INMCOML = AMORTIZA.INMCOML) "+
 				"	LEFT JOIN VENTAIN1 ON "+
