@@ -216,7 +216,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 			"Empresa_Origen, TRIM(COSGIOL.GIEMP) Empresa_Destino, COSGIOL.GILCOSTO Centro_Costo, " + 
 			"0 Unidades, 0 Precio, 0 Descuento, DECODE(COSGIOL.GILTIP,'G',COSGIOL.GILIMP," + 
 			"'I',COSGIOL.GILIMP * -1) Base_Imponible, ' ' Codigo_IVA, 0 Porcentaje_IVA, " + 
-			"0 Importe_IVA, COSGIOL.GILIMP Total, COSGIOL.GILConce Concepto, COSGIOL.GILOBR Obra, " + 
+			"0 Importe_IVA, DECODE(COSGIOL.GILTIP,'G',COSGIOL.GILIMP,'I',COSGIOL.GILIMP * -1) Total, COSGIOL.GILConce Concepto, COSGIOL.GILOBR Obra, " + 
 			"COSGIOL.GILCAP Capitulo, COSGIOL.GILDES Descompuesto, COSGIOL.GILPROM Promocion, " + 
 			"COSGIOL.GILPR Presupuesto, COSGIOL.GILPAR Partida, COSGIOL.GILSUB SubPartida, " + 
 			"COSGIOL.GILALQPRO Producto, COSGIOL.GILINQ PorCuenta, COSGIOL.GILINMO Inmovilizado, " + 
@@ -229,7 +229,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 			"COSGIOL.GILCONT Linea, TRIM(COSGIOL.GIEMP) Empresa_Origen, TRIM(OBRAS.OBREMP) " + 
 			"Empresa_Destino, COSGIOL.GILCOSTO Centro_Costo, 0 Unidades, 0 Precio, 0 Descuento, " + 
 			"DECODE(COSGIOL.GILTIP,'G',COSGIOL.GILIMP,'I',COSGIOL.GILIMP * -1) Base_Imponible, " + 
-			"' ' Codigo_IVA, 0 Porcentaje_IVA, 0 Importe_IVA, COSGIOL.GILIMP Total, " + 
+			"' ' Codigo_IVA, 0 Porcentaje_IVA, 0 Importe_IVA, DECODE(COSGIOL.GILTIP,'G',COSGIOL.GILIMP,'I',COSGIOL.GILIMP * -1) Total, " + 
 			"COSGIOL.GILConce Concepto, COSGIOL.GILOBR Obra, COSGIOL.GILCAP Capitulo, " + 
 			"COSGIOL.GILDES Descompuesto, COSGIOL.GILPROM Promocion, COSGIOL.GILPR Presupuesto, " + 
 			"COSGIOL.GILPAR Partida, COSGIOL.GILSUB SubPartida, COSGIOL.GILALQPRO Producto, " + 
@@ -244,7 +244,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 			"TRIM(COSGIOL.GIEMP) Empresa_Origen, TRIM(PROMOCIO.PROMEMIBC) Empresa_Destino, " + 
 			"COSGIOL.GILCOSTO Centro_Costo, 0 Unidades, 0 Precio, 0 Descuento, " + 
 			"DECODE(COSGIOL.GILTIP,'G',COSGIOL.GILIMP,'I',COSGIOL.GILIMP * -1) Base_Imponible, " + 
-			"' ' Codigo_IVA, 0 Porcentaje_IVA, 0 Importe_IVA, COSGIOL.GILIMP Total, " + 
+			"' ' Codigo_IVA, 0 Porcentaje_IVA, 0 Importe_IVA, DECODE(COSGIOL.GILTIP,'G',COSGIOL.GILIMP,'I',COSGIOL.GILIMP * -1) Total, " + 
 			"COSGIOL.GILConce Concepto, COSGIOL.GILOBR Obra, COSGIOL.GILCAP Capitulo, " + 
 			"COSGIOL.GILDES Descompuesto, COSGIOL.GILPROM Promocion, COSGIOL.GILPR Presupuesto, " + 
 			"COSGIOL.GILPAR Partida, COSGIOL.GILSUB SubPartida, COSGIOL.GILALQPRO Producto, " + 
@@ -259,7 +259,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 			"COSGIOL.GILCONT Linea, TRIM(COSGIOL.GIEMP) Empresa_Origen, TRIM(INMOVILI.INMEMPCOD) " + 
 			"Empresa_Destino, COSGIOL.GILCOSTO Centro_Costo, 0 Unidades, 0 Precio, 0 Descuento, " + 
 			"DECODE(COSGIOL.GILTIP,'G',COSGIOL.GILIMP,'I',COSGIOL.GILIMP * -1) Base_Imponible, " + 
-			"' ' Codigo_IVA, 0 Porcentaje_IVA, 0 Importe_IVA, COSGIOL.GILIMP Total, " + 
+			"' ' Codigo_IVA, 0 Porcentaje_IVA, 0 Importe_IVA, DECODE(COSGIOL.GILTIP,'G',COSGIOL.GILIMP,'I',COSGIOL.GILIMP * -1) Total, " + 
 			"COSGIOL.GILConce Concepto, COSGIOL.GILOBR Obra, COSGIOL.GILCAP Capitulo, " + 
 			"COSGIOL.GILDES Descompuesto, COSGIOL.GILPROM Promocion, COSGIOL.GILPR Presupuesto, " + 
 			"COSGIOL.GILPAR Partida, COSGIOL.GILSUB SubPartida, COSGIOL.GILALQPRO Producto, " + 
@@ -275,7 +275,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 			"Empresa_Origen, TRIM(ADMON1.ADEMP) Empresa_Destino, COSGIOL.GILCOSTO Centro_Costo, " + 
 			"0 Unidades, 0 Precio, 0 Descuento, DECODE(COSGIOL.GILTIP,'G',COSGIOL.GILIMP," + 
 			"'I',COSGIOL.GILIMP * -1) Base_Imponible, ' ' Codigo_IVA, 0 Porcentaje_IVA, " + 
-			"0 Importe_IVA, COSGIOL.GILIMP Total, COSGIOL.GILConce Concepto, COSGIOL.GILOBR Obra, " + 
+			"0 Importe_IVA, DECODE(COSGIOL.GILTIP,'G',COSGIOL.GILIMP,'I',COSGIOL.GILIMP * -1) Total, COSGIOL.GILConce Concepto, COSGIOL.GILOBR Obra, " + 
 			"COSGIOL.GILCAP Capitulo, COSGIOL.GILDES Descompuesto, COSGIOL.GILPROM Promocion, " + 
 			"COSGIOL.GILPR Presupuesto, COSGIOL.GILPAR Partida, COSGIOL.GILSUB SubPartida, " + 
 			"COSGIOL.GILALQPRO Producto, COSGIOL.GILINQ PorCuenta, COSGIOL.GILINMO Inmovilizado, " + 
@@ -289,7 +289,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 			"COSGIOL.GILFECH Fecha, COSGIOL.GILCONT Linea, TRIM(COSGIOL.GIEMP) Empresa_Origen, " + 
 			"TRIM(GESTRU1.GEEMP) Empresa_Destino, COSGIOL.GILCOSTO Centro_Costo, 0 Unidades, " + 
 			"0 Precio, 0 Descuento, DECODE(COSGIOL.GILTIP,'G',COSGIOL.GILIMP,'I',COSGIOL.GILIMP * -1) " + 
-			"Base_Imponible, ' ' Codigo_IVA, 0 Porcentaje_IVA, 0 Importe_IVA, COSGIOL.GILIMP Total, " + 
+			"Base_Imponible, ' ' Codigo_IVA, 0 Porcentaje_IVA, 0 Importe_IVA, DECODE(COSGIOL.GILTIP,'G',COSGIOL.GILIMP,'I',COSGIOL.GILIMP * -1) Total, " + 
 			"COSGIOL.GILConce Concepto, COSGIOL.GILOBR Obra, COSGIOL.GILCAP Capitulo, " + 
 			"COSGIOL.GILDES Descompuesto, COSGIOL.GILPROM Promocion, COSGIOL.GILPR Presupuesto, " + 
 			"COSGIOL.GILPAR Partida, COSGIOL.GILSUB SubPartida, COSGIOL.GILALQPRO Producto, " + 
@@ -306,7 +306,7 @@ namespace VelvoRia.SQLOrathor.Vistas
 			"TRAFEBA is null) AND TRAORDEN = COSGIOL.GILGPT)) as Empresa_Destino, " + 
 			"COSGIOL.GILCOSTO Centro_Costo, 0 Unidades, 0 Precio, 0 Descuento, " + 
 			"DECODE(COSGIOL.GILTIP,'G',COSGIOL.GILIMP,'I',COSGIOL.GILIMP * -1) Base_Imponible, " + 
-			"' ' Codigo_IVA, 0 Porcentaje_IVA, 0 Importe_IVA, COSGIOL.GILIMP Total, " + 
+			"' ' Codigo_IVA, 0 Porcentaje_IVA, 0 Importe_IVA, DECODE(COSGIOL.GILTIP,'G',COSGIOL.GILIMP,'I',COSGIOL.GILIMP * -1) Total, " + 
 			"COSGIOL.GILConce Concepto, COSGIOL.GILOBR Obra, COSGIOL.GILCAP Capitulo, " + 
 			"COSGIOL.GILDES Descompuesto, COSGIOL.GILPROM Promocion, COSGIOL.GILPR Presupuesto, " + 
 			"COSGIOL.GILPAR Partida, COSGIOL.GILSUB SubPartida, COSGIOL.GILALQPRO Producto, " + 
