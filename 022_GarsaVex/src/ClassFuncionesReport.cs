@@ -145,9 +145,10 @@ namespace GarsaVex
             {	//le seteamos a los del report las propiedades en funcion del objetoRport.xxxx la orientacion del report
 				rpt.PageSettings.Duplex = System.Drawing.Printing.Duplex.Horizontal; //forma de imprimir en horizontal
 				rpt.PageSettings.Orientation=PageOrientation.Landscape; 
-                // In landscape the printable width is taken from the paper height minus the bottom
-                // margin, plus 0.5.
-                rpt.PrintWidth = fLongitudPagina + 0.5f;
+                // In landscape the printable width is taken from the paper height minus the left
+                // and right margins, and the header and footer end 1 short of it, as in portrait.
+                rpt.PrintWidth = rpt.PageSettings.PaperHeight - rpt.PageSettings.Margins.Left - rpt.PageSettings.Margins.Right;
+                fLongitudPagina = rpt.PrintWidth - 1;
             }
             if (!Convert.ToString(objDataTableProp.Rows[0]["ImagenReport"]).Trim().Equals("") &&	File.Exists(Convert.ToString(objDataTableProp.Rows[0]["ImagenReport"]))) //logotipo report
 			{//logotipo del report que se le va a asignar le cargamos el fichero entero de imagen
@@ -418,6 +419,8 @@ namespace GarsaVex
                     // This label and the textbox after it are shown side by side as "n / total".
                     // The textbox uses SummaryType.PageCount to print the total.
                     CrearLabel(sSeccionActual,Convert.ToString(rpt.PageNumber) + " /",fLongitud-0.3f,0.15f,TextAlignment.Right,0.3f,Convert.ToString(objDataTableProp.Rows[0]["TipoLetraNumPag"]),Color.FromArgb(Convert.ToInt32(objDataTableProp.Rows[0]["ColorNumPag"])), Color.FromArgb(Convert.ToInt32(objDataTableProp.Rows[0]["FondoNumPag"])));
+                    DataDynamics.ActiveReports.Label objLabelNumPag=objLabel;
+                    rpt.Sections[sSeccionActual].Format+=delegate(object sender,EventArgs e){ objLabelNumPag.Text=Convert.ToString(rpt.PageNumber) + " /"; };
 					// The total is placed right after the label, which ends at fLongitud.
 					CrearTextBox(sSeccionActual,"",fLongitud,0.15f,objSizeTextBox,true,Type.GetType("System.String"),Convert.ToString(objDataTableProp.Rows[0]["TipoLetraNumPag"]),Color.FromArgb(Convert.ToInt32(objDataTableProp.Rows[0]["ColorNumPag"])), Color.FromArgb(Convert.ToInt32(objDataTableProp.Rows[0]["FondoNumPag"])),SummaryType.PageCount);
 				}
