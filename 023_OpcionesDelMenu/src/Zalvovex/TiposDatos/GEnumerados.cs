@@ -194,6 +194,8 @@ namespace Zalvovex.TiposDatos
 			objArrayList.Add(TipoSO.Windows2000);
 			objArrayList.Add(TipoSO.WindowsXP);
 			objArrayList.Add(TipoSO.Windows2003Server);
+			objArrayList.Add(TipoSO.WindowsVista);
+			objArrayList.Add(TipoSO.Windows7);
 			objArrayList.Add(TipoSO.Otros);
 			return objArrayList;
 		}
@@ -245,6 +247,8 @@ namespace Zalvovex.TiposDatos
 				return TipoBD.OracleOleDB;
 			else if (sCadena.ToUpper().Equals("SQLSERVER"))
 				return TipoBD.SQLServer;
+			else if (sCadena.ToUpper().Equals("MYSQL"))
+				return TipoBD.MySQL;
 			else
 				throw new BrariTorException(3);
 		}
@@ -273,6 +277,8 @@ namespace Zalvovex.TiposDatos
 				return "OracleOleDB";
 			else if (eTipoBD == TipoBD.SQLServer)
 				return "SQLServer";
+			else if (eTipoBD == TipoBD.MySQL)
+				return "MySQL";
 			else
 				throw new BrariTorException(3);
 		}
