@@ -369,12 +369,10 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.Facturacion
                 drFacturaNueva["DescripcionFPago"] = FPago.Descripcion(sFPago, objBBDD);
                 drFacturaNueva["DNICli"] = TeCli.DNI(lCliente, objBBDD);
                 drFacturaNueva["NombreCli"] = TeCli.NombreCompleto(lCliente, objBBDD);
-                // The postal code is looked up once here and read back from the row for the town
-                // and province.
                 drFacturaNueva["CPostalCli"] = CPostale.CodigoPostal(TeCli.CodigoPostal(lCliente, objBBDD), objBBDD);
                 drFacturaNueva["DireccionCli"] = TeCli.Direccion(lCliente, objBBDD);
-                drFacturaNueva["PoblacionCli"] = CPostale.Poblacion(Convert.ToInt64(drFacturaNueva["CPostalCli"]), objBBDD);
-                drFacturaNueva["ProvinciaCli"] = Provinci.Nombre(Convert.ToInt32((CPostale.Provincia(Convert.ToInt64(drFacturaNueva["CPostalCli"]), objBBDD))), objBBDD);
+                drFacturaNueva["PoblacionCli"] = CPostale.Poblacion(TeCli.CodigoPostal(lCliente, objBBDD), objBBDD);
+                drFacturaNueva["ProvinciaCli"] = Provinci.Nombre(Convert.ToInt32((CPostale.Provincia(TeCli.CodigoPostal(lCliente, objBBDD), objBBDD))), objBBDD);
                 drFacturaNueva["DelegacionCliente"] = TeCliDir.Descripcion(lCliente, sCPFacturacion, objBBDD);
                 drFacturaNueva["DireccionDelegacion"] = TeCliDir.Direccion(lCliente, sCPFacturacion, objBBDD);
                 drFacturaNueva["CPDelegacion"] = CPostale.CodigoPostal(TeCliDir.CodigoPostal(lCliente, sCPFacturacion, objBBDD), objBBDD);
