@@ -48,8 +48,8 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                 sTPre = sTPre.Replace("'", "''");
             }
 
-            // Invoice and delivery-note lines whose unit is a material unit ('MAT') of this job's
-            // budget. The line amount is units times price less the percentage discount. For
+            // Invoice and delivery-note lines with an article but no unit code. The line amount is
+            // units times price less the percentage discount. For
             // example, 10 units at 5.00 with 20 discount give 50 - 10 = 40.00. Only lines without
             // a decomposition code (FCGLDes null or blank) are taken.
             string sql8 = " SELECT Decode(FCGALBFAC,'F','Factura','A','Albarán') as Tipo, RePro.PrRCod as Proveedor, "
@@ -60,15 +60,14 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                         + " FCGLUni as NumArt, FCGLPrec as PrecioArt, FCGLDto as Descuento, "
                         + " ((FCGLUni * FCGLPrec) - ((FCGLUni * FCGLPrec * FCGLDto)/100)) as Importe "
                         + " FROM CosFaol INNER JOIN RePro ON (CosFaol.PrrCod = RePro.PrrCod) "
-                        + " INNER JOIN ParUnit ON (ParUnit.ObrCod = CosFaol.FCGLObr AND ParUnit.ParUniCod = CosFaol.FCGLCodUni AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = '" + sTPre + "') "
                         + " WHERE FCGLObr = '" + sObraSQL +
-                        "' AND FCGLCosto = 'OB' AND FCGLCap = '" + sCapituloIN + "' AND FCGLCodUni <> ' ' AND FCGLCodUni IS NOT NULL "
+                        "' AND FCGLCosto = 'OB' AND FCGLCap = '" + sCapituloIN + "' AND (FCGLCodUni = ' ' OR FCGLCodUni IS NULL) "
                         + " AND (FCGLDes IS NULL OR FCGLDes = ' ') AND FCGFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                         " AND FCGLCodArt <> ' ' AND FCGLCodArt IS NOT NULL AND FCGLUni IS NOT NULL AND FCGLPrec IS NOT NULL";
 
-            // Same source, filter and join as sql8, but it returns the supplier name under
-            // Descripcion so that its columns line up with the other queries appended to the same
-            // table.
+            // Invoice and delivery-note lines whose unit is a material unit ('MAT') of this job's
+            // budget. It returns the supplier name under Descripcion so that its columns line up
+            // with the other queries appended to the same table.
             string sql9 = " SELECT Decode(FCGALBFAC,'F','Factura','A','Albarán') as Tipo, RePro.PrRCod as Proveedor, "
                         + " decode(trim(prrempr), '', trim(prrnom) || ' ' || trim(prrape1) || ' ' || trim(prrape2), prrempr) as Descripcion, "
                         + " FCGFec as Fecha,"
