@@ -190,8 +190,10 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.PresupuestosObra.InformesObra
 					Decimal dProduccion=System.Convert.ToDecimal(objDataRowHorasMediciones["Medicion"])*
 						System.Convert.ToDecimal(objDataRowHorasMediciones["PrecioVenta"]);
 					objDataRowHorasMediciones["Produccion"]=System.Decimal.Round(dProduccion,iPrecision);
-					Decimal dProdHora=System.Convert.ToDecimal(objDataRowHorasMediciones["Produccion"])/
-						System.Convert.ToDecimal(objDataRowHorasMediciones["Horas"]);
+					Decimal dProdHora=0;
+					if (System.Convert.ToDecimal(objDataRowHorasMediciones["Horas"])!=0)
+						dProdHora=System.Convert.ToDecimal(objDataRowHorasMediciones["Produccion"])/
+							System.Convert.ToDecimal(objDataRowHorasMediciones["Horas"]);
 					objDataRowHorasMediciones["ProdHora"]=System.Decimal.Round(dProdHora,iPrecision);
 
 					// Loads the report-by-report detail of the hours for this equipment, work and
