@@ -1788,7 +1788,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                     "AND PIPres = '" + sPresu + "' " +
                     " AND PIFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                     " AND PIHoras IS NOT NULL AND PIHorPrec IS NOT NULL " +
-                    " AND PICap NOT LIKE '#%' " +
+                    " AND (PICap IS NULL OR PICap NOT LIKE '#%') " +
                     " AND (PICap IS NULL OR PICap = ' ' OR PICap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObra + "' AND Capitulo.TPreCod = '" + sPresu + "')) " +
                     " AND (PIDES IS NULL OR PIDES = ' ' OR PIDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObra + "' AND Descomp.CapCod = PartesI1.PICap AND Descomp.TPreCod = '" + sPresu + "'))";
 
@@ -1802,7 +1802,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                     "AND FCGLCodUni <> ' ' " +
                     "AND FCGLCodUni is not null " +
                     "AND FCGFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin) +
-                    " AND FCGLCap NOT LIKE '#%' " +
+                    " AND (FCGLCap IS NULL OR FCGLCap NOT LIKE '#%') " +
                     " AND FCGLCodArt <> ' ' AND FCGLCodArt IS NOT NULL AND FCGLUni IS NOT NULL " +
                     " AND (FCGLCap IS NULL OR FCGLCap = ' ' OR FCGLCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObra + "' AND Capitulo.TPreCod = '" + sPresu + "')) " +
                     " AND (FCGLDES IS NULL OR FCGLDES = ' ' OR FCGLDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObra + "' AND Descomp.CapCod = Cosfaol.FCGLCap AND Descomp.TPreCod = '" + sPresu + "'))";
@@ -1816,7 +1816,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                     "AND FCGLCodUni <> ' ' " +
                     "AND FCGLCodUni is not null " +
                     "AND FCGFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin) +
-                    " AND FCGLCap NOT LIKE '#%' " +
+                    " AND (FCGLCap IS NULL OR FCGLCap NOT LIKE '#%') " +
                     " AND (FCGLCodArt = ' ' OR FCGLCodArt IS NULL) AND FCGLUni IS NOT NULL AND FCGLPrec IS NOT NULL " +
                     " AND (FCGLCap IS NULL OR FCGLCap = ' ' OR FCGLCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObra + "' AND Capitulo.TPreCod = '" + sPresu + "')) " +
                     " AND (FCGLDES IS NULL OR FCGLDES = ' ' OR FCGLDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObra + "' AND Descomp.CapCod = Cosfaol.FCGLCap AND Descomp.TPreCod = '" + sPresu + "'))";
@@ -1831,7 +1831,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                     "AND GilUCod <> ' ' " +
                     "AND GilUCod is not null " +
                     "AND GILFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin) +
-                    " AND GILImp IS NOT NULL AND GILCap NOT LIKE '#%'" +
+                    " AND GILImp IS NOT NULL AND (GILCap IS NULL OR GILCap NOT LIKE '#%')" +
                     " AND (GILCap IS NULL OR GILCap = ' ' OR GILCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObra + "' AND Capitulo.TPreCod = '" + sPresu + "')) " +
                     " AND (GILDES IS NULL OR GILDES = ' ' OR GILDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObra + "' AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + sPresu + "'))";
 
@@ -1845,7 +1845,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                     "AND GilUCod <> ' ' " +
                     "AND GilUCod is not null " +
                     "AND GILFech BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin) +
-                    " AND GILImp IS NOT NULL AND GILCap NOT LIKE '#%'" +
+                    " AND GILImp IS NOT NULL AND (GILCap IS NULL OR GILCap NOT LIKE '#%')" +
                     " AND (GILCap IS NULL OR GILCap = ' ' OR GILCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObra + "' AND Capitulo.TPreCod = '" + sPresu + "')) " +
                     " AND (GILDES IS NULL OR GILDES = ' ' OR GILDES in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObra + "' AND Descomp.CapCod = Cosgiol.GILCap AND Descomp.TPreCod = '" + sPresu + "'))";
 
@@ -1859,7 +1859,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                     "AND LIDUCod is not null " +
                     "AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin) +
 
-                    " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND LIIDCap NOT LIKE '#%'" +
+                    " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND (LIIDCap IS NULL OR LIIDCap NOT LIKE '#%')" +
                     " AND (LIIDCap IS NULL OR LIIDCap = ' ' OR LIIDCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObra + "' AND Capitulo.TPreCod = '" + sPresu + "')) " +
                     " AND (LIIDDCod IS NULL OR LIIDDCod = ' ' OR LIIDDCod in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObra + "' AND Descomp.CapCod = Intart1.LIIDCap AND Descomp.TPreCod = '" + sPresu + "'))";
 
@@ -1873,7 +1873,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                     "AND LIOUCod is not null " +
                     "AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin) +
 
-                    " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND LIIOCap NOT LIKE '#%'" +
+                    " AND LIArtPc IS NOT NULL AND LIArtUni IS NOT NULL AND (LIIOCap IS NULL OR LIIOCap NOT LIKE '#%')" +
                     " AND (LIIOCap IS NULL OR LIIOCap = ' ' OR LIIOCap in (Select distinct CapCod FROM CAPITULO WHERE Capitulo.ObrCod ='" + sObra + "' AND Capitulo.TPreCod = '" + sPresu + "')) " +
                     " AND (LIIODCod IS NULL OR LIIODCod = ' ' OR LIIODCod in (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObra + "' AND Descomp.CapCod = Intart1.LIIOCap AND Descomp.TPreCod = '" + sPresu + "'))";
 
