@@ -257,6 +257,47 @@ namespace ORATHOR.Tests
                 "INSERT INTO DESCOMP (OBRCOD, TPRECOD, CAPCOD, PARDESCOD, PARDESCON, PDLNUM, PARDESUNI, PARDESVENT) VALUES ('ZPO1', 'ZP', '001', 'D1', 1, 1, 4, 50)");
         }
 
+        // Chapter 001 of work ZPO1 also holds breakdown D2 with the same 3 units U2 as D1; both measured 4 at the forecast
+        // date: the chapter's material U2 counts 12 from each, 24 in all.
+        [Fact]
+        public void LosUnitariosDelCapituloSumanCadaDescompuesto()
+        {
+            var objBBDD = Sesion.Abrir();
+            PresupuestoDePruebas();
+            Sesion.Ejecutar("INSERT INTO PARDESCO (OBRCOD, TPRECOD, PARDESCOD, PARDESDES, PARDESOPAR, PARDESPV2) VALUES ('ZPO1', 'ZP', 'D2', 'Relleno', 0, 20)",
+                "INSERT INTO PARDESC3 (OBRCOD, TPRECOD, PARDESCOD, PARUNICOD, PARDUNIUNI) VALUES ('ZPO1', 'ZP', 'D2', 'U2', 3)",
+                "INSERT INTO DESCOMP (OBRCOD, TPRECOD, CAPCOD, PARDESCOD, PARDESCON, PDLNUM, PARDESUNI, PARDESVENT) VALUES ('ZPO1', 'ZP', '001', 'D2', 2, 2, 4, 20)",
+                "INSERT INTO MEDPRODU (OBRCOD, TPRECOD, MEDFECHA, MEDPROLNUM, MEDCAPCOD, MEDDESCON, MEDDESCOD, MEDMETER) VALUES " +
+                "('ZPO1', 'ZP', TO_DATE('31/03/2099', 'DD/MM/YYYY'), 1, '001', 1, 'D1', 4), ('ZPO1', 'ZP', TO_DATE('31/03/2099', 'DD/MM/YYYY'), 2, '001', 2, 'D2', 4)");
+            System.Data.DataTable dt = VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos.CostosUniArt.dtUnitPrevistos("ZPO1", "001", "MAT", new DateTime(2099, 3, 1), new DateTime(2099, 3, 31),
+                new DateTime(2099, 2, 28), new DateTime(2099, 3, 31), objBBDD);
+            Assert.Equal(24m, Convert.ToDecimal(dt.Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToString(r["CodUnitario"]).Trim() == "U2")["NumUnitario"]));
+        }
+
+        // Work ZPO1's cost lines: a machine's time sheet with no chapter is listed among the work's machinery, and an
+        // invoice line on material unit U2 of chapter 001 once among its materials.
+        [Fact]
+        public void LasLineasDeCostoDeLaObraSeListanUnaVez()
+        {
+            var objBBDD = Sesion.Abrir();
+            PresupuestoDePruebas();
+            string[] asLimpiar = { "DELETE FROM PARTESI1 WHERE PIOBRA = 'ZPO1'", "DELETE FROM INMOVILI WHERE INMCOD = 'ZPOM1'", "DELETE FROM COSFAOL WHERE FCGLOBR = 'ZPO1'", "DELETE FROM REPRO WHERE PRRCOD = 99501" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO INMOVILI (INMCOD, INMDES) VALUES ('ZPOM1', 'Excavadora')",
+                "INSERT INTO PARTESI1 (PIFECH, PICONLIN, INMCOD, PIOBRA, PIPRES, PICAP, PICENCOS, PIHORAS, PIHORPREC) VALUES (TO_DATE('10/03/2099', 'DD/MM/YYYY'), 995011, 'ZPOM1', 'ZPO1', 'ZP', NULL, 'OB', 8, 30)",
+                "INSERT INTO REPRO (PRRCOD, PRRNOM, PRREMPR, PRRAPE1, PRRAPE2) VALUES (99501, 'Proveedor', 'Aridos de obras', ' ', ' ')",
+                "INSERT INTO COSFAOL (EMIBCOD, FCGALBFAC, PRRCOD, FCGNRO, FCGFEC, FCGLCON, FCGLOBR, FCGLCOSTO, FCGLCAP, FCGLCODUNI, FCGLCODART, FCGLUNI, FCGLPREC, FCGLDTO) " +
+                "VALUES ('ZPO', 'F', 99501, 'ZPO-1', TO_DATE('10/03/2099', 'DD/MM/YYYY'), 1, 'ZPO1', 'OB', '001', 'U2', 'ART1', 10, 5, 0)");
+            try
+            {
+                System.Data.DataTable dtMaquinaria = VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos.LineasCentrosCostos.dtLineasMaquinaria("ZPO1", new DateTime(2099, 3, 1), new DateTime(2099, 3, 31), objBBDD);
+                Assert.Equal(240m, Convert.ToDecimal(dtMaquinaria.Rows.Cast<System.Data.DataRow>().Single()["ImporteTotal"]));
+                System.Data.DataTable dtMaterial = VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos.LineasCentrosCostos.dtLineasMaterialBasura("ZPO1", "001", new DateTime(2099, 3, 1), new DateTime(2099, 3, 31), objBBDD);
+                Assert.Equal(50m, Convert.ToDecimal(dtMaterial.Rows.Cast<System.Data.DataRow>().Single()["Importe"]));
+            }
+            finally { Sesion.Ejecutar(asLimpiar); }
+        }
+
         // The budgets screen (menu 1200240) opens budget ZP of work ZPO1 through its search and lists its chapter; the
         // recalculation prices the breakdown from its unit prices (2 x 10 + 3 x 5) and totals the chapter (4 of it).
         [Fact]
