@@ -40,8 +40,8 @@ namespace VelvoRia.SQLOrathor.Tablas
             sPresu = VelvoRia.SQLOrathor.Tablas.ObraPres.PresuProduccion(sObraIN, objBBDD);
 
             // The inner query groups by ParUniTip so that the outer filter can select unit types
-            // after summing. Here both MAT and GGE units are kept, while the auxiliary material
-            // query keeps only MAT.
+            // after summing. Here both MAT and GGE units are kept, as in the auxiliary material
+            // query.
             SQL_Mat =
                     " SELECT " +
                     " SUM(Importe) " +
@@ -113,7 +113,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                     " WHERE " +
                     " Obra = '" + TextoSQL(sObraIN) + "' AND " +
                     " Presu = '" + TextoSQL(sPresu) + "' AND " +
-                    " Tipo = 'MAT' AND " +
+                    " (Tipo = 'MAT' OR Tipo = 'GGE') AND " +
                     " Fecha = " + objBBDD.SQL.TratarFecha(objDateTimeMed) +
                     "AND " +
                     " Capitulo ='" + TextoSQL(sCapituloIN) + "'";
