@@ -151,7 +151,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                             " AND" +
                             " Presu = '" + sPresu + "'" +
                             " AND" +
-                            " Tipo = 'MAT'" +
+                            " (Tipo = 'MAT' OR Tipo = 'GGE')" +
                             " AND" +
                             " Fecha = " + objBBDD.SQL.TratarFecha(objDateTimeMed) +
                             "AND" +
