@@ -1104,7 +1104,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                 " ParUnit.ParUniTip) " +
                 " WHERE " +
                 " Obra = '" + sObra + "' AND Presu = '" + sPresu + "' AND " +
-                " Tipo = 'MAT' AND " +
+                " (Tipo = 'MAT' OR Tipo = 'GGE') AND " +
                 " Fecha = " + objBBDD.SQL.TratarFecha(objDateTimeMed) + " " +
                 "AND Capitulo NOT LIKE '#%'";
 
