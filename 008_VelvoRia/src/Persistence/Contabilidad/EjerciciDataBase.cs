@@ -287,7 +287,7 @@ namespace VelvoRia.Persistence.Contabilidad
 
         public DateTime getPrimeraFecha(string codEmpresa)
         {
-            string query = "SELECT MIN(EjFFin) as Fecha FROM Ejercici WHERE EmIBCod ='" + Converter.fixString(codEmpresa) + "'";
+            string query = "SELECT MIN(EjFIni) as Fecha FROM Ejercici WHERE EmIBCod ='" + Converter.fixString(codEmpresa) + "'";
             return readDateTime(query, "Fecha");
         }  
         public void setEMIBCOD(string EMIBCOD) 
