@@ -56,6 +56,15 @@ namespace VelvoRiaSQLOrathor.Tests
 			objBBDD.ExecuteNonQuery("CREATE TABLE LOGSSG (LOGSFEC DATE, LOGSHOR CHAR(5), USERCOD CHAR(10), PROGCOD CHAR(10), LOGSEMP CHAR(10))");
 		}
 
+		/// <summary>Creates the named tables as the shipped base schema (Esquema/EsquemaBase.sql) has them.</summary>
+		public static void CrearTablasEsquema(BBDD objBBDD, params string[] asTablas)
+		{
+			foreach (string sSentencia in File.ReadAllText(Carpeta("Esquema", "EsquemaBase.sql")).Split(';'))
+				foreach (string sTabla in asTablas)
+					if (sSentencia.Trim().StartsWith("CREATE TABLE " + sTabla + " ("))
+						objBBDD.ExecuteNonQuery(sSentencia);
+		}
+
 		/// <summary>Inserts one row, its values passed as parameters.</summary>
 		public static void Insertar(BBDD objBBDD, string sTabla, params object[] aoValores)
 		{

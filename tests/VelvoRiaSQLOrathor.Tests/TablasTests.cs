@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using BrariTor;
 using GarlaVan;
 using Xunit;
 using Zalvovex.BasesDatos;
@@ -86,6 +88,113 @@ namespace VelvoRiaSQLOrathor.Tests
 			Capitulo.UpdateParteSubcontratas("O1", "C1", 0, 0, 0, 0, 0, 0, 12.5m, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, 0, "C1", objBBDD);
 
 			Assert.Equal(12.5m, Capitulo.UnidadesMarcadoPartidas("O1", "C1", objBBDD));
+		}
+
+		// Unlocking a VAT period that has later ones removes the period itself too.
+		[Fact]
+		public void DeIvaIrpBorrarPeriodoYPosterioresBorraTambienElPeriodo()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			BaseDePruebas.CrearTablasEsquema(objBBDD, "DEIVAIRP");
+			DatosUserGeneral.Empresa = "E1";
+			foreach (string sPeriodo in new[] { "01", "02", "03" })
+				objBBDD.ExecuteNonQuery("INSERT INTO DEIVAIRP (DEEMP, DEEJE, DEPER, DETIP) VALUES ('E1', '2020', '" + sPeriodo + "', 'I')");
+
+			Assert.Equal(2, DeIvaIrp.BorrarPeriodoYPosteriores("2020", "02", objBBDD));
+			Assert.Equal("01", objBBDD.ExecuteString("SELECT DEPER FROM DEIVAIRP"));
+		}
+
+		[Fact]
+		public void EjercicioPrimeraFechaEmpresaEsElInicioDelPrimerEjercicio()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			BaseDePruebas.CrearTablasEsquema(objBBDD, "EJERCICI");
+			DatosUserGeneral.Empresa = "E1";
+			objBBDD.ExecuteNonQuery("INSERT INTO EJERCICI (EMIBCOD, EJCOD, EJFINI, EJFFIN) VALUES ('E1', '19', DATE '2019-01-01', DATE '2019-12-31')");
+			objBBDD.ExecuteNonQuery("INSERT INTO EJERCICI (EMIBCOD, EJCOD, EJFINI, EJFFIN) VALUES ('E1', '20', DATE '2020-01-01', DATE '2020-12-31')");
+
+			Assert.Equal(new DateTime(2019, 1, 1), Ejercicio.PrimeraFechaEmpresa(objBBDD));
+		}
+
+		// A state other than "Pagados" or "Pendientes" filters nothing instead of leaving a dangling AND.
+		[Fact]
+		public void DocCpDocumentosConOtroEstadoNoFiltraPorEstado()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			BaseDePruebas.CrearTablasEsquema(objBBDD, "DOCCP", "EMPRESAS", "REPRO", "DOMICILI");
+			objBBDD.ExecuteNonQuery("INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('E1', 'Empresa')");
+			objBBDD.ExecuteNonQuery("INSERT INTO REPRO (PRRCOD, PRREMPR) VALUES (7, 'Proveedor')");
+			objBBDD.ExecuteNonQuery("INSERT INTO DOMICILI (DOMCOD, DOMDEN) VALUES ('01', 'Banco')");
+			objBBDD.ExecuteNonQuery("INSERT INTO DOCCP (DCPEMP, DCPCONT, DCPPRO, DCPDOM, DCPTIP) VALUES ('E1', 1, 7, '01', 'P')");
+
+			Assert.Equal(1, DocCp.Documentos("E1", "", "", new DateTime(1, 1, 1), new DateTime(1, 1, 1), "", "Anulados", objBBDD).Rows.Count);
+		}
+
+		// A worker name holding a ';' is written as it is, not cut into separate statements.
+		[Fact]
+		public void CosGioLInsertLineasAdmitePuntoYComaEnElNombre()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			BaseDePruebas.CrearTablasEsquema(objBBDD, "EMPRESAS", "TRABAJAD", "COSGIOC", "COSGIOL");
+			objBBDD.ExecuteNonQuery("INSERT INTO EMPRESAS (EMIBCOD, EMIBCIF) VALUES ('E1', 'B1')");
+			objBBDD.ExecuteNonQuery("INSERT INTO TRABAJAD (TRAORDEN, TRADNI, TRANOM) VALUES (1, '11A', 'Ana')");
+			objBBDD.ExecuteNonQuery("INSERT INTO COSGIOC (GIEMP, GICONT) VALUES ('E1', 1)");
+
+			CosGioL.InsertLineas("B1", "Ana;Perez", new DateTime(2020, 1, 31), "Enero 2020", new ArrayList { "100;N", "50;S" }, "11A", "640", "642", objBBDD);
+
+			Assert.Equal(2, objBBDD.ExecuteInt("SELECT COUNT(*) FROM COSGIOL WHERE GILDESCOS = '11A Ana Ana;Perez'"));
+		}
+
+		// One item of chapter C1 measured 10 on 31/01/2020, valued through an auxiliary item: 10 x 2 x 1 x 5 = 100.
+		private static BBDD MedicionPorAuxiliar(string sTipoUnidad, string sMarcasDescomp)
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			BaseDePruebas.CrearTablasEsquema(objBBDD, "OBRAPRES", "MEDPRODU", "PARDESCO", "PARDESC2", "PARDESC3", "PARAUXIL", "PARAUXI3", "PARUNIT", "CAPITULO", "DESCOMP");
+			Capitulo.Construir1(objBBDD);
+			Descomp.Construir1(objBBDD);
+			foreach (string sFila in new[] {
+				"OBRAPRES (OBRCOD, OBRTPRECOS, TPRECOD) VALUES ('O1', 'S', 'P')",
+				"MEDPRODU (OBRCOD, TPRECOD, MEDCAPCOD, MEDDESCOD, MEDDESCON, MEDFECHA, MEDMETER) VALUES ('O1', 'P', 'C1', 'D1', 1, DATE '2020-01-31', 10)",
+				"PARDESCO (OBRCOD, TPRECOD, PARDESCOD, PARDESOPAR) VALUES ('O1', 'P', 'D1', 0)",
+				"PARDESC2 (OBRCOD, TPRECOD, PARDESCOD, PARDAUXCOD, PARDAUXUNI) VALUES ('O1', 'P', 'D1', 'A1', 2)",
+				"PARAUXIL (OBRCOD, TPRECOD, PARAUXCOD) VALUES ('O1', 'P', 'A1')",
+				"PARAUXI3 (OBRCOD, TPRECOD, PARAUXCOD, PARUNICOD, PARAUXUNIU) VALUES ('O1', 'P', 'A1', 'U1', 1)",
+				"PARUNIT (OBRCOD, TPRECOD, PARUNICOD, PARUNITIP, PARUNIPC) VALUES ('O1', 'P', 'U1', '" + sTipoUnidad + "', 5)",
+				"CAPITULO (OBRCOD, TPRECOD, CAPCOD, CSSUBTMO, CSSUBTMQ, CSSUBTMT, CSSUBTTOT) VALUES ('O1', 'P', 'C1', 0, 0, 0, 0)",
+				"DESCOMP (OBRCOD, TPRECOD, CAPCOD, PARDESCON, PARDESCOD, DSSUBTMO, DSSUBTMQ, DSSUBTMT, DSSUBTTOT) VALUES ('O1', 'P', 'C1', 1, 'D1', " + sMarcasDescomp + ")" })
+				objBBDD.ExecuteNonQuery("INSERT INTO " + sFila);
+			return objBBDD;
+		}
+
+		// An item subcontracted only as a whole at item level still counts its labour.
+		[Fact]
+		public void DescompValorMedicionSUBCuentaLaManoDeObraConSoloElTotalMarcado()
+		{
+			BBDD objBBDD = MedicionPorAuxiliar("MAO", "0, 0, 0, 1");
+
+			Assert.Equal(100m, Descomp.ValorMedicionSUB("O1", "C1", "D1", new DateTime(2020, 1, 31), objBBDD));
+		}
+
+		// General-expense units reached through an auxiliary item of a subcontracted item are valued as subcontracted.
+		[Fact]
+		public void DescompValorMedicionCuentaComoSubcontratadoElGastoGeneral()
+		{
+			BBDD objBBDD = MedicionPorAuxiliar("GGE", "0, 0, 1, 0");
+
+			System.Data.DataRow[] aoFilas = Descomp.ValorMedicion("O1", "C1", new DateTime(2020, 1, 31), objBBDD).Select("Tipo = 'SUB'");
+			Assert.Single(aoFilas);
+			Assert.Equal(100m, Convert.ToDecimal(aoFilas[0]["Importe"]));
+			Assert.Equal(100m, Descomp.ValorMedicionSUB("O1", "C1", "D1", new DateTime(2020, 1, 31), objBBDD));
+		}
+
+		// The lump-sum units column created by Construir1 holds more than one digit.
+		[Fact]
+		public void DescompUpdateParteSubcontratasGuardaDoceUnidadesDePartida()
+		{
+			BBDD objBBDD = MedicionPorAuxiliar("MAO", "0, 0, 0, 0");
+
+			Assert.Equal(1, Descomp.UpdateParteSubcontratas("O1", "C1", "D1", 0, 0, 0, 0, 0, 0, 0, 12, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, 0, "", objBBDD));
+			Assert.Equal(12m, Descomp.UnidadesMarcadoPartidas("O1", "C1", "D1", objBBDD));
 		}
 	}
 }
