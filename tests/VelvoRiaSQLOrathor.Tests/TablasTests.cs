@@ -1,10 +1,12 @@
 using System;
 using System.Collections;
+using System.Data;
 using BrariTor;
 using GarlaVan;
 using Xunit;
 using Zalvovex.BasesDatos;
 using VelvoRia.SQLOrathor.Tablas;
+using static VelvoRia.LogicaNegocio.Enumerados;
 
 namespace VelvoRiaSQLOrathor.Tests
 {
@@ -195,6 +197,85 @@ namespace VelvoRiaSQLOrathor.Tests
 
 			Assert.Equal(1, Descomp.UpdateParteSubcontratas("O1", "C1", "D1", 0, 0, 0, 0, 0, 0, 0, 12, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, 0, "", objBBDD));
 			Assert.Equal(12m, Descomp.UnidadesMarcadoPartidas("O1", "C1", "D1", objBBDD));
+		}
+
+		[Fact]
+		public void VencimientosSonLosDeSuFormaDePago()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			objBBDD.ExecuteNonQuery("CREATE TABLE FPAGOVTO (FPCOD VARCHAR2(5), FPNLIN NUMBER, FPPOR NUMBER, PRIMARY KEY (FPCOD, FPNLIN))");
+			BaseDePruebas.Insertar(objBBDD, "FPAGOVTO", "F30", 1, 100);
+			BaseDePruebas.Insertar(objBBDD, "FPAGOVTO", "F3060", 1, 50);
+			BaseDePruebas.Insertar(objBBDD, "FPAGOVTO", "F3060", 2, 50);
+
+			Assert.Single(FPagoVto.getFPagoVto("F30", objBBDD).Rows);
+		}
+
+		[Fact]
+		public void CuentaContableDeNivel5SeLeeDeGestru5()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			objBBDD.ExecuteNonQuery("CREATE TABLE GESTRU1 (GE5CTA VARCHAR2(100), GECOD1 VARCHAR2(100), GECOD2 VARCHAR2(100), GECOD3 VARCHAR2(100), GECOD4 VARCHAR2(100), GECOD5 VARCHAR2(100), PRIMARY KEY (GECOD1))");
+			objBBDD.ExecuteNonQuery("CREATE TABLE GESTRU5 (GE5CTA VARCHAR2(100), GECOD1 VARCHAR2(100), GECOD2 VARCHAR2(100), GECOD3 VARCHAR2(100), GECOD4 VARCHAR2(100), GECOD5 VARCHAR2(100))");
+			objBBDD.ExecuteNonQuery("INSERT INTO GESTRU1 (GECOD1) VALUES ('A')");
+			BaseDePruebas.Insertar(objBBDD, "GESTRU5", "6290001", "A", "B", "C", "D", "E");
+
+			Assert.Equal("6290001", GEstru5.CuentaContable("A", "B", "C", "D", "E", objBBDD).Trim());
+		}
+
+		// A contract of job OB1 (company 01), cancelled, holds item D2 of chapter C1; item D1 has an
+		// authorised offer and no contract lines.
+		[Fact]
+		public void SubcontrataLeeSuEmpresaYElEstadoDeSusPartidas()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			objBBDD.ExecuteNonQuery("CREATE TABLE EMPRESAS (EMIBCOD VARCHAR2(10), EMIBDEN VARCHAR2(100))");
+			objBBDD.ExecuteNonQuery("CREATE TABLE OBRAS (OBRCOD VARCHAR2(5), OBREMP VARCHAR2(10))");
+			objBBDD.ExecuteNonQuery("CREATE TABLE G12SUBCO (SUBCOCOD NUMBER(10), OBRCOD VARCHAR2(5), PRRCOD NUMBER(5), ESTADO VARCHAR2(20), FEFIN DATE)");
+			objBBDD.ExecuteNonQuery("CREATE TABLE G12SUBPR (SUBCOCOD NUMBER(10), OBRCOD VARCHAR2(5), PRRCOD NUMBER(5), CAPCOD VARCHAR2(10), PARDESCOD VARCHAR2(10), TIPOSUBC VARCHAR2(3))");
+			objBBDD.ExecuteNonQuery("CREATE TABLE G12PROSU (OBRCOD VARCHAR2(5), PRRCOD NUMBER(5), CAPCOD VARCHAR2(10), PARDESCOD VARCHAR2(10), TIPOSUBC VARCHAR2(3), AUTORIZA NUMBER(1))");
+			BaseDePruebas.Insertar(objBBDD, "EMPRESAS", "01", "Constructora");
+			BaseDePruebas.Insertar(objBBDD, "OBRAS", "OB1", "01");
+			BaseDePruebas.Insertar(objBBDD, "G12SUBCO", 5, "OB1", 7, "Anulada", DBNull.Value);
+			BaseDePruebas.Insertar(objBBDD, "G12SUBPR", 5, "OB1", 7, "C1", "D2", "MAT");
+			BaseDePruebas.Insertar(objBBDD, "G12PROSU", "OB1", 7, "C1", "D2", "MAT", 1);
+			BaseDePruebas.Insertar(objBBDD, "G12PROSU", "OB1", 7, "C1", "D1", "MAT", DBNull.Value);
+
+			Assert.Equal("Constructora", Empresa.Descripcion(5L, objBBDD).Trim());
+			Assert.True(G12ProSu.Generar("OB1", 7, "C1", "D2", TipoUnitario.MAT, objBBDD));
+			Assert.False(G12ProSu.IsAutorizado("OB1", "C1", "D1", objBBDD));
+			objBBDD.ExecuteNonQuery("UPDATE G12PROSU SET AUTORIZA = 1");
+			Assert.True(G12ProSu.IsAutorizado("OB1", "C1", "D1", objBBDD));
+		}
+
+		// Product P1 already has its row; P2 of the same promotion and type gets one.
+		[Fact]
+		public void GenerarRegistrosIbis1AnadeLosProductosQueFaltan()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			objBBDD.ExecuteNonQuery("CREATE TABLE PRODUCTO (PRODPMC VARCHAR2(100), PRODTIP VARCHAR2(100), PRODCOD VARCHAR2(100))");
+			objBBDD.ExecuteNonQuery("CREATE TABLE IBIS1 (IBICOM VARCHAR2(100), IBIFECCAM DATE, IBIFECIP DATE, IBIPAR VARCHAR2(100), IBIPERCOB VARCHAR2(100), IBIPRE VARCHAR2(100), IBIPREACT NUMBER, IBIPREANT NUMBER, IBIPROD VARCHAR2(100), IBIPROM VARCHAR2(100), IBISUBP VARCHAR2(100), IBITIPPROD VARCHAR2(100), PRIMARY KEY (IBIPROM, IBICOM, IBITIPPROD, IBIPROD))");
+			BaseDePruebas.Insertar(objBBDD, "PRODUCTO", "PR1", "P", "P1");
+			BaseDePruebas.Insertar(objBBDD, "PRODUCTO", "PR1", "P", "P2");
+			objBBDD.ExecuteNonQuery("INSERT INTO IBIS1 (IBIPROM, IBICOM, IBITIPPROD, IBIPROD) VALUES ('PR1', 'COM', 'P', 'P1')");
+
+			Assert.True(Ibis.GenerarRegistrosIbis1("PR1", "COM", "P", objBBDD));
+			Assert.Equal(1, objBBDD.ExecuteInt("SELECT COUNT(*) FROM IBIS1 WHERE IBIPROD = 'P2'"));
+			objBBDD.ExecuteNonQuery("DROP TABLE IBIS1");
+			Assert.False(Ibis.GenerarRegistrosIbis1("PR1", "COM", "P", objBBDD));
+		}
+
+		[Fact]
+		public void AlbaranGuardaLaDelegacionDelCliente()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			objBBDD.ExecuteNonQuery("CREATE TABLE GAVCAB (GAVCLIC NUMBER, GAVDELC NUMBER, GAVDELE VARCHAR2(100), GAVDIRC VARCHAR2(100), GAVDTO NUMBER, GAVEMP VARCHAR2(10), GAVEMPFIM VARCHAR2(100), GAVESTFAC VARCHAR2(100), GAVFEC DATE, GAVFPC VARCHAR2(100), GAVMONC VARCHAR2(100), GAVNRO NUMBER(15), GAVNROFIM NUMBER, GAVREP NUMBER, GAVSERFIM VARCHAR2(100), GAVULTLI NUMBER, GAVAD1 VARCHAR2(100), GAVAD2 VARCHAR2(100), GAVAD3 VARCHAR2(100), GAVAD4 VARCHAR2(100), PRIMARY KEY (GAVEMP, GAVNRO))");
+			DatosUserGeneral.Empresa = "01";
+
+			GAVCab.Insert(1, DateTime.Today, "D2", 1, 100, "F30", 0, "EUR", 1, "", 0, "", "", "", 0, "", "", "", "", objBBDD);
+			Assert.Equal("D2", GAVCab.DelegacionCliente(1, objBBDD).Trim());
+			GAVCab.Update(1, DateTime.Today, "D3", 1, 100, "F30", 0, "EUR", 1, "", 0, "", "", "", 0, "", "", "", "", objBBDD);
+			Assert.Equal("D3", GAVCab.DelegacionCliente(1, objBBDD).Trim());
 		}
 	}
 }
