@@ -603,6 +603,18 @@ namespace VelvoRia.SQLOrathor.Tablas
 
                 objBBDD.ExecuteNonQuery(sSQL);
             }
+            else
+            {
+                sSQL = "INSERT INTO Net13Informes " +
+                    "(CodInforme,DominioInforme,CodPlantilla,TipoPlantilla,CodConexion,Nombre,PermitirPropiedades,Visualizacion,NombreFuncion,ParametrosFuncion,FechaCreacion) " +
+                    "VALUES (" + objSQL.TratarNumeroNonQuery(iCodInforme) + "," + objSQL.TratarCadena(DominiosInformes.DOMINIO_ORATHOR) + "," +
+                    objSQL.TratarNumeroNonQuery(iCodPlantilla) + "," + objSQL.TratarCadena("usuario") + "," + objSQL.TratarNumeroNonQuery(1) +
+                    "," + objSQL.TratarCadena(sNombre) + "," + objSQL.TratarCadena(bPermitirPropiedades.ToString()) + "," + objSQL.TratarCadena(sVisualizacion) +
+                    "," + objSQL.TratarCadena(sQueryOFuncion) + "," + objSQL.TratarCadena(string.Concat(Array.ConvertAll(asParametrosFuncion, s => s + ";"))) +
+                    "," + objSQL.TratarFecha(System.DateTime.Now) + ")";
+
+                objBBDD.ExecuteNonQuery(sSQL);
+            }
             return iCodInforme;
         } // fin CrearNuevoInformeOrathor
 
