@@ -81,13 +81,13 @@ namespace VelvoRia.SQLOrathor.Tablas
 		}
 
 		/// <summary>
-		/// Same query as BaseImpTar0, but limited to codes with a rate above zero.
+		/// Like BaseImpTar0, but limited to codes with a rate above zero and summed over them.
 		/// </summary>
 		public static decimal BaseImpGravIva(string sEmpresa, string sNumero, string sOrden,
 			DateTime objDateTimeFechaFactura, BBDD objBBDD)
 		{
 			string sSql;
-			sSql = "SELECT Decode(IVAREP.IRBase,0,null,IVAREP.IRBase) as IRBase FROM IVAREP INNER JOIN IVAS " +
+			sSql = "SELECT Decode(SUM(IVAREP.IRBase),0,null,SUM(IVAREP.IRBase)) as IRBase FROM IVAREP INNER JOIN IVAS " +
 				"ON (IVAREP.IRTIP = IVAS.IVASCOD) AND IVAS.IVASPOR > 0 " +
 				"WHERE " + objBBDD.SQL.TratarCadena("IVAREP.EMIBCOD", sEmpresa) +
 				"AND" + objBBDD.SQL.TratarCadena("IVAREP.FRNRO",sNumero) +
