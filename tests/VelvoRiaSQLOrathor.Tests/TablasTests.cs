@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using BrariTor;
+using System.Linq;
 using GarlaVan;
 using Xunit;
 using Zalvovex.BasesDatos;
@@ -276,6 +277,107 @@ namespace VelvoRiaSQLOrathor.Tests
 			Assert.Equal("D2", GAVCab.DelegacionCliente(1, objBBDD).Trim());
 			GAVCab.Update(1, DateTime.Today, "D3", 1, 100, "F30", 0, "EUR", 1, "", 0, "", "", "", 0, "", "", "", "", objBBDD);
 			Assert.Equal("D3", GAVCab.DelegacionCliente(1, objBBDD).Trim());
+		}
+
+		// A received and an issued invoice with lines at 21% and 10%: the taxed base and the VAT
+		// are the totals of both lines.
+		[Fact]
+		public void LasBasesYElIvaDeUnaFacturaSumanSusLineas()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			DateTime dFecha = new DateTime(2026, 3, 10);
+			objBBDD.ExecuteNonQuery("CREATE TABLE IVAS (IVASCOD VARCHAR2(2), IVASPOR NUMBER(5,2))");
+			objBBDD.ExecuteNonQuery("CREATE TABLE IVASOP (EMIBCOD VARCHAR2(10), FSFEC DATE, FSORDEN NUMBER(10), ISBASE NUMBER(17,2), ISIVA NUMBER(17,2), ISTIP VARCHAR2(2))");
+			objBBDD.ExecuteNonQuery("CREATE TABLE IVAREP (EMIBCOD VARCHAR2(10), FRFEC DATE, FRNRO VARCHAR2(15), FRSER VARCHAR2(5), IRBASE NUMBER(17,2), IRIVA NUMBER(17,2), IRTIP VARCHAR2(2))");
+			BaseDePruebas.Insertar(objBBDD, "IVAS", "G", 21m);
+			BaseDePruebas.Insertar(objBBDD, "IVAS", "R", 10m);
+			BaseDePruebas.Insertar(objBBDD, "IVASOP", "E1", dFecha, 7, 100m, 21m, "G");
+			BaseDePruebas.Insertar(objBBDD, "IVASOP", "E1", dFecha, 7, 50m, 5m, "R");
+			BaseDePruebas.Insertar(objBBDD, "IVAREP", "E1", dFecha, "F1", "A", 200m, 42m, "G");
+			BaseDePruebas.Insertar(objBBDD, "IVAREP", "E1", dFecha, "F1", "A", 30m, 3m, "R");
+
+			Assert.Equal(150m, IvaSop.BaseImpGravIva("E1", "7", dFecha, objBBDD));
+			Assert.Equal(26m, IvaSop.MontoIva("E1", "7", dFecha, objBBDD));
+			Assert.Equal(230m, IvaRep.BaseImpGravIva("E1", "F1", "A", dFecha, objBBDD));
+			Assert.Equal(45m, IvaRep.MontoIva("E1", "F1", "A", dFecha, objBBDD));
+		}
+
+		// Two exchanges on the same day give worker 5 two units each of the same article: both
+		// lines are listed.
+		[Fact]
+		public void DosIntercambiosIgualesDelTrabajadorSeListanAmbos()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			objBBDD.ExecuteNonQuery("CREATE TABLE INTART (INTCOD NUMBER(10), INTEMP VARCHAR2(5), INTFEC DATE, IOCOSTO VARCHAR2(2), IDCOSTO VARCHAR2(2))");
+			objBBDD.ExecuteNonQuery("CREATE TABLE INTART1 (INTCOD NUMBER(10), LIARTCOD VARCHAR2(15), LIARTUNI NUMBER, LIOGPT NUMBER, LIDGPT NUMBER)");
+			objBBDD.ExecuteNonQuery("CREATE TABLE GARTICUL (ARTCOD VARCHAR2(15), EMIBCOD VARCHAR2(5), ARTDES VARCHAR2(100))");
+			BaseDePruebas.Insertar(objBBDD, "GARTICUL", "CASCO", "E1", "Casco");
+			foreach (int iCod in new[] { 1, 2 })
+			{
+				BaseDePruebas.Insertar(objBBDD, "INTART", iCod, "E1", new DateTime(2026, 3, 10), "AL", "GP");
+				BaseDePruebas.Insertar(objBBDD, "INTART1", iCod, "CASCO", 2m, 0, 5);
+			}
+
+			DataTable dtIntercambios = IntArt1.GetInterCambioTrabajador(5, new DateTime(2026, 1, 1), objBBDD);
+
+			Assert.Equal(4m, dtIntercambios.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["IntercambioCantidad"])));
+		}
+
+		// An extract from 20/03 of an account with 100 debited on 10/03, 50 debited (no credit) on
+		// 20/03 and 30 credited on 25/03: the balances are 150 and 120.
+		[Fact]
+		public void ElExtractoNoSumaDosVecesLosMovimientosDelPrimerDia()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			objBBDD.ExecuteNonQuery("CREATE TABLE EJERCICI (EMIBCOD VARCHAR2(10), EJCOD VARCHAR2(4), EJFINI DATE, EJFFIN DATE)");
+			objBBDD.ExecuteNonQuery("CREATE TABLE MOVIMIEN (ASIEMP VARCHAR2(10), ASIEJE VARCHAR2(4), ASINRO NUMBER, MOVNRO NUMBER, MOVCTAC VARCHAR2(15), MOVCON VARCHAR2(100), MOVDEB NUMBER, MOVHAB NUMBER, MOVFASI DATE, MOVTIP VARCHAR2(2))");
+			BaseDePruebas.Insertar(objBBDD, "EJERCICI", "E1", "2026", new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
+			BaseDePruebas.Insertar(objBBDD, "MOVIMIEN", "E1", "2026", 1, 1, "5720001", "Cobro", 100m, 0m, new DateTime(2026, 3, 10), "D");
+			BaseDePruebas.Insertar(objBBDD, "MOVIMIEN", "E1", "2026", 2, 1, "5720001", "Cobro", 50m, DBNull.Value, new DateTime(2026, 3, 20), "D");
+			BaseDePruebas.Insertar(objBBDD, "MOVIMIEN", "E1", "2026", 3, 1, "5720001", "Pago", 0m, 30m, new DateTime(2026, 3, 25), "H");
+			string sEmpresa = BrariTor.DatosUserGeneral.Empresa;
+			BrariTor.DatosUserGeneral.Empresa = "E1";
+			try
+			{
+				DataTable dtExtracto = Movimien.Extracto("5720001", new DateTime(2026, 3, 20), new DateTime(2026, 3, 31), objBBDD);
+
+				Assert.Equal(new[] { 150m, 120m }, dtExtracto.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["Saldo"])));
+			}
+			finally
+			{
+				BrariTor.DatosUserGeneral.Empresa = sEmpresa;
+			}
+		}
+
+		// A report fed by a function is stored with the function and its ';'-terminated
+		// parameters.
+		[Fact]
+		public void UnInformeDeFuncionSeGuardaConSusParametros()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			Net13Conexiones.Construir(objBBDD);
+			Net13Plantillas.Construir(objBBDD);
+			Net13Culturas.Construir(objBBDD);
+			Net13Informes.Construir(objBBDD);
+			Net13Conexiones.RellenarPorDefecto(objBBDD);
+			Net13Plantillas.RellenarPorDefecto(objBBDD);
+
+			long lInforme = Net13Informes.CrearNuevoInformeOrathor(1, "usuario", "Saldos", true, "Grid", false, "SaldosPorCuenta", objBBDD, "2026", "E1");
+
+			Assert.Equal("2026;E1;", objBBDD.ExecuteString("SELECT ParametrosFuncion FROM Net13Informes WHERE NombreFuncion = 'SaldosPorCuenta' AND CodInforme = " + lInforme).Trim());
+		}
+
+		// A template just inserted has no document yet: GetFichero gives null.
+		[Fact]
+		public void UnaPlantillaSinDocumentoNoDaFichero()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			NetPlantillasWord.Construir(objBBDD);
+			NetPlantillasWord.Construir1(objBBDD);
+
+			long lCodigo = NetPlantillasWord.InsertaNuevaPlantilla(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PedidosManuales, "Pedidos", "Pedidos.rtf", objBBDD);
+
+			Assert.Null(NetPlantillasWord.GetFichero(lCodigo, objBBDD));
 		}
 	}
 }
