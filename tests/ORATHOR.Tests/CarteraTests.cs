@@ -227,5 +227,21 @@ namespace ORATHOR.Tests
                 Convert.ToString(r[0]).Trim() + " " + Convert.ToDecimal(r[1]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " + Convert.ToDateTime(r[2]).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)));
             Assert.Equal(501L, Convert.ToInt64(Sesion.Valor("SELECT ULTIMONUMERO FROM NETRANGOSDOCUMENTOS WHERE CODIGO = 9900101")));
         }
+
+        // The free promissory notes of a domiciliation: the rest of each begun note range, and every number of an unused
+        // one (no last number, or 0); cheque ranges are not counted.
+        [Fact]
+        public void LosPagaresLibresCuentanLosRangosSinUsarYNoLosDeCheques()
+        {
+            BBDD objBBDD = Sesion.Abrir();
+            Sesion.Ejecutar("DELETE FROM NETRANGOSDOCUMENTOS WHERE CODIGODOMICILIACION = 'Z4'", "DELETE FROM DOMICILI WHERE DOMCOD = 'Z4'",
+                "INSERT INTO DOMICILI (DOMCOD, DOMDEN) VALUES ('Z4', 'ORTPRU pagares libres')",
+                "INSERT INTO NETRANGOSDOCUMENTOS (CODIGO, CODIGODOMICILIACION, TIPODOCUMENTO, NUMERODESDE, NUMEROHASTA, ULTIMONUMERO, CODIGOIDENTIFICACION) VALUES (9900401, 'Z4', 'P', 1, 100, 80, 1)",
+                "INSERT INTO NETRANGOSDOCUMENTOS (CODIGO, CODIGODOMICILIACION, TIPODOCUMENTO, NUMERODESDE, NUMEROHASTA, ULTIMONUMERO, CODIGOIDENTIFICACION) VALUES (9900402, 'Z4', 'P', 500, 509, NULL, 1)",
+                "INSERT INTO NETRANGOSDOCUMENTOS (CODIGO, CODIGODOMICILIACION, TIPODOCUMENTO, NUMERODESDE, NUMEROHASTA, ULTIMONUMERO, CODIGOIDENTIFICACION) VALUES (9900403, 'Z4', 'P', 600, 609, 0, 1)",
+                "INSERT INTO NETRANGOSDOCUMENTOS (CODIGO, CODIGODOMICILIACION, TIPODOCUMENTO, NUMERODESDE, NUMEROHASTA, ULTIMONUMERO, CODIGOIDENTIFICACION) VALUES (9900404, 'Z4', 'C', 1, 50, NULL, 1)");
+            Assert.Equal(40L, VelvoRia.SQLOrathor.Tablas.NetRangosDocumentos.GetCantidadPagaresLibres("Z4", objBBDD));
+            Sesion.Ejecutar("DELETE FROM NETRANGOSDOCUMENTOS WHERE CODIGODOMICILIACION = 'Z4'", "DELETE FROM DOMICILI WHERE DOMCOD = 'Z4'");
+        }
     }
 }
