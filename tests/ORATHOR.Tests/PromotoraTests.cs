@@ -554,5 +554,51 @@ namespace ORATHOR.Tests
             }
             Assert.Equal("contrato.pdf", Convert.ToString(Sesion.Valor("SELECT NOMBREFICHERO FROM NET08PRODUCTOSARCHIVOS WHERE PRODCOD = 'ZPRU01'")).Trim());
         }
+
+        // A product's sale price is its base price plus its own free amounts, not another product's; the product list of a
+        // user filtered by product gives that product.
+        [Fact]
+        public void ElPrecioDeVentaSumaSoloSusImportesYLaListaDelUsuarioSeFiltra()
+        {
+            Abrir();
+            string[] asLimpiar = { "DELETE FROM NET08PRODUCTOIMPORTESLIBRES WHERE PRODCOD IN ('ZPRU01', 'ZPRU03')", "DELETE FROM USERSG2 WHERE USERCOD = 'ZPRUS'", "DELETE FROM USERSG WHERE USERCOD = 'ZPRUS'" };
+            Sesion.Ejecutar(asLimpiar);
+            Preparar();
+            Sesion.Ejecutar("UPDATE PRODUCTO SET PRECIOBASE = 1000 WHERE PRODCOD = 'ZPRU01'",
+                "INSERT INTO PRODUCTO (PRODCOD, PRODTIP, PRODPMC, PRECIOBASE) VALUES ('ZPRU03', 'V', 'ZPRU', 500)",
+                "INSERT INTO NET08PRODUCTOIMPORTESLIBRES (PRODCOD, PRODUCTOIMPORTESLIBRESCODIGO, CONCEPTO, IMPORTE) VALUES ('ZPRU01', 1, 'Garaje', 100)",
+                "INSERT INTO NET08PRODUCTOIMPORTESLIBRES (PRODCOD, PRODUCTOIMPORTESLIBRESCODIGO, CONCEPTO, IMPORTE) VALUES ('ZPRU03', 1, 'Trastero', 40)",
+                "INSERT INTO USERSG (USERCOD, USERNOM) VALUES ('ZPRUS', 'Usuario de productos')",
+                "INSERT INTO USERSG2 (USERCOD, USPROMCOD) VALUES ('ZPRUS', 'ZPRU')");
+            try
+            {
+                VelvoRia.SQLOrathor.Tablas.Producto.ActualizarPrecioVenta("ZPRU01", Sesion.Abrir());
+                Assert.Equal(1100m, Convert.ToDecimal(Sesion.Valor("SELECT PRODPVP FROM PRODUCTO WHERE PRODCOD = 'ZPRU01'")));
+                var dtLista = VelvoRia.SQLOrathor.Tablas.Producto.dsProductosEstado("ZPRU01", "", "", "T", "ZPRUS", Sesion.Abrir()).Tables[0];
+                Assert.Equal(new[] { "ZPRU01" }, dtLista.Rows.Cast<System.Data.DataRow>().Select(f => Convert.ToString(f["ProdCod"]).Trim()).ToArray());
+            }
+            finally
+            {
+                Sesion.Ejecutar(asLimpiar);
+                Sesion.Ejecutar("DELETE FROM PRODUCTO WHERE PRODCOD = 'ZPRU03'");
+            }
+        }
+
+        // Renumbering a mortgage invoice moves the reservations holding it, not one holding that number as its cash invoice;
+        // cancelling a phase 4 invoice clears the reservations holding it.
+        [Fact]
+        public void LasFacturasDeHipotecaYFase4SeRenumeranYAnulanEnSusReservas()
+        {
+            Abrir();
+            Sesion.Ejecutar("DELETE FROM RESERVAS WHERE EMIBCOD = 'ZPH'",
+                "INSERT INTO RESERVAS (EMIBCOD, RENRO, REREN, RESERFCON, RENROFCON, RESERFHI, RENROFHI, RESERFF4, RENROFF4) VALUES ('ZPH', 1, 1, 'H', 7, ' ', 0, ' ', 0)",
+                "INSERT INTO RESERVAS (EMIBCOD, RENRO, REREN, RESERFCON, RENROFCON, RESERFHI, RENROFHI, RESERFF4, RENROFF4) VALUES ('ZPH', 2, 1, ' ', 0, 'H', 7, 'H', 7)");
+            VelvoRia.SQLOrathor.Tablas.Reservas.RenumerarReservasHipoteca("ZPH", "H", "7", "H", "9", Sesion.Abrir());
+            VelvoRia.SQLOrathor.Tablas.Reservas.AnularReservasFase4("ZPH", "H", "7", Sesion.Abrir());
+            System.Data.DataTable dtReservas = new System.Data.DataTable();
+            Sesion.Abrir().CargarDataTable(dtReservas, "SELECT RENRO || ':' || RENROFHI || ':' || RENROFF4 FROM RESERVAS WHERE EMIBCOD = 'ZPH' ORDER BY RENRO");
+            Assert.Equal(new[] { "1:0:0", "2:9:0" }, dtReservas.Rows.Cast<System.Data.DataRow>().Select(f => Convert.ToString(f[0])).ToArray());
+            Sesion.Ejecutar("DELETE FROM RESERVAS WHERE EMIBCOD = 'ZPH'");
+        }
     }
 }
