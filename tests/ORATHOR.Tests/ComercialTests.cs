@@ -210,5 +210,19 @@ namespace ORATHOR.Tests
             Assert.Equal("18/7.5/9901/99001", Convert.ToString(Sesion.Valor("SELECT L.GLAVUNI || '/' || L.GLAVPCMO || '/' || M.CODIGOCONDUCTOR || '/' || M.CODIGOMATRICULA FROM GAVCAB C " +
                 "JOIN GALBVENT L ON L.GAVEMP = C.GAVEMP AND L.GAVNRO = C.GAVNRO JOIN NET11MATRICULAALBARANES M ON M.GAVEMP = C.GAVEMP AND M.GAVNRO = C.GAVNRO WHERE C.GAVEMP = 'ZPRU' AND C.GAVNRO = 2")));
         }
+
+        // Updating line 1 of a delivery note of two lines changes that line only.
+        [Fact]
+        public void ActualizarUnaLineaDelAlbaranDejaLasDemas()
+        {
+            BBDD objBBDD = Sesion.Abrir();
+            DatosUserGeneral.Empresa = "ZGAL";
+            Sesion.Ejecutar("DELETE FROM GALBVENT WHERE GAVEMP = 'ZGAL'",
+                "INSERT INTO GALBVENT (GAVEMP, GAVNRO, GLAVNROL, GLAVARTCOD, GLAVUNI) VALUES ('ZGAL', 1, 1, 'A1', 5)",
+                "INSERT INTO GALBVENT (GAVEMP, GAVNRO, GLAVNROL, GLAVARTCOD, GLAVUNI) VALUES ('ZGAL', 1, 2, 'A2', 6)");
+            VelvoRia.SQLOrathor.Tablas.GALBVent.Update(1, 1, "A9", new DateTime(2099, 1, 1), "", 0, 0, 0, 0, 0, 9, 0, 0, objBBDD);
+            Assert.Equal("1 A9 9, 2 A2 6", Convert.ToString(Sesion.Valor("SELECT GROUP_CONCAT(GLAVNROL || ' ' || TRIM(GLAVARTCOD) || ' ' || GLAVUNI ORDER BY GLAVNROL SEPARATOR ', ') FROM GALBVENT WHERE GAVEMP = 'ZGAL'")));
+            Sesion.Ejecutar("DELETE FROM GALBVENT WHERE GAVEMP = 'ZGAL'");
+        }
     }
 }
