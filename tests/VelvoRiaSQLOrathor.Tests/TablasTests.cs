@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using BrariTor;
 using System.Linq;
+using System.IO;
 using GarlaVan;
 using Xunit;
 using Zalvovex.BasesDatos;
@@ -378,6 +379,49 @@ namespace VelvoRiaSQLOrathor.Tests
 			long lCodigo = NetPlantillasWord.InsertaNuevaPlantilla(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.PedidosManuales, "Pedidos", "Pedidos.rtf", objBBDD);
 
 			Assert.Null(NetPlantillasWord.GetFichero(lCodigo, objBBDD));
+		}
+
+		// A client copied into an empty TECLI gets code 1, once even when two CLIENTES rows share
+		// the DNI, and updating it with no postal code writes nulls.
+		[Fact]
+		public void TeCliInsertaYActualizaUnClienteSinCodigoPostal()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			string sEsquema = File.ReadAllText(BaseDePruebas.Carpeta("Esquema", "EsquemaBase.sql"));
+			foreach (string sTabla in new[] { "TECLI", "CLIENTES", "CLIPOTEN" })
+			{
+				int i = sEsquema.IndexOf("CREATE TABLE " + sTabla + " (");
+				objBBDD.ExecuteNonQuery(sEsquema.Substring(i, sEsquema.IndexOf(";", i) - i));
+			}
+			objBBDD.ExecuteNonQuery("INSERT INTO CLIENTES (CLRDNI, CLRNOM) VALUES ('11111111H', 'ANA')");
+			objBBDD.ExecuteNonQuery("INSERT INTO CLIENTES (CLRDNI, CLRNOM) VALUES ('11111111H', 'ANA')");
+
+			TeCli.InsertClientes("11111111H", "600000001", "600000002", objBBDD);
+			TeCli.UpdateClientes("11111111H", "600000001", "600000002", objBBDD);
+
+			Assert.Equal(1, objBBDD.ExecuteInt("SELECT COUNT(*) FROM TECLI"));
+			Assert.Equal(1, objBBDD.ExecuteInt("SELECT CLTCOD FROM TECLI WHERE CLTCP IS NULL AND CLTACP IS NULL"));
+			Assert.Equal(2, objBBDD.ExecuteInt("SELECT COUNT(*) FROM CLIENTES WHERE CLRCODTER = '1'"));
+		}
+
+		// Projects loaded from the database that the user is not listed for are removed.
+		[Fact]
+		public void QuitarObrasNoPermitidasDejaSoloLasDelUsuario()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			objBBDD.ExecuteNonQuery("CREATE TABLE USERSG4 (USERCOD VARCHAR2(10), USOBRACOD VARCHAR2(100))");
+			objBBDD.ExecuteNonQuery("CREATE TABLE OBRAS (OBRCOD VARCHAR2(5))");
+			BaseDePruebas.Insertar(objBBDD, "USERSG4", "ADMIN", "OB2");
+			foreach (string sObra in new[] { "OB1", "OB2", "OB3" })
+				BaseDePruebas.Insertar(objBBDD, "OBRAS", sObra);
+			DatosUserGeneral.Nombre = "ADMIN";
+			DataTable dtObras = new DataTable();
+			objBBDD.CargarDataTable(dtObras, "SELECT ObrCod FROM OBRAS ORDER BY ObrCod");
+
+			UserSg4.dtQuitarObrasNoPermitidas(dtObras, objBBDD);
+
+			Assert.Single(dtObras.Rows);
+			Assert.Equal("OB2", Convert.ToString(dtObras.Rows[0]["ObrCod"]));
 		}
 	}
 }
