@@ -28,6 +28,17 @@ namespace VelvoRiaSQLOrathor.Tests
 			return objBBDD;
 		}
 
+		// A later start finds the administrator already there and adds no other.
+		[Fact]
+		public void CrearUsuarioAdministradorConElAdministradorYaCreadoNoAnadeOtro()
+		{
+			BBDD objBBDD = BaseConAdministrador();
+
+			UserSG.CrearUsuarioAdministrador(objBBDD);
+
+			Assert.Equal(1, objBBDD.ExecuteInt("SELECT COUNT(*) FROM USERSG"));
+		}
+
 		// No licence is stored, so even the administrator with the right password is refused.
 		[Fact]
 		public void SinLicenciaNingunUsuarioEsValido()
