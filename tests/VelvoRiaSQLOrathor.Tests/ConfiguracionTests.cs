@@ -33,5 +33,20 @@ namespace VelvoRiaSQLOrathor.Tests
 			Exception objError = Assert.ThrowsAny<Exception>(() => Configuration.OnExternalApplicationStart(sVacia));
 			Assert.Contains("settings.xml", objError.Message);
 		}
+
+		// A comment among the versions of an update file is passed over and the version applied.
+		[Fact]
+		public void UpdateXmlAplicaLaVersionTrasUnComentario()
+		{
+			string sCarpeta = Path.Combine(Path.GetTempPath(), "UpdateXml021");
+			Directory.CreateDirectory(sCarpeta);
+			string sUpdate = Path.Combine(sCarpeta, "update.xml"), sAjustes = Path.Combine(sCarpeta, "settings.xml");
+			File.WriteAllText(sUpdate, "<update><!-- 1.1 --><version value=\"1.1\"><Set section=\"Mail\" name=\"port\" value=\"26\"/></version></update>");
+			File.WriteAllText(sAjustes, "<settings><Mail port=\"25\"/></settings>");
+
+			UpdateXml.applyChangesByVersion("1.1", sUpdate, sAjustes);
+
+			Assert.Contains("port=\"26\"", File.ReadAllText(sAjustes));
+		}
 	}
 }
