@@ -243,5 +243,23 @@ namespace ORATHOR.Tests
             Assert.Equal(40L, VelvoRia.SQLOrathor.Tablas.NetRangosDocumentos.GetCantidadPagaresLibres("Z4", objBBDD));
             Sesion.Ejecutar("DELETE FROM NETRANGOSDOCUMENTOS WHERE CODIGODOMICILIACION = 'Z4'", "DELETE FROM DOMICILI WHERE DOMCOD = 'Z4'");
         }
+
+        // Pending collections (vl_CC_Cobros_Pendientes): a receipt and a payment document with no import date (null) are
+        // pending.
+        [Fact]
+        public void LosCobrosSinFechaDeImportacionEstanPendientes()
+        {
+            BBDD objBBDD = Sesion.Abrir();
+            string[] asLimpiar = { "DELETE FROM CARCOBRO WHERE CCCODCLI = 99189", "DELETE FROM DOCCC WHERE DCCCLI = 99189", "DELETE FROM TECLI WHERE CLTCOD = 99189" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO TECLI (CLTCOD, CLTNOM) VALUES (99189, 'Cliente')",
+                "INSERT INTO CARCOBRO (EMIBCOD, CCREC, CCSER, CCCODCLI, CCTIP, CCIMP) VALUES ('B2T', 99189, 'Z', 99189, 'R', 70)",
+                "INSERT INTO DOCCC (DCCEMP, DCCCLI, DCCNRO, DCCTIPO, DCCEST, DCCIMP) VALUES ('B2T', 99189, 'D-1', 'P', 'P', 30)");
+            VelvoRia.SQLOrathor.Vistas.vl_CC_Cobros_Pendientes.Construir2(objBBDD);
+            var objCobros = VelvoRia.SQLOrathor.Listados.Cartera.CarteraCobros.CarteraCobros.dsCobrosPendientes(objBBDD).Tables[0].Rows.Cast<System.Data.DataRow>()
+                .Where(r => Convert.ToInt64(r["Cliente"]) == 99189).Select(r => Convert.ToString(r["Tipo"]) + " " + Convert.ToDecimal(r["Importe"]).ToString("0"));
+            Assert.Equal(new[] { "Documentos 30", "Recibos 70" }, objCobros.OrderBy(s => s).ToArray());
+            Sesion.Ejecutar(asLimpiar);
+        }
     }
 }
