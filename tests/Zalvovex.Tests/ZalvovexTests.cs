@@ -244,6 +244,28 @@ namespace Zalvovex.Tests
 				Assert.Contains(sEsperado, sTexto);
 			Assert.Equal(1, objDocumento.Pages.Count);
 		}
+
+		// The footer of a report of several pages shows each page's own number.
+		[Fact]
+		public void InformeDelGridNumeraCadaPagina()
+		{
+			DataSet objInforme = new DataSet();
+			DataTable objFilas = objInforme.Tables.Add("Informe");
+			objFilas.Columns.Add("Obra", typeof(string));
+			for (int i = 0; i < 100; i++)
+				objFilas.Rows.Add("Obra " + i);
+			objInforme.Tables.Add("Sumarios").Columns.Add("TipoSumario", typeof(string));
+			ZalvovexWinGrid objGrid = new ZalvovexWinGrid { Text = "Obras", Size = new Size(400, 200) };
+			new Form { Controls = { objGrid } }.Show();
+			objGrid.DataSource = objInforme;
+			objGrid.DataMember = "Informe";
+			Application.DoEvents();
+
+			var objDocumento = new ClassFuncionesReport(objInforme, false).getDocumentReport(objGrid, Propiedades(), new ArrayList { "Construcciones SA" });
+
+			Assert.True(objDocumento.Pages.Count > 1);
+			Assert.Contains("2 /", string.Join("\n", objDocumento.Pages[1].TextLines()));
+		}
 	
 
 		/// <summary>A screen of the program: a personalizable form with one control.</summary>
