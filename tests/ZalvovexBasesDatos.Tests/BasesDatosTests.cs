@@ -149,6 +149,13 @@ namespace ZalvovexBasesDatos.Tests
 			Assert.Equal(DateTime.MinValue, objOracle.NuloFecha());
 		}
 
+		// The MySQL engine of the connection settings is written as text and read back.
+		[Fact]
+		public void ElMotorMySQLSePasaATextoYVuelve()
+		{
+			Assert.Equal(TipoBD.MySQL, ToTipoBD(Zalvovex.TiposDatos.GEnumerados.ToString(TipoBD.MySQL)));
+		}
+
 		[Fact]
 		public void MotorDesconocidoDaElCodigo5()
 		{
