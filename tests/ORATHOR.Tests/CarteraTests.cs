@@ -227,5 +227,39 @@ namespace ORATHOR.Tests
                 Convert.ToString(r[0]).Trim() + " " + Convert.ToDecimal(r[1]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " + Convert.ToDateTime(r[2]).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)));
             Assert.Equal(501L, Convert.ToInt64(Sesion.Valor("SELECT ULTIMONUMERO FROM NETRANGOSDOCUMENTOS WHERE CODIGO = 9900101")));
         }
+
+        // The free promissory notes of a domiciliation: the rest of each begun note range, and every number of an unused
+        // one (no last number, or 0); cheque ranges are not counted.
+        [Fact]
+        public void LosPagaresLibresCuentanLosRangosSinUsarYNoLosDeCheques()
+        {
+            BBDD objBBDD = Sesion.Abrir();
+            Sesion.Ejecutar("DELETE FROM NETRANGOSDOCUMENTOS WHERE CODIGODOMICILIACION = 'Z4'", "DELETE FROM DOMICILI WHERE DOMCOD = 'Z4'",
+                "INSERT INTO DOMICILI (DOMCOD, DOMDEN) VALUES ('Z4', 'ORTPRU pagares libres')",
+                "INSERT INTO NETRANGOSDOCUMENTOS (CODIGO, CODIGODOMICILIACION, TIPODOCUMENTO, NUMERODESDE, NUMEROHASTA, ULTIMONUMERO, CODIGOIDENTIFICACION) VALUES (9900401, 'Z4', 'P', 1, 100, 80, 1)",
+                "INSERT INTO NETRANGOSDOCUMENTOS (CODIGO, CODIGODOMICILIACION, TIPODOCUMENTO, NUMERODESDE, NUMEROHASTA, ULTIMONUMERO, CODIGOIDENTIFICACION) VALUES (9900402, 'Z4', 'P', 500, 509, NULL, 1)",
+                "INSERT INTO NETRANGOSDOCUMENTOS (CODIGO, CODIGODOMICILIACION, TIPODOCUMENTO, NUMERODESDE, NUMEROHASTA, ULTIMONUMERO, CODIGOIDENTIFICACION) VALUES (9900403, 'Z4', 'P', 600, 609, 0, 1)",
+                "INSERT INTO NETRANGOSDOCUMENTOS (CODIGO, CODIGODOMICILIACION, TIPODOCUMENTO, NUMERODESDE, NUMEROHASTA, ULTIMONUMERO, CODIGOIDENTIFICACION) VALUES (9900404, 'Z4', 'C', 1, 50, NULL, 1)");
+            Assert.Equal(40L, VelvoRia.SQLOrathor.Tablas.NetRangosDocumentos.GetCantidadPagaresLibres("Z4", objBBDD));
+            Sesion.Ejecutar("DELETE FROM NETRANGOSDOCUMENTOS WHERE CODIGODOMICILIACION = 'Z4'", "DELETE FROM DOMICILI WHERE DOMCOD = 'Z4'");
+        }
+
+        // Pending collections (vl_CC_Cobros_Pendientes): a receipt and a payment document with no import date (null) are
+        // pending.
+        [Fact]
+        public void LosCobrosSinFechaDeImportacionEstanPendientes()
+        {
+            BBDD objBBDD = Sesion.Abrir();
+            string[] asLimpiar = { "DELETE FROM CARCOBRO WHERE CCCODCLI = 99189", "DELETE FROM DOCCC WHERE DCCCLI = 99189", "DELETE FROM TECLI WHERE CLTCOD = 99189" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO TECLI (CLTCOD, CLTNOM) VALUES (99189, 'Cliente')",
+                "INSERT INTO CARCOBRO (EMIBCOD, CCREC, CCSER, CCCODCLI, CCTIP, CCIMP) VALUES ('B2T', 99189, 'Z', 99189, 'R', 70)",
+                "INSERT INTO DOCCC (DCCEMP, DCCCLI, DCCNRO, DCCTIPO, DCCEST, DCCIMP) VALUES ('B2T', 99189, 'D-1', 'P', 'P', 30)");
+            VelvoRia.SQLOrathor.Vistas.vl_CC_Cobros_Pendientes.Construir2(objBBDD);
+            var objCobros = VelvoRia.SQLOrathor.Listados.Cartera.CarteraCobros.CarteraCobros.dsCobrosPendientes(objBBDD).Tables[0].Rows.Cast<System.Data.DataRow>()
+                .Where(r => Convert.ToInt64(r["Cliente"]) == 99189).Select(r => Convert.ToString(r["Tipo"]) + " " + Convert.ToDecimal(r["Importe"]).ToString("0"));
+            Assert.Equal(new[] { "Documentos 30", "Recibos 70" }, objCobros.OrderBy(s => s).ToArray());
+            Sesion.Ejecutar(asLimpiar);
+        }
     }
 }
