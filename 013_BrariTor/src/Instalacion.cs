@@ -18,8 +18,7 @@ namespace BrariTor
         [DllImport("ODBCCP32.dll")]
         private static extern bool SQLConfigDataSource(IntPtr parent, int request, string driver, string attributes);
         /// <summary>
-        /// The 255 spaces are the buffer size passed as nSize in loadProperties. Trim later removes
-        /// the trailing padding.
+        /// The 255 spaces give the buffer size that loadProperties passes to LeerIni.
         /// </summary>
         private string sPathOracle = new string(' ', 255);
         private string sPathOracleXe = new string(' ', 255);

@@ -1,9 +1,8 @@
 using System;
 using System.Collections;
 using System.Data;
-using BrariTor;
 using System.Linq;
-using System.IO;
+using BrariTor;
 using GarlaVan;
 using Xunit;
 using Zalvovex.BasesDatos;
@@ -387,12 +386,7 @@ namespace VelvoRiaSQLOrathor.Tests
 		public void TeCliInsertaYActualizaUnClienteSinCodigoPostal()
 		{
 			BBDD objBBDD = BaseDePruebas.Vacia();
-			string sEsquema = File.ReadAllText(BaseDePruebas.Carpeta("Esquema", "EsquemaBase.sql"));
-			foreach (string sTabla in new[] { "TECLI", "CLIENTES", "CLIPOTEN" })
-			{
-				int i = sEsquema.IndexOf("CREATE TABLE " + sTabla + " (");
-				objBBDD.ExecuteNonQuery(sEsquema.Substring(i, sEsquema.IndexOf(";", i) - i));
-			}
+			BaseDePruebas.CrearTablasEsquema(objBBDD, "TECLI", "CLIENTES", "CLIPOTEN");
 			objBBDD.ExecuteNonQuery("INSERT INTO CLIENTES (CLRDNI, CLRNOM) VALUES ('11111111H', 'ANA')");
 			objBBDD.ExecuteNonQuery("INSERT INTO CLIENTES (CLRDNI, CLRNOM) VALUES ('11111111H', 'ANA')");
 

@@ -170,13 +170,7 @@ namespace VelvoRia.SQLOrathor.Tablas
             sb.Append(objTransaccion.SQL.TratarNumero(0) + ",");
             sb.Append(objTransaccion.SQL.TratarNumero(lOrden));
 
-            // The second insert ends the batch only when neither extra-pay amount is present;
-            // otherwise it is closed and stored as its own command before the next insert is
-            // built.
-            if (dTotNominaExtra == 0 && dTotIRPFExtra == 0)
-                sb.Append(")");
-            else
-                CerrarComando(sb, comandos);
+            CerrarComando(sb, comandos);
 
             // Extra pay and its withholding lines are written only for positive amounts; salary
             // and social security lines are always written, even at zero.
@@ -207,12 +201,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                 sb.Append(objTransaccion.SQL.TratarNumero(0) + ",");
                 sb.Append(objTransaccion.SQL.TratarNumero(lOrden));
 
-                // Same rule for the extra-pay line: it closes the batch only if no withholding
-                // line follows.
-                if (dTotIRPFExtra == 0)
-                    sb.Append(")");
-                else
-                    CerrarComando(sb, comandos);
+                CerrarComando(sb, comandos);
             }
 
             if (dTotIRPFExtra > 0)
@@ -249,15 +238,12 @@ namespace VelvoRia.SQLOrathor.Tablas
                 sb.Append(objTransaccion.SQL.TratarNumero(0) + ",");
                 sb.Append(objTransaccion.SQL.TratarNumero(lOrden));
 
-                sb.Append(")");
+                CerrarComando(sb, comandos);
 
             }
             // Each insert is kept as its own command and run separately, so the period text and
-            // names embedded as literals are never cut apart; the last insert is added here.
-            string Sqls = sb.ToString();
-            comandos.Add(Sqls);
-            string[] sqlComandos = (string[]) comandos.ToArray(typeof (string));
-            foreach (string sql in sqlComandos)
+            // names embedded as literals are never cut apart.
+            foreach (string sql in comandos)
             {
                 objTransaccion.ExecuteNonQuery(sql);
             }

@@ -585,6 +585,9 @@ namespace VelvoRia.SQLOrathor.Tablas
         {
             string sSQL;
             SQL objSQL = objBBDD.SQL;
+            // A report fed by a function is stored as the overload without sNombreFuncion stores it.
+            if (!bDatosProvienenDeQuery)
+                return CrearNuevoInformeOrathor(iCodPlantilla, sTipoPlantilla, sNombre, bPermitirPropiedades, sVisualizacion, false, sQueryOFuncion, objBBDD, asParametrosFuncion);
 
             sSQL = "SELECT MAX(CodInforme) " +
                    "FROM Net13Informes " +
@@ -600,18 +603,6 @@ namespace VelvoRia.SQLOrathor.Tablas
                     objSQL.TratarNumeroNonQuery(iCodPlantilla) + "," + objSQL.TratarCadena("usuario") + "," + objSQL.TratarNumeroNonQuery(1) +
                     "," + objSQL.TratarCadena(sNombre) + "," + objSQL.TratarCadena(sNombreFuncion) + "," + objSQL.TratarCadena(bPermitirPropiedades.ToString()) + 
                     "," + objSQL.TratarCadena(sVisualizacion) + "," + objSQL.TratarCadena(sQueryOFuncion) + "," + objSQL.TratarFecha(System.DateTime.Now) + ")";
-
-                objBBDD.ExecuteNonQuery(sSQL);
-            }
-            else
-            {
-                sSQL = "INSERT INTO Net13Informes " +
-                    "(CodInforme,DominioInforme,CodPlantilla,TipoPlantilla,CodConexion,Nombre,PermitirPropiedades,Visualizacion,NombreFuncion,ParametrosFuncion,FechaCreacion) " +
-                    "VALUES (" + objSQL.TratarNumeroNonQuery(iCodInforme) + "," + objSQL.TratarCadena(DominiosInformes.DOMINIO_ORATHOR) + "," +
-                    objSQL.TratarNumeroNonQuery(iCodPlantilla) + "," + objSQL.TratarCadena("usuario") + "," + objSQL.TratarNumeroNonQuery(1) +
-                    "," + objSQL.TratarCadena(sNombre) + "," + objSQL.TratarCadena(bPermitirPropiedades.ToString()) + "," + objSQL.TratarCadena(sVisualizacion) +
-                    "," + objSQL.TratarCadena(sQueryOFuncion) + "," + objSQL.TratarCadena(string.Concat(Array.ConvertAll(asParametrosFuncion, s => s + ";"))) +
-                    "," + objSQL.TratarFecha(System.DateTime.Now) + ")";
 
                 objBBDD.ExecuteNonQuery(sSQL);
             }

@@ -356,8 +356,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 				"WHERE " + objBBDD.SQL.TratarNumero("SUBCOFAC.PRRCOD",iCodigoProveedor) + "AND" +
 				objBBDD.SQL.TratarCadena("SUBCOFAC.FSGTIP","F") + "AND" +
 				objBBDD.SQL.TratarCadena("SUBCOFAC.OBRCOD",sCodigoObra) + "AND" +
-				objBBDD.SQL.TratarNumero("SUBCOFAC.SUBCOCOD",iCodigoContrato) + 
-				" ORDER BY MONTO_FACTURADO ";
+				objBBDD.SQL.TratarNumero("SUBCOFAC.SUBCOCOD",iCodigoContrato);
 			// Carga de SUBCOFAC en el DataSet con el Where.
 			objBBDD.CargarDataTable(objTabla ,sSql);
 			return objTabla;

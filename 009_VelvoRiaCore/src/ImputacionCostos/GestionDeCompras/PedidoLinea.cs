@@ -867,8 +867,8 @@ public PedidoLinea()
 			// objBO passes the cast and then fails on the first property read.
 			PedidoLinea objBOT = (PedidoLinea) objBO;
 			// Copying goes through the public setters rather than the fields. Only values that
-			// differ mark the record Modified, and a differing company or order number also raises
-			// IsKeyChanged. Assigning the fields directly would skip both effects.
+			// differ mark the record Modified, and a differing company, order number or line number
+			// also raises IsKeyChanged. Assigning the fields directly would skip both effects.
 			this.CodEmpresa = objBOT.CodEmpresa;
 			this.NroPedido = objBOT.NroPedido;
 			this.FormaPago = objBOT.FormaPago;

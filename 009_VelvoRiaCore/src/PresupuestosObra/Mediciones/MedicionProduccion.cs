@@ -33,7 +33,7 @@ namespace VelvoRia.Core.PresupuestosObra.Mediciones
 				{
 					this.obra = value;
 					// Obra, Presupuesto and Fecha form, with LineaNumero, the key used by Equals, so
-					// changing any of them also raises IsKeyChanged.
+					// changing any of these three also raises IsKeyChanged.
 					IsKeyChanged = true;
 					ChangePersistenceState(PersistenceStateEnum.Modified, "Obra");
 				}

@@ -369,10 +369,11 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.Facturacion
                 drFacturaNueva["DescripcionFPago"] = FPago.Descripcion(sFPago, objBBDD);
                 drFacturaNueva["DNICli"] = TeCli.DNI(lCliente, objBBDD);
                 drFacturaNueva["NombreCli"] = TeCli.NombreCompleto(lCliente, objBBDD);
-                drFacturaNueva["CPostalCli"] = CPostale.CodigoPostal(TeCli.CodigoPostal(lCliente, objBBDD), objBBDD);
+                long lCPostal = TeCli.CodigoPostal(lCliente, objBBDD);
+                drFacturaNueva["CPostalCli"] = CPostale.CodigoPostal(lCPostal, objBBDD);
                 drFacturaNueva["DireccionCli"] = TeCli.Direccion(lCliente, objBBDD);
-                drFacturaNueva["PoblacionCli"] = CPostale.Poblacion(TeCli.CodigoPostal(lCliente, objBBDD), objBBDD);
-                drFacturaNueva["ProvinciaCli"] = Provinci.Nombre(Convert.ToInt32((CPostale.Provincia(TeCli.CodigoPostal(lCliente, objBBDD), objBBDD))), objBBDD);
+                drFacturaNueva["PoblacionCli"] = CPostale.Poblacion(lCPostal, objBBDD);
+                drFacturaNueva["ProvinciaCli"] = Provinci.Nombre(Convert.ToInt32((CPostale.Provincia(lCPostal, objBBDD))), objBBDD);
                 drFacturaNueva["DelegacionCliente"] = TeCliDir.Descripcion(lCliente, sCPFacturacion, objBBDD);
                 drFacturaNueva["DireccionDelegacion"] = TeCliDir.Direccion(lCliente, sCPFacturacion, objBBDD);
                 drFacturaNueva["CPDelegacion"] = CPostale.CodigoPostal(TeCliDir.CodigoPostal(lCliente, sCPFacturacion, objBBDD), objBBDD);
