@@ -61,7 +61,7 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                 }
                 else
                 {
-                    // POSTGRES : He añadido un paretesis en el concat (Bug 1954).
+                    // POSTGRES : He añadido un paretesis en el concat.
                     sSQL = " SELECT 'ParTra' AS CodUnitario, ' ' AS DesUnitario, 0 AS NumUnitario, 0 AS PrecioUnitario, 0 AS ImporteUnitario, "
                                 + " Partra.TraOrden AS CodArticulo, "
                                 + " (TRIM(TraNom) || ' ' || TRIM(TraAp1) || ' ' || TRIM(TraAp2)) AS DesArticulo, "

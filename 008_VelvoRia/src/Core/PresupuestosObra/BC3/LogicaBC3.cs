@@ -1654,7 +1654,7 @@ namespace VelvoRia.Core.PresupuestosObra.BC3
                     // Stored price-master codes never end in "#", while the BC3 code with any "#"
                     // remains the key of diccDescompuestosPrecio.
                     bdPardescoDataBase.setCodigo(this.removeLastNumeral(sCodigo));
-                    //Mantis 800: Ponemos límite
+                    //Ponemos límite
                     bdPardescoDataBase.setDescripcion(sConcepto[1].Length > 200 ? sConcepto[1].Substring(0, 200) : sConcepto[1]);
                     bdPardescoDataBase.setPartida(0);
                     bdPardescoDataBase.setProduccionDiaria(0);

@@ -523,7 +523,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloInformesObra.AnalisisCostos
             }
         }
         #endregion Metodos auxiliares
-        #region SCTM156880 Ayuda contextual. Solo para identificar la pantalla
+        #region Ayuda contextual. Solo para identificar la pantalla
         public void setScreenId()
         {
             ScreenId objScreenId = new ScreenId("12", "1200255");

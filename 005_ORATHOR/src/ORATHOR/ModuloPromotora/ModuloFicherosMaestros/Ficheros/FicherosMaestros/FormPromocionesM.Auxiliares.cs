@@ -137,7 +137,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 			objZalvovexButtonNuevaLineaFechaEntrega.Appearance.Image = Imagenes.Imagenes.GetBotonInsertarLinea();
 			objZalvovexButtonNuevaLineaConstructivo.Appearance.Image = Imagenes.Imagenes.GetBotonInsertarLinea();
 			objZalvovexButtonNuevaLineaSuperficie.Appearance.Image = Imagenes.Imagenes.GetBotonInsertarLinea();
-            #region NOT04
+            #region Notaría
             objZalvovexButtonBuscarPoblacionNotario.Appearance.Image = Imagenes.Imagenes.GetBotonBuscarConcreto();
             objZalvovexButtonBuscarPostalNotaria.Appearance.Image = Imagenes.Imagenes.GetBotonBuscarConcreto();
             objZalvovexButtonBuscarDomiciliacion.Appearance.Image = Imagenes.Imagenes.GetBotonBuscarConcreto();
@@ -183,7 +183,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
 			// both fields.
 			objZalvovexTextEditorDescripcionAgencia.Text = Agencias.Descripcion(objZalvovexTextEditorAgencia.Text.Trim(), objZalvovexTextEditorBanco.Text.Trim(), BBDDOrathor.GetConexionPrincipal());
 
-            #region NOT04
+            #region Notaría
             objZalvovexTextEditorNotarioPoblacion.Text = CPostale.Poblacion(Convert.ToInt64(objZalvovexNumericEditorPostalNotario.Text == "" ? "0" : objZalvovexNumericEditorPostalNotario.Text), BBDDOrathor.GetConexionPrincipal());
             objZalvovexTextEditorPostalNotario.Text = CPostale.CodigoPostal(Convert.ToInt64(objZalvovexNumericEditorPostalNotario.Text == "" ? "0" : objZalvovexNumericEditorPostalNotario.Text), BBDDOrathor.GetConexionPrincipal());
 			objZalvovexTextEditorPoblacionNotaria.Text = CPostale.Poblacion(Convert.ToInt64(objZalvovexNumericEditorPostalNotaria.Text == "" ? "0" : objZalvovexNumericEditorPostalNotaria.Text), BBDDOrathor.GetConexionPrincipal());
