@@ -431,8 +431,7 @@ namespace VelvoRia.SQLOrathor.CreacionInsercionTablas
 			{
 				vl_Pedidos_Compra.Construir2(objBBDD);
 				vl_Inmovilizados.Construir1(objBBDD);
-				// Note the method name Construi2 as it stands on Descomp.
-				Descomp.Construi2(objBBDD);
+				Descomp.Construir2(objBBDD);
 				Unidades.Construir(objBBDD);
 				Pardesco.Construir2(objBBDD);
 				ParDesc4.Construir2(objBBDD);

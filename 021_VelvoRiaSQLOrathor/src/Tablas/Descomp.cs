@@ -80,7 +80,7 @@ namespace VelvoRia.SQLOrathor.Tablas
 		/// Widens the unit and cost columns. NUMBER(14,6) allows 8 whole digits and 6 decimals;
 		/// NUMBER(20,6) allows 14 whole digits and 6 decimals.
 		/// </summary>
-		public static void Construi2( BBDD objTransaccion )
+		public static void Construir2( BBDD objTransaccion )
 		{
 			SQL objSQL	= objTransaccion.SQL;
 			try
