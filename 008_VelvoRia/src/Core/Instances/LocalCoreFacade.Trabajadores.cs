@@ -667,7 +667,7 @@ namespace VelvoRia.Core.Instances
         /// "InmovilizadoController" key above. Any other code that looks this controller up in
         /// controllersInstances must use this exact string.
         /// </summary>
-        public NodoInformeInmovilizadoController getNodoImformeInmovilizadoController()
+        public NodoInformeInmovilizadoController getNodoInformeInmovilizadoController()
         {
             // Keeping this key distinct from "InmovilizadoController" stops the two fixed-asset
             // controllers from overwriting each other or failing the cast on lookup.
@@ -691,7 +691,7 @@ namespace VelvoRia.Core.Instances
         /// </summary>
         public NodoInformeInmovilizado readNodoInformeInmovilizado(string codigo)
         {
-            return getNodoImformeInmovilizadoController().readNodoInformeInmovilizado(codigo);
+            return getNodoInformeInmovilizadoController().readNodoInformeInmovilizado(codigo);
         }
 
 		/// <summary>
@@ -700,12 +700,12 @@ namespace VelvoRia.Core.Instances
 		/// </summary>
 		public string getDataNodoInformeInmovilizados(string empresa, bool retroactivo, DateTime fecha)
 		{
-			return getNodoImformeInmovilizadoController().getDataNodoInformeInmovilizados(empresa, retroactivo, fecha);
+			return getNodoInformeInmovilizadoController().getDataNodoInformeInmovilizados(empresa, retroactivo, fecha);
 		}
 
         public BusinessContainer<NodoInformeInmovilizado> readNodosInformeInmovilizados(string searchText, int rows)
         {
-            return getNodoImformeInmovilizadoController().readNodosInformeInmovilizados(searchText, rows);
+            return getNodoInformeInmovilizadoController().readNodosInformeInmovilizados(searchText, rows);
         }
 
         /// <summary>
