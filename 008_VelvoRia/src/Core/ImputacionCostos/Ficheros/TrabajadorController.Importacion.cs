@@ -653,11 +653,11 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
 
         private void deleteObservacionTrabajadorInternalImport(int codTrabajador, int nroObservacion)
         {
-            Net07TrabajadorObservacionesDataBase net07TrabajadorTelefonosDataBase = new Net07TrabajadorObservacionesDataBase(dataBaseAccess);
-            net07TrabajadorTelefonosDataBase.setTraOrden(codTrabajador);
-            net07TrabajadorTelefonosDataBase.setTraObsNro(nroObservacion);
+            Net07TrabajadorObservacionesDataBase net07TrabajadorObservacionesDataBase = new Net07TrabajadorObservacionesDataBase(dataBaseAccess);
+            net07TrabajadorObservacionesDataBase.setTraOrden(codTrabajador);
+            net07TrabajadorObservacionesDataBase.setTraObsNro(nroObservacion);
 
-            net07TrabajadorTelefonosDataBase.delete();
+            net07TrabajadorObservacionesDataBase.delete();
         }
 
         #endregion
