@@ -23,17 +23,17 @@ namespace ORATHOR
             try
             {
                 System.Data.DataTable dt = new System.Data.DataTable();
-                FormBusqueda objFormBusquedaTerminacion =
+                FormBusqueda objFormBusqueda =
                 new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaTerminacion.InsertarEncabezado("ProdCod", "C. Producto", "Producto");
-                objFormBusquedaTerminacion.InsertarEncabezado("ProdPmC", "C. Promocion", "Producto");
-                objFormBusquedaTerminacion.InsertarEncabezado("ProdTip", "Tipo Producto", "Producto");
+                objFormBusqueda.InsertarEncabezado("ProdCod", "C. Producto", "Producto");
+                objFormBusqueda.InsertarEncabezado("ProdPmC", "C. Promocion", "Producto");
+                objFormBusqueda.InsertarEncabezado("ProdTip", "Tipo Producto", "Producto");
 
-                objFormBusquedaTerminacion.InsertarColumna("ProdCod", "C. Producto", "Producto");
-                objFormBusquedaTerminacion.InsertarColumna("ProdPmC", "C. Promocion", "Producto");
-                objFormBusquedaTerminacion.InsertarColumna("ProdTip", "Tipo Producto", "Producto");
-                objFormBusquedaTerminacion.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaTerminacion.Inicializar("Productos", "Productos", "Producto", dt);
+                objFormBusqueda.InsertarColumna("ProdCod", "C. Producto", "Producto");
+                objFormBusqueda.InsertarColumna("ProdPmC", "C. Promocion", "Producto");
+                objFormBusqueda.InsertarColumna("ProdTip", "Tipo Producto", "Producto");
+                objFormBusqueda.SetVisibleButtonCrearRegistro(false);
+                objFormBusqueda.Inicializar("Productos", "Productos", "Producto", dt);
                 // Quotes in the user code are doubled so the value stays inside its SQL string
                 // literal. For example, O'Neil becomes O''Neil. Trimming first means trailing
                 // blanks in the user code do not have to match the stored USERCOD.
@@ -41,11 +41,11 @@ namespace ORATHOR
 
                 // The query must be set before buscar runs, so the first search already uses this
                 // filter and not the dialog's own query for the table.
-                objFormBusquedaTerminacion.setSelectBusqueda(sSelect);
-                objFormBusquedaTerminacion.buscar();
+                objFormBusqueda.setSelectBusqueda(sSelect);
+                objFormBusqueda.buscar();
                 // ShowDialog blocks until the user closes the window, so dt is returned only once
                 // a choice has been made or the window has been dismissed.
-                objFormBusquedaTerminacion.ShowDialog();
+                objFormBusqueda.ShowDialog();
                 return dt;
             }
             catch (Exception e)
@@ -66,17 +66,17 @@ namespace ORATHOR
             try
             {
                 System.Data.DataTable dt = new System.Data.DataTable();
-                FormBusqueda objFormBusquedaTerminacion =
+                FormBusqueda objFormBusqueda =
                 new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaTerminacion.InsertarEncabezado("ProdCod", "C. Producto", "Producto");
-                objFormBusquedaTerminacion.InsertarEncabezado("ProdPmC", "C. Promocion", "Producto");
-                objFormBusquedaTerminacion.InsertarEncabezado("ProdTip", "Tipo Producto", "Producto");
+                objFormBusqueda.InsertarEncabezado("ProdCod", "C. Producto", "Producto");
+                objFormBusqueda.InsertarEncabezado("ProdPmC", "C. Promocion", "Producto");
+                objFormBusqueda.InsertarEncabezado("ProdTip", "Tipo Producto", "Producto");
 
-                objFormBusquedaTerminacion.InsertarColumna("ProdCod", "C. Producto", "Producto");
-                objFormBusquedaTerminacion.InsertarColumna("ProdPmC", "C. Promocion", "Producto");
-                objFormBusquedaTerminacion.InsertarColumna("ProdTip", "Tipo Producto", "Producto");
-                objFormBusquedaTerminacion.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaTerminacion.Inicializar("Productos", "Productos", "Producto", dt);
+                objFormBusqueda.InsertarColumna("ProdCod", "C. Producto", "Producto");
+                objFormBusqueda.InsertarColumna("ProdPmC", "C. Promocion", "Producto");
+                objFormBusqueda.InsertarColumna("ProdTip", "Tipo Producto", "Producto");
+                objFormBusqueda.SetVisibleButtonCrearRegistro(false);
+                objFormBusqueda.Inicializar("Productos", "Productos", "Producto", dt);
                 // The SQL helper is taken from the same main connection the dialog uses, so the
                 // conditions it builds follow that connection's syntax.
                 SQL sql = Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL;
@@ -88,9 +88,9 @@ namespace ORATHOR
                 string sSelect = "SELECT ProdCod,ProdPmC,ProdTip FROM Producto WHERE ProdCod <> '" + (sCodProducto ?? "").Replace("'", "''") + "' AND" +
                     sql.NuloFecha("ProdResFec") + "AND" + sql.TratarCadena("ProdPmC", sCodPromocion) + " AND ProdCod NOT IN (Select ASOCODPRO FROM PROASO_L) ";
 
-                objFormBusquedaTerminacion.setSelectBusqueda(sSelect);
-                objFormBusquedaTerminacion.buscar();
-                objFormBusquedaTerminacion.ShowDialog();
+                objFormBusqueda.setSelectBusqueda(sSelect);
+                objFormBusqueda.buscar();
+                objFormBusqueda.ShowDialog();
                 return dt;
             }
             catch (Exception e)
@@ -108,26 +108,26 @@ namespace ORATHOR
             try
             {
                 System.Data.DataTable dt = new System.Data.DataTable();
-                FormBusqueda objFormBusquedaTerminacion =
+                FormBusqueda objFormBusqueda =
                 new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaTerminacion.InsertarEncabezado("ZonCod", "C. Zonas", "Zonas");
-                objFormBusquedaTerminacion.InsertarEncabezado("ZonDen", "Descripción", "Zonas");
+                objFormBusqueda.InsertarEncabezado("ZonCod", "C. Zonas", "Zonas");
+                objFormBusqueda.InsertarEncabezado("ZonDen", "Descripción", "Zonas");
 
-                objFormBusquedaTerminacion.InsertarColumna("ZonCod", "C. Zonas", "Zonas");
-                objFormBusquedaTerminacion.InsertarColumna("ZonDen", "Descripción", "Zonas");
+                objFormBusqueda.InsertarColumna("ZonCod", "C. Zonas", "Zonas");
+                objFormBusqueda.InsertarColumna("ZonDen", "Descripción", "Zonas");
                 // Widths are in the grid's own units. The code column is narrow and the
                 // description column is wide.
-                objFormBusquedaTerminacion.SetTamañoColumna("ZonCod", 80);
-                objFormBusquedaTerminacion.SetTamañoColumna("ZonDen", 250);
+                objFormBusqueda.SetTamañoColumna("ZonCod", 80);
+                objFormBusqueda.SetTamañoColumna("ZonDen", 250);
                 // The create-record button is hidden because this lookup only selects an existing
                 // record.
-                objFormBusquedaTerminacion.SetVisibleButtonCrearRegistro(false);
+                objFormBusqueda.SetVisibleButtonCrearRegistro(false);
                 // Inicializar is called after the headers and columns are added, so the dialog is
                 // set up with the full column list. It also binds dt as the table that is
                 // returned.
-                objFormBusquedaTerminacion.Inicializar("Zonas", "Zonas", "Zonas", dt);
-                objFormBusquedaTerminacion.buscar();
-                objFormBusquedaTerminacion.ShowDialog();
+                objFormBusqueda.Inicializar("Zonas", "Zonas", "Zonas", dt);
+                objFormBusqueda.buscar();
+                objFormBusqueda.ShowDialog();
                 return dt;
             }
             catch (Exception e)
@@ -144,19 +144,19 @@ namespace ORATHOR
             try
             {
                 System.Data.DataTable dt = new System.Data.DataTable();
-                FormBusqueda objFormBusquedaTerminacion =
+                FormBusqueda objFormBusqueda =
                 new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaTerminacion.InsertarEncabezado("FasCod", "C. Fases", "Fases");
-                objFormBusquedaTerminacion.InsertarEncabezado("FasDen", "Descripción", "Fases");
+                objFormBusqueda.InsertarEncabezado("FasCod", "C. Fases", "Fases");
+                objFormBusqueda.InsertarEncabezado("FasDen", "Descripción", "Fases");
 
-                objFormBusquedaTerminacion.InsertarColumna("FasCod", "C. Fases", "Fases");
-                objFormBusquedaTerminacion.InsertarColumna("FasDen", "Descripción", "Fases");
-                objFormBusquedaTerminacion.SetTamañoColumna("FasCod", 80);
-                objFormBusquedaTerminacion.SetTamañoColumna("FasDen", 250);
-                objFormBusquedaTerminacion.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaTerminacion.Inicializar("Zonas", "Fases", "Fases", dt);
-                objFormBusquedaTerminacion.buscar();
-                objFormBusquedaTerminacion.ShowDialog();
+                objFormBusqueda.InsertarColumna("FasCod", "C. Fases", "Fases");
+                objFormBusqueda.InsertarColumna("FasDen", "Descripción", "Fases");
+                objFormBusqueda.SetTamañoColumna("FasCod", 80);
+                objFormBusqueda.SetTamañoColumna("FasDen", 250);
+                objFormBusqueda.SetVisibleButtonCrearRegistro(false);
+                objFormBusqueda.Inicializar("Zonas", "Fases", "Fases", dt);
+                objFormBusqueda.buscar();
+                objFormBusqueda.ShowDialog();
                 return dt;
             }
             catch (Exception e)
@@ -173,19 +173,19 @@ namespace ORATHOR
             try
             {
                 System.Data.DataTable dt = new System.Data.DataTable();
-                FormBusqueda objFormBusquedaTerminacion =
+                FormBusqueda objFormBusqueda =
                 new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaTerminacion.InsertarEncabezado("TariCod", "C. Tarifa", "Tarifas");
-                objFormBusquedaTerminacion.InsertarEncabezado("TariDes", "Descripción", "Tarifas");
+                objFormBusqueda.InsertarEncabezado("TariCod", "C. Tarifa", "Tarifas");
+                objFormBusqueda.InsertarEncabezado("TariDes", "Descripción", "Tarifas");
 
-                objFormBusquedaTerminacion.InsertarColumna("TariCod", "C. Tarifa", "Tarifas");
-                objFormBusquedaTerminacion.InsertarColumna("TariDes", "Descripción", "Tarifas");
-                objFormBusquedaTerminacion.SetTamañoColumna("TariCod", 80);
-                objFormBusquedaTerminacion.SetTamañoColumna("TariDes", 250);
-                objFormBusquedaTerminacion.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaTerminacion.Inicializar("Tarifas", "Tarifas", "Tarifas", dt);
-                objFormBusquedaTerminacion.buscar();
-                objFormBusquedaTerminacion.ShowDialog();
+                objFormBusqueda.InsertarColumna("TariCod", "C. Tarifa", "Tarifas");
+                objFormBusqueda.InsertarColumna("TariDes", "Descripción", "Tarifas");
+                objFormBusqueda.SetTamañoColumna("TariCod", 80);
+                objFormBusqueda.SetTamañoColumna("TariDes", 250);
+                objFormBusqueda.SetVisibleButtonCrearRegistro(false);
+                objFormBusqueda.Inicializar("Tarifas", "Tarifas", "Tarifas", dt);
+                objFormBusqueda.buscar();
+                objFormBusqueda.ShowDialog();
                 return dt;
             }
             catch (Exception e)
@@ -202,19 +202,19 @@ namespace ORATHOR
             try
             {
                 System.Data.DataTable dt = new System.Data.DataTable();
-                FormBusqueda objFormBusquedaTerminacion =
+                FormBusqueda objFormBusqueda =
                 new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaTerminacion.InsertarEncabezado("IvasCod", "Código IVA", "Ivas");
-                objFormBusquedaTerminacion.InsertarEncabezado("IvasDes", "Descripción", "Ivas");
+                objFormBusqueda.InsertarEncabezado("IvasCod", "Código IVA", "Ivas");
+                objFormBusqueda.InsertarEncabezado("IvasDes", "Descripción", "Ivas");
 
-                objFormBusquedaTerminacion.InsertarColumna("IvasCod", "Código IVA", "Ivas");
-                objFormBusquedaTerminacion.InsertarColumna("IvasDes", "Descripción", "Ivas");
-                objFormBusquedaTerminacion.SetTamañoColumna("IvasCod", 100);
-                objFormBusquedaTerminacion.SetTamañoColumna("IvasDes", 350);
-                objFormBusquedaTerminacion.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaTerminacion.Inicializar("Ivas", "Ivas", "Ivas", dt);
-                objFormBusquedaTerminacion.buscar();
-                objFormBusquedaTerminacion.ShowDialog();
+                objFormBusqueda.InsertarColumna("IvasCod", "Código IVA", "Ivas");
+                objFormBusqueda.InsertarColumna("IvasDes", "Descripción", "Ivas");
+                objFormBusqueda.SetTamañoColumna("IvasCod", 100);
+                objFormBusqueda.SetTamañoColumna("IvasDes", 350);
+                objFormBusqueda.SetVisibleButtonCrearRegistro(false);
+                objFormBusqueda.Inicializar("Ivas", "Ivas", "Ivas", dt);
+                objFormBusqueda.buscar();
+                objFormBusqueda.ShowDialog();
                 return dt;
             }
             catch (Exception e)
@@ -231,20 +231,20 @@ namespace ORATHOR
             try
             {
                 System.Data.DataTable dt = new System.Data.DataTable();
-                FormBusqueda objFormBusquedaTerminacion =
+                FormBusqueda objFormBusqueda =
                 new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaTerminacion.InsertarEncabezado("BanCod", "C. Banco", "Bancos");
-                objFormBusquedaTerminacion.InsertarEncabezado("BanDen", "Descripción", "Bancos");
+                objFormBusqueda.InsertarEncabezado("BanCod", "C. Banco", "Bancos");
+                objFormBusqueda.InsertarEncabezado("BanDen", "Descripción", "Bancos");
 
-                objFormBusquedaTerminacion.InsertarColumna("BanCod", "C. Banco", "Bancos");
-                objFormBusquedaTerminacion.InsertarColumna("BanDen", "Descripción", "Bancos");
-                objFormBusquedaTerminacion.SetTamañoColumna("BanCod", 120);
-                objFormBusquedaTerminacion.SetTamañoColumna("BanDen", 250);
+                objFormBusqueda.InsertarColumna("BanCod", "C. Banco", "Bancos");
+                objFormBusqueda.InsertarColumna("BanDen", "Descripción", "Bancos");
+                objFormBusqueda.SetTamañoColumna("BanCod", 120);
+                objFormBusqueda.SetTamañoColumna("BanDen", 250);
 
-                objFormBusquedaTerminacion.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaTerminacion.Inicializar("Bancos", "Bancos", "Bancos", dt);
-                objFormBusquedaTerminacion.buscar();
-                objFormBusquedaTerminacion.ShowDialog();
+                objFormBusqueda.SetVisibleButtonCrearRegistro(false);
+                objFormBusqueda.Inicializar("Bancos", "Bancos", "Bancos", dt);
+                objFormBusqueda.buscar();
+                objFormBusqueda.ShowDialog();
                 return dt;
             }
             catch (Exception e)
@@ -263,24 +263,24 @@ namespace ORATHOR
             try
             {
                 System.Data.DataTable dt = new System.Data.DataTable();
-                FormBusqueda objFormBusquedaTerminacion =
+                FormBusqueda objFormBusqueda =
                 new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaTerminacion.InsertarEncabezado("BanCod", "C. Banco", "Bancos");
-                objFormBusquedaTerminacion.InsertarEncabezado("BanDen", "Descripción", "Bancos");
+                objFormBusqueda.InsertarEncabezado("BanCod", "C. Banco", "Bancos");
+                objFormBusqueda.InsertarEncabezado("BanDen", "Descripción", "Bancos");
 
-                objFormBusquedaTerminacion.InsertarColumna("BanCod", "C. Banco", "Bancos");
-                objFormBusquedaTerminacion.InsertarColumna("BanDen", "Descripción", "Bancos");
-                objFormBusquedaTerminacion.InsertarColumna("BanPais", "País", "Bancos");
-                objFormBusquedaTerminacion.InsertarColumna("BanBic", "Bic", "Bancos");
-                objFormBusquedaTerminacion.SetTamañoColumna("BanCod", 120);
-                objFormBusquedaTerminacion.SetTamañoColumna("BanDen", 250);
-                objFormBusquedaTerminacion.SetTamañoColumna("BanPais", 100);
-                objFormBusquedaTerminacion.SetTamañoColumna("BanBic", 120);
+                objFormBusqueda.InsertarColumna("BanCod", "C. Banco", "Bancos");
+                objFormBusqueda.InsertarColumna("BanDen", "Descripción", "Bancos");
+                objFormBusqueda.InsertarColumna("BanPais", "País", "Bancos");
+                objFormBusqueda.InsertarColumna("BanBic", "Bic", "Bancos");
+                objFormBusqueda.SetTamañoColumna("BanCod", 120);
+                objFormBusqueda.SetTamañoColumna("BanDen", 250);
+                objFormBusqueda.SetTamañoColumna("BanPais", 100);
+                objFormBusqueda.SetTamañoColumna("BanBic", 120);
 
-                objFormBusquedaTerminacion.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaTerminacion.Inicializar("Bancos", "Bancos", "Bancos", dt);
-                objFormBusquedaTerminacion.buscar();
-                objFormBusquedaTerminacion.ShowDialog();
+                objFormBusqueda.SetVisibleButtonCrearRegistro(false);
+                objFormBusqueda.Inicializar("Bancos", "Bancos", "Bancos", dt);
+                objFormBusqueda.buscar();
+                objFormBusqueda.ShowDialog();
                 return dt;
             }
             catch (Exception e)
@@ -298,31 +298,31 @@ namespace ORATHOR
             try
             {
                 System.Data.DataTable dt = new System.Data.DataTable();
-                FormBusqueda objFormBusquedaTerminacion =
+                FormBusqueda objFormBusqueda =
                 new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaTerminacion.InsertarEncabezado("BanCod", "C. Banco", "Agencias");
-                objFormBusquedaTerminacion.InsertarEncabezado("AgeCod", "C. Agencia", "Agencias");
-                objFormBusquedaTerminacion.InsertarEncabezado("AgeDen", "Descripción", "Agencias");
+                objFormBusqueda.InsertarEncabezado("BanCod", "C. Banco", "Agencias");
+                objFormBusqueda.InsertarEncabezado("AgeCod", "C. Agencia", "Agencias");
+                objFormBusqueda.InsertarEncabezado("AgeDen", "Descripción", "Agencias");
 
-                objFormBusquedaTerminacion.InsertarColumna("BanCod", "C. Banco", "Agencias");
-                objFormBusquedaTerminacion.InsertarColumna("AgeCod", "C. Agencia", "Agencias");
-                objFormBusquedaTerminacion.InsertarColumna("AgeDen", "Descripción", "Agencias");
-                objFormBusquedaTerminacion.SetTamañoColumna("AgeDen", 250);
+                objFormBusqueda.InsertarColumna("BanCod", "C. Banco", "Agencias");
+                objFormBusqueda.InsertarColumna("AgeCod", "C. Agencia", "Agencias");
+                objFormBusqueda.InsertarColumna("AgeDen", "Descripción", "Agencias");
+                objFormBusqueda.SetTamañoColumna("AgeDen", 250);
 
-                objFormBusquedaTerminacion.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaTerminacion.Inicializar("Agencias", "Agencias", "Agencias", dt);
+                objFormBusqueda.SetVisibleButtonCrearRegistro(false);
+                objFormBusqueda.Inicializar("Agencias", "Agencias", "Agencias", dt);
                 // The filter box is filled after Inicializar, because the editors for the headers
                 // exist only once the dialog has been set up. The box shows the same value that
                 // the query below already filters on.
-                objFormBusquedaTerminacion.SetTextEditorValor("BanCod", sBanco);
+                objFormBusqueda.SetTextEditorValor("BanCod", sBanco);
 
                 // The condition text that TratarCadena returns is joined directly to WHERE, so
                 // that condition is the only restriction on the rows returned.
                 string sSelect = "SELECT BanCod, AgeCod, AgeDen FROM Agencias WHERE" +
                     Comunicacion.BBDDOrathor.GetConexionPrincipal().SQL.TratarCadena("BanCod", sBanco);
-                objFormBusquedaTerminacion.setSelectBusqueda(sSelect);
-                objFormBusquedaTerminacion.buscar();
-                objFormBusquedaTerminacion.ShowDialog();
+                objFormBusqueda.setSelectBusqueda(sSelect);
+                objFormBusqueda.buscar();
+                objFormBusqueda.ShowDialog();
                 return dt;
             }
             catch (Exception e)
@@ -624,21 +624,21 @@ namespace ORATHOR
             try
             {
                 System.Data.DataTable dt = new System.Data.DataTable();
-                FormBusqueda objFormBusquedaTerminacion =
+                FormBusqueda objFormBusqueda =
                 new FormBusqueda(Comunicacion.BBDDOrathor.GetConexionPrincipal());
-                objFormBusquedaTerminacion.InsertarEncabezado("PueTraCod", "Código", "PueTra");
-                objFormBusquedaTerminacion.InsertarEncabezado("PueTraCat", "Descripción", "PueTra");
+                objFormBusqueda.InsertarEncabezado("PueTraCod", "Código", "PueTra");
+                objFormBusqueda.InsertarEncabezado("PueTraCat", "Descripción", "PueTra");
 
-                objFormBusquedaTerminacion.InsertarColumna("PueTraCod", "Código", "PueTra");
-                objFormBusquedaTerminacion.InsertarColumna("PueTraCat", "Descripción", "PueTra");
+                objFormBusqueda.InsertarColumna("PueTraCod", "Código", "PueTra");
+                objFormBusqueda.InsertarColumna("PueTraCat", "Descripción", "PueTra");
 
-                objFormBusquedaTerminacion.SetTamañoColumna("PueTraCod", 80);
-                objFormBusquedaTerminacion.SetTamañoColumna("PueTraCat", 300);
+                objFormBusqueda.SetTamañoColumna("PueTraCod", 80);
+                objFormBusqueda.SetTamañoColumna("PueTraCat", 300);
 
-                objFormBusquedaTerminacion.SetVisibleButtonCrearRegistro(false);
-                objFormBusquedaTerminacion.Inicializar("Categorías", "Categorías", "PueTra", dt);
-                objFormBusquedaTerminacion.buscar();
-                objFormBusquedaTerminacion.ShowDialog();
+                objFormBusqueda.SetVisibleButtonCrearRegistro(false);
+                objFormBusqueda.Inicializar("Categorías", "Categorías", "PueTra", dt);
+                objFormBusqueda.buscar();
+                objFormBusqueda.ShowDialog();
                 return dt;
             }
             catch (Exception e)
