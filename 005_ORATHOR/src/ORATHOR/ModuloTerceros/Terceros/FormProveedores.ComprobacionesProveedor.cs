@@ -189,13 +189,13 @@ namespace ORATHOR.ModuloTerceros.Terceros {
             }
         }
 
-        private void loadDomiciliacion(ZalvovexTextEditor obxjTextBox) {
+        private void loadDomiciliacion(ZalvovexTextEditor objTextBox) {
             // When the bank account does not exist for the company, the description is cleared but
             // no error is shown.
-            if (!getCoreFactory().existsDomiciliacionParaEmpresa(obxjTextBox.Text, sCodigoEmpresa)) {
+            if (!getCoreFactory().existsDomiciliacionParaEmpresa(objTextBox.Text, sCodigoEmpresa)) {
                 this.objZalvovexTextEditorDescripcionDomiciliacion.Text = String.Empty;
             } else {
-                Domiciliacion objDomiciliacion = getCoreFactory().readDomiciliacion(obxjTextBox.Text);
+                Domiciliacion objDomiciliacion = getCoreFactory().readDomiciliacion(objTextBox.Text);
                 // A bank account whose check digits are "**" is flagged as an error. In that case
                 // the description is not updated, so any previous text stays.
                 if (objDomiciliacion.DC == "**") {
