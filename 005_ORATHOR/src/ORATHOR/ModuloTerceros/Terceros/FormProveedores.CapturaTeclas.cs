@@ -514,7 +514,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
         }
         #endregion
 
-        private void experimento()
+        private void CargarImagenesNavegacion()
         {
             this.objZalvovexButtonUltimo.Text = "";
             this.objZalvovexButtonUltimo.Appearance.Image = IxraRex.Imagenes.GetImagenDerechaTop();

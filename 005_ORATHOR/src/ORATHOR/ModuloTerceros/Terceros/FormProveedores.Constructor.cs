@@ -35,7 +35,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
 			Zalvovex.WinForms.Util.Regionalizar.recorrerControles(this, "0300006", VelvoRia.LogicaNegocio.DatosUser.Idioma);
 			this.setScreenId();
 			this.InicializeTabProveedoresPrincipal();
-			this.experimento();
+			this.CargarImagenesNavegacion();
 		}
 		protected override void Dispose(bool disposing)
 		{
