@@ -119,7 +119,7 @@ namespace VelvoRia.Core.WebVentas
         {
             try
             {
-                EmailHelper.sendEmail(Configuration.SupportEmails, subject, body, true); ;
+                EmailHelper.sendEmail(Configuration.SupportEmails, subject, body, true);
             }
             catch (Exception e)
             {

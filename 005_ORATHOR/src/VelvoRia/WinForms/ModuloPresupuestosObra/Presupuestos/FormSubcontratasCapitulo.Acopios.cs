@@ -174,7 +174,6 @@ namespace VelvoRia.WinForms.ModuloPresupuestosObra.Presupuestos
             decimal importeMAQActu = 0;
             decimal importeMATActu = 0;
             decimal importeMOActu = 0;
-            decimal importeTOTActu = 0;
 
             // The handlers are detached so the unticking below does not re-enter this method or
             // write into the chapter through the handlers.
