@@ -51,7 +51,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         {
             string codigoPostal = objZalvovexTextEditorPostalNotario.Text;
 
-            if (!codigoPostal.ToString().Equals(""))
+            if (!codigoPostal.Equals(""))
             {
                 //Si existe población
                 if (CPostale.ExistePoblacion(codigoPostal, BBDDOrathor.GetConexionPrincipal()))
@@ -99,7 +99,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         {
             string codigoPostal = objZalvovexTextEditorPostalNotaria.Text;
 
-            if (!codigoPostal.ToString().Equals(""))
+            if (!codigoPostal.Equals(""))
             {
                 //Si existe población
                 if (CPostale.ExistePoblacion(codigoPostal, BBDDOrathor.GetConexionPrincipal()))
@@ -216,12 +216,11 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
             if (objZalvovexWinGridDireccionDefinitiva.ActiveCell.Column.Key.ToUpper().Equals("CODIGOPOSTAL"))
             {
 
-                string codigoPostal = string.Empty;
-                codigoPostal = objZalvovexWinGridDireccionDefinitiva.ActiveRow.Cells["CODIGOPOSTAL"].Text;
+                string codigoPostal = objZalvovexWinGridDireccionDefinitiva.ActiveRow.Cells["CODIGOPOSTAL"].Text;
 
                 // Requires both visible text and a non-null value, so a cell cleared to DBNull
                 // skips the lookup and keeps its previous PromPCp.
-                if (!codigoPostal.ToString().Equals("") && objZalvovexWinGridDireccionDefinitiva.ActiveRow.Cells["CODIGOPOSTAL"].Value != DBNull.Value)
+                if (!codigoPostal.Equals("") && objZalvovexWinGridDireccionDefinitiva.ActiveRow.Cells["CODIGOPOSTAL"].Value != DBNull.Value)
                 {
                     //Si existe población
                     if (CPostale.ExistePoblacion(codigoPostal, BBDDOrathor.GetConexionPrincipal()))
