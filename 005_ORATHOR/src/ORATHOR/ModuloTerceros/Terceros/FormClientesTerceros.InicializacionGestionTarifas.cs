@@ -43,17 +43,17 @@ namespace ORATHOR.ModuloTerceros.Terceros
 			// CABECERA DEL CLIENTE
 			string sSelect1 = "SELECT CltCod, CltGDto, ZonCod, MonCod, CltGNCo, CltGIva, CltGRec, CltGAce, CltGRCon, CltGRSVta, CltGDEnt " +
 					   "FROM TeCli " +
-					   "WHERE" + BD_Orathor.SQL.TratarNumero("CltCod", Convert.ToInt64(iCodigoCliente));
+					   "WHERE" + BD_Orathor.SQL.TratarNumero("CltCod", iCodigoCliente);
 
 			// CUERPO DE REPRESENTANTES
 			string sSelect2 = "SELECT CLTCOD, CLEMREP, CLCOREP " +
 						"FROM TeCliRep " +
-						"WHERE" + BD_Orathor.SQL.TratarNumero("CltCod", Convert.ToInt64(iCodigoCliente));
+						"WHERE" + BD_Orathor.SQL.TratarNumero("CltCod", iCodigoCliente);
 
 			// CUERPO DE DELEGACIONES
 			string sSelect3 = "SELECT CLTCOD, CLEMDEL, CLCODEL " +
 						"FROM TeCliDel " +
-						"WHERE" + BD_Orathor.SQL.TratarNumero("CltCod", Convert.ToInt64(iCodigoCliente));
+						"WHERE" + BD_Orathor.SQL.TratarNumero("CltCod", iCodigoCliente);
 
 			// The representatives grid gets no query of its own. Its data set is later handed to
 			// ClassCabecera together with sSelect2, which loads it with the header.
@@ -179,7 +179,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
 			//En caso de Selecionar Precios Oferta o Tarifas
 			string sSelect5 = "SELECT CltCod, CltTarEm, CltTarCod, CltTarFIni, CltTarFFin " +
 			"FROM TeCliTar " +
-			"WHERE" + BD_Orathor.SQL.TratarNumero("CltCod", Convert.ToInt64(iCodigoCliente));
+			"WHERE" + BD_Orathor.SQL.TratarNumero("CltCod", iCodigoCliente);
 
 			// Price lists (TeCliTar) and article offer prices (TeCliTa1) for this customer are
 			// shown in two separate grids, and each one is refreshed on its own.
@@ -226,7 +226,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
 			//En caso de Selecionar PreciosOferta en Tarifas 
 			string sSelect6 = "SELECT CltCod, CltArtEm, CltArtCod, CltArtFIni, CltArtFFin, CltArtPVP " +
 			"FROM TeCliTa1 " +
-			"WHERE" + BD_Orathor.SQL.TratarNumero("CltCod", Convert.ToInt64(iCodigoCliente));
+			"WHERE" + BD_Orathor.SQL.TratarNumero("CltCod", iCodigoCliente);
 			objZalvovexGridSoloClassTarifa2 = new ZalvovexGridSoloClass(ref objZalvovexWinGridPreciosOferta, sSelect6, ref dstGridPreciosOfertaTarPrec, false, BD_Orathor, new string[] { "TeCliTa1" });
 			objZalvovexGridSoloClassTarifa2.inicializarEventos();
 			objZalvovexGridSoloClassTarifa2.InsertarColumnaGrid("CltCod", "Codigo", 80, 80, 240, 5, false, true, false, "Derecha");
@@ -283,7 +283,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
 			// CUERPO DE DIRECCIONES DE ENTREGA
 			string sSelect4 = "SELECT CLTCOD, CLTDICOD, CltDiDes, CltDiDir, CltDiCpC " +
 						"FROM TeCliDir " +
-						"WHERE" + BD_Orathor.SQL.TratarNumero("CltCod", Convert.ToInt64(iCodigoCliente));
+						"WHERE" + BD_Orathor.SQL.TratarNumero("CltCod", iCodigoCliente);
 
 			//Insertar Columnas en grid, en el apartado de Direcciones de Entrega
 			objZalvovexGridSoloClassEntrega = new ZalvovexGridSoloClass(ref objZalvovexWinGridDireccionEntrega, sSelect4, ref dstGridEntregaDireccion, false, BD_Orathor, new string[] { "TeCliDir" });

@@ -130,17 +130,17 @@ namespace ORATHOR.ModuloTerceros.Terceros
         private void InitializeTabsSecundarias(long iCodigoCliente)
         {
             //inicializar grid de cuentas
-            InicializeTabCuentas(Convert.ToInt64(iCodigoCliente));
+            InicializeTabCuentas(iCodigoCliente);
             //inicializar grid de domiciliación basancaria
-            InicializeTabDomiciliacionBancaria(Convert.ToInt64(iCodigoCliente));
+            InicializeTabDomiciliacionBancaria(iCodigoCliente);
             //inicializar grid de datos financieros
-            InicializeTabDatosFinancieros(Convert.ToInt64(iCodigoCliente));
+            InicializeTabDatosFinancieros(iCodigoCliente);
             //inicializar grid de gestion
-            InicializeTabGestion(Convert.ToInt64(iCodigoCliente));
+            InicializeTabGestion(iCodigoCliente);
             //inicializar grid de tarifa
-            InicializeTabTarifa(Convert.ToInt64(iCodigoCliente));
+            InicializeTabTarifa(iCodigoCliente);
             //inicializar grid de direcciones de entrega
-            InicializeTabDireccionEntrega(Convert.ToInt64(iCodigoCliente));
+            InicializeTabDireccionEntrega(iCodigoCliente);
         }
         #endregion  //InicializeTabClientesPrincipal
 
@@ -156,8 +156,8 @@ namespace ORATHOR.ModuloTerceros.Terceros
 
             // The header and lines of this tab are limited to the customer passed in, unlike the
             // principal tab, whose selects have no filter.
-            string strSelectPrincipal = "SELECT CltCod, CLTIDEF, CltIIVAC, CltIRet, CltReteCod, CLTRETEPRO, CltRetF, CltTipIVA FROM TeCli WHERE" + objBbdd.SQL.TratarNumero("CltCod", Convert.ToInt64(iCodigoCliente));
-            string strSelectLineas = "SELECT CltCod, ClRCIEm, ClRCICo, ClRCIIVAC, CLRCIRET FROM TeCliCta WHERE" + objBbdd.SQL.TratarNumero("CltCod", Convert.ToInt64(iCodigoCliente));
+            string strSelectPrincipal = "SELECT CltCod, CLTIDEF, CltIIVAC, CltIRet, CltReteCod, CLTRETEPRO, CltRetF, CltTipIVA FROM TeCli WHERE" + objBbdd.SQL.TratarNumero("CltCod", iCodigoCliente);
+            string strSelectLineas = "SELECT CltCod, ClRCIEm, ClRCICo, ClRCIIVAC, CLRCIRET FROM TeCliCta WHERE" + objBbdd.SQL.TratarNumero("CltCod", iCodigoCliente);
 
             //inicializar grid
             objZalvovexGridClassCuenta = new ZalvovexGridClass(ref objZalvovexWinGridCuentas, ref dsData, false, objBbdd, new string[1] { "TeCliCta" });
@@ -270,9 +270,9 @@ namespace ORATHOR.ModuloTerceros.Terceros
             DataSet dsData = new DataSet();
             DataSet dsDatosEditoresExteriores = new DataSet();
 
-            string strSelectPrincipal = "SELECT CLTCOD, CltIFPC FROM TeCli WHERE" + objBbdd.SQL.TratarNumero("CltCod", Convert.ToInt64(iCodigoCliente));
-            string strSelectLineas = "SELECT CLTCOD, CLRCFEM, CLRCIFPC FROM TeCliFi WHERE" + objBbdd.SQL.TratarNumero("CltCod", Convert.ToInt64(iCodigoCliente));
-            string strSelectLineasPagos = "SELECT CLTCOD, CLRDPAG FROM TeCliDia WHERE" + objBbdd.SQL.TratarNumero("CltCod", Convert.ToInt64(iCodigoCliente));
+            string strSelectPrincipal = "SELECT CLTCOD, CltIFPC FROM TeCli WHERE" + objBbdd.SQL.TratarNumero("CltCod", iCodigoCliente);
+            string strSelectLineas = "SELECT CLTCOD, CLRCFEM, CLRCIFPC FROM TeCliFi WHERE" + objBbdd.SQL.TratarNumero("CltCod", iCodigoCliente);
+            string strSelectLineasPagos = "SELECT CLTCOD, CLRDPAG FROM TeCliDia WHERE" + objBbdd.SQL.TratarNumero("CltCod", iCodigoCliente);
 
             // This grid and the header created below share dsData. The payment-days grid uses its
             // own DataSet so that TeCliDia stays apart from the header's tables.
@@ -368,7 +368,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
 
             // These rows come from TeCliCta, the same table the Cuentas grid edits, but only the
             // bank columns are selected. Both grids change the same rows.
-            string strSelectLineas = "SELECT CltCod, ClRCIEm,  ClRCBanC, ClRCAgeC, ClRCDC, ClRCCtaB, ClRCAcep FROM TeCliCta WHERE" + objBbdd.SQL.TratarNumero("CltCod", Convert.ToInt64(iCodigoCliente));
+            string strSelectLineas = "SELECT CltCod, ClRCIEm,  ClRCBanC, ClRCAgeC, ClRCDC, ClRCCtaB, ClRCAcep FROM TeCliCta WHERE" + objBbdd.SQL.TratarNumero("CltCod", iCodigoCliente);
 
             // This grid has no header class. It loads from its own select when RefrescarGrid is
             // called at the end.

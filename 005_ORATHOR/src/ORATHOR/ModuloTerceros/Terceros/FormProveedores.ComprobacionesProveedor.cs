@@ -43,7 +43,7 @@ namespace ORATHOR.ModuloTerceros.Terceros {
             DataSet dataSetUnTab = new DataSet();
 
             string comando = "SELECT PRRCOD, PRRDICOD, PrRDiDes, PrRDiDir, PrRDiCpC " +
-                            " from TeProDir WHERE " + objBBDD.SQL.TratarNumero("PrrCod", Convert.ToInt64(iCodigoProveedor));
+                            " from TeProDir WHERE " + objBBDD.SQL.TratarNumero("PrrCod", iCodigoProveedor);
 
             // The grid is built from this query; the columns inserted below must match its field
             // names. CODIGOPOSTAL and Poblacion are not in the query: they are external columns
@@ -109,7 +109,7 @@ namespace ORATHOR.ModuloTerceros.Terceros {
             DataSet dataSetUnTab = new DataSet();
 
             string comando = "SELECT PrRCod, PrRSRICod, PrRSRITipDoc, PrRSRISerEst, PrRSRISerPvt, PrRSRIFReg, PrRSRINAut, PrRSRIFEmi, PrRSRIFCad, PrRSRIAct " +
-                             "FROM ReProSRI WHERE " + objBBDD.SQL.TratarNumero("PrrCod", Convert.ToInt64(iCodigoProveedor));
+                             "FROM ReProSRI WHERE " + objBBDD.SQL.TratarNumero("PrrCod", iCodigoProveedor);
 
             objZalvovexGridSoloClassSRI = new ZalvovexGridSoloClass(
                             ref objZalvovexWinGridSRI, comando, ref dataSetUnTab, false, objBBDD, new string[] { "ReProSRI" });

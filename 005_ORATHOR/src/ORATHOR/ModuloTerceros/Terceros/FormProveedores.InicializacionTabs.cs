@@ -173,11 +173,11 @@ namespace ORATHOR.ModuloTerceros.Terceros
         {
             // The accounts tab is built before the bank tab, yet both read TeProCta through
             // separate DataSets, so edits in one grid are not reflected in the other.
-            InicializeTabCuentas(Convert.ToInt64(iCodigoProveedor));
-            InicializeTabDomiciliacionBancaria(Convert.ToInt64(iCodigoProveedor));
-            InicializeTabDatosFinancieros(Convert.ToInt64(iCodigoProveedor));
-            InicializeTabDelegacion(Convert.ToInt64(iCodigoProveedor));
-            InicializeTabDatosInternacionales(Convert.ToInt64(iCodigoProveedor));
+            InicializeTabCuentas(iCodigoProveedor);
+            InicializeTabDomiciliacionBancaria(iCodigoProveedor);
+            InicializeTabDatosFinancieros(iCodigoProveedor);
+            InicializeTabDelegacion(iCodigoProveedor);
+            InicializeTabDatosInternacionales(iCodigoProveedor);
         }
                 
         private void InicializeTabCuentas(Int64 iCodigoProveedor)
@@ -186,10 +186,10 @@ namespace ORATHOR.ModuloTerceros.Terceros
             DataTable dt = new DataTable();
             DataSet ds = new DataSet();
             //para los proveedores           
-            String sqlCabecera = "SELECT PrrCod, PrRIDef, PrRIIVAC, PrRIRet, PrReteCod, PrReteProv, PrRIRetF, PrRTipIVA FROM RePro WHERE " + bbdd.SQL.TratarNumero("PrrCod", Convert.ToInt64(iCodigoProveedor));
+            String sqlCabecera = "SELECT PrrCod, PrRIDef, PrRIIVAC, PrRIRet, PrReteCod, PrReteProv, PrRIRetF, PrRTipIVA FROM RePro WHERE " + bbdd.SQL.TratarNumero("PrrCod", iCodigoProveedor);
             // TratarNumero builds the filter condition for the numeric PrrCod column from the
             // supplier code, so only that supplier's rows are read into the header and lines.
-            String sqlLinea = "SELECT PrrCod, PrrCIEm, PrrCICo, PrRCIVAC, PrrCIRet, PrrCIRetF  FROM TeProCta WHERE " + bbdd.SQL.TratarNumero("PrrCod", Convert.ToInt64(iCodigoProveedor));
+            String sqlLinea = "SELECT PrrCod, PrrCIEm, PrrCICo, PrRCIVAC, PrrCIRet, PrrCIRetF  FROM TeProCta WHERE " + bbdd.SQL.TratarNumero("PrrCod", iCodigoProveedor);
 
             objZalvovexGridClassCuenta = new ZalvovexGridClass(ref objZalvovexWinGridCuentas, ref ds, false, bbdd, new String[] { "TeProCta" });
             objZalvovexGridClassCuenta.anularEventoAfterRowInsert();
@@ -285,8 +285,8 @@ namespace ORATHOR.ModuloTerceros.Terceros
 			// This header and the lines write the supplier key as PrRCod while the filter uses
 			// PrrCod. The code relies on the database treating these column names without regard
 			// to case.
-			String sqlCabecera = "SELECT PrRCod, PrRIFPC, PrRDom FROM RePro WHERE " + bbdd.SQL.TratarNumero("PrrCod", Convert.ToInt64(iCodigoProveedor));
-            String sqlLinea = "SELECT PrRCod, PrRFIEm, PRRCIFPC, PrREDom FROM TeProFi WHERE " + bbdd.SQL.TratarNumero("PrrCod", Convert.ToInt64(iCodigoProveedor));
+			String sqlCabecera = "SELECT PrRCod, PrRIFPC, PrRDom FROM RePro WHERE " + bbdd.SQL.TratarNumero("PrrCod", iCodigoProveedor);
+            String sqlLinea = "SELECT PrRCod, PrRFIEm, PRRCIFPC, PrREDom FROM TeProFi WHERE " + bbdd.SQL.TratarNumero("PrrCod", iCodigoProveedor);
 
 			objZalvovexGridClassFinanciero = new ZalvovexGridClass(ref objZalvovexWinGridFinancieros,
                                                          ref ds,                    
@@ -379,7 +379,7 @@ namespace ORATHOR.ModuloTerceros.Terceros
 			BBDD bbdd = BBDDOrathor.GetConexionPrincipal();
             DataSet ds = new DataSet();
 
-			String sqlLinea = "SELECT PrrCod, PrrCIEm,  PrrCBanC, PrrCAgeC, PrrCDC, PrrCCtaB FROM TeProCta WHERE " + bbdd.SQL.TratarNumero("PrrCod", Convert.ToInt64(iCodigoProveedor));
+			String sqlLinea = "SELECT PrrCod, PrrCIEm,  PrrCBanC, PrrCAgeC, PrrCDC, PrrCCtaB FROM TeProCta WHERE " + bbdd.SQL.TratarNumero("PrrCod", iCodigoProveedor);
 			// The bank tab uses a grid alone, with no header, and its query is passed in directly.
 			// This is why it has no ClassCabecera and no key editor.
 			objZalvovexGridSoloClassBancaria = new ZalvovexGridSoloClass(ref objZalvovexWinGridDomiciliacionBancaria, sqlLinea, ref ds, false, bbdd, new String[] { "TeProCta" });
