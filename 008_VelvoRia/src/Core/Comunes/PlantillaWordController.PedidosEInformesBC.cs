@@ -393,11 +393,11 @@ namespace VelvoRia.Core.Comunes
                 sColumnas.CopyTo(oCabecera, 1);
                 tableHeader.Rows.Add(oCabecera);
 
-                string sPedio = string.Empty;
+                string sTipoPlantilla = string.Empty;
                 switch (sTipoInforme)
                 {
                     case "Clientes":
-                        sPedio = "INFClientes";
+                        sTipoPlantilla = "INFClientes";
                         // The guard allows four parameters but the call reads sParam[4]. A length
                         // of exactly 4 passes the check and then throws IndexOutOfRangeException,
                         // which is not caught by the handlers below.
@@ -427,7 +427,7 @@ namespace VelvoRia.Core.Comunes
                         }
                         break;
                     case "Proveedores":
-                        sPedio = "INFProveedores";
+                        sTipoPlantilla = "INFProveedores";
                         if (sParam.Length > 3)
                         {
                             BusinessContainer<ProveedorBCtl>  objBC = this.getInstance().readProveedorBCtlByFiltroAndPagination(sParam[0], sParam[1], sParam[2], sParam[3], sParam[4], 1, iCont);
@@ -454,7 +454,7 @@ namespace VelvoRia.Core.Comunes
                         }
                         break;
                     case "Proyectos":
-                        sPedio = "INFProyectos";
+                        sTipoPlantilla = "INFProyectos";
                         // Passing the check needs only 3 parameters, but indexes up to sParam[6]
                         // are read, so fewer than 7 entries throws IndexOutOfRangeException.
                         if (sParam.Length > 2)
@@ -485,7 +485,7 @@ namespace VelvoRia.Core.Comunes
                         }
                         break;
                     case "Trabajadores":
-                        sPedio = "INFTrabajadores";
+                        sTipoPlantilla = "INFTrabajadores";
                         if (sParam.Length > 7)
                         {
                             BusinessContainer<TrabajadorBCtl> objBC = this.getInstance().readTrabajadorBCtlByFiltroAndPagination(sParam[0], sParam[1], sParam[2], sParam[3], sParam[4], sParam[5], sParam[6], sParam[7], 1, iCont);
@@ -511,7 +511,7 @@ namespace VelvoRia.Core.Comunes
                         }
                         break;
                     case "Empresas":
-                        sPedio = "INFEmpresas";
+                        sTipoPlantilla = "INFEmpresas";
                         if (sParam.Length > 5)
                         {
                             BusinessContainer<EmpresaBCtl> objBC = this.getInstance().readEmpresaBCtlByFiltroAndExternalAttributesPagination(sParam[0], sParam[1], sParam[2], sParam[3], sParam[4], sParam[5], 1, iCont);
@@ -538,7 +538,7 @@ namespace VelvoRia.Core.Comunes
                         }
                         break;
                     case "Usuarios":
-                        sPedio = "INFUsuarios";
+                        sTipoPlantilla = "INFUsuarios";
                         if (sParam.Length > 2)
                         {
                             BusinessContainer<UsuarioBCtl> objBC = this.getInstance().readUsuariosByFiltroAndPagination(sParam[0], sParam[1], sParam[2], 1, iCont);
@@ -558,7 +558,7 @@ namespace VelvoRia.Core.Comunes
                         }
                         break;
                     case "TipoCambio":
-                        sPedio = "INFTipoCambio";
+                        sTipoPlantilla = "INFTipoCambio";
                         if (sParam.Length > 1)
                         {
                             // For exchange rates the date range fechaD..fechaH is passed through
@@ -583,7 +583,7 @@ namespace VelvoRia.Core.Comunes
                         }
                         break;
                     case "Roles":
-                        sPedio = "INFRoles";
+                        sTipoPlantilla = "INFRoles";
 
                         // Roles takes no parameters and always reads with an empty filter, so
                         // sParam is ignored here.
@@ -600,7 +600,7 @@ namespace VelvoRia.Core.Comunes
                         }
                         break;
                     case "Partes":
-                        sPedio = "INFPartes";
+                        sTipoPlantilla = "INFPartes";
                         if (sParam.Length > 4)
                         {
                             BusinessContainer<ParteTrabajadorBCtl> objBC = this.getInstance().readInformePartesDeTrabajo(fechaD, fechaH, sParam[0], sParam[1], sParam[2], sParam[3], sParam[4], 1, iCont);
@@ -625,7 +625,7 @@ namespace VelvoRia.Core.Comunes
                         }
                         break;
                     case "FCompra":
-                        sPedio = "INFFCompra";
+                        sTipoPlantilla = "INFFCompra";
                         if (sParam.Length > 3)
                         {
                             BusinessContainer<FacturaDeCompra> objBC = this.getInstance().readInfFacturasDeCompra(sParam[0], sParam[1], sParam[2], sParam[3], fechaD, fechaH, 1, iCont);
@@ -651,7 +651,7 @@ namespace VelvoRia.Core.Comunes
                         }
                         break;
                     case "FVenta":
-                        sPedio = "INFFVenta";
+                        sTipoPlantilla = "INFFVenta";
                         // Indexes up to sParam[4] are read, so at least 5 parameters are needed
                         // even though the check allows 4.
                         if (sParam.Length > 3)
@@ -680,7 +680,7 @@ namespace VelvoRia.Core.Comunes
                         }
                         break;
                     case "Cobros":
-                        sPedio = "INFCobros";
+                        sTipoPlantilla = "INFCobros";
                         if (sParam.Length > 3)
                         {
                             // sParam[4] must be an integer string. Convert.ToInt32 throws
@@ -712,7 +712,7 @@ namespace VelvoRia.Core.Comunes
                         }
                         break;
                     case "Pagos":
-                        sPedio = "INFPagos";
+                        sTipoPlantilla = "INFPagos";
                         if (sParam.Length > 3)
                         {
                             // The same length and integer rules as for Cobros apply to sParam[3]
@@ -750,9 +750,9 @@ namespace VelvoRia.Core.Comunes
 
                 string sRuta = string.Empty;
                 // The template is found by the report's "INF" name, and only the first match is
-                // used. An unknown sTipoInforme leaves sPedio empty, and the lookup is made with
+                // used. An unknown sTipoInforme leaves sTipoPlantilla empty, and the lookup is made with
                 // that empty name.
-                BusinessContainer<PlantillaWord> plantillaWordBC = this.readPlantillaWord(sPedio, string.Empty, 0);
+                BusinessContainer<PlantillaWord> plantillaWordBC = this.readPlantillaWord(sTipoPlantilla, string.Empty, 0);
                 if (plantillaWordBC != null && plantillaWordBC.Count > 0)
                 {
                     sRuta = this.ImprimirBC(sUsuario, PERSONALIZADA, sTipoInforme, plantillaWordBC[0], tableHeader, dataWord);
