@@ -97,7 +97,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             // opened.
             if (isValidDescompuesto(descompuesto))
             {
-                #region God of the update
+                #region Update in one transaction
                 try
                 {
                     getInstance().beginTransaction();
@@ -168,7 +168,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             // opened.
             if (isValidDescompuesto(descompuesto))
             {
-                #region God of the write
+                #region Write in one transaction
                 try
                 {
                     // The pardesco row is written before the descomp or pardesc4 row, so the
