@@ -683,11 +683,11 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                 BusinessContainer<NodoDatosGrafico> containerGrafico = new BusinessContainer<NodoDatosGrafico>();
 
                 NodoDatosGrafico nodo=null;
-                // miDic adds up the value of getTRACOD for each TRAPUES code, while listaEmpresas
+                // totalPorEmpresa adds up the value of getTRACOD for each TRAPUES code, while listaEmpresas
                 // keeps the order in which each code first appears, because a Dictionary does not
                 // promise any order. For example rows A 3, B 2, A 1 give the nodes A 4 and B 2, in
                 // that order.
-                Dictionary<string, decimal> miDic = new Dictionary<string, decimal>();
+                Dictionary<string, decimal> totalPorEmpresa = new Dictionary<string, decimal>();
                 decimal valor = 0;
                 string empresa = string.Empty;
                 List<string> listaEmpresas = new List<string>();
@@ -700,13 +700,13 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                     }
 
                     empresa = item.getTRAPUES();
-                    if (miDic.ContainsKey(empresa))
+                    if (totalPorEmpresa.ContainsKey(empresa))
                     {
-                        miDic[empresa] = (miDic[empresa] + item.getTRACOD());
+                        totalPorEmpresa[empresa] = (totalPorEmpresa[empresa] + item.getTRACOD());
                     }
                     else
                     {
-                        miDic.Add(empresa, item.getTRACOD());
+                        totalPorEmpresa.Add(empresa, item.getTRACOD());
                     }                    
                 }
 
@@ -714,7 +714,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                 string derB = string.Empty;
 
                 // An empty query result returns an empty container.
-                if (miDic.Count > 0)
+                if (totalPorEmpresa.Count > 0)
                 {
                     foreach (string item in listaEmpresas)
                     {
@@ -735,9 +735,9 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                         nodo.Tipo = derB;
                         nodo.Item = string.Empty;
 
-                        // Every code in listaEmpresas was also added to miDic, so the lookup finds
+                        // Every code in listaEmpresas was also added to totalPorEmpresa, so the lookup finds
                         // it; the zero is only a fallback.
-                        if (miDic.TryGetValue(item, out valor))
+                        if (totalPorEmpresa.TryGetValue(item, out valor))
                         {
                             nodo.Valor = valor;                            
                         }
