@@ -329,7 +329,7 @@ namespace Zalvovex.BasesDatos
 			if (sCadena.Length > iMax)
 			{
 				sCadenaTratar = sCadena.Substring(0, iMax);
-				if (sCadenaTratar.EndsWith("'"))
+				if ((sCadenaTratar.Length - sCadenaTratar.TrimEnd('\'').Length) % 2 == 1)
 					sCadenaTratar = sCadenaTratar.Substring(0,sCadenaTratar.Length - 1);
 			}
 			else
@@ -398,7 +398,7 @@ namespace Zalvovex.BasesDatos
 			{
 
 				sCadenaTratar = sCadena.Substring(0, iMax);
-				if (sCadenaTratar.EndsWith("'"))
+				if ((sCadenaTratar.Length - sCadenaTratar.TrimEnd('\'').Length) % 2 == 1)
 					sCadenaTratar = sCadenaTratar.Substring(0,sCadenaTratar.Length - 1);
 			}
 			else
@@ -429,7 +429,7 @@ namespace Zalvovex.BasesDatos
 			if (sCadena.Length > iMax)
 			{
 				sCadenaTratar = sCadena.Substring(0, iMax);
-				if (sCadenaTratar.EndsWith("'"))
+				if ((sCadenaTratar.Length - sCadenaTratar.TrimEnd('\'').Length) % 2 == 1)
 					sCadenaTratar = sCadenaTratar.Substring(0,sCadenaTratar.Length - 1);
 			}
 			else
@@ -457,7 +457,7 @@ namespace Zalvovex.BasesDatos
 					sCadenaTratar = sCadena.Substring(0, iMax);
 				if (sCadenaTratar.EndsWith("''"))
 					sCadenaTratar = sCadenaTratar.Substring(0,sCadenaTratar.Length - 2);
-				if (sCadenaTratar.EndsWith("'"))
+				if ((sCadenaTratar.Length - sCadenaTratar.TrimEnd('\'').Length) % 2 == 1)
 					sCadenaTratar = sCadenaTratar.Substring(0,sCadenaTratar.Length - 1);
 			}
 			else

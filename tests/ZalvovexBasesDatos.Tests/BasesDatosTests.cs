@@ -49,6 +49,20 @@ namespace ZalvovexBasesDatos.Tests
 		}
 
 		[Fact]
+		public void TratarCadenaCortadaDejaLasComillasPares()
+		{
+			BBDD objBBDD = AbrirConTabla("T006CORTE", "NOMBRE VARCHAR2(30)");
+			// A cut after a whole doubled quote keeps the pair; a cut inside one drops its half.
+			foreach (string sValor in new[] { objBBDD.SQL.TratarCadena("ab'c", 4), objBBDD.SQL.TratarCadena((object)"a'''x", 5), objBBDD.SQL.TratarCadena("abc'", 4) })
+				objBBDD.ExecuteNonQuery("INSERT INTO T006CORTE VALUES (" + sValor + ")");
+			DataTable dt = new DataTable();
+			objBBDD.CargarDataTable(dt, "SELECT NOMBRE FROM T006CORTE ORDER BY NOMBRE");
+			Assert.Equal(new[] { "a'", "ab'", "abc" }, dt.Rows.Cast<DataRow>().Select(r => (string)r[0]));
+			Assert.Equal(1, objBBDD.ExecuteInt("SELECT COUNT(*) FROM T006CORTE WHERE" + objBBDD.SQL.TratarCadena("NOMBRE", "ab'c", 4)));
+			Assert.Equal(1, objBBDD.ExecuteInt("SELECT COUNT(*) FROM T006CORTE WHERE" + objBBDD.SQL.TratarCadena("NOMBRE", (object)"ab'c", 4)));
+		}
+
+		[Fact]
 		public void ConsultasDevuelvenCadaTipo()
 		{
 			BBDD objBBDD = AbrirConTabla("T006CONSULTAS", "COD NUMBER(5), NOMBRE VARCHAR2(30), FECHA DATE");
