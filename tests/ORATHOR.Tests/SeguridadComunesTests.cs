@@ -533,6 +533,27 @@ namespace ORATHOR.Tests
             Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z7'", "DELETE FROM PAIS WHERE PAISCOD = 'ZPRUT'", "DELETE FROM NETPLANTILLASWORD WHERE CODIGO = 999");
         }
 
+        // The Word templates screen of the menu's Configuraciones: a template's fields button lists the fields of its type.
+        [Fact]
+        public void LosCamposDeUnaPlantillaSeListanPorSuTipo()
+        {
+            ComoAlArrancar();
+            Sesion.Ejecutar("DELETE FROM NETPLANTILLASWORD WHERE CODIGO = 999", "INSERT INTO NETPLANTILLASWORD (CODIGO, TIPO, DESCRIPCION) VALUES (999, 'Pagares', 'Plantilla de pagares')");
+            Form menu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
+            menu.Show();
+            LanzadorEjecutables.EjecutarModComConfiguraciones(OpcionesDelMenu.ModuloComunes.Configuraciones.PlantillasWord);
+            Form plantillas = menu.MdiChildren.OfType<ORATHOR.ModuloComunes.Configuraciones.FormPlantillasWord>().Single();
+            var objGrid = (UltraGrid)Campo(plantillas, "objZalvovexWinGridPlantillas");
+            ((Delegate)typeof(UltraGridBase).GetField("ClickCellButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objGrid))
+                .DynamicInvoke(objGrid, new CellEventArgs(Fila(objGrid, "Codigo", "999").Cells["Campos"]));
+            Form campos = menu.MdiChildren.OfType<ORATHOR.ModuloComunes.Configuraciones.FormVerCamposPlantillasWord>().Single();
+            int iCampos = ((UltraGrid)Campo(campos, "objZalvovexGridCamposPlantilla")).Rows.Count;
+            campos.Close();
+            Sesion.Respondiendo(plantillas.Close, Si);
+            Sesion.Ejecutar("DELETE FROM NETPLANTILLASWORD WHERE CODIGO = 999");
+            Assert.NotEqual(0, iCampos);
+        }
+
         // The role editor opens from the groups screen (0100013) over the menu's options: Nuevo saves a role with the
         // windows ticked in it, Editar shows them ticked and saves another one added.
         [Fact]

@@ -37,6 +37,7 @@ namespace ORATHOR.ModuloComunes.Configuraciones
 			// The controls must exist before InitializeForm binds the grid.
 			InitializeComponent();
 			eTipoPlantilla=eParamTipoPlantilla;
+			sTipoPlantilla=eParamTipoPlantilla.ToString();
 			InitializeForm();
 
 			//Regionalización
