@@ -35,7 +35,7 @@ namespace ORATHOR.MenuPrincipal
             string sActTeTabNoz = OpcionesDelMenu.ModuloContabilidad.ProcesosEspecialesII.ActTeTabNoz;
             string sPartesInmUnit = OpcionesDelMenu.ModuloContabilidad.ProcesosEspecialesII.PartesInmUni;
 
-            string sPartesInmUnitPedidosVenta = OpcionesDelMenu.ModuloContabilidad.ProcesosEspecialesII.PartesInmUni;
+            string sPartesInmUnitPedidosVenta = OpcionesDelMenu.ModuloContabilidad.ProcesosEspecialesII.PartesTraCatUni;
             string sActCCostoFact = OpcionesDelMenu.ModuloContabilidad.ProcesosEspecialesII.ActCCostoFact;
             string sActCompInm = OpcionesDelMenu.ModuloContabilidad.ProcesosEspecialesII.ActCompInm;
             string sActPromPlur = OpcionesDelMenu.ModuloContabilidad.ProcesosEspecialesII.ActPromPlur;
