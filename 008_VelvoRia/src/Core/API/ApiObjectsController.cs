@@ -268,16 +268,12 @@ namespace VelvoRia.Core.API
 		/// Unlike the other methods, this reports any failure, including a missing
 		/// ConfiguracionesZALVOVEX folder, as false instead of throwing.
 		/// </summary>
-		public bool saveApiUserOrathor()
+		public bool saveApiUserOrathor(ApiUserOrathor apiUserOrathor)
 		{
 			try {
 				string sArchivoXml = AppDomain.CurrentDomain.BaseDirectory +
 						"ConfiguracionesZALVOVEX\\ApiUserOrathor.xml";
 
-				ApiUserOrathor apiUserOrathor = new ApiUserOrathor();
-				apiUserOrathor.User = "usuario1";
-				apiUserOrathor.Password = "pass1";
-				
 				DataContractSerializer ds = new DataContractSerializer(typeof(ApiUserOrathor));
 				XmlWriterSettings settings = new XmlWriterSettings();
 				settings.Indent = true;

@@ -582,9 +582,9 @@ namespace VelvoRia.Core.Instances
         /// <summary>
         /// The boolean result reports the outcome of the controller's save.
         /// </summary>
-        public bool saveApiUserOrathor()
+        public bool saveApiUserOrathor(VelvoRia.Core.API.ApiUserOrathor apiUserOrathor)
         {
-            return getApiObjectsController().saveApiUserOrathor();
+            return getApiObjectsController().saveApiUserOrathor(apiUserOrathor);
         }
 
         public int countApiObjectsByFilter(string searchText)
