@@ -628,14 +628,14 @@ namespace ORATHOR
 				this.objErrorProviderDescompuesto.SetError(objZalvovexTextEditorCodigoDescompuesto,"");
 				this.objZalvovexTextEditorDescripcionCapitulo.Text="";
 				this.objZalvovexTextEditorCodigoDescompuesto.Text="";
+				// Contrato is cleared together with the descompuesto code because both are written
+				// by the same search and name the descompuesto only as a pair.
+				this.objZalvovexTextEditorCodigoContrato.Text="";
 			}
 			if(iNivel<4)
 			{
 				this.objErrorProviderZona.SetError(objZalvovexTextEditorCodigoZona,"");
 				this.objZalvovexTextEditorDescripcionDescompuesto.Text="";
-				// Contrato is cleared together with descompuesto because both are written by the
-				// same search.
-				this.objZalvovexTextEditorCodigoContrato.Text="";
 				this.objZalvovexTextEditorCodigoZona.Text="";
 			}
 			if(iNivel<5){
