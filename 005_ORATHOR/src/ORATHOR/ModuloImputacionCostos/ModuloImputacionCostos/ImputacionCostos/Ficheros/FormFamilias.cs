@@ -851,9 +851,8 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
             }
             else if (r == DialogResult.No || r == DialogResult.None)
             {
-                // When discarding, the form moves to the last record before reloading by key. The
-                // Yes branch reloads the current key after saving.
-                this.objClassCabecera.UltimoRegistro();
+                // When discarding, the current key is reloaded as stored, as the Yes branch does
+                // after saving.
                 this.objClassCabecera.RefrescarPorClave();
                 this.LimpiarErrorCodigo();
                 this.LimpiarErrorDescripcion();
