@@ -770,10 +770,10 @@ namespace ORATHOR
 						try
 						{
 							// Contrato is only filled by the descompuesto search, so it is empty
-							// whenever no descompuesto was picked. Convert.ToInt64 on an empty or
-							// non-numeric text throws FormatException, which the catch below turns
-							// into an error.
-							long lContrato = Convert.ToInt64(this.objZalvovexTextEditorCodigoContrato.Text.Trim());
+							// whenever no descompuesto was picked; it is then checked as 0, as
+							// Aceptar sends it. Convert.ToInt64 on a non-numeric text throws
+							// FormatException, which the catch below turns into an error.
+							long lContrato = this.objZalvovexTextEditorCodigoContrato.Text.Trim().Length==0 ? 0 : Convert.ToInt64(this.objZalvovexTextEditorCodigoContrato.Text.Trim());
 							if(!AcopNece.Existe(this.objZalvovexTextEditorCodigoObra.Text.Trim(),this.objZalvovexTextEditorCodigoCapitulo.Text.Trim(),this.objZalvovexTextEditorCodigoDescompuesto.Text.Trim(),lContrato,this.objZalvovexTextEditorCodigoUnitario.Text.Trim(),BBDDOrathor.GetConexionPrincipal()))
 							{
 								this.objErrorProviderUnitario.SetError(this.objZalvovexTextEditorCodigoUnitario,"El unitario introducido existe pero no existe para la obra, capítulo, descompuesto y zona introducidos");
