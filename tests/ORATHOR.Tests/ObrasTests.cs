@@ -710,6 +710,35 @@ namespace ORATHOR.Tests
             }
         }
 
+        // The works selection dialog (Busquedas.ObrasCentroDeNegocio): work ZPO1 typed with its unit U1, needed at the work's
+        // level (no chapter or breakdown, so no contract), is accepted and sent back with contract 0.
+        [Fact]
+        public void LaBusquedaDeObrasAceptaElUnitarioSinDescompuesto()
+        {
+            Sesion.Abrir();
+            PresupuestoDePruebas();
+            Sesion.Ejecutar("DELETE FROM ACOPNECE WHERE OBRCOD = 'ZPO1'",
+                "INSERT INTO ACOPNECE (OBRCOD, ANCONT, ANCAPCOD, ANDESCOD, ANDESCON, ANUNICOD, ANUNIDAD) VALUES ('ZPO1', 1, ' ', ' ', 0, 'U1', 1)");
+            System.Data.DataTable dtElegida = null;
+            bool bTecleada = false;
+            try
+            {
+                Sesion.Respondiendo(() => dtElegida = ORATHOR.Busquedas.ObrasCentroDeNegocio(), f =>
+                {
+                    if (f is FormBusquedaObras && !bTecleada)
+                    {
+                        bTecleada = true;
+                        Sesion.Control<WelriTor.ZalvovexTextEditor>(f, "objZalvovexTextEditorCodigoObra").Text = "ZPO1";
+                        Sesion.Control<WelriTor.ZalvovexTextEditor>(f, "objZalvovexTextEditorCodigoUnitario").Text = "U1";
+                        Sesion.Control<WelriTor.ZalvovexButton>(f, "objZalvovexButtonAceptar").PerformClick();
+                    }
+                    else f.Close(); // refused: the dialog stayed open
+                });
+            }
+            finally { Sesion.Ejecutar("DELETE FROM ACOPNECE WHERE OBRCOD = 'ZPO1'"); }
+            Assert.Equal(new[] { "ZPO1|||0||U1" }, dtElegida.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)));
+        }
+
         // Deleting a budget (menu 1200172): the works and budget typed and the confirmation answered Si delete the
         // budget's chapters and items.
         [Fact]
