@@ -1738,6 +1738,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
             this.Controls.Add(this.zalvovexLabel5);
             this.Name = "FormImputacionArticulos";
             this.Text = "A/B/C/M Articulos";
+            this.Closed += new System.EventHandler(this.FormImputacionArticulos_Closed);
             this.objUltraTabPageControlArticulos.ResumeLayout(false);
             this.objUltraTabPageControlArticulos.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.objZalvovexWinGridDescuentoArticulos)).EndInit();
@@ -2310,6 +2311,11 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
                 InitializeTabsSecundarias(objZalvovexTextEditorEmpresa.Text.Trim(), objZalvovexTextEditorCodigo.Text.Trim());
                 ActualizarCamposExternos();
             }
+        }
+
+        private void FormImputacionArticulos_Closed(object sender, System.EventArgs e)
+        {
+            Comunicacion.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos.LiberarReferencia(this.Name);
         }
 
         //IScreenId
