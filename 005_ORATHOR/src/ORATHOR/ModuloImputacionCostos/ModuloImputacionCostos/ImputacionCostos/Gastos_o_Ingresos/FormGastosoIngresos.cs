@@ -262,7 +262,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 			String error="";
 			int FilaError=0;
 
-			double total=0;
+			decimal total=0;
 			foreach(UltraGridRow row in this.objZalvovexWinGrid_GastosoIngresos.Rows)
 			{
 				// FilaError is a 1-based row number counted over every row, so a message can be
@@ -280,7 +280,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
 				{
 					// The displayed cell text is parsed, not the cell value, so the parse follows
 					// the current culture's number format.
-					total+=(Double.Parse(row.Cells["FPPOR"].Text.Trim()));
+					total+=(Decimal.Parse(row.Cells["FPPOR"].Text.Trim()));
 				}
 				
 			}
