@@ -602,6 +602,10 @@ namespace ORATHOR.ModuloContabilidad
 	
 									if (objDataReaderApuntesEfectoAceptadoSinAplicar.HasRows())
 									{
+										// j numbers the bills of all the account's documents, so two
+										// bills of different documents with the same receipt number
+										// do not share a level-2 key.
+										int j=0;
 										while (objDataReaderApuntesEfectoAceptadoSinAplicar.Read())
 										{
 											// Documents with a null DCPCont produce no detail
@@ -623,10 +627,6 @@ namespace ORATHOR.ModuloContabilidad
 
 												if (objDataReaderApuntesEfectoAceptado.HasRows())
 												{
-													// j restarts for each DCPCont document, so within
-													// one account the level-2 key relies on the receipt
-													// number to tell lines apart.
-													int j=0;
 													while (objDataReaderApuntesEfectoAceptado.Read())
 													{
 
