@@ -667,8 +667,7 @@ namespace ORATHOR.ModuloContabilidad
 																objConexionSistema.SQL.TratarCadena("CPCtaAcep",cta) + "AND"	+
 																objConexionSistema.SQL.TratarNumero("CPRecAgru",NumeroRecibo) + "AND CPTip = 'R' AND" +
 																objConexionSistema.SQL.NoNuloFecha("CPFecAcep") + "AND" +
-																objConexionSistema.SQL.NuloFecha("CPFecPag") + "AND" +
-																objConexionSistema.SQL.NuloNumerico("CPRecAgru") +
+																objConexionSistema.SQL.NuloFecha("CPFecPag") +
 																"AND CPReten <> 'S' AND" +
 																objConexionSistema.SQL.TratarNumero("CPNroDCP",objDataReaderApuntesEfectoAceptadoSinAplicar.GetDecimal(0));
 
@@ -832,8 +831,7 @@ namespace ORATHOR.ModuloContabilidad
 													objConexionSistema.SQL.TratarNumero("CPRecAgru",NumeroRecibo) + "AND" +
 													objConexionSistema.SQL.NuloFecha("CPFecAcep") + "AND" +
 													objConexionSistema.SQL.TratarCadena("CPCtaOri",cta) + "AND" +
-													objConexionSistema.SQL.NuloFecha("CPFecPag") + "AND" +
-													objConexionSistema.SQL.NuloNumerico("CPRecAgru") +
+													objConexionSistema.SQL.NuloFecha("CPFecPag") +
 													"AND  CPReten = 'S' AND " +
 													objConexionSistema.SQL.NuloCaracter("CPCtaAcep") + "AND" +
 													objConexionSistema.SQL.NuloCaracter("CPNrotal") + "AND" +
