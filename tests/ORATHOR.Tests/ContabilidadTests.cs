@@ -188,7 +188,9 @@ namespace ORATHOR.Tests
         }
 
         // The suppliers' reconciliation (menu 0400106) lists a supplier whose acceptance account (4010..., linked to it) does
-        // not balance with its accepted bills, with the account's balance, the portfolio amount and the difference.
+        // not balance with its accepted bills, with the account's balance, the portfolio amount and the difference. Under an
+        // acceptance account it lists the bills of each payment document, also when two documents hold receipts of the same
+        // number, and under a receipt that groups bills, in an acceptance or a retention account (4751...), those bills.
         [Fact]
         public void LaConciliacionDeProveedoresListaLaCuentaDeAceptacionDescuadrada()
         {
@@ -196,7 +198,7 @@ namespace ORATHOR.Tests
             DatosUserGeneral.Empresa = "B2Q";
             string sEjercicio = DateTime.Now.ToString("yy");
             string[] asLimpiar = { "DELETE FROM CARPAGO WHERE EMIBCOD = 'B2Q'", "DELETE FROM MOVIMIEN WHERE ASIEMP = 'B2Q'", "DELETE FROM PLANCTAS WHERE EMIBCOD = 'B2Q'",
-                "DELETE FROM EMPCART1 WHERE EMIBCOD = 'B2Q'", "DELETE FROM EJERCICI WHERE EMIBCOD = 'B2Q'", "DELETE FROM REPRO WHERE PRRCOD = 99106" };
+                "DELETE FROM EMPCART1 WHERE EMIBCOD = 'B2Q'", "DELETE FROM EJERCICI WHERE EMIBCOD = 'B2Q'", "DELETE FROM REPRO WHERE PRRCOD = 99106", "DELETE FROM DOCCP WHERE DCPEMP = 'B2Q'" };
             global::ORATHOR.Tests.Sesion.Ejecutar(asLimpiar);
             global::ORATHOR.Tests.Sesion.Ejecutar(
                 "INSERT INTO EJERCICI (EMIBCOD, EJCOD, EJFINI, EJFFIN) VALUES ('B2Q', '" + sEjercicio + "', TO_DATE('01/01/2000', 'DD/MM/YYYY'), TO_DATE('31/12/2999', 'DD/MM/YYYY'))",
@@ -204,7 +206,18 @@ namespace ORATHOR.Tests
                 "INSERT INTO REPRO (PRRCOD, PRRNOM, PRREMPR, PRRAPE1, PRRAPE2) VALUES (99106, 'Proveedor', ' ', 'Sin', 'Cuadrar')",
                 "INSERT INTO PLANCTAS (EMIBCOD, EJCOD, CTACOD, CTATPRO) VALUES ('B2Q', '" + sEjercicio + "', '40100106', 99106)",
                 "INSERT INTO MOVIMIEN (ASIEJE, ASIEMP, ASINRO, MOVNRO, MOVCTAC, MOVDEB, MOVHAB, MOVFASI) VALUES ('" + sEjercicio + "', 'B2Q', 1, 1, '40100106', 0, 300, SYSDATE)",
-                "INSERT INTO CARPAGO (EMIBCOD, CPPRO, CPFACNRO, CPFACFEC, CPREC, CPIMP, CPTIP, CPRETEN, CPFECACEP, CPCTAACEP) VALUES ('B2Q', 99106, 'F-106', SYSDATE, 1, 200, 'R', 'N', SYSDATE, '40100106')");
+                "INSERT INTO CARPAGO (EMIBCOD, CPPRO, CPFACNRO, CPFACFEC, CPREC, CPIMP, CPTIP, CPRETEN, CPFECACEP, CPCTAACEP) VALUES ('B2Q', 99106, 'F-106', SYSDATE, 1, 200, 'R', 'N', SYSDATE, '40100106')",
+                // Acceptance account 40100107: document 99107 holds bill F-107 (receipt 1), document 99108 the receipt 1 that
+                // groups bill F-108. Retention account 47510106: receipt 2 groups bill F-109.
+                "INSERT INTO PLANCTAS (EMIBCOD, EJCOD, CTACOD, CTATPRO) VALUES ('B2Q', '" + sEjercicio + "', '40100107', 99106)",
+                "INSERT INTO PLANCTAS (EMIBCOD, EJCOD, CTACOD, CTATPRO) VALUES ('B2Q', '" + sEjercicio + "', '47510106', 99106)",
+                "INSERT INTO DOCCP (DCPEMP, DCPCONT, DCPPRO, DCPCTAREC, DCPIMP) VALUES ('B2Q', 99107, 99106, '40100107', 100)",
+                "INSERT INTO DOCCP (DCPEMP, DCPCONT, DCPPRO, DCPCTAREC, DCPIMP) VALUES ('B2Q', 99108, 99106, '40100107', 200)",
+                "INSERT INTO CARPAGO (EMIBCOD, CPPRO, CPFACNRO, CPFACFEC, CPREC, CPIMP, CPTIP, CPRETEN, CPFECACEP, CPCTAACEP, CPNRODCP, CPRECAGRU) VALUES ('B2Q', 99106, 'F-107', SYSDATE, 1, 100, 'R', 'N', SYSDATE, '40100107', 99107, NULL)",
+                "INSERT INTO CARPAGO (EMIBCOD, CPPRO, CPFACNRO, CPFACFEC, CPREC, CPIMP, CPTIP, CPRETEN, CPFECACEP, CPCTAACEP, CPNRODCP, CPRECAGRU) VALUES ('B2Q', 99106, ' ', SYSDATE, 1, 200, 'R', 'N', SYSDATE, '40100107', 99108, NULL)",
+                "INSERT INTO CARPAGO (EMIBCOD, CPPRO, CPFACNRO, CPFACFEC, CPREC, CPIMP, CPTIP, CPRETEN, CPFECACEP, CPCTAACEP, CPNRODCP, CPRECAGRU) VALUES ('B2Q', 99106, 'F-108', SYSDATE, 1, 200, 'R', 'N', SYSDATE, '40100107', 99108, 1)",
+                "INSERT INTO CARPAGO (EMIBCOD, CPPRO, CPFACNRO, CPFACFEC, CPREC, CPIMP, CPTIP, CPRETEN, CPCTAORI, CPRECAGRU) VALUES ('B2Q', 99106, ' ', SYSDATE, 2, 50, 'R', 'S', '47510106', NULL)",
+                "INSERT INTO CARPAGO (EMIBCOD, CPPRO, CPFACNRO, CPFACFEC, CPREC, CPIMP, CPTIP, CPRETEN, CPCTAORI, CPRECAGRU) VALUES ('B2Q', 99106, 'F-109', SYSDATE, 1, 50, 'R', 'S', '47510106', 2)");
             // The search reads its connection in Conexiones beside the program, as installed: here the runner.
             DirectoryInfo objConexiones = new DirectoryInfo(Path.Combine(Application.StartupPath, "Conexiones"));
             bool bCopiadas = !objConexiones.Exists;
@@ -223,6 +236,16 @@ namespace ORATHOR.Tests
                 Assert.True(objCuenta != null, sDialogos);
                 Assert.Contains("Cuadrar", Convert.ToString(objCuenta.Cells["NombreTercero"].Value));
                 Assert.Equal(new[] { -300m, 200m, -100m }, new[] { "SaldoCuenta", "ImporteCartera", "Diferencia" }.Select(c => Convert.ToDecimal(objCuenta.Cells[c].Value)));
+                // The invoice numbers of the bills under a row: an account's, or its grouping receipt's (no invoice number).
+                Func<Infragistics.Win.UltraWinGrid.UltraGridRow, string[]> fnFacturas = objFila => objFila?.ChildBands[0].Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
+                    .Select(r => Convert.ToString(r.Cells["NumeroFactura"].Value)).OrderBy(s => s).ToArray();
+                Func<string, Infragistics.Win.UltraWinGrid.UltraGridRow> fnCuenta = sCuenta => global::ORATHOR.Tests.Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(objConciliacion, "objshmWinGrid_Principal")
+                    .Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().SingleOrDefault(r => Convert.ToString(r.Cells["CuentaContable"].Value) == sCuenta);
+                Func<string, Infragistics.Win.UltraWinGrid.UltraGridRow> fnAgrupado = sCuenta => fnCuenta(sCuenta)?.ChildBands[0].Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
+                    .SingleOrDefault(r => Convert.ToString(r.Cells["NumeroFactura"].Value) == "");
+                Assert.True(new[] { "", "F-107" }.SequenceEqual(fnFacturas(fnCuenta("40100107")) ?? new string[0]), sDialogos);
+                Assert.Equal(new[] { "F-108" }, fnFacturas(fnAgrupado("40100107")));
+                Assert.Equal(new[] { "F-109" }, fnFacturas(fnAgrupado("47510106")));
             }
             finally
             {
