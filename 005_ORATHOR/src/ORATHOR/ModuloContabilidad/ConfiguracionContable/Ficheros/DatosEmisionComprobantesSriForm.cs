@@ -185,10 +185,16 @@ namespace ORATHOR.ModuloContabilidad.ConfiguracionContable.Ficheros
 						DialogResult result;
 						result = verificarSiHayCambios();
 						// Only Yes saves. No goes on to load the new company, and the pending
-						// edits are dropped when the grid is rebuilt. Cancel keeps the current grid.
+						// edits are dropped when the grid is rebuilt. Cancel, or Yes with rows that
+						// fail the checks and so are not saved, keeps the current grid.
 						if (result == DialogResult.Yes)
 						{
 							confirmarCambios();
+							if (!objZalvovexGridSoloClassSRI.IsDatosGuardadosEnBaseDatos())
+							{
+								restaurarEmpresaCargada();
+								return;
+							}
 						}
 						else if (result == DialogResult.Cancel)
 						{
@@ -238,6 +244,11 @@ namespace ORATHOR.ModuloContabilidad.ConfiguracionContable.Ficheros
 						if (result == DialogResult.Yes)
 						{
 							confirmarCambios();
+							if (!objZalvovexGridSoloClassSRI.IsDatosGuardadosEnBaseDatos())
+							{
+								restaurarEmpresaCargada();
+								return;
+							}
 						}
 						else if (result == DialogResult.Cancel)
 						{
@@ -264,8 +275,8 @@ namespace ORATHOR.ModuloContabilidad.ConfiguracionContable.Ficheros
 		/* --- restaurarEmpresaCargada --- */
 		private void restaurarEmpresaCargada()
 		{
-			// Cancel keeps the grid of the loaded company, so its code and name go back in the
-			// editors and new rows keep taking that code.
+			// Cancel, or a Yes that saves nothing, keeps the grid of the loaded company, so its
+			// code and name go back in the editors and new rows keep taking that code.
 			objZalvovexTextEditor_CodEmpresa.Text = sCodEmpresaCargada;
 			objZalvovexTextEditor_NombreEmpresa.Text = Empresa.Descripcion(sCodEmpresaCargada, BBDDOrathor.GetConexionPrincipal());
 		}
@@ -530,8 +541,14 @@ namespace ORATHOR.ModuloContabilidad.ConfiguracionContable.Ficheros
 			switch (resultado)
 			{
 				case DialogResult.Yes:
-					// Closing continues even if validation fails and nothing is saved.
+					// Closing stops when the rows fail the checks and nothing is saved, so the
+					// edits stay on screen.
 					confirmarCambios();
+					if (!objZalvovexGridSoloClassSRI.IsDatosGuardadosEnBaseDatos())
+					{
+						e.Cancel = true;
+						Activate();
+					}
 					break;
 				// Cancel keeps the form open and brings it back to the front.
 				case DialogResult.Cancel:
