@@ -335,7 +335,8 @@ namespace ORATHOR.Tests
         }
 
         // The company SRI data (menu 0400244): a line typed for company ZSR1 stays on screen, unsaved, when the user types
-        // company ZSR2 and cancels the question to save; the code box goes back to ZSR1.
+        // company ZSR2 and cancels the question to save; the code box goes back to ZSR1. So too when the user answers Yes
+        // and the line, registered before its issue date, is not saved; and closing, answered Yes, then leaves it open.
         [Fact]
         public void LosDatosSriDeLaEmpresaSeConservanAlCancelarElCambioDeEmpresa()
         {
@@ -361,6 +362,16 @@ namespace ORATHOR.Tests
                 Assert.Contains("guardar", sDialogos);
                 Assert.Equal("ZSR1", objCodigo.Text);
                 Assert.Equal("ZSR1", Convert.ToString(objGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single().Cells["EMIBCOD"].Value));
+                var objLinea = objGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single();
+                objLinea.Cells["EMIBSRIFREG"].Value = new DateTime(2030, 1, 1);
+                objLinea.Cells["EMIBSRIFEMI"].Value = new DateTime(2030, 2, 1);
+                global::ORATHOR.Tests.Sesion.Respondiendo(() => fnEmpresa("ZSR2"), f => Contestar(f, "Si"));
+                Assert.Equal("ZSR1", objCodigo.Text);
+                Assert.Equal("ZSR1", Convert.ToString(objGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single().Cells["EMIBCOD"].Value));
+                global::ORATHOR.Tests.Sesion.Respondiendo(datos.Close, f => Contestar(f, "Si"));
+                Assert.False(datos.IsDisposed, "the screen closed without saving its line");
+                Assert.Single(objGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>());
+                Assert.Equal(0m, Convert.ToDecimal(global::ORATHOR.Tests.Sesion.Valor("SELECT COUNT(*) FROM EMPRESASSRI WHERE EMIBCOD = 'ZSR1'")));
             }
             finally
             {
