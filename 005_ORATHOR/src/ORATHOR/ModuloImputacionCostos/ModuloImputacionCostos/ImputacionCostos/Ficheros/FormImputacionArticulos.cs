@@ -1955,6 +1955,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
         private void ConfirmaCambios()
         {
             objClassCabeceraArticulos.Confirmar();
+            objZalvovexGridSoloClassProveedoresPrecios.Confirmar();
         }
 
         private DialogResult VerificarSiHayCambios(System.ComponentModel.CancelEventArgs e)
