@@ -155,8 +155,6 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
                     }
                 }
             }
-            // The event always ends with Cancel set to false, whatever the branches above set.
-            e.Cancel = false;
         }
         /// <summary>
         /// The header edit is cancelled only while a new worker is being entered; the screen is
