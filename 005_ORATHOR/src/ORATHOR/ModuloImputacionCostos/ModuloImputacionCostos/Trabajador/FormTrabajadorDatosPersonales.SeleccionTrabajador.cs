@@ -92,7 +92,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
             if (!objClassCabecera.EsAlta())
             {
                 LimpiarErrorProvidersFormulario();
-                if (ComprobacionErrorProvidersTab())
+                if (!ComprobacionErrorProvidersTab())
                 {
                     // desactiva cambio de tab
 
@@ -113,7 +113,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
                 e.Cancel = true;
 
                 // primero da de alta el formulario
-                if (ComprobacionErrorProvidersTab())
+                if (!ComprobacionErrorProvidersTab())
                 {
                     ZalvovexMessageBox.Show("No se pudo guardar los datos , porque existen errores. Revise los tabs", "ERROR", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Error);
                     // desactiva cambio de tab
