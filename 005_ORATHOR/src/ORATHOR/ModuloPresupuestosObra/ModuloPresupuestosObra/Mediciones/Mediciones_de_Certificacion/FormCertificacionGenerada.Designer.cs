@@ -1074,19 +1074,19 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloPresupuestosObra.Mediciones.Medic
                                     enumconvert = VelvoRia.Core.Comunes.ConvertFileFormat.DOCX;
                                     break;
                                 case 3:
-                                    enumconvert = VelvoRia.Core.Comunes.ConvertFileFormat.TIFF;
+                                    enumconvert = VelvoRia.Core.Comunes.ConvertFileFormat.HTML;
                                     break;
                                 case 4:
                                     enumconvert = VelvoRia.Core.Comunes.ConvertFileFormat.PDF;
                                     break;
                                 case 5:
-                                    enumconvert = VelvoRia.Core.Comunes.ConvertFileFormat.HTML;
-                                    break;
-                                case 6:
                                     enumconvert = VelvoRia.Core.Comunes.ConvertFileFormat.RTF;
                                     break;
-                                case 7:
+                                case 6:
                                     enumconvert = VelvoRia.Core.Comunes.ConvertFileFormat.XPS;
+                                    break;
+                                case 7:
+                                    enumconvert = VelvoRia.Core.Comunes.ConvertFileFormat.TIFF;
                                     break;
                             }
 
