@@ -195,6 +195,12 @@ namespace ORATHOR.ModuloPresupuestosObra.Presupuestos
             objErrorProviderGrid.SetIconPadding(objZalvovexWinGridAcopNece, 2);
 
             objDataSetAcopNece = new DataSet();
+            // No rows are loaded: the one table holds the columns the grid shows and the handlers read.
+            objDataSetAcopNece.Tables.Add("AcopNece").Columns.AddRange(new DataColumn[] {
+                new DataColumn("Contador", typeof(long)), new DataColumn("CodigoUnitario", typeof(string)),
+                new DataColumn("DescripcionUnitario", typeof(string)), new DataColumn("TipoUnitario", typeof(string)),
+                new DataColumn("Unidades", typeof(decimal)), new DataColumn("CodigoEmpresa", typeof(string)),
+                new DataColumn("CodigoArticulo", typeof(string)), new DataColumn("DescripcionArticulo", typeof(string)) });
             objZalvovexGridClassAcopNece = new ZalvovexGridClass(ref objZalvovexWinGridAcopNece, ref objDataSetAcopNece,
                 false, BBDDOrathor.GetConexionPrincipal(), new string[] { objDataSetAcopNece.Tables[0].TableName });
             objZalvovexGridClassAcopNece.inicializarEventos();
@@ -405,9 +411,9 @@ namespace ORATHOR.ModuloPresupuestosObra.Presupuestos
 
         private void objZalvovexButtonRefrescar_Click(object sender, System.EventArgs e)
         {
-            // Replaces the field, so the AcceptChanges call in the delete handler acts on the data
-            // set passed here.
-            objDataSetAcopNece = new DataSet();
+            // Replaces the field with an empty copy of the data set's table, so the AcceptChanges
+            // call in the delete handler acts on the data set passed here.
+            objDataSetAcopNece = objDataSetAcopNece.Clone();
             objZalvovexGridClassAcopNece.RefrescarGrid(objDataSetAcopNece);
         }
 
