@@ -739,6 +739,30 @@ namespace ORATHOR.Tests
             Assert.Equal(new[] { "ZPO1|||0||U1" }, dtElegida.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)));
         }
 
+        // The works' needs stockpile (screen 1200167) opens for work ZPO1; a row inserted with its unit U1 typed shows the
+        // unit's description.
+        [Fact]
+        public void ElAcopioDeNecesidadesSeAbreYTomaElUnitarioTecleado()
+        {
+            Sesion.Abrir();
+            PresupuestoDePruebas();
+            Sesion.Ejecutar("DELETE FROM ACOPNECE WHERE OBRCOD = 'ZPO1'");
+            using (Form acopio = new ORATHOR.ModuloPresupuestosObra.Presupuestos.FormMantenimientoAcopNece("ZPO1"))
+            {
+                acopio.Show();
+                Application.DoEvents();
+                Sesion.Control<WelriTor.ZalvovexButton>(acopio, "objZalvovexButtonNuevoRegistro").PerformClick();
+                var objGrid = Sesion.Control<WelriTor.ZalvovexWinGrid>(acopio, "objZalvovexWinGridAcopNece");
+                Assert.Equal(1, objGrid.Rows.Count);
+                objGrid.Rows[0].Cells["CodigoUnitario"].Value = "U1";
+                Assert.Equal("Peon", Convert.ToString(objGrid.Rows[0].Cells["DescripcionUnitario"].Value).Trim());
+                Sesion.Control<WelriTor.ZalvovexButton>(acopio, "objZalvovexButtonRefrescar").PerformClick();
+                Assert.Equal(0, objGrid.Rows.Count);
+                Sesion.Control<WelriTor.ZalvovexButton>(acopio, "objZalvovexButtonNuevoRegistro").PerformClick();
+                Assert.Equal(1, objGrid.Rows.Count);
+            }
+        }
+
         // Deleting a budget (menu 1200172): the works and budget typed and the confirmation answered Si delete the
         // budget's chapters and items.
         [Fact]
