@@ -1119,17 +1119,21 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedore
             Int64 Prv = Convert.ToInt64(e.Cell.Row.Cells["PrRCod"].Value);
             CodCap = Convert.ToString(e.Cell.Row.Cells["CapCod"].Value);
             TipoSubc = Convert.ToString(e.Cell.Row.Cells["TipoSubc"].Value);
+            // During CellChange the cell's Value still holds the state before the click, as the
+            // stored one the updates below toggle; the click ticks the box when that state is not 1.
+            bool bMarcado = Convert.ToInt32(e.Cell.Value is DBNull ? 0 : e.Cell.Value) != 1;
             // Column keys are compared upper-cased, so a key in any casing matches.
             if (e.Cell.Column.Key.ToUpper().Equals("PROPUEST"))
             {
                 // Keeps at most one proposed provider. In chapter mode every top-level row of
                 // another provider is cleared. In descompuesto mode only child rows under the same
-                // ParDesCod are cleared, so other descompuestos keep their own choice.
+                // ParDesCod are cleared, so other descompuestos keep their own choice. Unticking
+                // clears no other provider.
                 foreach (UltraGridRow fila in objZalvovexWinGrid_AsignacionProveedores.Rows)
                 {
                     if (bCapituloCompleto)
                     {
-                        if (Convert.ToInt64(fila.Cells["PrRCod"].Value) != Prv)
+                        if (bMarcado && Convert.ToInt64(fila.Cells["PrRCod"].Value) != Prv)
                         {
                             fila.Cells["Propuest"].Value = 0;
                         }
@@ -1144,7 +1148,7 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedore
                         {
                             foreach (UltraGridRow filaHijo in fila.ChildBands[0].Rows)
                             {
-                                if (Convert.ToInt64(filaHijo.Cells["PrRCod"].Value) != Prv)
+                                if (bMarcado && Convert.ToInt64(filaHijo.Cells["PrRCod"].Value) != Prv)
                                 {
                                     filaHijo.Cells["Propuest"].Value = 0;
                                 }
@@ -1177,7 +1181,8 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedore
                 }
             }
             // Authorizing implies proposing. The chosen provider's rows get Propuest = 1, and
-            // every other provider in the same scope as for Propuest loses both marks.
+            // every other provider in the same scope as for Propuest loses both marks. Unticking
+            // clears no other provider and takes the chosen one's Propuest to 0, as the update does.
             if (e.Cell.Column.Key.ToUpper().Equals("AUTORIZA"))
             {
                 foreach (UltraGridRow fila in objZalvovexWinGrid_AsignacionProveedores.Rows)
@@ -1186,12 +1191,15 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedore
                     {
                         if (Convert.ToInt64(fila.Cells["PrRCod"].Value) != Prv)
                         {
-                            fila.Cells["Autoriza"].Value = 0;
-                            fila.Cells["Propuest"].Value = 0;
+                            if (bMarcado)
+                            {
+                                fila.Cells["Autoriza"].Value = 0;
+                                fila.Cells["Propuest"].Value = 0;
+                            }
                         }
                         else
                         {
-                            fila.Cells["Propuest"].Value = 1;
+                            fila.Cells["Propuest"].Value = bMarcado ? 1 : 0;
                         }
                     }
                     else
@@ -1203,12 +1211,15 @@ namespace ORATHOR.ModuloPresupuestosObra.ModuloSubcontratas.AsignacionProveedore
                             {
                                 if (Convert.ToInt64(filaHijo.Cells["PrRCod"].Value) != Prv)
                                 {
-                                    filaHijo.Cells["Autoriza"].Value = 0;
-                                    filaHijo.Cells["Propuest"].Value = 0;
+                                    if (bMarcado)
+                                    {
+                                        filaHijo.Cells["Autoriza"].Value = 0;
+                                        filaHijo.Cells["Propuest"].Value = 0;
+                                    }
                                 }
                                 else
                                 {
-                                    filaHijo.Cells["Propuest"].Value = 1;
+                                    filaHijo.Cells["Propuest"].Value = bMarcado ? 1 : 0;
                                 }
                             }
                         }
