@@ -36,14 +36,14 @@ namespace Orathor.Reports.Interfaz.Albaranes
         protected override DataSet getDataSet(string query, ArrayList parameters, BDExterna connection)
         {
             // Recuperamos los criterios de la ventana de filtro
-            string Proveedor = "*";
-            // The full code range of 0 to 999999999999999, so all codes are included.
-            long lCodigoDesde = 0;
-            long lCodigoHasta = 999999999999999;
+            // MinValue counts as no date, and empty payment method, customer and address add no
+            // filter, so every note not yet invoiced is included.
+            System.DateTime dateFechaDesde = System.DateTime.MinValue;
+            System.DateTime dateFechaHasta = System.DateTime.MinValue;
 
             // Pasamos a la funcion correspondiente todos los datos necesarios para realizar
             // la consulta.
-            return VelvoRia.SQLOrathor.Listados.Albaranes.Albaranes.dsAlbaranesFacturados(Proveedor, lCodigoDesde, lCodigoHasta, connection.GetConexion());
+            return VelvoRia.SQLOrathor.ServiciosDeConsulta.Albaranes.Albaranes.dsAlbaranesNoFacturados(dateFechaDesde, dateFechaHasta, "", "", "", connection.GetConexion());
         }
 
         /// <summary>
