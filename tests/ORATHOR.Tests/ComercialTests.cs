@@ -211,6 +211,43 @@ namespace ORATHOR.Tests
                 "JOIN GALBVENT L ON L.GAVEMP = C.GAVEMP AND L.GAVNRO = C.GAVNRO JOIN NET11MATRICULAALBARANES M ON M.GAVEMP = C.GAVEMP AND M.GAVNRO = C.GAVNRO WHERE C.GAVEMP = 'ZPRU' AND C.GAVNRO = 2")));
         }
 
+        // The report of delivery notes not invoiced (opened as the report tree opens it) lists note 1, not yet invoiced.
+        [Fact]
+        public void ElInformeDeAlbaranesNoFacturadosListaLosPendientesDeFacturar()
+        {
+            Datos();
+            string[] asLimpiar = { "DELETE FROM NET13INFORMES WHERE CODINFORME = 9923 AND DOMINIOINFORME = 'Orathor'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO NET13INFORMES (CODINFORME, DOMINIOINFORME, CODPLANTILLA, TIPOPLANTILLA, NOMBRE, PERMITIRPROPIEDADES, VISUALIZACION, NOMBREFUNCION) " +
+                "VALUES (9923, 'Orathor', 1, 'usuario', 'Albaranes no facturados de pruebas', 'true', 'Grid', 'AlbaranesDsAlbaranesNoFacturados')");
+            // The report reads its connection in Conexiones beside the program, as installed: here the runner.
+            System.IO.DirectoryInfo objConexiones = new System.IO.DirectoryInfo(System.IO.Path.Combine(Application.StartupPath, "Conexiones"));
+            bool bCopiadas = !objConexiones.Exists;
+            VelvoRia.Config.Configuration.CopyDirectory(new System.IO.DirectoryInfo(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Conexiones")), objConexiones);
+            Form menu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
+            menu.Enabled = true;
+            menu.Show();
+            Form informe = null;
+            try
+            {
+                string sDialogos = Sesion.Respondiendo(() =>
+                {
+                    informe = Orathor.Reports.Interfaz.ReportCaller.getReportScreen(9923, VelvoRia.LogicaNegocio.Enumerados.DominioInformeBIR.Orathor,
+                        new GeneradorInformes.AccesoDatos.BDInterna(Sesion.Abrir()));
+                    ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal().addFormMDI(informe);
+                }, f => f.Close());
+                var grid = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(informe, "objZalvovexWinGrid");
+                Assert.True(grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Any(r => Convert.ToInt32(r.Cells["GAVNro"].Value) == 1),
+                    "The report does not list note 1. " + sDialogos);
+            }
+            finally
+            {
+                if (informe != null) Cerrar(informe); else menu.Hide();
+                if (bCopiadas) objConexiones.Delete(true);
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
         // Updating line 1 of a delivery note of two lines changes that line only.
         [Fact]
         public void ActualizarUnaLineaDelAlbaranDejaLasDemas()
