@@ -446,11 +446,11 @@ namespace Orathor.Reports.Interfaz
 			if (!EstadoInformeValido(iEstado))
 				throw new ZalvovexBIRException(25);
 
-			// The layout is only given as text for these state codes; every other valid state
-			// returns null.
-			if (iEstado == 31 || iEstado == 32 ||
-				iEstado == 61 || iEstado == 62 ||
-				iEstado == 91 || iEstado == 92)
+			// The layout is only given as text in the three pairs that BotonProfesionalPulsado
+			// toggles (1 and 2, 3 and 4, 5 and 6); states 7 and 8 return null.
+			if (iEstado == 1 || iEstado == 2 ||
+				iEstado == 3 || iEstado == 4 ||
+				iEstado == 5 || iEstado == 6)
 			{
 				MemoryStream objMemoryStream = new MemoryStream();
 				base.SaveLayout(objMemoryStream);
