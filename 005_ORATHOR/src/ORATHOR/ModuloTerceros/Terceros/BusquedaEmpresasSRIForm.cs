@@ -153,14 +153,14 @@ namespace ORATHOR.ModuloTerceros.Terceros
             if (cargaTotal)
             {
                 // Empty filter and zero are passed to read every company; the second column gets
-                // the Cif value, shown under the Denominación header.
+                // the company name, shown under the Denominación header.
                 BusinessContainer<EmpresaOrathor> coleccionEmpresas = coreFactory.readEmpresaOrathor(String.Empty, 0);
 
                 foreach (EmpresaOrathor empresa in coleccionEmpresas)
                 {
                     UltraGridRow ugr = objZalvovexWinGrid.DisplayLayout.Bands[0].AddNew();
                     ugr.Cells[0].Value = empresa.CodEmpresa;
-                    ugr.Cells[1].Value = empresa.Cif;
+                    ugr.Cells[1].Value = empresa.Denominacion;
                 }
                 // Sort by company code ascending after the rows are added; the first row is made
                 // active only after EndUpdate and only if the list is not empty.
