@@ -202,5 +202,30 @@ namespace ORATHOR.Tests
                 "objZalvovexTextEditor_CodigoRetencion", "Z8", "objZalvovexTextEditor_ProvinciaRetencion", "ZPR8");
             Assert.True("9908" == Convert.ToString(Sesion.Valor("SELECT CLTRETEPRO FROM TECLI WHERE CLTDNI = '11111111H'")), sDialogos);
         }
+
+        // The SRI companies search opened with no list of its own loads every company: with Select all checked and
+        // Seleccionar pressed, a company comes back with its code and its name (not its tax identifier).
+        [Fact]
+        public void LaBusquedaDeEmpresasSRIDevuelveCodigoYNombre()
+        {
+            Sesion.Abrir();
+            string[] asLimpiar = { "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZBS1'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN, EMIBCIF) VALUES ('ZBS1', 'ORTPRU empresa SRI', 'B99000002')");
+            ORATHOR.ModuloTerceros.Terceros.BusquedaEmpresasSRIForm busqueda = new ORATHOR.ModuloTerceros.Terceros.BusquedaEmpresasSRIForm();
+            try
+            {
+                busqueda.Show();
+                Application.DoEvents();
+                Sesion.Control<CheckBox>(busqueda, "objCheckBox_SeleccionarTodas").Checked = true;
+                Sesion.Control<Button>(busqueda, "objZalvovexButton_Seleccionar").PerformClick();
+                Assert.Contains(busqueda.getItemsSeleccionados(), e => e[0] == "ZBS1" && e[1] == "ORTPRU empresa SRI");
+            }
+            finally
+            {
+                busqueda.Dispose();
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
     }
 }
