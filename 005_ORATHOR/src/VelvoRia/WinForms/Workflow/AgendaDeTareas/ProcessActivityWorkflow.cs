@@ -109,9 +109,7 @@ namespace VelvoRia.WinForms.Workflow.AgendaDeTareas
                     using (FormFicherosTareasAdmin formFicheros = new FormFicherosTareasAdmin(tareaAsig.getGuid(), tareaAsig.getNumeroTarea(), tareaAdmin.Codigo))
                     {
                         formFicheros.ShowDialog();
-                        // This branch adds one here and the shared tail adds another, so one run
-                        // raises the execution count by two.
-                        tareaAsig.setNroEjecuciones(tareaAsig.getNroEjecuciones() + 1);
+                        // The execution count is raised once, by the shared tail below.
                         tareaAsig.setEjecExitosa(true);
                         coreFactory.updateTareaAsignada(tareaAsig);
                         retorno = true;                        
