@@ -135,6 +135,38 @@ namespace ORATHOR.Tests
             }
         }
 
+        // Ejecutar in the inbox on a task whose activity is an administrative task: the task's files dialog opens (closed
+        // here) and the task is stored as run once, successfully.
+        [Fact]
+        public void LaBandejaDeEntradaEjecutaUnaTareaAdministrativaUnaVez()
+        {
+            WorkflowDePruebas();
+            Sesion.Ejecutar("DELETE FROM WFTAREASADMINCAB WHERE WFA_CODIGO = 'ZTAW'",
+                "INSERT INTO WFTAREASADMINCAB (WFA_CODIGO, WFA_TEXTOCORTO) VALUES ('ZTAW', 'ZTA archivar el pedido')",
+                "UPDATE WORKFLOWCUSTOMACT SET WCA_CUSTOMACTTIPO = 'TareaAdministrativaActivity', WCA_TAREAADMINISTRATIVA = 'ZTAW' WHERE WCA_CODIGOWF = 'WFPRU' AND WCA_CUSTOMACTNOM = 'Alta'");
+            try
+            {
+                Assert.True(Iniciar(out string sMensajes), sMensajes);
+                Form bandeja = TercerosTests.Abrir("1500016", VelvoRia.WinForms.MenuPrincipal.Loaders.Loader.MODULO_WORKFLOW);
+                try
+                {
+                    DataGridView tareas = Sesion.Todos(bandeja).OfType<DataGridView>().Single();
+                    tareas.CurrentCell = tareas.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Workflow"].Value) == "WFPRU").Cells[0];
+                    string sDialogos = Sesion.Respondiendo(Sesion.Todos(bandeja).OfType<Button>().Single(b => b.Text == "Ejecutar").PerformClick, f => f.Close());
+                    Assert.Equal("1 S", Convert.ToString(Sesion.Valor("SELECT WFT_NROEJECUCIONES || ' ' || WFT_EJECEXITOSA FROM WFTAREASASIGNADAS WHERE WFT_WCODE = 'WFPRU' AND WFT_NUMEROTAREA = 1")));
+                    Assert.DoesNotContain("Exception", sDialogos);
+                }
+                finally
+                {
+                    TercerosTests.Cerrar(bandeja);
+                }
+            }
+            finally
+            {
+                Sesion.Ejecutar("DELETE FROM WFTAREASADMINCAB WHERE WFA_CODIGO = 'ZTAW'");
+            }
+        }
+
         // Asignar tareas lists the activities by order and removes a role; once saved, a workflow with an activity
         // without roles is refused at the start and writes no task.
         [Fact]
