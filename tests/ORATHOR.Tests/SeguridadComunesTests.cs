@@ -555,12 +555,13 @@ namespace ORATHOR.Tests
         }
 
         // The role editor opens from the groups screen (0100013) over the menu's options: Nuevo saves a role with the
-        // windows ticked in it, Editar shows them ticked and saves another one added.
+        // windows ticked in it, Editar shows them ticked and saves another one added. A new role typed with a code that
+        // already exists is refused and the editor stays open with what was typed, so the code changed, OK saves it.
         [Fact]
         public void ElEditorDeRolesGuardaUnRolConSusPermisos()
         {
             ComoAlArrancar();
-            Sesion.Ejecutar("DELETE FROM SEGROLESPERMISOS WHERE SGP_ROL = 'ZPRUROE'", "DELETE FROM SEGROLES WHERE SG_CODIGO = 'ZPRUROE'");
+            Sesion.Ejecutar("DELETE FROM SEGROLESPERMISOS WHERE SGP_ROL IN ('ZPRUROE', 'ZPRUROF')", "DELETE FROM SEGROLES WHERE SG_CODIGO IN ('ZPRUROE', 'ZPRUROF')");
             Func<UltraTreeNode, IEnumerable<UltraTreeNode>> nodos = null;
             nodos = objNodo => objNodo.Nodes.Cast<UltraTreeNode>().SelectMany(objHijo => new[] { objHijo }.Concat(nodos(objHijo)));
             Func<Form, string, UltraTreeNode> opcion = (editor, sTag) => ((UltraTree)Campo(editor, "screensTreeView")).Nodes.Cast<UltraTreeNode>()
@@ -594,11 +595,35 @@ namespace ORATHOR.Tests
                 Assert.Equal("0200095 0200125", string.Join(" ", new[] { "MIN", "MAX" }.Select(sFuncion =>
                     Sesion.Valor("SELECT " + sFuncion + "(SGP_CODVENTANA) FROM SEGROLESPERMISOS WHERE SGP_ROL = 'ZPRUROE'"))));
                 Assert.Equal("2", Sesion.Valor("SELECT COUNT(*) FROM SEGROLESPERMISOS WHERE SGP_ROL = 'ZPRUROE'").ToString());
+
+                // First pass: the existing code and OK, its notice closed; a later pass, while the editor is still
+                // open, changes the code and presses OK again.
+                int iPaso = 0;
+                Sesion.Respondiendo(Sesion.Control<Button>(grupos, "objZalvovexButtonNuevo").PerformClick, editor =>
+                {
+                    if (!(editor is VelvoRia.WinForms.Seguridad.Ficheros.Grupos.RolesEditForm)) { editor.Close(); return; }
+                    if (iPaso == 0)
+                    {
+                        iPaso = 1;
+                        Sesion.Control<TextBox>(editor, "codeTextBox").Text = "ZPRUROE";
+                        Sesion.Control<TextBox>(editor, "descTextBox").Text = "Rol tecleado";
+                        Sesion.Respondiendo(Sesion.Control<Button>(editor, "okButton").PerformClick, f => { if (f != editor) f.Close(); });
+                        iPaso = 2;
+                    }
+                    else if (iPaso == 2)
+                    {
+                        iPaso = 3;
+                        Sesion.Control<TextBox>(editor, "codeTextBox").Text = "ZPRUROF";
+                        Sesion.Control<Button>(editor, "okButton").PerformClick();
+                    }
+                });
+                Assert.Equal("Rol del editor", Sesion.Valor("SELECT SG_DENOMINACION FROM SEGROLES WHERE SG_CODIGO = 'ZPRUROE'"));
+                Assert.Equal("Rol tecleado", Sesion.Valor("SELECT SG_DENOMINACION FROM SEGROLES WHERE SG_CODIGO = 'ZPRUROF'"));
             }
             finally
             {
                 Sesion.Respondiendo(() => ComercialTests.Cerrar(grupos), Si);
-                Sesion.Ejecutar("DELETE FROM SEGROLESPERMISOS WHERE SGP_ROL = 'ZPRUROE'", "DELETE FROM SEGROLES WHERE SG_CODIGO = 'ZPRUROE'");
+                Sesion.Ejecutar("DELETE FROM SEGROLESPERMISOS WHERE SGP_ROL IN ('ZPRUROE', 'ZPRUROF')", "DELETE FROM SEGROLES WHERE SG_CODIGO IN ('ZPRUROE', 'ZPRUROF')");
             }
         }
 
