@@ -125,8 +125,8 @@ namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales
                 objZalvovexUltraTreeNodos.ActiveNode = objTreeNodeActivo;
                 objTreeNodeActivo.Selected = true;
 
-                // A detail line takes no totals, so the accounts tab is closed for it until
-                // another selection changes the active node.
+                // The new detail line is not stored until F6, so its accounts tab is closed until
+                // F6 saves the node and opens it again, or another selection changes the active node.
                 objZalvovexTabControl.Tabs["CUENTAS"].Enabled = false;
             }
             catch (Exception ex)
@@ -165,8 +165,8 @@ namespace VelvoRia.WinForms.Contabilidad.InformesContables.CuentasAnuales
                 objZalvovexUltraTreeNodos.ActiveNode = objTreeNodeActivo;
                 objTreeNodeActivo.Selected = true;
 
-                // A total line takes no accounts, so the totals tab is closed here until another
-                // selection changes the active node.
+                // The new total line is not stored until F6, so its totals tab is closed until F6
+                // saves the node and opens it again, or another selection changes the active node.
                 objZalvovexTabControl.Tabs["TOTALES"].Enabled = false;
             }
             catch (Exception ex)
