@@ -590,7 +590,7 @@ namespace VelvoRia.WinForms.ModuloContabilidad.ProcesosEspecialesIII
                     linea = linea + eurohab[0].PadLeft(13, ' ') + ".00";
                 }
                 linea = linea +
-                        drv["BaseEuro"].ToString().Replace(',', '.').PadLeft(13, ' ') + ".00" +
+                        Convert.ToDecimal(drv["BaseEuro"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture).PadLeft(16, ' ') +
                         drv["NoConv"].ToString().PadLeft(1, ' ') +
                         drv["NumeroInv"].ToString().PadLeft(10, ' ') +
                         drv["Serie_RT"].ToString().PadLeft(1, ' ') +
