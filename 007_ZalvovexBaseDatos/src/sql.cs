@@ -122,27 +122,32 @@ namespace Zalvovex.BaseDatos
 			else if(Convert.ToString(objObjectNumero).Trim() == "") 
 				return "'0'";
 			else
-				return "'"+TextoNumero(objObjectNumero)+"'";
+				return "'"+TextoNumero(objObjectNumero, false)+"'";
 		}
 
-		// Devuelve el texto del número, comprobando que representa un valor numérico
-		private static string TextoNumero(Object objObjectNumero)
+		// Devuelve el texto del número, comprobando que representa un valor numérico.
+		// bSinComillas: the text goes into the SQL unquoted, so it is written as SQL reads a
+		// number (point decimal, no thousands separator) whatever the culture.
+		private static string TextoNumero(Object objObjectNumero, bool bSinComillas)
 		{
 			string sNumero = Convert.ToString(objObjectNumero);
 			TypeCode tipo = Type.GetTypeCode(objObjectNumero.GetType());
 			// Types from SByte to Decimal in the TypeCode order are numeric and are passed through
 			// unparsed; Char and Boolean fall below that range and go through the parse check.
 			if (tipo >= TypeCode.SByte && tipo <= TypeCode.Decimal)
-				return sNumero;
+				return bSinComillas ? Convert.ToString(objObjectNumero, CultureInfo.InvariantCulture) : sNumero;
 
 			decimal dValor;
 			NumberStyles estilo = NumberStyles.Float | NumberStyles.AllowThousands;
-			// Text is accepted if it parses in either the current or the invariant culture, but
+			// Unquoted text already written with a point decimal goes as it is.
+			if (bSinComillas && decimal.TryParse(sNumero, NumberStyles.Float, CultureInfo.InvariantCulture, out dValor))
+				return sNumero;
+			// Text is accepted if it parses in either the current or the invariant culture. Quoted,
 			// the original text is returned unchanged, so its decimal separator is whatever the
-			// caller used.
+			// caller used; unquoted, the parsed value is written with a point.
 			if (decimal.TryParse(sNumero, estilo, CultureInfo.CurrentCulture, out dValor)
 				|| decimal.TryParse(sNumero, estilo, CultureInfo.InvariantCulture, out dValor))
-				return sNumero;
+				return bSinComillas ? dValor.ToString(CultureInfo.InvariantCulture) : sNumero;
 
 			// Anything else, including text that is not a number, throws instead of being placed
 			// into the SQL.
@@ -159,7 +164,7 @@ namespace Zalvovex.BaseDatos
             else if (Convert.ToString(objObjectNumero).Trim().Equals(""))
                 return " (" + sCampo + " = 0 OR " + sCampo + " IS NULL) ";
             else
-                return " " + sCampo + " = " + TextoNumero(objObjectNumero) + " ";
+                return " " + sCampo + " = " + TextoNumero(objObjectNumero, true) + " ";
         }
         
         public static string TratarNumero(Object objObjectNumero)
@@ -169,7 +174,7 @@ namespace Zalvovex.BaseDatos
             else if (Convert.ToString(objObjectNumero).Trim().Equals(""))
                 return "0";
             else
-                return TextoNumero(objObjectNumero);
+                return TextoNumero(objObjectNumero, true);
 		}
 		
         // para cubrir los tratarCadena NULO
