@@ -279,16 +279,22 @@ namespace Zalvovex.BasesDatos
 		}	
 
 		/// <summary>
-		/// Devuelve el valor como cadena comprobando que tiene formato numérico
+		/// Devuelve el valor como cadena comprobando que tiene formato numérico, escrita como SQL
+		/// lee un número sin comillas (punto decimal, sin separador de miles)
 		/// </summary>
 		/// <param name="objObjectNumero">Valor númerico</param>
 		/// <returns>valor numérico como cadena</returns>
 		private static string ValidarNumero(object objObjectNumero)
 		{
-			string sNumero = Convert.ToString(objObjectNumero);
+			string sNumero = Convert.ToString(objObjectNumero, CultureInfo.InvariantCulture);
 			double dNumero;
-			if (!double.TryParse(sNumero, NumberStyles.Any, CultureInfo.CurrentCulture, out dNumero)
-				&& !double.TryParse(sNumero, NumberStyles.Any, CultureInfo.InvariantCulture, out dNumero))
+			// Numbers, and text already written with a point decimal, go as they are; text in the
+			// user's culture (comma decimal, point thousands) is written with a point.
+			if (double.TryParse(sNumero, NumberStyles.Float, CultureInfo.InvariantCulture, out dNumero))
+				return sNumero;
+			if (double.TryParse(sNumero, NumberStyles.Any, CultureInfo.CurrentCulture, out dNumero))
+				return dNumero.ToString(CultureInfo.InvariantCulture);
+			if (!double.TryParse(sNumero, NumberStyles.Any, CultureInfo.InvariantCulture, out dNumero))
 				throw new ArgumentException("El objeto no tiene formato numérico válido");
 			return sNumero;
 		}
