@@ -235,6 +235,13 @@ namespace Zalvovex.BasesDatos
 
 				// Miramos la BBDD que tenemos configurada para construir la cadena de conexion
 				TipoBD tipoDB = (TipoBD)Enum.Parse(typeof(TipoBD), tipoBBDD, true);
+
+				// As in MySQL, the Oracle translation schema uses its own user, password and
+				// instance on the same host and port; a given Oracle connection string keeps its
+				// data source.
+				string usuarioOracle = isEsquemaTraduccion ? esqTraduccionNombre : oracleUsuario;
+				string passwordOracle = isEsquemaTraduccion ? esqTraduccionPassw : oraclePassword;
+				string instanciaOracle = isEsquemaTraduccion ? esqTraduccionInstancia : oracleInstancia;
 			
 				switch (tipoDB)
 				{
@@ -244,25 +251,25 @@ namespace Zalvovex.BasesDatos
 					case TipoBD.Oracle:
 						if (!OracleCadenaConexion.Equals(string.Empty))
 						{
-							objDB.ConstruirCadenaConexion(TipoBD.Oracle, oracleUsuario, oraclePassword, oracleCadenaConexion);	
+							objDB.ConstruirCadenaConexion(TipoBD.Oracle, usuarioOracle, passwordOracle, oracleCadenaConexion);	
 						}
 						else
 						{
-							objDB.ConstruirCadenaConexion(TipoBD.Oracle, oracleUsuario, oraclePassword, oracleInstancia, oracleHost, oraclePuerto);
+							objDB.ConstruirCadenaConexion(TipoBD.Oracle, usuarioOracle, passwordOracle, instanciaOracle, oracleHost, oraclePuerto);
 						}
 						break;
 					case TipoBD.OracleMS:
 						if (!OracleCadenaConexion.Equals(string.Empty))
 						{
-							objDB.ConstruirCadenaConexion(TipoBD.OracleMS, oracleUsuario, oraclePassword, oracleCadenaConexion);	
+							objDB.ConstruirCadenaConexion(TipoBD.OracleMS, usuarioOracle, passwordOracle, oracleCadenaConexion);	
 						}
 						else
 						{
-							objDB.ConstruirCadenaConexion(TipoBD.OracleMS, oracleUsuario, oraclePassword, oracleInstancia, oracleHost, oraclePuerto);
+							objDB.ConstruirCadenaConexion(TipoBD.OracleMS, usuarioOracle, passwordOracle, instanciaOracle, oracleHost, oraclePuerto);
 						}
 						break;
 					case TipoBD.OracleOleDB:
-						objDB.ConstruirCadenaConexion(TipoBD.OracleOleDB, oracleUsuario, oraclePassword, oracleCadenaConexion);
+						objDB.ConstruirCadenaConexion(TipoBD.OracleOleDB, usuarioOracle, passwordOracle, oracleCadenaConexion);
 						break;
 					case TipoBD.SQLServer:
 						objDB.ConstruirCadenaConexion(TipoBD.SQLServer, sqlServerUsuario, sqlServerPassword, sqlServerDataSource);
