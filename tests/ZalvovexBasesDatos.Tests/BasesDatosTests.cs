@@ -97,6 +97,20 @@ namespace ZalvovexBasesDatos.Tests
 			Assert.True(objBBDD.ExisteTabla("t006filas"));
 		}
 
+		// Prices with decimals, as numbers and as typed in Spanish, go into the statement whole.
+		[Fact]
+		public void NumerosConDecimalesEntranEnterosEnLaSentencia()
+		{
+			BBDD objBBDD = AbrirConTabla("T006NUMEROS", "COD NUMBER(5), PRECIO NUMBER(12,2)");
+			objBBDD.ExecuteNonQuery("INSERT INTO T006NUMEROS VALUES (1, " + objBBDD.SQL.TratarNumero(3.5) + ")");
+			objBBDD.ExecuteNonQuery("INSERT INTO T006NUMEROS VALUES (2, " + objBBDD.SQL.TratarNumero("1.234,25") + ")");
+			objBBDD.ExecuteNonQuery("INSERT INTO T006NUMEROS VALUES (3, " + objBBDD.SQL.TratarNumero("7.5") + ")");
+
+			Assert.Equal(1, objBBDD.ExecuteInt("SELECT COD FROM T006NUMEROS WHERE" + objBBDD.SQL.TratarNumero("PRECIO", 3.5m)));
+			Assert.Equal(2, objBBDD.ExecuteInt("SELECT COD FROM T006NUMEROS WHERE" + objBBDD.SQL.TratarNumero("PRECIO", "1234,25")));
+			Assert.Equal(3, objBBDD.ExecuteInt("SELECT COD FROM T006NUMEROS WHERE" + objBBDD.SQL.TratarNumero("PRECIO", 7.5)));
+		}
+
 		[Fact]
 		public void InsertarFicheroGuardaLosBytesEnSuFila()
 		{
