@@ -48,6 +48,27 @@ namespace ZalvovexBasesDatos.Tests
 			Assert.Equal(objBBDD.GetCadenaConexion(), Conexion.CadenaConexion);
 		}
 
+		// A connection file with a translation schema: its string logs on as that schema's user,
+		// on the same host and port, while the program's string stays its own.
+		[Fact]
+		public void EsquemaTraduccionDaSuPropiaCadena()
+		{
+			string sCarpeta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+			File.WriteAllText(Path.Combine(sCarpeta, "Conexion.xml"), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Conexiones", "ORATHOR", "Conexion.xml"))
+				.Replace("<ConexionManual />", "<ConexionManual /><EsqTraduccionNombre>traduccion</EsqTraduccionNombre><EsqTraduccionPassw>clave</EsqTraduccionPassw><EsqTraduccionInstancia>TRADUCCION</EsqTraduccionInstancia>"));
+			try
+			{
+				Conexion.OnExternalApplicationStart(sCarpeta);
+				Assert.Equal("User Id=traduccion;password=clave;Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=TCP)(HOST=localhost)(PORT=3306))(CONNECT_DATA=(SERVICE_NAME=TRADUCCION)))", Conexion.EsqTaduccionCadenaConexion);
+				Assert.Equal(Abrir().GetCadenaConexion(), Conexion.CadenaConexion);
+			}
+			finally
+			{
+				Conexion.OnExternalApplicationStart(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Conexiones", "ORATHOR"));
+				Directory.Delete(sCarpeta, true);
+			}
+		}
+
 		[Fact]
 		public void TratarCadenaCortadaDejaLasComillasPares()
 		{
