@@ -433,7 +433,9 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
                            Zalvovex.Interfaces.Util.ZalvovexMessageBox.Show("¿Desea Eliminar esta promoción ahora?", "Información:", Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexButtons.YesNo, Zalvovex.Interfaces.Util.ZalvovexMessageBox.ZalvovexIcon.Question);
                     if (objvDialogResult.Equals(System.Windows.Forms.DialogResult.Yes))
                     {
-                        // On Yes the screen loads the last record and shows the first tab.
+                        // On Yes the promoción is deleted, then the screen loads the last record and
+                        // shows the first tab.
+                        VelvoRia.SQLOrathor.Tablas.Promocio.BorrarPromocion(this.objZalvovexTextEditorCodigoPromocion.Text.Trim(), ORATHOR.Comunicacion.BBDDOrathor.GetConexionPrincipal());
                         this.objClassCabecera.UltimoRegistro();
                         LlenarCabeceraLectura();
                         InitializeTabsSecundarios(this.objZalvovexTextEditorCodigoPromocion.Text.Trim());
