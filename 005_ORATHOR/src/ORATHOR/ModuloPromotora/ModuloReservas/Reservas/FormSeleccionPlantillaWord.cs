@@ -283,7 +283,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas {
                                 bOK = false;
                             }
                         }
-                    } else if (objPlantilla.Tipo.Equals(Enumerados.TipoPlantilla.CotizacionProducto.ToString())) {
+                    } else if (objPlantilla.Tipo.Equals(Enumerados.TipoPlantilla.CotizacionProducto.ToString()) || objPlantilla.Tipo.Equals(Enumerados.TipoPlantilla.FacturasDeVentaFacturas.ToString())) {
                         bOK = true;
                     } else {
                         objErrorProviderPlantilla.SetError(objZalvovexNumericEditorCodigoPlantilla, "No tiene acceso a la plantilla seleccionada");
@@ -425,8 +425,8 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas {
                             objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodigoPlantilla, eTipoPlantillaWord, BBDDOrathor.GetConexionPrincipal());
                             return;
                         }
-                    } else if (objPlantilla.Tipo.Equals(Enumerados.TipoPlantilla.CotizacionProducto.ToString())) {
-                        // Quotation templates show the description read with the template.
+                    } else if (objPlantilla.Tipo.Equals(Enumerados.TipoPlantilla.CotizacionProducto.ToString()) || objPlantilla.Tipo.Equals(Enumerados.TipoPlantilla.FacturasDeVentaFacturas.ToString())) {
+                        // Quotation and invoice templates show the description read with the template.
                         // Contract templates look theirs up by code and type.
                         objZalvovexTextEditorDescripcionPlantilla.Text = objPlantilla.Descripcion;
                         return;
