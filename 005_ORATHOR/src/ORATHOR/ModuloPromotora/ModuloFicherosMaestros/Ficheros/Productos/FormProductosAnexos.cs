@@ -488,21 +488,12 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos
                         objUltraGridRow.Cells["AsoCodPri"].Value = sCodProductoPadrePantalla;
                     }
 
+                    // The grid rows and the product updates are written in one transaction, so a
+                    // failure in either undoes both.
+                    objBBDDOrathor.beginTransaction();
+
                     //confirmar cambios del grid
                     objZalvovexGridSoloClass.Confirmar();
-
-                    // With no rows left, the parent code is removed. Otherwise it is inserted on
-                    // every save.
-                    if (objZalvovexWinGridProductosAnexos.Rows.Count == 0)
-                    {
-                        VelvoRia.SQLOrathor.Tablas.ProAso.BorrarCodigoPadre(sCodProductoPadrePantalla, objBBDDOrathor);
-                    }
-                    else
-                    {
-                        VelvoRia.SQLOrathor.Tablas.ProAso.InsertarCodigoPadre(sCodProductoPadrePantalla, objBBDDOrathor);
-                    }
-
-                    objBBDDOrathor.beginTransaction();
 
                     foreach (UltraGridRow objUltraGridRow in objZalvovexWinGridProductosAnexos.Rows)
                     {
@@ -512,11 +503,23 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos
                     }
 
                     objBBDDOrathor.commitTransaction();
+
+                    // With no rows left, the parent code is removed. Otherwise it is inserted on
+                    // every save. InsertarCodigoPadre opens its own transaction, so this runs
+                    // after the commit.
+                    if (objZalvovexWinGridProductosAnexos.Rows.Count == 0)
+                    {
+                        VelvoRia.SQLOrathor.Tablas.ProAso.BorrarCodigoPadre(sCodProductoPadrePantalla, objBBDDOrathor);
+                    }
+                    else
+                    {
+                        VelvoRia.SQLOrathor.Tablas.ProAso.InsertarCodigoPadre(sCodProductoPadrePantalla, objBBDDOrathor);
+                    }
                 }
                 catch (BrariTorException objGeneralException)
                 {
                     Log.LogException(objGeneralException);
-                    objBBDDOrathor.rollbackTransaction();
+                    if (objBBDDOrathor.getTransaction() != null) objBBDDOrathor.rollbackTransaction();
                     ZalvovexMessageBox.Show(Regionalizar.traducirTexto("error al actualizar los cambios"),
                         Regionalizar.traducirTexto("atención"),
                         ZalvovexMessageBox.ZalvovexButtons.OK,
@@ -525,7 +528,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.Productos
                 catch (Exception objException)
                 {
                     Log.LogException(objException);
-                    objBBDDOrathor.rollbackTransaction();
+                    if (objBBDDOrathor.getTransaction() != null) objBBDDOrathor.rollbackTransaction();
                     ZalvovexMessageBox.Show(Regionalizar.traducirTexto("error al actualizar los cambios"),
                         Regionalizar.traducirTexto("atención"),
                         ZalvovexMessageBox.ZalvovexButtons.OK,
