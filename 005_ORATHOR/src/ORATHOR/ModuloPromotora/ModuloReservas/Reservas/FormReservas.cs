@@ -251,11 +251,6 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
             // promotion-based lookup below depends on this value.
             sCodigoPromocion = ZalvovexSQL.Tablas.Producto.CodigoPromocion(sCodProducto, BBDDOrathor.GetConexionPrincipal());
             bFacturaAlFinal = ZalvovexSQL.Tablas.Empresa.FacturableFinal(sCodigoEmpresa, BBDDOrathor.GetConexionPrincipal());
-            // The minimum down-payment percentage and the deposit amount are read before the
-            // empty-group fallback below. They use the group code exactly as passed, even when it
-            // is empty.
-            dPorcMinEntrada = ZalvovexSQL.Tablas.PromGruV.PorcentajeMinEntrada(sCodigoPromocion, sCodigoGrupo, BBDDOrathor.GetConexionPrincipal());
-            dImporteSeñal = ZalvovexSQL.Tablas.PromGruV.ImporteSeñal(sCodigoPromocion, sCodigoProducto, sCodigoGrupo, BBDDOrathor.GetConexionPrincipal());
 
             // The active group is always queried, but it is only used when no group was passed in.
             string sGrupo = ZalvovexSQL.Tablas.Vendedor.GrupoActivo(sCodigoVendedor.Trim(), BBDDOrathor.GetConexionPrincipal());
@@ -265,8 +260,10 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas
             {
                 sCodigoGrupo = sGrupo;
             }
-            // This runs after the fallback, so the validity days use the active group whenever the
-            // caller passed no group.
+            // These run after the fallback, so the minimum down-payment percentage, the deposit
+            // amount and the validity days use the active group whenever the caller passed no group.
+            dPorcMinEntrada = ZalvovexSQL.Tablas.PromGruV.PorcentajeMinEntrada(sCodigoPromocion, sCodigoGrupo, BBDDOrathor.GetConexionPrincipal());
+            dImporteSeñal = ZalvovexSQL.Tablas.PromGruV.ImporteSeñal(sCodigoPromocion, sCodigoProducto, sCodigoGrupo, BBDDOrathor.GetConexionPrincipal());
             diasValidez = ZalvovexSQL.Tablas.PromGruV.ValidezReserva(sCodigoPromocion, sCodigoGrupo, BBDDOrathor.GetConexionPrincipal());
 
             // The designer controls do not exist until this call. Regionalizar, setScreenId and
