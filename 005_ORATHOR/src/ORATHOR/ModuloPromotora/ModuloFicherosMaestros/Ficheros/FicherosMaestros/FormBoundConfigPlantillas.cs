@@ -256,15 +256,15 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         }
 
         /// <summary>
-        /// The file is written to a per-user temporary folder and opened with the shell's default
-        /// program. If an earlier copy with the same name cannot be deleted, because it is still
-        /// open, the file is not rewritten and a warning is shown instead.
+        /// The template's document is written to a per-user temporary folder and opened with the
+        /// shell's default program. If an earlier copy with the same name cannot be deleted, because
+        /// it is still open, the file is not rewritten and a warning is shown instead.
         /// </summary>
-        private void Imprimir(ArchivoObra archivo)
+        private void Imprimir(PlantillaWord archivo)
         {
             if (archivo != null)
             {
-                string ruta = System.Windows.Forms.Application.UserAppDataPath + @"\FicherosTemporales\" + archivo.Nombre;
+                string ruta = System.Windows.Forms.Application.UserAppDataPath + @"\FicherosTemporales\" + archivo.NombreDocumento;
 
                 if (!Directory.Exists(Application.UserAppDataPath + @"\FicherosTemporales\"))
                 {
@@ -291,7 +291,7 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
                     // OpenWrite does not truncate, which is why any older copy is deleted above
                     // before writing.
                     FileStream fichero = File.OpenWrite(ruta);
-                    fichero.Write(archivo.Archivo, 0, archivo.Archivo.Length);
+                    fichero.Write(archivo.Documento, 0, archivo.Documento.Length);
                     fichero.Close();
 
                     System.Diagnostics.Process.Start(ruta);
@@ -315,8 +315,9 @@ namespace ORATHOR.ModuloPromotora.ModuloFicherosMaestros.Ficheros.FicherosMaestr
         {
             try
             {
-                ArchivoObra archivo = (ArchivoObra)e.Row.ListObject;
-                Imprimir(archivo);
+                // Rows hold template links; the document printed is the Word template they name.
+                PlantillaPromocion plantilla = (PlantillaPromocion)e.Row.ListObject;
+                Imprimir(getCore().readPlantillaWord(plantilla.CodPlantilla));
             }
             catch (Exception ex)
             {
