@@ -524,11 +524,12 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas {
                     // is only set by the quotation overload of GenerarDocumento.
                     ZalvovexMessageBox.Show("Existe una copia abierta de " + sNombreDocumento + ".rtf" + "\nCiérrelo e inténtelo nuevamente", "No es posible abrir el documento", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Stop);
                 } catch (GarlaVan.BrariTorException eventDetails) {
-                    objCommand.rollbackTransaction();
+                    // After the commit (while the document is generated) no transaction is open.
+                    if (objCommand.getTransaction() != null) objCommand.rollbackTransaction();
                     Log.LogException(eventDetails);
                     LogicaNegocio.MensajeErrorEstandar(eventDetails);
                 } catch (Exception eventDetails) {
-                    objCommand.rollbackTransaction();
+                    if (objCommand.getTransaction() != null) objCommand.rollbackTransaction();
                     Log.LogException(eventDetails);
                     LogicaNegocio.MensajeErrorEstandar(eventDetails);
                 }
