@@ -584,6 +584,50 @@ namespace ORATHOR.Tests
             }
         }
 
+        // Reservation opened from the product's "Reservar" with no sales group (the salesperson's active group stands in):
+        // the down payment starts at that group's minimum entry, 10 % of 200000.
+        [Fact]
+        public void UnaReservaSinGrupoTomaLaEntradaMinimaDelGrupoDelVendedor()
+        {
+            string[] asLimpiar = {
+                "DELETE FROM TITULARE WHERE EMIBCOD = 'ZPG'",
+                "DELETE FROM RES_CABE WHERE EMIBCOD = 'ZPG'",
+                "DELETE FROM RESERVAS WHERE EMIBCOD = 'ZPG' OR REPRCOD = 'ZPGA01'",
+                "DELETE FROM PRODUCTO WHERE PRODCOD = 'ZPGA01'",
+                "DELETE FROM PROMGRUV WHERE PROMCOD = 'ZPGA'",
+                "DELETE FROM GRUPV_L WHERE COGRUCOD = 'ZPGG'",
+                "DELETE FROM GRUPOSV_ WHERE COGRUCOD = 'ZPGG'",
+                "DELETE FROM VENDEDOR WHERE COAGECOD = 'Z98'",
+                "DELETE FROM PROMOCIO WHERE PROMCOD = 'ZPGA'",
+                "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZPG'" };
+            Abrir();
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar(
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN, EMCONTR) VALUES ('ZPG', 'Empresa de reservas', 99000)",
+                "INSERT INTO PROMOCIO (PROMCOD, PROMDEN, PROMEMIBC) VALUES ('ZPGA', 'Promocion de reservas', 'ZPG')",
+                "INSERT INTO PRODUCTO (PRODCOD, PRODTIP, PRODPMC, VENTAALQUILER, PRODRES, PRODPVP) VALUES ('ZPGA01', 'V', 'ZPGA', 'Venta', 0, 200000)",
+                "INSERT INTO VENDEDOR (COAGECOD, USERCOD) VALUES ('Z98', 'ZPGUS')",
+                "INSERT INTO GRUPOSV_ (COGRUCOD, COGRUEST, COGRUPMC) VALUES ('ZPGG', 'A', 'ZPGA')",
+                "INSERT INTO GRUPV_L (COGRUCOD, COGRUAGC) VALUES ('ZPGG', 'Z98')",
+                "INSERT INTO PROMGRUV (PROMCOD, PROMGRUVEN, PROMENTMIN, PROMGRURES, PROMGRURET) VALUES ('ZPGA', 'ZPGG', 10, 0, '#')");
+            Form objProductos = Mostrar(Ficheros.getFormProductos(false, false, "ZPGA01", "Z98", ""));
+            try
+            {
+                decimal decEntrada = -1;
+                Sesion.Respondiendo(Control<Button>(objProductos, "objshmButtonReservar").PerformClick, f =>
+                {
+                    if (f is ORATHOR.ModuloPromotora.ModuloReservas.Reservas.FormReservas) decEntrada = Control<WelriTor.ZalvovexCurrencyEditor>(f, "objZalvovexCurrencyEditorImporteEntrada").Value;
+                    f.Close();
+                });
+                Assert.Equal(20000m, decEntrada);
+            }
+            finally
+            {
+                Cerrar(objProductos);
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
         // Renumbering a mortgage invoice moves the reservations holding it, not one holding that number as its cash invoice;
         // cancelling a phase 4 invoice clears the reservations holding it.
         [Fact]
