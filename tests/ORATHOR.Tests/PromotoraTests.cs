@@ -628,6 +628,46 @@ namespace ORATHOR.Tests
             }
         }
 
+        // Deposit invoice (the reservation's "Facturación" opens the template choice for invoices): an invoice template is
+        // typed and accepted, and the deposit's invoice is written.
+        [Fact]
+        public void LaFacturaDeSenalAceptaUnaPlantillaDeFactura()
+        {
+            string[] asLimpiar = {
+                "DELETE FROM IMFRA1 WHERE EMIBCOD = 'ZPI'",
+                "DELETE FROM IMFRA WHERE EMIBCOD = 'ZPI'",
+                "DELETE FROM SENNALES WHERE EMIBCOD = 'ZPI'",
+                "DELETE FROM RESERVAS WHERE EMIBCOD = 'ZPI'",
+                "DELETE FROM EMIBCFAC WHERE EMIBCOD = 'ZPI'",
+                "DELETE FROM PROMOCIO WHERE PROMCOD = 'ZPRI'",
+                "DELETE FROM NETPLANTILLASWORD WHERE CODIGO = 997" };
+            Abrir();
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar(
+                "INSERT INTO NETPLANTILLASWORD (CODIGO, TIPO, DESCRIPCION, DOCUMENTO, NOMBREDOCUMENTO) SELECT 997, 'FacturasDeVentaFacturas', 'Factura de pruebas', DOCUMENTO, NOMBREDOCUMENTO FROM NETPLANTILLASWORD WHERE CODIGO = 3",
+                "INSERT INTO PROMOCIO (PROMCOD, PROMDEN) VALUES ('ZPRI', 'Promocion de facturas')",
+                "INSERT INTO EMIBCFAC (EMIBCOD, EMIBCONP, EMIBSERP) VALUES ('ZPI', '0', 'ZPRI')",
+                "INSERT INTO RESERVAS (EMIBCOD, RENRO, REREN) VALUES ('ZPI', 99001, 1)",
+                "INSERT INTO SENNALES (EMIBCOD, RENRO, REREN, RESNRO, RESIMP, RESFEC) VALUES ('ZPI', 99001, 1, 1, 1000, CURRENT_DATE)");
+            Form objPlantilla = ORATHOR.Comunicacion.ModuloPromotora.Reservas.getFormSeleccionPlantillaWord("ZPI", 99001, 1, "ZPRI", 1, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.FacturasDeVentaFacturas);
+            try
+            {
+                objPlantilla.Show();
+                Control objCodigo = Control<Control>(objPlantilla, "objZalvovexNumericEditorCodigoPlantilla");
+                objCodigo.Focus();
+                ((WelriTor.ZalvovexNumericEditor)objCodigo).Value = 997;
+                Button objAceptar = Control<Button>(objPlantilla, "objZalvovexButtonImprimir");
+                objAceptar.Focus();
+                Sesion.Respondiendo(objAceptar.PerformClick, f => f.Close());
+                Assert.Equal(1, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM IMFRA WHERE EMIBCOD = 'ZPI' AND SERFIM = 'ZPRI'")));
+            }
+            finally
+            {
+                objPlantilla.Dispose();
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
         // Renumbering a mortgage invoice moves the reservations holding it, not one holding that number as its cash invoice;
         // cancelling a phase 4 invoice clears the reservations holding it.
         [Fact]
