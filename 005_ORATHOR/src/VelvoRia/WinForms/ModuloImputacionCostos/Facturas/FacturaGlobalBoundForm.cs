@@ -543,7 +543,7 @@ namespace VelvoRia.WinForms.ModuloImputacionCostos.Facturas
             return todoOk;
         }
         /// <summary>
-        /// Checks that the header total equals the sum of the edited lines with their VAT added.
+        /// Checks that the header total equals the sum of the invoice's lines with their VAT added.
         /// Example: a line of 100 at 21 % adds 121, so a total of 121 balances. Any difference,
         /// however small, blocks saving and is shown to the user.
         /// </summary>
@@ -554,13 +554,13 @@ namespace VelvoRia.WinForms.ModuloImputacionCostos.Facturas
             decimal porcentajeIva;
             foreach (FacturaDeCompraLinea facturaLinea in facturaC.Lineas)
             {
-                // Only lines whose state is neither Inserted nor NotModified are summed, the same
-                // filter ValidarCambios uses, so both checks see the same set of lines.
-                if ((facturaLinea.PersistenceState != PersistenceStateEnum.Inserted) &
-                    (facturaLinea.PersistenceState != PersistenceStateEnum.NotModified))
+                // Every line of the invoice is summed, saved or not, except those deleted from
+                // the grid.
+                if ((facturaLinea.PersistenceState != PersistenceStateEnum.MarkedForDeletion) &
+                    (facturaLinea.PersistenceState != PersistenceStateEnum.Deleted))
                 {
                     // The VAT percentage is read again from the code stored on the line;
-                    // ValidarCambios has already checked the code exists before this runs.
+                    // ValidarCambios has already checked the code of each edited line.
                     tipoIva = getCore().readTipoIva(facturaLinea.CodIva);
                     porcentajeIva = tipoIva.Porcentaje;
                     importesInsertados = importesInsertados + facturaLinea.BaseImpOrigen + (facturaLinea.BaseImpOrigen * porcentajeIva / 100);
