@@ -416,6 +416,28 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
             // Lists the orders of the job's company issued on the regeneration date, and replaces
             // the empty DataSet created above.
             objDataSet = Pedidos.PedidosRealizados(Obra.Empresa(this.sCodigoObra,objBBDD), this.objDateTimeRegeneracion, objBBDD);
+            // Only the orders with lines of this job stay; deleting an order drops its lines too.
+            string p = objBBDD.IsOracle() || objBBDD.IsOracleMS() ? ":" : "@";
+            IDbCommand objComando = objBBDD.GetConexion().CreateCommand();
+            objComando.Transaction = objBBDD.getTransaction();
+            objComando.CommandText = "SELECT DISTINCT PECONT FROM PEDILIN WHERE PEEMP = " + p + "empresa AND PELOBRCOD = " + p + "obra";
+            foreach (object[] aoParametro in new[] { new object[] { "empresa", Obra.Empresa(this.sCodigoObra, objBBDD) }, new object[] { "obra", this.sCodigoObra } })
+            {
+                IDbDataParameter objParametro = objComando.CreateParameter();
+                objParametro.ParameterName = p + aoParametro[0];
+                objParametro.Value = aoParametro[1];
+                objComando.Parameters.Add(objParametro);
+            }
+            DataTable dtPedidosObra = new DataTable();
+            using (IDataReader objLector = objComando.ExecuteReader()) dtPedidosObra.Load(objLector);
+            foreach (DataRow objPedido in objDataSet.Tables[0].Select())
+            {
+                if (dtPedidosObra.Select("PECONT = " + Convert.ToInt64(objPedido["NumeroPedido"])).Length == 0)
+                {
+                    objPedido.Delete();
+                }
+            }
+            objDataSet.AcceptChanges();
 
             // Band 0 columns, marked with index 0, are the orders. Index 1 marks the article lines
             // shown under each order.
