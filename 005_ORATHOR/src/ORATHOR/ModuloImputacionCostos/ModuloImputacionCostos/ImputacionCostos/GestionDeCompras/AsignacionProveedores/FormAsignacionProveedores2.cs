@@ -63,8 +63,10 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
         public FormAsignacionProveedores2(string Estado)
         {
             InitializeComponent();
-            this.InicializarForm();
+            // The mode is set first, because InicializarForm picks the Propuest and Autoriza
+            // column flags by it.
             this.EstadoPantalla = Estado;
+            this.InicializarForm();
             if (Estado == "AsignacionProveedores")
             {
                 this.Text = "Asignación de Proveedores";
