@@ -77,11 +77,10 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.ImputacionCostos
         public FormAsignacionProveedores(string Estado)
         {
             InitializeComponent();
-            // InicializarForm runs before EstadoPantalla is assigned, so the first grid build uses
-            // the default "AutorizacionProveedores" column setup. The mode passed in applies from
-            // the next FormateoDatosGrilla call, which rebuilds the grid.
-            InicializarForm();
+            // EstadoPantalla is assigned before InicializarForm, so the first grid build already
+            // uses the column setup of the mode passed in.
 			this.EstadoPantalla = Estado;
+            InicializarForm();
 
             if (Estado == "AsignacionProveedores")
             {
