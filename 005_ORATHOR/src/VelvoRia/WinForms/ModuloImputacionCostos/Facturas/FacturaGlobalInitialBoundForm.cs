@@ -840,6 +840,8 @@ namespace VelvoRia.WinForms.ModuloImputacionCostos.Facturas
       // MonedaLegalNombre. Reordering these blocks changes those inherited settings.
       ZalvovexUltraGridManager.StructColumnInfo col = new ZalvovexUltraGridManager.StructColumnInfo();
       this.objUltraGridManager.ClearColumns();
+      this.objUltraGridManager.Grid.DoubleClickRow -=
+       new DoubleClickRowEventHandler(Grid_DoubleClickRow);
       this.objUltraGridManager.Grid.DoubleClickRow +=
        new DoubleClickRowEventHandler(Grid_DoubleClickRow);
       // Two header lines leave room for the "\n" line breaks used in the captions below.
@@ -922,8 +924,8 @@ namespace VelvoRia.WinForms.ModuloImputacionCostos.Facturas
     private void Refrescar()
     {
       this.objZalvovexWinGridFacturas.Visible = true;
-      // The grid columns are rebuilt on every refresh, and each rebuild attaches DoubleClickRow
-      // again. After N searches, one double-click opens the edit dialog N times.
+      // The grid columns are rebuilt on every refresh; each rebuild detaches DoubleClickRow before
+      // attaching it, so one double-click opens the edit dialog once.
       InicializarGridCompra();
       objFacturaCContainer.Clear();
 
