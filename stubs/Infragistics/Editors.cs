@@ -338,17 +338,22 @@ namespace Infragistics.Win.UltraWinMaskedEdit
                 bool number = inputMask != null && inputMask.StartsWith("{double"), numeric = number || (inputMask != null && inputMask.Contains(".") && inputMask.Trim('n', ',', '.', '-') == "");
                 var kept = TextMaskFormat; TextMaskFormat = numeric ? MaskFormat.IncludeLiterals : Format(DataMode); string text = Text; TextMaskFormat = kept;
                 if (!numeric) return text;
-                text = text.Replace(" ", "");
+                text = text.Replace(" ", "").TrimStart(Culture.NumberFormat.NumberGroupSeparator[0]); // a number right-aligned in a grouped mask
                 if (text.Trim(Culture.NumberFormat.NumberDecimalSeparator[0], Culture.NumberFormat.NumberGroupSeparator[0], '-').Length == 0) return DBNull.Value;
                 return number ? (object)double.Parse(text, NumberStyles.Number, Culture) : decimal.Parse(text, NumberStyles.Number, Culture);
             }
             set
             {
-                // A number fills a {double:i.f} mask's slots: its integer part right-aligned before the decimal point, f decimals after.
-                var number = System.Text.RegularExpressions.Regex.Match(inputMask ?? string.Empty, @"^\{double:(-?)\d+\.(\d+)");
+                // A number fills a {double:i.f} or n mask's slots: its integer part right-aligned before the decimal point (with the
+                // culture's group separators where the n mask has commas), f decimals after.
+                var number = System.Text.RegularExpressions.Regex.Match(inputMask ?? string.Empty, @"^\{double:(-?)\d+\.(\d+)|^([n,]+)\.(n+)$");
                 if (!number.Success || value == null || value is string || value is DBNull) { Text = Convert.ToString(value); return; }
-                decimal amount = Convert.ToDecimal(value); string digits = Math.Abs(amount).ToString("F" + number.Groups[2].Value, Culture);
-                Text = number.Groups[1].Length > 0 ? (amount < 0 ? "-" : " ") + digits.PadLeft(Mask.Length - 1) : digits.PadLeft(Mask.Length);
+                int decimals = number.Groups[2].Success ? int.Parse(number.Groups[2].Value) : number.Groups[4].Length;
+                decimal amount = Convert.ToDecimal(value); string digits = Math.Abs(amount).ToString((number.Groups[3].Value.Contains(",") ? "N" : "F") + decimals, Culture);
+                char[] text = (number.Groups[1].Length > 0 ? (amount < 0 ? "-" : " ") + digits.PadLeft(Mask.Length - 1) : digits.PadLeft(Mask.Length)).ToCharArray();
+                // The slots left blank keep their group separators: a blank in a literal's place would shift the digits.
+                for (int i = 0; i < text.Length - digits.Length; i++) if (Mask[i] == ',') text[i] = Culture.NumberFormat.NumberGroupSeparator[0];
+                Text = new string(text);
             }
         }
         static MaskFormat Format(MaskMode mode) =>
