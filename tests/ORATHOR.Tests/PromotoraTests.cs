@@ -584,6 +584,90 @@ namespace ORATHOR.Tests
             }
         }
 
+        // Reservation opened from the product's "Reservar" with no sales group (the salesperson's active group stands in):
+        // the down payment starts at that group's minimum entry, 10 % of 200000.
+        [Fact]
+        public void UnaReservaSinGrupoTomaLaEntradaMinimaDelGrupoDelVendedor()
+        {
+            string[] asLimpiar = {
+                "DELETE FROM TITULARE WHERE EMIBCOD = 'ZPG'",
+                "DELETE FROM RES_CABE WHERE EMIBCOD = 'ZPG'",
+                "DELETE FROM RESERVAS WHERE EMIBCOD = 'ZPG' OR REPRCOD = 'ZPGA01'",
+                "DELETE FROM PRODUCTO WHERE PRODCOD = 'ZPGA01'",
+                "DELETE FROM PROMGRUV WHERE PROMCOD = 'ZPGA'",
+                "DELETE FROM GRUPV_L WHERE COGRUCOD = 'ZPGG'",
+                "DELETE FROM GRUPOSV_ WHERE COGRUCOD = 'ZPGG'",
+                "DELETE FROM VENDEDOR WHERE COAGECOD = 'Z98'",
+                "DELETE FROM PROMOCIO WHERE PROMCOD = 'ZPGA'",
+                "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZPG'" };
+            Abrir();
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar(
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN, EMCONTR) VALUES ('ZPG', 'Empresa de reservas', 99000)",
+                "INSERT INTO PROMOCIO (PROMCOD, PROMDEN, PROMEMIBC) VALUES ('ZPGA', 'Promocion de reservas', 'ZPG')",
+                "INSERT INTO PRODUCTO (PRODCOD, PRODTIP, PRODPMC, VENTAALQUILER, PRODRES, PRODPVP) VALUES ('ZPGA01', 'V', 'ZPGA', 'Venta', 0, 200000)",
+                "INSERT INTO VENDEDOR (COAGECOD, USERCOD) VALUES ('Z98', 'ZPGUS')",
+                "INSERT INTO GRUPOSV_ (COGRUCOD, COGRUEST, COGRUPMC) VALUES ('ZPGG', 'A', 'ZPGA')",
+                "INSERT INTO GRUPV_L (COGRUCOD, COGRUAGC) VALUES ('ZPGG', 'Z98')",
+                "INSERT INTO PROMGRUV (PROMCOD, PROMGRUVEN, PROMENTMIN, PROMGRURES, PROMGRURET) VALUES ('ZPGA', 'ZPGG', 10, 0, '#')");
+            Form objProductos = Mostrar(Ficheros.getFormProductos(false, false, "ZPGA01", "Z98", ""));
+            try
+            {
+                decimal decEntrada = -1;
+                Sesion.Respondiendo(Control<Button>(objProductos, "objshmButtonReservar").PerformClick, f =>
+                {
+                    if (f is ORATHOR.ModuloPromotora.ModuloReservas.Reservas.FormReservas) decEntrada = Control<WelriTor.ZalvovexCurrencyEditor>(f, "objZalvovexCurrencyEditorImporteEntrada").Value;
+                    f.Close();
+                });
+                Assert.Equal(20000m, decEntrada);
+            }
+            finally
+            {
+                Cerrar(objProductos);
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
+        // Deposit invoice (the reservation's "Facturación" opens the template choice for invoices): an invoice template is
+        // typed and accepted, and the deposit's invoice is written.
+        [Fact]
+        public void LaFacturaDeSenalAceptaUnaPlantillaDeFactura()
+        {
+            string[] asLimpiar = {
+                "DELETE FROM IMFRA1 WHERE EMIBCOD = 'ZPI'",
+                "DELETE FROM IMFRA WHERE EMIBCOD = 'ZPI'",
+                "DELETE FROM SENNALES WHERE EMIBCOD = 'ZPI'",
+                "DELETE FROM RESERVAS WHERE EMIBCOD = 'ZPI'",
+                "DELETE FROM EMIBCFAC WHERE EMIBCOD = 'ZPI'",
+                "DELETE FROM PROMOCIO WHERE PROMCOD = 'ZPRI'",
+                "DELETE FROM NETPLANTILLASWORD WHERE CODIGO = 997" };
+            Abrir();
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar(
+                "INSERT INTO NETPLANTILLASWORD (CODIGO, TIPO, DESCRIPCION, DOCUMENTO, NOMBREDOCUMENTO) SELECT 997, 'FacturasDeVentaFacturas', 'Factura de pruebas', DOCUMENTO, NOMBREDOCUMENTO FROM NETPLANTILLASWORD WHERE CODIGO = 3",
+                "INSERT INTO PROMOCIO (PROMCOD, PROMDEN) VALUES ('ZPRI', 'Promocion de facturas')",
+                "INSERT INTO EMIBCFAC (EMIBCOD, EMIBCONP, EMIBSERP) VALUES ('ZPI', '0', 'ZPRI')",
+                "INSERT INTO RESERVAS (EMIBCOD, RENRO, REREN) VALUES ('ZPI', 99001, 1)",
+                "INSERT INTO SENNALES (EMIBCOD, RENRO, REREN, RESNRO, RESIMP, RESFEC) VALUES ('ZPI', 99001, 1, 1, 1000, CURRENT_DATE)");
+            Form objPlantilla = ORATHOR.Comunicacion.ModuloPromotora.Reservas.getFormSeleccionPlantillaWord("ZPI", 99001, 1, "ZPRI", 1, VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.FacturasDeVentaFacturas);
+            try
+            {
+                objPlantilla.Show();
+                Control objCodigo = Control<Control>(objPlantilla, "objZalvovexNumericEditorCodigoPlantilla");
+                objCodigo.Focus();
+                ((WelriTor.ZalvovexNumericEditor)objCodigo).Value = 997;
+                Button objAceptar = Control<Button>(objPlantilla, "objZalvovexButtonImprimir");
+                objAceptar.Focus();
+                Sesion.Respondiendo(objAceptar.PerformClick, f => f.Close());
+                Assert.Equal(1, Convert.ToInt32(Sesion.Valor("SELECT COUNT(*) FROM IMFRA WHERE EMIBCOD = 'ZPI' AND SERFIM = 'ZPRI'")));
+            }
+            finally
+            {
+                objPlantilla.Dispose();
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
         // Renumbering a mortgage invoice moves the reservations holding it, not one holding that number as its cash invoice;
         // cancelling a phase 4 invoice clears the reservations holding it.
         [Fact]

@@ -48,6 +48,27 @@ namespace ZalvovexBasesDatos.Tests
 			Assert.Equal(objBBDD.GetCadenaConexion(), Conexion.CadenaConexion);
 		}
 
+		// A connection file with a translation schema: its string logs on as that schema's user,
+		// on the same host and port, while the program's string stays its own.
+		[Fact]
+		public void EsquemaTraduccionDaSuPropiaCadena()
+		{
+			string sCarpeta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+			File.WriteAllText(Path.Combine(sCarpeta, "Conexion.xml"), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Conexiones", "ORATHOR", "Conexion.xml"))
+				.Replace("<ConexionManual />", "<ConexionManual /><EsqTraduccionNombre>traduccion</EsqTraduccionNombre><EsqTraduccionPassw>clave</EsqTraduccionPassw><EsqTraduccionInstancia>TRADUCCION</EsqTraduccionInstancia>"));
+			try
+			{
+				Conexion.OnExternalApplicationStart(sCarpeta);
+				Assert.Equal("User Id=traduccion;password=clave;Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=TCP)(HOST=localhost)(PORT=3306))(CONNECT_DATA=(SERVICE_NAME=TRADUCCION)))", Conexion.EsqTaduccionCadenaConexion);
+				Assert.Equal(Abrir().GetCadenaConexion(), Conexion.CadenaConexion);
+			}
+			finally
+			{
+				Conexion.OnExternalApplicationStart(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Conexiones", "ORATHOR"));
+				Directory.Delete(sCarpeta, true);
+			}
+		}
+
 		[Fact]
 		public void TratarCadenaCortadaDejaLasComillasPares()
 		{
@@ -95,6 +116,20 @@ namespace ZalvovexBasesDatos.Tests
 			Assert.Equal(3m, objLeida.Rows[0]["COD"]);
 			Assert.Equal("Luis", objLeida.Rows[0]["NOMBRE"]);
 			Assert.True(objBBDD.ExisteTabla("t006filas"));
+		}
+
+		// Prices with decimals, as numbers and as typed in Spanish, go into the statement whole.
+		[Fact]
+		public void NumerosConDecimalesEntranEnterosEnLaSentencia()
+		{
+			BBDD objBBDD = AbrirConTabla("T006NUMEROS", "COD NUMBER(5), PRECIO NUMBER(12,2)");
+			objBBDD.ExecuteNonQuery("INSERT INTO T006NUMEROS VALUES (1, " + objBBDD.SQL.TratarNumero(3.5) + ")");
+			objBBDD.ExecuteNonQuery("INSERT INTO T006NUMEROS VALUES (2, " + objBBDD.SQL.TratarNumero("1.234,25") + ")");
+			objBBDD.ExecuteNonQuery("INSERT INTO T006NUMEROS VALUES (3, " + objBBDD.SQL.TratarNumero("7.5") + ")");
+
+			Assert.Equal(1, objBBDD.ExecuteInt("SELECT COD FROM T006NUMEROS WHERE" + objBBDD.SQL.TratarNumero("PRECIO", 3.5m)));
+			Assert.Equal(2, objBBDD.ExecuteInt("SELECT COD FROM T006NUMEROS WHERE" + objBBDD.SQL.TratarNumero("PRECIO", "1234,25")));
+			Assert.Equal(3, objBBDD.ExecuteInt("SELECT COD FROM T006NUMEROS WHERE" + objBBDD.SQL.TratarNumero("PRECIO", 7.5)));
 		}
 
 		[Fact]

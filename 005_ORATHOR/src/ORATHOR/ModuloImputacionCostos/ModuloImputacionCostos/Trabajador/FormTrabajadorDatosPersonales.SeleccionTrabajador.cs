@@ -92,7 +92,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
             if (!objClassCabecera.EsAlta())
             {
                 LimpiarErrorProvidersFormulario();
-                if (ComprobacionErrorProvidersTab())
+                if (!ComprobacionErrorProvidersTab())
                 {
                     // desactiva cambio de tab
 
@@ -113,7 +113,7 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
                 e.Cancel = true;
 
                 // primero da de alta el formulario
-                if (ComprobacionErrorProvidersTab())
+                if (!ComprobacionErrorProvidersTab())
                 {
                     ZalvovexMessageBox.Show("No se pudo guardar los datos , porque existen errores. Revise los tabs", "ERROR", ZalvovexMessageBox.ZalvovexButtons.Aceptar, ZalvovexMessageBox.ZalvovexIcon.Error);
                     // desactiva cambio de tab
@@ -155,8 +155,6 @@ namespace ORATHOR.ModuloImputacionCostos.ModuloImputacionCostos.Trabajador
                     }
                 }
             }
-            // The event always ends with Cancel set to false, whatever the branches above set.
-            e.Cancel = false;
         }
         /// <summary>
         /// The header edit is cancelled only while a new worker is being entered; the screen is

@@ -283,7 +283,7 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas {
                                 bOK = false;
                             }
                         }
-                    } else if (objPlantilla.Tipo.Equals(Enumerados.TipoPlantilla.CotizacionProducto.ToString())) {
+                    } else if (objPlantilla.Tipo.Equals(Enumerados.TipoPlantilla.CotizacionProducto.ToString()) || objPlantilla.Tipo.Equals(Enumerados.TipoPlantilla.FacturasDeVentaFacturas.ToString())) {
                         bOK = true;
                     } else {
                         objErrorProviderPlantilla.SetError(objZalvovexNumericEditorCodigoPlantilla, "No tiene acceso a la plantilla seleccionada");
@@ -425,8 +425,8 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas {
                             objZalvovexTextEditorDescripcionPlantilla.Text = NetPlantillasWord.Descripcion(iCodigoPlantilla, eTipoPlantillaWord, BBDDOrathor.GetConexionPrincipal());
                             return;
                         }
-                    } else if (objPlantilla.Tipo.Equals(Enumerados.TipoPlantilla.CotizacionProducto.ToString())) {
-                        // Quotation templates show the description read with the template.
+                    } else if (objPlantilla.Tipo.Equals(Enumerados.TipoPlantilla.CotizacionProducto.ToString()) || objPlantilla.Tipo.Equals(Enumerados.TipoPlantilla.FacturasDeVentaFacturas.ToString())) {
+                        // Quotation and invoice templates show the description read with the template.
                         // Contract templates look theirs up by code and type.
                         objZalvovexTextEditorDescripcionPlantilla.Text = objPlantilla.Descripcion;
                         return;
@@ -524,11 +524,12 @@ namespace ORATHOR.ModuloPromotora.ModuloReservas.Reservas {
                     // is only set by the quotation overload of GenerarDocumento.
                     ZalvovexMessageBox.Show("Existe una copia abierta de " + sNombreDocumento + ".rtf" + "\nCiérrelo e inténtelo nuevamente", "No es posible abrir el documento", ZalvovexMessageBox.ZalvovexButtons.OK, ZalvovexMessageBox.ZalvovexIcon.Stop);
                 } catch (GarlaVan.BrariTorException eventDetails) {
-                    objCommand.rollbackTransaction();
+                    // After the commit (while the document is generated) no transaction is open.
+                    if (objCommand.getTransaction() != null) objCommand.rollbackTransaction();
                     Log.LogException(eventDetails);
                     LogicaNegocio.MensajeErrorEstandar(eventDetails);
                 } catch (Exception eventDetails) {
-                    objCommand.rollbackTransaction();
+                    if (objCommand.getTransaction() != null) objCommand.rollbackTransaction();
                     Log.LogException(eventDetails);
                     LogicaNegocio.MensajeErrorEstandar(eventDetails);
                 }
