@@ -461,6 +461,7 @@ namespace VelvoRia.Core.Util.Contabilidad
                     if (!err)
                     {
                         string empresa = (string)empresas[i];
+                        inicioCta = 0;
 
                         TeCliCtaDataBase teCliCtaDataBase = new TeCliCtaDataBase(base.dataBaseAccess);
                         teCliCtaDataBase.setcltCod(codCliente);
