@@ -72,8 +72,9 @@ namespace VelvoRia.Core.Comunes
 		}
 		public bool isValidZona(Zona zona)
 		{
-			// Unlike units of measure, earlier external errors are not cleared here, so any still
-			// attached can keep a zone invalid.
+			// As with units of measure, errors attached by an earlier failed save or delete are
+			// cleared first, so only the current values decide validity.
+			zona.CleanExternalErrors();
 			return zona.IsValid();
 		}
 		public void updateZona(Zona zona)
