@@ -132,6 +132,7 @@ namespace VelvoRia.Core.Comunes {
                 ReadDatosExternosEmpresa(empresaBCtl);
 
                 _codigoEmpresa = empresaBCtl.EmpCodM;
+                _nombreEmpresa = empresaBCtl.Denominacion;
                 _domicilioEmpresa = empresaBCtl.Domicilio;
                 _telefonoEmpresa = empresaBCtl.Telefono;
                 _faxEmpresa = empresaBCtl.Fax;
