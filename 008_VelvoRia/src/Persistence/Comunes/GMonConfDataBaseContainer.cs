@@ -42,11 +42,11 @@ namespace VelvoRia.Persistence.Comunes {
 		        sql+=" or translate(upper(MonSigno),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%"+Converter.fixString(searchText)+"%'),'ÁÉÍÓÚÜÑ','AEIOUUN')";
 			}
 			
+			sql += " ORDER BY MONCODO ";		
 			//le agregamos que solo sea necesarios los primeros registros de esa sentencia
 			if (rows > 0) {
 				sql = DBFormatter.selectTopRows(sql,rows);
 			}
-			sql += " ORDER BY MONCODO ";		
 			read(sql);
 		}
 		
@@ -111,12 +111,12 @@ namespace VelvoRia.Persistence.Comunes {
                 sql += " or translate(upper(MonSigno),'ÁÉÍÓÚÜÑ','AEIOUUN') like translate(upper('%" + Converter.fixString(searchText) + "%'),'ÁÉÍÓÚÜÑ','AEIOUUN'))";
             }
 
+            sql += " ORDER BY GMONEDAS.MonDes , MONCODO ";
             //le agregamos que solo sea necesarios los primeros registros de esa sentencia
             if (rows > 0)
             {
                 sql = DBFormatter.selectTopRows(sql, rows);
             }
-            sql += " ORDER BY GMONEDAS.MonDes , MONCODO ";
             read(sql);
         }
 		
