@@ -102,5 +102,46 @@ namespace VelvoRia.Tests
 				objBBDD.CerrarConexion();
 			}
 		}
+
+		// Sales invoice ZF 1 of company ZFV1 printed with the shipped manual invoice template (style 01):
+		// the header shows the company's name.
+		[Fact]
+		public void UnaFacturaDeVentaMuestraElNombreDeSuEmpresa()
+		{
+			string sBase = AppDomain.CurrentDomain.BaseDirectory;
+			Conexion.OnExternalApplicationStart(Path.Combine(sBase, "Conexiones", "ORATHOR"));
+			Configuration.OnExternalApplicationStart(Path.Combine(sBase, "Config"));
+			BBDD objBBDD = new BBDD(Conexion.CadenaConexion, TipoBD.OracleMS);
+			objBBDD.AbrirConexion();
+			bool bCrear = objBBDD.ExecuteInt64("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'netplantillasword'") == 0;
+			if (bCrear)
+			{
+				NetPlantillasWord.Construir(objBBDD);
+				NetPlantillasWord.Construir1(objBBDD);
+			}
+			string[] aBorrar = { "DELETE FROM IMFRA WHERE EMIBCOD = 'ZFV1'", "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZFV1'" };
+			long lCodigo = 0;
+			try
+			{
+				lCodigo = NetPlantillasWord.InsertaNuevaPlantilla(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.Manuales, "Factura de Venta - Manual (estilo 01)", "FacVentaManual_01.rtf", objBBDD);
+				objBBDD.InsertarFichero("NetPlantillasWord", "Documento", File.ReadAllBytes(Path.Combine(sBase, "..", "..", "..", "..", "021_VelvoRiaSQLOrathor", "PlantillasRTF", "FacturasDeVenta", "FacVentaManual_01.rtf")),
+					new ArrayList { "Codigo" }, new ArrayList { lCodigo });
+				objBBDD.ExecuteNonQuery("INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZFV1', 'Construcciones Ribera')");
+				objBBDD.ExecuteNonQuery("INSERT INTO IMFRA (EMIBCOD, SERFIM, NROFIM, TIPFIM, FECFIM) VALUES ('ZFV1', 'ZF', 1, 'M', TO_DATE('2024-05-06', 'YYYY-MM-DD'))");
+
+				string sSalida = Path.Combine(Path.GetTempPath(), "FacturaDeVenta.txt");
+				using (ICore core = CoreFactory.createCore())
+					core.PlantillaFacturaDeVenta(ConvertFileFormat.PlainText, ActionOnReturnReport.SaveFile, (int)lCodigo, sSalida, "ZFV1", "ZF", 1);
+
+				Assert.Contains("Construcciones Ribera", File.ReadAllText(sSalida));
+			}
+			finally
+			{
+				foreach (string sBorrar in aBorrar) objBBDD.ExecuteNonQuery(sBorrar);
+				if (bCrear) NetPlantillasWord.Destruir(objBBDD);
+				else objBBDD.ExecuteNonQuery("DELETE FROM NetPlantillasWord WHERE Codigo = " + lCodigo);
+				objBBDD.CerrarConexion();
+			}
+		}
 	}
 }
