@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using Xunit;
 using VelvoRia.Config;
@@ -193,6 +195,46 @@ namespace VelvoRia.Tests
 				{
 					using (DataBaseAccess objLimpieza = new DataBaseAccess())
 						objLimpieza.executeUpdate("DELETE FROM FINALPRE WHERE OBRCOD = 'PRU01'", false);
+				}
+			}
+		}
+
+		// Client 99147 has his own account start 40 in company ZC1 and none in ZC2, where his default
+		// start 43 applies: his accounts generated in both are 40099147 in ZC1 and 43099147 in ZC2.
+		[Fact]
+		public void LasCuentasDeUnClienteTomanElInicioDeCadaEmpresa()
+		{
+			using (ICore core = AbrirConTablasBancos())
+			using (DataBaseAccess objAcceso = new DataBaseAccess())
+			{
+				string[] asLimpiar = { "DELETE FROM RELCTA1 WHERE EMIBCOD IN ('ZC1', 'ZC2')", "DELETE FROM RELCTA WHERE EMIBCOD IN ('ZC1', 'ZC2')",
+					"DELETE FROM PLANCTAS WHERE EMIBCOD IN ('ZC1', 'ZC2')", "DELETE FROM NIVELCTA WHERE EMIBCOD IN ('ZC1', 'ZC2')",
+					"DELETE FROM EJERCICI WHERE EMIBCOD IN ('ZC1', 'ZC2')", "DELETE FROM TECLICTA WHERE CLTCOD = 99147", "DELETE FROM TECLI WHERE CLTCOD = 99147" };
+				foreach (string sSql in asLimpiar)
+					objAcceso.executeUpdate(sSql, false);
+				try
+				{
+					objAcceso.executeUpdate("INSERT INTO TECLI (CLTCOD, CLTNOM, CLTIDEF) VALUES (99147, 'Cliente de dos empresas', 43)", false);
+					objAcceso.executeUpdate("INSERT INTO TECLICTA (CLTCOD, CLRCIEM, CLRCICO) VALUES (99147, 'ZC1', 40)", false);
+					foreach (string sEmpresa in new[] { "ZC1", "ZC2" })
+					{
+						objAcceso.executeUpdate("INSERT INTO EJERCICI (EMIBCOD, EJCOD, EJACT, EJNNIVEL) VALUES ('" + sEmpresa + "', '2031', 'S', 1)", false);
+						objAcceso.executeUpdate("INSERT INTO NIVELCTA (EMIBCOD, EJCOD, EJNNRO, EJNLON) VALUES ('" + sEmpresa + "', '2031', 1, 8)", false);
+					}
+
+					core.generarCuentasCliente(99147, new ArrayList { "ZC1", "ZC2" });
+
+					List<string> lstCuentas = new List<string>();
+					NotNullDataReader objCuentas = objAcceso.executeQuery("SELECT EMIBCOD, CTACOD FROM PLANCTAS WHERE CTATCLI = 99147 AND EMIBCOD IN ('ZC1', 'ZC2') ORDER BY EMIBCOD", false);
+					while (objCuentas.Read())
+						lstCuentas.Add(objCuentas.GetString("EMIBCOD").Trim() + " " + objCuentas.GetString("CTACOD").Trim());
+					objCuentas.Close();
+					Assert.Equal(new[] { "ZC1 40099147", "ZC2 43099147" }, lstCuentas);
+				}
+				finally
+				{
+					foreach (string sSql in asLimpiar)
+						objAcceso.executeUpdate(sSql, false);
 				}
 			}
 		}
