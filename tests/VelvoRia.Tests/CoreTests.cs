@@ -238,5 +238,34 @@ namespace VelvoRia.Tests
 				}
 			}
 		}
+
+		// Zlotys (ZO1) and australes (ZO2) both convert to ZD1: asked for the first conversion to ZD1,
+		// the list gives the one of the currency first by name, the austral.
+		[Fact]
+		public void LaPrimeraConversionAUnaMonedaEsLaDeLaPrimeraPorNombre()
+		{
+			using (ICore core = AbrirConTablasBancos())
+			using (DataBaseAccess objAcceso = new DataBaseAccess())
+			{
+				string[] asLimpiar = { "DELETE FROM GMONCONF WHERE MONCODD = 'ZD1'", "DELETE FROM GMONEDAS WHERE MONCOD IN ('ZO1', 'ZO2', 'ZD1')" };
+				foreach (string sSql in asLimpiar)
+					objAcceso.executeUpdate(sSql, false);
+				try
+				{
+					objAcceso.executeUpdate("INSERT INTO GMONEDAS (MONCOD, MONDES) VALUES ('ZD1', 'Dolar de pruebas')", false);
+					objAcceso.executeUpdate("INSERT INTO GMONEDAS (MONCOD, MONDES) VALUES ('ZO1', 'Zloty')", false);
+					objAcceso.executeUpdate("INSERT INTO GMONEDAS (MONCOD, MONDES) VALUES ('ZO2', 'Austral')", false);
+					objAcceso.executeUpdate("INSERT INTO GMONCONF (MONCODO, MONCODD, MONSIGNO) VALUES ('ZO1', 'ZD1', '*')", false);
+					objAcceso.executeUpdate("INSERT INTO GMONCONF (MONCODO, MONCODD, MONSIGNO) VALUES ('ZO2', 'ZD1', '*')", false);
+
+					Assert.Equal("ZO2", Assert.Single(core.readMonedaConfiguracion("ZD1", "", 1)).MonedaOrigen.Trim());
+				}
+				finally
+				{
+					foreach (string sSql in asLimpiar)
+						objAcceso.executeUpdate(sSql, false);
+				}
+			}
+		}
 	}
 }
