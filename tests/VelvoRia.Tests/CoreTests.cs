@@ -267,5 +267,33 @@ namespace VelvoRia.Tests
 				}
 			}
 		}
+
+		// Company ZEA1 keeps a floor plan and its logo (an image): its files without images are the plan,
+		// with images both.
+		[Fact]
+		public void LosArchivosDeUnaEmpresaSeListanSinOConImagenes()
+		{
+			using (ICore core = AbrirConTablasBancos())
+			using (DataBaseAccess objAcceso = new DataBaseAccess())
+			{
+				string[] asLimpiar = { "DELETE FROM NET04EMPRESASARCHIVOS WHERE EMIBCOD = 'ZEA1'", "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZEA1'" };
+				foreach (string sSql in asLimpiar)
+					objAcceso.executeUpdate(sSql, false);
+				try
+				{
+					objAcceso.executeUpdate("INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZEA1', 'Empresa con archivos')", false);
+					objAcceso.executeUpdate("INSERT INTO NET04EMPRESASARCHIVOS (EMIBCOD, IDARCHIVO, TIPO, NOMBRE, DESCRIPCION, PORDEFECTO) VALUES ('ZEA1', 1, 'Otros', 'plano.pdf', 'Plano de planta', 'N')", false);
+					objAcceso.executeUpdate("INSERT INTO NET04EMPRESASARCHIVOS (EMIBCOD, IDARCHIVO, TIPO, NOMBRE, DESCRIPCION, PORDEFECTO) VALUES ('ZEA1', 2, 'Imagen', 'logo.png', 'Logotipo', 'S')", false);
+
+					Assert.Equal("plano.pdf", Assert.Single(core.readArchivosEmpresaByTipo("ZEA1", false)).Nombre.Trim());
+					Assert.Equal(2, core.readArchivosEmpresaByTipo("ZEA1", true).Count);
+				}
+				finally
+				{
+					foreach (string sSql in asLimpiar)
+						objAcceso.executeUpdate(sSql, false);
+				}
+			}
+		}
 	}
 }
