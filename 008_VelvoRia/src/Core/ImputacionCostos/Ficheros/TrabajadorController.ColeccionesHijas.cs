@@ -90,8 +90,6 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                     }
                 }
             }
-            // Images, phones and notes are handled only inside this block, so they are saved only
-            // when Archivos is not null.
             if (trabajador.Archivos != null)
             {
                 foreach (ArchivoTrabajador archivoTrabajador in trabajador.Archivos)
@@ -112,77 +110,77 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                             break;
                     }
                 }
+            }
 
-                // Images share the ArchivoTrabajador type and the same delete, update and write
-                // calls as files.
-                if (trabajador.Imagenes != null)
+            // Images share the ArchivoTrabajador type and the same delete, update and write
+            // calls as files.
+            if (trabajador.Imagenes != null)
+            {
+                foreach (ArchivoTrabajador imagenTrabajador in trabajador.Imagenes)
                 {
-                    foreach (ArchivoTrabajador imagenTrabajador in trabajador.Imagenes)
+                    switch (imagenTrabajador.PersistenceState)
                     {
-                        switch (imagenTrabajador.PersistenceState)
-                        {
-                            case PersistenceStateEnum.PersistableRemoved:
-                                deleteArchivoTrabajador(imagenTrabajador);
-                                break;
-                            case PersistenceStateEnum.NotPersistable:
-                                deleteArchivoTrabajador(imagenTrabajador);
-                                break;
-                            case PersistenceStateEnum.PersistableModified:
-                                updateArchivoTrabajadorBCtl(imagenTrabajador);
-                                break;
-                            case PersistenceStateEnum.PersistableNew:
-                                writeArchivoTrabajadorBCtl(imagenTrabajador);
-                                break;
-                        }
+                        case PersistenceStateEnum.PersistableRemoved:
+                            deleteArchivoTrabajador(imagenTrabajador);
+                            break;
+                        case PersistenceStateEnum.NotPersistable:
+                            deleteArchivoTrabajador(imagenTrabajador);
+                            break;
+                        case PersistenceStateEnum.PersistableModified:
+                            updateArchivoTrabajadorBCtl(imagenTrabajador);
+                            break;
+                        case PersistenceStateEnum.PersistableNew:
+                            writeArchivoTrabajadorBCtl(imagenTrabajador);
+                            break;
                     }
                 }
+            }
 
-                if (trabajador.Telefonos != null)
-                    foreach (TelefonoTrabajador telefono in trabajador.Telefonos)
-                    {
-                        switch (telefono.PersistenceState)
-                        {
-                            case PersistenceStateEnum.PersistableRemoved:
-                                deleteTelefonoTrabajadorInternal(telefono.CodTrabajador, telefono.Tipo);
-                                break;
-                            case PersistenceStateEnum.NotPersistable:
-                                deleteTelefonoTrabajadorInternal(telefono.CodTrabajador, telefono.Tipo);
-                                break;
-                            case PersistenceStateEnum.PersistableModified:
-                                updateTelefonoTrabajadorInternal(telefono);
-                                break;
-                            case PersistenceStateEnum.PersistableNew:
-                                writeTelefonoTrabajadorInternal(telefono);
-                                break;
-                        }
-                    }
-                if (trabajador.Observaciones != null)
+            if (trabajador.Telefonos != null)
+                foreach (TelefonoTrabajador telefono in trabajador.Telefonos)
                 {
-                    foreach (ObservacionTrabajador telefono in trabajador.Observaciones)
+                    switch (telefono.PersistenceState)
                     {
-                        switch (telefono.PersistenceState)
-                        {
-                            case PersistenceStateEnum.PersistableRemoved:
-                                deleteObservacionTrabajadorInternal(telefono.CodTrabajador, telefono.NroObservacion);
-                                break;
-                            case PersistenceStateEnum.NotPersistable:
-                                deleteObservacionTrabajadorInternal(telefono.CodTrabajador, telefono.NroObservacion);
-                                break;
-                            case PersistenceStateEnum.PersistableModified:
-                                updateObservacionTrabajadorInternal(telefono);
-                                break;
-                            case PersistenceStateEnum.PersistableNew:
-                                writeObservacionTrabajadorInternal(telefono);
-                                break;
-                        }
+                        case PersistenceStateEnum.PersistableRemoved:
+                            deleteTelefonoTrabajadorInternal(telefono.CodTrabajador, telefono.Tipo);
+                            break;
+                        case PersistenceStateEnum.NotPersistable:
+                            deleteTelefonoTrabajadorInternal(telefono.CodTrabajador, telefono.Tipo);
+                            break;
+                        case PersistenceStateEnum.PersistableModified:
+                            updateTelefonoTrabajadorInternal(telefono);
+                            break;
+                        case PersistenceStateEnum.PersistableNew:
+                            writeTelefonoTrabajadorInternal(telefono);
+                            break;
+                    }
+                }
+            if (trabajador.Observaciones != null)
+            {
+                foreach (ObservacionTrabajador telefono in trabajador.Observaciones)
+                {
+                    switch (telefono.PersistenceState)
+                    {
+                        case PersistenceStateEnum.PersistableRemoved:
+                            deleteObservacionTrabajadorInternal(telefono.CodTrabajador, telefono.NroObservacion);
+                            break;
+                        case PersistenceStateEnum.NotPersistable:
+                            deleteObservacionTrabajadorInternal(telefono.CodTrabajador, telefono.NroObservacion);
+                            break;
+                        case PersistenceStateEnum.PersistableModified:
+                            updateObservacionTrabajadorInternal(telefono);
+                            break;
+                        case PersistenceStateEnum.PersistableNew:
+                            writeObservacionTrabajadorInternal(telefono);
+                            break;
                     }
                 }
             }
         }
         /// <summary>
         /// Same dispatch by PersistenceState as the method above, but files go through the internal
-        /// table calls keyed by CodArchivo, courses are deleted by CodCurso, images are not
-        /// handled, and each list is checked for null on its own.
+        /// table calls keyed by CodArchivo, courses are deleted by CodCurso, and images are not
+        /// handled.
         /// </summary>
         private void updateTrabajadorColeccionesHijas(Trabajador trabajador)
         {
