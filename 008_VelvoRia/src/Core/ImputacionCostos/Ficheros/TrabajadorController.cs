@@ -718,7 +718,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                 TrabajadDataBase trabajadDataBase = new TrabajadDataBase(dataBaseAccess);
                 trabajadDataBase.setTRAORDENM(newCode);
 
-                if (!trabajadDataBase.readByCodigo())
+                if (!trabajadDataBase.readByNewCode())
                     return null;
                 else
                 {
