@@ -771,7 +771,7 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                 }
 
                 TrabajadDataBaseContainer objDbTrabajador = new TrabajadDataBaseContainer(this.dataBaseAccess);
-                objDbTrabajador.readByFiltroAndPagination(codPais, codProvincia, codPoblacion, codPostal, categoria, begin, end);
+                objDbTrabajador.readByFiltroAndPagination(codPais, codProvincia, codPoblacion, codPostal, categoria, -1, -1);
 
                 foreach (TrabajadDataBase objDataBase in objDbTrabajador)
                 {
@@ -836,7 +836,16 @@ namespace VelvoRia.Core.ImputacionCostos.Ficheros
                     }
                 }
 
-                resultado = trabajadoresBCtl;
+                // The page, rows begin to end counted from 1, is cut from the workers of the
+                // status, as countTrabajadorBCtlByFiltro counts them.
+                resultado = new BusinessContainer<TrabajadorBCtl>();
+                for (int i = 0; i < trabajadoresBCtl.Count; i++)
+                {
+                    if ((begin == -1 && end == -1) || (i + 1 >= begin && i + 1 <= end))
+                    {
+                        resultado.Add(trabajadoresBCtl[i]);
+                    }
+                }
             }
             catch (PersistenceException pe)
             {
