@@ -1931,7 +1931,7 @@ namespace VelvoRia.Core.PresupuestosObra
 					foreach (ResultadoValidacion rv in objContainerValidos)
 					{
 						// The value list is reset once per entry here, before the rows are
-						// scanned.
+						// scanned, and after each generated worker row, as above.
 						objGastoIngreso.ValoresReales = new System.Collections.Generic.List<string>();
 						if (!dnisProcesados.Add(rv.Dni))
 						{
@@ -1986,6 +1986,7 @@ namespace VelvoRia.Core.PresupuestosObra
 									objGastoIngreso.GPTrabajador = objTaOra.Orden;
 									objGastoIngreso.Periodo = periodo;
 									generarLineasGastoIngreso(objGastoIngreso);
+									objGastoIngreso.ValoresReales = new System.Collections.Generic.List<string>();
 								}
 							}
 						}
