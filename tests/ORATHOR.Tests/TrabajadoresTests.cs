@@ -316,5 +316,30 @@ namespace ORATHOR.Tests
                 Sesion.Ejecutar("DELETE FROM PARTRA WHERE TRAORDEN = 99180", "DELETE FROM TRABAJAD WHERE TRAORDEN = 99180");
             }
         }
+
+        // A worker saved with the phone added to it, and no list of files, keeps the phone.
+        [Fact]
+        public void TrabajadorGuardadoSinListaDeArchivosConservaSuTelefono()
+        {
+            Abrir();
+            string[] asLimpiar = { "DELETE FROM NET07TRABAJADORTELEFONOS WHERE TRAORDEN = 99164", "DELETE FROM TRABAJAD WHERE TRAORDEN = 99164",
+                "DELETE FROM NET07COMBOSITFAMILIAR WHERE CODIGO = 99164", "DELETE FROM NET07COMBOFORMACION WHERE CODIGO = 99164" };
+            Sesion.Ejecutar(asLimpiar);
+            // with a family situation and schooling that exist, as the save writes them back
+            Sesion.Ejecutar("INSERT INTO NET07COMBOSITFAMILIAR (CODIGO, DESCRIPCION) VALUES (99164, 'Soltero')", "INSERT INTO NET07COMBOFORMACION (CODIGO, DESCRIPCION) VALUES (99164, 'Grado')",
+                "INSERT INTO TRABAJAD (TRAORDEN, TRAORDENM, TRANOM, TRAAP1, TRAAP2, TRASITFA, TRAFOR) VALUES (99164, '99164', 'Luis', 'Pruebas', 'Segundo', 99164, 99164)");
+            try
+            {
+                using (VelvoRia.Core.ICore core = VelvoRia.Core.CoreFactory.createCore()) // updateTrabajadorBCtl is the facade's own (ICore does not name it)
+                {
+                    var objTrabajador = core.readTrabajadorBCtl(99164);
+                    objTrabajador.Archivos = null;
+                    objTrabajador.Telefonos.Add(new VelvoRia.Core.ImputacionCostos.Empleados.Telefonos.TelefonoTrabajador(99164, 1, "600000164"));
+                    core.GetType().GetMethod("updateTrabajadorBCtl").Invoke(core, new object[] { objTrabajador });
+                }
+                Assert.Equal("600000164", Convert.ToString(Sesion.Valor("SELECT TRATELNRO FROM NET07TRABAJADORTELEFONOS WHERE TRAORDEN = 99164")).Trim());
+            }
+            finally { Sesion.Ejecutar(asLimpiar); }
+        }
     }
 }
