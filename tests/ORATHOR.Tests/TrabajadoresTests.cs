@@ -341,5 +341,19 @@ namespace ORATHOR.Tests
             }
             finally { Sesion.Ejecutar(asLimpiar); }
         }
+
+        // A worker is found by its new code.
+        [Fact]
+        public void TrabajadorSeEncuentraPorSuCodigoNuevo()
+        {
+            Abrir();
+            Sesion.Ejecutar("DELETE FROM TRABAJAD WHERE TRAORDEN = 99165", "INSERT INTO TRABAJAD (TRAORDEN, TRAORDENM, TRANOM) VALUES (99165, 'ZTRN165', 'Luis')");
+            try
+            {
+                using (VelvoRia.Core.ICore core = VelvoRia.Core.CoreFactory.createCore()) // the facade's own member
+                    Assert.Equal(99165, ((VelvoRia.Core.ImputacionCostos.Ficheros.TrabajadorBCtl)core.GetType().GetMethod("readTrabajadorBCtlByNewCode").Invoke(core, new object[] { "ZTRN165" }))?.Orden);
+            }
+            finally { Sesion.Ejecutar("DELETE FROM TRABAJAD WHERE TRAORDEN = 99165"); }
+        }
     }
 }
