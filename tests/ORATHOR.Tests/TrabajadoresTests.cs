@@ -317,6 +317,32 @@ namespace ORATHOR.Tests
             }
         }
 
+        // Workers read a page at a time by status: the first page of the active workers holds the first two active ones,
+        // not the active ones among the first two workers.
+        [Fact]
+        public void LaPaginaDeTrabajadoresActivosTieneLosPrimerosActivos()
+        {
+            Abrir();
+            string[] asLimpiar = { "DELETE FROM TRABAJA1 WHERE TRAORDEN IN (99161, 99162, 99163)", "DELETE FROM TRABAJAD WHERE TRAORDEN IN (99161, 99162, 99163)",
+                "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZTRP'", "DELETE FROM PUETRA WHERE PUETRACOD = 'ZTRP'", "DELETE FROM CPOSTALE WHERE CPOSCOD = 99161",
+                "DELETE FROM PROVINCI WHERE REGICOD = 99161", "DELETE FROM PAIS WHERE PAISCOD = 'ZT6'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO PAIS (PAISCOD, PAISNOM) VALUES ('ZT6', 'Pais de pruebas')",
+                "INSERT INTO PROVINCI (REGICOD, REGIDEN, PAISCOD) VALUES (99161, 'Provincia de pruebas', 'ZT6')",
+                "INSERT INTO CPOSTALE (CPOSCOD, CPOSACOD, CPOSPOB, REGICOD) VALUES (99161, '99161', 'Villa de pruebas', 99161)",
+                "INSERT INTO PUETRA (PUETRACOD, PUETRACAT) VALUES ('ZTRP', 'Peon de pruebas')",
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZTRP', 'Empresa de pruebas')");
+            foreach (var (iOrden, sApellido) in new[] { (99161, "Aaa"), (99162, "Bbb"), (99163, "Ccc") })
+                Sesion.Ejecutar("INSERT INTO TRABAJAD (TRAORDEN, TRANOM, TRAAP1, PTRACOD, TRACP) VALUES (" + iOrden + ", 'Pruebas', '" + sApellido + "', 'ZTRP', 99161)");
+            Sesion.Ejecutar("INSERT INTO TRABAJA1 (TRAORDEN, TRAEMP, TRAFEAL) VALUES (99162, 'ZTRP', TO_DATE('01/01/2020', 'DD/MM/YYYY')), (99163, 'ZTRP', TO_DATE('01/01/2020', 'DD/MM/YYYY'))");
+            try
+            {
+                using (VelvoRia.Core.ICore core = VelvoRia.Core.CoreFactory.createCore())
+                    Assert.Equal(new[] { 99162, 99163 }, core.readTrabajadorBCtlByFiltroAndPagination("", "", "", "99161", "ZTRP", "Activos", "", "", 1, 2).Select(t => t.Orden).ToArray());
+            }
+            finally { Sesion.Ejecutar(asLimpiar); }
+        }
+
         // A worker saved with the phone added to it, and no list of files, keeps the phone.
         [Fact]
         public void TrabajadorGuardadoSinListaDeArchivosConservaSuTelefono()
