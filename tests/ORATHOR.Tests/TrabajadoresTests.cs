@@ -381,5 +381,37 @@ namespace ORATHOR.Tests
             }
             finally { Sesion.Ejecutar("DELETE FROM TRABAJAD WHERE TRAORDEN = 99165"); }
         }
+
+        // Payroll costs (menu Imputación de costos): a worker on two payroll rows gets the same cost lines when the period
+        // is imported again as when it was first imported.
+        [Fact]
+        public void LaNominaImportadaOtraVezDaLasMismasLineas()
+        {
+            Abrir();
+            string[] asLimpiar = { "DELETE FROM COSGIOL WHERE GIEMP = 'ZTRN'", "DELETE FROM COSGIOC WHERE GIEMP = 'ZTRN'", "DELETE FROM TRABAJAD WHERE TRAORDEN = 99166", "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZTRN'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN, EMCGPSA, EMCGPSE, EMCONTGI) VALUES ('ZTRN', 'Empresa de pruebas', '640000', '642000', 0)",
+                "INSERT INTO TRABAJAD (TRAORDEN, TRANOM, TRAAP1, TRAAP2, TRADNI) VALUES (99166, 'Luis', 'Pruebas', 'Segundo', '00099166N')");
+            var dsNomina = new System.Data.DataSet();
+            System.Data.DataTable dtFilas = dsNomina.Tables.Add();
+            foreach (string sColumna in new[] { "DNI_TRABAJADOR", "NOMINA_DEVENGADO", "SS_EMPRESA", "PAGAS_IRPF", "PAGAS_BRUTO" })
+                dtFilas.Columns.Add(sColumna);
+            dtFilas.Rows.Add("00099166N", "1000", "300", "0", "0");
+            dtFilas.Rows.Add("00099166N", "200", "60", "0", "0");
+            var objValidos = new VelvoRia.Core.BusinessContainer<VelvoRia.Service.ImputacionCostos.EmpleadosService.ResultadoValidacion>();
+            for (int i = 0; i < 2; i++)
+                objValidos.Add(new VelvoRia.Service.ImputacionCostos.EmpleadosService.ResultadoValidacion("00099166N", "Luis Pruebas Segundo", ""));
+            try
+            {
+                using (VelvoRia.Core.ICore core = VelvoRia.Core.CoreFactory.createCore())
+                    for (int iVez = 0; iVez < 2; iVez++)
+                    {
+                        core.GenerarCostosNominas("ZTRN", new DateTime(2099, 1, 31), "Enero 2099", objValidos, dsNomina);
+                        Assert.Equal(1560m, Convert.ToDecimal(Sesion.Valor("SELECT SUM(GILIMP) FROM COSGIOL WHERE GIEMP = 'ZTRN'")));
+                        Sesion.Ejecutar("UPDATE COSGIOC SET GIFECC = NULL WHERE GIEMP = 'ZTRN'"); // open (no closing date), as the reimport looks for it
+                    }
+            }
+            finally { Sesion.Ejecutar(asLimpiar); }
+        }
     }
 }
