@@ -300,12 +300,17 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
                     // step goes to the catch blocks and rolls back.
                     garticulDataBase.update();
 
-                    // Every formula line in the list goes through update, whatever its own
-                    // PersistenceState. None is written or deleted here. Each call begins and
-                    // commits its own transaction while this one is still open.
+                    // Each formula line goes by its own PersistenceState: a new line is written,
+                    // a line marked for deletion is deleted and any other is updated. Each call
+                    // begins and commits its own transaction while this one is still open.
                     foreach (ArticuloFormula f in articulo.Formula)
                     {
-                        updateArticuloFormula(f);
+                        if (f.PersistenceState == PersistenceStateEnum.New)
+                            writeArticuloFormula(f);
+                        else if (f.PersistenceState == PersistenceStateEnum.MarkedForDeletion)
+                            deleteArticuloFormula(f.CodEmpresa, f.CodArticulo, f.CodArtFormula);
+                        else
+                            updateArticuloFormula(f);
                     }
                     //Commit Transaction
                     getInstance().commitTransaction();
@@ -582,8 +587,8 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
             return formula.IsValid();
         }
         /// <summary>
-        /// Called once per line from updateArticulo. An invalid line throws OrathorException with
-        /// no message before its own transaction begins.
+        /// Called from updateArticulo for each line that is neither new nor marked for deletion. An
+        /// invalid line throws OrathorException with no message before its own transaction begins.
         /// </summary>
         private void updateArticuloFormula(ArticuloFormula formula)
         {
@@ -624,8 +629,8 @@ namespace VelvoRia.Core.Util.ImputacionCostos.Ficheros
         }
 
         /// <summary>
-        /// Called once per line from writeArticulo, with the same validity rule as
-        /// updateArticuloFormula.
+        /// Called once per line from writeArticulo, and from updateArticulo for a new line, with the
+        /// same validity rule as updateArticuloFormula.
         /// </summary>
         private void writeArticuloFormula(ArticuloFormula formula)
         {
