@@ -324,9 +324,9 @@ namespace VelvoRia.Core.Almacenes.Almacenes
             return sha1.GetHashCode();
         }
 
-        public InventarioArticulo Clone()
+        public InventarioArticuloAjuste Clone()
         {
-            return (InventarioArticulo)this.GetClone();
+            return (InventarioArticuloAjuste)this.GetClone();
         }
 
         /// <summary>
