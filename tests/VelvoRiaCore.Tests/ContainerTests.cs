@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using VelvoRia.Core;
+using VelvoRia.Core.Almacenes.Almacenes;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.ImputacionCostos.GestionDeCompras;
 using VelvoRia.Core.PresupuestosObra;
@@ -163,6 +164,18 @@ namespace VelvoRiaCore.Tests
             workflows.Add(new WfDesigner { Codigo = "WFPRU" });
 
             Assert.True(workflows.HasDuplicatedObjects());
+        }
+
+        [Fact]
+        public void CloneOfAnInventoryAdjustmentIsAnEqualAdjustment()
+        {
+            InventarioArticuloAjuste ajuste = new InventarioArticuloAjuste { CodEmpresa = "E1", IdInventario = 3, IdArticulo = 7, IdAjuste = 1, Cantidad = 2.5m };
+
+            object copia = ajuste.Clone();
+
+            Assert.NotSame(ajuste, copia);
+            Assert.Equal(ajuste, copia);
+            Assert.Equal(2.5m, ((InventarioArticuloAjuste)copia).Cantidad);
         }
     }
 }
