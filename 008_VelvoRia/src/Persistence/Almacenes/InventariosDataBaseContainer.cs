@@ -58,8 +58,6 @@ namespace VelvoRia.Persistence.Almacenes
             {
                 sql += " and MovimientosNoIncluidos = 'S'";
             }
-            // The order has no effect on a count but keeps the text identical to the paged query.
-            sql += " order by Fecha desc, IdInventario asc";
             return readInt(sql, "cantidad", false);
         }
 
