@@ -121,8 +121,7 @@ namespace VelvoRia.Core.ImputacionCostos.Facturas
         #region Metodos
 
         /// <summary>
-        /// Copies only CodigoIva, descripcion and Importe. The base, VAT amount and percentage keep
-        /// their current values.
+        /// Copies CodigoIva, descripcion, Importe, the base, the VAT amount and the percentage.
         /// </summary>
         public override void Copy(BusinessObject objBO)
         {
@@ -132,6 +131,9 @@ namespace VelvoRia.Core.ImputacionCostos.Facturas
             // the bracketed code into the text and repeat it on each read.
             this.Descripcion = tmpImpuesto.descripcion;
             this.Importe = tmpImpuesto.Importe;
+            this.ImporteBaseImponible = tmpImpuesto.ImporteBaseImponible;
+            this.ImporteIva = tmpImpuesto.ImporteIva;
+            this.PorcentajeIva = tmpImpuesto.PorcentajeIva;
         }
 
         #endregion
