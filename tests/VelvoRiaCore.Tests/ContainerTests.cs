@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using VelvoRia.Core;
 using VelvoRia.Core.Almacenes.Almacenes;
 using VelvoRia.Core.Comunes;
+using VelvoRia.Core.ImputacionCostos.Facturas;
 using VelvoRia.Core.ImputacionCostos.GestionDeCompras;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
@@ -176,6 +177,17 @@ namespace VelvoRiaCore.Tests
             Assert.NotSame(ajuste, copia);
             Assert.Equal(ajuste, copia);
             Assert.Equal(2.5m, ((InventarioArticuloAjuste)copia).Cantidad);
+        }
+
+        [Fact]
+        public void CopyOfATaxRowTakesItsBaseTaxAndPercentage()
+        {
+            ImpuestoFactura general = new ImpuestoFactura { CodigoIva = "21", Descripcion = "General", ImporteBaseImponible = 200m, PorcentajeIva = 21m, ImporteIva = 42m, Importe = 242m };
+            ImpuestoFactura copia = new ImpuestoFactura { CodigoIva = "10", Descripcion = "Reducido", ImporteBaseImponible = 50m, PorcentajeIva = 10m, ImporteIva = 5m, Importe = 55m };
+
+            copia.Copy(general);
+
+            Assert.Equal(new[] { 200m, 42m, 21m, 242m }, new[] { copia.ImporteBaseImponible, copia.ImporteIva, copia.PorcentajeIva, copia.Importe });
         }
     }
 }
