@@ -483,6 +483,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             }
             catch (OrathorException orEx)
             {
+                getInstance().rollbackTransaction();
                 throw (orEx);
             }
             catch (Exception ex)
