@@ -837,5 +837,35 @@ namespace ORATHOR.Tests
                 Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z6'");
             }
         }
+
+        // The facade's own members (ICore does not name them), called as the program calls them.
+        private static object Llamar(VelvoRia.Core.ICore core, string sMetodo, params object[] aoArgumentos)
+        {
+            try { return core.GetType().GetMethod(sMetodo).Invoke(core, aoArgumentos); }
+            catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
+        }
+
+        // Budget ZP of work ZPO1 held by another user: deleting it fails and keeps it, and leaves no transaction open.
+        [Fact]
+        public void ElPresupuestoRetenidoNoSeBorraNiDejaLaTransaccionAbierta()
+        {
+            Sesion.Abrir();
+            PresupuestoDePruebas();
+            using (VelvoRia.Core.ICore coreOtro = VelvoRia.Core.CoreFactory.createCore())
+            using (VelvoRia.Core.ICore core = VelvoRia.Core.CoreFactory.createCore())
+            {
+                try
+                {
+                    Llamar(coreOtro, "lockObraPres", coreOtro.readObraPres("ZPO1", "ZP"), true);
+                    // The row's wait cut from the server's 50 s to 1 s.
+                    ((VelvoRia.Persistence.Access.DataBaseAccess)core.GetType().GetField("dataBaseAccess", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .GetValue(core)).executeUpdate("SET SESSION innodb_lock_wait_timeout = 1", false);
+                    Assert.Throws<VelvoRia.Core.OrathorException>(() => Llamar(core, "deletePresupuesto", core.readObraPres("ZPO1", "ZP")));
+                    Assert.False(core.isUserHandledTransaction());
+                }
+                finally { coreOtro.rollbackTransaction(); }
+            }
+            Assert.Equal(1L, Convert.ToInt64(Sesion.Valor("SELECT COUNT(*) FROM OBRAPRES WHERE OBRCOD = 'ZPO1' AND TPRECOD = 'ZP'")));
+        }
     }
 }
