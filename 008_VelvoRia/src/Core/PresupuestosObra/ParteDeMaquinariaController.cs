@@ -245,7 +245,7 @@ namespace VelvoRia.Core.PresupuestosObra
 						lockingResult = LockingResult.LockedRecord;							
 				}
 				else
-					lockingResult = LockingResult.OtherError;								
+					lockingResult = LockingResult.Success;								
 			}
 			catch ( PersistenceException e) {
 				getInstance().rollbackTransaction();								
