@@ -845,6 +845,24 @@ namespace ORATHOR.Tests
             catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
         }
 
+        // A machine's time sheet of work ZPO1 that no one holds: locking it to edit it succeeds.
+        [Fact]
+        public void ElParteDeMaquinariaLibreSeBloquea()
+        {
+            Sesion.Abrir();
+            string sBorrar = "DELETE FROM PARTESI1 WHERE PICONLIN = 995012";
+            Sesion.Ejecutar(sBorrar, "INSERT INTO PARTESI1 (PIFECH, PICONLIN, INMCOD, PIOBRA, PIPRES, PICENCOS, PIHORAS, PIHORPREC) VALUES (TO_DATE('10/03/2099', 'DD/MM/YYYY'), 995012, 'ZPOM1', 'ZPO1', 'ZP', 'OB', 8, 30)");
+            try
+            {
+                using (VelvoRia.Core.ICore core = VelvoRia.Core.CoreFactory.createCore())
+                {
+                    try { Assert.Equal(VelvoRia.Utils.Enums.LockingResult.Success, (VelvoRia.Utils.Enums.LockingResult)Llamar(core, "lockParteDeMaquinaria", core.readParteDeMaquinaria(new DateTime(2099, 3, 10), 995012), true)); }
+                    finally { core.rollbackTransaction(); }
+                }
+            }
+            finally { Sesion.Ejecutar(sBorrar); }
+        }
+
         // Budget ZP of work ZPO1 held by another user: deleting it fails and keeps it, and leaves no transaction open.
         [Fact]
         public void ElPresupuestoRetenidoNoSeBorraNiDejaLaTransaccionAbierta()
