@@ -722,7 +722,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
                 }
                 else
                 {
-                    result = LockingResult.Locked;
+                    result = LockingResult.Success;
                 }
             }
             catch (PersistenceException persEx)
