@@ -863,6 +863,19 @@ namespace ORATHOR.Tests
             finally { Sesion.Ejecutar(sBorrar); }
         }
 
+        // Budget ZP of work ZPO1, which no one holds: locking it to edit it succeeds.
+        [Fact]
+        public void ElPresupuestoLibreSeBloquea()
+        {
+            Sesion.Abrir();
+            PresupuestoDePruebas();
+            using (VelvoRia.Core.ICore core = VelvoRia.Core.CoreFactory.createCore())
+            {
+                try { Assert.Equal(VelvoRia.Utils.Enums.LockingResult.Success, (VelvoRia.Utils.Enums.LockingResult)Llamar(core, "lockObraPres", core.readObraPres("ZPO1", "ZP"), true)); }
+                finally { core.rollbackTransaction(); }
+            }
+        }
+
         // Budget ZP of work ZPO1 held by another user: deleting it fails and keeps it, and leaves no transaction open.
         [Fact]
         public void ElPresupuestoRetenidoNoSeBorraNiDejaLaTransaccionAbierta()
