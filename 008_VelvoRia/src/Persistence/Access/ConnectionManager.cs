@@ -54,12 +54,17 @@ namespace VelvoRia.Persistence.Access
                             }
                             break;
                     }
+                    if (connection == null)
+                    {
+                        throw new NotSupportedException("No provider for connection type " + connectionType + " and repository type " + Configuration.SqlRepositoryType);
+                    }
                 }
                 catch (Exception e)
                 {                    
                     // Attempts one to four sleep and loop again, and the fifth failure rethrows,
-                    // so a persistent failure blocks the caller for about four minutes.
-                    if (intentos > 4)
+                    // so a persistent failure blocks the caller for about four minutes. A type
+                    // with no provider rethrows at once.
+                    if (intentos > 4 || e is NotSupportedException)
                     {                        
                         throw e;
                     }
