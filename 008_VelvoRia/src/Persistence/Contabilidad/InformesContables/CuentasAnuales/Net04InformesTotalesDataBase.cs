@@ -127,20 +127,19 @@ namespace VelvoRia.Persistence.Contabilidad.InformesContables.CuentasAnuales
     public void readByDesc(string searchText, int rows)
     {
       string sql = "select * from net04informestotales";
+      System.Collections.Generic.Dictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
       if (searchText.Length > 0)
       {
-        sql = sql + " where TipoInforme like '" + Converter.fixString(searchText) + "%'";
-        sql = sql + " or Descripcion like '" + Converter.fixString(searchText) + "%'";
-        sql = sql + " or MaestroCuentas like '" + Converter.fixString(searchText) + "%'";
-        sql = sql + " or TipoNodo like '" + Converter.fixString(searchText) + "%'";
-        sql = sql + " or Codigo like '" + Converter.fixString(searchText) + "%'";
-        sql = sql + " or CuentaContable like '" + Converter.fixString(searchText) + "%'";
+        sql = sql + " where IdInforme like :Texto";
+        sql = sql + " or IdNodo like :Texto";
+        sql = sql + " or IdNodoTotal like :Texto";
+        parameters.Add(":Texto", searchText + "%");
       }
       if (rows > 0)
       {
         sql = DBFormatter.selectTopRows(sql, rows);
       }
-      read(sql);
+      read(sql, parameters);
     }
 
     internal override void load(NotNullDataReader reader)
