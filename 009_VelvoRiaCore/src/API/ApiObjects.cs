@@ -105,11 +105,11 @@ namespace VelvoRia.Core.API
 
         public override void Copy(BusinessObject objBO)
         {
-            // Only the key fields are copied; Enabled keeps its current value, and the state is
-            // not marked Modified.
+            // All three fields are copied directly, so the state is not marked Modified.
             ApiObjects objSrc = (ApiObjects)objBO;
             this.objectName = objSrc.objectName;
             this.actionName = objSrc.actionName;
+            this.enabled = objSrc.enabled;
         }
     }
 }
