@@ -1,9 +1,11 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using Xunit;
 using VelvoRia.Config;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Persistence.Comunes;
+using VelvoRia.Persistence.Contabilidad.InformesContables.CuentasAnuales;
 using VelvoRia.Persistence.Terceros;
 using Zalvovex.BasesDatos;
 
@@ -138,6 +140,36 @@ namespace VelvoRia.Tests
 			Assert.True(ConnectionManager.isPooling("Data Source=x;Pooling= True "));
 			Assert.False(ConnectionManager.isPooling("Data Source=x;Pooling=yes"));
 			Assert.False(ConnectionManager.isPooling("Data Source=x"));
+		}
+
+		// A connection file of the plain Oracle type has no provider here: opening fails at once
+		// instead of looping forever.
+		[Fact]
+		public void UnTipoDeBaseDeDatosSinProveedorFallaEnVezDeColgarse()
+		{
+			Abrir();
+			string sTipo = Configuration.SqlRepositoryType;
+			Configuration.SqlRepositoryType = "Oracle";
+			try
+			{
+				Task<DataBaseAccess> objApertura = Task.Run(() => new DataBaseAccess());
+				Assert.Throws<AggregateException>(() => objApertura.Wait(TimeSpan.FromSeconds(30)));
+			}
+			finally
+			{
+				Configuration.SqlRepositoryType = sTipo;
+			}
+		}
+
+		// The links of a report's totals hold only ids; a search text finds them by the start of one.
+		[Fact]
+		public void LosEnlacesDeTotalesDeUnInformeSeBuscanPorSusCodigos()
+		{
+			Net04InformesTotalesDataBaseContainer objLista = new Net04InformesTotalesDataBaseContainer(Abrir());
+			objLista.readByDesc("6", 0);
+			string[] vEnlaces = Array.ConvertAll((Net04InformesTotalesDataBase[])objLista.ToArray(typeof(Net04InformesTotalesDataBase)), e => e.getIdInforme() + "," + e.getIdNodo() + "," + e.getIdNodoTotal());
+			Assert.Contains("1,6,11", vEnlaces);
+			Assert.DoesNotContain("1,10,27", vEnlaces);
 		}
 	}
 }
