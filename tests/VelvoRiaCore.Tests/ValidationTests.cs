@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using VelvoRia.Core;
+using VelvoRia.Core.API;
 using VelvoRia.Core.Almacenes;
 using VelvoRia.Core.Comunes;
 using VelvoRia.Core.Contabilidad;
@@ -144,6 +145,16 @@ namespace VelvoRiaCore.Tests
             Assert.Equal("Código repetido", zona.Error);
             zona.CleanExternalErrors();
             Assert.True(zona.IsValid());
+        }
+
+        [Fact]
+        public void AnApiEntryCopiedOntoAnotherTakesItsEnabledFlag()
+        {
+            ApiObjects origen = new ApiObjects("ClientOrathor", "Save") { Enabled = true };
+            ApiObjects destino = new ApiObjects("ClientOrathor", "Delete");
+            destino.Copy(origen);
+            Assert.Equal(origen, destino);
+            Assert.True(destino.Enabled);
         }
     }
 }
