@@ -124,7 +124,7 @@ namespace VelvoRia.Tests
 			try
 			{
 				lCodigo = NetPlantillasWord.InsertaNuevaPlantilla(VelvoRia.LogicaNegocio.Enumerados.TipoPlantilla.Manuales, "Factura de Venta - Manual (estilo 01)", "FacVentaManual_01.rtf", objBBDD);
-				objBBDD.InsertarFichero("NetPlantillasWord", "Documento", File.ReadAllBytes(Path.Combine(sBase, "..", "..", "..", "..", "021_VelvoRiaSQLOrathor", "PlantillasRTF", "FacturasDeVenta", "FacVentaManual_01.rtf")),
+				objBBDD.InsertarFichero("NetPlantillasWord", "Documento", File.ReadAllBytes(Path.Combine(sBase, "PlantillasRTF", "FacVentaManual_01.rtf")),
 					new ArrayList { "Codigo" }, new ArrayList { lCodigo });
 				objBBDD.ExecuteNonQuery("INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZFV1', 'Construcciones Ribera')");
 				objBBDD.ExecuteNonQuery("INSERT INTO IMFRA (EMIBCOD, SERFIM, NROFIM, TIPFIM, FECFIM) VALUES ('ZFV1', 'ZF', 1, 'M', TO_DATE('2024-05-06', 'YYYY-MM-DD'))");
