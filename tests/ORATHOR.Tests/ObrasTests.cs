@@ -837,5 +837,66 @@ namespace ORATHOR.Tests
                 Sesion.Ejecutar("DELETE FROM IVAS WHERE IVASCOD = 'Z6'");
             }
         }
+
+        // The facade's own members (ICore does not name them), called as the program calls them.
+        private static object Llamar(VelvoRia.Core.ICore core, string sMetodo, params object[] aoArgumentos)
+        {
+            try { return core.GetType().GetMethod(sMetodo).Invoke(core, aoArgumentos); }
+            catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
+        }
+
+        // A machine's time sheet of work ZPO1 that no one holds: locking it to edit it succeeds.
+        [Fact]
+        public void ElParteDeMaquinariaLibreSeBloquea()
+        {
+            Sesion.Abrir();
+            string sBorrar = "DELETE FROM PARTESI1 WHERE PICONLIN = 995012";
+            Sesion.Ejecutar(sBorrar, "INSERT INTO PARTESI1 (PIFECH, PICONLIN, INMCOD, PIOBRA, PIPRES, PICENCOS, PIHORAS, PIHORPREC) VALUES (TO_DATE('10/03/2099', 'DD/MM/YYYY'), 995012, 'ZPOM1', 'ZPO1', 'ZP', 'OB', 8, 30)");
+            try
+            {
+                using (VelvoRia.Core.ICore core = VelvoRia.Core.CoreFactory.createCore())
+                {
+                    try { Assert.Equal(VelvoRia.Utils.Enums.LockingResult.Success, (VelvoRia.Utils.Enums.LockingResult)Llamar(core, "lockParteDeMaquinaria", core.readParteDeMaquinaria(new DateTime(2099, 3, 10), 995012), true)); }
+                    finally { core.rollbackTransaction(); }
+                }
+            }
+            finally { Sesion.Ejecutar(sBorrar); }
+        }
+
+        // Budget ZP of work ZPO1, which no one holds: locking it to edit it succeeds.
+        [Fact]
+        public void ElPresupuestoLibreSeBloquea()
+        {
+            Sesion.Abrir();
+            PresupuestoDePruebas();
+            using (VelvoRia.Core.ICore core = VelvoRia.Core.CoreFactory.createCore())
+            {
+                try { Assert.Equal(VelvoRia.Utils.Enums.LockingResult.Success, (VelvoRia.Utils.Enums.LockingResult)Llamar(core, "lockObraPres", core.readObraPres("ZPO1", "ZP"), true)); }
+                finally { core.rollbackTransaction(); }
+            }
+        }
+
+        // Budget ZP of work ZPO1 held by another user: deleting it fails and keeps it, and leaves no transaction open.
+        [Fact]
+        public void ElPresupuestoRetenidoNoSeBorraNiDejaLaTransaccionAbierta()
+        {
+            Sesion.Abrir();
+            PresupuestoDePruebas();
+            using (VelvoRia.Core.ICore coreOtro = VelvoRia.Core.CoreFactory.createCore())
+            using (VelvoRia.Core.ICore core = VelvoRia.Core.CoreFactory.createCore())
+            {
+                try
+                {
+                    Llamar(coreOtro, "lockObraPres", coreOtro.readObraPres("ZPO1", "ZP"), true);
+                    // The row's wait cut from the server's 50 s to 1 s.
+                    ((VelvoRia.Persistence.Access.DataBaseAccess)core.GetType().GetField("dataBaseAccess", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .GetValue(core)).executeUpdate("SET SESSION innodb_lock_wait_timeout = 1", false);
+                    Assert.Throws<VelvoRia.Core.OrathorException>(() => Llamar(core, "deletePresupuesto", core.readObraPres("ZPO1", "ZP")));
+                    Assert.False(core.isUserHandledTransaction());
+                }
+                finally { coreOtro.rollbackTransaction(); }
+            }
+            Assert.Equal(1L, Convert.ToInt64(Sesion.Valor("SELECT COUNT(*) FROM OBRAPRES WHERE OBRCOD = 'ZPO1' AND TPRECOD = 'ZP'")));
+        }
     }
 }

@@ -316,5 +316,102 @@ namespace ORATHOR.Tests
                 Sesion.Ejecutar("DELETE FROM PARTRA WHERE TRAORDEN = 99180", "DELETE FROM TRABAJAD WHERE TRAORDEN = 99180");
             }
         }
+
+        // Workers read a page at a time by status: the first page of the active workers holds the first two active ones,
+        // not the active ones among the first two workers.
+        [Fact]
+        public void LaPaginaDeTrabajadoresActivosTieneLosPrimerosActivos()
+        {
+            Abrir();
+            string[] asLimpiar = { "DELETE FROM TRABAJA1 WHERE TRAORDEN IN (99161, 99162, 99163)", "DELETE FROM TRABAJAD WHERE TRAORDEN IN (99161, 99162, 99163)",
+                "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZTRP'", "DELETE FROM PUETRA WHERE PUETRACOD = 'ZTRP'", "DELETE FROM CPOSTALE WHERE CPOSCOD = 99161",
+                "DELETE FROM PROVINCI WHERE REGICOD = 99161", "DELETE FROM PAIS WHERE PAISCOD = 'ZT6'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO PAIS (PAISCOD, PAISNOM) VALUES ('ZT6', 'Pais de pruebas')",
+                "INSERT INTO PROVINCI (REGICOD, REGIDEN, PAISCOD) VALUES (99161, 'Provincia de pruebas', 'ZT6')",
+                "INSERT INTO CPOSTALE (CPOSCOD, CPOSACOD, CPOSPOB, REGICOD) VALUES (99161, '99161', 'Villa de pruebas', 99161)",
+                "INSERT INTO PUETRA (PUETRACOD, PUETRACAT) VALUES ('ZTRP', 'Peon de pruebas')",
+                "INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN) VALUES ('ZTRP', 'Empresa de pruebas')");
+            foreach (var (iOrden, sApellido) in new[] { (99161, "Aaa"), (99162, "Bbb"), (99163, "Ccc") })
+                Sesion.Ejecutar("INSERT INTO TRABAJAD (TRAORDEN, TRANOM, TRAAP1, PTRACOD, TRACP) VALUES (" + iOrden + ", 'Pruebas', '" + sApellido + "', 'ZTRP', 99161)");
+            Sesion.Ejecutar("INSERT INTO TRABAJA1 (TRAORDEN, TRAEMP, TRAFEAL) VALUES (99162, 'ZTRP', TO_DATE('01/01/2020', 'DD/MM/YYYY')), (99163, 'ZTRP', TO_DATE('01/01/2020', 'DD/MM/YYYY'))");
+            try
+            {
+                using (VelvoRia.Core.ICore core = VelvoRia.Core.CoreFactory.createCore())
+                    Assert.Equal(new[] { 99162, 99163 }, core.readTrabajadorBCtlByFiltroAndPagination("", "", "", "99161", "ZTRP", "Activos", "", "", 1, 2).Select(t => t.Orden).ToArray());
+            }
+            finally { Sesion.Ejecutar(asLimpiar); }
+        }
+
+        // A worker saved with the phone added to it, and no list of files, keeps the phone.
+        [Fact]
+        public void TrabajadorGuardadoSinListaDeArchivosConservaSuTelefono()
+        {
+            Abrir();
+            string[] asLimpiar = { "DELETE FROM NET07TRABAJADORTELEFONOS WHERE TRAORDEN = 99164", "DELETE FROM TRABAJAD WHERE TRAORDEN = 99164",
+                "DELETE FROM NET07COMBOSITFAMILIAR WHERE CODIGO = 99164", "DELETE FROM NET07COMBOFORMACION WHERE CODIGO = 99164" };
+            Sesion.Ejecutar(asLimpiar);
+            // with a family situation and schooling that exist, as the save writes them back
+            Sesion.Ejecutar("INSERT INTO NET07COMBOSITFAMILIAR (CODIGO, DESCRIPCION) VALUES (99164, 'Soltero')", "INSERT INTO NET07COMBOFORMACION (CODIGO, DESCRIPCION) VALUES (99164, 'Grado')",
+                "INSERT INTO TRABAJAD (TRAORDEN, TRAORDENM, TRANOM, TRAAP1, TRAAP2, TRASITFA, TRAFOR) VALUES (99164, '99164', 'Luis', 'Pruebas', 'Segundo', 99164, 99164)");
+            try
+            {
+                using (VelvoRia.Core.ICore core = VelvoRia.Core.CoreFactory.createCore()) // updateTrabajadorBCtl is the facade's own (ICore does not name it)
+                {
+                    var objTrabajador = core.readTrabajadorBCtl(99164);
+                    objTrabajador.Archivos = null;
+                    objTrabajador.Telefonos.Add(new VelvoRia.Core.ImputacionCostos.Empleados.Telefonos.TelefonoTrabajador(99164, 1, "600000164"));
+                    core.GetType().GetMethod("updateTrabajadorBCtl").Invoke(core, new object[] { objTrabajador });
+                }
+                Assert.Equal("600000164", Convert.ToString(Sesion.Valor("SELECT TRATELNRO FROM NET07TRABAJADORTELEFONOS WHERE TRAORDEN = 99164")).Trim());
+            }
+            finally { Sesion.Ejecutar(asLimpiar); }
+        }
+
+        // A worker is found by its new code.
+        [Fact]
+        public void TrabajadorSeEncuentraPorSuCodigoNuevo()
+        {
+            Abrir();
+            Sesion.Ejecutar("DELETE FROM TRABAJAD WHERE TRAORDEN = 99165", "INSERT INTO TRABAJAD (TRAORDEN, TRAORDENM, TRANOM) VALUES (99165, 'ZTRN165', 'Luis')");
+            try
+            {
+                using (VelvoRia.Core.ICore core = VelvoRia.Core.CoreFactory.createCore()) // the facade's own member
+                    Assert.Equal(99165, ((VelvoRia.Core.ImputacionCostos.Ficheros.TrabajadorBCtl)core.GetType().GetMethod("readTrabajadorBCtlByNewCode").Invoke(core, new object[] { "ZTRN165" }))?.Orden);
+            }
+            finally { Sesion.Ejecutar("DELETE FROM TRABAJAD WHERE TRAORDEN = 99165"); }
+        }
+
+        // Payroll costs (menu Imputación de costos): a worker on two payroll rows gets the same cost lines when the period
+        // is imported again as when it was first imported.
+        [Fact]
+        public void LaNominaImportadaOtraVezDaLasMismasLineas()
+        {
+            Abrir();
+            string[] asLimpiar = { "DELETE FROM COSGIOL WHERE GIEMP = 'ZTRN'", "DELETE FROM COSGIOC WHERE GIEMP = 'ZTRN'", "DELETE FROM TRABAJAD WHERE TRAORDEN = 99166", "DELETE FROM EMPRESAS WHERE EMIBCOD = 'ZTRN'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO EMPRESAS (EMIBCOD, EMIBDEN, EMCGPSA, EMCGPSE, EMCONTGI) VALUES ('ZTRN', 'Empresa de pruebas', '640000', '642000', 0)",
+                "INSERT INTO TRABAJAD (TRAORDEN, TRANOM, TRAAP1, TRAAP2, TRADNI) VALUES (99166, 'Luis', 'Pruebas', 'Segundo', '00099166N')");
+            var dsNomina = new System.Data.DataSet();
+            System.Data.DataTable dtFilas = dsNomina.Tables.Add();
+            foreach (string sColumna in new[] { "DNI_TRABAJADOR", "NOMINA_DEVENGADO", "SS_EMPRESA", "PAGAS_IRPF", "PAGAS_BRUTO" })
+                dtFilas.Columns.Add(sColumna);
+            dtFilas.Rows.Add("00099166N", "1000", "300", "0", "0");
+            dtFilas.Rows.Add("00099166N", "200", "60", "0", "0");
+            var objValidos = new VelvoRia.Core.BusinessContainer<VelvoRia.Service.ImputacionCostos.EmpleadosService.ResultadoValidacion>();
+            for (int i = 0; i < 2; i++)
+                objValidos.Add(new VelvoRia.Service.ImputacionCostos.EmpleadosService.ResultadoValidacion("00099166N", "Luis Pruebas Segundo", ""));
+            try
+            {
+                using (VelvoRia.Core.ICore core = VelvoRia.Core.CoreFactory.createCore())
+                    for (int iVez = 0; iVez < 2; iVez++)
+                    {
+                        core.GenerarCostosNominas("ZTRN", new DateTime(2099, 1, 31), "Enero 2099", objValidos, dsNomina);
+                        Assert.Equal(1560m, Convert.ToDecimal(Sesion.Valor("SELECT SUM(GILIMP) FROM COSGIOL WHERE GIEMP = 'ZTRN'")));
+                        Sesion.Ejecutar("UPDATE COSGIOC SET GIFECC = NULL WHERE GIEMP = 'ZTRN'"); // open (no closing date), as the reimport looks for it
+                    }
+            }
+            finally { Sesion.Ejecutar(asLimpiar); }
+        }
     }
 }

@@ -483,6 +483,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
             }
             catch (OrathorException orEx)
             {
+                getInstance().rollbackTransaction();
                 throw (orEx);
             }
             catch (Exception ex)
@@ -721,7 +722,7 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
                 }
                 else
                 {
-                    result = LockingResult.Locked;
+                    result = LockingResult.Success;
                 }
             }
             catch (PersistenceException persEx)
