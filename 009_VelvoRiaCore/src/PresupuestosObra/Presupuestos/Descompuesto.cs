@@ -1640,10 +1640,9 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
         
         /// <summary>
         /// Two items are equal when the five key fields match: Obra, Presupuesto, Capitulo,
-        /// Contrato and CodigoUnidadObra. When the argument's Tipo is TIPO_SUB_DESCOMP,
-        /// CodigoPadreSubdescompuesto and CodigoSubdescompuesto must also match. Only the
-        /// argument's Tipo is checked, so a.Equals(b) and b.Equals(a) can differ when the two Tipo
-        /// values differ. A null or non-Descompuesto argument gives false. Each key field is read
+        /// Contrato and CodigoUnidadObra. When either item's Tipo is TIPO_SUB_DESCOMP,
+        /// CodigoPadreSubdescompuesto and CodigoSubdescompuesto must also match, so a sub-item
+        /// never equals its work unit. A null or non-Descompuesto argument gives false. Each key field is read
         /// with Equals on this instance, so a null key string here throws NullReferenceException.
         /// </summary>
         public override bool Equals(object obj)
@@ -1660,9 +1659,9 @@ namespace VelvoRia.Core.PresupuestosObra.Presupuestos
                                 this.parDesCon.Equals((obj as Descompuesto).Contrato) &&
                                 this.parDesCod.Equals((obj as Descompuesto).CodigoUnidadObra);
 
-                // The sub-item keys are compared only when the other instance is a sub-item. Two
+                // The sub-item keys are compared only when either instance is a sub-item. Two
                 // work units with different CodigoSubdescompuesto values still compare equal.
-                if ((obj as Descompuesto).Tipo == Descompuesto.TIPO_SUB_DESCOMP)
+                if (this.Tipo == Descompuesto.TIPO_SUB_DESCOMP || (obj as Descompuesto).Tipo == Descompuesto.TIPO_SUB_DESCOMP)
                 {
                     resultadoComparacion = resultadoComparacion &&
                                            this.parDesCoP.Equals((obj as Descompuesto).CodigoPadreSubdescompuesto) &&
