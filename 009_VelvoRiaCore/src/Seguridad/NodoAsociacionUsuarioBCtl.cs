@@ -75,6 +75,7 @@ namespace VelvoRia.Core.Seguridad
             inicializar();
             this.usuario = usuario;
             this.rol = rol;
+            this.codigoRol = rol.Codigo;
             this.rolPredeterminado = (rol.Predeterminado=="S") ? "TRUE":"FALSE";
             this.eTipoAsociacion = TipoAsociacionUser.Rol;
         }
@@ -85,6 +86,7 @@ namespace VelvoRia.Core.Seguridad
             inicializar();
             this.usuario = usuario;
             this.empresa = empresa;
+            this.codigoEmpresa = empresa.CodEmpresa;
             this.eTipoAsociacion = TipoAsociacionUser.Empresa;
         }
 
@@ -94,6 +96,7 @@ namespace VelvoRia.Core.Seguridad
             inicializar();
             this.usuario = usuario;
             this.obra = obra;
+            this.codigoObra = obra.Codigo;
             this.eTipoAsociacion = TipoAsociacionUser.Obra;
         }
         #endregion
@@ -112,8 +115,7 @@ namespace VelvoRia.Core.Seguridad
         /// <summary>
         /// The sum is the user code hash plus the stored code hash for the node's type. For
         /// NoAsignado the result is 0. CodigoRol, CodigoEmpresa and CodigoObra are this node's own
-        /// fields, not the linked object's codes, so a node built only from objects hashes with an
-        /// empty associated code.
+        /// fields, which the object constructors fill from the linked object's code.
         /// </summary>
         public override Int32 GetHashCode()
         {
