@@ -154,8 +154,7 @@ namespace VelvoRia.Core.WebVentas
             this.Codigo = otro.Codigo;
             this.Nombre = otro.Nombre;
             this.ZonaImpuestos = otro.ZonaImpuestos;
-            // Writes the field directly, so a differing Moneda does not mark this record Modified.
-            this.moneda = otro.Moneda;
+            this.Moneda = otro.Moneda;
         }
     }
 }
