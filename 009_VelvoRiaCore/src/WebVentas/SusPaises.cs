@@ -145,9 +145,6 @@ namespace VelvoRia.Core.WebVentas
         {
             return (SusPaises)GetClone();
         }
-        /// <summary>
-        /// Prefijo is not copied.
-        /// </summary>
         public override void Copy(BusinessObject objBO)
         {
             SusPaises otro = (SusPaises)objBO;
@@ -155,6 +152,7 @@ namespace VelvoRia.Core.WebVentas
             this.Nombre = otro.Nombre;
             this.ZonaImpuestos = otro.ZonaImpuestos;
             this.Moneda = otro.Moneda;
+            this.Prefijo = otro.Prefijo;
         }
     }
 }
