@@ -127,15 +127,13 @@ namespace VelvoRia.Core.WebVentas
         {
             return (SusMonedas)GetClone();
         }
-        /// <summary>
-        /// Only Codigo and Nombre are carried over. Activa and Orden on this instance keep their
-        /// current values.
-        /// </summary>
         public override void Copy(BusinessObject objBO)
         {
             SusMonedas otro = (SusMonedas)objBO;
             this.Codigo = otro.Codigo;
             this.Nombre = otro.Nombre;
+            this.Activa = otro.Activa;
+            this.Orden = otro.Orden;
         }
     }
 }
