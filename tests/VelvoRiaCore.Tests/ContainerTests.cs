@@ -8,6 +8,7 @@ using VelvoRia.Core.ImputacionCostos.Facturas;
 using VelvoRia.Core.ImputacionCostos.GestionDeCompras;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
+using VelvoRia.Core.PresupuestosObra.Presupuestos;
 using VelvoRia.Core.WorkFlow.Designer;
 using Xunit;
 
@@ -188,6 +189,21 @@ namespace VelvoRiaCore.Tests
             copia.Copy(general);
 
             Assert.Equal(new[] { 200m, 42m, 21m, 242m }, new[] { copia.ImporteBaseImponible, copia.ImporteIva, copia.PorcentajeIva, copia.Importe });
+        }
+
+        [Fact]
+        public void RemovingAWorkUnitListedAfterItsSubItemRemovesTheWorkUnit()
+        {
+            BusinessContainer<Descompuesto> partidas = new BusinessContainer<Descompuesto>();
+            Descompuesto unidad = new Descompuesto { Obra = "OB1", Presupuesto = "P1", Capitulo = "C1", Contrato = 1, CodigoUnidadObra = "U01" };
+            Descompuesto subpartida = new Descompuesto { Obra = "OB1", Presupuesto = "P1", Capitulo = "C1", Contrato = 1, CodigoUnidadObra = "U01",
+                                                         Tipo = Descompuesto.TIPO_SUB_DESCOMP, CodigoPadreSubdescompuesto = "U01", CodigoSubdescompuesto = "S01" };
+            partidas.Add(subpartida);
+            partidas.Add(unidad);
+
+            partidas.Remove(unidad);
+
+            Assert.Same(subpartida, Assert.Single(partidas));
         }
     }
 }
