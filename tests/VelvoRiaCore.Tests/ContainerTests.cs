@@ -9,6 +9,7 @@ using VelvoRia.Core.ImputacionCostos.GestionDeCompras;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
 using VelvoRia.Core.PresupuestosObra.Presupuestos;
+using VelvoRia.Core.Seguridad;
 using VelvoRia.Core.WorkFlow.Designer;
 using Xunit;
 
@@ -204,6 +205,17 @@ namespace VelvoRiaCore.Tests
             partidas.Remove(unidad);
 
             Assert.Same(subpartida, Assert.Single(partidas));
+        }
+
+        [Fact]
+        public void TwoRoleLinksOfOneUserAreNotDuplicates()
+        {
+            UsuarioBCtl usuario = new UsuarioBCtl { Codigo = "ana@obra.es" };
+            BusinessContainer<NodoAsociacionUsuarioBCtl> enlaces = new BusinessContainer<NodoAsociacionUsuarioBCtl>();
+            enlaces.Add(new NodoAsociacionUsuarioBCtl(usuario, new RolBCtl("ADMIN", "Administración", null)));
+            enlaces.Add(new NodoAsociacionUsuarioBCtl(usuario, new RolBCtl("JOBRA", "Jefe de obra", null)));
+
+            Assert.False(enlaces.HasDuplicatedObjects());
         }
     }
 }
