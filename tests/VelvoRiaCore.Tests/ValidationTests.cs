@@ -156,5 +156,15 @@ namespace VelvoRiaCore.Tests
             Assert.Equal(origen, destino);
             Assert.True(destino.Enabled);
         }
+
+        [Fact]
+        public void ACurrencyCopiedOntoAnotherTakesItsActiveFlagAndOrder()
+        {
+            SusMonedas euro = new SusMonedas("EUR", "Euro", true, 1);
+            SusMonedas copia = new SusMonedas("USD", "Dólar", false, 5);
+            copia.Copy(euro);
+            Assert.True(copia.Activa);
+            Assert.Equal(1, copia.Orden);
+        }
     }
 }
