@@ -166,5 +166,16 @@ namespace VelvoRiaCore.Tests
             Assert.True(copia.Activa);
             Assert.Equal(1, copia.Orden);
         }
+
+        [Fact]
+        public void ACountryCopiedOntoASavedOneTakesItsCurrencyAsAChangeAndItsPrefix()
+        {
+            SusPaises espana = new SusPaises("ES", "España", "PEN", "EUR", "+34");
+            SusPaises guardado = new SusPaises("ES", "España", "PEN", "USD", "+1") { PersistenceState = PersistenceStateEnum.Unchanged };
+            guardado.Copy(espana);
+            Assert.Equal("EUR", guardado.Moneda);
+            Assert.Equal(PersistenceStateEnum.Modified, guardado.PersistenceState);
+            Assert.Equal("+34", guardado.Prefijo);
+        }
     }
 }
