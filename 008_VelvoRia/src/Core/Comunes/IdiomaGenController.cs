@@ -59,10 +59,11 @@ namespace VelvoRia.Core.Comunes
          /// </summary>
          public IdiomaGen readIdiomaGen(String idioma)
         {
+            DataBaseAccess dataBaseAccessRenrerix = null;
             try
             {
                 // Se intenta leer con la base de datos de traducciones
-                DataBaseAccess dataBaseAccessRenrerix= new DataBaseAccess(Zalvovex.BasesDatos.Conexion.EsqTaduccionCadenaConexion);
+                dataBaseAccessRenrerix= new DataBaseAccess(Zalvovex.BasesDatos.Conexion.EsqTaduccionCadenaConexion);
 
                 SisIdiomaGenDataBase sisIdiomaGenDataBase = new SisIdiomaGenDataBase(dataBaseAccessRenrerix);
                 sisIdiomaGenDataBase.setSI_Idioma(idioma);
@@ -100,6 +101,11 @@ namespace VelvoRia.Core.Comunes
             catch (Exception e)
             {
                 throw new OrathorException(e.Message, e);
+            }
+            finally
+            {
+                if (dataBaseAccessRenrerix != null)
+                    dataBaseAccessRenrerix.Dispose();
             }
         }
 
