@@ -9,6 +9,7 @@ using VelvoRia.Core.Comunes;
 using VelvoRia.Persistence.Access;
 using VelvoRia.Utils.Enums;
 using Zalvovex.BasesDatos;
+using static Zalvovex.TiposDatos.GEnumerados;
 
 namespace VelvoRia.Tests
 {
@@ -293,6 +294,37 @@ namespace VelvoRia.Tests
 					foreach (string sSql in asLimpiar)
 						objAcceso.executeUpdate(sSql, false);
 				}
+			}
+		}
+
+		// Language ESP read five times from the translations schema, here the program's own database named in
+		// lower case so that its connections keep a pool of their own: at most the one pooled connection stays.
+		[Fact]
+		public void LeerUnIdiomaNoDejaUnaConexionAbiertaPorLectura()
+		{
+			string sBase = AppDomain.CurrentDomain.BaseDirectory;
+			Conexion.OnExternalApplicationStart(Path.Combine(sBase, "Conexiones", "ORATHOR"));
+			Configuration.OnExternalApplicationStart(Path.Combine(sBase, "Config"));
+			Conexion.EsqTraduccionNombre = Conexion.OracleUsuario;
+			Conexion.EsqTraduccionPassword = Conexion.OraclePassword;
+			Conexion.EsqTraduccionInstancia = Conexion.OracleInstancia.ToLower();
+			string sContar = "SELECT COUNT(*) FROM information_schema.PROCESSLIST WHERE USER = SUBSTRING_INDEX(USER(), '@', 1)";
+			BBDD objBBDD = new BBDD(Conexion.CadenaConexion, TipoBD.OracleMS);
+			objBBDD.AbrirConexion();
+			try
+			{
+				using (ICore core = CoreFactory.createCore())
+				{
+					long lAntes = objBBDD.ExecuteInt64(sContar);
+					for (int i = 0; i < 5; i++)
+						Assert.NotNull(core.readIdiomaGen("ESP"));
+					Assert.InRange(objBBDD.ExecuteInt64(sContar) - lAntes, 0, 1);
+				}
+			}
+			finally
+			{
+				objBBDD.CerrarConexion();
+				Conexion.OnExternalApplicationStart(Path.Combine(sBase, "Conexiones", "ORATHOR"));
 			}
 		}
 	}
