@@ -278,9 +278,6 @@ namespace VelvoRia.Core.Comunes
                     dataBaseAccessImportacion = new DataBaseAccess(Zalvovex.BasesDatos.Conexion.EsqTaduccionCadenaConexion);
                     NetPlantillasWordDataBase plantillaDataBase = new NetPlantillasWordDataBase(dataBaseAccessImportacion);
                     plantillaDataBase.setCodigo(codigo);
-                    // Returning here when no row is found skips the Dispose call below, so the
-                    // import connection is only released when a row is found or in the exception
-                    // handlers that follow.
                     if (!plantillaDataBase.read())
                         return null;
                     PlantillaWord plantilla = objectDataBaseToObject(plantillaDataBase);
@@ -305,6 +302,11 @@ namespace VelvoRia.Core.Comunes
             catch (Exception e)
             {
                 throw new OrathorException(e.Message, e);
+            }
+            finally
+            {
+                if (dataBaseAccessImportacion != null)
+                    dataBaseAccessImportacion.Dispose();
             }
         }
         public bool isValidPlantillaWord(PlantillaWord plantillaWord)
