@@ -165,10 +165,11 @@ namespace VelvoRia.Core.Comunes
         /// </summary>
         public BusinessContainer<IdiomaGen> readIdiomasActivos()
         {
+            DataBaseAccess dataBaseAccessRenrerix = null;
             try
             {
                 // Se lee con la base de datos de traducciones
-                DataBaseAccess dataBaseAccessRenrerix = new DataBaseAccess(Zalvovex.BasesDatos.Conexion.EsqTaduccionCadenaConexion);
+                dataBaseAccessRenrerix = new DataBaseAccess(Zalvovex.BasesDatos.Conexion.EsqTaduccionCadenaConexion);
                 SisIdiomaGenDataBaseContainer sisIdiomaGenDataBaseContainer = new SisIdiomaGenDataBaseContainer(dataBaseAccessRenrerix);
                 sisIdiomaGenDataBaseContainer.readIdiomasActivos();
                 dataBaseAccessRenrerix.Dispose();
@@ -189,6 +190,11 @@ namespace VelvoRia.Core.Comunes
             catch (Exception e)
             {
                 throw new OrathorException(e.Message, e);
+            }
+            finally
+            {
+                if (dataBaseAccessRenrerix != null)
+                    dataBaseAccessRenrerix.Dispose();
             }
         }
 
@@ -378,10 +384,11 @@ namespace VelvoRia.Core.Comunes
         // Devuelve el idioma generico a traducir, o "en" en caso de que no se encuentre ninguno
         public String getIdiomaRelacionadoToTranslate(String idioma)
         {
+            DataBaseAccess dataBaseAccessRenrerix = null;
             try
             {
                 // Se lee con la base de datos de traducciones
-                DataBaseAccess dataBaseAccessRenrerix = new DataBaseAccess(Zalvovex.BasesDatos.Conexion.EsqTaduccionCadenaConexion);
+                dataBaseAccessRenrerix = new DataBaseAccess(Zalvovex.BasesDatos.Conexion.EsqTaduccionCadenaConexion);
                  
                 // A second controller on the translations connection makes getIdiomaRelacionado
                 // query that database instead of this one's, sharing commonAttributes. Its
@@ -407,6 +414,11 @@ namespace VelvoRia.Core.Comunes
             catch (Exception e)
             {
                 throw new OrathorException(e.Message, e);
+            }
+            finally
+            {
+                if (dataBaseAccessRenrerix != null)
+                    dataBaseAccessRenrerix.Dispose();
             }
         }
 
@@ -788,10 +800,11 @@ namespace VelvoRia.Core.Comunes
         /// </summary>
         public IdiomaMarketing readIdiomaMarketingEsqTraduccion(String idioma, Int32 perfil, String tipo, Int32 secuencia)
         {
+            DataBaseAccess dataBaseAccessRenrerix = null;
             try
             {
                 // Se lee con la base de datos de traducciones
-                DataBaseAccess dataBaseAccessRenrerix = new DataBaseAccess(Zalvovex.BasesDatos.Conexion.EsqTaduccionCadenaConexion);
+                dataBaseAccessRenrerix = new DataBaseAccess(Zalvovex.BasesDatos.Conexion.EsqTaduccionCadenaConexion);
 
                 // Marketing texts for display are read from the translations database, not from
                 // this controller's connection.
@@ -831,6 +844,11 @@ namespace VelvoRia.Core.Comunes
             catch (Exception e)
             {
                 throw new OrathorException(e.Message, e);
+            }
+            finally
+            {
+                if (dataBaseAccessRenrerix != null)
+                    dataBaseAccessRenrerix.Dispose();
             }
         }
         public Int32 countIdiomaMarketingByFilter(String searchText)

@@ -628,8 +628,6 @@ namespace VelvoRia.Core.Comunes
                         }
                         container.Add(pWord);
                     }
-                    // Only reached after every row has been converted. An exception during the
-                    // read leaves this connection open.
                     dataBaseAccessImportacion.Dispose();
                 }
                 else
@@ -663,6 +661,11 @@ namespace VelvoRia.Core.Comunes
             catch (Exception e)
             {
                 throw new OrathorException(e.Message, e);
+            }
+            finally
+            {
+                if (dataBaseAccessImportacion != null)
+                    dataBaseAccessImportacion.Dispose();
             }
         }
         public BusinessContainer<PlantillaWord> readPlantillaWordByGrupo(string codGrupo)
@@ -772,8 +775,6 @@ namespace VelvoRia.Core.Comunes
                     NetPlantillasWordDataBase plantillaDataBase = new NetPlantillasWordDataBase(dataBaseAccessImportacion);
                     plantillaDataBase.setCodigo(codigo);
                     documento = plantillaDataBase.getDocumentoPlantilla();
-                    // Same pattern as the other "BC" reads. Dispose only runs when
-                    // getDocumentoPlantilla returns without throwing.
                     dataBaseAccessImportacion.Dispose();
                 }
                 else
@@ -790,6 +791,11 @@ namespace VelvoRia.Core.Comunes
             catch (Exception e)
             {
                 throw new OrathorException(e.Message, e);
+            }
+            finally
+            {
+                if (dataBaseAccessImportacion != null)
+                    dataBaseAccessImportacion.Dispose();
             }
             return documento;
         }
