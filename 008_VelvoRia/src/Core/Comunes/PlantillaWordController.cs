@@ -332,16 +332,19 @@ namespace VelvoRia.Core.Comunes
             }
             catch (OrathorException e)
             {
+                this.getInstance().rollbackTransaction();
                 // Rethrown as is, so an exception already raised by the business layer is not
                 // wrapped a second time.
                 throw e;
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
 
@@ -361,14 +364,17 @@ namespace VelvoRia.Core.Comunes
             }
             catch (OrathorException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw e;
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
 
@@ -397,14 +403,17 @@ namespace VelvoRia.Core.Comunes
             }
             catch (OrathorException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw e;
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
 
@@ -427,14 +436,17 @@ namespace VelvoRia.Core.Comunes
             }
             catch (OrathorException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw e;
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
         }
@@ -450,14 +462,17 @@ namespace VelvoRia.Core.Comunes
             }
             catch (OrathorException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw e;
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
         }
