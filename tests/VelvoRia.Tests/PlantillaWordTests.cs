@@ -143,5 +143,45 @@ namespace VelvoRia.Tests
 				objBBDD.CerrarConexion();
 			}
 		}
+
+		// With template 999 stored, an uploaded template takes code 1000, which the three-digit code column refuses:
+		// the upload fails and leaves no lock behind on template 999.
+		[Fact]
+		public void UnaPlantillaQueNoSeGuardaNoDejaBloqueos()
+		{
+			string sBase = AppDomain.CurrentDomain.BaseDirectory;
+			Conexion.OnExternalApplicationStart(Path.Combine(sBase, "Conexiones", "ORATHOR"));
+			Configuration.OnExternalApplicationStart(Path.Combine(sBase, "Config"));
+			BBDD objBBDD = new BBDD(Conexion.CadenaConexion, TipoBD.OracleMS);
+			objBBDD.AbrirConexion();
+			bool bCrear = objBBDD.ExecuteInt64("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'netplantillasword'") == 0;
+			if (bCrear)
+			{
+				NetPlantillasWord.Construir(objBBDD);
+				NetPlantillasWord.Construir1(objBBDD);
+			}
+			try
+			{
+				objBBDD.ExecuteNonQuery("DELETE FROM NetPlantillasWord WHERE Codigo = 999");
+				objBBDD.ExecuteNonQuery("INSERT INTO NetPlantillasWord (Codigo, Tipo, Descripcion) VALUES (999, 'Manuales', 'Plantilla 999')");
+				using (ICore core = CoreFactory.createCore())
+				{
+					PlantillaWord objPlantilla = core.createPlantillaWord();
+					objPlantilla.Tipo = "Manuales";
+					objPlantilla.Descripcion = "Plantilla subida";
+					objPlantilla.NombreDocumento = "Subida.rtf";
+					objPlantilla.Idioma = "es";
+					Assert.Throws<OrathorException>(() => core.writePlantillaWordBCtl(objPlantilla));
+
+					Assert.Equal(999, objBBDD.ExecuteInt64("SELECT Codigo FROM NetPlantillasWord WHERE Codigo = 999 FOR UPDATE NOWAIT"));
+				}
+			}
+			finally
+			{
+				if (bCrear) NetPlantillasWord.Destruir(objBBDD);
+				else objBBDD.ExecuteNonQuery("DELETE FROM NetPlantillasWord WHERE Codigo = 999 OR Descripcion = 'Plantilla subida'");
+				objBBDD.CerrarConexion();
+			}
+		}
 	}
 }
