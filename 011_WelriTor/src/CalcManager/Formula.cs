@@ -159,12 +159,13 @@ namespace WelriTor.CalcManager
                             if (this.FormulaDeUsuario
                                 .Contains(objNewFormula.Clave)) 
                             {
+                                // Registers this formula so it is refreshed when the inlined one
+                                // changes; done before the recursion so the other formula skips
+                                // this one when it names it back.
+                                objNewFormula.AgregarFormulaDependiente(this);
                                 // Parentheses keep the inlined formula's precedence; for example a
                                 // key standing for a+b inside x*… becomes x*(a+b).
                                 sContenidoCelda = "(" + objNewFormula.RepresentacionInterna() + ")";
-                                // Registers this formula so it is refreshed when the inlined one
-                                // changes.
-                                objNewFormula.AgregarFormulaDependiente(this);
                             }
                         }
                     }
