@@ -176,6 +176,28 @@ namespace WelriTor.Tests
             }
         }
 
+        [Fact]
+        public void DosCeldasCuyasFormulasSeNombranEntreSiSeCalculanSinDesbordarLaPila()
+        {
+            var tabla = Precios();
+            tabla.Columns.Add("ConIva", typeof(decimal));
+            foreach (DataRow fila in tabla.Rows) fila["ConIva"] = 0m;
+            var grid = new ZalvovexWinGrid();
+            using (Mostrar(grid))
+            {
+                grid.DataSource = tabla;
+                var calc = new ZalvovexCalcManager(ref grid);
+                calc.Celda = grid.Rows[0].Cells["Total"];
+                new Formula { FormulaDeUsuario = calc.Format("ConIva") + " + 1", ZalvovexCalcManagerGestor = calc };
+                Assert.True(calc.ConfirmarFormula(false));
+                calc.Celda = grid.Rows[0].Cells["ConIva"];
+                new Formula { FormulaDeUsuario = calc.Format("Total") + " * 2", ZalvovexCalcManagerGestor = calc };
+                Assert.True(calc.ConfirmarFormula(false));
+
+                Assert.Null(Record.Exception(() => calc.CalcularFormulasEnGrilla()));
+            }
+        }
+
         [Theory]
         [InlineData("[\\\\Precio] + [\\\\Cantidad] * 2 ^ 2", 18.5)]
         [InlineData("([\\\\Precio] + [\\\\Cantidad]) * 50%", 3.25)]
