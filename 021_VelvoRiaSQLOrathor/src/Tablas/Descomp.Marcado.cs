@@ -86,13 +86,14 @@ namespace VelvoRia.SQLOrathor.Tablas
             sSQLSELECT_FILGG += " AND GILImp IS NOT NULL"; 
             
 
-            // Same filter as sSQLSELECT_FILGG. Its result is subtracted in the final formula.
+            // Same filter as sSQLSELECT_FILGG but on imputations, GILTip 'I'. Its result is
+            // subtracted in the final formula.
             sSQLSELECTIPP = "SELECT SUM(GILImp) FROM CosGiol WHERE" +
                 " GILObr = '" + sObraIN + "' AND GILCap = '" + sCapituloIN + "' AND" +
                 " (GilDes IS NULL OR GilDes NOT IN (SELECT DISTINCT ParDesCod" +
                 " FROM Descomp WHERE ObrCod ='" + sObraIN + "' AND CapCod = '" + sCapituloIN +
                 "' AND TPreCod = '" + sPresProduc + "'))" +
-                " AND GILTip = 'G' AND GILCosto = 'OB' AND GILFech BETWEEN " +
+                " AND GILTip = 'I' AND GILCosto = 'OB' AND GILFech BETWEEN " +
                 objBBDD.SQL.TratarFecha(objDateTimeInicio) + " AND " + objBBDD.SQL.TratarFecha(objDateTimeFin);
             sSQLSELECTIPP += " AND GILImp IS NOT NULL";
 
