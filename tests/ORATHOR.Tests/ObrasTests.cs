@@ -274,6 +274,24 @@ namespace ORATHOR.Tests
             Assert.Equal(24m, Convert.ToDecimal(dt.Rows.Cast<System.Data.DataRow>().Single(r => Convert.ToString(r["CodUnitario"]).Trim() == "U2")["NumUnitario"]));
         }
 
+        // Chapter 001 of work ZPO1 bears a general expense of 100 and an imputation of 30, both of class OB and on no
+        // breakdown of the budget: its real material cost outside the budget is 100 - 30.
+        [Fact]
+        public void ElCostoRealFueraDelPresupuestoRestaLasImputacionesALosGastosGenerales()
+        {
+            var objBBDD = Sesion.Abrir();
+            PresupuestoDePruebas();
+            string[] asLimpiar = { "DELETE FROM COSGIOL WHERE GILOBR = 'ZPO1'" };
+            Sesion.Ejecutar(asLimpiar);
+            Sesion.Ejecutar("INSERT INTO COSGIOL (GIEMP, GICONT, GILCONT, GILOBR, GILCAP, GILFECH, GILTIP, GILCOSTO, GILIMP) VALUES " +
+                "('ZPO', 99502, 1, 'ZPO1', '001', TO_DATE('10/03/2099', 'DD/MM/YYYY'), 'G', 'OB', 100), ('ZPO', 99502, 2, 'ZPO1', '001', TO_DATE('10/03/2099', 'DD/MM/YYYY'), 'I', 'OB', 30)");
+            try
+            {
+                Assert.Equal(70m, VelvoRia.SQLOrathor.Tablas.Descomp.CostoRealBasuraMAT("ZPO1", "001", new DateTime(2099, 3, 1), new DateTime(2099, 3, 31), objBBDD));
+            }
+            finally { Sesion.Ejecutar(asLimpiar); }
+        }
+
         // Work ZPO1's cost lines: a machine's time sheet with no chapter is listed among the work's machinery, and an
         // invoice line on material unit U2 of chapter 001 once among its materials.
         [Fact]
