@@ -203,6 +203,8 @@ namespace BrariTor
 					{
 						try
 						{
+							isZip.Close();
+							fsFicheroZip.Close();
 							System.IO.File.Delete(sPathNombreFicheroZip);
 							Log.LogFormateado("El archivo: " + sPathNombreFicheroZip + " no contiene ningún archivo en su interior por lo que ha sido borrado");
 						}
@@ -243,6 +245,8 @@ namespace BrariTor
 					{
 						try
 						{
+							isZip.Close();
+							fsFicheroZip.Close();
 							System.IO.File.Delete(sPathNombreFicheroZip);
 							Log.LogFormateado("El archivo: " + sPathNombreFicheroZip + " no contiene ningún archivo en su interior por lo que ha sido borrado");
 						}
@@ -482,6 +486,8 @@ namespace BrariTor
 				//Borro el archivo zip y luego lanzo el ZalvovexException de control
 				try
 				{
+					if (isZip!=null) isZip.Close();
+					if (fsFicheroZip!=null) fsFicheroZip.Close();
 					System.IO.File.Delete(sPathNombreFicheroZip);
 					Log.LogFormateado("El archivo: " + sPathNombreFicheroZip + " esta corrupto, por lo que ha sido borrado");
 				}
@@ -566,6 +572,8 @@ namespace BrariTor
 				//Borro el archivo zip y luego lanzo el ZalvovexException de control
 				try
 				{
+					if (isZip!=null) isZip.Close();
+					if (fsFicheroZip!=null) fsFicheroZip.Close();
 					System.IO.File.Delete(sPathNombreFicheroZip);
 					Log.LogFormateado("El archivo: " + sPathNombreFicheroZip + " esta corrupto, por lo que ha sido borrado");
 				}
