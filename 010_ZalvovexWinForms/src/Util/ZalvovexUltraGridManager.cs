@@ -101,6 +101,7 @@ namespace Zalvovex.WinForms.Util
 
         public ZalvovexUltraGridManager()
         {
+            Grid = new ZalvovexWinGrid();
             Initialize();
 
         }
