@@ -16,7 +16,7 @@ namespace VelvoRia.SQLOrathor.Listados.Facturacion
 		{
 			DataSet objEstructuraFactura = null;
 
-			objEstructuraFactura = FacturacionAlbaranes.dsEstructuraReport();
+			objEstructuraFactura = ServiciosDeConsulta.Facturacion.FacturacionAlbaranes.dsEstructuraReport();
 
 			return(objEstructuraFactura);
 		}
@@ -31,7 +31,7 @@ namespace VelvoRia.SQLOrathor.Listados.Facturacion
 		/// <returns>Retorna los datos necesarios para imprimir las facturas</returns>
 		public static DataSet dsVistaPreviaFacturas(DataSet objDataSetAlbaranes, string sSerie, DateTime objDateTimeFechaFactura, Zalvovex.BasesDatos.BBDD objBBDD)
 		{
-			return(FacturacionAlbaranes.dsVistaPreviaFacturas(objDataSetAlbaranes, sSerie, objDateTimeFechaFactura, objBBDD));
+			return(ServiciosDeConsulta.Facturacion.FacturacionAlbaranes.dsVistaPreviaFacturas(objDataSetAlbaranes, sSerie, objDateTimeFechaFactura, objBBDD));
 		}
 
 		/// <summary>
@@ -44,7 +44,7 @@ namespace VelvoRia.SQLOrathor.Listados.Facturacion
 		/// <returns>Retorna los datos necesarios para imprimir las facturas</returns>
 		public static DataSet dsVistaPreviaRepetirFacturas(DataSet objDataSetAlbaranes, string sSerie, DateTime objDateTimeFechaFactura, Zalvovex.BasesDatos.BBDD objBBDD)
 		{
-			return(FacturacionAlbaranes.dsVistaPreviaRepetirFacturas(objDataSetAlbaranes, sSerie, objDateTimeFechaFactura, objBBDD));
+			return(ServiciosDeConsulta.Facturacion.FacturacionAlbaranes.dsVistaPreviaRepetirFacturas(objDataSetAlbaranes, sSerie, objDateTimeFechaFactura, objBBDD));
 		}
 
 		/// <summary>
@@ -57,7 +57,7 @@ namespace VelvoRia.SQLOrathor.Listados.Facturacion
 		/// <returns>Retorna los datos necesarios para imprimir las facturas</returns>
 		public static DataSet dsReimprimirFacturas(string sSerie, long iDesdeNumeroFactura, long iHastaNumeroFactura, Zalvovex.BasesDatos.BBDD objBBDD)
 		{
-			return(FacturacionAlbaranes.dsReimprimirFacturas(sSerie, iDesdeNumeroFactura, iHastaNumeroFactura, objBBDD));
+			return(ServiciosDeConsulta.Facturacion.FacturacionAlbaranes.dsReimprimirFacturas(sSerie, iDesdeNumeroFactura, iHastaNumeroFactura, objBBDD));
 		}
 
 
@@ -82,7 +82,7 @@ namespace VelvoRia.SQLOrathor.Listados.Facturacion
 		/// <returns></returns>
 		public static DataSet Emitidas(DateTime dDesde, DateTime dHasta, string sCodigoEmpresa, string sCodigoCliente, bool bContabilizacion, Zalvovex.BasesDatos.BBDD objBBDD)
 		{
-			return(Facturas.Emitidas(dDesde, dHasta, sCodigoEmpresa, sCodigoCliente, bContabilizacion, objBBDD));
+			return(ServiciosDeConsulta.Facturacion.Facturas.Emitidas(dDesde, dHasta, sCodigoEmpresa, sCodigoCliente, bContabilizacion, objBBDD));
 		}
 
 		/// <summary>
@@ -100,7 +100,7 @@ namespace VelvoRia.SQLOrathor.Listados.Facturacion
 		/// <returns></returns>
 		public static DataSet EmitidasPromocion(DateTime dDesde, DateTime dHasta, string sCodigoEmpresa, string sCodigoCliente, bool bContabilizacion, string sCodigoPromocion, string sCodigoPresupuesto, string sCodigoPartida, string sAlquileresVenta, Zalvovex.BasesDatos.BBDD objBBDD)
 		{
-			return(Facturas.EmitidasPromocion(dDesde, dHasta, sCodigoEmpresa, sCodigoCliente, bContabilizacion, sCodigoPromocion, sCodigoPresupuesto, sCodigoPartida, sAlquileresVenta, objBBDD));
+			return(ServiciosDeConsulta.Facturacion.Facturas.EmitidasPromocion(dDesde, dHasta, sCodigoEmpresa, sCodigoCliente, bContabilizacion, sCodigoPromocion, sCodigoPresupuesto, sCodigoPartida, sAlquileresVenta, objBBDD));
 		}
 
 		/// <summary>
@@ -115,7 +115,7 @@ namespace VelvoRia.SQLOrathor.Listados.Facturacion
 		/// <returns></returns>
 		public static DataSet EmitidasInmovilizado(DateTime dDesde, DateTime dHasta, string sCodigoEmpresa, string sCodigoCliente, bool bContabilizacion, Zalvovex.BasesDatos.BBDD objBBDD)
 		{
-			return(Facturas.EmitidasInmovilizado(dDesde, dHasta, sCodigoEmpresa, sCodigoCliente, bContabilizacion, objBBDD));
+			return(ServiciosDeConsulta.Facturacion.Facturas.EmitidasInmovilizado(dDesde, dHasta, sCodigoEmpresa, sCodigoCliente, bContabilizacion, objBBDD));
 		}
 
 		/// <summary>
@@ -130,22 +130,22 @@ namespace VelvoRia.SQLOrathor.Listados.Facturacion
 		/// <returns></returns>
 		public static DataSet EmitidasCentroCostos(DateTime dDesde, DateTime dHasta, string sCodigoEmpresa, string sCodigoCliente, bool bContabilizacion, string sCodigoNivel1, string sCodigoNivel2, string sCodigoNivel3, string sCodigoNivel4, Zalvovex.BasesDatos.BBDD objBBDD)
 		{
-			return(Facturas.EmitidasCentroCostos(dDesde, dHasta, sCodigoEmpresa, sCodigoCliente, bContabilizacion, sCodigoNivel1, sCodigoNivel2, sCodigoNivel3, sCodigoNivel4, objBBDD));
+			return(ServiciosDeConsulta.Facturacion.Facturas.EmitidasCentroCostos(dDesde, dHasta, sCodigoEmpresa, sCodigoCliente, bContabilizacion, sCodigoNivel1, sCodigoNivel2, sCodigoNivel3, sCodigoNivel4, objBBDD));
 		}
 
 		public static DataSet EmitidasObra(DateTime dDesde, DateTime dHasta, string sCodigoEmpresa, string sCodigoCliente, bool bContabilizacion, string sCodigoObra, Zalvovex.BasesDatos.BBDD objBBDD)
 		{
-			return(Facturas.EmitidasObra(dDesde, dHasta, sCodigoEmpresa, sCodigoCliente, bContabilizacion, sCodigoObra, objBBDD));
+			return(ServiciosDeConsulta.Facturacion.Facturas.EmitidasObra(dDesde, dHasta, sCodigoEmpresa, sCodigoCliente, bContabilizacion, sCodigoObra, objBBDD));
 		}
 
 		public static DataSet EmitidasGestion(DateTime dDesde, DateTime dHasta, string sCodigoEmpresa, string sCodigoCliente, bool bContabilizacion, Zalvovex.BasesDatos.BBDD objBBDD)
 		{
-			return(Facturas.EmitidasGestion(dDesde, dHasta, sCodigoEmpresa, sCodigoCliente, bContabilizacion, objBBDD));
+			return(ServiciosDeConsulta.Facturacion.Facturas.EmitidasGestion(dDesde, dHasta, sCodigoEmpresa, sCodigoCliente, bContabilizacion, objBBDD));
 		}
 
 		public static DataSet EmitidasManuales(DateTime dDesde, DateTime dHasta, string sCodigoEmpresa, string sCodigoCliente, bool bContabilizacion, Zalvovex.BasesDatos.BBDD objBBDD)
 		{
-			return(Facturas.EmitidasManuales(dDesde, dHasta, sCodigoEmpresa, sCodigoCliente, bContabilizacion, objBBDD));
+			return(ServiciosDeConsulta.Facturacion.Facturas.EmitidasManuales(dDesde, dHasta, sCodigoEmpresa, sCodigoCliente, bContabilizacion, objBBDD));
 		}
 	}
 }
