@@ -212,7 +212,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             // queries, the budget type is a filter on the row itself.
             String sConsultaInter = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, " +
                 " LiArtCod as Articulo, LIIDDesC as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, 0 as Descuento, " +
-                " (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp " +
+                " (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " +
                 " FROM IntArt1 WHERE LIIDObr = '" + sObraSQL +
                 "' AND LIIDCap = '" + sCapituloIN +
                 "' AND LIIDDCod = '" + sDescompIN +
@@ -224,7 +224,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             // type must equal both the ParUnit entry and the production budget type.
             String sConsultaInterUni = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, LiArtCod as Articulo, " +
                 " LIIDDesC as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, 0 as Descuento, (LIArtUni * LIArtPC) as Importe, " +
-                " LIOEFIm, LIIntEmp " +
+                " LIOEFIm, LIIntEmp, IntCod AS Contador " +
                 " FROM IntArt1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIDObr AND ParUnit.ParUniCod = Intart1.LIDUCod " +
                 " AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = Intart1.LIIDTPre " +
                 " AND ParUnit.TPreCod = '" + sParametroTipoPres + "') " +
@@ -238,7 +238,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             // again restricted to rows of that budget type.
             String sConsultaInterTipoPreDif = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, LiArtCod as Articulo, " +
                 " LIIDDesC as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, 0 as Descuento, (LIArtUni * LIArtPC) as Importe, " +
-                " LIOEFIm, LIIntEmp " +
+                " LIOEFIm, LIIntEmp, IntCod AS Contador " +
                 " FROM IntArt1 " +
                 " WHERE LIIDObr = '" + sObraSQL +
                 "' AND LIIDCap = '" + sCapituloIN +
@@ -253,7 +253,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             // 2.00 gives NumArt -3 and Importe -6.
             String sConsultaInterOR = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, LiArtCod as Articulo, " +
                 " LIIODesC as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, 0 as Descuento, (LIArtUni * LIArtPC * -1) as Importe, " +
-                " LIOEFIm, LIIntEmp " +
+                " LIOEFIm, LIIntEmp, IntCod AS Contador " +
                 " FROM IntArt1 WHERE LIIOObr = '" + sObraSQL +
                 "' AND LIIOCap = '" + sCapituloIN +
                 "' AND LIIODCod = '" + sDescompIN +
@@ -263,7 +263,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             // These are origin transfers whose unit code is a 'MAT' unit of the budget type.
             String sConsultaInterORUni = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, LiArtCod as Articulo, " +
                 " LIIODesC as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, 0 as Descuento, (LIArtUni * LIArtPC * -1) as Importe, " +
-                " LIOEFIm, LIIntEmp " +
+                " LIOEFIm, LIIntEmp, IntCod AS Contador " +
                 " FROM IntArt1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod " +
                 " AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = Intart1.LIIOTPre " +
                 " AND ParUnit.TPreCod = '" + sParametroTipoPres + "') " +
@@ -276,7 +276,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             // These are origin transfers whose unit code is not listed for the budget type.
             String sConsultaInterORTipoPreDif = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, LiArtCod as Articulo, " +
                 " LIIODesC as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, 0 as Descuento, (LIArtUni * LIArtPC * -1) as Importe, " +
-                " LIOEFIm, LIIntEmp " +
+                " LIOEFIm, LIIntEmp, IntCod AS Contador " +
                 " FROM IntArt1 " +
                 " WHERE LIIOObr = '" + sObraSQL +
                 "' AND LIIOCap = '" + sCapituloIN +
