@@ -237,8 +237,8 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                         +" AND GilUCod NOT IN (Select ParUniCod from ParUnit where ParUnit.ObrCod = CosGiol.GilObr " 
                         +" and ParUnit.TPreCod = '" +sTPre + "')";
 
-            // Transfers received by this job (destination fields LIID*). The extra columns LIOEFIm
-            // and LIIntEmp are kept only so the description loop below can pick a company; the
+            // Transfers received by this job (destination fields LIID*). The extra columns LIOEFIm,
+            // LIIntEmp and Contador are kept only so the description loop below can pick a company; the
             // other queries do not return them. Importe has no discount. For example, 3 units at
             // 4.00 give 12.00.
             string sql20 = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, "
@@ -248,7 +248,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                         + " LIODesG as Concepto,"
                         + " ' ' as Factura, "
                         + " LIArtUni as NumArt, LIArtPC as PrecioArt, 0 as Descuento, "
-                        + " (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp " 
+                        + " (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " 
                         + " FROM IntArt1 WHERE LIIDObr = '" + sObraSQL +
                         "' AND LIIDCap = '" + sCapituloIN + "' AND (LIIDDCod IS NULL OR LIIDDCod = ' ') AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                         " AND LIIDCost = 'OB' AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL AND LIIDTPre = '" + sTPre +"'"
@@ -264,7 +264,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                         + " LIIDDesC as Concepto, "
                         + " ' ' as Factura, "
                         + " LIArtUni as NumArt, LIArtPC as PrecioArt, 0 as Descuento, "
-                        + " (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp  "
+                        + " (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador  "
                         + " FROM IntArt1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIDObr AND ParUnit.ParUniCod = Intart1.LIDUCod "
                         + " AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = Intart1.LIIDTPre "
                         + " AND ParUnit.TPreCod = '" +  sTPre + "') "
@@ -280,7 +280,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                         + " LIIntFec as Fecha,"
                         + " LiArtCod as Articulo, LIIDDesC as Concepto, "
                         + " ' ' as Factura, "
-                        + " LIArtUni as NumArt, LIArtPC as PrecioArt, 0 as Descuento, (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp  "
+                        + " LIArtUni as NumArt, LIArtPC as PrecioArt, 0 as Descuento, (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador  "
 
                         + " FROM IntArt1 "
 
@@ -305,7 +305,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                        + " LIODesG as Concepto, "
                         + " ' ' as Factura, "
                         + " (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, 0 as Descuento, "
-                        + " (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp "
+                        + " (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador "
                         + " FROM IntArt1 WHERE LIIOObr = '" + sObraSQL +
                         "' AND LIIOCap = '" + sCapituloIN + "' AND (LIIODCod IS NULL OR LIIODCod = ' ') AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                         " AND LIIOCost = 'OB' AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL AND LIIOTPre = '" + sTPre + "'"
@@ -321,7 +321,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                         + " LIIODesC as Concepto, "
                         + " ' ' as Factura, "
                         + " (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, 0 as Descuento, "
-                        + " (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp "
+                        + " (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador "
                         + " FROM IntArt1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod "
                         + " AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = Intart1.LIIOTPre "
                         + " AND ParUnit.TPreCod = '"+ sTPre + "') "
@@ -335,7 +335,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
                         + " LIIntFec as Fecha,"
                         + " LiArtCod as Articulo, LIIODesC as Concepto, "
                         + " ' ' as Factura, "
-                        + " (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, 0 as Descuento, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp "
+                        + " (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, 0 as Descuento, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador "
 
                         + " FROM IntArt1 "
 

@@ -293,7 +293,7 @@ namespace VelvoRia.SQLOrathor
 				//Seleccionamos los InterObraDestino
 				sConsulta13 = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, " +
 							" LiArtCod as Articulo, LIIDDesC as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, " +
-							" 0 as Descuento, (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp " +
+							" 0 as Descuento, (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " +
 							" FROM IntArt1 " +
 							" WHERE LIIDObr = '" + sObraSQL + "' " +
 							" AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
@@ -305,14 +305,14 @@ namespace VelvoRia.SQLOrathor
 							" LIIDDCod NOT IN (Select distinct ParDesCod FROM Descomp WHERE Descomp.ObrCod ='" + sObraSQL;
 				// These are transfers where this site is the destination, matched on LIIDObr. The
 				// amount is units times cost price with no discount; 4 units at 2.5 give 10. These
-				// queries also return LIOEFIm and LIIntEmp, which the description lookup below
+				// queries also return LIOEFIm, LIIntEmp and Contador, which the description lookup below
 				// reads for transfer rows.
 				sConsulta13 = sConsulta13 + "' AND Descomp.CapCod = Intart1.LIIDCap AND Descomp.TPreCod = '" + sTPreCod + "'))";
 
 				//Seleccionamos los InterObraDestino
 				sConsulta14 = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, " +
 							" LiArtCod as Articulo, LIODesG as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, " +
-							" 0 as Descuento, (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp " +
+							" 0 as Descuento, (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " +
 							" FROM IntArt1 " +
 							" INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIDObr AND ParUnit.ParUniCod = Intart1.LIDUCod " +
 							" AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = Intart1.LIIDTPre " +
@@ -331,7 +331,7 @@ namespace VelvoRia.SQLOrathor
 				//Seleccionamos los InterObraDestino
 				sConsultaPrincipal = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, " +
 							" LiArtCod as Articulo, LIODesG as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, " +
-							" 0 as Descuento, (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp " +
+							" 0 as Descuento, (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " +
 							" FROM IntArt1 " +
 							" WHERE LIIDObr = '" + sObraSQL + "' AND LIIDCost = 'OB' " +
 							" AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
@@ -349,7 +349,7 @@ namespace VelvoRia.SQLOrathor
 				//Seleccionamos los InterObraOrigen
 				sConsulta15 = " SELECT  'InterOrigen' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, " +
 							" LiArtCod as Articulo, LIIODesC as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, " +
-							" 0 as Descuento, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp " +
+							" 0 as Descuento, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " +
 							" FROM IntArt1 " +
 							" WHERE LIIOObr = '" + sObraSQL + "' AND LIIOCost = 'OB' " +
 							" AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
@@ -366,7 +366,7 @@ namespace VelvoRia.SQLOrathor
 				//Seleccionamos los InterObraOrigen
 				sConsulta16 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, " +
 							" LiArtCod as Articulo, LIODesG as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, " +
-							" 0 as Descuento, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp " +
+							" 0 as Descuento, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " +
 							" FROM IntArt1 " +
 							" INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod " +
 							" AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = Intart1.LIIOTPre " +
@@ -386,7 +386,7 @@ namespace VelvoRia.SQLOrathor
 				//Seleccionamos los InterObraOrigen
 				sConsulta17 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, " +
 							" LiArtCod as Articulo, LIODesG as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, " +
-							" 0 as Descuento, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp " +
+							" 0 as Descuento, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " +
 							" FROM IntArt1 " +
 							" WHERE LIIOObr = '" + sObraSQL + "' AND LIIOCost = 'OB' " +
 							" AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL " +
@@ -410,7 +410,7 @@ namespace VelvoRia.SQLOrathor
 				objBBDD.CargarDataTable(dtTabla, sConsulta4);
 				objBBDD.CargarDataTable(dtTabla, sConsulta7);
 				objBBDD.CargarDataTable(dtTabla, sConsulta10);
-				// Rows from the transfer queries carry the extra LIOEFIm and LIIntEmp columns; the
+				// Rows from the transfer queries carry the extra LIOEFIm, LIIntEmp and Contador columns; the
 				// other sources do not select them.
 				objBBDD.CargarDataTable(dtTabla, sConsulta13);
 				objBBDD.CargarDataTable(dtTabla, sConsulta15);

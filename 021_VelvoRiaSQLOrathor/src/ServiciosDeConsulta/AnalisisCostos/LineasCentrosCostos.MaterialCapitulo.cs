@@ -146,7 +146,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             // filtered on the line itself through LIIDTPre.
             sConsulta13 = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, LiArtCod as Articulo, " +
                           " LIODesG as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, 0 as Descuento, " +
-                          " (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp " +
+                          " (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " +
                           " FROM IntArt1 WHERE LIIDObr = '" + sObraSQL + "' AND LIIDCap = '" + sCapituloSQL + "' AND (LIDUCod = ' ' OR LIDUCod IS NULL) AND LIIntFec BETWEEN " +
                           objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) + " AND LIIDCost = 'OB' AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL AND" +
                           " LIIDTPre = '" + sPresuSQL + "' " +
@@ -154,7 +154,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 
             sConsulta14 = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, LiArtCod as Articulo, " +
                           " LIODesG as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, 0 as Descuento, " +
-                          " (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp " +
+                          " (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " +
                           " FROM IntArt1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIDObr AND ParUnit.ParUniCod = Intart1.LIDUCod AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = Intart1.LIIDTPre AND ParUnit.TPreCod = '" + sPresuSQL + "')  WHERE LIIDObr = '" + sObraSQL + "' AND LIIDCap = '" + sCapituloSQL + "' " +
                           " AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                           " AND LIIDCost = 'OB' AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL AND" +
@@ -162,7 +162,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 
             sConsulta15 = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, LiArtCod as Articulo, " +
                           " LIODesG as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, 0 as Descuento, " +
-                          " (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp " +
+                          " (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " +
                           " FROM IntArt1  WHERE LIIDObr = '" + sObraSQL + "' AND LIIDCap = '" + sCapituloSQL + "' " +
                           " AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) + " AND LIIDCost = 'OB' AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL AND" +
                           " LIDUCod <> ' ' AND LIDUCod IS NOT NULL AND LIIDTPre = '" + sPresuSQL + "' " +
@@ -174,7 +174,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
             // units at 25 gives NumArt -4 and Importe -100.
             sConsulta16 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, LiArtCod as Articulo, " +
                           " LIODesG as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, 0 as Descuento, " +
-                          " (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp " +
+                          " (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " +
                           " FROM IntArt1 WHERE LIIOObr = '" + sObraSQL + "' AND LIIOCap = '" + sCapituloSQL + "' AND (LIOUCod = ' ' OR LIOUCod IS NULL) AND LIIntFec BETWEEN " +
                           objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) + " AND LIIOCost = 'OB' AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL " +
                           " AND LIIOTPre = '" + sPresuSQL + "'" +
@@ -182,7 +182,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 
             sConsulta17 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, LiArtCod as Articulo, " +
                           " LIODesG as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, 0 as Descuento, " +
-                          " (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp " +
+                          " (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " +
                           " FROM IntArt1 INNER JOIN ParUnit ON (ParUnit.ObrCod = Intart1.LIIOObr AND ParUnit.ParUniCod = Intart1.LIOUCod AND ParUnit.ParUniTip = 'MAT' AND ParUnit.TPreCod = Intart1.LIIOTPre AND ParUnit.TPreCod = '" + sPresuSQL + "')  WHERE LIIOObr = '" + sObraSQL + "' AND LIIOCap = '" + sCapituloSQL + "' " +
                           " AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                           " AND LIIOCost = 'OB' AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL AND" +
@@ -190,7 +190,7 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 
             sConsulta18 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, ' ' as Descripcion, LIIntFec as Fecha, LiArtCod as Articulo, " +
                           " LIODesG as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, 0 as Descuento, " +
-                          " (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp " +
+                          " (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " +
                           " FROM IntArt1  WHERE LIIOObr = '" + sObraSQL + "' AND LIIOCap = '" + sCapituloSQL + "'  AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) +
                           "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) + " AND LIIOCost = 'OB' AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL AND" +
                           " LIOUCod <> ' ' AND LIOUCod IS NOT NULL  AND LIIOTPre = '" + sPresuSQL + "'" +
@@ -199,9 +199,9 @@ namespace VelvoRia.SQLOrathor.ServiciosDeConsulta.AnalisisCostos
 
             // The first group takes lines with no unit code (blank or null). Every query in a
             // group uses the same column aliases in the same order, so the rows from the different
-            // sources line up in one table. The stock transfer queries add two more columns,
-            // LIOEFIm and LIIntEmp, after Importe. Rows from the other sources leave those columns
-            // empty.
+            // sources line up in one table. The stock transfer queries add three more columns,
+            // LIOEFIm, LIIntEmp and Contador, after Importe. Rows from the other sources leave
+            // those columns empty.
             objBBDD.CargarDataTable(objDataTableLineasMaterialOUT, sConsulta1);
             objBBDD.CargarDataTable(objDataTableLineasMaterialOUT, sConsulta4);
             objBBDD.CargarDataTable(objDataTableLineasMaterialOUT, sConsulta7);
