@@ -79,14 +79,18 @@ namespace VelvoRia.SQLOrathor.Tablas
                     // instead of a client code.
                     if (iProdres == 0)
                     {
-                        // With existing ALQSUBV1 rows, each one is compared against the product,
-                        // so an insert can run once per existing row that passes the test.
+                        // With existing ALQSUBV1 rows, the product is inserted only when none of
+                        // them is already its row.
                         if (dtAlqSubv2.Rows.Count > 0)
                         {
+                            bool bExiste = false;
                             foreach (DataRow drAlqSubv2 in dtAlqSubv2.Rows)
                             {
-                                if (Convert.ToString(drAlqSubv2["SalProm"]).TrimEnd() != Convert.ToString(sProdPmc).TrimEnd() && Convert.ToString(drAlqSubv2["SalTipPro"]).TrimEnd() != Convert.ToString(sProdTip).TrimEnd() &&
-                                    Convert.ToString(drAlqSubv2["SalProd"]).TrimEnd() != Convert.ToString(sProdCod).TrimEnd())
+                                if (Convert.ToString(drAlqSubv2["SalProm"]).TrimEnd() == Convert.ToString(sProdPmc).TrimEnd() && Convert.ToString(drAlqSubv2["SalTipPro"]).TrimEnd() == Convert.ToString(sProdTip).TrimEnd() &&
+                                    Convert.ToString(drAlqSubv2["SalProd"]).TrimEnd() == Convert.ToString(sProdCod).TrimEnd())
+                                    bExiste = true;
+                            }
+                                if (!bExiste)
                                 {
                                     cSql = "INSERT INTO ALQSUBV1 ";
                                     cSql = cSql + "(SalProm, SalTipPro, SalProd, SalCli, SalFReno, SalTrAnt, SalPAnt, SalTrAct, SalPAct)";
@@ -104,7 +108,6 @@ namespace VelvoRia.SQLOrathor.Tablas
                                     cSql = cSql + sql.TratarNumeroNonQuery(null) + " )";
                                     objTransaccion.ExecuteNonQuery(cSql);
                                 }
-                            }
                         }
                         else
                         {
@@ -131,10 +134,14 @@ namespace VelvoRia.SQLOrathor.Tablas
                         // code taken from TITULARE.
                         if (dtAlqSubv2.Rows.Count > 0)
                         {
+                            bool bExiste = false;
                             foreach (DataRow drAlqSubv2 in dtAlqSubv2.Rows)
                             {
-                                if (Convert.ToString(drAlqSubv2["SalProm"]).TrimEnd() != Convert.ToString(sProdPmc).TrimEnd() && Convert.ToString(drAlqSubv2["SalTipPro"]).TrimEnd() != Convert.ToString(sProdTip).TrimEnd() &&
-                                    Convert.ToString(drAlqSubv2["SalProd"]).TrimEnd() != Convert.ToString(sProdCod).TrimEnd())
+                                if (Convert.ToString(drAlqSubv2["SalProm"]).TrimEnd() == Convert.ToString(sProdPmc).TrimEnd() && Convert.ToString(drAlqSubv2["SalTipPro"]).TrimEnd() == Convert.ToString(sProdTip).TrimEnd() &&
+                                    Convert.ToString(drAlqSubv2["SalProd"]).TrimEnd() == Convert.ToString(sProdCod).TrimEnd())
+                                    bExiste = true;
+                            }
+                                if (!bExiste)
                                 {
                                     cSql = "INSERT INTO ALQSUBV1 ";
                                     cSql = cSql + "(SalProm, SalTipPro, SalProd, SalCli, SalFReno, SalTrAnt, SalPAnt, SalTrAct, SalPAct)";
@@ -152,7 +159,6 @@ namespace VelvoRia.SQLOrathor.Tablas
                                     cSql = cSql + sql.TratarNumeroNonQuery(null) + " )";
                                     objTransaccion.ExecuteNonQuery(cSql);
                                 }
-                            }
 
                         }
                         else
