@@ -32,9 +32,9 @@ namespace VelvoRia.SQLOrathor.Tablas
             try
             {
                 // The first half of the UNION picks unreserved products, whose RetCod is blank.
-                // The second half picks reserved products joined through RESERVAS and TITULARE
-                // with ReCoTip 'S', ReEst 'X' and ReTTip 'P', and takes the holder's RetCod as the
-                // client.
+                // The second half picks reserved products joined through RESERVAS and the holders
+                // (TITULARE) of that reservation, with ReCoTip 'S', ReEst 'X' and ReTTip 'P', and
+                // takes the holder's RetCod as the client.
                 cConsulta = "SELECT ProdPmC, ProdRes, ProdTip, ProdCod, '' as RetCod FROM Producto "
                            + "WHERE PRODUCTO.ProdPmC = " + sql.TratarCadena(sPromocion)
                            + " AND PRODUCTO.ProdRes = '" + sql.NuloNumerico("ProdRes") + "'"
@@ -43,7 +43,7 @@ namespace VelvoRia.SQLOrathor.Tablas
                            + "SELECT ProdPmC, ProdRes, ProdTip, ProdCod, TITULARE.RetCod as RetCod "
                            + "FROM Producto INNER JOIN RESERVAS ON PRODUCTO.ProdCod = RESERVAS.RePrCod AND "
                            + "PRODUCTO.ProdRes = RESERVAS.ReNro INNER JOIN TITULARE ON "
-                           + "TITULARE.EMIBCOD = RESERVAS.EMIBCOD "
+                           + "TITULARE.EMIBCOD = RESERVAS.EMIBCOD AND TITULARE.ReNro = RESERVAS.ReNro AND TITULARE.ReRen = RESERVAS.ReRen "
                            + "WHERE PRODUCTO.ProdPmC = " + sql.TratarCadena(sPromocion)
                            + " AND PRODUCTO.ProdRes <> '" + sql.NuloNumerico("ProdRes") + "'"
                            + " AND PRODUCTO.ProdTip = " + sql.TratarCadena(sTipoProducto)
