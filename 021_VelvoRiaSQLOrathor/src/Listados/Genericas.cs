@@ -65,13 +65,12 @@ namespace VelvoRia.SQLOrathor.Listados
                 }
                 else if (objArrayListListado[0].ToString() == "AlbaranesDsAlbaranesNoFacturados")
                 {
-                    string sCodigoAlbaran = "*";
-                    long lCodigoEmpresa = 0;
-                    long lCodigoCliente = 999999999999999;
+                    // MinValue counts as no date and an empty code as no filter, so every
+                    // not-invoiced note of the current company is listed.
+                    System.DateTime dFechaSinLimite = System.DateTime.MinValue;
+                    string sCodigoSinFiltro = string.Empty;
 
-                    // Takes the same arguments and calls the same method as the
-                    // "AlbaranesDsAlbaranesFacturados" branch.
-                    dsListado = Listados.Albaranes.Albaranes.dsAlbaranesFacturados(sCodigoAlbaran, lCodigoEmpresa, lCodigoCliente, objBBDD);
+                    dsListado = VelvoRia.SQLOrathor.ServiciosDeConsulta.Albaranes.Albaranes.dsAlbaranesNoFacturados(dFechaSinLimite, dFechaSinLimite, sCodigoSinFiltro, sCodigoSinFiltro, sCodigoSinFiltro, objBBDD);
                 }
                 else if (objArrayListListado[0].ToString() == "AnalisisCostosGenDsDesviacionCapitulos")
                 {
