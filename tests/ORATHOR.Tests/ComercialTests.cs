@@ -261,5 +261,50 @@ namespace ORATHOR.Tests
             Assert.Equal("1 A9 9, 2 A2 6", Convert.ToString(Sesion.Valor("SELECT GROUP_CONCAT(GLAVNROL || ' ' || TRIM(GLAVARTCOD) || ' ' || GLAVUNI ORDER BY GLAVNROL SEPARATOR ', ') FROM GALBVENT WHERE GAVEMP = 'ZGAL'")));
             Sesion.Ejecutar("DELETE FROM GALBVENT WHERE GAVEMP = 'ZGAL'");
         }
+
+        // The invoice reprint report (opened as the report tree opens it, for series T2 from 1 to 1) lists invoice T2/1.
+        [Fact]
+        public void ElInformeDeReimpresionDeFacturasListaLaFactura()
+        {
+            Datos();
+            string[] asLimpiar = { "DELETE FROM NET13INFORMES WHERE CODINFORME = 9924 AND DOMINIOINFORME = 'Orathor'", "DELETE FROM GFAVE11 WHERE GEMPFIM = 'ZPRU'",
+                "DELETE FROM GFACVEN2 WHERE GAVEMP = 'ZPRU'", "DELETE FROM GFACVEN1 WHERE GEMPFIM = 'ZPRU'" };
+            Sesion.Ejecutar(asLimpiar);
+            asLimpiar = asLimpiar.Concat(asDatos).ToArray();
+            Sesion.Ejecutar(
+                "INSERT INTO GFACVEN1 (GEMPFIM, GSERFIM, GNROFIM, GFECFIM, GCLIFIM, GDTOFIM, GCFPFIM) VALUES ('ZPRU', 'T2', 1, SYSDATE, 99001, 1.8, 'ZP')",
+                "INSERT INTO GFACVEN2 (GAVEMP, GAVNRO, GEMPFIM, GSERFIM, GNROFIM) VALUES ('ZPRU', 1, 'ZPRU', 'T2', 1)",
+                "INSERT INTO NET13INFORMES (CODINFORME, DOMINIOINFORME, CODPLANTILLA, TIPOPLANTILLA, NOMBRE, PERMITIRPROPIEDADES, VISUALIZACION, NOMBREFUNCION, PARAMETROSFUNCION) " +
+                "VALUES (9924, 'Orathor', 1, 'usuario', 'Reimpresion de facturas de pruebas', 'true', 'Grid', 'FacturacionAlbaranesDsReimprimirFacturas', 'T2;1;1;')");
+            System.IO.DirectoryInfo objConexiones = new System.IO.DirectoryInfo(System.IO.Path.Combine(Application.StartupPath, "Conexiones"));
+            bool bCopiadas = !objConexiones.Exists;
+            VelvoRia.Config.Configuration.CopyDirectory(new System.IO.DirectoryInfo(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Conexiones")), objConexiones);
+            Form menu = ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal();
+            menu.Enabled = true;
+            menu.Show();
+            Form informe = null;
+            try
+            {
+                string sDialogos = Sesion.Respondiendo(() =>
+                {
+                    informe = Orathor.Reports.Interfaz.ReportCaller.getReportScreen(9924, VelvoRia.LogicaNegocio.Enumerados.DominioInformeBIR.Orathor,
+                        new GeneradorInformes.AccesoDatos.BDInterna(Sesion.Abrir()));
+                    ORATHOR.Comunicacion.MenuPrincipal.getFormMenuPrincipal().addFormMDI(informe);
+                }, f => f.Close());
+                var grid = Sesion.Control<Infragistics.Win.UltraWinGrid.UltraGrid>(informe, "objZalvovexWinGrid");
+                Assert.True(grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Any(r => Convert.ToString(r.Cells["NroFactura"].Value) == "T2/1"),
+                    "The report does not list invoice T2/1. " + sDialogos);
+            }
+            finally
+            {
+                if (informe != null) Cerrar(informe); else menu.Hide();
+                if (bCopiadas) objConexiones.Delete(true);
+                Sesion.Ejecutar(asLimpiar);
+            }
+        }
+
+        // The rows Datos inserts.
+        private static readonly string[] asDatos = { "DELETE FROM GALBVENT WHERE GAVEMP = 'ZPRU'", "DELETE FROM GAVCAB WHERE GAVEMP = 'ZPRU'", "DELETE FROM GARTICUL WHERE EMIBCOD = 'ZPRU'",
+            "DELETE FROM FPAGO WHERE FPCOD = 'ZP'", "DELETE FROM TECLI WHERE CLTCOD = 99001", "DELETE FROM EMSERGES WHERE EMIBCOD = 'ZPRU'", "DELETE FROM IVAS WHERE IVASCOD = 'T2'" };
     }
 }
