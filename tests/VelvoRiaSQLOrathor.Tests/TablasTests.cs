@@ -417,5 +417,19 @@ namespace VelvoRiaSQLOrathor.Tests
 			Assert.Single(dtObras.Rows);
 			Assert.Equal("OB2", Convert.ToString(dtObras.Rows[0]["ObrCod"]));
 		}
+
+		// Product P1 of development PR1 and type V already has its subsidy row; free product P2 gets one.
+		[Fact]
+		public void GenerarRegistrosAlqSubv1AnadeLosProductosQueFaltan()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			BaseDePruebas.CrearTablasEsquema(objBBDD, "PRODUCTO", "RESERVAS", "TITULARE", "ALQSUBV1");
+			objBBDD.ExecuteNonQuery("INSERT INTO PRODUCTO (PRODPMC, PRODTIP, PRODCOD, PRODRES) VALUES ('PR1', 'V', 'P1', 0), ('PR1', 'V', 'P2', 0)");
+			objBBDD.ExecuteNonQuery("INSERT INTO ALQSUBV1 (SALPROM, SALTIPPRO, SALPROD, SALCLI) VALUES ('PR1', 'V', 'P1', ' ')");
+
+			Assert.True(AlqSubv.GenerarRegistrosAlqSubv1("PR1", "V", objBBDD));
+			Assert.Equal("P1 P2", objBBDD.ExecuteString("SELECT GROUP_CONCAT(TRIM(SALPROD) ORDER BY SALPROD SEPARATOR ' ') FROM ALQSUBV1"));
+		}
+
 	}
 }
