@@ -431,5 +431,19 @@ namespace VelvoRiaSQLOrathor.Tests
 			Assert.Equal("P1 P2", objBBDD.ExecuteString("SELECT GROUP_CONCAT(TRIM(SALPROD) ORDER BY SALPROD SEPARATOR ' ') FROM ALQSUBV1"));
 		}
 
+		// Products P1 and P2 are sold by reservations 1 and 2 of company E1, whose buyers are C1 and C2: each
+		// product's row takes the buyer of its own reservation.
+		[Fact]
+		public void GenerarRegistrosAlqSubv1DaACadaProductoVendidoSuComprador()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			BaseDePruebas.CrearTablasEsquema(objBBDD, "PRODUCTO", "RESERVAS", "TITULARE", "ALQSUBV1");
+			objBBDD.ExecuteNonQuery("INSERT INTO PRODUCTO (PRODPMC, PRODTIP, PRODCOD, PRODRES) VALUES ('PR1', 'V', 'P1', 1), ('PR1', 'V', 'P2', 2)");
+			objBBDD.ExecuteNonQuery("INSERT INTO RESERVAS (EMIBCOD, RENRO, REREN, REPRCOD, RECOTIP, REEST) VALUES ('E1', 1, 0, 'P1', 'S', 'X'), ('E1', 2, 0, 'P2', 'S', 'X')");
+			objBBDD.ExecuteNonQuery("INSERT INTO TITULARE (EMIBCOD, RENRO, REREN, RETCOD, RETTIP) VALUES ('E1', 1, 0, 'C1', 'P'), ('E1', 2, 0, 'C2', 'P')");
+
+			Assert.True(AlqSubv.GenerarRegistrosAlqSubv1("PR1", "V", objBBDD));
+			Assert.Equal("P1:C1 P2:C2", objBBDD.ExecuteString("SELECT GROUP_CONCAT(TRIM(SALPROD) || ':' || TRIM(SALCLI) ORDER BY SALPROD SEPARATOR ' ') FROM ALQSUBV1"));
+		}
 	}
 }
