@@ -303,6 +303,19 @@ namespace ORATHOR.Tests
             }
         }
 
+        // The not-invoiced delivery notes listing asked for by its name lists note 1, not yet invoiced.
+        [Fact]
+        public void ElListadoGenericoDeAlbaranesNoFacturadosListaLosPendientes()
+        {
+            BBDD objBBDD = Datos();
+            try
+            {
+                DataSet dsListado = VelvoRia.SQLOrathor.Listados.Genericas.GenerarDataSet(new System.Collections.ArrayList { "AlbaranesDsAlbaranesNoFacturados" }, objBBDD);
+                Assert.Equal(new[] { 1 }, dsListado.Tables["AlbaranCab"].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["GAVNro"])).ToArray());
+            }
+            finally { Sesion.Ejecutar(asDatos); }
+        }
+
         // The rows Datos inserts.
         private static readonly string[] asDatos = { "DELETE FROM GALBVENT WHERE GAVEMP = 'ZPRU'", "DELETE FROM GAVCAB WHERE GAVEMP = 'ZPRU'", "DELETE FROM GARTICUL WHERE EMIBCOD = 'ZPRU'",
             "DELETE FROM FPAGO WHERE FPCOD = 'ZP'", "DELETE FROM TECLI WHERE CLTCOD = 99001", "DELETE FROM EMSERGES WHERE EMIBCOD = 'ZPRU'", "DELETE FROM IVAS WHERE IVASCOD = 'T2'" };
