@@ -60,14 +60,17 @@ namespace VelvoRia.SQLOrathor.Tablas
 					// pair.
 					if (objPromPorN.Rows.Count > 0)
 					{
+						bool bExiste = false;
 						foreach (DataRow objDataRowPromPorN in objPromPorN.Rows)
 						{
-							// A row is inserted for each existing PromPorN row that differs in
-							// both code and portal, so several existing rows can insert the same
-							// pair more than once. Padding is trimmed because the columns can be
-							// CHAR.
-							if (Convert.ToString(objDataRowPromPorN["PromCod"]).TrimEnd(null) != Convert.ToString(sProdPmC).TrimEnd(null) &&
-								Convert.ToString(objDataRowPromPorN["PromPorV"]).TrimEnd(null) != Convert.ToString(sPromPorV).TrimEnd(null))
+							// The pair is inserted only when no existing PromPorN row has both
+							// its code and its portal. Padding is trimmed because the columns can
+							// be CHAR.
+							if (Convert.ToString(objDataRowPromPorN["PromCod"]).TrimEnd(null) == Convert.ToString(sProdPmC).TrimEnd(null) &&
+								Convert.ToString(objDataRowPromPorN["PromPorV"]).TrimEnd(null) == Convert.ToString(sPromPorV).TrimEnd(null))
+								bExiste = true;
+						}
+							if (!bExiste)
 							{
                                 sSqlInsert = "INSERT INTO PromPorN ";
                                 sSqlInsert = sSqlInsert + "(PromCod, PromPorV, PromPorN, PromPDir, PromPCp)";
@@ -82,7 +85,6 @@ namespace VelvoRia.SQLOrathor.Tablas
 
 	                            objTransaccion.ExecuteNonQuery(sSqlInsert);
 							}
-						}
 					}
 					else
 					{
