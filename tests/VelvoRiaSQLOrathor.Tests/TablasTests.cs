@@ -445,5 +445,18 @@ namespace VelvoRiaSQLOrathor.Tests
 			Assert.True(AlqSubv.GenerarRegistrosAlqSubv1("PR1", "V", objBBDD));
 			Assert.Equal("P1:C1 P2:C2", objBBDD.ExecuteString("SELECT GROUP_CONCAT(TRIM(SALPROD) || ':' || TRIM(SALCLI) ORDER BY SALPROD SEPARATOR ' ') FROM ALQSUBV1"));
 		}
+
+		// Development PR1 already routes portal V1; generating again adds its other portal, V2.
+		[Fact]
+		public void GenerarRegistrosPromPorNAnadeLosPortalesQueFaltan()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			BaseDePruebas.CrearTablasEsquema(objBBDD, "PRODUCTO", "PROMPORN");
+			objBBDD.ExecuteNonQuery("INSERT INTO PRODUCTO (PRODPMC, PRODCOD, PRODPORTAL) VALUES ('PR1', 'P1', 'V1'), ('PR1', 'P2', 'V2')");
+			objBBDD.ExecuteNonQuery("INSERT INTO PROMPORN (PROMCOD, PROMPORV) VALUES ('PR1', 'V1')");
+
+			Assert.True(PromPorN.GenerarRegistrosPromPorN("PR1", objBBDD));
+			Assert.Equal("V1 V2", objBBDD.ExecuteString("SELECT GROUP_CONCAT(TRIM(PROMPORV) ORDER BY PROMPORV SEPARATOR ' ') FROM PROMPORN"));
+		}
 	}
 }
