@@ -353,9 +353,8 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                         objDataRowMaterial["Concepto"] = VelvoRia.SQLOrathor.Tablas.GArticul.DescripcionArticulo(Convert.ToString(objDataRowMaterial["Articulo"]), Convert.ToString(objDataRowMaterial["LIIntEmp"]), objBBDD);
                     else
                     {
-                        // This last fallback reads the Contador column. Only the whole-job
-                        // material query returns that alias, so this branch depends on the
-                        // transfer SELECT above.
+                        // This last fallback reads the Contador column that the transfer
+                        // SELECT above returns.
                         sEmpresa = VelvoRia.SQLOrathor.Tablas.IntArt.Empresa(Convert.ToInt64(objDataRowMaterial["Contador"]), objBBDD);
                         // A blank company cannot identify an article, so the fixed text "No existe
                         // descripción" is used instead of a lookup.
@@ -440,14 +439,14 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                           " AND GILTip = 'I' AND GILCosto = 'OB' AND GILImp IS NOT NULL";
 
             // Material que pertenece a traslado destino
-            sSQLInter = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIODesG as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp " +
+            sSQLInter = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIODesG as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " +
                         " FROM IntArt1" +
                         " WHERE LIIDObr = '" + TratarTexto(sObraIN) + "'" + " AND LIIDCap = '" + TratarTexto(sCapituloIN) + "'" +
                         " AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                         " AND LIIDCost = 'OB' AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL";
 
             // Material que pertenece a traslado origen
-            sSQLInter1 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIODesG as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp " +
+            sSQLInter1 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIODesG as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " +
                         " FROM IntArt1" +
                         " WHERE LIIOObr = '" + TratarTexto(sObraIN) + "'" + " AND LIIOCap = '" + TratarTexto(sCapituloIN) + "'" +
                         " AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
@@ -460,8 +459,8 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
             objBBDD.CargarDataTable(objDataTableSalida, sSQLGasto);
             objBBDD.CargarDataTable(objDataTableSalida, sSQLIngreso);
             // In this overload the transfer SELECTs return LIODesG as Concepto, together with
-            // LIOEFIm and LIIntEmp. The loop below overwrites Concepto whenever a company can be
-            // found.
+            // LIOEFIm, LIIntEmp and Contador. The loop below overwrites Concepto whenever a
+            // company can be found.
             objBBDD.CargarDataTable(objDataTableSalida, sSQLInter);
             objBBDD.CargarDataTable(objDataTableSalida, sSQLInter1);
 
@@ -482,8 +481,8 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                         objDataRowMaterial["Concepto"] = VelvoRia.SQLOrathor.Tablas.GArticul.DescripcionArticulo(Convert.ToString(objDataRowMaterial["Articulo"]), Convert.ToString(objDataRowMaterial["LIIntEmp"]), objBBDD);
                     else
                     {
-                        // This fallback reads Contador, and only the whole-job transfer SELECT
-                        // returns that alias.
+                        // This fallback reads the Contador column that the transfer SELECTs
+                        // return.
                         sEmpresa = VelvoRia.SQLOrathor.Tablas.IntArt.Empresa(Convert.ToInt64(objDataRowMaterial["Contador"]), objBBDD);
                         // A blank company leads to the fixed text rather than a lookup.
                         if (!sEmpresa.Trim().Equals(""))
@@ -561,14 +560,14 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                           " AND GILTip = 'I' AND GILCosto = 'OB' AND GILImp IS NOT NULL";
 
             // Material que pertenece a traslado destino
-            sSQLInter = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIIDDesC as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp  " +
+            sSQLInter = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIIDDesC as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador  " +
                         " FROM IntArt1" +
                         " WHERE LIIDObr = '" + TratarTexto(sObraIN) + "'" + " AND LIIDCap = '" + TratarTexto(sCapituloIN) + "'" + " AND LIIDDCod = '" + TratarTexto(sDescompIN) + "'" +
                         " AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                         " AND LIIDCost = 'OB' AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL";
 
             // Material que pertenece a traslado origen
-            sSQLInter1 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIIODesC as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp  " +
+            sSQLInter1 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIIODesC as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador  " +
                          " FROM IntArt1" +
                          " WHERE LIIOObr = '" + TratarTexto(sObraIN) + "'" + " AND LIIOCap = '" + TratarTexto(sCapituloIN) + "'" +
                          " AND LIIODCod = '" + TratarTexto(sDescompIN) + "'" +
@@ -601,8 +600,8 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                         objDataRowMaterial["Concepto"] = VelvoRia.SQLOrathor.Tablas.GArticul.DescripcionArticulo(Convert.ToString(objDataRowMaterial["Articulo"]), Convert.ToString(objDataRowMaterial["LIIntEmp"]), objBBDD);
                     else
                     {
-                        // This fallback reads Contador, and only the whole-job transfer SELECT
-                        // returns that alias.
+                        // This fallback reads the Contador column that the transfer SELECTs
+                        // return.
                         sEmpresa = VelvoRia.SQLOrathor.Tablas.IntArt.Empresa(Convert.ToInt64(objDataRowMaterial["Contador"]), objBBDD);
                         // A blank company leads to the fixed text rather than a lookup.
                         if (!sEmpresa.Trim().Equals(""))
@@ -812,14 +811,14 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                           " AND GILTip = 'I' AND GILCosto = 'OB' AND GILImp IS NOT NULL AND (GILCap IS NULL OR GILCap NOT IN (SELECT CapCod FROM CAPITULO WHERE ObrCod ='" + TratarTexto(sObraIN) + "' AND TPreCod = '" + VelvoRia.SQLOrathor.Tablas.ObraPres.PresuProduccion(sObraIN, objBBDD) + "'))";
 
             // Material que pertenece a traslado destino
-            sSQLInter = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIIDDesC as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp  " +
+            sSQLInter = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIIDDesC as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador  " +
                         " FROM IntArt1" +
                         " WHERE LIIDObr = '" + TratarTexto(sObraIN) + "'" +
                         " AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
                         " AND LIIDCost = 'OB' AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL AND (LIIDCap IS NULL OR LIIDCap NOT IN (SELECT CapCod FROM CAPITULO WHERE ObrCod ='" + TratarTexto(sObraIN) + "' AND TPreCod = '" + VelvoRia.SQLOrathor.Tablas.ObraPres.PresuProduccion(sObraIN, objBBDD) + "'))";
 
             // Material que pertenece a traslado origen
-            sSQLInter1 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIIODesC as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp  " +
+            sSQLInter1 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIIODesC as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador  " +
                          " FROM IntArt1" +
                          " WHERE LIIOObr = '" + TratarTexto(sObraIN) + "'" +
                          " AND LIIntFec BETWEEN " + objBBDD.SQL.TratarFecha(objDateTimeInicio) + "AND" + objBBDD.SQL.TratarFecha(objDateTimeFin) +
@@ -851,8 +850,8 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                         objDataRowMaterial["Concepto"] = VelvoRia.SQLOrathor.Tablas.GArticul.DescripcionArticulo(Convert.ToString(objDataRowMaterial["Articulo"]), Convert.ToString(objDataRowMaterial["LIIntEmp"]), objBBDD);
                     else
                     {
-                        // This fallback reads Contador, and only the whole-job transfer SELECT
-                        // returns that alias.
+                        // This fallback reads the Contador column that the transfer SELECTs
+                        // return.
                         sEmpresa = VelvoRia.SQLOrathor.Tablas.IntArt.Empresa(Convert.ToInt64(objDataRowMaterial["Contador"]), objBBDD);
                         // A blank company leads to the fixed text rather than a lookup.
                         if (!sEmpresa.Trim().Equals(""))
@@ -934,7 +933,7 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                           " AND GILTip = 'I' AND GILCosto = 'OB' AND GILImp IS NOT NULL";
 
             // Material que pertenece a traslado destino
-            sSQLInter = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIODesG as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp " +
+            sSQLInter = " SELECT 'InterDestino' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIODesG as Concepto, ' ' as Factura, LIArtUni as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " +
                         " FROM IntArt1" +
                         " WHERE LIIDObr = '" + TratarTexto(sObraIN) + "'" + " AND LIIDCap = '" + TratarTexto(sCapituloIN) + "'" +
                         " AND (LIIDDCod IS NULL OR LIIDDCod NOT IN (SELECT DISTINCT ParDesCod  FROM Descomp WHERE ObrCod ='" + TratarTexto(sObraIN) + "' AND CapCod = '" + TratarTexto(sCapituloIN) + "' AND TPreCod = '" + VelvoRia.SQLOrathor.Tablas.ObraPres.PresuProduccion(sObraIN, objBBDD) + "')) " +
@@ -942,7 +941,7 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                         " AND LIIDCost = 'OB' AND LIArtUni IS NOT NULL AND LIArtPC IS NOT NULL";
 
             // Material que pertenece a traslado origen
-            sSQLInter1 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIODesG as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp " +
+            sSQLInter1 = " SELECT 'InterOrigen' as Tipo, 0 as Proveedor, LIIntFec as Fecha, LiArtCod as Articulo, LIODesG as Concepto, ' ' as Factura, (LIArtUni * -1) as NumArt, LIArtPC as PrecioArt, (LIArtUni * LIArtPC * -1) as Importe, LIOEFIm, LIIntEmp, IntCod AS Contador " +
                          " FROM IntArt1" +
                          " WHERE LIIOObr = '" + TratarTexto(sObraIN) + "'" + " AND LIIOCap = '" + TratarTexto(sCapituloIN) + "'" +
                          " AND (LIIODCod IS NULL OR LIIODCod NOT IN (SELECT DISTINCT ParDesCod  FROM Descomp WHERE ObrCod ='" + TratarTexto(sObraIN) + "' AND CapCod = '" + TratarTexto(sCapituloIN) + "' AND TPreCod = '" + VelvoRia.SQLOrathor.Tablas.ObraPres.PresuProduccion(sObraIN, objBBDD) + "')) " +
@@ -975,8 +974,8 @@ namespace VelvoRia.SQLOrathor.Listados.AnalisisCostos
                         objDataRowMaterial["Concepto"] = VelvoRia.SQLOrathor.Tablas.GArticul.DescripcionArticulo(Convert.ToString(objDataRowMaterial["Articulo"]), Convert.ToString(objDataRowMaterial["LIIntEmp"]), objBBDD);
                     else
                     {
-                        // This fallback reads Contador, and only the whole-job transfer SELECT
-                        // returns that alias.
+                        // This fallback reads the Contador column that the transfer SELECTs
+                        // return.
                         sEmpresa = VelvoRia.SQLOrathor.Tablas.IntArt.Empresa(Convert.ToInt64(objDataRowMaterial["Contador"]), objBBDD);
                         // A blank company leads to the fixed text rather than a lookup.
                         if (!sEmpresa.Trim().Equals(""))
