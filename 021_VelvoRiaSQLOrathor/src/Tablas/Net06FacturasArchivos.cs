@@ -21,8 +21,8 @@ namespace VelvoRia.SQLOrathor.Tablas
 			
 			try
 			{
-				// The key is the invoice itself, not IdArchivo, so each invoice can hold only one
-				// file. SIZE_KB is created here directly instead of being added later.
+				// The key is the invoice and IdArchivo, so each invoice can hold several files.
+				// SIZE_KB is created here directly instead of being added later.
 				string strSQL = @"Create Table NET06FACTURASARCHIVOS
 (EmibCod           Char(10) not null,
  SerFim            Char(5) not null,
@@ -36,7 +36,7 @@ namespace VelvoRia.SQLOrathor.Tablas
  PorDefecto        Varchar2(1), 
  Archivo           Blob,
  Size_KB           Number(9,0), 
-Constraint PK_Net06FacturasArchivos Primary Key (EmibCod, SerFim, NroFim),
+Constraint PK_Net06FacturasArchivos Primary Key (EmibCod, SerFim, NroFim, IdArchivo),
 Constraint FK_Net06FacturasArchiv_Imfra Foreign Key (EmibCod, SerFim, NroFim) References Imfra (EmibCod, SerFim, NroFim),
 Constraint FK_Net06FacArch_Net02TipArchiv Foreign Key (IdTipoArchivo) References Net02TiposArchivos(IdTipoArchivo),
 Constraint CK_Net06FacArch_Tipo Check (Tipo in ('Imagen','Otros')),
