@@ -101,5 +101,21 @@ namespace VelvoRiaSQLOrathor.Tests
 			Assert.Equal("ComunesAgenciasBancarias", objBBDD.ExecuteString("SELECT NombreFuncion FROM Net13Informes WHERE CodInforme = 1 AND DominioInforme = 'Orathor'"));
 			Assert.Equal(1, objBBDD.ExecuteInt("SELECT COUNT(*) FROM Net13ArbolInformes WHERE CodInforme = 1 AND Descripcion = 'Agencias Bancarias'"));
 		}
+
+		// The invoice attachments' table, as step 75 builds it, holds a second file of the same invoice.
+		[Fact]
+		public void UnaFacturaGuardaUnSegundoArchivoAdjunto()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			BaseDePruebas.CrearTablasEsquema(objBBDD, "IMFRA");
+			Net02TiposArchivos.Construir(objBBDD);
+			Net06FacturasArchivos.Construir(objBBDD);
+			objBBDD.ExecuteNonQuery("INSERT INTO IMFRA (EMIBCOD, SERFIM, NROFIM) VALUES ('01', 'A', 1)");
+
+			objBBDD.ExecuteNonQuery("INSERT INTO NET06FACTURASARCHIVOS (EMIBCOD, SERFIM, NROFIM, IDARCHIVO, NOMBRE) VALUES ('01', 'A', 1, 1, 'primero.pdf')");
+			objBBDD.ExecuteNonQuery("INSERT INTO NET06FACTURASARCHIVOS (EMIBCOD, SERFIM, NROFIM, IDARCHIVO, NOMBRE) VALUES ('01', 'A', 1, 2, 'segundo.pdf')");
+
+			Assert.Equal(2, objBBDD.ExecuteInt("SELECT COUNT(*) FROM NET06FACTURASARCHIVOS WHERE EMIBCOD = '01' AND SERFIM = 'A' AND NROFIM = 1"));
+		}
 	}
 }
