@@ -104,15 +104,15 @@ namespace VelvoRia.Config
         }
 
         /// <summary>
-        /// Removes only the first match, and only when it is a direct child of the root, since
-        /// RemoveChild throws for deeper nodes.
+        /// section is an XPath relative to the root, as for setValue. Removes only the first match,
+        /// from whichever node holds it.
         /// </summary>
         private static void removeValue(XmlDocument doc, string section)
         {
             XmlNode node = doc.DocumentElement.SelectSingleNode(section);
             if (node != null)
             {
-                doc.DocumentElement.RemoveChild(node);
+                node.ParentNode.RemoveChild(node);
             }
         }
 
