@@ -48,5 +48,21 @@ namespace VelvoRiaSQLOrathor.Tests
 
 			Assert.Contains("port=\"26\"", File.ReadAllText(sAjustes));
 		}
+
+		// A Remove step names its entry by a path below the root, as a Set step does; a nested entry is removed and the file saved.
+		[Fact]
+		public void UpdateXmlQuitaUnaEntradaAnidada()
+		{
+			string sCarpeta = Path.Combine(Path.GetTempPath(), "UpdateXml021");
+			Directory.CreateDirectory(sCarpeta);
+			string sUpdate = Path.Combine(sCarpeta, "update.xml"), sAjustes = Path.Combine(sCarpeta, "settings.xml");
+			File.WriteAllText(sUpdate, "<update><version value=\"1.2\"><Remove section=\"Mail/Server\"/></version></update>");
+			File.WriteAllText(sAjustes, "<settings><Mail port=\"25\"><Server value=\"smtp\"/></Mail></settings>");
+
+			UpdateXml.applyChangesByVersion("1.2", sUpdate, sAjustes);
+
+			Assert.DoesNotContain("Server", File.ReadAllText(sAjustes));
+			Assert.Contains("port=\"25\"", File.ReadAllText(sAjustes));
+		}
 	}
 }
