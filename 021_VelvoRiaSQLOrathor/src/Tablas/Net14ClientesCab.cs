@@ -177,10 +177,10 @@ namespace VelvoRia.SQLOrathor.Tablas
         {
             string sSQL = string.Empty;
 
-            // These sentinel bounds are parsed with the current culture, so they only match as
-            // day/month/year; both must match for the date filter to be skipped.
+            // The sentinel bounds the pending screen passes when no date is given; both must match
+            // for the date filter to be skipped.
             DateTime p_dtFechaInicio = DateTime.Parse("01/01/0001");
-            DateTime p_dtFechaFin = DateTime.Parse("31/12/9999");
+            DateTime p_dtFechaFin = new DateTime(9999, 12, 31);
 
             //Si el valor de las variables son las asignadas en el form de consulta se deben devolver todos.
             if (dtFechaInicio == p_dtFechaInicio && dtFechaFin == p_dtFechaFin)
