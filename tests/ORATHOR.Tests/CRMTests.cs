@@ -202,5 +202,20 @@ namespace ORATHOR.Tests
             }
             finally { Sesion.Ejecutar("DELETE FROM CRMACTIVIDADES WHERE IDACTIVIDAD = '990001'"); }
         }
+
+        // Under month-first regional settings the pending clients' query is still built; with the bounds the pending
+        // screen (FormPendientes) passes for no dates, it has no date filter.
+        [Fact]
+        public void LosClientesPendientesSinFechasSeConsultanConFechasMesPrimero()
+        {
+            System.Globalization.CultureInfo objCultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                string sSQL = VelvoRia.SQLOrathor.Tablas.Net14ClientesCab.GetSQLClientesPendientes("PRUEBAS", new DateTime(1, 1, 1), new DateTime(9999, 12, 31), Sesion.Abrir());
+                Assert.DoesNotContain("ClientesFechaProxContacto >=", sSQL);
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = objCultura; }
+        }
     }
 }
