@@ -70,10 +70,9 @@ namespace BrineVan
                 }
                 else if (objArrayListListado[0].ToString() == "AlbaranesDsAlbaranesNoFacturados")
                 {
-                    string sEmpresa = Convert.ToString(objArrayListListado[1]);
-                    Int64 iTipoCpto = Convert.ToInt64(objArrayListListado[2]);
-                    Int64 iNroCpto = Convert.ToInt64(objArrayListListado[3]);
-                    objDataSet = Albaranes.dsAlbaranesFacturados(sEmpresa, iTipoCpto, iNroCpto);
+                    // MinValue counts as no date and an empty code as no filter, so every
+                    // not-invoiced note of the current company is listed.
+                    objDataSet = Albaranes.dsAlbaranesNoFacturados(DateTime.MinValue, DateTime.MinValue, "", "", "");
                 }
                 else if (objArrayListListado[0].ToString() == "AnalisisCostosGenDsDesviacionCapitulos")
                 {
