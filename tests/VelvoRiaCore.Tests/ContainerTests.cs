@@ -8,6 +8,8 @@ using VelvoRia.Core.ImputacionCostos.Facturas;
 using VelvoRia.Core.ImputacionCostos.GestionDeCompras;
 using VelvoRia.Core.PresupuestosObra;
 using VelvoRia.Core.PresupuestosObra.Mediciones;
+using VelvoRia.Core.PresupuestosObra.Presupuestos;
+using VelvoRia.Core.Seguridad;
 using VelvoRia.Core.WorkFlow.Designer;
 using Xunit;
 
@@ -188,6 +190,32 @@ namespace VelvoRiaCore.Tests
             copia.Copy(general);
 
             Assert.Equal(new[] { 200m, 42m, 21m, 242m }, new[] { copia.ImporteBaseImponible, copia.ImporteIva, copia.PorcentajeIva, copia.Importe });
+        }
+
+        [Fact]
+        public void RemovingAWorkUnitListedAfterItsSubItemRemovesTheWorkUnit()
+        {
+            BusinessContainer<Descompuesto> partidas = new BusinessContainer<Descompuesto>();
+            Descompuesto unidad = new Descompuesto { Obra = "OB1", Presupuesto = "P1", Capitulo = "C1", Contrato = 1, CodigoUnidadObra = "U01" };
+            Descompuesto subpartida = new Descompuesto { Obra = "OB1", Presupuesto = "P1", Capitulo = "C1", Contrato = 1, CodigoUnidadObra = "U01",
+                                                         Tipo = Descompuesto.TIPO_SUB_DESCOMP, CodigoPadreSubdescompuesto = "U01", CodigoSubdescompuesto = "S01" };
+            partidas.Add(subpartida);
+            partidas.Add(unidad);
+
+            partidas.Remove(unidad);
+
+            Assert.Same(subpartida, Assert.Single(partidas));
+        }
+
+        [Fact]
+        public void TwoRoleLinksOfOneUserAreNotDuplicates()
+        {
+            UsuarioBCtl usuario = new UsuarioBCtl { Codigo = "ana@obra.es" };
+            BusinessContainer<NodoAsociacionUsuarioBCtl> enlaces = new BusinessContainer<NodoAsociacionUsuarioBCtl>();
+            enlaces.Add(new NodoAsociacionUsuarioBCtl(usuario, new RolBCtl("ADMIN", "Administración", null)));
+            enlaces.Add(new NodoAsociacionUsuarioBCtl(usuario, new RolBCtl("JOBRA", "Jefe de obra", null)));
+
+            Assert.False(enlaces.HasDuplicatedObjects());
         }
     }
 }

@@ -156,5 +156,26 @@ namespace VelvoRiaCore.Tests
             Assert.Equal(origen, destino);
             Assert.True(destino.Enabled);
         }
+
+        [Fact]
+        public void ACurrencyCopiedOntoAnotherTakesItsActiveFlagAndOrder()
+        {
+            SusMonedas euro = new SusMonedas("EUR", "Euro", true, 1);
+            SusMonedas copia = new SusMonedas("USD", "Dólar", false, 5);
+            copia.Copy(euro);
+            Assert.True(copia.Activa);
+            Assert.Equal(1, copia.Orden);
+        }
+
+        [Fact]
+        public void ACountryCopiedOntoASavedOneTakesItsCurrencyAsAChangeAndItsPrefix()
+        {
+            SusPaises espana = new SusPaises("ES", "España", "PEN", "EUR", "+34");
+            SusPaises guardado = new SusPaises("ES", "España", "PEN", "USD", "+1") { PersistenceState = PersistenceStateEnum.Unchanged };
+            guardado.Copy(espana);
+            Assert.Equal("EUR", guardado.Moneda);
+            Assert.Equal(PersistenceStateEnum.Modified, guardado.PersistenceState);
+            Assert.Equal("+34", guardado.Prefijo);
+        }
     }
 }

@@ -417,5 +417,46 @@ namespace VelvoRiaSQLOrathor.Tests
 			Assert.Single(dtObras.Rows);
 			Assert.Equal("OB2", Convert.ToString(dtObras.Rows[0]["ObrCod"]));
 		}
+
+		// Product P1 of development PR1 and type V already has its subsidy row; free product P2 gets one.
+		[Fact]
+		public void GenerarRegistrosAlqSubv1AnadeLosProductosQueFaltan()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			BaseDePruebas.CrearTablasEsquema(objBBDD, "PRODUCTO", "RESERVAS", "TITULARE", "ALQSUBV1");
+			objBBDD.ExecuteNonQuery("INSERT INTO PRODUCTO (PRODPMC, PRODTIP, PRODCOD, PRODRES) VALUES ('PR1', 'V', 'P1', 0), ('PR1', 'V', 'P2', 0)");
+			objBBDD.ExecuteNonQuery("INSERT INTO ALQSUBV1 (SALPROM, SALTIPPRO, SALPROD, SALCLI) VALUES ('PR1', 'V', 'P1', ' ')");
+
+			Assert.True(AlqSubv.GenerarRegistrosAlqSubv1("PR1", "V", objBBDD));
+			Assert.Equal("P1 P2", objBBDD.ExecuteString("SELECT GROUP_CONCAT(TRIM(SALPROD) ORDER BY SALPROD SEPARATOR ' ') FROM ALQSUBV1"));
+		}
+
+		// Products P1 and P2 are sold by reservations 1 and 2 of company E1, whose buyers are C1 and C2: each
+		// product's row takes the buyer of its own reservation.
+		[Fact]
+		public void GenerarRegistrosAlqSubv1DaACadaProductoVendidoSuComprador()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			BaseDePruebas.CrearTablasEsquema(objBBDD, "PRODUCTO", "RESERVAS", "TITULARE", "ALQSUBV1");
+			objBBDD.ExecuteNonQuery("INSERT INTO PRODUCTO (PRODPMC, PRODTIP, PRODCOD, PRODRES) VALUES ('PR1', 'V', 'P1', 1), ('PR1', 'V', 'P2', 2)");
+			objBBDD.ExecuteNonQuery("INSERT INTO RESERVAS (EMIBCOD, RENRO, REREN, REPRCOD, RECOTIP, REEST) VALUES ('E1', 1, 0, 'P1', 'S', 'X'), ('E1', 2, 0, 'P2', 'S', 'X')");
+			objBBDD.ExecuteNonQuery("INSERT INTO TITULARE (EMIBCOD, RENRO, REREN, RETCOD, RETTIP) VALUES ('E1', 1, 0, 'C1', 'P'), ('E1', 2, 0, 'C2', 'P')");
+
+			Assert.True(AlqSubv.GenerarRegistrosAlqSubv1("PR1", "V", objBBDD));
+			Assert.Equal("P1:C1 P2:C2", objBBDD.ExecuteString("SELECT GROUP_CONCAT(TRIM(SALPROD) || ':' || TRIM(SALCLI) ORDER BY SALPROD SEPARATOR ' ') FROM ALQSUBV1"));
+		}
+
+		// Development PR1 already routes portal V1; generating again adds its other portal, V2.
+		[Fact]
+		public void GenerarRegistrosPromPorNAnadeLosPortalesQueFaltan()
+		{
+			BBDD objBBDD = BaseDePruebas.Vacia();
+			BaseDePruebas.CrearTablasEsquema(objBBDD, "PRODUCTO", "PROMPORN");
+			objBBDD.ExecuteNonQuery("INSERT INTO PRODUCTO (PRODPMC, PRODCOD, PRODPORTAL) VALUES ('PR1', 'P1', 'V1'), ('PR1', 'P2', 'V2')");
+			objBBDD.ExecuteNonQuery("INSERT INTO PROMPORN (PROMCOD, PROMPORV) VALUES ('PR1', 'V1')");
+
+			Assert.True(PromPorN.GenerarRegistrosPromPorN("PR1", objBBDD));
+			Assert.Equal("V1 V2", objBBDD.ExecuteString("SELECT GROUP_CONCAT(TRIM(PROMPORV) ORDER BY PROMPORV SEPARATOR ' ') FROM PROMPORN"));
+		}
 	}
 }

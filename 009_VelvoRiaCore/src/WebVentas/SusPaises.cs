@@ -145,17 +145,14 @@ namespace VelvoRia.Core.WebVentas
         {
             return (SusPaises)GetClone();
         }
-        /// <summary>
-        /// Prefijo is not copied.
-        /// </summary>
         public override void Copy(BusinessObject objBO)
         {
             SusPaises otro = (SusPaises)objBO;
             this.Codigo = otro.Codigo;
             this.Nombre = otro.Nombre;
             this.ZonaImpuestos = otro.ZonaImpuestos;
-            // Writes the field directly, so a differing Moneda does not mark this record Modified.
-            this.moneda = otro.Moneda;
+            this.Moneda = otro.Moneda;
+            this.Prefijo = otro.Prefijo;
         }
     }
 }

@@ -278,9 +278,6 @@ namespace VelvoRia.Core.Comunes
                     dataBaseAccessImportacion = new DataBaseAccess(Zalvovex.BasesDatos.Conexion.EsqTaduccionCadenaConexion);
                     NetPlantillasWordDataBase plantillaDataBase = new NetPlantillasWordDataBase(dataBaseAccessImportacion);
                     plantillaDataBase.setCodigo(codigo);
-                    // Returning here when no row is found skips the Dispose call below, so the
-                    // import connection is only released when a row is found or in the exception
-                    // handlers that follow.
                     if (!plantillaDataBase.read())
                         return null;
                     PlantillaWord plantilla = objectDataBaseToObject(plantillaDataBase);
@@ -306,6 +303,11 @@ namespace VelvoRia.Core.Comunes
             {
                 throw new OrathorException(e.Message, e);
             }
+            finally
+            {
+                if (dataBaseAccessImportacion != null)
+                    dataBaseAccessImportacion.Dispose();
+            }
         }
         public bool isValidPlantillaWord(PlantillaWord plantillaWord)
         {
@@ -330,16 +332,19 @@ namespace VelvoRia.Core.Comunes
             }
             catch (OrathorException e)
             {
+                this.getInstance().rollbackTransaction();
                 // Rethrown as is, so an exception already raised by the business layer is not
                 // wrapped a second time.
                 throw e;
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
 
@@ -359,14 +364,17 @@ namespace VelvoRia.Core.Comunes
             }
             catch (OrathorException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw e;
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
 
@@ -395,14 +403,17 @@ namespace VelvoRia.Core.Comunes
             }
             catch (OrathorException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw e;
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
 
@@ -425,14 +436,17 @@ namespace VelvoRia.Core.Comunes
             }
             catch (OrathorException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw e;
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
         }
@@ -448,14 +462,17 @@ namespace VelvoRia.Core.Comunes
             }
             catch (OrathorException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw e;
             }
             catch (VelvoRia.Persistence.PersistenceException e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
             catch (Exception e)
             {
+                this.getInstance().rollbackTransaction();
                 throw new OrathorException(e.Message, e);
             }
         }
@@ -626,8 +643,6 @@ namespace VelvoRia.Core.Comunes
                         }
                         container.Add(pWord);
                     }
-                    // Only reached after every row has been converted. An exception during the
-                    // read leaves this connection open.
                     dataBaseAccessImportacion.Dispose();
                 }
                 else
@@ -661,6 +676,11 @@ namespace VelvoRia.Core.Comunes
             catch (Exception e)
             {
                 throw new OrathorException(e.Message, e);
+            }
+            finally
+            {
+                if (dataBaseAccessImportacion != null)
+                    dataBaseAccessImportacion.Dispose();
             }
         }
         public BusinessContainer<PlantillaWord> readPlantillaWordByGrupo(string codGrupo)
@@ -770,8 +790,6 @@ namespace VelvoRia.Core.Comunes
                     NetPlantillasWordDataBase plantillaDataBase = new NetPlantillasWordDataBase(dataBaseAccessImportacion);
                     plantillaDataBase.setCodigo(codigo);
                     documento = plantillaDataBase.getDocumentoPlantilla();
-                    // Same pattern as the other "BC" reads. Dispose only runs when
-                    // getDocumentoPlantilla returns without throwing.
                     dataBaseAccessImportacion.Dispose();
                 }
                 else
@@ -788,6 +806,11 @@ namespace VelvoRia.Core.Comunes
             catch (Exception e)
             {
                 throw new OrathorException(e.Message, e);
+            }
+            finally
+            {
+                if (dataBaseAccessImportacion != null)
+                    dataBaseAccessImportacion.Dispose();
             }
             return documento;
         }
